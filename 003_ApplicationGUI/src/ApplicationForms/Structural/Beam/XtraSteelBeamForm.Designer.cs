@@ -1,0 +1,664 @@
+namespace ApplicationGUI.ApplicationForms.Structural.Beam
+{
+    partial class XtraSteelBeamForm
+    {
+        /// <summary>
+        /// Required designer variable.
+        /// </summary>
+        private System.ComponentModel.IContainer components = null;
+
+        /// <summary>
+        /// Clean up any resources being used.
+        /// </summary>
+        /// <param name="disposing">true if managed resources should be disposed; otherwise, false.</param>
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        #region Windows Form Designer generated code
+
+        /// <summary>
+        /// Required method for Designer support - do not modify
+        /// the contents of this method with the code editor.
+        /// </summary>
+        private void InitializeComponent()
+        {
+            this.components = new System.ComponentModel.Container();
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(XtraSteelBeamForm));
+            this.dockManager1 = new DevExpress.XtraBars.Docking.DockManager();
+            this.barAndDockingController1 = new DevExpress.XtraBars.BarAndDockingController(this.components);
+            this.barManager1 = new DevExpress.XtraBars.BarManager(this.components);
+            this.bar1 = new DevExpress.XtraBars.Bar();
+            this.barButtonItemU = new DevExpress.XtraBars.BarButtonItem();
+            this.barDockControlTop = new DevExpress.XtraBars.BarDockControl();
+            this.barDockControlBottom = new DevExpress.XtraBars.BarDockControl();
+            this.barDockControlLeft = new DevExpress.XtraBars.BarDockControl();
+            this.barDockControlRight = new DevExpress.XtraBars.BarDockControl();
+            this.imageCollection2 = new DevExpress.Utils.ImageCollection(this.components);
+            this.calcEditX1 = new DevExpress.XtraEditors.CalcEdit();
+            this.labelControl1 = new DevExpress.XtraEditors.LabelControl();
+            this.labelControl2 = new DevExpress.XtraEditors.LabelControl();
+            this.calcEditY1 = new DevExpress.XtraEditors.CalcEdit();
+            this.labelControl3 = new DevExpress.XtraEditors.LabelControl();
+            this.calcEditZ1 = new DevExpress.XtraEditors.CalcEdit();
+            this.labelControl4 = new DevExpress.XtraEditors.LabelControl();
+            this.calcEditZ2 = new DevExpress.XtraEditors.CalcEdit();
+            this.labelControl5 = new DevExpress.XtraEditors.LabelControl();
+            this.calcEditY2 = new DevExpress.XtraEditors.CalcEdit();
+            this.labelControl6 = new DevExpress.XtraEditors.LabelControl();
+            this.calcEditX2 = new DevExpress.XtraEditors.CalcEdit();
+            this.labelControl7 = new DevExpress.XtraEditors.LabelControl();
+            this.calcEditAxialRotation = new DevExpress.XtraEditors.CalcEdit();
+            this.labelControl8 = new DevExpress.XtraEditors.LabelControl();
+            this.labelControl9 = new DevExpress.XtraEditors.LabelControl();
+            this.comboBoxEditSect = new DevExpress.XtraEditors.ComboBoxEdit();
+            this.comboBoxEditMaterial = new DevExpress.XtraEditors.ComboBoxEdit();
+            this.labelControl10 = new DevExpress.XtraEditors.LabelControl();
+            this.radioGroup1 = new DevExpress.XtraEditors.RadioGroup();
+            this.radioGroup2 = new DevExpress.XtraEditors.RadioGroup();
+            this.radioGroupPrSec = new DevExpress.XtraEditors.RadioGroup();
+            this.simpleButtonLoads = new DevExpress.XtraEditors.SimpleButton();
+            this.labelControl1SD = new DevExpress.XtraEditors.LabelControl();
+            this.buttonEdit_name = new DevExpress.XtraEditors.ButtonEdit();
+            this.groupControl1 = new DevExpress.XtraEditors.GroupControl();
+            this.groupControl2 = new DevExpress.XtraEditors.GroupControl();
+            this.groupControl3 = new DevExpress.XtraEditors.GroupControl();
+            ((System.ComponentModel.ISupportInitialize)(this.dockManager1)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.barAndDockingController1)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.barManager1)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.imageCollection2)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.calcEditX1.Properties)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.calcEditY1.Properties)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.calcEditZ1.Properties)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.calcEditZ2.Properties)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.calcEditY2.Properties)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.calcEditX2.Properties)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.calcEditAxialRotation.Properties)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.comboBoxEditSect.Properties)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.comboBoxEditMaterial.Properties)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.radioGroup1.Properties)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.radioGroup2.Properties)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.radioGroupPrSec.Properties)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.buttonEdit_name.Properties)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.groupControl1)).BeginInit();
+            this.groupControl1.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.groupControl2)).BeginInit();
+            this.groupControl2.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.groupControl3)).BeginInit();
+            this.groupControl3.SuspendLayout();
+            this.SuspendLayout();
+            // 
+            // dockManager1
+            // 
+            this.dockManager1.Controller = this.barAndDockingController1;
+            this.dockManager1.Form = this;
+            this.dockManager1.TopZIndexControls.AddRange(new string[] {
+            "DevExpress.XtraBars.BarDockControl",
+            "System.Windows.Forms.StatusBar",
+            "DevExpress.XtraBars.Ribbon.RibbonStatusBar",
+            "DevExpress.XtraBars.Ribbon.RibbonControl"});
+            // 
+            // barAndDockingController1
+            // 
+            this.barAndDockingController1.LookAndFeel.SkinName = "iMaginary";
+            this.barAndDockingController1.PropertiesBar.AllowLinkLighting = false;
+            // 
+            // barManager1
+            // 
+            this.barManager1.Bars.AddRange(new DevExpress.XtraBars.Bar[] {
+            this.bar1});
+            this.barManager1.Controller = this.barAndDockingController1;
+            this.barManager1.DockControls.Add(this.barDockControlTop);
+            this.barManager1.DockControls.Add(this.barDockControlBottom);
+            this.barManager1.DockControls.Add(this.barDockControlLeft);
+            this.barManager1.DockControls.Add(this.barDockControlRight);
+            this.barManager1.DockManager = this.dockManager1;
+            this.barManager1.Form = this;
+            this.barManager1.Images = this.imageCollection2;
+            this.barManager1.Items.AddRange(new DevExpress.XtraBars.BarItem[] {
+            this.barButtonItemU});
+            this.barManager1.MaxItemId = 1;
+            // 
+            // bar1
+            // 
+            this.bar1.BarName = "Custom 2";
+            this.bar1.DockCol = 0;
+            this.bar1.DockRow = 0;
+            this.bar1.DockStyle = DevExpress.XtraBars.BarDockStyle.Top;
+            this.bar1.LinksPersistInfo.AddRange(new DevExpress.XtraBars.LinkPersistInfo[] {
+            new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItemU)});
+            this.bar1.OptionsBar.AllowQuickCustomization = false;
+            resources.ApplyResources(this.bar1, "bar1");
+            // 
+            // barButtonItemU
+            // 
+            this.barButtonItemU.AccessibleDescription = null;
+            this.barButtonItemU.AccessibleName = null;
+            resources.ApplyResources(this.barButtonItemU, "barButtonItemU");
+            this.barButtonItemU.Id = 0;
+            this.barButtonItemU.ImageIndex = 10;
+            this.barButtonItemU.Name = "barButtonItemU";
+            this.barButtonItemU.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barButtonItemU_ItemClick);
+            // 
+            // barDockControlTop
+            // 
+            this.barDockControlTop.AccessibleDescription = null;
+            this.barDockControlTop.AccessibleName = null;
+            resources.ApplyResources(this.barDockControlTop, "barDockControlTop");
+            this.barDockControlTop.Font = null;
+            // 
+            // barDockControlBottom
+            // 
+            this.barDockControlBottom.AccessibleDescription = null;
+            this.barDockControlBottom.AccessibleName = null;
+            resources.ApplyResources(this.barDockControlBottom, "barDockControlBottom");
+            this.barDockControlBottom.Font = null;
+            // 
+            // barDockControlLeft
+            // 
+            this.barDockControlLeft.AccessibleDescription = null;
+            this.barDockControlLeft.AccessibleName = null;
+            resources.ApplyResources(this.barDockControlLeft, "barDockControlLeft");
+            this.barDockControlLeft.Font = null;
+            // 
+            // barDockControlRight
+            // 
+            this.barDockControlRight.AccessibleDescription = null;
+            this.barDockControlRight.AccessibleName = null;
+            resources.ApplyResources(this.barDockControlRight, "barDockControlRight");
+            this.barDockControlRight.Font = null;
+            // 
+            // imageCollection2
+            // 
+            this.imageCollection2.ImageStream = ((DevExpress.Utils.ImageCollectionStreamer)(resources.GetObject("imageCollection2.ImageStream")));
+            resources.ApplyResources(this.imageCollection2, "imageCollection2");
+            // 
+            // calcEditX1
+            // 
+            resources.ApplyResources(this.calcEditX1, "calcEditX1");
+            this.calcEditX1.BackgroundImage = null;
+            this.calcEditX1.EditValue = null;
+            this.calcEditX1.Name = "calcEditX1";
+            this.calcEditX1.Properties.AccessibleDescription = null;
+            this.calcEditX1.Properties.AccessibleName = null;
+            this.calcEditX1.Properties.AutoHeight = ((bool)(resources.GetObject("calcEditX1.Properties.AutoHeight")));
+            this.calcEditX1.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
+            new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
+            this.calcEditX1.Properties.Mask.AutoComplete = ((DevExpress.XtraEditors.Mask.AutoCompleteType)(resources.GetObject("calcEditX1.Properties.Mask.AutoComplete")));
+            this.calcEditX1.Properties.Mask.BeepOnError = ((bool)(resources.GetObject("calcEditX1.Properties.Mask.BeepOnError")));
+            this.calcEditX1.Properties.Mask.EditMask = resources.GetString("calcEditX1.Properties.Mask.EditMask");
+            this.calcEditX1.Properties.Mask.IgnoreMaskBlank = ((bool)(resources.GetObject("calcEditX1.Properties.Mask.IgnoreMaskBlank")));
+            this.calcEditX1.Properties.Mask.MaskType = ((DevExpress.XtraEditors.Mask.MaskType)(resources.GetObject("calcEditX1.Properties.Mask.MaskType")));
+            this.calcEditX1.Properties.Mask.PlaceHolder = ((char)(resources.GetObject("calcEditX1.Properties.Mask.PlaceHolder")));
+            this.calcEditX1.Properties.Mask.SaveLiteral = ((bool)(resources.GetObject("calcEditX1.Properties.Mask.SaveLiteral")));
+            this.calcEditX1.Properties.Mask.ShowPlaceHolders = ((bool)(resources.GetObject("calcEditX1.Properties.Mask.ShowPlaceHolders")));
+            this.calcEditX1.Properties.Mask.UseMaskAsDisplayFormat = ((bool)(resources.GetObject("calcEditX1.Properties.Mask.UseMaskAsDisplayFormat")));
+            this.calcEditX1.EditValueChanged += new System.EventHandler(this.calcEditX1_EditValueChanged);
+            // 
+            // labelControl1
+            // 
+            this.labelControl1.AccessibleDescription = null;
+            this.labelControl1.AccessibleName = null;
+            resources.ApplyResources(this.labelControl1, "labelControl1");
+            this.labelControl1.Name = "labelControl1";
+            // 
+            // labelControl2
+            // 
+            this.labelControl2.AccessibleDescription = null;
+            this.labelControl2.AccessibleName = null;
+            resources.ApplyResources(this.labelControl2, "labelControl2");
+            this.labelControl2.Name = "labelControl2";
+            // 
+            // calcEditY1
+            // 
+            resources.ApplyResources(this.calcEditY1, "calcEditY1");
+            this.calcEditY1.BackgroundImage = null;
+            this.calcEditY1.EditValue = null;
+            this.calcEditY1.Name = "calcEditY1";
+            this.calcEditY1.Properties.AccessibleDescription = null;
+            this.calcEditY1.Properties.AccessibleName = null;
+            this.calcEditY1.Properties.AutoHeight = ((bool)(resources.GetObject("calcEditY1.Properties.AutoHeight")));
+            this.calcEditY1.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
+            new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
+            this.calcEditY1.Properties.Mask.AutoComplete = ((DevExpress.XtraEditors.Mask.AutoCompleteType)(resources.GetObject("calcEditY1.Properties.Mask.AutoComplete")));
+            this.calcEditY1.Properties.Mask.BeepOnError = ((bool)(resources.GetObject("calcEditY1.Properties.Mask.BeepOnError")));
+            this.calcEditY1.Properties.Mask.EditMask = resources.GetString("calcEditY1.Properties.Mask.EditMask");
+            this.calcEditY1.Properties.Mask.IgnoreMaskBlank = ((bool)(resources.GetObject("calcEditY1.Properties.Mask.IgnoreMaskBlank")));
+            this.calcEditY1.Properties.Mask.MaskType = ((DevExpress.XtraEditors.Mask.MaskType)(resources.GetObject("calcEditY1.Properties.Mask.MaskType")));
+            this.calcEditY1.Properties.Mask.PlaceHolder = ((char)(resources.GetObject("calcEditY1.Properties.Mask.PlaceHolder")));
+            this.calcEditY1.Properties.Mask.SaveLiteral = ((bool)(resources.GetObject("calcEditY1.Properties.Mask.SaveLiteral")));
+            this.calcEditY1.Properties.Mask.ShowPlaceHolders = ((bool)(resources.GetObject("calcEditY1.Properties.Mask.ShowPlaceHolders")));
+            this.calcEditY1.Properties.Mask.UseMaskAsDisplayFormat = ((bool)(resources.GetObject("calcEditY1.Properties.Mask.UseMaskAsDisplayFormat")));
+            this.calcEditY1.EditValueChanged += new System.EventHandler(this.calcEditY1_EditValueChanged);
+            // 
+            // labelControl3
+            // 
+            this.labelControl3.AccessibleDescription = null;
+            this.labelControl3.AccessibleName = null;
+            resources.ApplyResources(this.labelControl3, "labelControl3");
+            this.labelControl3.Name = "labelControl3";
+            // 
+            // calcEditZ1
+            // 
+            resources.ApplyResources(this.calcEditZ1, "calcEditZ1");
+            this.calcEditZ1.BackgroundImage = null;
+            this.calcEditZ1.EditValue = null;
+            this.calcEditZ1.Name = "calcEditZ1";
+            this.calcEditZ1.Properties.AccessibleDescription = null;
+            this.calcEditZ1.Properties.AccessibleName = null;
+            this.calcEditZ1.Properties.AutoHeight = ((bool)(resources.GetObject("calcEditZ1.Properties.AutoHeight")));
+            this.calcEditZ1.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
+            new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
+            this.calcEditZ1.Properties.Mask.AutoComplete = ((DevExpress.XtraEditors.Mask.AutoCompleteType)(resources.GetObject("calcEditZ1.Properties.Mask.AutoComplete")));
+            this.calcEditZ1.Properties.Mask.BeepOnError = ((bool)(resources.GetObject("calcEditZ1.Properties.Mask.BeepOnError")));
+            this.calcEditZ1.Properties.Mask.EditMask = resources.GetString("calcEditZ1.Properties.Mask.EditMask");
+            this.calcEditZ1.Properties.Mask.IgnoreMaskBlank = ((bool)(resources.GetObject("calcEditZ1.Properties.Mask.IgnoreMaskBlank")));
+            this.calcEditZ1.Properties.Mask.MaskType = ((DevExpress.XtraEditors.Mask.MaskType)(resources.GetObject("calcEditZ1.Properties.Mask.MaskType")));
+            this.calcEditZ1.Properties.Mask.PlaceHolder = ((char)(resources.GetObject("calcEditZ1.Properties.Mask.PlaceHolder")));
+            this.calcEditZ1.Properties.Mask.SaveLiteral = ((bool)(resources.GetObject("calcEditZ1.Properties.Mask.SaveLiteral")));
+            this.calcEditZ1.Properties.Mask.ShowPlaceHolders = ((bool)(resources.GetObject("calcEditZ1.Properties.Mask.ShowPlaceHolders")));
+            this.calcEditZ1.Properties.Mask.UseMaskAsDisplayFormat = ((bool)(resources.GetObject("calcEditZ1.Properties.Mask.UseMaskAsDisplayFormat")));
+            this.calcEditZ1.EditValueChanged += new System.EventHandler(this.calcEditZ1_EditValueChanged);
+            // 
+            // labelControl4
+            // 
+            this.labelControl4.AccessibleDescription = null;
+            this.labelControl4.AccessibleName = null;
+            resources.ApplyResources(this.labelControl4, "labelControl4");
+            this.labelControl4.Name = "labelControl4";
+            // 
+            // calcEditZ2
+            // 
+            resources.ApplyResources(this.calcEditZ2, "calcEditZ2");
+            this.calcEditZ2.BackgroundImage = null;
+            this.calcEditZ2.EditValue = null;
+            this.calcEditZ2.Name = "calcEditZ2";
+            this.calcEditZ2.Properties.AccessibleDescription = null;
+            this.calcEditZ2.Properties.AccessibleName = null;
+            this.calcEditZ2.Properties.AutoHeight = ((bool)(resources.GetObject("calcEditZ2.Properties.AutoHeight")));
+            this.calcEditZ2.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
+            new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
+            this.calcEditZ2.Properties.Mask.AutoComplete = ((DevExpress.XtraEditors.Mask.AutoCompleteType)(resources.GetObject("calcEditZ2.Properties.Mask.AutoComplete")));
+            this.calcEditZ2.Properties.Mask.BeepOnError = ((bool)(resources.GetObject("calcEditZ2.Properties.Mask.BeepOnError")));
+            this.calcEditZ2.Properties.Mask.EditMask = resources.GetString("calcEditZ2.Properties.Mask.EditMask");
+            this.calcEditZ2.Properties.Mask.IgnoreMaskBlank = ((bool)(resources.GetObject("calcEditZ2.Properties.Mask.IgnoreMaskBlank")));
+            this.calcEditZ2.Properties.Mask.MaskType = ((DevExpress.XtraEditors.Mask.MaskType)(resources.GetObject("calcEditZ2.Properties.Mask.MaskType")));
+            this.calcEditZ2.Properties.Mask.PlaceHolder = ((char)(resources.GetObject("calcEditZ2.Properties.Mask.PlaceHolder")));
+            this.calcEditZ2.Properties.Mask.SaveLiteral = ((bool)(resources.GetObject("calcEditZ2.Properties.Mask.SaveLiteral")));
+            this.calcEditZ2.Properties.Mask.ShowPlaceHolders = ((bool)(resources.GetObject("calcEditZ2.Properties.Mask.ShowPlaceHolders")));
+            this.calcEditZ2.Properties.Mask.UseMaskAsDisplayFormat = ((bool)(resources.GetObject("calcEditZ2.Properties.Mask.UseMaskAsDisplayFormat")));
+            this.calcEditZ2.EditValueChanged += new System.EventHandler(this.calcEditZ2_EditValueChanged);
+            // 
+            // labelControl5
+            // 
+            this.labelControl5.AccessibleDescription = null;
+            this.labelControl5.AccessibleName = null;
+            resources.ApplyResources(this.labelControl5, "labelControl5");
+            this.labelControl5.Name = "labelControl5";
+            // 
+            // calcEditY2
+            // 
+            resources.ApplyResources(this.calcEditY2, "calcEditY2");
+            this.calcEditY2.BackgroundImage = null;
+            this.calcEditY2.EditValue = null;
+            this.calcEditY2.Name = "calcEditY2";
+            this.calcEditY2.Properties.AccessibleDescription = null;
+            this.calcEditY2.Properties.AccessibleName = null;
+            this.calcEditY2.Properties.AutoHeight = ((bool)(resources.GetObject("calcEditY2.Properties.AutoHeight")));
+            this.calcEditY2.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
+            new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
+            this.calcEditY2.Properties.Mask.AutoComplete = ((DevExpress.XtraEditors.Mask.AutoCompleteType)(resources.GetObject("calcEditY2.Properties.Mask.AutoComplete")));
+            this.calcEditY2.Properties.Mask.BeepOnError = ((bool)(resources.GetObject("calcEditY2.Properties.Mask.BeepOnError")));
+            this.calcEditY2.Properties.Mask.EditMask = resources.GetString("calcEditY2.Properties.Mask.EditMask");
+            this.calcEditY2.Properties.Mask.IgnoreMaskBlank = ((bool)(resources.GetObject("calcEditY2.Properties.Mask.IgnoreMaskBlank")));
+            this.calcEditY2.Properties.Mask.MaskType = ((DevExpress.XtraEditors.Mask.MaskType)(resources.GetObject("calcEditY2.Properties.Mask.MaskType")));
+            this.calcEditY2.Properties.Mask.PlaceHolder = ((char)(resources.GetObject("calcEditY2.Properties.Mask.PlaceHolder")));
+            this.calcEditY2.Properties.Mask.SaveLiteral = ((bool)(resources.GetObject("calcEditY2.Properties.Mask.SaveLiteral")));
+            this.calcEditY2.Properties.Mask.ShowPlaceHolders = ((bool)(resources.GetObject("calcEditY2.Properties.Mask.ShowPlaceHolders")));
+            this.calcEditY2.Properties.Mask.UseMaskAsDisplayFormat = ((bool)(resources.GetObject("calcEditY2.Properties.Mask.UseMaskAsDisplayFormat")));
+            this.calcEditY2.EditValueChanged += new System.EventHandler(this.calcEditY2_EditValueChanged);
+            // 
+            // labelControl6
+            // 
+            this.labelControl6.AccessibleDescription = null;
+            this.labelControl6.AccessibleName = null;
+            resources.ApplyResources(this.labelControl6, "labelControl6");
+            this.labelControl6.Name = "labelControl6";
+            // 
+            // calcEditX2
+            // 
+            resources.ApplyResources(this.calcEditX2, "calcEditX2");
+            this.calcEditX2.BackgroundImage = null;
+            this.calcEditX2.EditValue = null;
+            this.calcEditX2.Name = "calcEditX2";
+            this.calcEditX2.Properties.AccessibleDescription = null;
+            this.calcEditX2.Properties.AccessibleName = null;
+            this.calcEditX2.Properties.AutoHeight = ((bool)(resources.GetObject("calcEditX2.Properties.AutoHeight")));
+            this.calcEditX2.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
+            new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
+            this.calcEditX2.Properties.Mask.AutoComplete = ((DevExpress.XtraEditors.Mask.AutoCompleteType)(resources.GetObject("calcEditX2.Properties.Mask.AutoComplete")));
+            this.calcEditX2.Properties.Mask.BeepOnError = ((bool)(resources.GetObject("calcEditX2.Properties.Mask.BeepOnError")));
+            this.calcEditX2.Properties.Mask.EditMask = resources.GetString("calcEditX2.Properties.Mask.EditMask");
+            this.calcEditX2.Properties.Mask.IgnoreMaskBlank = ((bool)(resources.GetObject("calcEditX2.Properties.Mask.IgnoreMaskBlank")));
+            this.calcEditX2.Properties.Mask.MaskType = ((DevExpress.XtraEditors.Mask.MaskType)(resources.GetObject("calcEditX2.Properties.Mask.MaskType")));
+            this.calcEditX2.Properties.Mask.PlaceHolder = ((char)(resources.GetObject("calcEditX2.Properties.Mask.PlaceHolder")));
+            this.calcEditX2.Properties.Mask.SaveLiteral = ((bool)(resources.GetObject("calcEditX2.Properties.Mask.SaveLiteral")));
+            this.calcEditX2.Properties.Mask.ShowPlaceHolders = ((bool)(resources.GetObject("calcEditX2.Properties.Mask.ShowPlaceHolders")));
+            this.calcEditX2.Properties.Mask.UseMaskAsDisplayFormat = ((bool)(resources.GetObject("calcEditX2.Properties.Mask.UseMaskAsDisplayFormat")));
+            this.calcEditX2.EditValueChanged += new System.EventHandler(this.calcEditX2_EditValueChanged);
+            // 
+            // labelControl7
+            // 
+            this.labelControl7.AccessibleDescription = null;
+            this.labelControl7.AccessibleName = null;
+            resources.ApplyResources(this.labelControl7, "labelControl7");
+            this.labelControl7.Name = "labelControl7";
+            // 
+            // calcEditAxialRotation
+            // 
+            resources.ApplyResources(this.calcEditAxialRotation, "calcEditAxialRotation");
+            this.calcEditAxialRotation.BackgroundImage = null;
+            this.calcEditAxialRotation.EditValue = null;
+            this.calcEditAxialRotation.Name = "calcEditAxialRotation";
+            this.calcEditAxialRotation.Properties.AccessibleDescription = null;
+            this.calcEditAxialRotation.Properties.AccessibleName = null;
+            this.calcEditAxialRotation.Properties.AutoHeight = ((bool)(resources.GetObject("calcEditAxialRotation.Properties.AutoHeight")));
+            this.calcEditAxialRotation.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
+            new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
+            this.calcEditAxialRotation.Properties.Mask.AutoComplete = ((DevExpress.XtraEditors.Mask.AutoCompleteType)(resources.GetObject("calcEditAxialRotation.Properties.Mask.AutoComplete")));
+            this.calcEditAxialRotation.Properties.Mask.BeepOnError = ((bool)(resources.GetObject("calcEditAxialRotation.Properties.Mask.BeepOnError")));
+            this.calcEditAxialRotation.Properties.Mask.EditMask = resources.GetString("calcEditAxialRotation.Properties.Mask.EditMask");
+            this.calcEditAxialRotation.Properties.Mask.IgnoreMaskBlank = ((bool)(resources.GetObject("calcEditAxialRotation.Properties.Mask.IgnoreMaskBlank")));
+            this.calcEditAxialRotation.Properties.Mask.MaskType = ((DevExpress.XtraEditors.Mask.MaskType)(resources.GetObject("calcEditAxialRotation.Properties.Mask.MaskType")));
+            this.calcEditAxialRotation.Properties.Mask.PlaceHolder = ((char)(resources.GetObject("calcEditAxialRotation.Properties.Mask.PlaceHolder")));
+            this.calcEditAxialRotation.Properties.Mask.SaveLiteral = ((bool)(resources.GetObject("calcEditAxialRotation.Properties.Mask.SaveLiteral")));
+            this.calcEditAxialRotation.Properties.Mask.ShowPlaceHolders = ((bool)(resources.GetObject("calcEditAxialRotation.Properties.Mask.ShowPlaceHolders")));
+            this.calcEditAxialRotation.Properties.Mask.UseMaskAsDisplayFormat = ((bool)(resources.GetObject("calcEditAxialRotation.Properties.Mask.UseMaskAsDisplayFormat")));
+            this.calcEditAxialRotation.EditValueChanged += new System.EventHandler(this.calcEditAxialRotation_EditValueChanged);
+            // 
+            // labelControl8
+            // 
+            this.labelControl8.AccessibleDescription = null;
+            this.labelControl8.AccessibleName = null;
+            resources.ApplyResources(this.labelControl8, "labelControl8");
+            this.labelControl8.Name = "labelControl8";
+            // 
+            // labelControl9
+            // 
+            this.labelControl9.AccessibleDescription = null;
+            this.labelControl9.AccessibleName = null;
+            resources.ApplyResources(this.labelControl9, "labelControl9");
+            this.labelControl9.Name = "labelControl9";
+            // 
+            // comboBoxEditSect
+            // 
+            resources.ApplyResources(this.comboBoxEditSect, "comboBoxEditSect");
+            this.comboBoxEditSect.BackgroundImage = null;
+            this.comboBoxEditSect.Name = "comboBoxEditSect";
+            this.comboBoxEditSect.Properties.AccessibleDescription = null;
+            this.comboBoxEditSect.Properties.AccessibleName = null;
+            this.comboBoxEditSect.Properties.AutoHeight = ((bool)(resources.GetObject("comboBoxEditSect.Properties.AutoHeight")));
+            this.comboBoxEditSect.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
+            new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
+            this.comboBoxEditSect.Properties.Mask.AutoComplete = ((DevExpress.XtraEditors.Mask.AutoCompleteType)(resources.GetObject("comboBoxEditSect.Properties.Mask.AutoComplete")));
+            this.comboBoxEditSect.Properties.Mask.BeepOnError = ((bool)(resources.GetObject("comboBoxEditSect.Properties.Mask.BeepOnError")));
+            this.comboBoxEditSect.Properties.Mask.EditMask = resources.GetString("comboBoxEditSect.Properties.Mask.EditMask");
+            this.comboBoxEditSect.Properties.Mask.IgnoreMaskBlank = ((bool)(resources.GetObject("comboBoxEditSect.Properties.Mask.IgnoreMaskBlank")));
+            this.comboBoxEditSect.Properties.Mask.MaskType = ((DevExpress.XtraEditors.Mask.MaskType)(resources.GetObject("comboBoxEditSect.Properties.Mask.MaskType")));
+            this.comboBoxEditSect.Properties.Mask.PlaceHolder = ((char)(resources.GetObject("comboBoxEditSect.Properties.Mask.PlaceHolder")));
+            this.comboBoxEditSect.Properties.Mask.SaveLiteral = ((bool)(resources.GetObject("comboBoxEditSect.Properties.Mask.SaveLiteral")));
+            this.comboBoxEditSect.Properties.Mask.ShowPlaceHolders = ((bool)(resources.GetObject("comboBoxEditSect.Properties.Mask.ShowPlaceHolders")));
+            this.comboBoxEditSect.Properties.Mask.UseMaskAsDisplayFormat = ((bool)(resources.GetObject("comboBoxEditSect.Properties.Mask.UseMaskAsDisplayFormat")));
+            this.comboBoxEditSect.Properties.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.DisableTextEditor;
+            this.comboBoxEditSect.EditValueChanged += new System.EventHandler(this.comboBoxEditSect_EditValueChanged);
+            // 
+            // comboBoxEditMaterial
+            // 
+            resources.ApplyResources(this.comboBoxEditMaterial, "comboBoxEditMaterial");
+            this.comboBoxEditMaterial.BackgroundImage = null;
+            this.comboBoxEditMaterial.Name = "comboBoxEditMaterial";
+            this.comboBoxEditMaterial.Properties.AccessibleDescription = null;
+            this.comboBoxEditMaterial.Properties.AccessibleName = null;
+            this.comboBoxEditMaterial.Properties.AutoHeight = ((bool)(resources.GetObject("comboBoxEditMaterial.Properties.AutoHeight")));
+            this.comboBoxEditMaterial.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
+            new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
+            this.comboBoxEditMaterial.Properties.Mask.AutoComplete = ((DevExpress.XtraEditors.Mask.AutoCompleteType)(resources.GetObject("comboBoxEditMaterial.Properties.Mask.AutoComplete")));
+            this.comboBoxEditMaterial.Properties.Mask.BeepOnError = ((bool)(resources.GetObject("comboBoxEditMaterial.Properties.Mask.BeepOnError")));
+            this.comboBoxEditMaterial.Properties.Mask.EditMask = resources.GetString("comboBoxEditMaterial.Properties.Mask.EditMask");
+            this.comboBoxEditMaterial.Properties.Mask.IgnoreMaskBlank = ((bool)(resources.GetObject("comboBoxEditMaterial.Properties.Mask.IgnoreMaskBlank")));
+            this.comboBoxEditMaterial.Properties.Mask.MaskType = ((DevExpress.XtraEditors.Mask.MaskType)(resources.GetObject("comboBoxEditMaterial.Properties.Mask.MaskType")));
+            this.comboBoxEditMaterial.Properties.Mask.PlaceHolder = ((char)(resources.GetObject("comboBoxEditMaterial.Properties.Mask.PlaceHolder")));
+            this.comboBoxEditMaterial.Properties.Mask.SaveLiteral = ((bool)(resources.GetObject("comboBoxEditMaterial.Properties.Mask.SaveLiteral")));
+            this.comboBoxEditMaterial.Properties.Mask.ShowPlaceHolders = ((bool)(resources.GetObject("comboBoxEditMaterial.Properties.Mask.ShowPlaceHolders")));
+            this.comboBoxEditMaterial.Properties.Mask.UseMaskAsDisplayFormat = ((bool)(resources.GetObject("comboBoxEditMaterial.Properties.Mask.UseMaskAsDisplayFormat")));
+            this.comboBoxEditMaterial.Properties.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.DisableTextEditor;
+            this.comboBoxEditMaterial.EditValueChanged += new System.EventHandler(this.comboBoxEditMaterial_EditValueChanged);
+            // 
+            // labelControl10
+            // 
+            this.labelControl10.AccessibleDescription = null;
+            this.labelControl10.AccessibleName = null;
+            resources.ApplyResources(this.labelControl10, "labelControl10");
+            this.labelControl10.Name = "labelControl10";
+            // 
+            // radioGroup1
+            // 
+            resources.ApplyResources(this.radioGroup1, "radioGroup1");
+            this.radioGroup1.BackgroundImage = null;
+            this.radioGroup1.Name = "radioGroup1";
+            this.radioGroup1.Properties.AccessibleDescription = null;
+            this.radioGroup1.Properties.AccessibleName = null;
+            this.radioGroup1.Properties.Items.AddRange(new DevExpress.XtraEditors.Controls.RadioGroupItem[] {
+            new DevExpress.XtraEditors.Controls.RadioGroupItem(1, "Fixed"),
+            new DevExpress.XtraEditors.Controls.RadioGroupItem(2, "Pinned")});
+            this.radioGroup1.SelectedIndexChanged += new System.EventHandler(this.radioGroup1_SelectedIndexChanged);
+            // 
+            // radioGroup2
+            // 
+            resources.ApplyResources(this.radioGroup2, "radioGroup2");
+            this.radioGroup2.BackgroundImage = null;
+            this.radioGroup2.Name = "radioGroup2";
+            this.radioGroup2.Properties.AccessibleDescription = null;
+            this.radioGroup2.Properties.AccessibleName = null;
+            this.radioGroup2.Properties.Items.AddRange(new DevExpress.XtraEditors.Controls.RadioGroupItem[] {
+            new DevExpress.XtraEditors.Controls.RadioGroupItem(1, "Fixed"),
+            new DevExpress.XtraEditors.Controls.RadioGroupItem(2, "Pinned")});
+            this.radioGroup2.SelectedIndexChanged += new System.EventHandler(this.radioGroup2_SelectedIndexChanged);
+            // 
+            // radioGroupPrSec
+            // 
+            resources.ApplyResources(this.radioGroupPrSec, "radioGroupPrSec");
+            this.radioGroupPrSec.BackgroundImage = null;
+            this.radioGroupPrSec.Name = "radioGroupPrSec";
+            this.radioGroupPrSec.Properties.AccessibleDescription = null;
+            this.radioGroupPrSec.Properties.AccessibleName = null;
+            this.radioGroupPrSec.Properties.Items.AddRange(new DevExpress.XtraEditors.Controls.RadioGroupItem[] {
+            new DevExpress.XtraEditors.Controls.RadioGroupItem(1, "Primary"),
+            new DevExpress.XtraEditors.Controls.RadioGroupItem(2, "Secondary")});
+            this.radioGroupPrSec.SelectedIndexChanged += new System.EventHandler(this.radioGroupPrSec_SelectedIndexChanged);
+            // 
+            // simpleButtonLoads
+            // 
+            this.simpleButtonLoads.AccessibleDescription = null;
+            this.simpleButtonLoads.AccessibleName = null;
+            resources.ApplyResources(this.simpleButtonLoads, "simpleButtonLoads");
+            this.simpleButtonLoads.BackgroundImage = null;
+            this.simpleButtonLoads.Name = "simpleButtonLoads";
+            this.simpleButtonLoads.Click += new System.EventHandler(this.simpleButtonLoads_Click);
+            // 
+            // labelControl1SD
+            // 
+            this.labelControl1SD.AccessibleDescription = null;
+            this.labelControl1SD.AccessibleName = null;
+            resources.ApplyResources(this.labelControl1SD, "labelControl1SD");
+            this.labelControl1SD.Name = "labelControl1SD";
+            // 
+            // buttonEdit_name
+            // 
+            resources.ApplyResources(this.buttonEdit_name, "buttonEdit_name");
+            this.buttonEdit_name.BackgroundImage = null;
+            this.buttonEdit_name.EditValue = null;
+            this.buttonEdit_name.Name = "buttonEdit_name";
+            this.buttonEdit_name.Properties.AccessibleDescription = null;
+            this.buttonEdit_name.Properties.AccessibleName = null;
+            this.buttonEdit_name.Properties.AutoHeight = ((bool)(resources.GetObject("buttonEdit_name.Properties.AutoHeight")));
+            this.buttonEdit_name.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
+            new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Ellipsis)});
+            this.buttonEdit_name.Properties.Mask.AutoComplete = ((DevExpress.XtraEditors.Mask.AutoCompleteType)(resources.GetObject("buttonEdit_name.Properties.Mask.AutoComplete")));
+            this.buttonEdit_name.Properties.Mask.BeepOnError = ((bool)(resources.GetObject("buttonEdit_name.Properties.Mask.BeepOnError")));
+            this.buttonEdit_name.Properties.Mask.EditMask = resources.GetString("buttonEdit_name.Properties.Mask.EditMask");
+            this.buttonEdit_name.Properties.Mask.IgnoreMaskBlank = ((bool)(resources.GetObject("buttonEdit_name.Properties.Mask.IgnoreMaskBlank")));
+            this.buttonEdit_name.Properties.Mask.MaskType = ((DevExpress.XtraEditors.Mask.MaskType)(resources.GetObject("buttonEdit_name.Properties.Mask.MaskType")));
+            this.buttonEdit_name.Properties.Mask.PlaceHolder = ((char)(resources.GetObject("buttonEdit_name.Properties.Mask.PlaceHolder")));
+            this.buttonEdit_name.Properties.Mask.SaveLiteral = ((bool)(resources.GetObject("buttonEdit_name.Properties.Mask.SaveLiteral")));
+            this.buttonEdit_name.Properties.Mask.ShowPlaceHolders = ((bool)(resources.GetObject("buttonEdit_name.Properties.Mask.ShowPlaceHolders")));
+            this.buttonEdit_name.Properties.Mask.UseMaskAsDisplayFormat = ((bool)(resources.GetObject("buttonEdit_name.Properties.Mask.UseMaskAsDisplayFormat")));
+            this.buttonEdit_name.ButtonClick += new DevExpress.XtraEditors.Controls.ButtonPressedEventHandler(this.buttonEdit_name_ButtonClick);
+            // 
+            // groupControl1
+            // 
+            this.groupControl1.AccessibleDescription = null;
+            this.groupControl1.AccessibleName = null;
+            resources.ApplyResources(this.groupControl1, "groupControl1");
+            this.groupControl1.BackgroundImage = null;
+            this.groupControl1.Controls.Add(this.calcEditZ1);
+            this.groupControl1.Controls.Add(this.calcEditX1);
+            this.groupControl1.Controls.Add(this.labelControl1);
+            this.groupControl1.Controls.Add(this.calcEditY1);
+            this.groupControl1.Controls.Add(this.labelControl2);
+            this.groupControl1.Controls.Add(this.labelControl3);
+            this.groupControl1.Controls.Add(this.radioGroup1);
+            this.groupControl1.Name = "groupControl1";
+            // 
+            // groupControl2
+            // 
+            this.groupControl2.AccessibleDescription = null;
+            this.groupControl2.AccessibleName = null;
+            resources.ApplyResources(this.groupControl2, "groupControl2");
+            this.groupControl2.BackgroundImage = null;
+            this.groupControl2.Controls.Add(this.calcEditY2);
+            this.groupControl2.Controls.Add(this.calcEditX2);
+            this.groupControl2.Controls.Add(this.labelControl6);
+            this.groupControl2.Controls.Add(this.labelControl5);
+            this.groupControl2.Controls.Add(this.calcEditZ2);
+            this.groupControl2.Controls.Add(this.radioGroup2);
+            this.groupControl2.Controls.Add(this.labelControl4);
+            this.groupControl2.Name = "groupControl2";
+            // 
+            // groupControl3
+            // 
+            this.groupControl3.AccessibleDescription = null;
+            this.groupControl3.AccessibleName = null;
+            resources.ApplyResources(this.groupControl3, "groupControl3");
+            this.groupControl3.BackgroundImage = null;
+            this.groupControl3.Controls.Add(this.radioGroupPrSec);
+            this.groupControl3.Name = "groupControl3";
+            // 
+            // XtraSteelBeamForm
+            // 
+            this.AccessibleDescription = null;
+            this.AccessibleName = null;
+            resources.ApplyResources(this, "$this");
+            this.BackgroundImage = null;
+            this.Controls.Add(this.groupControl3);
+            this.Controls.Add(this.groupControl2);
+            this.Controls.Add(this.groupControl1);
+            this.Controls.Add(this.buttonEdit_name);
+            this.Controls.Add(this.labelControl1SD);
+            this.Controls.Add(this.simpleButtonLoads);
+            this.Controls.Add(this.comboBoxEditMaterial);
+            this.Controls.Add(this.labelControl10);
+            this.Controls.Add(this.comboBoxEditSect);
+            this.Controls.Add(this.labelControl9);
+            this.Controls.Add(this.labelControl8);
+            this.Controls.Add(this.labelControl7);
+            this.Controls.Add(this.calcEditAxialRotation);
+            this.Controls.Add(this.barDockControlLeft);
+            this.Controls.Add(this.barDockControlRight);
+            this.Controls.Add(this.barDockControlBottom);
+            this.Controls.Add(this.barDockControlTop);
+            this.Icon = null;
+            this.LookAndFeel.SkinName = "iMaginary";
+            this.Name = "XtraSteelBeamForm";
+            this.ShowIcon = false;
+            this.ShowInTaskbar = false;
+            this.Load += new System.EventHandler(this.XtraBeamForm_Load);
+            this.Shown += new System.EventHandler(this.XtraBeamColumnForm_Shown);
+            this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.XtraBeamColumnForm_FormClosed);
+            ((System.ComponentModel.ISupportInitialize)(this.dockManager1)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.barAndDockingController1)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.barManager1)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.imageCollection2)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.calcEditX1.Properties)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.calcEditY1.Properties)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.calcEditZ1.Properties)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.calcEditZ2.Properties)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.calcEditY2.Properties)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.calcEditX2.Properties)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.calcEditAxialRotation.Properties)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.comboBoxEditSect.Properties)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.comboBoxEditMaterial.Properties)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.radioGroup1.Properties)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.radioGroup2.Properties)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.radioGroupPrSec.Properties)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.buttonEdit_name.Properties)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.groupControl1)).EndInit();
+            this.groupControl1.ResumeLayout(false);
+            this.groupControl1.PerformLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.groupControl2)).EndInit();
+            this.groupControl2.ResumeLayout(false);
+            this.groupControl2.PerformLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.groupControl3)).EndInit();
+            this.groupControl3.ResumeLayout(false);
+            this.ResumeLayout(false);
+            this.PerformLayout();
+
+        }
+
+        #endregion
+
+        private DevExpress.XtraBars.Docking.DockManager dockManager1;
+        private DevExpress.XtraBars.BarDockControl barDockControlLeft;
+        private DevExpress.XtraBars.BarDockControl barDockControlRight;
+        private DevExpress.XtraBars.BarDockControl barDockControlBottom;
+        private DevExpress.XtraBars.BarDockControl barDockControlTop;
+        private DevExpress.XtraBars.BarManager barManager1;
+        private DevExpress.XtraEditors.CalcEdit calcEditX1;
+        private DevExpress.XtraEditors.LabelControl labelControl1;
+        private DevExpress.XtraEditors.LabelControl labelControl3;
+        private DevExpress.XtraEditors.CalcEdit calcEditZ1;
+        private DevExpress.XtraEditors.LabelControl labelControl2;
+        private DevExpress.XtraEditors.CalcEdit calcEditY1;
+        private DevExpress.XtraEditors.LabelControl labelControl7;
+        private DevExpress.XtraEditors.CalcEdit calcEditAxialRotation;
+        private DevExpress.XtraEditors.LabelControl labelControl4;
+        private DevExpress.XtraEditors.CalcEdit calcEditZ2;
+        private DevExpress.XtraEditors.LabelControl labelControl5;
+        private DevExpress.XtraEditors.CalcEdit calcEditY2;
+        private DevExpress.XtraEditors.LabelControl labelControl6;
+        private DevExpress.XtraEditors.CalcEdit calcEditX2;
+        private DevExpress.XtraEditors.LabelControl labelControl9;
+        private DevExpress.XtraEditors.LabelControl labelControl8;
+        private DevExpress.XtraBars.BarAndDockingController barAndDockingController1;
+        private DevExpress.XtraEditors.ComboBoxEdit comboBoxEditSect;
+        private DevExpress.XtraEditors.ComboBoxEdit comboBoxEditMaterial;
+        private DevExpress.XtraEditors.LabelControl labelControl10;
+        private DevExpress.XtraEditors.RadioGroup radioGroup1;
+        private DevExpress.XtraEditors.RadioGroup radioGroup2;
+        private DevExpress.XtraEditors.RadioGroup radioGroupPrSec;
+        private DevExpress.XtraBars.Bar bar1;
+        private DevExpress.Utils.ImageCollection imageCollection2;
+        private DevExpress.XtraBars.BarButtonItem barButtonItemU;
+        private DevExpress.XtraEditors.SimpleButton simpleButtonLoads;
+        private DevExpress.XtraEditors.LabelControl labelControl1SD;
+        private DevExpress.XtraEditors.ButtonEdit buttonEdit_name;
+        private DevExpress.XtraEditors.GroupControl groupControl1;
+        private DevExpress.XtraEditors.GroupControl groupControl3;
+        private DevExpress.XtraEditors.GroupControl groupControl2;
+    }
+}

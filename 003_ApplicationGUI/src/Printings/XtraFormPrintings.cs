@@ -1,0 +1,29 @@
+using System.Windows.Forms;
+
+using PassiveView;
+using PassiveView.Properties;
+using PassiveView.Realisations;
+using PassiveView.Localization;
+using PassiveView.Application;
+using PassiveView.Notification;
+
+using PassiveView.Workplane;
+using PassiveView.Dpv;
+
+namespace ApplicationGUI.Printings
+{
+    /// <summary>
+    /// Печатные формы
+    /// </summary>
+    public partial class XtraFormPrintings : DevExpress.XtraEditors.XtraForm, PassiveView.Reports.IReportsOptionsVco, IModelVco, IApplicationForm
+    {
+        /// <summary>
+        /// Modal display; FormClosed disposes the form, so an instance cannot be shown again once
+        /// this returns.
+        /// </summary>
+        DialogResult IApplicationForm.ShowDialog()
+        {
+            return base.ShowDialog();
+        }
+    }
+}

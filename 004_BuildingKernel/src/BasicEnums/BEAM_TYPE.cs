@@ -1,0 +1,14 @@
+namespace BasicEnums
+{
+    /// <summary>
+    /// Transversal Grid Beam types available
+    /// </summary>
+    public enum BEAM_TYPE
+    {
+        /// <summary>
+        /// Values start at 1, so a default of zero matches no named member.
+        /// </summary>
+        FLEXIBLE = 1,
+        DOUBLEPINNED = 2,
+    }
+}

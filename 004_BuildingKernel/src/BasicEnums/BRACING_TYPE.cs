@@ -1,0 +1,16 @@
+namespace BasicEnums
+{
+    /// <summary>
+    /// Diagonal types
+    /// </summary>
+    public enum BRACING_TYPE
+    {
+        /// <summary>
+        /// Values start at 1; UNKNOWN is an explicit member rather than zero.
+        /// </summary>
+        V = 1,
+        Vx = 2,
+        X = 3,
+        UNKNOWN = 4,
+    };
+}

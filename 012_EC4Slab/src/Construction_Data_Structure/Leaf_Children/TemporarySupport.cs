@@ -1,0 +1,189 @@
+using System;
+using System.Runtime.Serialization;
+using Global_Classes;
+
+namespace EC4_Slab.Construction_Data_Structure.Leaf_Children
+{
+
+    /// <summary>
+    /// Leaf class: Lagerung starr für den Einbauzustand (Link: System Line)
+    /// </summary>
+	[Serializable()]
+	public class TemporarySupport : Leaf, ISerializable, ICloneable
+	{
+		
+        #region  Fields 
+
+        private FieldWithUndo m_Dx;
+        private FieldWithUndo m_Dy;
+        private FieldWithUndo m_Rz;
+
+        #endregion
+
+        #region  Properties 
+
+		/// <summary>
+		/// darf Verformungen des Systempunktes in X Richtung aufnehmen?
+		/// </summary>
+		public bool Dx 
+		{
+            get { return (bool)m_Dx.Value; }
+            set { m_Dx.Value = value; }
+		}
+
+
+		/// <summary>
+		/// darf Verformungen des Systempunktes in Y Richtung aufnehmen?
+		/// </summary>
+		public bool Dy 
+		{
+            get { return (bool)m_Dy.Value; }
+            set { m_Dy.Value = value; }
+		}
+
+		/// <summary>
+		/// darf Verdrehungen des Systempunktes um die Z-Achse aufnehmen?
+		/// </summary>
+		public bool Rz 
+		{
+            get { return (bool)m_Rz.Value; }
+            set { m_Rz.Value = value; }
+		}
+        #endregion
+
+        #region  Field Setter 
+
+		public void SetDx(bool val) 
+		{
+            m_Dx.SetNewValue(val);
+		}
+
+		public void SetDy(bool val) 
+		{
+            m_Dy.SetNewValue(val);
+		}
+
+		public void SetRz(bool val) 
+		{
+            m_Rz.SetNewValue(val);
+		}
+
+        #endregion
+
+
+        #region  Constructors
+
+		/// <summary>
+		/// Constructor, mit Eigenschaften initialisieren
+		/// </summary>
+		/// <param name="name">Namen des Lastpunkts</param>
+		/// <param name="position">Vector mit dem Mittelpunkt des Objekts</param>
+		/// <param name="inMediator">das mediator-Object</param>
+		public TemporarySupport(string name, Vector position, MediatorBase inMediator) : base(name, position, inMediator) 
+		{
+			m_Dx = new FieldWithUndo(this);
+			m_Dy = new FieldWithUndo(this);
+			m_Rz = new FieldWithUndo(this);
+            // The three degrees of freedom are fixed here and not taken from arguments: only Dy is
+            // true.
+            m_Dx.Value = false;
+            m_Dy.Value = true;
+            m_Rz.Value = false;
+
+			m_Position.Changed += new FieldWithUndoChangedEventHandler(m_Position_Changed);
+		}
+
+		/// <summary>
+		/// Copy-Constructor, wird benutzt wenn Kopie in den Undo/Redo-Stapel wandert.
+		/// </summary>
+		/// <param name="ts">Referenz auf die Vorlage.</param>
+		public TemporarySupport(TemporarySupport ts) : base(ts) 
+		{
+			m_Dx = new FieldWithUndo(this);
+			m_Dy = new FieldWithUndo(this);
+			m_Rz = new FieldWithUndo(this);
+            // The copy does not take Dx, Dy and Rz from the source but resets them to the same
+            // fixed values as a new object.
+            m_Dx.Value = false;
+            m_Dy.Value = true;
+            m_Rz.Value = false;
+			m_Position.Changed += new FieldWithUndoChangedEventHandler(m_Position_Changed);
+		}
+
+		/// <summary>
+		/// Erstellt eine Stützung ausgehend von serialisierten Daten.
+		/// </summary>
+		protected TemporarySupport(SerializationInfo info, StreamingContext context) : base(info, context) 
+		{
+			string file_VersNr = (string)info.GetString("TemporarySupportVersion");
+
+            // Any version above "1.0" throws; one below it leaves the fields null.
+            if (String.Compare(file_VersNr, "1.0") > 0)
+            {
+                throw new Exception("Invalid file version!");
+            }
+            else if (String.Compare(file_VersNr, "1.0") >= 0)
+            {
+                m_Dx = new FieldWithUndo(this);
+                m_Dy = new FieldWithUndo(this);
+                m_Rz = new FieldWithUndo(this);
+                // Dx, Dy and Rz are not read from the file; GetObjectData writes none of them, so
+                // edits to them are lost on save and load.
+                m_Dx.Value = false;
+                m_Dy.Value = true;
+                m_Rz.Value = false;
+            }
+        }
+
+        #endregion
+
+
+        #region  Implement ISerializable
+
+		/// <summary>
+		/// Serialiserungsmethode.
+		/// </summary>
+		public override void GetObjectData(SerializationInfo info, StreamingContext context) 
+		{
+			
+            base.GetObjectData(info, context);
+            // Only the version is written for this class; position and name come from the base
+            // class.
+            info.AddValue("TemporarySupportVersion", "1.0");
+
+		}
+
+		#endregion
+
+        #region  Implement ICloneable Interface
+
+		public override System.Object Clone() 
+		{
+			return new TemporarySupport(this);
+		}
+		#endregion
+
+
+        #region Event Handler 
+
+		/// <summary>
+		/// meldet dem Mediator, dass die Position geändert wurde.
+		/// </summary>
+		/// <param name="sender">Objekt, dass die Position geändert hat.</param>
+		/// <remarks>interner Ablauf unterscheidet nicht zwischen Richtungen</remarks>
+		private void m_Position_Changed(System.Object sender, FieldWithUndoChangedEventArgs e) 
+		{
+            // Sent on every position change, whatever the direction.
+            this.Mediator.HandleChange(this);
+		}
+        #endregion
+
+        #region  Implement Visitor Pattern 
+
+		public override void Accept(System.Object visitor) 
+		{
+			((VisitorBase)visitor).Visit(this);
+		}
+        #endregion
+	}
+}

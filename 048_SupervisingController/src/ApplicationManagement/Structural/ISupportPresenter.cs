@@ -1,0 +1,20 @@
+using System;
+using PassiveView;
+using BuildingApp;
+using BuildingKernel;
+using BasicOperations;
+using PassiveView.ApplicationManagement.Loads;
+
+namespace SupervisingController.ApplicationManagement.Structural
+{
+    /// <summary>
+    /// Has the same lifecycle contract as ILoadsPresenter, applied to supports.
+    /// </summary>
+    public interface ISupportPresenter : IModelPresenter, IObserver
+    {
+        void NotifyClose();
+        IRequestManager RequestManager { get; }
+        event EventHandler Disposed;
+        
+    }
+}

@@ -1,0 +1,10 @@
+namespace PriveVex.Common.Configuration
+{
+    public interface IConfiguration
+    {
+        /// <summary>
+        /// Returns the settings wrapper for this configuration.
+        /// </summary>
+        IConfigurationSettings GetConfigSettings();
+    }
+}

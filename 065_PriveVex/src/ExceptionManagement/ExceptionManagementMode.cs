@@ -1,0 +1,14 @@
+namespace PriveVex.ExceptionManagement
+{
+	//
+	// ExceptionManagementMode enumeration
+	//
+	public enum ExceptionManagementMode
+	{
+		/// <summary>
+		/// Off = 0 is the default.
+		/// </summary>
+		Off = 0,
+		On = 1
+	}
+}

@@ -1,0 +1,25 @@
+//.............
+using EC4.BaseTypes;
+
+namespace EC4.Tools.Tool_Modular_Ratio.Designers_Modular_Ratio
+{
+    public sealed class ModularRatio
+    {
+        /// <summary>
+        /// Example: Ea 210000, Ecm 35000 gives 6 short-term and 18 for permanent or derived loads.
+        /// </summary>
+        public static double get_Modular_Ratio(LOAD_APPLICATION_PHASE Load_Application_Phase, LOAD_TYPE Load_Type, double Ea, double Ecm, bool is_attic)
+        {
+            if (Load_Application_Phase == LOAD_APPLICATION_PHASE.APPLIED_ON_SLAB_CONCRETE)
+            {
+                if (Load_Type == LOAD_TYPE.PERMANENT || Load_Type == LOAD_TYPE.DERIVED)
+                    return 3f * Ea / Ecm;
+                else
+                    return Ea / Ecm;
+            }
+            else
+                return 1500;
+        }
+    }
+
+}

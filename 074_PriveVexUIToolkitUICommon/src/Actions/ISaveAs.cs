@@ -1,0 +1,5 @@
+using PriveVex.Common.Listeners;
+
+namespace PriveVex.UIToolkit.UICommon.Actions
+{
+}

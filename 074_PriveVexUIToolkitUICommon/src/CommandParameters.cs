@@ -1,0 +1,6 @@
+using System.Drawing.Design;
+using System.Windows.Forms;
+
+namespace PriveVex.UIToolkit.UICommon
+{
+}

@@ -1,0 +1,5 @@
+using System.Xml.XPath;
+
+namespace PriveVex.UIToolkit.UICommon
+{
+}

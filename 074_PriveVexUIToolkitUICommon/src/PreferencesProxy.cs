@@ -1,0 +1,6 @@
+using System.Windows.Forms;
+using System.Drawing.Design;
+
+namespace PriveVex.UIToolkit.UICommon
+{
+}

@@ -1,0 +1,8 @@
+using System.Windows.Forms;
+
+using PriveVex.Common;
+using PriveVex.UIToolkit.UICommon;
+
+namespace PriveVex.UIToolkit.UICommon 
+{
+}

@@ -1,0 +1,8 @@
+namespace BuildingApp.BuildingStruct.Creature.RunInfo
+{
+    public enum INSTANT_MD_TYPE
+    {
+        STAND_ALONE,
+        LINKED
+    }
+}

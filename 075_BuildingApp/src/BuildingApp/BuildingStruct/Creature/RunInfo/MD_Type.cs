@@ -1,0 +1,8 @@
+namespace BuildingApp.BuildingStruct.Creature.RunInfo
+{
+    public enum MD_TYPE
+    {
+        SELF,
+        RELATED
+    }
+}

@@ -1,0 +1,22 @@
+namespace BuildingApp.BuildingStruct.Section
+{
+  /// <summary>
+  /// Each name matches a profile attribute, so it can be passed to the enum overload of
+  /// GetProfileAttribute instead of a string.
+  /// </summary>
+  public enum ProfileAttribute
+  {
+    Ax,
+    Ay,
+    Az,
+    Ix,
+    Iy,
+    Iz,
+    h,
+    Wely,
+    Welz,
+    Wply,
+    Wplz,
+    Iw
+  }
+}

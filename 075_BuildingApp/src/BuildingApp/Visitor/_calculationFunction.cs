@@ -1,0 +1,10 @@
+using BuildingKernel;
+
+namespace BuildingApp.Visitor
+{
+  /// <summary>
+  /// A calculation function that receives any model component and perform 
+  /// any arbitrary calculation against it.
+  /// </summary>
+  public delegate double _calculationFunction(ModelComponent mc);
+}

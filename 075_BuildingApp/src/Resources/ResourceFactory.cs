@@ -1,0 +1,6 @@
+using System.Drawing.Drawing2D;
+using BuildingKernel.LicensedGUI;
+
+namespace Resources
+{
+}
