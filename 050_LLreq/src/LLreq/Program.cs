@@ -202,7 +202,7 @@ namespace LLreq
 
                 // The license object is located through its COM ProgID but created in-process by
                 // reflection. Without a registration, type is null and the run returns -10.
-                var type = Type.GetTypeFromProgID("LicenseVerifierLibrary.License");
+                var type = Microsoft.VisualBasic.Interaction.CreateObject("LicenseVerifierLibrary.License").GetType();
                 var assembly = type.Assembly;
                 var assemblyName = assembly.FullName;
                 var licenseType = assembly.GetType("LicenseVerifierLibrary.License");
