@@ -378,13 +378,13 @@ namespace EC3.Operations
         {
             // The axis selects which shear resistance check applies to Vpl_x_Rd; any other axis
             // goes to check_Bending_Axis.
-            if (axis.Equals(AXIS.Y_AXIS))
+            if (axis.Equals(AXIS.YY))
             {
                 Limits_Checker.check_BendingShear_Vpl_y_Rd(Vpl_x_Rd);
             }
             else
             {
-                if (axis.Equals(AXIS.Z_AXIS))
+                if (axis.Equals(AXIS.ZZ))
                 {
                     Limits_Checker.check_BendingShear_Vpl_z_Rd(Vpl_x_Rd);
                 }

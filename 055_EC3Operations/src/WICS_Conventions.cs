@@ -621,9 +621,9 @@ namespace EC3.Operations
         /// </summary>
         public static double get_rho_x(double Vxsd, double Vpl_x_Rd, AXIS axis)
         {
-            if (axis == AXIS.Y) Limits_Checker.check_BendingShear_Vpl_y_Rd(Vpl_x_Rd);
+            if (axis == AXIS.YY) Limits_Checker.check_BendingShear_Vpl_y_Rd(Vpl_x_Rd);
             else
-                if (axis == AXIS.Z) Limits_Checker.check_BendingShear_Vpl_z_Rd(Vpl_x_Rd);
+                if (axis == AXIS.ZZ) Limits_Checker.check_BendingShear_Vpl_z_Rd(Vpl_x_Rd);
                 else Limits_Checker.check_Bending_Axis(axis);
             // Only the check that matches the axis runs; any other axis goes to
             // check_Bending_Axis.

@@ -1,0 +1,59 @@
+// Stands in for the DevExpress.XtraEditors plain controls: LabelControl, SimpleButton, GroupControl,
+// PanelControl, SplitterControl, SplitContainerControl — each the matching System.Windows.Forms control.
+using System.Windows.Forms;
+using DevExpress.Utils;
+using DevExpress.XtraEditors.Controls;
+
+namespace DevExpress.XtraEditors
+{
+    public class LabelControl : Label
+    {
+        public LabelControl() { AutoSize = true; }
+
+        public AppearanceObject Appearance { get; } = new AppearanceObject();
+
+        public new BorderStyles BorderStyle { get; set; } = BorderStyles.Default;
+    }
+
+    public class SimpleButton : Button
+    {
+        private object imageList;
+
+        /// <summary>An ImageCollection or ImageList whose image ImageIndex shows on the button.</summary>
+        public new object ImageList
+        {
+            get { return imageList; }
+            set { imageList = value; base.ImageList = ImageCollection.ToImageList(value); }
+        }
+    }
+
+    public class GroupControl : GroupBox
+    {
+        public BorderStyles BorderStyle { get; set; } = BorderStyles.Default;
+    }
+
+    public class PanelControl : Panel
+    {
+        public new BorderStyles BorderStyle { get; set; } = BorderStyles.Default;
+    }
+
+    public class SplitterControl : Splitter
+    {
+    }
+
+    public class SplitContainerControl : SplitContainer
+    {
+        /// <summary>True places Panel1 left of Panel2, false above it.</summary>
+        public bool Horizontal
+        {
+            get { return Orientation == Orientation.Vertical; }
+            set { Orientation = value ? Orientation.Vertical : Orientation.Horizontal; }
+        }
+
+        public int SplitterPosition
+        {
+            get { return SplitterDistance; }
+            set { SplitterDistance = value; }
+        }
+    }
+}

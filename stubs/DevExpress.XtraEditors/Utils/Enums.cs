@@ -1,0 +1,9 @@
+// Stands in for DevExpress.Utils enumerations (DefaultBoolean, FormatType, ToolTipIconType).
+namespace DevExpress.Utils
+{
+    public enum DefaultBoolean { True, False, Default }
+
+    public enum FormatType { None, Numeric, DateTime, Custom }
+
+    public enum ToolTipIconType { None, Application, Asterisk, Error, Exclamation, Hand, Information, Question, Warning, WindLogo }
+}

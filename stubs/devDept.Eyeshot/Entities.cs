@@ -1,0 +1,202 @@
+// Stand-in for the drawable entities of devDept.Eyeshot.Standard (Entity, Line, Mesh, Joint,
+// Quad, Point, LinearPath, BlockReference). A renderer stand-in: each keeps its vertices, colour
+// and flags and moves/rotates them when asked; nothing is drawn.
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using devDept.Eyeshot.Geometry;
+
+namespace devDept.Eyeshot.Standard
+{
+    public class Entity
+    {
+        private Point3D[] vertices = new Point3D[0];
+
+        public Entity() : this(Color.Black) { }
+        public Entity(Color color) { Color = color; Visible = true; Selectable = true; LineWeight = 1; }
+
+        public Color Color { get; set; }
+        public bool Visible { get; set; }
+        public bool Selected { get; set; }
+        public bool Selectable { get; set; }
+        public object EntityData { get; set; }
+        public float LineWeight { get; set; }
+
+        public Point3D[] Vertices
+        {
+            get { return vertices; }
+            set { vertices = value ?? new Point3D[0]; }
+        }
+
+        public virtual Point3D Start { get { return vertices.Length > 0 ? vertices[0] : new Point3D(); } }
+        public virtual Point3D End { get { return vertices.Length > 0 ? vertices[vertices.Length - 1] : new Point3D(); } }
+
+        public void Move(double dx, double dy, double dz)
+        {
+            foreach (Point3D p in vertices)
+            {
+                if (p == null) continue;
+                p.X += dx; p.Y += dy; p.Z += dz;
+            }
+        }
+
+        public void Move(Vector3D delta) { Move(delta.X, delta.Y, delta.Z); }
+        public void MoveX(double dx) { Move(dx, 0, 0); }
+        public void MoveY(double dy) { Move(0, dy, 0); }
+        public void MoveZ(double dz) { Move(0, 0, dz); }
+
+        /// <summary>Rotations about the axes through the origin; the angle is in degrees.</summary>
+        public void RotateX(double angle) { foreach (Point3D p in vertices) if (p != null) p.RotateX(angle); }
+        public void RotateY(double angle) { foreach (Point3D p in vertices) if (p != null) p.RotateY(angle); }
+        public void RotateZ(double angle) { foreach (Point3D p in vertices) if (p != null) p.RotateZ(angle); }
+
+        /// <summary>Nothing is drawn by this stand-in.</summary>
+        public virtual void Draw() { }
+
+        public virtual void Animate(int frameNumber) { }
+    }
+
+    public class Line : Entity
+    {
+        public Line(Point3D start, Point3D end, Color color) : base(color)
+        {
+            Vertices = new Point3D[] { new Point3D(start), new Point3D(end) };
+        }
+
+        public Line(double x1, double y1, double z1, double x2, double y2, double z2, Color color)
+            : this(new Point3D(x1, y1, z1), new Point3D(x2, y2, z2), color) { }
+
+        public Point3D StartPoint { get { return Vertices[0]; } set { Vertices[0] = value; } }
+        public Point3D EndPoint { get { return Vertices[1]; } set { Vertices[1] = value; } }
+    }
+
+    public class Point : Entity
+    {
+        public Point(double x, double y, double z, Color color) : base(color)
+        {
+            Vertices = new Point3D[] { new Point3D(x, y, z) };
+        }
+    }
+
+    public class LinearPath : Entity
+    {
+        public LinearPath(int count, Color color) : base(color)
+        {
+            Vertices = new Point3D[count];
+        }
+    }
+
+    public class Quad : Entity
+    {
+        public Quad(Point3D p1, Point3D p2, Point3D p3, Point3D p4, Color color) : base(color)
+        {
+            Vertices = new Point3D[] { new Point3D(p1), new Point3D(p2), new Point3D(p3), new Point3D(p4) };
+        }
+    }
+
+    /// <summary>A sphere-like joint marker: kept as its centre, radius and slices.</summary>
+    public class Joint : Entity
+    {
+        public Joint(Point3D center, double radius, int slices, Color color) : base(color)
+        {
+            Vertices = new Point3D[] { new Point3D(center) };
+            Radius = radius;
+            Slices = slices;
+        }
+
+        public double Radius { get; private set; }
+        public int Slices { get; private set; }
+    }
+
+    /// <summary>
+    /// A mesh kept as its vertices: a face is its outline at z = 0, an extrusion adds the outline
+    /// moved by the extrusion vector.
+    /// </summary>
+    public class Mesh : Entity
+    {
+        public Mesh() { }
+        public Mesh(Color color) : base(color) { }
+
+        public void MakeFace(Point2D[] outer) { MakeFace(outer, (Point2D[][])null); }
+
+        public void MakeFace(Point2D[] outer, Point2D[][] holes)
+        {
+            List<Point3D> points = new List<Point3D>();
+            foreach (Point2D p in outer) points.Add(new Point3D(p.X, p.Y, 0));
+            if (holes != null)
+                foreach (Point2D[] hole in holes)
+                    if (hole != null)
+                        foreach (Point2D p in hole) points.Add(new Point3D(p.X, p.Y, 0));
+            Vertices = points.ToArray();
+        }
+
+        public void MakeFace(PointF[] outer, PointF[][] holes)
+        {
+            Point2D[] o = Array.ConvertAll(outer, p => new Point2D(p.X, p.Y));
+            Point2D[][] h = holes == null ? null : Array.ConvertAll(holes, a => a == null ? null : Array.ConvertAll(a, p => new Point2D(p.X, p.Y)));
+            MakeFace(o, h);
+        }
+
+        public void Extrude(double depth) { Extrude(new Vector3D(0, 0, depth)); }
+
+        public void Extrude(Vector3D direction)
+        {
+            Point3D[] bottom = Vertices;
+            Point3D[] all = new Point3D[bottom.Length * 2];
+            for (int i = 0; i < bottom.Length; i++)
+            {
+                all[i] = bottom[i];
+                all[bottom.Length + i] = new Point3D(bottom[i].X + direction.X, bottom[i].Y + direction.Y, bottom[i].Z + direction.Z);
+            }
+            Vertices = all;
+        }
+
+        /// <summary>A box with one corner at the origin.</summary>
+        public void MakeBox(double width, double depth, double height)
+        {
+            MakeFace(new Point2D[] { new Point2D(0, 0), new Point2D(width, 0), new Point2D(width, depth), new Point2D(0, depth) });
+            Extrude(height);
+        }
+
+        /// <summary>A cylinder along Z from the origin, kept as its two rims of slices points.</summary>
+        public void MakeCylinder(double radius, double height, int slices)
+        {
+            Point2D[] rim = new Point2D[Math.Max(3, slices)];
+            for (int i = 0; i < rim.Length; i++)
+            {
+                double a = 2 * Math.PI * i / rim.Length;
+                rim[i] = new Point2D(radius * Math.Cos(a), radius * Math.Sin(a));
+            }
+            MakeFace(rim);
+            Extrude(height);
+        }
+
+        /// <summary>Turns the faces the other way; the vertex order is reversed.</summary>
+        public void FlipNormal()
+        {
+            Point3D[] v = Vertices;
+            Array.Reverse(v);
+        }
+
+        public void MergeWith(Mesh other)
+        {
+            Point3D[] merged = new Point3D[Vertices.Length + other.Vertices.Length];
+            Vertices.CopyTo(merged, 0);
+            other.Vertices.CopyTo(merged, Vertices.Length);
+            Vertices = merged;
+        }
+    }
+
+    /// <summary>An insertion of the named block with the given transformation.</summary>
+    public class BlockReference : Entity
+    {
+        public BlockReference(Transformation transformation, string blockName)
+        {
+            Transformation = transformation;
+            BlockName = blockName;
+        }
+
+        public Transformation Transformation { get; set; }
+        public string BlockName { get; set; }
+    }
+}
