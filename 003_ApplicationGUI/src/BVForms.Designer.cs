@@ -2,19 +2,15 @@ using System;
 using System.Windows.Forms;
 using System.Drawing;
 
-using DevExpress.Skins;
 using DevExpress.LookAndFeel;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.Utils;
 using DevExpress.XtraBars;
-using DevExpress.XtraBars.Helpers;
 
 
 using devDept.Eyeshot;
-using devDept.Eyeshot.Entities;
 using devDept.Eyeshot.Labels;
-using devDept.Eyeshot.Trees;
 using Model;
 
 using Ogl;

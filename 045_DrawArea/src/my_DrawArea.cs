@@ -7,7 +7,6 @@ using System.Drawing;
 using PassiveView.Sections;
 using BuildingKernel;
 using devDept.Eyeshot.Standard;
-using devDept.Geometry;
 using MVP_Ogl;
 
 #endregion

@@ -8,7 +8,6 @@ using PassiveView.Results;
 using PassiveView.Sections;
 using BuildingKernel;
 using devDept.Eyeshot.Standard;
-using devDept.Geometry;
 using MVP_Ogl;
 #endregion
 

@@ -1,7 +1,6 @@
 using System.Drawing;
 using System.ComponentModel;
 using DevExpress.XtraReports.UI;
-using DevExpress.XtraPrinting.Drawing;
 using System.Resources;
 
 namespace EC4_Beam.ReportTool

@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 using DevExpress.Utils;
-using DevExpress.Utils.Registrator;
 using DevExpress.XtraEditors;
 
 
@@ -11,15 +10,10 @@ using BuildingKernel;
 using BuildingMath;
 
 using devDept.Eyeshot;
-using devDept.Eyeshot.Entities;
-using devDept.Eyeshot.Translators;
-using devDept.Graphics;
 
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraVerticalGrid.Rows;
-using DevExpress.XtraVerticalGrid.Events;
-using DevExpress.XtraVerticalGrid.ViewInfo;
 using DevExpress.XtraTreeList.Columns;
 
 

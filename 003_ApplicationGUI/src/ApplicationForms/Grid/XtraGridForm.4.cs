@@ -4,7 +4,6 @@ using DevExpress.XtraEditors;
 using DevExpress.LookAndFeel;
 using Criterion.FlowControl;
 using PassiveView.ApplicationManagement.Grid;
-using DevExpress.XtraTabbedMdi;
 using BasicOperations;
 using BasicOperations.InputData;
 using DevExpress.XtraTab;

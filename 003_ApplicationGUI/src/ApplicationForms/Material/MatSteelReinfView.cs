@@ -3,9 +3,7 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
-using DevExpress.XtraEditors.HelperControls;
 using DevExpress.XtraTreeList.Nodes;
-using DevExpress.XtraTreeList.Localization;
 using DevExpress.LookAndFeel;
 using PassiveView;
 

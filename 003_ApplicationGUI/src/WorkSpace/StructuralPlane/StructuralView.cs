@@ -9,7 +9,6 @@ using DevExpress.XtraEditors;
 using PassiveView;
 using DevExpress.XtraTreeList;
 using PassiveView.WorkSpace;
-using DevExpress.XtraEditors.Popup;
 using ApplicationGUI.WorkSpace;
 using BasicOperations;
 using PassiveView.MainView;

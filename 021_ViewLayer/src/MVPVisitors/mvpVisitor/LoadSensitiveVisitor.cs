@@ -16,7 +16,6 @@ using System.Drawing;
 using System.Windows.Forms;
 
 using devDept.Eyeshot;
-using devDept.Graphics;
 
 using BuildingApp;
 using BuildingApp.BuildingStruct.Loads; 

@@ -1,7 +1,6 @@
 using System.Linq;
 using BuildingApp.BuildingStruct.Section.SteelProfiles;
 using BuildingKernel;
-using devDept.Eyeshot.Entities;
 using MVPVisitors.mvpVisitor;
 using PassiveView;
 

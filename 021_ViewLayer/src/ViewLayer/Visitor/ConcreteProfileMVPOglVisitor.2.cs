@@ -3,9 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using devDept.Eyeshot;
-using devDept.Graphics;
-using devDept.Eyeshot.Entities;
-using devDept.Geometry;
 
 using BasicOperations.Point2D;
 using BasicOperations.ConfigurationAdapter;

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using BuildingApp.BuildingStruct.Section.SteelProfiles;
 using BuildingKernel;
-using devDept.Eyeshot.Entities;
 using MVPVisitors.mvpVisitor;
 using PassiveView;
 

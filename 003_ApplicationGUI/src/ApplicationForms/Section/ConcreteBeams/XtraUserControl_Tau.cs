@@ -4,7 +4,6 @@ using DevExpress.XtraEditors;
 using PassiveView;
 using DevExpress.LookAndFeel;
 using PassiveView.ApplicationManagement.Section;
-using devDept.Geometry;
 using Criterion.DeepEndsGUIControls;
 using ApplicationGUI.ApplicationForms.Section.ConcreteBeams.Sections.supportBar;
 
