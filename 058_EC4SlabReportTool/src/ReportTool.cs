@@ -11,7 +11,6 @@ namespace EC4_Slab.ReportTool
 	#region Using Directives
 	using Global_Classes;
 	using DevExpress.XtraReports.UI;
-	using DevExpress.XtraReports.UserDesigner;
 	using EC4.BaseTypes;
 	using EC4_Slab.EC4SlabApp;
 	using EC4_Slab.Construction_Data_Structure;
