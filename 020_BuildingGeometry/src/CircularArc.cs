@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using BuildingMath.Geometry;
 using BuildingMath.Math;
 
 namespace BuildingGeometry

@@ -1,6 +1,5 @@
 using System;
 using BuildingMath.Math.Geometry3D;
-using BuildingMath.Geometry;
 namespace BuildingGeometry
 {
     [Serializable]

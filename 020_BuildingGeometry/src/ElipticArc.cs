@@ -1,4 +1,3 @@
-using BuildingMath.Geometry;
 using BuildingMath.Math;
 
 namespace BuildingGeometry

@@ -1,6 +1,6 @@
 using System;
 using System.Collections.Generic;
-using BuildingMath.Geometry;
+using static BuildingMath.Geometry;
 using BuildingMath.Math;
 using BuildingMath.Math.Geometry3D;
 

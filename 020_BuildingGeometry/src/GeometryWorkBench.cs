@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using BuildingMath.Geometry;
 using BuildingMath.Math;
 
 namespace BuildingGeometry

@@ -4,7 +4,6 @@ using Collections = System.Collections;
 using Generic = System.Collections.Generic;
 
 using BuildingMath;
-using BuildingMath.Math.GraphTheory;
 using BuildingMath.Math;
 using MV = BuildingMath.Math.Geometry3D;
 using Mair =BuildingMath.Math.Geometry3D;

@@ -2,7 +2,7 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
-using BuildingMath.Geometry;
+using static BuildingMath.Geometry;
 
 namespace BuildingGeometry
 {

@@ -46,7 +46,8 @@ namespace Global_Classes
 		UROTMOM   = 20,
 		UANGLEN   = 21,
 		UINVLEN   = 22,	  // 1 / Length
-		UINVMASS  = 23 // 1/Mass
+		UINVMASS  = 23, // 1/Mass
+		UINERTIA_ = 24	  // Length^6 (warping)
 	}
 
 }

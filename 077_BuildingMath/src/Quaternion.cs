@@ -50,12 +50,12 @@ namespace BuildingMath
             C = Geometry.DegToRad(z) / 2f;
             
 
-            double cosA = Math.Cos(A);
-            double cosB = Math.Cos(B);
-            double cosC = Math.Cos(C);
-            double sinA = Math.Sin(A);
-            double sinB = Math.Sin(B);
-            double sinC = Math.Sin(C);
+            double cosA = System.Math.Cos(A);
+            double cosB = System.Math.Cos(B);
+            double cosC = System.Math.Cos(C);
+            double sinA = System.Math.Sin(A);
+            double sinB = System.Math.Sin(B);
+            double sinC = System.Math.Sin(C);
 
             double temp1 = cosB * cosC;
             double temp2 = sinB * sinC;
@@ -75,9 +75,9 @@ namespace BuildingMath
 
             // Relies on w lying in [-1, 1]; Normalize clamps it so Acos cannot return NaN from
             // rounding.
-            angle = Math.Acos(w);
+            angle = System.Math.Acos(w);
 
-            sinholder = Math.Sqrt(x * x + y * y + z * z);
+            sinholder = System.Math.Sqrt(x * x + y * y + z * z);
             // No vector part means no rotation, so a fixed unit Z axis and zero angle are
             // returned.
             if (sinholder == 0)
@@ -99,7 +99,7 @@ namespace BuildingMath
 
             // After dividing by sinholder the axis is already unit length; this second pass keeps
             // it unit against rounding.
-            double mag = Math.Sqrt(x1 * x1 + y1 * y1 + z1 * z1);
+            double mag = System.Math.Sqrt(x1 * x1 + y1 * y1 + z1 * z1);
 
             if (mag == 0)
             {
@@ -119,22 +119,22 @@ namespace BuildingMath
 
             // from http://www.euclideanspace.com/maths/geometry/rotations/conversions/matrixToAngle/index.htm
             //một số công thức có thể sai!
-            double c1 = Math.Cos(Geometry.DegToRad(angleX));
-            double s1 = Math.Sin(Geometry.DegToRad(angleX));
-            double c2 = Math.Cos(Geometry.DegToRad(angleY));
-            double s2 = Math.Sin(Geometry.DegToRad(angleY));
-            double c3 = Math.Cos(Geometry.DegToRad(angleZ));
-            double s3 = Math.Sin(Geometry.DegToRad(angleZ));
+            double c1 = System.Math.Cos(Geometry.DegToRad(angleX));
+            double s1 = System.Math.Sin(Geometry.DegToRad(angleX));
+            double c2 = System.Math.Cos(Geometry.DegToRad(angleY));
+            double s2 = System.Math.Sin(Geometry.DegToRad(angleY));
+            double c3 = System.Math.Cos(Geometry.DegToRad(angleZ));
+            double s3 = System.Math.Sin(Geometry.DegToRad(angleZ));
 
             // Trace-style formula (trace - 1) / 2 for the rotation angle; values drifting outside
             // [-1, 1] make Acos return NaN.
             double testValue = (c2 * c3 + c3 * c1 + s1 * s3 * s2 + c1 * c2 - 1) / 2;
-            double newAngle = Math.Acos(testValue);
+            double newAngle = System.Math.Acos(testValue);
 
             angle = Geometry.RadToDeg(newAngle);
-            x1 = (c2 * s1 + s1 * c3 - s3 * s2 * c1) / 2 * (Math.Sin(newAngle));
-            y1 = (s1 * s3 + s2 * c3 * c1 + s2) / 2 * (Math.Sin(newAngle));
-            z1 = (s3 * c2 + c1 * s3 - s2 * c3 * s1) / 2 * (Math.Sin(newAngle));
+            x1 = (c2 * s1 + s1 * c3 - s3 * s2 * c1) / 2 * (System.Math.Sin(newAngle));
+            y1 = (s1 * s3 + s2 * c3 * c1 + s2) / 2 * (System.Math.Sin(newAngle));
+            z1 = (s3 * c2 + c1 * s3 - s2 * c3 * s1) / 2 * (System.Math.Sin(newAngle));
         }
 
         // Sets this quaternion to rotate about
@@ -154,8 +154,8 @@ namespace BuildingMath
 
             double A = Geometry.DegToRad(angle) / 2f;
 
-            w = Math.Cos(A);
-            double sinA = Math.Sin(A);
+            w = System.Math.Cos(A);
+            double sinA = System.Math.Sin(A);
             x = xv * sinA;
             y = yv * sinA;
             z = zv * sinA;
@@ -193,7 +193,7 @@ namespace BuildingMath
 
             // Length is measured after zero clamping, so a quaternion whose components are all
             // under the threshold becomes the identity.
-            double Length = Math.Sqrt((x * x) + (y * y) + (z * z) + (w * w));
+            double Length = System.Math.Sqrt((x * x) + (y * y) + (z * z) + (w * w));
             if (Length == 0)
             {
                 x = y = z = 0;
@@ -239,7 +239,7 @@ namespace BuildingMath
 
         void ZERO_CLAMP(ref double x)
         {
-            if (EPSILON > Math.Abs(x)) x = 0f;
+            if (EPSILON > System.Math.Abs(x)) x = 0f;
         }
 
         public static void GetMultipleRotation(out double x1, out double y1, out double z1, out double angle, double angleX, double angleY, double angleZ)

@@ -1,5 +1,6 @@
 using System;
 using System.Linq;
+using Global_Classes;
  
 namespace BasicOperations
 {

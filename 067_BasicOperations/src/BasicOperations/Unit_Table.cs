@@ -1,6 +1,7 @@
 using System;
 using System.Data;
 using System.Collections;
+using Global_Classes;
 
 namespace BasicOperations
 {

@@ -1,4 +1,5 @@
 using System;
+using Global_Classes;
 
 namespace BasicOperations{
 	public class VELRANEX_Math

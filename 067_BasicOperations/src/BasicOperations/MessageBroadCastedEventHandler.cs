@@ -1,0 +1,4 @@
+namespace BasicOperations
+{
+	public delegate void MessageBroadCastedEventHandler(object sender, MessageBroadCastedEventArgs e);
+}

@@ -1,0 +1,12 @@
+namespace BasicOperations
+{
+	/// <summary>
+	/// Which string table a Resourcer reads.
+	/// </summary>
+	public enum RESOURCE_TYPE
+	{
+		UI_STRINGS,
+		SYSTEM,
+		OCCUPANCY
+	}
+}

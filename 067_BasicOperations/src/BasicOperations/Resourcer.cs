@@ -1,0 +1,40 @@
+using System.Globalization;
+using System.Resources;
+
+namespace BasicOperations
+{
+	/// <summary>
+	/// Localized strings of one RESOURCE_TYPE, in the culture of ConfigurationAdapter.Culture.
+	/// The tables are the ResourceMan.Resources ones embedded in this assembly: UI_STRINGS reads
+	/// ComponentRes, the others MainResources.
+	/// </summary>
+	public class Resourcer
+	{
+		private ResourceManager m_ResourceManager;
+		private CultureInfo m_CInfo;
+
+		public Resourcer(RESOURCE_TYPE type)
+		{
+			string baseName;
+			switch (type)
+			{
+				case RESOURCE_TYPE.UI_STRINGS:
+					baseName = "ResourceMan.Resources.ComponentRes";
+					break;
+				default:
+					baseName = "ResourceMan.Resources.MainResources";
+					break;
+			}
+			m_ResourceManager = new ResourceManager(baseName, typeof(Resourcer).Assembly);
+			m_CInfo = new CultureInfo(ConfigurationAdapter.Culture, true);
+		}
+
+		/// <summary>
+		/// Null when the key is in no table of the culture or its parents.
+		/// </summary>
+		public string GetResourceString(string str)
+		{
+			return m_ResourceManager.GetString(str, m_CInfo);
+		}
+	}
+}

@@ -1,0 +1,4 @@
+namespace BasicOperations
+{
+	public delegate void Unit_TableChangeEventHandler(object sender, Unit_TableChangeEventArgs e);
+}

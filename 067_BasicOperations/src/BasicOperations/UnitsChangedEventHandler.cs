@@ -1,0 +1,6 @@
+using System;
+
+namespace BasicOperations
+{
+	public delegate void UnitsChangedEventHandler(object sender, EventArgs e);
+}

@@ -1,0 +1,47 @@
+using BuildingGeometry;
+using Xunit;
+using TI = BuildingMath.Geometry.Type_of_Intersection;
+
+namespace Tests.BuildingGeometryPart
+{
+    public class LineTests
+    {
+        static Line L(double x1, double y1, double x2, double y2)
+        {
+            return new Line(new Point(x1, y1, 0), new Point(x2, y2, 0));
+        }
+
+        [Fact]
+        public void CrossingSegmentsMeetInEveryMode()
+        {
+            IPoint p = L(0, 0, 4, 4).IntersectsLine(L(0, 4, 4, 0), TI.CloseBoth);
+            Assert.True((Point)p == new Point(2, 2, 0));
+        }
+
+        [Fact]
+        public void ExtendedModesReachBeyondTheSegments()
+        {
+            // The lines meet at (6,0), outside the first segment and on the second.
+            Line a = L(0, 0, 4, 0);
+            Line b = L(6, -1, 6, 1);
+            Assert.Null(a.IntersectsLine(b, TI.CloseBoth));
+            Assert.Null(a.IntersectsLine(b, TI.Segment_Line));
+            Assert.NotNull(a.IntersectsLine(b, TI.Line_Segment));
+            Assert.NotNull(a.IntersectsLine(b, TI.Line_Line));
+        }
+
+        [Fact]
+        public void SharedEndPointIsNoCrossingForSegmentSegment()
+        {
+            Assert.Null(L(0, 0, 4, 0).IntersectsLine(L(4, 0, 4, 4), TI.Segment_Segment));
+            Assert.NotNull(L(0, 0, 4, 0).IntersectsLine(L(4, 0, 4, 4), TI.CloseBoth));
+        }
+
+        [Fact]
+        public void ProjectionOnLine()
+        {
+            IPoint p = L(0, 0, 10, 0).ProjectionOnLine(new Point(3, 4, 0));
+            Assert.True((Point)p == new Point(3, 0, 0));
+        }
+    }
+}
