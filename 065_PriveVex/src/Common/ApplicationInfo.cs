@@ -6,7 +6,6 @@ using System.Configuration;
 using System.Threading;
 using Microsoft.VisualBasic.CompilerServices;
 using Microsoft.Win32;
-using PriveVex.Common.Licensing;
 using PriveVex.Common.Windows;
 
 namespace PriveVex.Common {

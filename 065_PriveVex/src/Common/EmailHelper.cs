@@ -38,7 +38,7 @@ namespace PriveVex.Common
 			{
 				// Body joins with "?" when there is no subject and with "&" otherwise. Subject and
 				// body are not URL-encoded.
-				str += Conversions.ToString(Interaction.IIf((Strings.StrComp(Subject, "", CompareMethod.Binary)) == 0, "?", "&"));
+				str += Conversions.ToString(Microsoft.VisualBasic.Interaction.IIf((Strings.StrComp(Subject, "", CompareMethod.Binary)) == 0, "?", "&"));
 				str = str + "body=" + Body;
 			}
 			try

@@ -97,7 +97,7 @@ namespace PriveVex.Common
 			// Larger amounts only beep and add no words.
 			if (num > 999999999999)
 			{
-				Interaction.Beep();
+				Microsoft.VisualBasic.Interaction.Beep();
 				return moneyText;
 			}
 		

@@ -44,7 +44,7 @@ namespace PriveVex.Common
             }
             if (!string.IsNullOrEmpty(body))
             {
-                pno += (string)Interaction.IIf(string.IsNullOrEmpty(subject), "?", "&");
+                pno += (string)Microsoft.VisualBasic.Interaction.IIf(string.IsNullOrEmpty(subject), "?", "&");
                 pno = pno + "body=" + body;
             }
 

@@ -10,7 +10,6 @@ using System.Windows.Forms;
 using PriveVex.Common.IO;
 using PriveVex.Common.Reflection;
 using PriveVex.Common.Cryptography;
-using PriveVex.EnterpriseLibrary.Logging;
 
 namespace PriveVex.Common.AssemblyHelper
 {

@@ -7,7 +7,7 @@ namespace PriveVex.Common.AssemblyHelper {
 	/// Process-wide singleton bound to the AssemblySettingsText resource. It is created when the
 	/// class is first used.
 	/// </summary>
-	public sealed class AssemblyResource : PriveVex.Common.AssemblyHelper.ResourceBase {
+	public sealed class AssemblyResource : PriveVex.Common.ResourceBase {
 		private const string RESOURCE_FILENAME = "PriveVex.AssemblySettingsText";
 
 		private static AssemblyResource InternalResource = new AssemblyResource();

@@ -70,7 +70,7 @@ namespace PriveVex.Common.Reflection
 				}
 				catch (System.Exception ex)
 				{
-					Interaction.MsgBox(ex.Message, MsgBoxStyle.OkOnly, null);
+					Microsoft.VisualBasic.Interaction.MsgBox(ex.Message, MsgBoxStyle.OkOnly, null);
 				}
 				return results;
 			}

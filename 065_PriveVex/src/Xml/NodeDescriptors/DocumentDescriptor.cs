@@ -1,4 +1,5 @@
 using System.Xml;
+using System.ComponentModel;
 
 namespace PriveVex.Xml.NodeDescriptors
 {

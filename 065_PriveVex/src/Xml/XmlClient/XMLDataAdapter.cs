@@ -328,7 +328,7 @@ namespace PriveVex.Xml.XmlClient
 		private int AddData(DataSet ds)
 		{
 			DataColumn column;
-			DataSet changes = ds.GetChanges(DataRowState.Added | DataRowState.Detached);
+			DataSet changes = ds.GetChanges(DataRowState.Added);
 			int recordsAffected = 0;
 			XMLDataBook objBook;
             foreach (var tempLoopVar_table in changes.Tables)
