@@ -264,7 +264,7 @@ namespace EC4.Tools.Tool_Iron_Sheet_Moment_Of_Inertia.Designers_Iron_Sheet_Momen
 		/// </summary>
 		public static double Get_fi(double h, double b1, double b2)
 		{
-            if (Global_Classes.CCS_Math.CompareDouble(b1, b2) == Global_Classes.COMPARISON.Equal)
+            if (Global_Classes.CCS_Math.CompareDouble(b1, b2) == Global_Classes.COMPARISON.EQUAL)
             {
                 return Math.PI/4;
             }

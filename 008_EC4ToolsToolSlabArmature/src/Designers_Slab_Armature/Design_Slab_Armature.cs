@@ -305,7 +305,7 @@ namespace EC4.Tools.Tool_Slab_Armature.Designers_Slab_Armature
             p_d_s_trans_2 = input.Input[0].d_s_trans_2;
             p_h_c1 = input.Input[0].h_c1;
             p_h_c2 = input.Input[0].h_c2;
-            p_A_c_1 = input.Input[0].h_c1;
+            p_A_c_1 = input.Input[0].A_c_1;
             p_As_1 = input.Input[0].As_1;
             p_As_2 = input.Input[0].As_2;
             p_As_t_1 = input.Input[0].A_s_t_1;
