@@ -338,9 +338,9 @@ namespace InstantMemberDesign
         private void initLists()
         {
 
-            _combinations_sls_list = (List<Instant_Combination>)m_analysisResultsAdapter.GetRunCombinationList(INSTANT_LIMIT_STATE.INSTANT_RES_SLS);
-            _combinations_uls_list = (List<Instant_Combination>)m_analysisResultsAdapter.GetRunCombinationList(INSTANT_LIMIT_STATE.INSTANT_RES_ULS);
-            _combinations_ula_list = (List<Instant_Combination>)m_analysisResultsAdapter.GetRunCombinationList(INSTANT_LIMIT_STATE.INSTANT_RES_ULS_ACC);
+            _combinations_sls_list = (List<Instant_Combination>)m_analysisResultsAdapter.GetRunCombinationList(INSTANT_LIMIT_STATE.SLS);
+            _combinations_uls_list = (List<Instant_Combination>)m_analysisResultsAdapter.GetRunCombinationList(INSTANT_LIMIT_STATE.ULS);
+            _combinations_ula_list = (List<Instant_Combination>)m_analysisResultsAdapter.GetRunCombinationList(INSTANT_LIMIT_STATE.ULA);
 
             if (_combinations_sls_list == null)
             {

@@ -163,7 +163,7 @@ namespace AnalysisManagementKernel {
 			cds.ReadXml(xmlpath);
 			res_curr = File.Exists(t3lpath);
 			if (!res_curr) return;
-			rr = new ResultsReader();
+			rr = new ResultsReader(ajfdir, t3lname);
 		}
 
 		/// <summary>

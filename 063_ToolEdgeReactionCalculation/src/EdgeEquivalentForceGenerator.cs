@@ -76,7 +76,7 @@ namespace Tool_EdgeReactionCalculation
         {
             // The beam is placed along the global X axis from the origin, so x_1 and x_2 are
             // distances from its start.
-            ILine line = new Line(new Point(), new Point(length, 0, 0));
+            ILine line = new Line(new Point(0, 0, 0), new Point(length, 0, 0));
             return GetDistributedForce_EdgeEquivalentResult(line, x_1, x_2, p1, p2, dir);
         }
 
@@ -140,7 +140,7 @@ namespace Tool_EdgeReactionCalculation
         public static BeamEdgeEquivalentForces GetConcentrated_EdgeEquivalentResult(
             double length, double x, double p, DIR_ENUM dir, CONC_TYPE concType)
         {
-            Line line = new Line(new Point(), new Point(length, 0, 0));
+            Line line = new Line(new Point(0, 0, 0), new Point(length, 0, 0));
             return GetConcentrated_EdgeEquivalentResult(line, x, p, dir, concType);
         }
 

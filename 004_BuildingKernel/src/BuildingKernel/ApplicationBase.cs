@@ -434,7 +434,7 @@ namespace BuildingKernel
 
         public virtual bool AutoSave()
         {
-            System.IO.FileStream t_FileOutputStream = new System.IO.FileStream(BasicOperations.DirectoriesManager.Instance.AutoSavePath, System.IO.FileMode.Create);
+            System.IO.FileStream t_FileOutputStream = new System.IO.FileStream(BuildingKernel.DirectoriesManager.Instance.AutoSavePath, System.IO.FileMode.Create);
 			System.Runtime.Serialization.Formatters.Binary.BinaryFormatter t_BinaryFormatter = new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter();
 			try 
 			{

@@ -1,5 +1,5 @@
 using System.Drawing;
-using BasicOperations.ConfigurationAdapter;
+using static BasicOperations.ConfigurationAdapter;
 
 namespace BuildingKernel
 {

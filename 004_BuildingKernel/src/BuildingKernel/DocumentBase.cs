@@ -1,7 +1,6 @@
 using System;
 using System.Collections;
 using System.Runtime.Serialization;
-using BasicOperations.Serialization;
 
 namespace BuildingKernel
 {

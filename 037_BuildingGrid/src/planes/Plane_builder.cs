@@ -120,6 +120,7 @@ namespace BuildingGrid.planes
     {
         elevation,
         planY,
-        planX
+        planX,
+        planZ
     }
 }

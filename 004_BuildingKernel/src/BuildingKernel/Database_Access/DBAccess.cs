@@ -243,10 +243,10 @@ namespace BuildingKernel.Database_Access
 					sectionsTable.TableName = "UB";
 					break;
 				default:
-					// The language order of the message differs: Spanish puts the type after the
+					// The language order of the message differs: French puts the type after the
 					// message text, and other languages put it in front.
 					LANGUAGE current_language = BuildingKernel.Database_Access.DBAccess.m_language.Current_Language;
-					if (current_language == LANGUAGE.Spanish)
+					if (current_language == LANGUAGE.FRENCH)
 					{
 						throw new SectionData_Exception(BuildingKernel.Database_Access.DBAccess.m_Convertor.GetMessage("ID_EXCEPTION_GLOBAL_SectionTypeNotFound") + " " + sectionType);
 					}

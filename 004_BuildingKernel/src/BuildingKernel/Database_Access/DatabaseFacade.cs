@@ -326,9 +326,9 @@ namespace BuildingKernel.Database_Access
             {
                 switch (RoofType)
                 {
-                    case BasicEnums.ROOF_TYPE.Accessible_Roof:
+                    case BasicEnums.ROOF_TYPE.H:
                         return (double)Base.Building_Type_Loads.Rows.Find("H")["Live"];
-                    case BasicEnums.ROOF_TYPE.Ordinary_Roof:
+                    case BasicEnums.ROOF_TYPE.I:
                         break;
                     default:
                         break;

@@ -1,6 +1,5 @@
 using System;
 using System.ComponentModel;
-using BasicOperations.Serialization;
 
 namespace BuildingKernel.PropDescriptor
 {

@@ -2,7 +2,6 @@ using System;
 using System.Resources;
 using System.Reflection;
 using System.ComponentModel;
-using BasicOperations.Serialization;
 
 namespace BuildingKernel.PropDescriptor
 {

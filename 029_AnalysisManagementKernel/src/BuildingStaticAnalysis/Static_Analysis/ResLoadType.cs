@@ -1,0 +1,10 @@
+namespace BuildingStaticAnalysis.Static_Analysis
+{
+	public enum ResLoadType
+	{
+		LoadingCase,
+		SLSCombination,
+		ULSCombination,
+		ULACombination
+	}
+}
