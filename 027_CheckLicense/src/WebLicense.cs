@@ -2,8 +2,9 @@ using System;
 using System.Windows.Forms;
 using System.Reflection;
 using System.Net.NetworkInformation;
+using CheckLicense;
 
-namespace CheckLicense
+namespace WebLicense
 {
     /// <summary>
     /// Wraps a license component resolved by ProgID and called only through reflection, so a
@@ -23,7 +24,7 @@ namespace CheckLicense
                 re = new Resourcer ();
 
             try {
-                Type obj = Type.GetTypeFromProgID ("LicenseVerifierLibrary.License");
+                Type obj = Microsoft.VisualBasic.Interaction.CreateObject ("LicenseVerifierLibrary.License").GetType ();
                 Assembly asm = obj.Assembly;
                 String tmp = asm.FullName;
                 _Instance = asm.CreateInstance (obj.FullName, // name of class
@@ -88,7 +89,7 @@ namespace CheckLicense
                 // A null _Instance is recreated here so that licenses can still be released after
                 // a failed construction.
                 if (_Instance == null) {
-                    Type obj = Type.GetTypeFromProgID ("LicenseVerifierLibrary.License");
+                    Type obj = Microsoft.VisualBasic.Interaction.CreateObject ("LicenseVerifierLibrary.License").GetType ();
                     Assembly asm = obj.Assembly;
                     String tmp = asm.FullName;
                     _Instance = asm.CreateInstance (obj.FullName,       // name of class
@@ -365,6 +366,7 @@ namespace CheckLicense
         private bool got_web;
         private String userid;
         private String[] programs;
+    }
 
         public enum LICENSE_ERROR
         {
@@ -390,5 +392,4 @@ COULD_NOT_CONNECT_TO_SERVER,
             EMPTY_RESPONSE,
             UNHANDLED
         }
-    }
 }

@@ -9,7 +9,6 @@ using PriveVex.Common.IO;
 using PriveVex.UIToolkit.UICommon;
 using PriveVex.UIToolkit.UICommon.Actions;
 using PriveVex.UIToolkit.UIProcess;
-using PriveVex.Web.WebServicesAgent;
 
 namespace PriveVex.Framework.ApplicationSystem
 {

@@ -1,11 +1,6 @@
 using System;
 using System.Windows.Forms;
 using PriveVex.UIToolkit.UICommon;
-using PriveVex.Core;
-using PriveVex.Data;
-using PriveVex.Compression;
-using PriveVex.Data.Dao;
-using PriveVex.UIToolkit.ViewProcess;
 using PriveVex.UIToolkit.UIProcess;
 
 namespace PriveVex.Framework.ApplicationSystem

@@ -2,7 +2,6 @@ using System;
 using PriveVex.Common.PlugIns;
 using ST = System.Type;
 using BF = System.Reflection.BindingFlags;
-using CTCA = PriveVex.Common.Application;
 
 namespace PriveVex.Framework.ApplicationSystem
 {
@@ -20,22 +19,22 @@ namespace PriveVex.Framework.ApplicationSystem
         #region Overrides
 
         public override string GetDisplayName() {
-            return CTCA.ApplicationContext.Instance.ApplicationInfo.Properties.ProgDisplayName;
+            return MyApplicationContext.Instance.ApplicationInfo.Properties.ProgDisplayName;
         }
 
 		public override string GetKeyName() {
-            return CTCA.ApplicationContext.Instance.ApplicationInfo.Properties.ProgKeyName;
+            return MyApplicationContext.Instance.ApplicationInfo.Properties.ProgKeyName;
 		}
 
 		/// <summary>
 		/// The name and the key name are both the program key name.
 		/// </summary>
 		public override string  GetName() {
-            return CTCA.ApplicationContext.Instance.ApplicationInfo.Properties.ProgKeyName;
+            return MyApplicationContext.Instance.ApplicationInfo.Properties.ProgKeyName;
 		}
 
 		public override string GetVersion() {
-            return CTCA.ApplicationContext.Instance.ApplicationInfo.Properties.Version;
+            return MyApplicationContext.Instance.ApplicationInfo.Properties.Version;
 		}
 
 		#endregion

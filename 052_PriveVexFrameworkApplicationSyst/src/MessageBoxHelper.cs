@@ -100,7 +100,7 @@ namespace PriveVex.Framework.ApplicationSystem
             switch (buttons)
             {
                 case MessageBoxButtons.OK:
-                    return ctlrMessage.frmMessageType.OK;
+                    return ctlrMessage.frmMessageType.OKOnly;
                 case MessageBoxButtons.OKCancel:
                 // The message window has no Retry button, so RetryCancel borrows OKCancel, and
                 // pGetResult maps OK back to Retry.
@@ -117,7 +117,7 @@ namespace PriveVex.Framework.ApplicationSystem
                     break;
                 // Unknown button sets fall back to a single OK button.
                 default:
-                    moduleType = ctlrMessage.frmMessageType.OK;
+                    moduleType = ctlrMessage.frmMessageType.OKOnly;
                     break;
             }
             return moduleType;
@@ -129,7 +129,7 @@ namespace PriveVex.Framework.ApplicationSystem
                 case MessageBoxIcon.Information:
                     return DialogMessageIcon.Information;
                 case MessageBoxIcon.Error:
-                    return DialogMessageIcon.Error;
+                    return DialogMessageIcon.Critical;
                 case MessageBoxIcon.None:
                     return DialogMessageIcon.None;
                 case MessageBoxIcon.Question:
@@ -157,7 +157,7 @@ namespace PriveVex.Framework.ApplicationSystem
                         case ctlrMessage.MessageResult.OK:
                             return DialogResult.Abort;
 
-                        case ctlrMessage.MessageResult.No:
+                        case ctlrMessage.MessageResult.CaseElse:
                             return DialogResult.Retry;
                     }
                     return DialogResult.Ignore;
@@ -193,7 +193,7 @@ namespace PriveVex.Framework.ApplicationSystem
                         case ctlrMessage.MessageResult.OK:
                             return DialogResult.Yes;
 
-                        case ctlrMessage.MessageResult.No:
+                        case ctlrMessage.MessageResult.CaseElse:
                             return DialogResult.No;
                     }
                     return DialogResult.Cancel;

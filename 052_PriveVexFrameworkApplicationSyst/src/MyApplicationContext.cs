@@ -4,23 +4,17 @@ using System.Windows.Forms;
 using System.Text;
 using System.ComponentModel;
 using System.Threading;
+using Mutex = System.Threading.Mutex;
 
 using Microsoft.VisualBasic;
 using Microsoft.VisualBasic.CompilerServices;
 
 using PriveVex.Common;
-using PriveVex.Common.Collections;
 using PriveVex.Common.Reflection;
 using PriveVex.Common.Messenger;
-using PriveVex.Resources;
-using PriveVex.Config;
-using PriveVex.Windows.Forms;
 using PriveVex.Windows.Forms.SplashScreen;
-using PriveVex.Security;
 using PriveVex.UIToolkit.UICommon;
 using PriveVex.UIToolkit.UIProcess;
-using PriveVex.WebServicesAgent;
-using PriveVex.ViewProcess;
 
 namespace PriveVex.Framework.ApplicationSystem
 {
@@ -299,7 +293,7 @@ namespace PriveVex.Framework.ApplicationSystem
 
 						// Use the default ExceptionHelper.MESSAGE_FATAL_EXCEPTION_CAPTION and ExceptionHelper.MESSAGE_FATAL_EXCEPTION
 						// caption and message.
-						ctlrMessage.Show(ExceptionHelper.MESSAGE_FATAL_EXCEPTION_CAPTION, ExceptionHelper.MESSAGE_FATAL_EXCEPTION, ctlrMessage.frmMessageType.Ok, dialogIcon);
+						ctlrMessage.Show(ExceptionHelper.MESSAGE_FATAL_EXCEPTION_CAPTION, ExceptionHelper.MESSAGE_FATAL_EXCEPTION, ctlrMessage.frmMessageType.OKOnly, dialogIcon);
 					}	//end if
 				}	//end if
 
@@ -530,7 +524,7 @@ namespace PriveVex.Framework.ApplicationSystem
 				result = ctlrMessage.Show(Convert.ToString(ApplicationResource.ResourceManager["RES_ExceptionUnExpectedTitle"])
 					, message
 					, ExceptionHelper.GetFullMessageException(e.Exception, true)
-					, ctlrMessage.frmMessageType.Ok_Cancel
+					, ctlrMessage.frmMessageType.OKCancel
 					, DialogMessageIcon.Critical);
 
 				// Only Cancel quits the application; OK returns to the message loop and the

@@ -24,18 +24,13 @@ using PriveVex.Framework.ApplicationSystem.ApplicationManager;
 
 using PriveVex.UIToolkit.UICommon;
 using PriveVex.UIToolkit.UICommon.Configuration.Settings;
-using PriveVex.UIToolkit.UIApplication;
 using PriveVex.UIToolkit.UIProcess;
 
-using PriveVex.Framework.ViewProcess;
 
-using PriveVex.Windows.Forms.Tools;
 
-using PriveVex.Data.DbHelper;
 using PriveVex.Framework.ApplicationSystem;
 using PriveVex.ExceptionManagement;
 
-using PriveVex.Web.WebServicesAgent;
 
 
 
@@ -1033,9 +1028,9 @@ namespace PriveVex.Framework.ApplicationSystem
             PriveVex.Data.DbHelper.QueryTransfer queryTransferinfo = new PriveVex.Data.DbHelper.QueryTransfer();
             PriveVex.UIToolkit.UICommon.Configuration.Settings.ApplicationConfigSettings settings;
             settings = (PriveVex.UIToolkit.UICommon.Configuration.Settings.ApplicationConfigSettings)ConfigurationCache.GetManager().GetConfigSettings("appConfiguration", typeof(PriveVex.UIToolkit.UICommon.Configuration.Settings.ApplicationConfigSettings));
-            PriveVex.Data.DbHelper.QueryTransfer.SetDataQueryViewersXmlNode(settings.GetXmlSettings(PriveVex.UIToolkit.UICommon.Configuration.Settings.ApplicationConfigSettings.ApplicationSettings.RecordsViewersXml));
-            PriveVex.Data.DbHelper.QueryTransfer.SetDataQueriesXmlNode(settings.GetXmlSettings(PriveVex.UIToolkit.UICommon.Configuration.Settings.ApplicationConfigSettings.ApplicationSettings.DataQueriesXml));
-            PriveVex.Data.DbHelper.QueryTransfer.SetDataTranslatorsXmlNode(settings.GetNavSettings(PriveVex.UIToolkit.UICommon.Configuration.Settings.ApplicationConfigSettings.ApplicationSettings.DataTranslatorsNav));
+            PriveVex.Data.DbHelper.QueryTransfer.SetDataQueryViewersXmlNode(settings.GetXmlSettings(PriveVex.UIToolkit.UICommon.Configuration.Settings.ApplicationConfigSettings.ApplicationSettings.QueryViewers));
+            PriveVex.Data.DbHelper.QueryTransfer.SetDataQueriesXmlNode(settings.GetXmlSettings(PriveVex.UIToolkit.UICommon.Configuration.Settings.ApplicationConfigSettings.ApplicationSettings.DataQueries));
+            PriveVex.Data.DbHelper.QueryTransfer.SetDataTranslatorsXmlNode(settings.GetNavSettings(PriveVex.UIToolkit.UICommon.Configuration.Settings.ApplicationConfigSettings.ApplicationSettings.Translators));
 
             PriveVex.Data.DbHelper.DbLoadHelper.QueryTransfer = queryTransferinfo;
         }

@@ -1,9 +1,6 @@
 using System;
 
 using PriveVex.Common;
-using PriveVex.Data;
-using PriveVex.FilerManager;
-using PriveVex.UIToolkit.UIApplication;
 using PriveVex.UIToolkit.UICommon;
 
 namespace PriveVex.Framework.ApplicationSystem

@@ -1,7 +1,6 @@
 using System;
 using PriveVex.Common.PlugIns;
 using Microsoft.VisualBasic;
-using CTCA = PriveVex.Common.Application;
 
 namespace PriveVex.Framework.ApplicationSystem
 {

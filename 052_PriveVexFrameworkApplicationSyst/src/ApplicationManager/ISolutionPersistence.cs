@@ -1,4 +1,3 @@
-using PriveVex.FilerManager;
 namespace PriveVex.Framework.ApplicationSystem.ApplicationManager
 {
 	public interface ISolutionPersistence

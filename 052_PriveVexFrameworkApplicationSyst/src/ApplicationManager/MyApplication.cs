@@ -1,6 +1,5 @@
 using System;
 using System.Collections;
-using CTCA = PriveVex.Common.Application;
 using Microsoft.VisualBasic;
 using Microsoft.VisualBasic.CompilerServices;
 

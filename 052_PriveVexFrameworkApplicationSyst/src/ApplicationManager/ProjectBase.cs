@@ -5,8 +5,6 @@ using System.ComponentModel;
 using Microsoft.VisualBasic.CompilerServices;
 
 using PriveVex.Common;
-using PriveVex.Common.Collections;
-using PriveVex.Data;
 
 using PriveVex.UIToolkit.UICommon;
 

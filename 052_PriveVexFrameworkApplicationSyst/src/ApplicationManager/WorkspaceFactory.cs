@@ -2,7 +2,6 @@ using System;
 using System.IO;
 
 using PriveVex.Common;
-using PriveVex.Common.Collections;
 using PriveVex.Common.Reflection;
 
 namespace PriveVex.Framework.ApplicationSystem.ApplicationManager

@@ -2,7 +2,6 @@ using System;
 using System.IO;
 using System.Windows.Forms;
 using Microsoft.Win32;
-using PriveVex.Framework;
 using PriveVex.Framework.ApplicationSystem;
 using PriveVex.Common;
 using PriveVex.Common.IO;
@@ -138,19 +137,19 @@ namespace PriveVex.Framework.ApplicationSystem.Polis
 				                                                            ctlrMessage.frmMessageType.mRetryCancel);
 				// OK is answered with a second Yes/No question: Yes continues with whatever path
 				// the lookup gave, No returns empty.
-				if (result == ctlrMessage.MessageResult.mOK)
+				if (result == ctlrMessage.MessageResult.OK)
 				{
 					msg = "Η πρόσβαση στη περιοχή [" + sNetPath + "] δεν είναι εφικτή. " + "\r\n" +
 						"Επιλέξτε Ναι για συνέχεια του προγράμματος σε τοπική περιοχή ή Όχι για διακοπή του προγράμματος";
 					if (ctlrMessage.ShowQuestion("Διαχείριση φακέλων Πόλης", msg,
-					                             ctlrMessage.frmMessageType.mYesNo) == ctlrMessage.MessageResult.mYes)
+					                             ctlrMessage.frmMessageType.YesNo) == ctlrMessage.MessageResult.OK)
 					{
 						break;
 					}
 					return string.Empty;
 				}
 				// Any other answer, such as Cancel, leaves the loop with the current result.
-				if (result != ctlrMessage.MessageResult.mRetry)
+				if (result != ctlrMessage.MessageResult.CaseElse)
 				{
 					break;
 				}

@@ -1,7 +1,6 @@
 using System;
 
 using PriveVex.Common;
-using PriveVex.FilerManager;
 
 using PriveVex.Polis.PolisManager;
 using PriveVex.Framework.ApplicationSystem.ApplicationManager.Solution;

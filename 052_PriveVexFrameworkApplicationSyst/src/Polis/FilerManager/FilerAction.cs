@@ -1,0 +1,11 @@
+namespace PriveVex.Polis.FilerManager
+{
+	/// <summary>
+	/// What the filer is opened for.
+	/// </summary>
+	public enum FilerAction
+	{
+		Open,
+		Save
+	}
+}
