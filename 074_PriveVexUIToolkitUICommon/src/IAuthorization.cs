@@ -1,5 +1,4 @@
 using PriveVex.Common.Logging;
-using PriveVex.Common.Context;
 
 namespace PriveVex.UIToolkit.UICommon
 {

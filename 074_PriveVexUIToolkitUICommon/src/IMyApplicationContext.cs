@@ -1,7 +1,6 @@
 using System.Windows.Forms;
 
 using PriveVex.Common;
-using PriveVex.Common.Context;
 
 namespace PriveVex.UIToolkit.UICommon
 {

@@ -1,9 +1,7 @@
 using System;
 
-using PriveVex.Common.Exceptions;
 using PriveVex.UIToolkit.UICommon;
 using PriveVex.Common.Logging;
-using PriveVex.Common.Context;
 
 
 namespace PriveVex.UIToolkit.UICommon

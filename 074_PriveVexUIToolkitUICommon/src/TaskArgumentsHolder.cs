@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Specialized;
 using PriveVex.Common.Parameters;
-using PriveVex.Common.Validation;
 using PriveVex.UIToolkit.UICommon.Params;
 
 namespace PriveVex.UIToolkit.UICommon
@@ -20,7 +19,7 @@ namespace PriveVex.UIToolkit.UICommon
 		private HybridDictionary     m_nextViewParamsOut    = null;
 
         private OptionsView          m_optionsView = null;
-        private QueryViewerActions   m_queryViewerActions = null;
+        private QueryViewerActions   m_queryViewerActions = QueryViewerActions.None;
         private string               m_defaultAction = null;
         
 

@@ -14,6 +14,7 @@ namespace PriveVex.Common
 		None = 0,
 		Full = 1,
 		Normal = 2,
-		Production = 3
+		Production = 3,
+		Developer = 4
 	}
 }

@@ -12,6 +12,8 @@ namespace PriveVex.ExceptionManagement
 	{
 		private static string s_customerName, s_email, s_emailErrors, s_programName, s_programDisplayName, s_serialNumber, s_version;
 
+		public static string ProgramDisplayName { get { return s_programDisplayName; } }
+
 		public static void SetCustomerName(string value) { s_customerName = value; }
 		public static void SetEmail(string value) { s_email = value; }
 		public static void SetEmailErrors(string value) { s_emailErrors = value; }

@@ -1,9 +1,7 @@
 using System.Windows.Forms;
 using System.Resources;
 
-using PriveVex.UIToolkit.UICommon.Dispatch;
 using PriveVex.Common;
-using PriveVex.Common.Context;
 using PriveVex.UIToolkit.UICommon;
 using PriveVex.UIToolkit.UIProcess;
 using PriveVex.Common.Logging;

@@ -1,7 +1,6 @@
 using System.Windows.Forms;
 
 using PriveVex.Common;
-using PriveVex.Common.Exceptions;
 using PriveVex.UIToolkit.UICommon.Commands;
 using PriveVex.UIToolkit.UIProcess;
 using PriveVex.UIToolkit.UICommon.ViewInfos;

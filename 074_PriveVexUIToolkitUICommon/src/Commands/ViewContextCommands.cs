@@ -3,11 +3,9 @@ using System.Windows.Forms;
 using PriveVex.Common;
 using PriveVex.Common.Configuration;
 using PriveVex.Common.Logging;
-using PriveVex.Common.Exceptions;
 using PriveVex.UIToolkit.UICommon.Commands;
 using PriveVex.UIToolkit.UICommon.Configuration.Settings;
 using PriveVex.UIToolkit.UIProcess;
-using PriveVex.UIToolkit.UICommon.Dispatch;
 using PriveVex.UIToolkit.UICommon.ViewInfos;
 using PriveVex.UIToolkit.UICommon.Actions;
 

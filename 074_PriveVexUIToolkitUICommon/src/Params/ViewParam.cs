@@ -38,10 +38,10 @@ namespace PriveVex.UIToolkit.UICommon.Params
             switch (NodeName)
             {
                 case "ParamsIn":
-                    m_paramType = ParamType.PARAM_IN;
+                    m_paramType = ParamType.ParamIn;
                     break;
                 case "ParamsOut":
-                    m_paramType = ParamType.PARAM_OUT;
+                    m_paramType = ParamType.ParamOut;
                     break;
             }
         }
@@ -359,10 +359,10 @@ namespace PriveVex.UIToolkit.UICommon.Params
         {
             switch (param.ParamType)
             {
-                case PriveVex.Common.Parameters.ParamType.PARAM_IN:
+                case PriveVex.Common.Parameters.ParamType.ParamIn:
                     m_paramsIn.Add(param.Name, param);
                     break;
-                case PriveVex.Common.Parameters.ParamType.PARAM_OUT:
+                case PriveVex.Common.Parameters.ParamType.ParamOut:
                     m_paramsOut.Add(param.Name, param);
                     break;
             }
@@ -381,10 +381,10 @@ namespace PriveVex.UIToolkit.UICommon.Params
             if (param == null) return;
             switch (param.ParamType)
             {
-                case PriveVex.Common.Parameters.ParamType.PARAM_IN:
+                case PriveVex.Common.Parameters.ParamType.ParamIn:
                     m_paramsIn.Remove(param.Name);
                     break;
-                case PriveVex.Common.Parameters.ParamType.PARAM_OUT:
+                case PriveVex.Common.Parameters.ParamType.ParamOut:
                     m_paramsOut.Remove(param.Name);
                     break;
             }

@@ -2,7 +2,6 @@ using System.Windows.Forms;
 
 
 using PriveVex.Common.Logging;
-using PriveVex.Common.Exceptions;
 using PriveVex.UIToolkit.UICommon.ViewInfos;
 
 namespace PriveVex.UIToolkit.UICommon.States

@@ -4,7 +4,6 @@ using System.Collections.Specialized;
 using System.ComponentModel;
 using System.Resources;
 using System.Windows.Forms;
-using PriveVex.Xml.Serialization;
 using PriveVex.Xml.Converters;
 
 namespace PriveVex.UIToolkit.UICommon.ViewInfos

@@ -130,7 +130,7 @@ namespace PriveVex.UIToolkit.UICommon.Configuration.Settings
 					}
 					catch(System.Exception)
 					{
-						settings.DebugLevel = PriveVex.Common.DebugLevel.NONE;
+						settings.DebugLevel = PriveVex.Common.DebugLevel.None;
 					}
 				}
 				
