@@ -22,7 +22,9 @@ namespace PriveVex.UIToolkit.UICommon
             YesNoCancel,
             NewOpenCancel,
             OKCancelCase,
-            Case1Case2Cancel
+            Case1Case2Cancel,
+            AbortRetryIgnore,
+            mRetryCancel
         }
         /// <summary>
         /// ShowDialog maps DialogResult.OK to OK, Retry to CaseElse and anything else to Cancel, so

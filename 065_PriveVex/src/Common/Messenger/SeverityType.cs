@@ -10,6 +10,7 @@ namespace PriveVex.Common.Messenger
 	  	Question = 2,
 	  	Information = 3,
 	  	Reminder = 4,
-	  	SystemInformation = 5
+	  	SystemInformation = 5,
+	  	Debug = 6
 	}
 }

@@ -30,7 +30,9 @@ namespace PriveVex.Polis.PolisManager
             Inside,
             InnerBound,
             OuterBound,
-            Outside
+            Outside,
+            RingHidden = Inside,
+            RingVisibleCheck = InnerBound
         }
         public enum PolisAttribures
         {
@@ -46,7 +48,10 @@ namespace PriveVex.Polis.PolisManager
             Provider = 9,
             SN = 10,
             User = 11,
-            Version = 12
+            Version = 12,
+            LastUserEmail = 13,
+            LastUserSerialNumber = 14,
+            LastUserCustomerName = 15
         }
         public enum PolisProgramAttribures
         {
@@ -59,7 +64,13 @@ namespace PriveVex.Polis.PolisManager
             CustomerName = 6,
             SN = 7,
             Email = 8,
-            Version = 9
+            Version = 9,
+            LastStartup = 10,
+            LastUserName = 11,
+            LastUserCustomerName = 12,
+            LastUserSerialNumber = 13,
+            LastUserEmail = 14,
+            LastUserVersion = 15
         }
 
         #endregion
