@@ -28,5 +28,46 @@ namespace OpenGL
             Console.Error.WriteLine(caption + ": " + text);
             return 1;
         }
+    
+        public const uint PFD_DOUBLEBUFFER = 0x00000001;
+        public const uint PFD_DRAW_TO_WINDOW = 0x00000004;
+        public const uint PFD_SUPPORT_OPENGL = 0x00000020;
+        public const uint PFD_TYPE_RGBA = 0;
+        public const uint PFD_MAIN_PLANE = 0;
+
+        /// <summary>The Win32 PIXELFORMATDESCRIPTOR (40 bytes).</summary>
+        [System.Runtime.InteropServices.StructLayout(System.Runtime.InteropServices.LayoutKind.Sequential)]
+        public struct PIXELFORMATDESCRIPTOR
+        {
+            public ushort nSize;
+            public ushort nVersion;
+            public uint dwFlags;
+            public byte iPixelType, cColorBits, cRedBits, cRedShift, cGreenBits, cGreenShift, cBlueBits, cBlueShift,
+                cAlphaBits, cAlphaShift, cAccumBits, cAccumRedBits, cAccumGreenBits, cAccumBlueBits, cAccumAlphaBits,
+                cDepthBits, cStencilBits, cAuxBuffers, iLayerType, bReserved;
+            public uint dwLayerMask, dwVisibleMask, dwDamageMask;
+        }
+
+        /// <summary>Answers format 1, as a device that has the asked format.</summary>
+        public static int ChoosePixelFormat(uint hdc, ref PIXELFORMATDESCRIPTOR ppfd)
+        {
+            return 1;
+        }
+
+        public static int SetPixelFormat(uint hdc, int iPixelFormat, ref PIXELFORMATDESCRIPTOR ppfd)
+        {
+            return 1;
+        }
+
+        private static uint lastContext = 0;
+
+        /// <summary>Returns a new non-zero context handle each call.</summary>
+        public static uint wglCreateContext(uint hdc)
+        {
+            lock (typeof(WGL))
+            {
+                return ++lastContext;
+            }
+        }
     }
 }

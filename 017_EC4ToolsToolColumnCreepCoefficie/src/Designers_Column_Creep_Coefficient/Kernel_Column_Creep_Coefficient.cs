@@ -69,11 +69,11 @@ namespace EC4.Tools.Tool_Column_Creep_Coefficient.Designers_Column_Creep_Coeffic
 	// = 0 the power term is 1, so the loading age stays unchanged.
 	switch (HT)
 		{
-			case COLUMN_CONCRETE_HARDENING.COLUMN_NORMAL:		///No heat treatment
+			case COLUMN_CONCRETE_HARDENING.N:		///No heat treatment
 				return -1.0;
-			case COLUMN_CONCRETE_HARDENING.COLUMN_RAPID:		///Rapid hardening cements
+			case COLUMN_CONCRETE_HARDENING.R:		///Rapid hardening cements
 				return 0.0;
-			case COLUMN_CONCRETE_HARDENING.COLUMN_SLOW:
+			case COLUMN_CONCRETE_HARDENING.S:
 				return 1.0;
 			default:
 				throw new Exception("Get_alpha");

@@ -12,11 +12,11 @@ namespace EC4.Tools.Tool_Column_Creep_Coefficient.Objects_Column_Creep_Coefficie
 		{			
 			// Each table gets exactly one row, so later code can read results from the first row
 			// of every table.
-			InputRow row = Input.NewRow();
-			OutputRow orow = Output.NewRow();
-			ErrorRow erow = Error.NewRow();
-			PrettyOutputRow prow = PrettyOutput.NewRow();
-			MessagesRow mrow = Messages.NewRow();
+			InputRow row = Input.NewInputRow();
+			OutputRow orow = Output.NewOutputRow();
+			ErrorRow erow = Error.NewErrorRow();
+			PrettyOutputRow prow = PrettyOutput.NewPrettyOutputRow();
+			MessagesRow mrow = Messages.NewMessagesRow();
 			
 			// add member initalizations
 			row.t = 0;
