@@ -32,7 +32,7 @@ namespace ElleDor
 		private OGL_MOUSE_MODE m_Mouse_Mode;
 		private Global_Classes.Vector temp = new Global_Classes.Vector(0,0,0);
 
-		GALROVAN.BaseTypes.Resourcer m_RM; 
+		EC4.BaseTypes.Resourcer m_RM; 
 
 		float[] light_position1	= {-10.0f, -10.0f, 10.0f, 0.0f};
 		float[] light_position2	= {10.0f, -10.0f, -10.0f, 0.0f};
@@ -103,7 +103,7 @@ namespace ElleDor
 		public OGLPanel()
 		{
 			InitializeComponent();
-			m_RM = new GALROVAN.BaseTypes.Resourcer();
+			m_RM = new EC4.BaseTypes.Resourcer();
 			//setup our context menu
 			this.SetupContextMenu();
 			m_Camera = new OGLCamera(	new Global_Classes.Vector(0,25,25),

@@ -78,9 +78,9 @@ namespace Global_Classes
 			{
 				// If this unit type is defined, only then try to convert
 				type = (DERIVATIVE_PHYSICAL_UNITS)m_ColumnTypes[m_Table.Columns[i].ColumnName];
-				// Columns with NONE units are stored as given; all others must hold a boxed double
+				// Columns with UNDEFINED units are stored as given; all others must hold a boxed double
 				// in the input array.
-				if (type != DERIVATIVE_PHYSICAL_UNITS.NONE)
+				if (type != DERIVATIVE_PHYSICAL_UNITS.UNDEFINED)
 				{
 
 					// Unconditionally convert to external
@@ -162,7 +162,7 @@ namespace Global_Classes
 				{
 					// Looked up by Caption, which equals ColumnName for columns made by AddColumn.
 					type = (DERIVATIVE_PHYSICAL_UNITS)m_ColumnTypes[returnRow.Table.Columns[i].Caption];
-					if (type != DERIVATIVE_PHYSICAL_UNITS.NONE)
+					if (type != DERIVATIVE_PHYSICAL_UNITS.UNDEFINED)
 					{
 						// Unconditionally convert to internal
 						v = System.Convert.ToDouble(returnRow.ItemArray[i]);
@@ -185,7 +185,7 @@ namespace Global_Classes
 				// The internal value is computed only for unit-typed columns; others pass the
 				// proposed value through twice.
 				DERIVATIVE_PHYSICAL_UNITS type = (DERIVATIVE_PHYSICAL_UNITS)m_ColumnTypes[args.Column.Caption];
-				if (type != DERIVATIVE_PHYSICAL_UNITS.NONE)
+				if (type != DERIVATIVE_PHYSICAL_UNITS.UNDEFINED)
 				{
 					double proposed = System.Convert.ToDouble(args.ProposedValue);
 					double converted = CCS_UNITS.U_E2I(type, proposed);

@@ -1,5 +1,4 @@
 using System;
-using Global_Utilities_and_Enum_Types;
 
 namespace Global_Classes
 {
@@ -8,9 +7,9 @@ namespace Global_Classes
 		/// <summary>
 		/// Returns EQUAL when a and b are no more than epsilon apart. For example, with ULENGTH,
 		/// 1.00005 and 1.0 are EQUAL. Only UNDEFINED, ULENGTH, UFORCE and UMOMENT are accepted;
-		/// every other unit throws.
+		/// every other unit throws. Without a unit the values are plain numbers (UNDEFINED).
 		/// </summary>
-		public static COMPARISON CompareDouble(double a, double b, DERIVATIVE_PHYSICAL_UNITS units)
+		public static COMPARISON CompareDouble(double a, double b, DERIVATIVE_PHYSICAL_UNITS units = DERIVATIVE_PHYSICAL_UNITS.UNDEFINED)
 		{
 			double epsilon;
 			switch(units)

@@ -2,6 +2,8 @@ using System;
 using System.IO;
 using BasicOperations;
 using Global_Classes;
+using CCS_UNITS = BasicOperations.CCS_UNITS;
+using VELRANEX_Math = BasicOperations.VELRANEX_Math;
 using Xunit;
 
 namespace Tests.BasicOperations

@@ -1,6 +1,8 @@
 using System;
 using BasicOperations;
 using Global_Classes;
+using CCS_UNITS = BasicOperations.CCS_UNITS;
+using VELRANEX_Math = BasicOperations.VELRANEX_Math;
 using Xunit;
 
 namespace Tests.BasicOperations

@@ -431,7 +431,7 @@ namespace Global_Classes.Database_Access
 			// roof falls through and is loaded by its building type, the same as a floor.
 			if (Roof_Or_Floor == Types.ROOF_OR_FLOOR.ROOF)
 			{
-				if (RoofType == Types.ROOF_TYPE.ACCESSIBLE)
+				if (RoofType == Types.ROOF_TYPE.H)
 				{
 					return (double)(this.Base.Building_Type_Loads.Rows.Find("H")["Live"]);
 				}
@@ -503,14 +503,13 @@ namespace Global_Classes.Database_Access
 				case Types.PSI_SOURCE_SELECTOR.G:
 					row = this.Base.Psi_Values.Rows.Find("G");
 					break;
-				case Types.PSI_SOURCE_SELECTOR.H:
-					// Selector H reads the row stored under "Roof", not under "H".
+				case Types.PSI_SOURCE_SELECTOR.Roof:
 					row = this.Base.Psi_Values.Rows.Find("Roof");
 					break;
-				case Types.PSI_SOURCE_SELECTOR.Snow_Above_1000m:
+				case Types.PSI_SOURCE_SELECTOR.Snow_Above_1000:
 					row = this.Base.Psi_Values.Rows.Find("Snow_Above_1000");
 					break;
-				case Types.PSI_SOURCE_SELECTOR.Snow_Below_1000m:
+				case Types.PSI_SOURCE_SELECTOR.Snow_Below_1000:
 					row = this.Base.Psi_Values.Rows.Find("Snow_Below_1000");
 					break;
 				case Types.PSI_SOURCE_SELECTOR.Wind:
@@ -523,15 +522,15 @@ namespace Global_Classes.Database_Access
 					return 0;
 			}
 			// A psi selector other than 0, 1 or 2 returns 0.
-			if (psiSel == Types.PSI_SELECTOR.psi_0)
+			if (psiSel == Types.PSI_SELECTOR.Psi0)
 			{
 				return (double)row["Psi0"];
 			}
-			else if (psiSel == Types.PSI_SELECTOR.psi_1)
+			else if (psiSel == Types.PSI_SELECTOR.Psi1)
 			{
 				return (double)row["Psi1"];
 			}
-			else if (psiSel == Types.PSI_SELECTOR.psi_2)
+			else if (psiSel == Types.PSI_SELECTOR.Psi2)
 			{
 				return (double)row["Psi2"];
 			}
@@ -547,7 +546,7 @@ namespace Global_Classes.Database_Access
 		{
 			if (Roof_Or_Floor == Types.ROOF_OR_FLOOR.ROOF)
 			{
-				return Get_Psi_Value(Types.PSI_SOURCE_SELECTOR.H, psiSel);
+				return Get_Psi_Value(Types.PSI_SOURCE_SELECTOR.Roof, psiSel);
 			}
 			switch (SourceSelector)
 			{

@@ -1,6 +1,7 @@
 using System;
 using Aladdin;
 using Aladdin.Hasp;
+using ProtectionNmspc;
 using System.Windows.Forms;
 
 namespace Global_Classes.Protection

@@ -5,6 +5,7 @@ using Aladdin;
 using Aladdin.Hasp;
 using Microsoft.Win32;
 using Global_Classes.Protection;
+using ProtectionNmspc;
 
 namespace Global_Classes.Protection
 {
