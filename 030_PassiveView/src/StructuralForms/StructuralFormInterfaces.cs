@@ -7,7 +7,6 @@ using BasicOperations;
 using BuildingGeometry;
 using BuildingMath;
 using PassiveView.ApplicationManagement.Structural;
-using PassiveView.StructuralForms.Structural_Base_Objects;
 
 
 namespace PassiveView.StructuralForms

@@ -4,7 +4,6 @@ using System.Drawing;
 using System.Drawing.Imaging;
 using System.Windows.Forms;
 
-using PassiveView.StructuralForms.Structural_Base_Objects;
 using BasicOperations;
 using BuildingGeometry;
 using BuildingMath;

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using BasicOperations;
 using PassiveView.Workplane;
 using PassiveView.MainView;
-using PassiveView.Properties;
 
 namespace PassiveView.WorkSpace {
     /// <summary>

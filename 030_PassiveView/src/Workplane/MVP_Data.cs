@@ -2,10 +2,7 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 
-using BuildingKernel_Geo.Geometry;
-using BuildingKernel.Element;
 using BuildingMath.Math;
-using Basics.Geom2D;
 
 namespace PassiveView.Workplane {
 	/// <summary>

@@ -170,13 +170,13 @@ namespace EC4.Tools.Tool_Lateral_Torsional_Buckling.Designers_Lateral_Torsional_
         {
             // The enum defaults are chosen members rather than 0, so a design that has not been
             // given input still has a valid phase, section and support case.
-            this.p_Phase = CONSTRUCTION_PHASE.First_Phase;
-            this.p_TableIndex = BEAM_IRON_SHEET_CONNECTION.A_B;
-            this.p_Iron_sheet_continuity = IRON_SHEET_CONTINUITY.Simply_supported;
-            this.p_Beam_placement = BEAM_PLACEMENT.Hogging_Moment;
-            this.p_Side_support_state = SIDE_SUPPORT_STATE.Free;
-            this.p_No_of_side_sup = NUMBER_OF_SIDE_SUPPORTS.None;
-            this.p_Section_Type = SECTION_TYPE.Welded_I_Beam;
+            this.p_Phase = CONSTRUCTION_PHASE.CONSTRUCTION;
+            this.p_TableIndex = BEAM_IRON_SHEET_CONNECTION.EACH_STIFFENER_THROUGH_NARROW_BOTTOM_FLANGE;
+            this.p_Iron_sheet_continuity = IRON_SHEET_CONTINUITY.SIMPLY_SUPPORTED_OR_CONTINUOUS_OVER_TWO_OPENINGS;
+            this.p_Beam_placement = BEAM_PLACEMENT.EDGE_BEAM;
+            this.p_Side_support_state = SIDE_SUPPORT_STATE.BEAM_WITHOUT_SIDE_SUP_OR_POINT_SIDE_SUP;
+            this.p_No_of_side_sup = NUMBER_OF_SIDE_SUPPORTS.NO_SIDE_SUPPORT;
+            this.p_Section_Type = SECTION_TYPE.WELDED;
             // Concrete on the sides defaults to true. This affects c_theta_p and I_t until real
             // input is set.
             this.p_Concrete_On_Sides = true;
@@ -220,7 +220,7 @@ namespace EC4.Tools.Tool_Lateral_Torsional_Buckling.Designers_Lateral_Torsional_
             this.p_k_E_theta = 0;
             // COMB_6_10 is the default combination type. It selects the branch used for
             // slenderness, alpha_LT, FI_LT and Chi_LT.
-            this.p_CombinationType = COMB_TYPE.COMB_6_10;
+            this.p_CombinationType = COMB_TYPE.BASIC;
             this.p_f_ak = 0;
         }
         /// <summary>
@@ -442,7 +442,7 @@ namespace EC4.Tools.Tool_Lateral_Torsional_Buckling.Designers_Lateral_Torsional_
             // when SecondResults is set. In that case alpha_LT and FI_LT are not computed and keep
             // their earlier values, which are 0 after Initialise or left over from a previous
             // Calculate.
-            if (m_lambda_LT <= 0.4 || (p_Phase == CONSTRUCTION_PHASE.Second_Phase && p_SecondResults))
+            if (m_lambda_LT <= 0.4 || (p_Phase == CONSTRUCTION_PHASE.MIXED && p_SecondResults))
                 m_X_LT = 1;
             else
             {

@@ -52,7 +52,7 @@ namespace EC4.Tools.Tool_Lateral_Torsional_Buckling.Designers_Lateral_Torsional_
                 return 0.65 * Math.Sqrt(235d / f_ak);
             }
 
-            if (sType == SECTION_TYPE.ROLLED)
+            if (sType == SECTION_TYPE.STANDARD)
             {
                 if (h / b_fo <= 2d)
                 {
@@ -109,7 +109,7 @@ namespace EC4.Tools.Tool_Lateral_Torsional_Buckling.Designers_Lateral_Torsional_
             // A negative M_cr only occurs from the restrained formula in Get_M_cr_B, and is
             // treated as no buckling: lambda 0 gives chi 1 in the non-fire path only if FI_LT
             // stays finite.
-            if ((supState == SIDE_SUPPORT_STATE.SUPPORTED || phase == CONSTRUCTION_PHASE.FINAL_STAGE) && M_cr < 0d)
+            if ((supState == SIDE_SUPPORT_STATE.BEAM_WITH_CONTINUOUS_SIDE_SUP || phase == CONSTRUCTION_PHASE.MIXED) && M_cr < 0d)
             {
                 lambda = 0d;
             }
@@ -134,7 +134,7 @@ namespace EC4.Tools.Tool_Lateral_Torsional_Buckling.Designers_Lateral_Torsional_
 
         public static double Get_M_cr_B(SIDE_SUPPORT_STATE supState, double I_w, double I_t, double I_z, double z_g, double z_j, double C1, double C2, double C3, double k, double E, double G, double l, double f, double c_theta, CONSTRUCTION_PHASE phase)
         {
-            if (supState == SIDE_SUPPORT_STATE.FREE && phase == CONSTRUCTION_PHASE.CONSTRUCTION_STAGE)
+            if (supState == SIDE_SUPPORT_STATE.BEAM_WITHOUT_SIDE_SUP_OR_POINT_SIDE_SUP && phase == CONSTRUCTION_PHASE.CONSTRUCTION)
             {
                 // k l is the effective length between side supports; k comes from Get_k (1, 1/2,
                 // 1/3).
@@ -149,7 +149,7 @@ namespace EC4.Tools.Tool_Lateral_Torsional_Buckling.Designers_Lateral_Torsional_
                 return eulerTerm * rootTerm;
             }
 
-            if (supState == SIDE_SUPPORT_STATE.SUPPORTED || phase == CONSTRUCTION_PHASE.FINAL_STAGE)
+            if (supState == SIDE_SUPPORT_STATE.BEAM_WITH_CONTINUOUS_SIDE_SUP || phase == CONSTRUCTION_PHASE.MIXED)
             {
                 // Restrained (continuous rotational support) form. The denominator 2(0.4 z_g -
                 // 0.87 f) changes sign with z_g and f, so M_cr can come out negative;
@@ -174,22 +174,22 @@ namespace EC4.Tools.Tool_Lateral_Torsional_Buckling.Designers_Lateral_Torsional_
 
         public static double Get_coeff(double Max_M_alpha_ni, double M_A, double M_B, SIDE_SUPPORT_STATE supState, CONSTRUCTION_PHASE phase)
         {
-            if (CCS_Math.CompareDouble(M_A, 0d, DERIVATIVE_PHYSICAL_UNITS.MOMENT) == COMPARISON.EQUAL
-                && CCS_Math.CompareDouble(M_B, 0d, DERIVATIVE_PHYSICAL_UNITS.MOMENT) == COMPARISON.EQUAL)
+            if (CCS_Math.CompareDouble(M_A, 0d, DERIVATIVE_PHYSICAL_UNITS.UMOMENT) == COMPARISON.EQUAL
+                && CCS_Math.CompareDouble(M_B, 0d, DERIVATIVE_PHYSICAL_UNITS.UMOMENT) == COMPARISON.EQUAL)
             {
                 // Zero end moments make the scaling factor huge; callers combining this with M_cr
                 // rely on that to push slenderness toward zero.
                 return 1000d;
             }
 
-            if (supState == SIDE_SUPPORT_STATE.FREE && phase == CONSTRUCTION_PHASE.CONSTRUCTION_STAGE)
+            if (supState == SIDE_SUPPORT_STATE.BEAM_WITHOUT_SIDE_SUP_OR_POINT_SIDE_SUP && phase == CONSTRUCTION_PHASE.CONSTRUCTION)
             {
                 // Never below 1, so the scaled critical moment is never smaller than M_cr_B in the
                 // free construction stage.
                 return Math.Max(1d, Max_M_alpha_ni / M_B);
             }
 
-            if (supState == SIDE_SUPPORT_STATE.SUPPORTED || phase == CONSTRUCTION_PHASE.FINAL_STAGE)
+            if (supState == SIDE_SUPPORT_STATE.BEAM_WITH_CONTINUOUS_SIDE_SUP || phase == CONSTRUCTION_PHASE.MIXED)
             {
                 return 1d;
             }
@@ -201,7 +201,7 @@ namespace EC4.Tools.Tool_Lateral_Torsional_Buckling.Designers_Lateral_Torsional_
         {
             double torsionConstant;
 
-            if (Section_Type == SECTION_TYPE.ROLLED)
+            if (Section_Type == SECTION_TYPE.STANDARD)
             {
                 torsionConstant = I_t_Standard;
             }
@@ -272,7 +272,7 @@ namespace EC4.Tools.Tool_Lateral_Torsional_Buckling.Designers_Lateral_Torsional_
 
         public static double Get_I_z(double I_z_fo, double I_z_fu, double d_w, double t_w, double I_z, SECTION_TYPE Section_Type)
         {
-            if (Section_Type == SECTION_TYPE.ROLLED)
+            if (Section_Type == SECTION_TYPE.STANDARD)
             {
                 return I_z;
             }
@@ -305,19 +305,19 @@ namespace EC4.Tools.Tool_Lateral_Torsional_Buckling.Designers_Lateral_Torsional_
         {
             double sign;
 
-            if (CCS_Math.CompareDouble(M_A, 0d, DERIVATIVE_PHYSICAL_UNITS.MOMENT) == COMPARISON.EQUAL
-                && CCS_Math.CompareDouble(M_B, 0d, DERIVATIVE_PHYSICAL_UNITS.MOMENT) == COMPARISON.EQUAL)
+            if (CCS_Math.CompareDouble(M_A, 0d, DERIVATIVE_PHYSICAL_UNITS.UMOMENT) == COMPARISON.EQUAL
+                && CCS_Math.CompareDouble(M_B, 0d, DERIVATIVE_PHYSICAL_UNITS.UMOMENT) == COMPARISON.EQUAL)
             {
                 return 1d;
             }
 
-            if (CCS_Math.CompareDouble(M_A, 0d, DERIVATIVE_PHYSICAL_UNITS.MOMENT) == COMPARISON.EQUAL)
+            if (CCS_Math.CompareDouble(M_A, 0d, DERIVATIVE_PHYSICAL_UNITS.UMOMENT) == COMPARISON.EQUAL)
             {
                 return 0d;
             }
 
             // Opposite-signed end moments mean double curvature, so psi becomes negative.
-            if (CCS_Math.CompareDouble(M_left * M_right, 0d, DERIVATIVE_PHYSICAL_UNITS.MOMENT) == COMPARISON.LESS)
+            if (CCS_Math.CompareDouble(M_left * M_right, 0d, DERIVATIVE_PHYSICAL_UNITS.UMOMENT) == COMPARISON.FIRST_IS_SMALLER)
             {
                 sign = -1d;
             }
@@ -332,15 +332,15 @@ namespace EC4.Tools.Tool_Lateral_Torsional_Buckling.Designers_Lateral_Torsional_
 
         public static double Get_mi0(double q, double M_A, double M_B, double l)
         {
-            if (CCS_Math.CompareDouble(M_A, 0d, DERIVATIVE_PHYSICAL_UNITS.MOMENT) == COMPARISON.EQUAL
-                && CCS_Math.CompareDouble(M_B, 0d, DERIVATIVE_PHYSICAL_UNITS.MOMENT) == COMPARISON.EQUAL)
+            if (CCS_Math.CompareDouble(M_A, 0d, DERIVATIVE_PHYSICAL_UNITS.UMOMENT) == COMPARISON.EQUAL
+                && CCS_Math.CompareDouble(M_B, 0d, DERIVATIVE_PHYSICAL_UNITS.UMOMENT) == COMPARISON.EQUAL)
             {
                 // Both end moments zero: a tiny mi0 marks the moment diagram as dominated by the
                 // span load.
                 return 0.001;
             }
 
-            if (CCS_Math.CompareDouble(q, 0d, DERIVATIVE_PHYSICAL_UNITS.DISTRIBUTED_LOAD) == COMPARISON.EQUAL)
+            if (CCS_Math.CompareDouble(q, 0d, DERIVATIVE_PHYSICAL_UNITS.UFORLEN) == COMPARISON.EQUAL)
             {
                 return 100d;
             }
@@ -355,17 +355,17 @@ namespace EC4.Tools.Tool_Lateral_Torsional_Buckling.Designers_Lateral_Torsional_
 
         public static double Get_I(NUMBER_OF_SIDE_SUPPORTS supports, double psi, double mi_0)
         {
-            if (supports == NUMBER_OF_SIDE_SUPPORTS.NONE)
+            if (supports == NUMBER_OF_SIDE_SUPPORTS.NO_SIDE_SUPPORT)
             {
                 return 1d / 7d + psi / 4.6 + Math.Pow(psi, 2d) / 7d - (1d + psi) / (2.3 * mi_0) + 0.39 / Math.Pow(mi_0, 2d);
             }
 
-            if (supports == NUMBER_OF_SIDE_SUPPORTS.ONE)
+            if (supports == NUMBER_OF_SIDE_SUPPORTS.ONE_SIDE_SUPPORT_IN_THE_MIDDLE)
             {
                 return 1d / 6.2 + psi / 5.6 + Math.Pow(psi, 2d) / 6.2 - (1d + psi) / (2.8 * mi_0) + 0.27 / Math.Pow(mi_0, 2d);
             }
 
-            if (supports == NUMBER_OF_SIDE_SUPPORTS.TWO)
+            if (supports == NUMBER_OF_SIDE_SUPPORTS.TWO_SIDE_SUPPORTS_AT_THE_THIRDS)
             {
                 return 1d / 6.1 + psi / 5.8 + Math.Pow(psi, 2d) / 6.1 - (1d + psi) / (3.1 * mi_0) + 0.27 / Math.Pow(mi_0, 2d);
             }
@@ -381,17 +381,17 @@ namespace EC4.Tools.Tool_Lateral_Torsional_Buckling.Designers_Lateral_Torsional_
 
         public static double Get_C2(NUMBER_OF_SIDE_SUPPORTS supports, double I, double mi_0)
         {
-            if (supports == NUMBER_OF_SIDE_SUPPORTS.NONE)
+            if (supports == NUMBER_OF_SIDE_SUPPORTS.NO_SIDE_SUPPORT)
             {
                 return 0.28658 / (mi_0 * Math.Sqrt(I));
             }
 
-            if (supports == NUMBER_OF_SIDE_SUPPORTS.ONE)
+            if (supports == NUMBER_OF_SIDE_SUPPORTS.ONE_SIDE_SUPPORT_IN_THE_MIDDLE)
             {
                 return 0.0716 / (mi_0 * Math.Sqrt(I));
             }
 
-            if (supports == NUMBER_OF_SIDE_SUPPORTS.TWO)
+            if (supports == NUMBER_OF_SIDE_SUPPORTS.TWO_SIDE_SUPPORTS_AT_THE_THIRDS)
             {
                 return 0.021 / (mi_0 * Math.Sqrt(I));
             }
@@ -401,17 +401,17 @@ namespace EC4.Tools.Tool_Lateral_Torsional_Buckling.Designers_Lateral_Torsional_
 
         public static double Get_C3(NUMBER_OF_SIDE_SUPPORTS supports, double I, double H)
         {
-            if (supports == NUMBER_OF_SIDE_SUPPORTS.NONE)
+            if (supports == NUMBER_OF_SIDE_SUPPORTS.NO_SIDE_SUPPORT)
             {
                 return Math.Sqrt(2d) * H / Math.Sqrt(I);
             }
 
-            if (supports == NUMBER_OF_SIDE_SUPPORTS.ONE)
+            if (supports == NUMBER_OF_SIDE_SUPPORTS.ONE_SIDE_SUPPORT_IN_THE_MIDDLE)
             {
                 return Math.Sqrt(2d) * 4d * H / Math.Sqrt(I);
             }
 
-            if (supports == NUMBER_OF_SIDE_SUPPORTS.TWO)
+            if (supports == NUMBER_OF_SIDE_SUPPORTS.TWO_SIDE_SUPPORTS_AT_THE_THIRDS)
             {
                 return Math.Sqrt(2d) * 8d * H / Math.Sqrt(I);
             }
@@ -421,17 +421,17 @@ namespace EC4.Tools.Tool_Lateral_Torsional_Buckling.Designers_Lateral_Torsional_
 
         public static double Get_k(NUMBER_OF_SIDE_SUPPORTS supports)
         {
-            if (supports == NUMBER_OF_SIDE_SUPPORTS.NONE)
+            if (supports == NUMBER_OF_SIDE_SUPPORTS.NO_SIDE_SUPPORT)
             {
                 return 1d;
             }
 
-            if (supports == NUMBER_OF_SIDE_SUPPORTS.ONE)
+            if (supports == NUMBER_OF_SIDE_SUPPORTS.ONE_SIDE_SUPPORT_IN_THE_MIDDLE)
             {
                 return 0.5;
             }
 
-            if (supports == NUMBER_OF_SIDE_SUPPORTS.TWO)
+            if (supports == NUMBER_OF_SIDE_SUPPORTS.TWO_SIDE_SUPPORTS_AT_THE_THIRDS)
             {
                 return 1d / 3d;
             }
@@ -448,12 +448,12 @@ namespace EC4.Tools.Tool_Lateral_Torsional_Buckling.Designers_Lateral_Torsional_
 
         public static double Get_c_theta_e(CONSTRUCTION_PHASE phase, double k_theta_e, double E_c, double E, double I_p, double I_2, double alpha)
         {
-            if (phase == CONSTRUCTION_PHASE.CONSTRUCTION_STAGE)
+            if (phase == CONSTRUCTION_PHASE.CONSTRUCTION)
             {
                 return k_theta_e * (E * I_p) / alpha;
             }
 
-            if (phase == CONSTRUCTION_PHASE.FINAL_STAGE)
+            if (phase == CONSTRUCTION_PHASE.MIXED)
             {
                 return k_theta_e * (E_c * I_2) / alpha;
             }
@@ -463,31 +463,31 @@ namespace EC4.Tools.Tool_Lateral_Torsional_Buckling.Designers_Lateral_Torsional_
 
         public static double Get_k_theta_e(CONSTRUCTION_PHASE phase, IRON_SHEET_CONTINUITY continuity, BEAM_PLACEMENT placement)
         {
-            if (phase == CONSTRUCTION_PHASE.CONSTRUCTION_STAGE)
+            if (phase == CONSTRUCTION_PHASE.CONSTRUCTION)
             {
-                if (continuity == IRON_SHEET_CONTINUITY.NOT_CONTINUOUS)
+                if (continuity == IRON_SHEET_CONTINUITY.SIMPLY_SUPPORTED_OR_CONTINUOUS_OVER_TWO_OPENINGS)
                 {
                     return 2d;
                 }
 
-                if (continuity == IRON_SHEET_CONTINUITY.CONTINUOUS)
+                if (continuity == IRON_SHEET_CONTINUITY.CONTINUOUS_OVER_THREE_OR_MORE_OPENINGS)
                 {
                     return 4d;
                 }
             }
-            else if (phase == CONSTRUCTION_PHASE.FINAL_STAGE)
+            else if (phase == CONSTRUCTION_PHASE.MIXED)
             {
                 if (placement == BEAM_PLACEMENT.EDGE_BEAM)
                 {
                     return 2d;
                 }
 
-                if (placement == BEAM_PLACEMENT.INNER_BEAM)
+                if (placement == BEAM_PLACEMENT.MID_BEAM)
                 {
                     return 3d;
                 }
 
-                if (placement == BEAM_PLACEMENT.INNER_BEAM_FOUR_OR_MORE)
+                if (placement == BEAM_PLACEMENT.MID_BEAM_ON_FLOOR_WITH_4_OR_MORE_IDENTICAL_SECONDARY_BEAMS)
                 {
                     return 4d;
                 }
@@ -504,24 +504,24 @@ namespace EC4.Tools.Tool_Lateral_Torsional_Buckling.Designers_Lateral_Torsional_
 
         public static double Get_c_theta_sigma(CONSTRUCTION_PHASE phase, BEAM_IRON_SHEET_CONNECTION tableIndex)
         {
-            if (phase == CONSTRUCTION_PHASE.CONSTRUCTION_STAGE)
+            if (phase == CONSTRUCTION_PHASE.CONSTRUCTION)
             {
                 switch (tableIndex)
                 {
-                    case BEAM_IRON_SHEET_CONNECTION.ROW_1:
+                    case BEAM_IRON_SHEET_CONNECTION.EACH_STIFFENER_THROUGH_NARROW_BOTTOM_FLANGE:
                         return 5200d;
-                    case BEAM_IRON_SHEET_CONNECTION.ROW_2:
+                    case BEAM_IRON_SHEET_CONNECTION.EACH_STIFFENER_THROUGH_WIDE_BOTTOM_FLANGE:
                         return 3100d;
-                    case BEAM_IRON_SHEET_CONNECTION.ROW_3:
+                    case BEAM_IRON_SHEET_CONNECTION.EVERY_OTHER_STIFFENER_THROUGH_NARROW_BOTTOM_FLANGE:
                         return 3100d;
-                    case BEAM_IRON_SHEET_CONNECTION.ROW_4:
+                    case BEAM_IRON_SHEET_CONNECTION.EVERY_OTHER_STIFFENER_THROUGH_WIDE_BOTTOM_FLANGE:
                         return 2000d;
                     default:
                         throw new Exception();
                 }
             }
 
-            if (phase == CONSTRUCTION_PHASE.FINAL_STAGE)
+            if (phase == CONSTRUCTION_PHASE.MIXED)
             {
                 // In the final stage the connection is taken as rigid, so only the slab and web
                 // terms remain in c_theta.
@@ -544,14 +544,14 @@ namespace EC4.Tools.Tool_Lateral_Torsional_Buckling.Designers_Lateral_Torsional_
 
         public static double Get_c_theta_p(CONSTRUCTION_PHASE phase, double h, double t_w, double c, double b_fο, double t_fο, bool concrete_On_Sides, double b_c, double E, double hta, double ni_a, double h_s, double I_ct)
         {
-            if (phase == CONSTRUCTION_PHASE.CONSTRUCTION_STAGE)
+            if (phase == CONSTRUCTION_PHASE.CONSTRUCTION)
             {
                 // The trailing factor of 1000 converts the result to the units the callers expect;
                 // b_fο and t_fο are named with a Greek omicron, distinct from b_fo.
                 return 5770d / (h / Math.Pow(t_w, 3d) + c * (b_fο / Math.Pow(t_fο, 3d))) * 1000d;
             }
 
-            if (phase == CONSTRUCTION_PHASE.FINAL_STAGE)
+            if (phase == CONSTRUCTION_PHASE.MIXED)
             {
                 if (concrete_On_Sides)
                 {

@@ -235,23 +235,23 @@ namespace EC4.Tools.Tool_Column_Design_Design_Check.Designers
 			{
 				// Both moments compare equal to zero under CompareDouble's tolerance, so only the
 				// axial buckling check applies.
-				this.m_Check_Performed = DESIGN_CHECK_PERFORMED.COMPRESSION_CHECK;
+				this.m_Check_Performed = DESIGN_CHECK_PERFORMED.Compression;
 			}
 			else if((VELRANEX_Math.CompareDouble(this.p_M_y_Ed, 0.0) != COMPARISON.EQUAL) && (VELRANEX_Math.CompareDouble(this.p_M_z_Ed, 0.0) == COMPARISON.EQUAL))
 			{
 				// Only the y moment is non-zero, so the uniaxial bending check runs about y.
-				this.m_Check_Performed = DESIGN_CHECK_PERFORMED.COMPRESSION_AND_AXIAL_BENDING_Y;
+				this.m_Check_Performed = DESIGN_CHECK_PERFORMED.Compression_and_Axial_Bending_y;
 			}
 			else if((VELRANEX_Math.CompareDouble(this.p_M_y_Ed, 0.0) == COMPARISON.EQUAL) && (VELRANEX_Math.CompareDouble(this.p_M_z_Ed, 0.0) != COMPARISON.EQUAL))
 			{
 				// Only the z moment is non-zero, so the uniaxial bending check runs about z.
-				this.m_Check_Performed = DESIGN_CHECK_PERFORMED.COMPRESSION_AND_AXIAL_BENDING_Z;
+				this.m_Check_Performed = DESIGN_CHECK_PERFORMED.Compression_and_Axial_Bending_z;
 			}
 			else if((VELRANEX_Math.CompareDouble(this.p_M_y_Ed, 0.0) != COMPARISON.EQUAL) && (VELRANEX_Math.CompareDouble(this.p_M_z_Ed, 0.0) != COMPARISON.EQUAL))
 			{
 				// Both moments are non-zero. The four branches together cover every combination,
 				// so exactly one case is set.
-				this.m_Check_Performed = DESIGN_CHECK_PERFORMED.COMPRESSION_AND_BIAXIAL_BENDING_Y_AND_Z;
+				this.m_Check_Performed = DESIGN_CHECK_PERFORMED.Compression_and_Biaxial_Bending_y_and_z;
 			}
 
             //Calculate design check
@@ -267,7 +267,7 @@ namespace EC4.Tools.Tool_Column_Design_Design_Check.Designers
 
 			// The biaxial case also enters this block, so t_factor_y is set before the biaxial
 			// check below reads it.
-			if( this.m_Check_Performed == DESIGN_CHECK_PERFORMED.COMPRESSION_AND_AXIAL_BENDING_Y || this.m_Check_Performed == DESIGN_CHECK_PERFORMED.COMPRESSION_AND_BIAXIAL_BENDING_Y_AND_Z)
+			if( this.m_Check_Performed == DESIGN_CHECK_PERFORMED.Compression_and_Axial_Bending_y || this.m_Check_Performed == DESIGN_CHECK_PERFORMED.Compression_and_Biaxial_Bending_y_and_z)
 			{
 
 				// All curve points are normalised by the same N_pl_Rd as ni_Ed, so that ni_Ed can
@@ -298,7 +298,7 @@ namespace EC4.Tools.Tool_Column_Design_Design_Check.Designers
 
 			// The biaxial case also enters this block, so t_factor_z is set before the biaxial
 			// check reads it.
-			if(this.m_Check_Performed == DESIGN_CHECK_PERFORMED.COMPRESSION_AND_AXIAL_BENDING_Z || this.m_Check_Performed == DESIGN_CHECK_PERFORMED.COMPRESSION_AND_BIAXIAL_BENDING_Y_AND_Z)
+			if(this.m_Check_Performed == DESIGN_CHECK_PERFORMED.Compression_and_Axial_Bending_z || this.m_Check_Performed == DESIGN_CHECK_PERFORMED.Compression_and_Biaxial_Bending_y_and_z)
 			{
 				// The axial points share N_pl_Rd with the y axis. The moments below use the z-axis
 				// plastic moment instead.
@@ -323,7 +323,7 @@ namespace EC4.Tools.Tool_Column_Design_Design_Check.Designers
 
 			// This runs only after both axis blocks have set t_factor_y and t_factor_z. It must
 			// stay after them.
-			if(this.m_Check_Performed == DESIGN_CHECK_PERFORMED.COMPRESSION_AND_BIAXIAL_BENDING_Y_AND_Z)
+			if(this.m_Check_Performed == DESIGN_CHECK_PERFORMED.Compression_and_Biaxial_Bending_y_and_z)
 			{
 			this.m_Compression_and_Biaxial_Bending_check_y_and_z = Kernel_Design_Check.Get_Compression_and_Biaxial_Bending_check_y_and_z(this.t_factor_y, this.t_factor_z);
 			}

@@ -33,12 +33,12 @@ namespace EC4.Tools.Tool_Bending_And_Compression.Designers_Bending_And_Compressi
         {
             switch (rods)
             {
-                case I_ENCLOSED_REINFORCEMENT_RODS.I_2_REINFORCEMENT_RODS: { return 4; }
-                case I_ENCLOSED_REINFORCEMENT_RODS.I_3_REINFORCEMENT_RODS: case I_ENCLOSED_REINFORCEMENT_RODS.I_4_1_REINFORCEMENT_RODS: { return 6; }
-                case I_ENCLOSED_REINFORCEMENT_RODS.I_4_2_REINFORCEMENT_RODS: { return 8; }
-                case I_ENCLOSED_REINFORCEMENT_RODS.I_6_1_REINFORCEMENT_RODS: case I_ENCLOSED_REINFORCEMENT_RODS.I_6_2_REINFORCEMENT_RODS: { return 10; }
-                case I_ENCLOSED_REINFORCEMENT_RODS.I_8_1_REINFORCEMENT_RODS: case I_ENCLOSED_REINFORCEMENT_RODS.I_8_2_REINFORCEMENT_RODS: { return 12; }
-                case I_ENCLOSED_REINFORCEMENT_RODS.I_9_REINFORCEMENT_RODS: { return 20; }
+                case I_ENCLOSED_REINFORCEMENT_RODS._4_RODS: { return 4; }
+                case I_ENCLOSED_REINFORCEMENT_RODS._6_RODS_HORIZONTAL: case I_ENCLOSED_REINFORCEMENT_RODS._6_RODS_VERTICAL: { return 6; }
+                case I_ENCLOSED_REINFORCEMENT_RODS._8_RODS: { return 8; }
+                case I_ENCLOSED_REINFORCEMENT_RODS._10_RODS_VERTICAL: case I_ENCLOSED_REINFORCEMENT_RODS._10_RODS_HORIZONTAL: { return 10; }
+                case I_ENCLOSED_REINFORCEMENT_RODS._12_RODS: case I_ENCLOSED_REINFORCEMENT_RODS._12_RODS_IN_CORNERS: { return 12; }
+                case I_ENCLOSED_REINFORCEMENT_RODS._20_RODS_IN_CORNERS: { return 20; }
                 default: { return -1; }
             }
         }
@@ -67,7 +67,7 @@ namespace EC4.Tools.Tool_Bending_And_Compression.Designers_Bending_And_Compressi
         /// </summary>
         private static double Get_Delta(double s, double pl)
         {
-            if (CCS_Math.CompareDouble(s, pl) == COMPARISON.LESS)
+            if (CCS_Math.CompareDouble(s, pl) == COMPARISON.FIRST_IS_SMALLER)
             {
                 return -1;
             }
@@ -92,7 +92,7 @@ namespace EC4.Tools.Tool_Bending_And_Compression.Designers_Bending_And_Compressi
             double r = 0.5 * (h_c_max + h_s);
             switch (rods)
             {
-                case I_ENCLOSED_REINFORCEMENT_RODS.I_2_REINFORCEMENT_RODS:
+                case I_ENCLOSED_REINFORCEMENT_RODS._4_RODS:
                     {
                         n = 4;
                         z_s_list = new double[n];
@@ -102,7 +102,7 @@ namespace EC4.Tools.Tool_Bending_And_Compression.Designers_Bending_And_Compressi
                         z_s_list[3] = r;
                         break;
                     }
-                case I_ENCLOSED_REINFORCEMENT_RODS.I_3_REINFORCEMENT_RODS:
+                case I_ENCLOSED_REINFORCEMENT_RODS._6_RODS_HORIZONTAL:
                     {
                         n = 6;
                         z_s_list = new double[n];
@@ -114,7 +114,7 @@ namespace EC4.Tools.Tool_Bending_And_Compression.Designers_Bending_And_Compressi
                         z_s_list[5] = r;
                         break;
                     }
-                case I_ENCLOSED_REINFORCEMENT_RODS.I_4_1_REINFORCEMENT_RODS:
+                case I_ENCLOSED_REINFORCEMENT_RODS._6_RODS_VERTICAL:
                     {
                         n = 6;
                         z_s_list = new double[n];
@@ -126,7 +126,7 @@ namespace EC4.Tools.Tool_Bending_And_Compression.Designers_Bending_And_Compressi
                         z_s_list[5] = (h_c_max - h_s) / 2 + (h_s / 2);
                         break;
                     }
-                case I_ENCLOSED_REINFORCEMENT_RODS.I_4_2_REINFORCEMENT_RODS:
+                case I_ENCLOSED_REINFORCEMENT_RODS._8_RODS:
                     {
                         n = 8;
                         z_s_list = new double[n];
@@ -140,7 +140,7 @@ namespace EC4.Tools.Tool_Bending_And_Compression.Designers_Bending_And_Compressi
                         z_s_list[7] = (h_c_max - h_s) / 2 + (h_s / 2);
                         break;
                     }
-                case I_ENCLOSED_REINFORCEMENT_RODS.I_6_2_REINFORCEMENT_RODS:
+                case I_ENCLOSED_REINFORCEMENT_RODS._10_RODS_HORIZONTAL:
                     {
                         n = 10;
                         z_s_list = new double[n];
@@ -156,7 +156,7 @@ namespace EC4.Tools.Tool_Bending_And_Compression.Designers_Bending_And_Compressi
                         z_s_list[9] = (h_c_max - h_s) / 2 + (h_s / 2);
                         break;
                     }
-                case I_ENCLOSED_REINFORCEMENT_RODS.I_6_1_REINFORCEMENT_RODS:
+                case I_ENCLOSED_REINFORCEMENT_RODS._10_RODS_VERTICAL:
                     {
                         n = 10;
                         z_s_list = new double[n];
@@ -172,7 +172,7 @@ namespace EC4.Tools.Tool_Bending_And_Compression.Designers_Bending_And_Compressi
                         z_s_list[9] = r;
                         break;
                     }
-                case I_ENCLOSED_REINFORCEMENT_RODS.I_8_1_REINFORCEMENT_RODS:
+                case I_ENCLOSED_REINFORCEMENT_RODS._12_RODS:
                     {
                         n = 12;
                         z_s_list = new double[n];
@@ -190,7 +190,7 @@ namespace EC4.Tools.Tool_Bending_And_Compression.Designers_Bending_And_Compressi
                         z_s_list[11] = r;
                         break;
                     }
-                case I_ENCLOSED_REINFORCEMENT_RODS.I_8_2_REINFORCEMENT_RODS:
+                case I_ENCLOSED_REINFORCEMENT_RODS._12_RODS_IN_CORNERS:
                     {
                         n = 12;
                         z_s_list = new double[n];
@@ -208,7 +208,7 @@ namespace EC4.Tools.Tool_Bending_And_Compression.Designers_Bending_And_Compressi
                         z_s_list[11] = (h_c_max + h_s) / 2 - (1 * r_s);
                         break;
                     }
-                case I_ENCLOSED_REINFORCEMENT_RODS.I_9_REINFORCEMENT_RODS:
+                case I_ENCLOSED_REINFORCEMENT_RODS._20_RODS_IN_CORNERS:
                     {
                         n = 20;
                         z_s_list = new double[n];
@@ -331,7 +331,7 @@ namespace EC4.Tools.Tool_Bending_And_Compression.Designers_Bending_And_Compressi
             double c_z = (h_c_max - h_s) / 2;
             switch (rods)
             {
-                case I_ENCLOSED_REINFORCEMENT_RODS.I_2_REINFORCEMENT_RODS: case I_ENCLOSED_REINFORCEMENT_RODS.I_3_REINFORCEMENT_RODS:
+                case I_ENCLOSED_REINFORCEMENT_RODS._4_RODS: case I_ENCLOSED_REINFORCEMENT_RODS._6_RODS_HORIZONTAL:
                     {
                         // Two levels: the top and bottom layers only.
                         double[] y_s_list = new double[2 * 1];
@@ -339,8 +339,8 @@ namespace EC4.Tools.Tool_Bending_And_Compression.Designers_Bending_And_Compressi
                         y_s_list[1] = h_s + c_z;
                         return y_s_list;
                     }
-                case I_ENCLOSED_REINFORCEMENT_RODS.I_4_1_REINFORCEMENT_RODS: case I_ENCLOSED_REINFORCEMENT_RODS.I_4_2_REINFORCEMENT_RODS:
-                case I_ENCLOSED_REINFORCEMENT_RODS.I_6_2_REINFORCEMENT_RODS: 
+                case I_ENCLOSED_REINFORCEMENT_RODS._6_RODS_VERTICAL: case I_ENCLOSED_REINFORCEMENT_RODS._8_RODS:
+                case I_ENCLOSED_REINFORCEMENT_RODS._10_RODS_HORIZONTAL: 
                     {
                         // Three levels: the top and bottom layers plus a row at mid depth.
                         double[] y_s_list = new double[3 * 1];
@@ -349,8 +349,8 @@ namespace EC4.Tools.Tool_Bending_And_Compression.Designers_Bending_And_Compressi
                         y_s_list[2] = h_s + c_z;
                         return y_s_list;
                     }
-                case I_ENCLOSED_REINFORCEMENT_RODS.I_6_1_REINFORCEMENT_RODS:
-                case I_ENCLOSED_REINFORCEMENT_RODS.I_8_1_REINFORCEMENT_RODS:
+                case I_ENCLOSED_REINFORCEMENT_RODS._10_RODS_VERTICAL:
+                case I_ENCLOSED_REINFORCEMENT_RODS._12_RODS:
                     {
                         // Four levels: rows at thirds of h_s.
                         double[] y_s_list = new double[4 * 1];
@@ -360,7 +360,7 @@ namespace EC4.Tools.Tool_Bending_And_Compression.Designers_Bending_And_Compressi
                         y_s_list[3] = h_s + c_z;
                         return y_s_list;
                     }
-                case I_ENCLOSED_REINFORCEMENT_RODS.I_8_2_REINFORCEMENT_RODS:
+                case I_ENCLOSED_REINFORCEMENT_RODS._12_RODS_IN_CORNERS:
                     {
                         // Four levels: the corner layers plus rows r_s inside them.
                         double[] y_s_list = new double[4 * 1];
@@ -370,7 +370,7 @@ namespace EC4.Tools.Tool_Bending_And_Compression.Designers_Bending_And_Compressi
                         y_s_list[3] = h_s + c_z;
                         return y_s_list;
                     }
-                case I_ENCLOSED_REINFORCEMENT_RODS.I_9_REINFORCEMENT_RODS:
+                case I_ENCLOSED_REINFORCEMENT_RODS._20_RODS_IN_CORNERS:
                     {
                         // Six levels: two rows at r_s and 2 r_s inside each corner layer.
                         double[] y_s_list = new double[6 * 1];
@@ -446,7 +446,7 @@ namespace EC4.Tools.Tool_Bending_And_Compression.Designers_Bending_And_Compressi
                         // within one step of a bar level are counted, and after max_times of them
                         // that bar level is returned as the axis. The break makes each overshoot
                         // count at most once.
-                        if (CCS_Math.CompareDouble(Math.Abs(z_pl - reinf_levels[j]) , step) == COMPARISON.EQUAL || CCS_Math.CompareDouble( (Math.Abs(z_pl - reinf_levels[j])) , step  )  == COMPARISON.LESS)
+                        if (CCS_Math.CompareDouble(Math.Abs(z_pl - reinf_levels[j]) , step) == COMPARISON.EQUAL || CCS_Math.CompareDouble( (Math.Abs(z_pl - reinf_levels[j])) , step  )  == COMPARISON.FIRST_IS_SMALLER)
                         {
                             times++;
                             if (times == max_times) return reinf_levels[j];
@@ -486,9 +486,9 @@ namespace EC4.Tools.Tool_Bending_And_Compression.Designers_Bending_And_Compressi
             // Zone 1: the axis lies in the top concrete cover, above the flange. Only the concrete
             // strip of depth z_pl is compressed; all three steel strips F_a2, F_a3 and F_a4 are in
             // tension.
-            if (CCS_Math.CompareDouble(0,z_pl ) == COMPARISON.LESS  || CCS_Math.CompareDouble(0,z_pl) == COMPARISON.EQUAL)
+            if (CCS_Math.CompareDouble(0,z_pl ) == COMPARISON.FIRST_IS_SMALLER  || CCS_Math.CompareDouble(0,z_pl) == COMPARISON.EQUAL)
             {
-                if (CCS_Math.CompareDouble(z_pl, c_z) == COMPARISON.LESS)
+                if (CCS_Math.CompareDouble(z_pl, c_z) == COMPARISON.FIRST_IS_SMALLER)
                 {
                     return (-b_c_max) * (z_pl) * 0.85 * f_cd + N_s + F_a2 + F_a3 + F_a4;
                 }
@@ -496,18 +496,18 @@ namespace EC4.Tools.Tool_Bending_And_Compression.Designers_Bending_And_Compressi
             // Zone 2: the axis cuts the top flange. The flange part above the axis is compressed
             // and the part below is in tension, and concrete beside the flange is counted over
             // width b_c_max - b.
-            if (CCS_Math.CompareDouble(c_z , z_pl ) == COMPARISON.LESS || CCS_Math.CompareDouble(c_z, z_pl  ) == COMPARISON.EQUAL)
+            if (CCS_Math.CompareDouble(c_z , z_pl ) == COMPARISON.FIRST_IS_SMALLER || CCS_Math.CompareDouble(c_z, z_pl  ) == COMPARISON.EQUAL)
             {
-                if (CCS_Math.CompareDouble(z_pl, (c_z + t_f)) == COMPARISON.LESS)
+                if (CCS_Math.CompareDouble(z_pl, (c_z + t_f)) == COMPARISON.FIRST_IS_SMALLER)
                 {
                     return (-F_c1) - (b_c_max - b) * (z_pl - c_z) * 0.85 * f_cd + N_s - b * (z_pl - c_z) * f_ad + b * (c_z + t_f - z_pl) * f_ad + F_a3 + F_a4;
                 }
             }
             // Zone 3: the axis lies in the web, down to mid depth. Beyond h_c_max/2 the function
             // throws, so point B must lie in the upper half of the section.
-            if (CCS_Math.CompareDouble((c_z + t_f) , z_pl ) == COMPARISON.LESS || CCS_Math.CompareDouble((c_z + t_f), z_pl ) == COMPARISON.EQUAL)
+            if (CCS_Math.CompareDouble((c_z + t_f) , z_pl ) == COMPARISON.FIRST_IS_SMALLER || CCS_Math.CompareDouble((c_z + t_f), z_pl ) == COMPARISON.EQUAL)
             { 
-                if (CCS_Math.CompareDouble(z_pl, (h_c_max / 2)) == COMPARISON.LESS)
+                if (CCS_Math.CompareDouble(z_pl, (h_c_max / 2)) == COMPARISON.FIRST_IS_SMALLER)
                 {
                     return (-F_c1) - F_c2 - (b_c_max - t_w) * (z_pl - c_z - t_f) * 0.85 * f_cd + N_s - F_a2 - t_w * (z_pl - c_z - t_f) * f_w_ad + t_w * (c_z + t_f + d_w - z_pl) * f_w_ad + F_a4;
                 }
@@ -729,7 +729,7 @@ namespace EC4.Tools.Tool_Bending_And_Compression.Designers_Bending_And_Compressi
             double r = 0.5 * (b_c_max + b_s);
             switch (rods)
             {
-                case I_ENCLOSED_REINFORCEMENT_RODS.I_2_REINFORCEMENT_RODS:
+                case I_ENCLOSED_REINFORCEMENT_RODS._4_RODS:
                     {
                         n = 4;
                         y_s_list = new double[n];
@@ -739,7 +739,7 @@ namespace EC4.Tools.Tool_Bending_And_Compression.Designers_Bending_And_Compressi
                         y_s_list[3] = r;
                         break;
                     }
-                case I_ENCLOSED_REINFORCEMENT_RODS.I_3_REINFORCEMENT_RODS:
+                case I_ENCLOSED_REINFORCEMENT_RODS._6_RODS_HORIZONTAL:
                     {
                         n = 6;
                         y_s_list = new double[n];
@@ -751,7 +751,7 @@ namespace EC4.Tools.Tool_Bending_And_Compression.Designers_Bending_And_Compressi
                         y_s_list[5] = h;
                         break;
                     }
-                case I_ENCLOSED_REINFORCEMENT_RODS.I_4_1_REINFORCEMENT_RODS:
+                case I_ENCLOSED_REINFORCEMENT_RODS._6_RODS_VERTICAL:
                     {
                         n = 6;
                         y_s_list = new double[n];
@@ -763,7 +763,7 @@ namespace EC4.Tools.Tool_Bending_And_Compression.Designers_Bending_And_Compressi
                         y_s_list[5] = h;
                         break;
                     }
-                case I_ENCLOSED_REINFORCEMENT_RODS.I_4_2_REINFORCEMENT_RODS:
+                case I_ENCLOSED_REINFORCEMENT_RODS._8_RODS:
                     {
                         n = 8;
                         y_s_list = new double[n];
@@ -777,7 +777,7 @@ namespace EC4.Tools.Tool_Bending_And_Compression.Designers_Bending_And_Compressi
                         y_s_list[7] = h;
                         break;
                     }
-                case I_ENCLOSED_REINFORCEMENT_RODS.I_6_2_REINFORCEMENT_RODS:
+                case I_ENCLOSED_REINFORCEMENT_RODS._10_RODS_HORIZONTAL:
                     {
                         n = 10;
                         y_s_list = new double[n];
@@ -793,7 +793,7 @@ namespace EC4.Tools.Tool_Bending_And_Compression.Designers_Bending_And_Compressi
                         y_s_list[9] = h;
                         break;
                     }
-                case I_ENCLOSED_REINFORCEMENT_RODS.I_6_1_REINFORCEMENT_RODS:
+                case I_ENCLOSED_REINFORCEMENT_RODS._10_RODS_VERTICAL:
                     {
                         n = 10;
                         y_s_list = new double[n];
@@ -809,7 +809,7 @@ namespace EC4.Tools.Tool_Bending_And_Compression.Designers_Bending_And_Compressi
                         y_s_list[9] = h;
                         break;
                     }
-                case I_ENCLOSED_REINFORCEMENT_RODS.I_8_1_REINFORCEMENT_RODS:
+                case I_ENCLOSED_REINFORCEMENT_RODS._12_RODS:
                     {
                         n = 12;
                         y_s_list = new double[n];
@@ -827,7 +827,7 @@ namespace EC4.Tools.Tool_Bending_And_Compression.Designers_Bending_And_Compressi
                         y_s_list[11] = h;
                         break;
                     }
-                case I_ENCLOSED_REINFORCEMENT_RODS.I_8_2_REINFORCEMENT_RODS:
+                case I_ENCLOSED_REINFORCEMENT_RODS._12_RODS_IN_CORNERS:
                     {
                         n = 12;
                         y_s_list = new double[n];
@@ -845,7 +845,7 @@ namespace EC4.Tools.Tool_Bending_And_Compression.Designers_Bending_And_Compressi
                         y_s_list[11] = h;
                         break;
                     }
-                case I_ENCLOSED_REINFORCEMENT_RODS.I_9_REINFORCEMENT_RODS:
+                case I_ENCLOSED_REINFORCEMENT_RODS._20_RODS_IN_CORNERS:
                     {
                         n = 20;
                         y_s_list = new double[n];
@@ -965,17 +965,17 @@ namespace EC4.Tools.Tool_Bending_And_Compression.Designers_Bending_And_Compressi
             double c_y = (b_c_max - b_s) / 2;
             switch (rods)
             {
-                case I_ENCLOSED_REINFORCEMENT_RODS.I_2_REINFORCEMENT_RODS:
-                case I_ENCLOSED_REINFORCEMENT_RODS.I_4_1_REINFORCEMENT_RODS:
+                case I_ENCLOSED_REINFORCEMENT_RODS._4_RODS:
+                case I_ENCLOSED_REINFORCEMENT_RODS._6_RODS_VERTICAL:
                     {
                         double[] y_s_list = new double[2 * 1];
                         y_s_list[0] = c_y;
                         y_s_list[1] = b_s + c_y;
                         return y_s_list;
                     }
-                case I_ENCLOSED_REINFORCEMENT_RODS.I_3_REINFORCEMENT_RODS:
-                case I_ENCLOSED_REINFORCEMENT_RODS.I_4_2_REINFORCEMENT_RODS:
-                case I_ENCLOSED_REINFORCEMENT_RODS.I_6_1_REINFORCEMENT_RODS:
+                case I_ENCLOSED_REINFORCEMENT_RODS._6_RODS_HORIZONTAL:
+                case I_ENCLOSED_REINFORCEMENT_RODS._8_RODS:
+                case I_ENCLOSED_REINFORCEMENT_RODS._10_RODS_VERTICAL:
                     {
                         double[] y_s_list = new double[3 * 1];
                         y_s_list[0] = c_y;
@@ -983,8 +983,8 @@ namespace EC4.Tools.Tool_Bending_And_Compression.Designers_Bending_And_Compressi
                         y_s_list[2] = b_s + c_y;
                         return y_s_list;
                     }
-                case I_ENCLOSED_REINFORCEMENT_RODS.I_6_2_REINFORCEMENT_RODS:
-                case I_ENCLOSED_REINFORCEMENT_RODS.I_8_1_REINFORCEMENT_RODS:
+                case I_ENCLOSED_REINFORCEMENT_RODS._10_RODS_HORIZONTAL:
+                case I_ENCLOSED_REINFORCEMENT_RODS._12_RODS:
                     {
                         double[] y_s_list = new double[4 * 1];
                         y_s_list[0] = c_y;
@@ -993,7 +993,7 @@ namespace EC4.Tools.Tool_Bending_And_Compression.Designers_Bending_And_Compressi
                         y_s_list[3] = b_s + c_y;
                         return y_s_list;
                     }
-                case I_ENCLOSED_REINFORCEMENT_RODS.I_8_2_REINFORCEMENT_RODS:
+                case I_ENCLOSED_REINFORCEMENT_RODS._12_RODS_IN_CORNERS:
                     {
                         double[] y_s_list = new double[4 * 1];
                         y_s_list[0] = c_y;
@@ -1002,7 +1002,7 @@ namespace EC4.Tools.Tool_Bending_And_Compression.Designers_Bending_And_Compressi
                         y_s_list[3] = b_s + c_y;
                         return y_s_list;
                     }
-                case I_ENCLOSED_REINFORCEMENT_RODS.I_9_REINFORCEMENT_RODS:
+                case I_ENCLOSED_REINFORCEMENT_RODS._20_RODS_IN_CORNERS:
                     {
                         double[] y_s_list = new double[6 * 1];
                         y_s_list[0] = c_y;
@@ -1075,7 +1075,7 @@ namespace EC4.Tools.Tool_Bending_And_Compression.Designers_Bending_And_Compressi
                         y_pl -= step;
                         for (int j = 0; j < reinf_levels.Length; j++)
                         {
-                            if (CCS_Math.CompareDouble(Math.Abs(y_pl - reinf_levels[j]), step) == COMPARISON.EQUAL || CCS_Math.CompareDouble((Math.Abs(y_pl - reinf_levels[j])), step) == COMPARISON.LESS)
+                            if (CCS_Math.CompareDouble(Math.Abs(y_pl - reinf_levels[j]), step) == COMPARISON.EQUAL || CCS_Math.CompareDouble((Math.Abs(y_pl - reinf_levels[j])), step) == COMPARISON.FIRST_IS_SMALLER)
                             {
                                 times++;
                                 if (times == max_times) return reinf_levels[j];
@@ -1115,23 +1115,23 @@ namespace EC4.Tools.Tool_Bending_And_Compression.Designers_Bending_And_Compressi
                 N_s += Get_Delta(y_si[i],y_pl) * Get_F_s_z(A_si, f_sd, y_si[i], y_pl, f_cd);
             }
 
-            if (CCS_Math.CompareDouble(0,y_pl ) == COMPARISON.LESS || CCS_Math.CompareDouble(0,y_pl) == COMPARISON.EQUAL)
+            if (CCS_Math.CompareDouble(0,y_pl ) == COMPARISON.FIRST_IS_SMALLER || CCS_Math.CompareDouble(0,y_pl) == COMPARISON.EQUAL)
             {
-                if (CCS_Math.CompareDouble(y_pl , c_y) == COMPARISON.LESS)
+                if (CCS_Math.CompareDouble(y_pl , c_y) == COMPARISON.FIRST_IS_SMALLER)
                 {
                    return (-h_c_max) * (y_pl) * 0.85 * f_cd + N_s + F_a2 + F_a3 + F_a4;
                 }
             }
-            if (CCS_Math.CompareDouble(c_y,y_pl) == COMPARISON.LESS || CCS_Math.CompareDouble(c_y , y_pl ) == COMPARISON.EQUAL)
+            if (CCS_Math.CompareDouble(c_y,y_pl) == COMPARISON.FIRST_IS_SMALLER || CCS_Math.CompareDouble(c_y , y_pl ) == COMPARISON.EQUAL)
             {
-                if (CCS_Math.CompareDouble(y_pl , (c_y + d_f)) == COMPARISON.LESS)
+                if (CCS_Math.CompareDouble(y_pl , (c_y + d_f)) == COMPARISON.FIRST_IS_SMALLER)
                 {
                     return (-F_c1) - (h_c_max - 2 * t_f) * (y_pl - c_y) * 0.85 * f_cd + N_s - 2 * t_f * (y_pl - c_y) * f_f_ad + 2 * t_f * (c_y + d_f - y_pl) * f_f_ad + F_a3 + F_a4;
                 }
             }
-            if(CCS_Math.CompareDouble(c_y + d_f , y_pl) == COMPARISON.LESS || CCS_Math.CompareDouble(c_y + d_f , y_pl) == COMPARISON.EQUAL)
+            if(CCS_Math.CompareDouble(c_y + d_f , y_pl) == COMPARISON.FIRST_IS_SMALLER || CCS_Math.CompareDouble(c_y + d_f , y_pl) == COMPARISON.EQUAL)
             {
-                if (CCS_Math.CompareDouble(y_pl , (b_c_max / 2)) == COMPARISON.LESS)
+                if (CCS_Math.CompareDouble(y_pl , (b_c_max / 2)) == COMPARISON.FIRST_IS_SMALLER)
                 {
                     // In the web zone the steel per unit width is 2 t_f f_f_ad + d_w f_ad: the
                     // flange parts above and below the web plus the web, over width t_w.
