@@ -23,11 +23,11 @@ namespace Tests.EC4ToolsToolModularRatio
         public void CompositePhaseLongAndShortTermAndBeforeConcrete()
         {
             // composite phase: 3·Ea/Ecm for permanent (and derived) loads, Ea/Ecm otherwise
-            Assert.Equal(3 * 210000.0 / 35000.0, N(LOAD_APPLICATION_PHASE.APPLIED_ON_SLAB_CONCRETE, LOAD_TYPE.PERMANENT), 9);
-            Assert.Equal(3 * 210000.0 / 35000.0, N(LOAD_APPLICATION_PHASE.APPLIED_ON_SLAB_CONCRETE, LOAD_TYPE.DERIVED), 9);
-            Assert.Equal(210000.0 / 35000.0, N(LOAD_APPLICATION_PHASE.APPLIED_ON_SLAB_CONCRETE, LOAD_TYPE.Q), 9);
+            Assert.Equal(3 * 210000.0 / 35000.0, N(LOAD_APPLICATION_PHASE.AFTER_CONCRETE_APPLICATION, LOAD_TYPE.G), 9);
+            Assert.Equal(3 * 210000.0 / 35000.0, N(LOAD_APPLICATION_PHASE.AFTER_CONCRETE_APPLICATION, LOAD_TYPE.S), 9);
+            Assert.Equal(210000.0 / 35000.0, N(LOAD_APPLICATION_PHASE.AFTER_CONCRETE_APPLICATION, LOAD_TYPE.Q), 9);
             // any other phase: the fixed 1500
-            Assert.Equal(1500, N(LOAD_APPLICATION_PHASE.BEFORE_CONCRETE_APPLICATION, LOAD_TYPE.PERMANENT), 9);
+            Assert.Equal(1500, N(LOAD_APPLICATION_PHASE.BEFORE_CONCRETE_APPLICATION, LOAD_TYPE.G), 9);
         }
     }
 }

@@ -18,7 +18,7 @@ namespace EC4.Tools.Tool_Modular_Ratio.Designers_Modular_Ratio
         private double m_In_Ea = 0;
         private double m_In_Ecm = 0;
         private LOAD_APPLICATION_PHASE m_Load_Application_Phase;
-        private LOAD_TYPE m_Load_Type = LOAD_TYPE.PERMANENT;
+        private LOAD_TYPE m_Load_Type = LOAD_TYPE.G;
         /// <summary>
         /// Passed to the ratio calculation, but the result shown never depends on it.
         /// </summary>
@@ -85,7 +85,7 @@ namespace EC4.Tools.Tool_Modular_Ratio.Designers_Modular_Ratio
             m_In_Ea = 0;
             m_In_Ecm = 0;
             m_Load_Application_Phase = default(LOAD_APPLICATION_PHASE);
-            m_Load_Type = LOAD_TYPE.PERMANENT;
+            m_Load_Type = LOAD_TYPE.G;
             m_is_attic = true;
         }
         #endregion

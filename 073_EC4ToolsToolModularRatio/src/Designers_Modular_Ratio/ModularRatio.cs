@@ -10,9 +10,9 @@ namespace EC4.Tools.Tool_Modular_Ratio.Designers_Modular_Ratio
         /// </summary>
         public static double get_Modular_Ratio(LOAD_APPLICATION_PHASE Load_Application_Phase, LOAD_TYPE Load_Type, double Ea, double Ecm, bool is_attic)
         {
-            if (Load_Application_Phase == LOAD_APPLICATION_PHASE.APPLIED_ON_SLAB_CONCRETE)
+            if (Load_Application_Phase == LOAD_APPLICATION_PHASE.AFTER_CONCRETE_APPLICATION)
             {
-                if (Load_Type == LOAD_TYPE.PERMANENT || Load_Type == LOAD_TYPE.DERIVED)
+                if (Load_Type == LOAD_TYPE.G || Load_Type == LOAD_TYPE.S)
                     return 3f * Ea / Ecm;
                 else
                     return Ea / Ecm;
