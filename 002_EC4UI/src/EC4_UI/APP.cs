@@ -2,7 +2,6 @@
 
 using System.Runtime.Serialization.Formatters.Binary;
 using System.Windows.Forms;
-using PriveVex.Core;
 using EC4;
 
 #endregion

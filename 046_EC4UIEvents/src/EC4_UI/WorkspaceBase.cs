@@ -2,8 +2,6 @@ using System;
 using Global_Classes;
 using PriveVex.Common.Listeners;
 using PriveVex.Framework.ApplicationSystem.ApplicationManager;
-using PriveVex.Framework.UIProcess;
-using PriveVex.Framework.Controls.Docking;
 using EC4_UI.Events;
 using PriveVex.Common.Messenger;
 using EC4_UI.Views;

@@ -11,6 +11,7 @@ namespace PriveVex.Common.Messenger
 	  	Information = 3,
 	  	Reminder = 4,
 	  	SystemInformation = 5,
-	  	Debug = 6
+	  	Debug = 6,
+	  	Error = 7
 	}
 }
