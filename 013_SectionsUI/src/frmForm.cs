@@ -403,7 +403,7 @@ namespace SectionsUI
 
         public override bool GetProfilePoints(VELRANEX.SectionsDBAccess.SectionData s)
         {           
-            float h = (float)(double)s.GetValueFor("h");
+            float h = (float)(double)s.GetValueFor("H");
             float b = (float)(double)s.GetValueFor("b");
             float t = (float)(double)s.GetValueFor("t"); 
 

@@ -17,6 +17,7 @@ namespace BuildingGeometry
 
         double this[int i] { get; set; }
         double distancePoint(IPoint point);
+        bool Move(BuildingMath.Vector vector);
     }
 
     /// <summary>

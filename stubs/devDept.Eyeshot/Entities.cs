@@ -137,6 +137,16 @@ namespace devDept.Eyeshot.Standard
             MakeFace(o, h);
         }
 
+        /// <summary>A face from outlines given as entities (their vertices): the outer contours and the holes; the normal and tolerance are not used.</summary>
+        public void MakeFace(Entity[] outer, Entity[] holes, Vector3D normal, double tolerance)
+        {
+            List<Point2D> o = new List<Point2D>();
+            foreach (Entity e in outer)
+                foreach (Point3D p in e.Vertices) if (p != null) o.Add(new Point2D(p.X, p.Y));
+            Point2D[][] h = holes == null ? null : Array.ConvertAll(holes, e => Array.ConvertAll(e.Vertices, p => new Point2D(p.X, p.Y)));
+            MakeFace(o.ToArray(), h);
+        }
+
         public void Extrude(double depth) { Extrude(new Vector3D(0, 0, depth)); }
 
         public void Extrude(Vector3D direction)

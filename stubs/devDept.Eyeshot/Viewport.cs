@@ -149,6 +149,8 @@ namespace devDept.Eyeshot
         public void ZoomFit() { zoom = 1; panX = panY = 0; Invalidate(); }
         public void ZoomFactor(double factor) { if (factor > 0) zoom *= factor; Invalidate(); }
         public void ResetPan() { panX = panY = 0; Invalidate(); }
+        public void ResetZoom() { zoom = 1; Invalidate(); }
+        public void ResetRotation() { rotAngle = 0; Invalidate(); }
 
         public void TopView() { rotAngle = 0; Invalidate(); }
         public void FrontView() { rotAngle = 0; Invalidate(); }

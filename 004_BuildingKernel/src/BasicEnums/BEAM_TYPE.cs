@@ -10,5 +10,10 @@ namespace BasicEnums
         /// </summary>
         FLEXIBLE = 1,
         DOUBLEPINNED = 2,
+        PRIMARY = 3,
+        SECONDARY = 4,
+        GIRDER = 5,
+        SUBSPAR = 6,
+        CONCRETE_BEAM = 7,
     }
 }

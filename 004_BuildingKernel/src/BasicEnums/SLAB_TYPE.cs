@@ -22,6 +22,7 @@ namespace BasicEnums
         /// <summary>
         /// UNDEF is the last value, 14, so the default is A1.
         /// </summary>
-        UNDEF = 14
+        UNDEF = 14,
+        ST_T = 15
     }
 }

@@ -11,5 +11,6 @@ namespace BasicEnums
         ZONE_1 = 0,
         ZONE_3 = 1,
         ZONE_4 = 2,
+        IIa = 3,
     }
 }

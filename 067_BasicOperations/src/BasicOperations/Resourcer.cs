@@ -36,5 +36,13 @@ namespace BasicOperations
 		{
 			return m_ResourceManager.GetString(str, m_CInfo);
 		}
+
+		/// <summary>
+		/// The same lookup in the named culture (e.g. "en") instead of the configured one.
+		/// </summary>
+		public string GetResourceString(string str, string culture)
+		{
+			return m_ResourceManager.GetString(str, new CultureInfo(culture, true));
+		}
 	}
 }

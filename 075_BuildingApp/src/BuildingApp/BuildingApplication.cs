@@ -3,8 +3,6 @@ using System.Runtime.Serialization;
 using BuildingKernel;
 using BuildingApp;
 using BuildingApp.Calcul;
-using BuildingApp.Commands;
-using BuildingApp.Calcul.Generic;
 using BuildingStruct;
 using BuildingApp.BuildingStruct;
 

@@ -4,13 +4,10 @@ using BasicEnums;
 using BasicOperations;
 using BuildingKernel;
 using BuildingStruct;
-using BuildingTypeBase;
 
-using BuildingApp.BuildingStruct.Creature.p_Boltec;
 using BuildingApp.BuildingStruct.Creature.RunInfo;
 using BuildingApp.BuildingStruct.Creature;
 using BuildingApp.BuildingStruct.Creature.Loadings;
-using BuildingApp.BuildingStruct.Creature.p_HASOFOS;
 
 namespace BuildingApp
 {
@@ -116,7 +113,7 @@ namespace BuildingApp
                 // base class.
                 for (int i = 0; i < r_Construction.ObserverList.Length; i++)
                 {
-                    (r_Construction.ObserverList[i] as IModelObserver).NotifyRemoved(comp);
+                    (r_Construction.ObserverList[i] as IObserver).NotifyRemoved(comp);
                 }
             }
         }
@@ -405,8 +402,8 @@ namespace BuildingApp
 
             LinearLoadingCase lcase = changed as LinearLoadingCase;
 
-            if (lcase.LoadType == LOAD_TYPE.WIND ||
-                lcase.LoadType == LOAD_TYPE.EQUIVALENT_UNIFORM )
+            if (lcase.LoadType == LOAD_TYPE.Wx ||
+                lcase.LoadType == LOAD_TYPE.Wy )
             {
                 // A case not owned by a linear element has no length to check against, so it is
                 // left as it is.
@@ -430,7 +427,7 @@ namespace BuildingApp
                     // 5.9999 on a 6.0 element is removed.
                     bool rmv  = (dLoad.Height1	!=	dLoad.Height2 || dLoad.Position.X	!=	0 || dLoad.Length	!=	length);
                     // L and M count as horizontal; any other direction is removed.
-                    bool horz = (dLoad.Direction == DIRECTION.L || dLoad.Direction == DIRECTION.M);
+                    bool horz = (dLoad.Direction == DIRECTION.X || dLoad.Direction == DIRECTION.Y);
 
                     rmv = rmv || !horz;
                     if	(	rmv	)
@@ -445,7 +442,7 @@ namespace BuildingApp
             else
             {
                 // All other types drop temperature loads, unless the case is a temperature case.
-                if (lcase.LoadType != LOAD_TYPE.Temperature)
+                if (lcase.LoadType != LOAD_TYPE.T)
                 {
                     lcase.Temperature.DeleteAll();
                 }

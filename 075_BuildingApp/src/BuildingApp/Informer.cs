@@ -2,7 +2,6 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using BuildingStruct;
-using SectionsDBAccess;
 using BuildingApp;
 using BuildingApp.BuildingStruct;
 using BuildingApp.BuildingStruct.Creature;

@@ -5,7 +5,6 @@ using BasicEnums;
 using BuildingGeometry;
 using BuildingKernel;
 using BuildingBasicStructuralElements;
-using BuildingKernel.AppData;
 using BuildingApp.BuildingStruct;
 using BuildingMath;
 using BuildingApp.BuildingStruct.Creature.RunInfo;
@@ -241,7 +240,7 @@ namespace BuildingStruct
 			// first read, so this getter can modify the node.
 			if (snode[this] == null)
 			{
-				snode[this] = Constraint.GenerateConstraint(CONSTRAINT_TYPE.ALL_FIXED);
+				snode[this] = Constraint.GenerateConstraint(CONSTRAINT_TYPE.FIXED);
 			}
 
 			return snode[this];

@@ -7,7 +7,6 @@ namespace BuildingStruct
 	using BasicEnums;
 	using BuildingGeometry;
 	using BuildingKernel;
-	using BuildingKernel.AppData;
 	using BuildingApp.BuildingStruct;
 	using BuildingMath;
 

@@ -68,10 +68,10 @@ namespace BuildingStruct
                 // For BEAM, both ends are forced to RELEASE, overwriting whatever constraints were
                 // there; other types keep theirs.
                 beamType = value;
-                if (beamType == BEAM_TYPE.BEAM)
+                if (beamType == BEAM_TYPE.DOUBLEPINNED)
                 {
-                    SetConstraintOnStartNode(Constraint.GenerateConstraint(CONSTRAINT_TYPE.RELEASE));
-                    SetConstraintOnEndNode(Constraint.GenerateConstraint(CONSTRAINT_TYPE.RELEASE));
+                    SetConstraintOnStartNode(Constraint.GenerateConstraint(CONSTRAINT_TYPE.PINNED));
+                    SetConstraintOnEndNode(Constraint.GenerateConstraint(CONSTRAINT_TYPE.PINNED));
                 }
                 // Marks derived data stale whenever the type changes; SnapPoint does the same.
                 CONeedsUpdate = true;

@@ -5,18 +5,14 @@ using BasicEnums;
 
 using BuildingKernel;
 using BuildingMath;
-using BuildingMath.Geometry;
+using static BuildingMath.Geometry;
 using BuildingGeometry;
 
 using BasicOperations;
 
-using BasicTypes;
 
-using BasicBasicDataStructures;
 
 using BuildingBasicStructuralElements;
-using CommandHandlerCommon;
-using RibbonHandler;
 
 using BuildingApp.BuildingStruct.Creature.RunInfo;
 
@@ -116,7 +112,7 @@ namespace BuildingStruct
             Material_ID = mat;
 
             sV = new Vector(0, 0, 0);
-            m_type = BasicEnums.BRACING_TYPE.NOT_CONCURRENT;
+            m_type = BasicEnums.BRACING_TYPE.UNKNOWN;
 
 			InitializeRunData();
         }
@@ -175,7 +171,7 @@ namespace BuildingStruct
         /// </summary>
         private void setType(BRACING_TYPE type)
         {
-            if (type != BRACING_TYPE.NOT_CONCURRENT)
+            if (type != BRACING_TYPE.UNKNOWN)
                 Type = type;
             else
             {
@@ -191,7 +187,7 @@ namespace BuildingStruct
                 IPoint ip = ((Line)(be1.Line)).IntersectsLine(be2.Line, Type_of_Intersection.BOTHinclusive);
                 if (ip != null)
                 {
-                    Type = BasicEnums.BRACING_TYPE.CROSS;
+                    Type = BasicEnums.BRACING_TYPE.X;
                     return;
                 }
 
@@ -204,7 +200,7 @@ namespace BuildingStruct
                     return;
                 }
 
-                Type = BasicEnums.BRACING_TYPE.INV_V;
+                Type = BasicEnums.BRACING_TYPE.Vx;
             }
         }
 

@@ -3,20 +3,12 @@ using System.Drawing.Drawing2D;
 using System.Runtime.Serialization;
 using BuildingKernel;
 using BuildingStruct.Section;
-using BuildingStruct.Load;
 using BuildingBasicStructuralElements;
 using BuildingGeometry;
-using BuildingStruct.Visitor;
-using BuildingStruct.Bill_of_materials;
-using BuildingStruct.Section.Part.Reinforcement;
 using BuildingApp.Calcul;
-using BuildingStruct.Report;
-using BuildingApp.Calcul.Shared;
-using BuildingApp.Calcul.Generic;
 
 using BuildingStruct.Material;
 using BasicOperations;
-using BuildingStruct.Section.Part;
 
 
 namespace BuildingStruct
@@ -77,8 +69,8 @@ namespace BuildingStruct
             string name, double rotAngle, MediatorBase med)
             : base(sid, mat, sNode, eNode, name, rotAngle, med)
         {
-            SetConstraintOnEndNode(Constraint.GenerateConstraint(BasicEnums.CONSTRAINT_TYPE.pinned));
-            SetConstraintOnStartNode(Constraint.GenerateConstraint(BasicEnums.CONSTRAINT_TYPE.pinned));
+            SetConstraintOnEndNode(Constraint.GenerateConstraint(BasicEnums.CONSTRAINT_TYPE.PINNED));
+            SetConstraintOnStartNode(Constraint.GenerateConstraint(BasicEnums.CONSTRAINT_TYPE.PINNED));
         }
 
         public BracingElement(string sid, string mat, Node sNode, Node eNode, 

@@ -1,16 +1,12 @@
 using BasicEnums;
-using BasicOperations.Logging;
-using BuildingApp.BuildingStruct.Creature.Analysis;
+using BuildingApp.BuildingStruct;
 using BuildingApp.BuildingStruct.Creature.Loadings;
-using BuildingApp.BuildingStruct.Creature.Loadings.IndirectLoads;
 using BuildingApp.BuildingStruct.Creature.Linear;
 using BuildingApp.BuildingStruct.Creature.RunInfo;
-using BuildingApp.BuildingStruct.Creature.StructuralElements;
 using BuildingApp.Quake;
 using BuildingGeometry;
 using BuildingKernel;
 using BuildingMath;
-using BuildingMath.Geometry;
 using BuildingMath.Math;
 using System;
 using System.Runtime.Serialization;
@@ -90,9 +86,9 @@ namespace BuildingStruct
             // this element, so a shared node can hold a different constraint for each element.
             SetConstraintOnStartNode
                 (BuildingBasicStructuralElements.Constraint.
-                GenerateConstraint(CONSTRAINT_TYPE.CT_STIFFTOWEAK));
+                GenerateConstraint(CONSTRAINT_TYPE.FIXED));
             SetConstraintOnEndNode
-                (BuildingBasicStructuralElements.Constraint.GenerateConstraint(CONSTRAINT_TYPE.CT_STIFFTOWEAK));
+                (BuildingBasicStructuralElements.Constraint.GenerateConstraint(CONSTRAINT_TYPE.FIXED));
         }
 
         private void RegisterHandlers()
@@ -208,7 +204,7 @@ namespace BuildingStruct
                 line = value;
                 if (this is ISnapContainer)
                 {
-                    (this as ISnapContainer).SnapPoint = this.line.SNode.V;
+                    (this as ISnapContainer).SnapPoint = (Vector)this.line.SNode.V;
                 }
                 (SectionRegions[0] as SectionRegion).Length = this.line.Length();
                 CONeedsUpdate = true;
@@ -388,7 +384,7 @@ namespace BuildingStruct
         {
             BuildingBasicStructuralElements.Node sNode = Line.SNode as BuildingBasicStructuralElements.Node;
             if (sNode[this] == null) sNode[this] =
-                BuildingBasicStructuralElements.Constraint.GenerateConstraint(CONSTRAINT_TYPE.CT_STIFFTOWEAK);
+                BuildingBasicStructuralElements.Constraint.GenerateConstraint(CONSTRAINT_TYPE.FIXED);
             return sNode[this];
         }
 
@@ -396,7 +392,7 @@ namespace BuildingStruct
         {
             BuildingBasicStructuralElements.Node eNode = (Line.ENode as BuildingBasicStructuralElements.Node);
             if (eNode[this] == null) eNode[this] =
-                BuildingBasicStructuralElements.Constraint.GenerateConstraint(CONSTRAINT_TYPE.CT_STIFFTOWEAK);
+                BuildingBasicStructuralElements.Constraint.GenerateConstraint(CONSTRAINT_TYPE.FIXED);
             return eNode[this];
         }
 

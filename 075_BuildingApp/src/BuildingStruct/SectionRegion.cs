@@ -3,7 +3,6 @@ using System.Text;
 using System.Drawing.Drawing2D;
 
 using BuildingKernel;
-using BuildingKernel.Renderer;
 using BuildingMath;
 
 

@@ -112,7 +112,7 @@ namespace BuildingStruct
 
             m_SlabType.Value = SLAB_TYPE.ST_T;
             m_Roof_Or_Floor.Value = BasicEnums.ROOF_OR_FLOOR.FLOOR;
-            m_RoofType.Value = ROOF_TYPE.OTHER;
+            m_RoofType.Value = ROOF_TYPE.UNDEF;
 
 
             // obtine primul punct al poligonului
@@ -151,17 +151,17 @@ namespace BuildingStruct
 
             // se creeaza cazurile de incarcari
 			SurfaceLoadingCase gcase = new SurfaceLoadingCase(nameG, Mediator);
-			gcase.LoadType = LOAD_TYPE.PERMANENT;
+			gcase.LoadType = LOAD_TYPE.G;
 			gcase.Distributed.Add(new SurfaceDistributedLoad(nameGLoad, 0, Mediator));
 			loads.Add(gcase);
 
 			SurfaceLoadingCase qcase = new SurfaceLoadingCase(nameQ, Mediator);
-			qcase.LoadType = LOAD_TYPE.TEMPORARY;
+			qcase.LoadType = LOAD_TYPE.Q;
 			qcase.Distributed.Add(new SurfaceDistributedLoad(nameQLoad, 0, Mediator));
 			loads.Add(qcase);
 
 			SurfaceLoadingCase sncase = new SurfaceLoadingCase(nameSn, Mediator);
-			sncase.LoadType = LOAD_TYPE.ACCIDENTAL;
+			sncase.LoadType = LOAD_TYPE.Sn;
 			sncase.Distributed.Add(new SurfaceDistributedLoad(nameSnLoad, 0, Mediator));
 			loads.Add(sncase);
 		}

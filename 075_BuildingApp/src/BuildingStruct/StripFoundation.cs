@@ -1,6 +1,5 @@
 using System;
 using System.Runtime.Serialization;
-using BuildingApp.BuildingStruct.Concrete;
 using BuildingApp.BuildingStruct.Creature.RunInfo;
 using BuildingBasicStructuralElements;
 using BuildingGeometry;

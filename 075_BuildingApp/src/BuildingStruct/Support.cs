@@ -90,7 +90,7 @@ namespace BuildingStruct
 				}
 				else
 				{
-					supportedNode[this] = Constraint.GenerateConstraint(CONSTRAINT_TYPE.ALL_FIXED);
+					supportedNode[this] = Constraint.GenerateConstraint(CONSTRAINT_TYPE.FIXED);
 					return supportedNode[this];
 				}
 			}

@@ -1,5 +1,4 @@
 using System.Drawing.Drawing2D;
-using BuildingKernel.LicensedGUI;
 
 namespace Resources
 {

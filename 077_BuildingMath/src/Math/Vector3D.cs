@@ -35,6 +35,11 @@ namespace BuildingMath.Math
 		public double Z { get { return z; } set { z = value; } }
 
 		/// <summary>
+		/// A new array {X, Y, Z}; writing into it leaves the vector as it is.
+		/// </summary>
+		public double[] XYZ { get { return new double[] { x, y, z }; } }
+
+		/// <summary>
 		/// 0, 1, 2 are X, Y, Z; any other index throws.
 		/// </summary>
 		public double this[int index]

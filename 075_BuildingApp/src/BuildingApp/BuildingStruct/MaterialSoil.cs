@@ -5,7 +5,6 @@ using System.Text;
 
 using System.Runtime.Serialization;
 
-using CommandHandlerCommon;
 
 using BuildingKernel;
 

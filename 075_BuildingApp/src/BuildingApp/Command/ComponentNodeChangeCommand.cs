@@ -6,7 +6,6 @@ using BuildingStruct;
 
 using GeomTransformations;
 
-using ContainerTypes;
 using BuildingBasicStructuralElements;
 using BuildingGeometry;
 using BuildingApp.BuildingStruct.Creature.Foundation;

@@ -34,7 +34,7 @@ namespace BuildingApp.Quake
         {
             // Needs the database to be reachable and the list to be non-empty; the first class
             // becomes the default.
-            IList<string> importanceClasses = DatabaseFacade.Instance.GetQuakeImportanceList(QUAKE_REGULATION.ECOCODE_8);
+            IList<string> importanceClasses = DatabaseFacade.Instance.GetQuakeImportanceList(QUAKE_REGULATION.EC8);
             this.importance = importanceClasses[0];
             // Gamma is derived from importance, so importance has to be set before this call.
             updateGamma();
@@ -127,7 +127,7 @@ namespace BuildingApp.Quake
             {
                 // Only names in the database list are accepted; anything else keeps the current
                 // class and its gamma.
-                IList<string> importanceClasses = DatabaseFacade.Instance.GetQuakeImportanceList(QUAKE_REGULATION.ECOCODE_8);
+                IList<string> importanceClasses = DatabaseFacade.Instance.GetQuakeImportanceList(QUAKE_REGULATION.EC8);
                 if (importanceClasses.Contains(value))
                 {
                     importance = value;

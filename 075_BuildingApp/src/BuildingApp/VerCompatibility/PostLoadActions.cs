@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using BuildingStruct;
-using BuildingStruct.Creature;
 using BuildingKernel;
 using BuildingKernel.Database_Access;
 using BuildingGeometry;

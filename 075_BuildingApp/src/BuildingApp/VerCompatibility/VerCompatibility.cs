@@ -3,9 +3,6 @@ using BuildingApp.BuildingStruct;
 using BuildingKernel;
 using BuildingMath;
 using BuildingStruct;
-using BuildingStruct.Raw;
-using Solver_3D;
-using Solver_3D.Data;
 namespace BuildingApp.VerCompatibility
 {
     internal static class VerCompatibility

@@ -1,6 +1,6 @@
 using BuildingKernel;
 
-namespace BuildingApp.Visitor
+namespace BuildingApp
 {
   /// <summary>
   /// A calculation function that receives any model component and perform 

@@ -4,7 +4,6 @@ using System.Drawing.Drawing2D;
 using System.Runtime.Serialization;
 
 using BuildingKernel;
-using BuildingKernel.Renderer;
 
 using BuildingMath;
 using BasicOperations;

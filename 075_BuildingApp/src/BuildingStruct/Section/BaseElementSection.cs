@@ -1,7 +1,6 @@
 using System;
 using BuildingApp.BuildingStruct.Section.BaseFoundation.Profiles3D;
 using BuildingKernel;
-using BasicInterfaces;
 using System.Runtime.Serialization;
 
 namespace BuildingStruct.Section

@@ -96,7 +96,7 @@ namespace BuildingStruct.Section
 			}
             set
             {
-                if(  (value.Type == SECTION_TYPE.ROLLED) 
+                if(  (value.Type == SECTION_TYPE.STANDARD) 
                    &&(IsVariable)) // cant do it
                     return;
 

@@ -171,7 +171,7 @@ namespace BuildingStruct.Section
 
             // The starting method is MONOLIT, so hpredalle stays 0 unless the method is changed to
             // PRECOMPRIMAT_NEMONOLIT first.
-            m_ConcreteConstructionMethod.Value = CONSTRUCTION_METHOD.MONOLIT;
+            m_ConcreteConstructionMethod.Value = CONSTRUCTION_METHOD.IRON_SHEET;
 
             // Runs last so the effective properties reflect the default geometry set above. With
             // the defaults, zG_eff, Iy_eff and Aeff end up as the tool's results, or stay 0 if it
@@ -331,7 +331,7 @@ namespace BuildingStruct.Section
                 // Any method other than PRECOMPRIMAT_NEMONOLIT forces hpredalle to 0. Code that
                 // assigns the method and then hpredalle must keep that order, or the height is
                 // wiped.
-                if (value != CONSTRUCTION_METHOD.PRECOMPRIMAT_NEMONOLIT)
+                if (value != CONSTRUCTION_METHOD.PREFAB_CONCRETE_BASE)
                 {
                     // Assigned through the property, so the reset is recorded by its FieldWithUndo
                     // like any other edit.
@@ -844,7 +844,7 @@ namespace BuildingStruct.Section
             }
             else
             {
-                ConcreteConstructionMethod = CONSTRUCTION_METHOD.MONOLIT;
+                ConcreteConstructionMethod = CONSTRUCTION_METHOD.IRON_SHEET;
             }
 
             // This read runs after the construction method is restored. Through the property
@@ -925,7 +925,7 @@ namespace BuildingStruct.Section
                 // Sheet values take part in equality only for MONOLIT, and hpredalle only for
                 // PRECOMPRIMAT_NEMONOLIT. Two sections with another method can be equal even when
                 // their sheet data differ.
-                if (ConcreteConstructionMethod == CONSTRUCTION_METHOD.MONOLIT)
+                if (ConcreteConstructionMethod == CONSTRUCTION_METHOD.IRON_SHEET)
                 {
 
                     // Doubles are compared exactly, so values that differ only by rounding make
@@ -946,7 +946,7 @@ namespace BuildingStruct.Section
                     equals = equals && ISheet_Mneg == c.ISheet_Mneg;
 
                 }
-                else if (ConcreteConstructionMethod == CONSTRUCTION_METHOD.PRECOMPRIMAT_NEMONOLIT)
+                else if (ConcreteConstructionMethod == CONSTRUCTION_METHOD.PREFAB_CONCRETE_BASE)
                 {
                     equals = equals && hpredalle == c.hpredalle;
                 }
@@ -991,7 +991,7 @@ namespace BuildingStruct.Section
                 // Sheet values are copied only for MONOLIT and hpredalle only for
                 // PRECOMPRIMAT_NEMONOLIT. For other methods neither group changes, so the target
                 // keeps its own values there.
-                if (ConcreteConstructionMethod == CONSTRUCTION_METHOD.MONOLIT)
+                if (ConcreteConstructionMethod == CONSTRUCTION_METHOD.IRON_SHEET)
                 {
 
                     ISheet_zG_eff = c.ISheet_zG_eff;
@@ -1008,7 +1008,7 @@ namespace BuildingStruct.Section
                     ISheet_Mneg = c.ISheet_Mneg;
 
                 }
-                else if (ConcreteConstructionMethod == CONSTRUCTION_METHOD.PRECOMPRIMAT_NEMONOLIT)
+                else if (ConcreteConstructionMethod == CONSTRUCTION_METHOD.PREFAB_CONCRETE_BASE)
                 {
                     hpredalle = c.hpredalle;
                 }

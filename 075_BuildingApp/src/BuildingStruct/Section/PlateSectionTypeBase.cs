@@ -8,7 +8,6 @@ using BasicOperations;
 using BuildingKernel;
 using BasicEnums;
 
-using CommandHandlerCommon;
 
 
 namespace BuildingStruct.Section

@@ -3,7 +3,6 @@ using System.Runtime.Serialization;
 using BasicOperations;
 using BuildingKernel;
 using BuildingGeometry;
-using BuildingStruct.Visitor;
 using EC3.Tools;
 using BuildingGrid;
 using BuildingStruct;

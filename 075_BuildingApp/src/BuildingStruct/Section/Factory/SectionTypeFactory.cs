@@ -97,7 +97,7 @@ namespace BuildingStruct.Section.Factory {
         /// returns null.
         /// </summary>
         public static ConcreteProfile GetDefaultConcreteProfile(ConcreteSectionType type) {
-			if(type == ConcreteSectionType.ORTHOGON) {
+			if(type == ConcreteSectionType.ORTHOGONIC) {
 				return ConcreteProfileFactory.CreateOrthogon();
 			}
 			else if(type == ConcreteSectionType.TAU) {

@@ -39,32 +39,32 @@ namespace BuildingApp.BuildingStruct.Creature.Loadings
 		/// </summary>
 		private void SetCorrectLoadType()
 		{
-			BasicEnums.LOAD_TYPE ltype = BasicEnums.LOAD_TYPE.PERMANENT;
+			BasicEnums.LOAD_TYPE ltype = BasicEnums.LOAD_TYPE.G;
 
 			switch (auto_type)
 			{
 				case AutoLoadingCaseType.SteelSelfWeight:
-					ltype = BasicEnums.LOAD_TYPE.PERMANENT;
+					ltype = BasicEnums.LOAD_TYPE.G;
 					break;
 
 				case AutoLoadingCaseType.ConcreteSelfWeight:
-					ltype = BasicEnums.LOAD_TYPE.PERMANENT;
+					ltype = BasicEnums.LOAD_TYPE.G;
 					break;
 
 				case AutoLoadingCaseType.Permanent:
-					ltype = BasicEnums.LOAD_TYPE.PERMANENT;
+					ltype = BasicEnums.LOAD_TYPE.G;
 					break;
 
 				case AutoLoadingCaseType.Snow:
-					ltype = BasicEnums.LOAD_TYPE.SNOW;
+					ltype = BasicEnums.LOAD_TYPE.Sn;
 					break;
 
 				case AutoLoadingCaseType.Live:
-					ltype = BasicEnums.LOAD_TYPE.LIVE;
+					ltype = BasicEnums.LOAD_TYPE.Q;
 					break;
 
 				case AutoLoadingCaseType.Temperature:
-					ltype = BasicEnums.LOAD_TYPE.THERMAL;
+					ltype = BasicEnums.LOAD_TYPE.T;
 					break;			
 			}
 			// Goes through SetLoadType because the LoadType setter of this class always throws.

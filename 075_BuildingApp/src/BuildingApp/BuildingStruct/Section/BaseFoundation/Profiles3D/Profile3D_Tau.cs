@@ -3,8 +3,6 @@ using System.Text;
 
 using System.Runtime.Serialization;
 
-using BasicOperations.Intervals;
-using BasicOperations.MathUtilities;
 
 namespace BuildingApp.BuildingStruct.Section.BaseFoundation.Profiles3D
 {

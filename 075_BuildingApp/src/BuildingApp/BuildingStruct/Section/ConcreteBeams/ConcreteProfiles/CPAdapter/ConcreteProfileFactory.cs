@@ -1,6 +1,5 @@
 namespace BuildingApp.BuildingStruct.Section.ConcreteBeams.ConcreteProfiles.CPAdapter
 {
-	using BuildingApp.BuildingStruct.CPAdapter;
 
 	/// <summary>
 	/// Each profile is made with the placeholder name "dummy".

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using BuildingKernel;
 using BasicOperations;
+using Point2D = BasicOperations.Point2D;
 
 namespace BuildingApp.BuildingStruct.Section.ConcreteBeams.ConcreteProfiles.CPAdapter
 {
