@@ -284,8 +284,8 @@ namespace ChartView
             // Pixel position is converted to data coordinates of group 0 first. Those values are
             // in display units and are converted to internal distance units below.
             m_chart.ChartGroups.Group0.CoordToDataCoord(e.X, e.Y, ref X, ref Y);
-            double x = BasicOperations.CCS_UNITS.U_E2I(DERIVATIVE_PHYSICAL_UNITS.DISTANCE,X);
-            double y = BasicOperations.CCS_UNITS.U_E2I(DERIVATIVE_PHYSICAL_UNITS.DISTANCE, Y);
+            double x = BasicOperations.CCS_UNITS.U_E2I(Global_Classes.DERIVATIVE_PHYSICAL_UNITS.ULENGTH,X);
+            double y = BasicOperations.CCS_UNITS.U_E2I(Global_Classes.DERIVATIVE_PHYSICAL_UNITS.ULENGTH, Y);
 
             // The event is raised only when someone has subscribed.
             if(PickInChartEvent!=null)

@@ -17,9 +17,9 @@ namespace Tests.EC4ToolsToolConcreteShearCover
             r.b1 = 150; r.b2 = 100; r.b3 = 50; r.h = 50; r.t = 1;
             r.fctk005 = 1.8; r.gamma_c = 1.5; r.rho = 0.0012; r.f_sd = 435; r.f_cd = 17; r.f_pd = 280;
             r.AsT1 = 0.2; r.AsT2 = 0.15; r.Z1 = Z1; r.Z2 = Z2;
-            r.ConstructionMethod = (int)CONSTRUCTION_METHOD.cmPermanent_Shuttering;
-            r.Iron_Sheet_Orientation = (int)ORIENTATION.oTransverse;
-            r.Calculation_Method = (int)CALCULATION_METHOD.cmPer_Unit_Length;
+            r.ConstructionMethod = (int)CONSTRUCTION_METHOD.IRON_SHEET;
+            r.Iron_Sheet_Orientation = (int)ORIENTATION.TRANSVERSAL;
+            r.Calculation_Method = (int)CALCULATION_METHOD.PLASTIC_THEORY;
             r.Iron_Sheet_Is_Continuous = true;
             return ds;
         }

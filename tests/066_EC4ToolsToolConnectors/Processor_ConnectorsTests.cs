@@ -16,8 +16,8 @@ namespace Tests.EC4ToolsToolConnectors
             r.f_ck = 30; r.Ecm = 33000; r.Gamma_v = 1.25; r.t_f_o = 15; r.f_y = 355;
             r.e_L = 150; r.e_T = 100; r.e_D = 50; r.N_Transversal = 1;
             r.Vl_Sd_left = 500000; r.Vl_Sd_right = -250000;
-            r.ConstructionMethod = (int)CONSTRUCTION_METHOD.COMPOSITE;
-            r.CalculationMethod = (int)CALCULATION_METHOD.APPROXIMATE;
+            r.ConstructionMethod = (int)CONSTRUCTION_METHOD.TRADITIONAL;
+            r.CalculationMethod = (int)CALCULATION_METHOD.ELASTIC_THEORY;
             r.CombinationType = (int)COMB_TYPE.BASIC;
             return ds;
         }
@@ -36,6 +36,25 @@ namespace Tests.EC4ToolsToolConnectors
             Assert.Equal(500000 / Prd, ds.Output[0].N_left, 9);
             Assert.Equal(250000 / Prd, ds.Output[0].N_right, 9);
             Assert.Equal((int)CONNECTOR_CHECK_RESULTS.VALID, ds.Output[0].Connector_Dimensions_Check_Result);
+        }
+
+        [Fact]
+        public void RibsTransverseWeldedThroughSheetCapKtAndUltimateStrength()
+        {
+            Connectors ds = Data(32);
+            var r = ds.Input[0];
+            r.f_u = 500; r.ConstructionMethod = (int)CONSTRUCTION_METHOD.IRON_SHEET;
+            r.Iron_Sheet_Orientation = (int)ORIENTATION.TRANSVERSAL;
+            r.Connector_And_Beam_Welding = (int)CONNECTOR_AND_BEAM_WELDING.THROUGH_IRON_SHEET;
+            r.h_p = 50; r.b0 = 150; r.n_r = 1; r.Iron_Sheet_Thickness = 0.9; r.Iron_Sheet_bwc = 60;
+            new Processor_Connectors(ds).Process();
+
+            // EN 1994-1-1 6.6.4.2: k_t = 0.7/sqrt(1)·(150/50)·(100/50 - 1) = 2.1, capped by
+            // Table 6.2 (through-deck welded, n_r = 1, t <= 1) at 0.85; f_u limited to 450.
+            double Pk1 = 0.8 * 450 * Math.PI * 19 * 19 / (4 * 1.25);
+            double Pk2 = 0.29 * 1 * 19 * 19 * Math.Sqrt(30 * 33000) / 1.25;
+            Assert.Equal(0.85 * Math.Min(Pk1, Pk2), ds.Output[0].Prd, 6);
+            Assert.Equal((int)CONNECTOR_CHECK_RESULTS.VALID, ds.Output[0].Connector_And_Iron_Sheet_Check_Result);
         }
 
         [Fact]

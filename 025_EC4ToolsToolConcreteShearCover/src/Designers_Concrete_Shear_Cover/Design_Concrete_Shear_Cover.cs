@@ -67,10 +67,10 @@ namespace EC4.Tools.Tool_Concrete_Shear_Cover.Designers_Concrete_Shear_Cover
             p_f_sd = 0.0;
             p_f_cd = 0.0;
             p_rho = 0.0;
-            p_ConstructionMethod = CONSTRUCTION_METHOD.cmSolid_Slab;
-            p_Calculation_Method = CALCULATION_METHOD.cmTotal;
-            p_Iron_Sheet_Orientation = ORIENTATION.oParallel;
-            p_Connector_And_Beam_Welding = CONNECTOR_AND_BEAM_WELDING.cbwNo;
+            p_ConstructionMethod = CONSTRUCTION_METHOD.TRADITIONAL;
+            p_Calculation_Method = CALCULATION_METHOD.ELASTIC_THEORY;
+            p_Iron_Sheet_Orientation = ORIENTATION.LONGITUDINAL;
+            p_Connector_And_Beam_Welding = CONNECTOR_AND_BEAM_WELDING.DIRECT;
             p_Iron_Sheet_Is_Continuous = false;
             p_AsT1 = 0.0;
             p_AsT2 = 0.0;

@@ -85,14 +85,14 @@ namespace EC4.Tools.Tool_Concrete_Shear_Cover.Designers_Concrete_Shear_Cover
 
             // Sheeting contributes only when it is permanent shuttering laid transverse. Every
             // other case gives 0.
-            if (ConstructionMethod == CONSTRUCTION_METHOD.cmPermanent_Shuttering && Iron_Sheet_Orientation == ORIENTATION.oTransverse)
+            if (ConstructionMethod == CONSTRUCTION_METHOD.IRON_SHEET && Iron_Sheet_Orientation == ORIENTATION.TRANSVERSAL)
             {
                 // Continuous sheeting takes the full a_p·f_pd. Discontinuous sheeting counts only
                 // if connectors are welded through it, and is then capped at Prd/eL. An eL of 0
                 // makes that cap infinite, so the cap has no effect.
                 if (iron_Sheet_Is_Continuous)
                     Vpd = a_p * f_pd;
-                else if (CnBWeld == CONNECTOR_AND_BEAM_WELDING.cbwYes)
+                else if (CnBWeld == CONNECTOR_AND_BEAM_WELDING.THROUGH_IRON_SHEET)
                     Vpd = Math.Min(a_p * f_pd, Prd / eL);
                 else
                     Vpd = 0;
@@ -144,9 +144,9 @@ namespace EC4.Tools.Tool_Concrete_Shear_Cover.Designers_Concrete_Shear_Cover
 
             // The slab depth is hc unless the slab is permanent shuttering. Parallel sheeting
             // gives hc1. Transverse sheeting adds a part of hc2 weighted by rib widths.
-            if (ConstructionMethod != CONSTRUCTION_METHOD.cmPermanent_Shuttering)
+            if (ConstructionMethod != CONSTRUCTION_METHOD.IRON_SHEET)
                 a_cv = hc;
-            else if (Iron_Sheet_Orientation == ORIENTATION.oParallel)
+            else if (Iron_Sheet_Orientation == ORIENTATION.LONGITUDINAL)
                 a_cv = hc1;
             else
                 a_cv = hc1 + hc2 * (b1 + 2.0 * b3 - b2) / (2.0 * (b1 + b3));
@@ -205,7 +205,7 @@ namespace EC4.Tools.Tool_Concrete_Shear_Cover.Designers_Concrete_Shear_Cover
             double V_Sd;
             // The sign is dropped in both modes, so left and right values are always non-negative
             // magnitudes.
-            if (inCalculation_Method == CALCULATION_METHOD.cmPer_Unit_Length)
+            if (inCalculation_Method == CALCULATION_METHOD.PLASTIC_THEORY)
                 V_Sd = Math.Abs(V_l_Sd / l);
             else
                 V_Sd = Math.Abs(V_l_Sd);

@@ -1,6 +1,6 @@
 namespace PassiveView.Controls
 {
-    public enum PLOT_TYPE { NORMAL }
+    public enum PLOT_TYPE { NORMAL, RULER }
     
     public delegate void PickInChartEventHandler(object sender, PickInChartEventArgs e);
     /// <summary>

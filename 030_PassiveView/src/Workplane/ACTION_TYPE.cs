@@ -16,5 +16,18 @@ namespace PassiveView.Workplane {
         ACTION_EXTENDEDMOVE,
         ACTION_BOX,
         ACTION_NONE,
+        GRID_MANIPULATION,
+        INFORMATION,
+        LOAD_BEAM,
+        LOAD_SHEARWALL,
+        GQ_BEAM,
+        GQ_SHEARWALL,
+        OPTIONS,
+        ELEMENTS,
+        INPUT,
+        MRES_BEAM,
+        MRES_SHEARWALL,
+        RES_EVENTS,
+        RES_VERIFICATION,
     }
 }

@@ -132,7 +132,7 @@ namespace EC4.Tools.Tool_Connectors.Designers_Connectors
             p_e_L = 0;         // [mm] , longitudinal spacing of th connectors
             p_e_T = 0;         // [mm] , transversal spacing of the connectors
             p_e_D = 0;                // [mm] , distance from edge of the connector to the edge of the open edge of the iron sheet
-            p_ConstructionMethod = CONSTRUCTION_METHOD.COMPOSITE_BEAM_CALCULATED_WITHOUT_CONCRETE_CAST_IN_IRON_SHEETS;//construction method of the composite beam 
+            p_ConstructionMethod = CONSTRUCTION_METHOD.TRADITIONAL;//construction method of the composite beam 
             p_h_p = 0;                // [mm] , height of the iron sheet
             p_Armature2_Pos = 0;      // [mm] , distance of the concrete slab's armature to the edge of the connector
             p_category = 0;           // the category of the mesh's steel
@@ -153,14 +153,14 @@ namespace EC4.Tools.Tool_Connectors.Designers_Connectors
             p_b0 = 0;                 // [mm] ,rolled overage width of the iron sheet
             p_Iron_Sheet_bwc = 0;     // [mm] ,width of the base of the iron sheet
             p_Iron_Sheet_Thickness = 0;  // [mm] ,Iron sheet's thickness
-            p_Connector_And_Beam_Welding = CONNECTOR_AND_BEAM_WELDING.SENTINEL;   // Method of welding to the steel section
-            p_Iron_Sheet_Orientation = ORIENTATION.PERPENDICULAR_TO_BEAM;    // The iron sheet's orientation
+            p_Connector_And_Beam_Welding = CONNECTOR_AND_BEAM_WELDING.DIRECT;   // Method of welding to the steel section
+            p_Iron_Sheet_Orientation = ORIENTATION.LONGITUDINAL;    // The iron sheet's orientation
             p_M_left = 0;           // Bending moment at the left end
             p_M_right = 0;          // Bending moment at the right end
             p_Vl_Sd_left = 0;       // [KN],  Shear at left end
             p_Vl_Sd_right = 0;      // [KN],  Shear at right end
             p_n_r = 0;              // Number of connectors on a same plane, transversally
-            p_Calculation_Method = CALCULATION_METHOD.APPROXIMATE;          // The calculation mothod tp be used
+            p_Calculation_Method = CALCULATION_METHOD.ELASTIC_THEORY;          // The calculation mothod tp be used
             p_N_Transversal = 0;    // Number of connectors on the transversal plan
             p_tw = 0;               // [mm] , The steel section's web thickness
             p_t_f_o = 0;            // [mm] , The steel section's flange thickness
@@ -316,7 +316,7 @@ namespace EC4.Tools.Tool_Connectors.Designers_Connectors
 
             // Forces and strength calculations
 
-            if (p_Calculation_Method==CALCULATION_METHOD.ACCURATE)
+            if (p_Calculation_Method==CALCULATION_METHOD.PLASTIC_THEORY)
             {
             // if there is a fire case
             if (p_CombinationType == COMB_TYPE.FIRE)
@@ -346,7 +346,7 @@ namespace EC4.Tools.Tool_Connectors.Designers_Connectors
             // The sheet force is counted only when the sheet runs perpendicular to the beam and is
             // continuous. Otherwise it is zero, so the sheeting adds nothing to the longitudinal
             // shear.
-            if (p_Iron_Sheet_Orientation == ORIENTATION.PERPENDICULAR_TO_BEAM && p_Iron_Sheet_Continuity)
+            if (p_Iron_Sheet_Orientation == ORIENTATION.LONGITUDINAL && p_Iron_Sheet_Continuity)
             {
                 m_Fp = Kernel_Connector.Get_F_x(p_Ap, p_f_pd);
             }
@@ -408,7 +408,7 @@ namespace EC4.Tools.Tool_Connectors.Designers_Connectors
         }
 
             
-            else if (p_Calculation_Method == CALCULATION_METHOD.APPROXIMATE)
+            else if (p_Calculation_Method == CALCULATION_METHOD.ELASTIC_THEORY)
             {
                 // Same resistance call as in the exact branch, so both methods divide by the same
                 // stud resistance.

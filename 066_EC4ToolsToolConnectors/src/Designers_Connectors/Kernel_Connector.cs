@@ -18,7 +18,7 @@ namespace EC4.Tools.Tool_Connectors.Designers_Connectors
 
             // For a TOWN deck with parallel ribs, the longitudinal limit tightens from 22e to 15e.
             // The eD limit stays at 9e in both cases.
-            if (cMethod == CONSTRUCTION_METHOD.TOWN && Iron_Sheet_Orientation == ORIENTATION.PARALLEL)
+            if (cMethod == CONSTRUCTION_METHOD.IRON_SHEET && Iron_Sheet_Orientation == ORIENTATION.TRANSVERSAL)
             {
                 if (eL > 15 * e || eD > 9 * e)
                 {
@@ -91,7 +91,7 @@ namespace EC4.Tools.Tool_Connectors.Designers_Connectors
             {
                 return CONNECTOR_CHECK_RESULTS.Check_Connector_Distances_FAILED;
             }//if
-            if (construction_method != CONSTRUCTION_METHOD.TOWN)
+            if (construction_method != CONSTRUCTION_METHOD.IRON_SHEET)
             {
                 if (e_T < 2.5 * d_sc)
                 {
@@ -125,7 +125,7 @@ namespace EC4.Tools.Tool_Connectors.Designers_Connectors
             CONNECTOR_AND_BEAM_WELDING Connector_And_Beam_Welding,
             ORIENTATION Iron_Sheet_Orientation)
         {
-            if (construction_method == CONSTRUCTION_METHOD.TOWN)
+            if (construction_method == CONSTRUCTION_METHOD.IRON_SHEET)
             {
                 // The stud must stand at least 2 * d_sc above the rib height h_p.
                 if (h_sc < h_p + 2 * d_sc)
@@ -138,7 +138,7 @@ namespace EC4.Tools.Tool_Connectors.Designers_Connectors
                     return CONNECTOR_CHECK_RESULTS.Check_Connector_And_Iron_Sheet_2_FAILED;
                 }//if
 
-                if (Iron_Sheet_Orientation == ORIENTATION.PARALLEL)
+                if (Iron_Sheet_Orientation == ORIENTATION.TRANSVERSAL)
                 {
                     // Parallel ribs must be no deeper than 85, and the rib width b0 must be at
                     // least the rib height.
@@ -148,14 +148,14 @@ namespace EC4.Tools.Tool_Connectors.Designers_Connectors
                     }//if
 
                     // Welding values other than ON_PLATE and AT_NERVE skip the diameter limit.
-                    if (Connector_And_Beam_Welding == CONNECTOR_AND_BEAM_WELDING.ON_PLATE)
+                    if (Connector_And_Beam_Welding == CONNECTOR_AND_BEAM_WELDING.THROUGH_IRON_SHEET)
                     {
                         if (d_sc > 20)
                         {
                             return CONNECTOR_CHECK_RESULTS.Check_Connector_And_Iron_Sheet_4_FAILED;
                         }//if
                     }//if
-                    else if (Connector_And_Beam_Welding == CONNECTOR_AND_BEAM_WELDING.AT_NERVE)
+                    else if (Connector_And_Beam_Welding == CONNECTOR_AND_BEAM_WELDING.DIRECT)
                     {
                         if (d_sc > 22)
                         {
@@ -228,7 +228,7 @@ namespace EC4.Tools.Tool_Connectors.Designers_Connectors
         {
             double e = t_f_o * Math.Sqrt(235 / f_y);
 
-            if (cMethod == CONSTRUCTION_METHOD.TOWN && Iron_Sheet_Orientation == ORIENTATION.PARALLEL)
+            if (cMethod == CONSTRUCTION_METHOD.IRON_SHEET && Iron_Sheet_Orientation == ORIENTATION.TRANSVERSAL)
             {
                 return 15 * e;
             }
@@ -336,7 +336,7 @@ namespace EC4.Tools.Tool_Connectors.Designers_Connectors
             double key3;
             double Pk1;
             double Pk2;
-            if (construction_method == CONSTRUCTION_METHOD.TOWN && iron_sheet_orientation == ORIENTATION.PARALLEL)
+            if (construction_method == CONSTRUCTION_METHOD.IRON_SHEET && iron_sheet_orientation == ORIENTATION.TRANSVERSAL)
             {
                 // For a deck with ribs parallel to the beam, f_u is capped at 450 in the steel
                 // shear term. The other branch uses f_u uncapped.
@@ -355,9 +355,9 @@ namespace EC4.Tools.Tool_Connectors.Designers_Connectors
             double key4, key5;
             // For COMPOSITE and COMPOSITE_STUD, key2 is used without a deck reduction. Every other
             // method must be TOWN, or the call throws.
-            if (construction_method != CONSTRUCTION_METHOD.COMPOSITE && construction_method != CONSTRUCTION_METHOD.COMPOSITE_STUD)
+            if (construction_method != CONSTRUCTION_METHOD.TRADITIONAL && construction_method != CONSTRUCTION_METHOD.PREFAB_CONCRETE_BASE)
             {
-                if (construction_method == CONSTRUCTION_METHOD.TOWN && iron_sheet_orientation == ORIENTATION.PERPENDICULAR)
+                if (construction_method == CONSTRUCTION_METHOD.IRON_SHEET && iron_sheet_orientation == ORIENTATION.LONGITUDINAL)
                 {
                     // This is the reduction for perpendicular ribs, and it is limited to 1 so it
                     // can only lower the resistance. Stud height above h_p + 75 does not count.
@@ -371,7 +371,7 @@ namespace EC4.Tools.Tool_Connectors.Designers_Connectors
                     }//if
                     key2 = key4 * key2;
                 }//if
-                else if (construction_method == CONSTRUCTION_METHOD.TOWN && iron_sheet_orientation == ORIENTATION.PARALLEL)
+                else if (construction_method == CONSTRUCTION_METHOD.IRON_SHEET && iron_sheet_orientation == ORIENTATION.TRANSVERSAL)
                 {
                     // This is the reduction for parallel ribs, and it falls with the square root
                     // of n_r. It is then capped by MAX_KEY_5 from the table below, which depends
@@ -387,22 +387,22 @@ namespace EC4.Tools.Tool_Connectors.Designers_Connectors
                     {
                         if (iSheet_t <= 1)
                         {
-                            if (c_n_b_w == CONNECTOR_AND_BEAM_WELDING.ON_PLATE)
+                            if (c_n_b_w == CONNECTOR_AND_BEAM_WELDING.THROUGH_IRON_SHEET)
                             {
                                 MAX_KEY_5 = 0.85;
                             }//if
-                            else if (c_n_b_w == CONNECTOR_AND_BEAM_WELDING.AT_NERVE)
+                            else if (c_n_b_w == CONNECTOR_AND_BEAM_WELDING.DIRECT)
                             {
                                 MAX_KEY_5 = 0.75;
                             }//if_2
                         }//;if
                         else if (iSheet_t > 1)
                         {
-                            if (c_n_b_w == CONNECTOR_AND_BEAM_WELDING.ON_PLATE)
+                            if (c_n_b_w == CONNECTOR_AND_BEAM_WELDING.THROUGH_IRON_SHEET)
                             {
                                 MAX_KEY_5 = 1;
                             }//if
-                            else if (c_n_b_w == CONNECTOR_AND_BEAM_WELDING.AT_NERVE)
+                            else if (c_n_b_w == CONNECTOR_AND_BEAM_WELDING.DIRECT)
                             {
                                 MAX_KEY_5 = 0.75;
                             }//if_2
@@ -412,22 +412,22 @@ namespace EC4.Tools.Tool_Connectors.Designers_Connectors
                     {
                         if (iSheet_t <= 1)
                         {
-                            if (c_n_b_w == CONNECTOR_AND_BEAM_WELDING.ON_PLATE)
+                            if (c_n_b_w == CONNECTOR_AND_BEAM_WELDING.THROUGH_IRON_SHEET)
                             {
                                 MAX_KEY_5 = 0.7;
                             }//if
-                            else if (c_n_b_w == CONNECTOR_AND_BEAM_WELDING.AT_NERVE)
+                            else if (c_n_b_w == CONNECTOR_AND_BEAM_WELDING.DIRECT)
                             {
                                 MAX_KEY_5 = 0.6;
                             }//if_2
                         }//if
                         else if (iSheet_t > 1)
                         {
-                            if (c_n_b_w == CONNECTOR_AND_BEAM_WELDING.ON_PLATE)
+                            if (c_n_b_w == CONNECTOR_AND_BEAM_WELDING.THROUGH_IRON_SHEET)
                             {
                                 MAX_KEY_5 = 0.8;
                             }//if
-                            else if (c_n_b_w == CONNECTOR_AND_BEAM_WELDING.AT_NERVE)
+                            else if (c_n_b_w == CONNECTOR_AND_BEAM_WELDING.DIRECT)
                             {
                                 MAX_KEY_5 = 0.6;
                             }//if_2
