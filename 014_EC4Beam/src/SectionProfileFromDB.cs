@@ -7,7 +7,6 @@ using System.Runtime.Serialization;
 
 using Global_Classes;
 using EC4;
-using Interfaces;
 
 namespace EC4_Beam
 {

@@ -215,7 +215,7 @@ namespace Vignette_UI
             this.myMVP.MouseWheelZoomMode = devDept.Eyeshot.Viewport.mouseWheelZoomType.AlongCameraAxis;
             this.myMVP.MVP_DrawNames = true;
             this.myMVP.MVP_IdTable = null;
-            this.myMVP.MVP_Mode = PassiveView.Workplane.MVP_MODE.MVP_MODE_DESIGN;
+            this.myMVP.MVP_Mode = PassiveView.Workplane.MVP_MODE.MODE_NONE;
             this.myMVP.Name = "myMVP";
             this.myMVP.OriginLabelDistance = 24;
             this.myMVP.OriginSymbolSize = 0.02F;

@@ -8,10 +8,7 @@ using EC4;
 using EC4_Beam.Construction_Data_Structure.Section;
 using EC4_Beam.Construction_Data_Structure.Leaf_Children;
 using EC4_Beam.Construction_Data_Structure.Composite_Children;
-using EC4_Beam.Modules.Mediators.Materials;
-using EC4_Beam.Modules.Observers.MultipleLoadsObservers;
 using EC4.BaseTypes;
-using EC4.ImportToolInterface;
 
 namespace EC4_Beam.Construction_Data_Structure
 {

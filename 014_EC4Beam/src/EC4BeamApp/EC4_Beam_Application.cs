@@ -143,28 +143,28 @@ namespace EC4_Beam.EC4BeamApp
                     if (CheckCombinations && false == ValidityChecker.CheckCombinations(con))
                     {
                         BatchDeleter.RemoveIsAutomaticConcentratedLoads(con);                        
-                        return EC4.BaseTypes.CALCULATION_START_RESULTS.LOADING_CASES_NOT_VALID;
+                        return EC4.BaseTypes.CALCULATION_START_RESULTS.SHRINKAGE_LOADS_NEED_ZEROING_IN_COMBINATIONS;
                     }
-                    else if (MeshEndResult != CALCULATION_END_RESULTS.SUCCESS)
+                    else if (MeshEndResult != CALCULATION_END_RESULTS.SUCCEEDED)
                     {
-                        return EC4.BaseTypes.CALCULATION_START_RESULTS.MESH_ERROR;
+                        return EC4.BaseTypes.CALCULATION_START_RESULTS.MESHING_REACTION_GENERATION_FAILED;
                     }
 
                 }
                 else
                 {
-                    return EC4.BaseTypes.CALCULATION_START_RESULTS.NOT_ENOUGH_CASES;
+                    return EC4.BaseTypes.CALCULATION_START_RESULTS.INVALID_CONSTRUCTION;
                 }
                 bool success = this.m_KernelFacade.CallKernel(mc_data, runTag, useShearingFactor);
                 
                 BatchDeleter.RemoveIsAutomaticConcentratedLoads(con);
 
-                if (success == false) return EC4.BaseTypes.CALCULATION_START_RESULTS.KERNEL_ERROR;
+                if (success == false) return EC4.BaseTypes.CALCULATION_START_RESULTS.FAILED_SETTING_UP_WATCHER;
 
                 this.m_Document.Construction.Mediator.ResultsAreCurrent = true;
-                return EC4.BaseTypes.CALCULATION_START_RESULTS.SUCCESSFUL;
+                return EC4.BaseTypes.CALCULATION_START_RESULTS.SUCCEEDED;
             }
-            return EC4.BaseTypes.CALCULATION_START_RESULTS.BEAM_NOT_FOUND;
+            return EC4.BaseTypes.CALCULATION_START_RESULTS.THERE_IS_NO_ACTIVE_BEAM;
         }
 
         public bool CheckForResults(Construction_Data_Structure.Composite_Children.Beam beam)
@@ -217,7 +217,7 @@ namespace EC4_Beam.EC4BeamApp
             }
             name = orig + " " + counter.ToString();
             
-            Construction_Data_Structure.Section.SectionType s = new Construction_Data_Structure.Section.SectionType(name, false, EC4.BaseTypes.SECTION_TYPE.HEA, this.m_CommandHandler, this.Factory);
+            Construction_Data_Structure.Section.SectionType s = new Construction_Data_Structure.Section.SectionType(name, false, EC4.BaseTypes.SECTION_TYPE.STANDARD, this.m_CommandHandler, this.Factory);
             DataRow r = this.DatabaseAccess.GetSectionRow(((SectionProfileFromDB)s.ProfileStart).Type, ((SectionProfileFromDB)s.ProfileStart).Category);
             ((SectionProfileFromDB)s.ProfileStart).SetSectionProperties((double)r["h"], (double)r["b"], (double)r["tf"], (double)r["tw"], ((SectionProfileFromDB)s.ProfileStart).Type, ((SectionProfileFromDB)s.ProfileStart).Category, (double)r["A"] * (100.0),(double)r["Iy"] * (10000.0),(double)r["Iz"] * (10000.0),(double)r["d"],(double)r["Wply"] * (1000.0),(double)r["r"],(double)r["J"] * 10000.0);
 

@@ -75,17 +75,17 @@ namespace EC4_Beam.Kernel_Internals
 		
         private void OnFinished(KernelFinishedEventArgs e)
 		{   //if successfull, run the second run
-            CALCULATION_END_RESULTS res = CALCULATION_END_RESULTS.KERNEL_SUCCESSFULL;
+            CALCULATION_END_RESULTS res = CALCULATION_END_RESULTS.SUCCEEDED;
 			// The second pass runs on the same worker thread as the first, straight after it,
 			// before Finished is raised.
-			if(e.Results==CALCULATION_END_RESULTS.KERNEL_SUCCESSFULL)
+			if(e.Results==CALCULATION_END_RESULTS.SUCCEEDED)
 			{	res = this.PerformSecondRun(this.m_UseShearingFactor);
 			}
             //92_99
             //reset the culture info for the current thread (executed by a second thread)
             Thread.CurrentThread.CurrentCulture = this.appCInfo;
 
-            if(res!=CALCULATION_END_RESULTS.KERNEL_SUCCESSFULL)
+            if(res!=CALCULATION_END_RESULTS.SUCCEEDED)
 				{    KernelFinishedEventArgs ee = new KernelFinishedEventArgs(res);
                     // Finished is raised without a null check, so a handler must be attached
                     // before CallKernel is called.
@@ -106,7 +106,7 @@ namespace EC4_Beam.Kernel_Internals
 			// The delegate is passed as the async state in CallKernel, so EndInvoke is called on
 			// the same instance; any exception from the kernel call surfaces here.
 			ExecuteKernelDelegate dlg = (ExecuteKernelDelegate)ar.AsyncState;
-            CALCULATION_END_RESULTS res = CALCULATION_END_RESULTS.MIXTE_PROC_FAILED;
+            CALCULATION_END_RESULTS res = CALCULATION_END_RESULTS.KERNEL_RETURNED_FALSE;
 			res = (CALCULATION_END_RESULTS)dlg.EndInvoke(ar);
 			KernelFinishedEventArgs e = new KernelFinishedEventArgs(res);
 			this.OnFinished(e);
@@ -248,16 +248,16 @@ namespace EC4_Beam.Kernel_Internals
             } catch
 			{   int retval = Marshal.GetLastWin32Error();
                 Directory.SetCurrentDirectory(StartupDir);
-				return CALCULATION_END_RESULTS.KERNEL_FAILED;
+				return CALCULATION_END_RESULTS.KERNEL_EXECUTION_CRASHED;
 			}
 			myMixteKernel.Dispose();
 			if(!_success)
 			{	Directory.SetCurrentDirectory(StartupDir);
-				return CALCULATION_END_RESULTS.MIXTE_PROC_FAILED;
+				return CALCULATION_END_RESULTS.KERNEL_RETURNED_FALSE;
 			}
 			else //_success is true
 			{	Directory.SetCurrentDirectory(StartupDir);
-				return CALCULATION_END_RESULTS.KERNEL_SUCCESSFULL;
+				return CALCULATION_END_RESULTS.SUCCEEDED;
 			}
 		}
 

@@ -75,7 +75,7 @@ namespace EC4_Beam.Kernel_Internals
 			// If the first node is not at a stiffener, this opening panel starts at node 1 and
 			// covers the beam from its start up to the first stiffener. Panel node numbers are
 			// 1-based.
-			if (stiffenerPositions.Count > 0 && VELRANEX_Math.CompareDouble(nodes[0], (double)stiffenerPositions[0], DERIVATIVE_PHYSICAL_UNITS.LENGTH) != COMPARISON.EQUAL)
+			if (stiffenerPositions.Count > 0 && VELRANEX_Math.CompareDouble(nodes[0], (double)stiffenerPositions[0], DERIVATIVE_PHYSICAL_UNITS.ULENGTH) != COMPARISON.EQUAL)
 			{
 				Meshed_Data_Structure.Panel panel = new Meshed_Data_Structure.Panel(1, 2, false, true);
 				
@@ -248,9 +248,9 @@ namespace EC4_Beam.Kernel_Internals
 					s.cp = sect.cp;
 					s.pp = sect.pp;
 
-					if (sect.Type == SECTION_TYPE_STRUCTURES.DB_SECTION)
+					if (sect.Type == SECTION_TYPE.STANDARD)
 					{
-						s.Section_Type = SECTION_TYPE.DB;
+						s.Section_Type = SECTION_TYPE.STANDARD;
 						s.Area = ((EC4_Beam.Construction_Data_Structure.Section.SectionProfileFromDB)sect.ProfileStart).Area;
 						s.I_y = ((EC4_Beam.Construction_Data_Structure.Section.SectionProfileFromDB)sect.ProfileStart).I_y;
 						s.I_z = ((EC4_Beam.Construction_Data_Structure.Section.SectionProfileFromDB)sect.ProfileStart).I_z;
@@ -263,12 +263,12 @@ namespace EC4_Beam.Kernel_Internals
 					}
 					else
 					{
-						s.Section_Type = SECTION_TYPE.SECTION_VAR;
+						s.Section_Type = SECTION_TYPE.WELDED;
 					}
 
 					s.ConstructionMethod = sect.ConcreteConstructionMethod;
 
-					if (sect.ConcreteConstructionMethod == CONSTRUCTION_METHOD.CONST_METHOD_IRON_SHEET)
+					if (sect.ConcreteConstructionMethod == CONSTRUCTION_METHOD.IRON_SHEET)
 					{	
 						s.IronSheetOrientation = sect.IronSheetOrientation;
 						// For profiled sheeting, c is the concrete depth above the sheet and e is
@@ -293,7 +293,7 @@ namespace EC4_Beam.Kernel_Internals
 						s.IronSheet_bwe = sect.ISheet_bwe;
 						s.IronSheet_tw = sect.ISheet_tw;
 					}
-					else if (sect.ConcreteConstructionMethod == CONSTRUCTION_METHOD.CONST_METHOD_PREFAB)
+					else if (sect.ConcreteConstructionMethod == CONSTRUCTION_METHOD.PREFAB_CONCRETE_BASE)
 					{
 						s.c = sect.ConcreteHeight;
 						s.e = sect.PrefabC_hp;
@@ -373,7 +373,7 @@ namespace EC4_Beam.Kernel_Internals
 					// coordinate then overwrites them.
 					if (VELRANEX_Math.CompareDouble(inMember.StartNode.Coordinate, 
 						((Leaf_Children.TemporarySupport) r_Construction.ActiveBeam.BeamTempSupports[i]).Position.X, 
-						DERIVATIVE_PHYSICAL_UNITS.LENGTH) == COMPARISON.EQUAL)
+						DERIVATIVE_PHYSICAL_UNITS.ULENGTH) == COMPARISON.EQUAL)
 					{
 						inMember.StartNode.HasSupport = true;
 						inMember.StartNode.Support_Dx = ((Leaf_Children.TemporarySupport) r_Construction.ActiveBeam.BeamTempSupports[i]).Dx;
@@ -383,7 +383,7 @@ namespace EC4_Beam.Kernel_Internals
 					}
 					else if (VELRANEX_Math.CompareDouble(inMember.EndNode.Coordinate, 
 						((Leaf_Children.TemporarySupport) r_Construction.ActiveBeam.BeamTempSupports[i]).Position.X, 
-						DERIVATIVE_PHYSICAL_UNITS.LENGTH) == COMPARISON.EQUAL)
+						DERIVATIVE_PHYSICAL_UNITS.ULENGTH) == COMPARISON.EQUAL)
 					{
 						inMember.EndNode.HasSupport = true;
 						inMember.EndNode.Support_Dx = ((Leaf_Children.TemporarySupport) r_Construction.ActiveBeam.BeamTempSupports[i]).Dx;
@@ -398,7 +398,7 @@ namespace EC4_Beam.Kernel_Internals
 			{
 				if (VELRANEX_Math.CompareDouble(inMember.StartNode.Coordinate, 
 					((Leaf_Children.Support) r_Construction.ActiveBeam.BeamSupports[i]).Position.X, 
-					DERIVATIVE_PHYSICAL_UNITS.LENGTH) == COMPARISON.EQUAL)
+					DERIVATIVE_PHYSICAL_UNITS.ULENGTH) == COMPARISON.EQUAL)
 				{
 					inMember.StartNode.HasSupport = true;
 					inMember.StartNode.Support_Dx = ((Leaf_Children.Support) r_Construction.ActiveBeam.BeamSupports[i]).Dx;
@@ -408,7 +408,7 @@ namespace EC4_Beam.Kernel_Internals
 				}
 				else if (VELRANEX_Math.CompareDouble(inMember.EndNode.Coordinate, 
 					((Leaf_Children.Support) r_Construction.ActiveBeam.BeamSupports[i]).Position.X, 
-					DERIVATIVE_PHYSICAL_UNITS.LENGTH) == COMPARISON.EQUAL)
+					DERIVATIVE_PHYSICAL_UNITS.ULENGTH) == COMPARISON.EQUAL)
 				{
 					inMember.EndNode.HasSupport = true;
 					inMember.EndNode.Support_Dx = ((Leaf_Children.Support) r_Construction.ActiveBeam.BeamSupports[i]).Dx;
@@ -464,7 +464,7 @@ namespace EC4_Beam.Kernel_Internals
 				if (OnlyConstPhaseLCsWTempSup == true)
 				{
 					UseLoadingCase = false;
-					if (((Construction_Data_Structure.Composite_Children.LoadingCase) r_Construction.ActiveBeam.BeamLoadingCases[i]).LoadApplicationPhase == EC4.BaseTypes.LOAD_APPLICATION_PHASE.CONSTRUCTION_PHASE_ACTION)
+					if (((Construction_Data_Structure.Composite_Children.LoadingCase) r_Construction.ActiveBeam.BeamLoadingCases[i]).LoadApplicationPhase == EC4.BaseTypes.LOAD_APPLICATION_PHASE.BEFORE_CONCRETE_APPLICATION)
 					{
 						UseLoadingCase = true;
 					}
@@ -480,7 +480,7 @@ namespace EC4_Beam.Kernel_Internals
 					{
 						tempConcentratedLoad = (Leaf_Children.ConcentratedLoad) ((Construction_Data_Structure.Composite_Children.LoadingCase) r_Construction.ActiveBeam.BeamLoadingCases[i]).Concentrated[j];
 
-						if (VELRANEX_Math.CompareDouble(inMember.StartNode.Coordinate, tempConcentratedLoad.Position.X, DERIVATIVE_PHYSICAL_UNITS.LENGTH) == COMPARISON.EQUAL)
+						if (VELRANEX_Math.CompareDouble(inMember.StartNode.Coordinate, tempConcentratedLoad.Position.X, DERIVATIVE_PHYSICAL_UNITS.ULENGTH) == COMPARISON.EQUAL)
 						{
 							Meshed_Data_Structure.CL concentrated = new Meshed_Data_Structure.CL();
 
@@ -492,7 +492,7 @@ namespace EC4_Beam.Kernel_Internals
 
 							inMember.StartNode.ConcentratedLoads.Add(concentrated);
 						}
-						else if (VELRANEX_Math.CompareDouble(inMember.EndNode.Coordinate, tempConcentratedLoad.Position.X, DERIVATIVE_PHYSICAL_UNITS.LENGTH) == COMPARISON.EQUAL)
+						else if (VELRANEX_Math.CompareDouble(inMember.EndNode.Coordinate, tempConcentratedLoad.Position.X, DERIVATIVE_PHYSICAL_UNITS.ULENGTH) == COMPARISON.EQUAL)
 						{
 							
 							Meshed_Data_Structure.CL concentrated = new Meshed_Data_Structure.CL();
@@ -513,7 +513,7 @@ namespace EC4_Beam.Kernel_Internals
 					{
 						tempZMomentLoad = (Leaf_Children.MomentZ) ((Construction_Data_Structure.Composite_Children.LoadingCase) r_Construction.ActiveBeam.BeamLoadingCases[i]).MomentZ[j];
 
-						if (VELRANEX_Math.CompareDouble(inMember.StartNode.Coordinate, tempZMomentLoad.Position.X, DERIVATIVE_PHYSICAL_UNITS.LENGTH) == COMPARISON.EQUAL)
+						if (VELRANEX_Math.CompareDouble(inMember.StartNode.Coordinate, tempZMomentLoad.Position.X, DERIVATIVE_PHYSICAL_UNITS.ULENGTH) == COMPARISON.EQUAL)
 						{
 							Meshed_Data_Structure.MZ zMoment = new Meshed_Data_Structure.MZ();
 
@@ -522,7 +522,7 @@ namespace EC4_Beam.Kernel_Internals
 
 							inMember.StartNode.ZMoments.Add(zMoment);
 						}
-						else if (VELRANEX_Math.CompareDouble(inMember.EndNode.Coordinate, tempZMomentLoad.Position.X, DERIVATIVE_PHYSICAL_UNITS.LENGTH) == COMPARISON.EQUAL)
+						else if (VELRANEX_Math.CompareDouble(inMember.EndNode.Coordinate, tempZMomentLoad.Position.X, DERIVATIVE_PHYSICAL_UNITS.ULENGTH) == COMPARISON.EQUAL)
 						{			
 							Meshed_Data_Structure.MZ zMoment = new Meshed_Data_Structure.MZ();
 
@@ -1024,7 +1024,7 @@ namespace EC4_Beam.Kernel_Internals
 				if (UseOnlyConstPhaseLCs == true)
 				{
 					UseLoadingCase = false;
-					if (((Construction_Data_Structure.Composite_Children.LoadingCase) r_Construction.ActiveBeam.BeamLoadingCases[i]).LoadApplicationPhase == EC4.BaseTypes.LOAD_APPLICATION_PHASE.CONSTRUCTION_PHASE_ACTION)
+					if (((Construction_Data_Structure.Composite_Children.LoadingCase) r_Construction.ActiveBeam.BeamLoadingCases[i]).LoadApplicationPhase == EC4.BaseTypes.LOAD_APPLICATION_PHASE.BEFORE_CONCRETE_APPLICATION)
 					{
 						UseLoadingCase = true;
 					}
@@ -1061,7 +1061,7 @@ namespace EC4_Beam.Kernel_Internals
 				if (UseOnlyConstPhaseLCs == true)
 				{
 					UseLoadingCase = false;
-					if (((Construction_Data_Structure.Composite_Children.LoadingCase) r_Construction.ActiveBeam.BeamLoadingCases[i]).LoadApplicationPhase == EC4.BaseTypes.LOAD_APPLICATION_PHASE.CONSTRUCTION_PHASE_ACTION)
+					if (((Construction_Data_Structure.Composite_Children.LoadingCase) r_Construction.ActiveBeam.BeamLoadingCases[i]).LoadApplicationPhase == EC4.BaseTypes.LOAD_APPLICATION_PHASE.BEFORE_CONCRETE_APPLICATION)
 					{
 						UseLoadingCase = true;
 					}

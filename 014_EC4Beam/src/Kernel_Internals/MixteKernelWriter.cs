@@ -188,7 +188,7 @@ namespace EC4_Beam.Kernel_Internals
 				for (int iULSCombs = 0; iULSCombs < this.r_Construction.ActiveBeam.BeamULSCombinations.NumberOfChildren; iULSCombs++)
 				{
 					Leaf_Children.Combination lulsCombination = (Leaf_Children.Combination)this.r_Construction.ActiveBeam.BeamULSCombinations[iULSCombs];
-					if (lulsCombination.Type == EC4.BaseTypes.COMB_TYPE.ULS_STANDARD_FIRE)
+					if (lulsCombination.Type == EC4.BaseTypes.COMB_TYPE.FIRE)
 					{
 						sr.WriteLine("===================");
 						sr.WriteLine("===================");
@@ -465,9 +465,9 @@ namespace EC4_Beam.Kernel_Internals
 		/// </summary>
 		private bool _isAttic()
 		{
-			if (this.r_Construction.ActiveBeam.BuildingType == EC4.BaseTypes.BUILDING_TYPE.RAIL_STORAGE
-				|| this.r_Construction.ActiveBeam.BuildingType == EC4.BaseTypes.BUILDING_TYPE.CAR_STORAGE
-				|| this.r_Construction.ActiveBeam.BuildingType == EC4.BaseTypes.BUILDING_TYPE.STORAGE )
+			if (this.r_Construction.ActiveBeam.BuildingType == EC4.BaseTypes.BUILDING_TYPE.G
+				|| this.r_Construction.ActiveBeam.BuildingType == EC4.BaseTypes.BUILDING_TYPE.F
+				|| this.r_Construction.ActiveBeam.BuildingType == EC4.BaseTypes.BUILDING_TYPE.E )
 				return true;
 			else
 				return false;
@@ -593,7 +593,7 @@ namespace EC4_Beam.Kernel_Internals
 									// coordinate equals the load node within the X tolerance. If
 									// no entry matches, no row is written even though the load was
 									// counted.
-									if (Global_Classes.CCS_Math.CompareDouble(members[memberIndex].StartNode.Coordinate, allNodes[allNodesIndex], Global_Classes.DERIVATIVE_PHYSICAL_UNITS.X) ==  Global_Classes.COMPARISON.EQUAL )
+									if (Global_Classes.CCS_Math.CompareDouble(members[memberIndex].StartNode.Coordinate, allNodes[allNodesIndex], Global_Classes.DERIVATIVE_PHYSICAL_UNITS.ULENGTH) ==  Global_Classes.COMPARISON.EQUAL )
 									{
 										sr.Write("{0} ", (allNodesIndex + 1));
 										sr.Write(this.writeDouble + " ", 0.0 );
@@ -614,7 +614,7 @@ namespace EC4_Beam.Kernel_Internals
 						{
 							for (int allNodesIndex = 0; allNodesIndex < allNodes.Length; allNodesIndex++)
 							{
-								if (Global_Classes.CCS_Math.CompareDouble(members[members.Length - 1].EndNode.Coordinate, allNodes[allNodesIndex], Global_Classes.DERIVATIVE_PHYSICAL_UNITS.X) == Global_Classes.COMPARISON.EQUAL)
+								if (Global_Classes.CCS_Math.CompareDouble(members[members.Length - 1].EndNode.Coordinate, allNodes[allNodesIndex], Global_Classes.DERIVATIVE_PHYSICAL_UNITS.ULENGTH) == Global_Classes.COMPARISON.EQUAL)
 								{
 									sr.Write("{0} ", (allNodesIndex + 1));
 									sr.Write(this.writeDouble + " ", 0.0 );
@@ -635,7 +635,7 @@ namespace EC4_Beam.Kernel_Internals
 							{
 								for (int allNodesIndex = 0; allNodesIndex < allNodes.Length; allNodesIndex++)
 								{
-									if (Global_Classes.CCS_Math.CompareDouble(members[memberIndex].StartNode.Coordinate, allNodes[allNodesIndex], Global_Classes.DERIVATIVE_PHYSICAL_UNITS.X) ==  Global_Classes.COMPARISON.EQUAL)
+									if (Global_Classes.CCS_Math.CompareDouble(members[memberIndex].StartNode.Coordinate, allNodes[allNodesIndex], Global_Classes.DERIVATIVE_PHYSICAL_UNITS.ULENGTH) ==  Global_Classes.COMPARISON.EQUAL)
 									{
 										sr.Write("{0} ", (allNodesIndex + 1));
 										sr.Write(this.writeDouble + " ", 0.0 );
@@ -655,7 +655,7 @@ namespace EC4_Beam.Kernel_Internals
 						{
 							for (int allNodesIndex = 0; allNodesIndex < allNodes.Length; allNodesIndex++)
 							{
-								if (Global_Classes.CCS_Math.CompareDouble(members[members.Length - 1].EndNode.Coordinate, allNodes[allNodesIndex], Global_Classes.DERIVATIVE_PHYSICAL_UNITS.X) == Global_Classes.COMPARISON.EQUAL)
+								if (Global_Classes.CCS_Math.CompareDouble(members[members.Length - 1].EndNode.Coordinate, allNodes[allNodesIndex], Global_Classes.DERIVATIVE_PHYSICAL_UNITS.ULENGTH) == Global_Classes.COMPARISON.EQUAL)
 								{
 									sr.Write("{0} ", (allNodesIndex + 1));
 									sr.Write(this.writeDouble + " ", 0.0 );
@@ -839,7 +839,7 @@ namespace EC4_Beam.Kernel_Internals
 				}
 
 		        // construction method
-				if (sections[i].ConstructionMethod == EC4.BaseTypes.CONSTRUCTION_METHOD.IN_SITU)
+				if (sections[i].ConstructionMethod == EC4.BaseTypes.CONSTRUCTION_METHOD.TRADITIONAL)
 				{
 					sr.Write("{0} ", 1);
 					double bwe = sections[i].IronSheet_bwe;
@@ -919,7 +919,7 @@ namespace EC4_Beam.Kernel_Internals
 					sr.Write(this.writeDouble + " ", 0);
 				}
 
-		        if (sections[i].ConstructionMethod == EC4.BaseTypes.CONSTRUCTION_METHOD.IN_SITU)
+		        if (sections[i].ConstructionMethod == EC4.BaseTypes.CONSTRUCTION_METHOD.TRADITIONAL)
 				{
 					if (sections[i].IronSheetOrientation == EC4.BaseTypes.Iron_Sheet_Orientation.TOP_FLANGE )
 					{
@@ -930,7 +930,7 @@ namespace EC4_Beam.Kernel_Internals
 						sr.Write("{0} ", 1);
 					}
 				}
-				else if (sections[i].ConstructionMethod == EC4.BaseTypes.CONSTRUCTION_METHOD.COMPOSITE_SLAB)
+				else if (sections[i].ConstructionMethod == EC4.BaseTypes.CONSTRUCTION_METHOD.IRON_SHEET)
 				{
 					sr.Write("{0} ", 1);
 				}
@@ -1076,7 +1076,7 @@ namespace EC4_Beam.Kernel_Internals
 				for (int i = 0; i < noOfULSCombs; i++)
 				{
 					currentCombination = (Leaf_Children.Combination)this.r_Construction.ActiveBeam.BeamULSCombinations[i];
-                    if (currentCombination.Type == EC4.BaseTypes.COMB_TYPE.ULS_STANDARD_FIRE)
+                    if (currentCombination.Type == EC4.BaseTypes.COMB_TYPE.FIRE)
                     {
                         // This counts how many ULS combinations are of the standard fire type. The
                         // count is written next to the total.

@@ -144,14 +144,14 @@ namespace EC4_Beam.Mixte_Kernel_Facade
 			for (int i = 0; i < r_Construction.ActiveBeam.BeamLoadingCases.NumberOfChildren; i++)
 			{
 				if (((LoadingCase)r_Construction.ActiveBeam.BeamLoadingCases[i]).LoadApplicationPhase
-					== LOAD_APPLICATION_PHASE.CONSTRUCTIONPHASE)
+					== LOAD_APPLICATION_PHASE.BEFORE_CONCRETE_APPLICATION)
 				{
 					noOfCPhaseLCs++;
 				}
 			}
 			Member[] members;
 			REACTIONS_REC[,] LCreactions;
-			calcRes = CALCULATION_END_RESULTS.SUCCESS;
+			calcRes = CALCULATION_END_RESULTS.SUCCEEDED;
 
 			// If there are temporary supports, calculate reactions, else dont
 			if (r_Construction.ActiveBeam.BeamTempSupports.NumberOfChildren > 0 && noOfCPhaseLCs > 0)
@@ -164,7 +164,7 @@ namespace EC4_Beam.Mixte_Kernel_Facade
 															 true,
 															 out LCreactions);
 
-				if (calcRes == CALCULATION_END_RESULTS.SUCCESS)
+				if (calcRes == CALCULATION_END_RESULTS.SUCCEEDED)
 				{
 					Commands.AddRange(
 						MirrorLCGenerator.GenerateMirrorLCS(r_Construction, true, true,
@@ -232,14 +232,14 @@ namespace EC4_Beam.Mixte_Kernel_Facade
 			for (int i = 0; i < r_Construction.ActiveBeam.BeamLoadingCases.NumberOfChildren; i++)
 			{
 				if (((LoadingCase)r_Construction.ActiveBeam.BeamLoadingCases[i]).LoadApplicationPhase
-					== LOAD_APPLICATION_PHASE.CONSTRUCTIONPHASE)
+					== LOAD_APPLICATION_PHASE.BEFORE_CONCRETE_APPLICATION)
 				{
 					noOfCPhaseLCs++;
 				}
 			}
 
 			// Set callcalcresult
-			calcRes = CALCULATION_END_RESULTS.SUCCESS;
+			calcRes = CALCULATION_END_RESULTS.SUCCEEDED;
 
 			// If there are temporary supports, calculate reactions, else dont
 			if (r_Construction.ActiveBeam.BeamTempSupports.NumberOfChildren > 0 && noOfCPhaseLCs > 0)
@@ -251,7 +251,7 @@ namespace EC4_Beam.Mixte_Kernel_Facade
 															 out LCreactions);
 
 				// If the calculation succeeded...
-				if (calcRes == CALCULATION_END_RESULTS.SUCCESS)
+				if (calcRes == CALCULATION_END_RESULTS.SUCCEEDED)
 				{
 					// Generate mirrors, add as commands
 					Commands.AddRange(
@@ -389,7 +389,7 @@ namespace EC4_Beam.Mixte_Kernel_Facade
 			#region Read reactions
 
 			// If calculation succeeded, read it
-			if (calcRes == CALCULATION_END_RESULTS.SUCCESS)
+			if (calcRes == CALCULATION_END_RESULTS.SUCCEEDED)
 			{
 				#region Calculate no of supports
 
@@ -433,7 +433,7 @@ namespace EC4_Beam.Mixte_Kernel_Facade
 				#region Return back directory
 				Directory.SetCurrentDirectory(StartupDir);
 				#endregion
-				return CALCULATION_END_RESULTS.SUCCESS;
+				return CALCULATION_END_RESULTS.SUCCEEDED;
 			}
 
 			#endregion

@@ -1,4 +1,5 @@
 using System;
+using EC4.BaseTypes;
 using EC4_Beam.Construction_Data_Structure;
 using EC4_Beam.Construction_Data_Structure.Composite_Children;
 using EC4_Beam.Construction_Data_Structure.Leaf_Children;

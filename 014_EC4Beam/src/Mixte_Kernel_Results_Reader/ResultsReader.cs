@@ -153,15 +153,15 @@ namespace EC4_Beam.Mixte_Kernel_Results_Reader
 
                     // Stress and position are converted from internal to display units before
                     // plotting.
-                    points[pointsCounter].Y = (float)CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.STRESS, StressRes[i].SIGMA[start]);
+                    points[pointsCounter].Y = (float)CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.UPRESSURE, StressRes[i].SIGMA[start]);
 
-                    points[pointsCounter].X = (float)CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.LENGTH, StartNodeCoord(i));
+                    points[pointsCounter].X = (float)CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.ULENGTH, StartNodeCoord(i));
 
                     pointsCounter++;
 
-                    points[pointsCounter].Y = (float)CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.STRESS, StressRes[i].SIGMA[end]);
+                    points[pointsCounter].Y = (float)CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.UPRESSURE, StressRes[i].SIGMA[end]);
 
-                    points[pointsCounter].X = (float)CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.LENGTH, EndNodeCoord(i));
+                    points[pointsCounter].X = (float)CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.ULENGTH, EndNodeCoord(i));
 
                     pointsCounter++;
                 }
@@ -175,14 +175,14 @@ namespace EC4_Beam.Mixte_Kernel_Results_Reader
                 for (int i = 0; i < MembersLength; i++)
                 {
                     points[pointsCounter].X = (float)CCS_UNITS.U_I2E(
-                        DERIVATIVE_PHYSICAL_UNITS.LENGTH, points[pointsCounter].X);
+                        DERIVATIVE_PHYSICAL_UNITS.ULENGTH, points[pointsCounter].X);
                     points[pointsCounter].Y = (float)CCS_UNITS.U_I2E(
-                        DERIVATIVE_PHYSICAL_UNITS.STRESS, points[pointsCounter].Y);
+                        DERIVATIVE_PHYSICAL_UNITS.UPRESSURE, points[pointsCounter].Y);
                     pointsCounter++;
                     points[pointsCounter].X = (float)CCS_UNITS.U_I2E(
-                        DERIVATIVE_PHYSICAL_UNITS.LENGTH, points[pointsCounter].X);
+                        DERIVATIVE_PHYSICAL_UNITS.ULENGTH, points[pointsCounter].X);
                     points[pointsCounter].Y = (float)CCS_UNITS.U_I2E(
-                        DERIVATIVE_PHYSICAL_UNITS.STRESS, points[pointsCounter].Y);
+                        DERIVATIVE_PHYSICAL_UNITS.UPRESSURE, points[pointsCounter].Y);
                     pointsCounter++;
                 }
             }

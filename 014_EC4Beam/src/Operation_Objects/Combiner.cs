@@ -103,15 +103,15 @@ namespace EC4_Beam.Operation_Objects
             for (int i = 0; i < count; i++)
             {
                 lc = (Construction_Data_Structure.Composite_Children.LoadingCase)rConstruction.ActiveBeam.BeamLoadingCases[i];
-                if (lc.LoadApplicationPhase == EC4.BaseTypes.LOAD_APPLICATION_PHASE.Permanent)
+                if (lc.LoadApplicationPhase == EC4.BaseTypes.LOAD_APPLICATION_PHASE.BEFORE_CONCRETE_APPLICATION)
                 {
-                    if (lc.LoadType == EC4.BaseTypes.LOAD_TYPE.CONSTRUCTION_LOAD || lc.LoadType == EC4.BaseTypes.LOAD_TYPE.SELF_WEIGHT)
+                    if (lc.LoadType == EC4.BaseTypes.LOAD_TYPE.Qser || lc.LoadType == EC4.BaseTypes.LOAD_TYPE.G)
                     {
                         countVLoad++;
-                        if (lc.LoadType == EC4.BaseTypes.LOAD_TYPE.CONSTRUCTION_LOAD)
+                        if (lc.LoadType == EC4.BaseTypes.LOAD_TYPE.Qser)
                         {
                             qVLoad++;
-                            ColWeather.Add(db.Get_Psi_Value(rConstruction.ActiveBeam.BuildingType, EC4.BaseTypes.PSI_SELECTOR.Zero, rConstruction.ActiveBeam.Roof_Or_Floor));
+                            ColWeather.Add(db.Get_Psi_Value(rConstruction.ActiveBeam.BuildingType, EC4.BaseTypes.PSI_SELECTOR.Psi0, rConstruction.ActiveBeam.Roof_Or_Floor));
                         }
                     }
                 }
@@ -129,9 +129,9 @@ namespace EC4_Beam.Operation_Objects
         for (int i = 0; i < count; i++)
             {
                 lc = (Construction_Data_Structure.Composite_Children.LoadingCase)rConstruction.ActiveBeam.BeamLoadingCases[i];
-                if (lc.LoadApplicationPhase == EC4.BaseTypes.LOAD_APPLICATION_PHASE.Permanent)
+                if (lc.LoadApplicationPhase == EC4.BaseTypes.LOAD_APPLICATION_PHASE.BEFORE_CONCRETE_APPLICATION)
                 {
-                    if (lc.LoadType == EC4.BaseTypes.LOAD_TYPE.CONSTRUCTION_LOAD || lc.LoadType == EC4.BaseTypes.LOAD_TYPE.SELF_WEIGHT)
+                    if (lc.LoadType == EC4.BaseTypes.LOAD_TYPE.Qser || lc.LoadType == EC4.BaseTypes.LOAD_TYPE.G)
                     {
                         for (int j = 0; j < Col.Count; j++)
                         {
@@ -139,17 +139,17 @@ namespace EC4_Beam.Operation_Objects
                                 new Global_Classes.Vector(0, 0, 0), EC4.BaseTypes.LIMIT_STATE.ULS, rConstruction.Mediator);
                             command = new Global_Classes.AddCommandBase(rConstruction, combination, false);
                             command.Execute();
-                            combination.Phase = EC4.BaseTypes.CONSTRUCTION_PHASE.Construction;
-                            combination.Type = EC4.BaseTypes.COMB_TYPE.BasicCombination;
+                            combination.Phase = EC4.BaseTypes.CONSTRUCTION_PHASE.CONSTRUCTION;
+                            combination.Type = EC4.BaseTypes.COMB_TYPE.BASIC;
                             for (int k = 0; k < count; k++)
                             {
                                 Construction_Data_Structure.Composite_Children.LoadingCase lcc = (Construction_Data_Structure.Composite_Children.LoadingCase)rConstruction.ActiveBeam.BeamLoadingCases[k];
-                                if (lcc.LoadApplicationPhase == EC4.BaseTypes.LOAD_APPLICATION_PHASE.Permanent)
+                                if (lcc.LoadApplicationPhase == EC4.BaseTypes.LOAD_APPLICATION_PHASE.BEFORE_CONCRETE_APPLICATION)
                                 {
-                                    if (lcc.LoadType == EC4.BaseTypes.LOAD_TYPE.CONSTRUCTION_LOAD || lcc.LoadType == EC4.BaseTypes.LOAD_TYPE.SELF_WEIGHT)
+                                    if (lcc.LoadType == EC4.BaseTypes.LOAD_TYPE.Qser || lcc.LoadType == EC4.BaseTypes.LOAD_TYPE.G)
                                     {
                                         row = combination.CombinationTable.Rows.Find(lcc.Name);
-                                        if (lcc.LoadType == EC4.BaseTypes.LOAD_TYPE.CONSTRUCTION_LOAD)
+                                        if (lcc.LoadType == EC4.BaseTypes.LOAD_TYPE.Qser)
                                         {
                                             // countVLoadWeather is the position of the outer load
                                             // among the construction loads. When qCounter reaches
@@ -167,7 +167,7 @@ namespace EC4_Beam.Operation_Objects
                                             }
                                             qCounter++;
                                         }
-                                        else if (lcc.LoadType == EC4.BaseTypes.LOAD_TYPE.SELF_WEIGHT)
+                                        else if (lcc.LoadType == EC4.BaseTypes.LOAD_TYPE.G)
                                         {
                                             row[1] = vFactors[((int[])Col[j])[indices]];
                                             if (lcc.IsConcreteSelf)
@@ -206,15 +206,15 @@ namespace EC4_Beam.Operation_Objects
                                 new Global_Classes.Vector(0, 0, 0), EC4.BaseTypes.LIMIT_STATE.ULS, rConstruction.Mediator);
                             command = new Global_Classes.AddCommandBase(rConstruction, combination, false);
                             command.Execute();
-                            combination.Phase = EC4.BaseTypes.CONSTRUCTION_PHASE.Construction;
-                            combination.Type = EC4.BaseTypes.COMB_TYPE.BasicCombination;
+                            combination.Phase = EC4.BaseTypes.CONSTRUCTION_PHASE.CONSTRUCTION;
+                            combination.Type = EC4.BaseTypes.COMB_TYPE.BASIC;
                             for (int k = 0; k < count; k++)
                             {
                                 Construction_Data_Structure.Composite_Children.LoadingCase lccc = (Construction_Data_Structure.Composite_Children.LoadingCase)rConstruction.ActiveBeam.BeamLoadingCases[k];
                                 // Here indices counts only self-weight loads. A pattern that mixes
                                 // load types is therefore read from its first positions, which are
                                 // not the same positions used above.
-                                if (lccc.LoadApplicationPhase == EC4.BaseTypes.LOAD_APPLICATION_PHASE.Permanent && lccc.LoadType == EC4.BaseTypes.LOAD_TYPE.SELF_WEIGHT)
+                                if (lccc.LoadApplicationPhase == EC4.BaseTypes.LOAD_APPLICATION_PHASE.BEFORE_CONCRETE_APPLICATION && lccc.LoadType == EC4.BaseTypes.LOAD_TYPE.G)
                                 {
                                     row = combination.CombinationTable.Rows.Find(lccc.Name);
                                     row[1] = vFactors[((int[])Col[j])[indices]];
@@ -243,7 +243,7 @@ namespace EC4_Beam.Operation_Objects
                         // The leading position moves on only after a construction load has been
                         // handled. That keeps countVLoadWeather in step with the order of
                         // ColWeather.
-                        if (lc.LoadApplicationPhase == EC4.BaseTypes.LOAD_APPLICATION_PHASE.Permanent && lc.LoadType == EC4.BaseTypes.LOAD_TYPE.CONSTRUCTION_LOAD)
+                        if (lc.LoadApplicationPhase == EC4.BaseTypes.LOAD_APPLICATION_PHASE.BEFORE_CONCRETE_APPLICATION && lc.LoadType == EC4.BaseTypes.LOAD_TYPE.Qser)
                         {
                             countVLoadWeather++;
                         }
@@ -286,37 +286,37 @@ namespace EC4_Beam.Operation_Objects
             for (int i = 0; i < count; i++)
             {
                 lc = (Construction_Data_Structure.Composite_Children.LoadingCase)rConstruction.ActiveBeam.BeamLoadingCases[i];
-                if (lc.LoadType == EC4.BaseTypes.LOAD_TYPE.SELF_WEIGHT || lc.LoadType == EC4.BaseTypes.LOAD_TYPE.VARIABLE_LOAD ||
-                    lc.LoadType == EC4.BaseTypes.LOAD_TYPE.SNOW_LOAD || lc.LoadType == EC4.BaseTypes.LOAD_TYPE.WIND_LOAD)
+                if (lc.LoadType == EC4.BaseTypes.LOAD_TYPE.G || lc.LoadType == EC4.BaseTypes.LOAD_TYPE.Q ||
+                    lc.LoadType == EC4.BaseTypes.LOAD_TYPE.Sn || lc.LoadType == EC4.BaseTypes.LOAD_TYPE.W)
                 {
                     if (!lc.IsMirror)
                     {
                         countBasicLoads++;
                     }
                 }
-                if (lc.LoadType == EC4.BaseTypes.LOAD_TYPE.VARIABLE_LOAD)
+                if (lc.LoadType == EC4.BaseTypes.LOAD_TYPE.Q)
                 {
                     countLoads++;
-                    ColWeather.Add(db.Get_Psi_Value(rConstruction.ActiveBeam.BuildingType, EC4.BaseTypes.PSI_SELECTOR.Zero, rConstruction.ActiveBeam.Roof_Or_Floor));
+                    ColWeather.Add(db.Get_Psi_Value(rConstruction.ActiveBeam.BuildingType, EC4.BaseTypes.PSI_SELECTOR.Psi0, rConstruction.ActiveBeam.Roof_Or_Floor));
                 }
-                else if (lc.LoadType == EC4.BaseTypes.LOAD_TYPE.SNOW_LOAD)
+                else if (lc.LoadType == EC4.BaseTypes.LOAD_TYPE.Sn)
                 {
                     countLoads++;
                     // The threshold is compared against Altitude in its stored units. It selects
                     // between the above-1000 and below-1000 snow psi sets.
                     if (rConstruction.Altitude > 1000000)
                     {
-                        ColWeather.Add(db.Get_Psi_Value(EC4.BaseTypes.PSI_SOURCE_SELECTOR.SNOW_LOAD_ABOVE_1000, EC4.BaseTypes.PSI_SELECTOR.Zero));
+                        ColWeather.Add(db.Get_Psi_Value(EC4.BaseTypes.PSI_SOURCE_SELECTOR.Snow_Above_1000, EC4.BaseTypes.PSI_SELECTOR.Psi0));
                     }
                     else
                     {
-                        ColWeather.Add(db.Get_Psi_Value(EC4.BaseTypes.PSI_SOURCE_SELECTOR.SNOW_LOAD_BELOW_1000, EC4.BaseTypes.PSI_SELECTOR.Zero));
+                        ColWeather.Add(db.Get_Psi_Value(EC4.BaseTypes.PSI_SOURCE_SELECTOR.Snow_Below_1000, EC4.BaseTypes.PSI_SELECTOR.Psi0));
                     }
                 }
-                else if (lc.LoadType == EC4.BaseTypes.LOAD_TYPE.WIND_LOAD)
+                else if (lc.LoadType == EC4.BaseTypes.LOAD_TYPE.W)
                 {
                     countLoads++;
-                    ColWeather.Add(db.Get_Psi_Value(EC4.BaseTypes.PSI_SOURCE_SELECTOR.WIND_LOAD, EC4.BaseTypes.PSI_SELECTOR.Zero));
+                    ColWeather.Add(db.Get_Psi_Value(EC4.BaseTypes.PSI_SOURCE_SELECTOR.Wind, EC4.BaseTypes.PSI_SELECTOR.Psi0));
                 }
             }
 
@@ -331,8 +331,8 @@ namespace EC4_Beam.Operation_Objects
             for (int i = 0; i < count; i++)
             {
                 lc = (Construction_Data_Structure.Composite_Children.LoadingCase)rConstruction.ActiveBeam.BeamLoadingCases[i];
-                if (lc.LoadType == EC4.BaseTypes.LOAD_TYPE.VARIABLE_LOAD || lc.LoadType == EC4.BaseTypes.LOAD_TYPE.SNOW_LOAD ||
-                    lc.LoadType == EC4.BaseTypes.LOAD_TYPE.WIND_LOAD || lc.LoadType == EC4.BaseTypes.LOAD_TYPE.SELF_WEIGHT)
+                if (lc.LoadType == EC4.BaseTypes.LOAD_TYPE.Q || lc.LoadType == EC4.BaseTypes.LOAD_TYPE.Sn ||
+                    lc.LoadType == EC4.BaseTypes.LOAD_TYPE.W || lc.LoadType == EC4.BaseTypes.LOAD_TYPE.G)
                 {
                     if (!lc.IsMirror)
                     {
@@ -342,22 +342,22 @@ namespace EC4_Beam.Operation_Objects
                                 new Global_Classes.Vector(0, 0, 0), EC4.BaseTypes.LIMIT_STATE.ULS, rConstruction.Mediator);
                             command = new Global_Classes.AddCommandBase(rConstruction, combination, false);
                             command.Execute();
-                            combination.Phase = EC4.BaseTypes.CONSTRUCTION_PHASE.MixedConstruction;
-                            combination.Type = EC4.BaseTypes.COMB_TYPE.BasicCombination;
+                            combination.Phase = EC4.BaseTypes.CONSTRUCTION_PHASE.MIXED;
+                            combination.Type = EC4.BaseTypes.COMB_TYPE.BASIC;
                             for (int k = 0; k < count; k++)
                             {
                                 Construction_Data_Structure.Composite_Children.LoadingCase lcc = (Construction_Data_Structure.Composite_Children.LoadingCase)rConstruction.ActiveBeam.BeamLoadingCases[k];
-                                if (lcc.LoadType == EC4.BaseTypes.LOAD_TYPE.SELF_WEIGHT || lcc.LoadType == EC4.BaseTypes.LOAD_TYPE.VARIABLE_LOAD ||
-                                lcc.LoadType == EC4.BaseTypes.LOAD_TYPE.SNOW_LOAD || lcc.LoadType == EC4.BaseTypes.LOAD_TYPE.WIND_LOAD)
+                                if (lcc.LoadType == EC4.BaseTypes.LOAD_TYPE.G || lcc.LoadType == EC4.BaseTypes.LOAD_TYPE.Q ||
+                                lcc.LoadType == EC4.BaseTypes.LOAD_TYPE.Sn || lcc.LoadType == EC4.BaseTypes.LOAD_TYPE.W)
                                 {
                                     if (!lcc.IsMirror)
                                     {
                                         row = combination.CombinationTable.Rows.Find(lcc.Name);
-                                        if (lcc.LoadType == EC4.BaseTypes.LOAD_TYPE.SELF_WEIGHT)
+                                        if (lcc.LoadType == EC4.BaseTypes.LOAD_TYPE.G)
                                         {
                                             row[1] = vFactors[((int[])Col[j])[indices]];
                                         }
-                                        else if (lcc.LoadType == EC4.BaseTypes.LOAD_TYPE.VARIABLE_LOAD)
+                                        else if (lcc.LoadType == EC4.BaseTypes.LOAD_TYPE.Q)
                                         {
                                             // countLoadsOriginal is the position of the leading
                                             // action among the non-mirror accompanying loads. That
@@ -375,7 +375,7 @@ namespace EC4_Beam.Operation_Objects
                                             }
                                             qCounter++;
                                         }
-                                        else if (lcc.LoadType == EC4.BaseTypes.LOAD_TYPE.SNOW_LOAD)
+                                        else if (lcc.LoadType == EC4.BaseTypes.LOAD_TYPE.Sn)
                                         {
                                             if (qCounter != countLoadsOriginal)
                                             {
@@ -387,7 +387,7 @@ namespace EC4_Beam.Operation_Objects
                                             }
                                             qCounter++;
                                         }
-                                        else if (lcc.LoadType == EC4.BaseTypes.LOAD_TYPE.WIND_LOAD)
+                                        else if (lcc.LoadType == EC4.BaseTypes.LOAD_TYPE.W)
                                         {
                                             if (qCounter != countLoadsOriginal)
                                             {
@@ -424,18 +424,18 @@ namespace EC4_Beam.Operation_Objects
                                 new Global_Classes.Vector(0, 0, 0), EC4.BaseTypes.LIMIT_STATE.ULS, rConstruction.Mediator);
                             command = new Global_Classes.AddCommandBase(rConstruction, combination, false);
                             command.Execute();
-                            combination.Phase = EC4.BaseTypes.CONSTRUCTION_PHASE.MixedConstruction;
-                            combination.Type = EC4.BaseTypes.COMB_TYPE.BasicCombination;
+                            combination.Phase = EC4.BaseTypes.CONSTRUCTION_PHASE.MIXED;
+                            combination.Type = EC4.BaseTypes.COMB_TYPE.BASIC;
                             for (int k = 0; k < count; k++)
                             {
                                 Construction_Data_Structure.Composite_Children.LoadingCase lccc = (Construction_Data_Structure.Composite_Children.LoadingCase)rConstruction.ActiveBeam.BeamLoadingCases[k];
-                                if (lccc.LoadType == EC4.BaseTypes.LOAD_TYPE.SELF_WEIGHT || lccc.LoadType == EC4.BaseTypes.LOAD_TYPE.VARIABLE_LOAD ||
-                                lccc.LoadType == EC4.BaseTypes.LOAD_TYPE.SNOW_LOAD || lccc.LoadType == EC4.BaseTypes.LOAD_TYPE.WIND_LOAD)
+                                if (lccc.LoadType == EC4.BaseTypes.LOAD_TYPE.G || lccc.LoadType == EC4.BaseTypes.LOAD_TYPE.Q ||
+                                lccc.LoadType == EC4.BaseTypes.LOAD_TYPE.Sn || lccc.LoadType == EC4.BaseTypes.LOAD_TYPE.W)
                                 {
                                     if (!lccc.IsMirror)
                                     {
                                         row = combination.CombinationTable.Rows.Find(lccc.Name);
-                                        if (lccc.LoadType == EC4.BaseTypes.LOAD_TYPE.SELF_WEIGHT)
+                                        if (lccc.LoadType == EC4.BaseTypes.LOAD_TYPE.G)
                                         {
                                             row[1] = vFactors[((int[])Col[j])[indices]];
                                         }
@@ -460,7 +460,7 @@ namespace EC4_Beam.Operation_Objects
                         }
                         // Self weight can also drive the outer loop, but it does not move the
                         // leading position, because it has no psi entry.
-                        if (lc.LoadType == EC4.BaseTypes.LOAD_TYPE.VARIABLE_LOAD || lc.LoadType == EC4.BaseTypes.LOAD_TYPE.SNOW_LOAD || lc.LoadType == EC4.BaseTypes.LOAD_TYPE.WIND_LOAD)
+                        if (lc.LoadType == EC4.BaseTypes.LOAD_TYPE.Q || lc.LoadType == EC4.BaseTypes.LOAD_TYPE.Sn || lc.LoadType == EC4.BaseTypes.LOAD_TYPE.W)
                         {
                             if (!lc.IsMirror)
                             {
@@ -492,7 +492,7 @@ namespace EC4_Beam.Operation_Objects
                 for (int i = 0; i < rC.ActiveBeam.BeamLoadingCases.NumberOfChildren; i++)
                 {
                     lc = (Construction_Data_Structure.Composite_Children.LoadingCase)rC.ActiveBeam.BeamLoadingCases[i];
-                    if (lc.LoadApplicationPhase == EC4.BaseTypes.LOAD_APPLICATION_PHASE.Permanent && lc.LoadType == EC4.BaseTypes.LOAD_TYPE.SELF_WEIGHT)
+                    if (lc.LoadApplicationPhase == EC4.BaseTypes.LOAD_APPLICATION_PHASE.BEFORE_CONCRETE_APPLICATION && lc.LoadType == EC4.BaseTypes.LOAD_TYPE.G)
                     {
                         int currFlag = 0;
                         for (int j = 0; j < rC.ActiveBeam.BeamLoadingCases.NumberOfChildren; j++)
@@ -516,7 +516,7 @@ namespace EC4_Beam.Operation_Objects
                         for (int j = 0; j < rC.ActiveBeam.BeamULSCombinations.NumberOfChildren; j++)
                         {
                             comb = (Construction_Data_Structure.Leaf_Children.Combination)rC.ActiveBeam.BeamULSCombinations[j];
-                            if (comb.Phase == EC4.BaseTypes.CONSTRUCTION_PHASE.MixedConstruction)
+                            if (comb.Phase == EC4.BaseTypes.CONSTRUCTION_PHASE.MIXED)
                             {
                                 // This guards against tables shorter than the mirror index.
                                 if (comb.CombinationTable.Rows.Count > searchIndex)
@@ -551,7 +551,7 @@ namespace EC4_Beam.Operation_Objects
             for (int i = 0; i < count; i++)
             {
                 lc = (Construction_Data_Structure.Composite_Children.LoadingCase)rConstruction.ActiveBeam.BeamLoadingCases[i];
-                if (lc.LoadType == EC4.BaseTypes.LOAD_TYPE.WIND_LOAD || lc.LoadType == EC4.BaseTypes.LOAD_TYPE.SNOW_LOAD || lc.LoadType == EC4.BaseTypes.LOAD_TYPE.VARIABLE_LOAD)
+                if (lc.LoadType == EC4.BaseTypes.LOAD_TYPE.W || lc.LoadType == EC4.BaseTypes.LOAD_TYPE.Sn || lc.LoadType == EC4.BaseTypes.LOAD_TYPE.Q)
                 {
                     if (!lc.IsMirror)
                     {
@@ -560,45 +560,45 @@ namespace EC4_Beam.Operation_Objects
                         command = new Global_Classes.AddCommandBase(rConstruction, combination, false);
                         command.Execute();
                         commands.Add(command);
-                        combination.Phase = EC4.BaseTypes.CONSTRUCTION_PHASE.MixedConstruction;
-                        combination.Type = EC4.BaseTypes.COMB_TYPE.FireCombination;
+                        combination.Phase = EC4.BaseTypes.CONSTRUCTION_PHASE.MIXED;
+                        combination.Type = EC4.BaseTypes.COMB_TYPE.FIRE;
                         for (int j = 0; j < count; j++)
                         {
                             lc = (Construction_Data_Structure.Composite_Children.LoadingCase)rConstruction.ActiveBeam.BeamLoadingCases[j];
                             if (!lc.IsMirror)
                             {
-                                if (lc.LoadType == EC4.BaseTypes.LOAD_TYPE.SELF_WEIGHT)
+                                if (lc.LoadType == EC4.BaseTypes.LOAD_TYPE.G)
                                 {
                                     row = combination.CombinationTable.Rows.Find(lc.Name);
                                     row[1] = 1;
                                 }
-                                else if (lc.LoadType == EC4.BaseTypes.LOAD_TYPE.VARIABLE_LOAD)
+                                else if (lc.LoadType == EC4.BaseTypes.LOAD_TYPE.Q)
                                 {
                                     row = combination.CombinationTable.Rows.Find(lc.Name);
                                     // countt counts variable, snow and wind loads in table order.
                                     // It has to match the order the outer loop uses for scount.
                                     if (countt == scount)
                                     {
-                                        row[1] = db.Get_Psi_Value(rConstruction.ActiveBeam.BuildingType, EC4.BaseTypes.PSI_SELECTOR.One, rConstruction.ActiveBeam.Roof_Or_Floor);
+                                        row[1] = db.Get_Psi_Value(rConstruction.ActiveBeam.BuildingType, EC4.BaseTypes.PSI_SELECTOR.Psi1, rConstruction.ActiveBeam.Roof_Or_Floor);
                                     }
                                     else
                                     {
-                                        row[1] = db.Get_Psi_Value(rConstruction.ActiveBeam.BuildingType, EC4.BaseTypes.PSI_SELECTOR.Two, rConstruction.ActiveBeam.Roof_Or_Floor);
+                                        row[1] = db.Get_Psi_Value(rConstruction.ActiveBeam.BuildingType, EC4.BaseTypes.PSI_SELECTOR.Psi2, rConstruction.ActiveBeam.Roof_Or_Floor);
                                     }
                                     countt++;
                                 }
-                                else if (lc.LoadType == EC4.BaseTypes.LOAD_TYPE.SNOW_LOAD)
+                                else if (lc.LoadType == EC4.BaseTypes.LOAD_TYPE.Sn)
                                 {
                                     row = combination.CombinationTable.Rows.Find(lc.Name);
                                     if (rConstruction.Altitude > 1000000)
                                     {
                                         if (countt == scount)
                                         {
-                                            row[1] = db.Get_Psi_Value(EC4.BaseTypes.PSI_SOURCE_SELECTOR.SNOW_LOAD_ABOVE_1000, EC4.BaseTypes.PSI_SELECTOR.One);
+                                            row[1] = db.Get_Psi_Value(EC4.BaseTypes.PSI_SOURCE_SELECTOR.Snow_Above_1000, EC4.BaseTypes.PSI_SELECTOR.Psi1);
                                         }
                                         else
                                         {
-                                            row[1] = db.Get_Psi_Value(EC4.BaseTypes.PSI_SOURCE_SELECTOR.SNOW_LOAD_ABOVE_1000, EC4.BaseTypes.PSI_SELECTOR.Two);
+                                            row[1] = db.Get_Psi_Value(EC4.BaseTypes.PSI_SOURCE_SELECTOR.Snow_Above_1000, EC4.BaseTypes.PSI_SELECTOR.Psi2);
                                         }
 
                                     }
@@ -606,25 +606,25 @@ namespace EC4_Beam.Operation_Objects
                                     {
                                         if (countt == scount)
                                         {
-                                            row[1] = db.Get_Psi_Value(EC4.BaseTypes.PSI_SOURCE_SELECTOR.SNOW_LOAD_BELOW_1000, EC4.BaseTypes.PSI_SELECTOR.One);
+                                            row[1] = db.Get_Psi_Value(EC4.BaseTypes.PSI_SOURCE_SELECTOR.Snow_Below_1000, EC4.BaseTypes.PSI_SELECTOR.Psi1);
                                         }
                                         else
                                         {
-                                            row[1] = db.Get_Psi_Value(EC4.BaseTypes.PSI_SOURCE_SELECTOR.SNOW_LOAD_BELOW_1000, EC4.BaseTypes.PSI_SELECTOR.Two);
+                                            row[1] = db.Get_Psi_Value(EC4.BaseTypes.PSI_SOURCE_SELECTOR.Snow_Below_1000, EC4.BaseTypes.PSI_SELECTOR.Psi2);
                                         }
                                     }
                                     countt++;
                                 }
-                                else if (lc.LoadType == EC4.BaseTypes.LOAD_TYPE.WIND_LOAD)
+                                else if (lc.LoadType == EC4.BaseTypes.LOAD_TYPE.W)
                                 {
                                     row = combination.CombinationTable.Rows.Find(lc.Name);
                                     if (countt == scount)
                                     {
-                                        row[1] = db.Get_Psi_Value(EC4.BaseTypes.PSI_SOURCE_SELECTOR.WIND_LOAD, EC4.BaseTypes.PSI_SELECTOR.One);
+                                        row[1] = db.Get_Psi_Value(EC4.BaseTypes.PSI_SOURCE_SELECTOR.Wind, EC4.BaseTypes.PSI_SELECTOR.Psi1);
                                     }
                                     else
                                     {
-                                        row[1] = db.Get_Psi_Value(EC4.BaseTypes.PSI_SOURCE_SELECTOR.WIND_LOAD, EC4.BaseTypes.PSI_SELECTOR.Two);
+                                        row[1] = db.Get_Psi_Value(EC4.BaseTypes.PSI_SOURCE_SELECTOR.Wind, EC4.BaseTypes.PSI_SELECTOR.Psi2);
                                     }
                                     countt++;
                                 }
@@ -657,7 +657,7 @@ namespace EC4_Beam.Operation_Objects
             for (int i = 0; i < count; i++)
             {
                 lc = (Construction_Data_Structure.Composite_Children.LoadingCase)rConstruction.ActiveBeam.BeamLoadingCases[i];
-                if (lc.LoadType == EC4.BaseTypes.LOAD_TYPE.WIND_LOAD || lc.LoadType == EC4.BaseTypes.LOAD_TYPE.SNOW_LOAD || lc.LoadType == EC4.BaseTypes.LOAD_TYPE.VARIABLE_LOAD)
+                if (lc.LoadType == EC4.BaseTypes.LOAD_TYPE.W || lc.LoadType == EC4.BaseTypes.LOAD_TYPE.Sn || lc.LoadType == EC4.BaseTypes.LOAD_TYPE.Q)
                 {
                     if (!lc.IsMirror)
                     {
@@ -666,43 +666,43 @@ namespace EC4_Beam.Operation_Objects
                         command = new Global_Classes.AddCommandBase(rConstruction, combination, false);
                         command.Execute();
                         commands.Add(command);
-                        combination.Phase = EC4.BaseTypes.CONSTRUCTION_PHASE.MixedConstruction;
-                        combination.Type = EC4.BaseTypes.COMB_TYPE.AccidentalCombination;
+                        combination.Phase = EC4.BaseTypes.CONSTRUCTION_PHASE.MIXED;
+                        combination.Type = EC4.BaseTypes.COMB_TYPE.ACCIDENTAL;
                         for (int j = 0; j < count; j++)
                         {
                             lc = (Construction_Data_Structure.Composite_Children.LoadingCase)rConstruction.ActiveBeam.BeamLoadingCases[j];
                             if (!lc.IsMirror)
                             {
-                                if (lc.LoadType == EC4.BaseTypes.LOAD_TYPE.SELF_WEIGHT || lc.LoadType == EC4.BaseTypes.LOAD_TYPE.DISPLACEMENT)
+                                if (lc.LoadType == EC4.BaseTypes.LOAD_TYPE.G || lc.LoadType == EC4.BaseTypes.LOAD_TYPE.A)
                                 {
                                     row = combination.CombinationTable.Rows.Find(lc.Name);
                                     row[1] = 1;
                                 }
-                                else if (lc.LoadType == EC4.BaseTypes.LOAD_TYPE.VARIABLE_LOAD)
+                                else if (lc.LoadType == EC4.BaseTypes.LOAD_TYPE.Q)
                                 {
                                     row = combination.CombinationTable.Rows.Find(lc.Name);
                                     if (countt == scount)
                                     {
-                                        row[1] = db.Get_Psi_Value(rConstruction.ActiveBeam.BuildingType, EC4.BaseTypes.PSI_SELECTOR.One, rConstruction.ActiveBeam.Roof_Or_Floor);
+                                        row[1] = db.Get_Psi_Value(rConstruction.ActiveBeam.BuildingType, EC4.BaseTypes.PSI_SELECTOR.Psi1, rConstruction.ActiveBeam.Roof_Or_Floor);
                                     }
                                     else
                                     {
-                                        row[1] = db.Get_Psi_Value(rConstruction.ActiveBeam.BuildingType, EC4.BaseTypes.PSI_SELECTOR.Two, rConstruction.ActiveBeam.Roof_Or_Floor);
+                                        row[1] = db.Get_Psi_Value(rConstruction.ActiveBeam.BuildingType, EC4.BaseTypes.PSI_SELECTOR.Psi2, rConstruction.ActiveBeam.Roof_Or_Floor);
                                     }
                                     countt++;
                                 }
-                                else if (lc.LoadType == EC4.BaseTypes.LOAD_TYPE.SNOW_LOAD)
+                                else if (lc.LoadType == EC4.BaseTypes.LOAD_TYPE.Sn)
                                 {
                                     row = combination.CombinationTable.Rows.Find(lc.Name);
                                     if (rConstruction.Altitude > 1000000)
                                     {
                                         if (countt == scount)
                                         {
-                                            row[1] = db.Get_Psi_Value(EC4.BaseTypes.PSI_SOURCE_SELECTOR.SNOW_LOAD_ABOVE_1000, EC4.BaseTypes.PSI_SELECTOR.One);
+                                            row[1] = db.Get_Psi_Value(EC4.BaseTypes.PSI_SOURCE_SELECTOR.Snow_Above_1000, EC4.BaseTypes.PSI_SELECTOR.Psi1);
                                         }
                                         else
                                         {
-                                            row[1] = db.Get_Psi_Value(EC4.BaseTypes.PSI_SOURCE_SELECTOR.SNOW_LOAD_ABOVE_1000, EC4.BaseTypes.PSI_SELECTOR.Two);
+                                            row[1] = db.Get_Psi_Value(EC4.BaseTypes.PSI_SOURCE_SELECTOR.Snow_Above_1000, EC4.BaseTypes.PSI_SELECTOR.Psi2);
                                         }
 
                                     }
@@ -710,25 +710,25 @@ namespace EC4_Beam.Operation_Objects
                                     {
                                         if (countt == scount)
                                         {
-                                            row[1] = db.Get_Psi_Value(EC4.BaseTypes.PSI_SOURCE_SELECTOR.SNOW_LOAD_BELOW_1000, EC4.BaseTypes.PSI_SELECTOR.One);
+                                            row[1] = db.Get_Psi_Value(EC4.BaseTypes.PSI_SOURCE_SELECTOR.Snow_Below_1000, EC4.BaseTypes.PSI_SELECTOR.Psi1);
                                         }
                                         else
                                         {
-                                            row[1] = db.Get_Psi_Value(EC4.BaseTypes.PSI_SOURCE_SELECTOR.SNOW_LOAD_BELOW_1000, EC4.BaseTypes.PSI_SELECTOR.Two);
+                                            row[1] = db.Get_Psi_Value(EC4.BaseTypes.PSI_SOURCE_SELECTOR.Snow_Below_1000, EC4.BaseTypes.PSI_SELECTOR.Psi2);
                                         }
                                     }
                                     countt++;
                                 }
-                                else if (lc.LoadType == EC4.BaseTypes.LOAD_TYPE.WIND_LOAD)
+                                else if (lc.LoadType == EC4.BaseTypes.LOAD_TYPE.W)
                                 {
                                     row = combination.CombinationTable.Rows.Find(lc.Name);
                                     if (countt == scount)
                                     {
-                                        row[1] = db.Get_Psi_Value(EC4.BaseTypes.PSI_SOURCE_SELECTOR.WIND_LOAD, EC4.BaseTypes.PSI_SELECTOR.One);
+                                        row[1] = db.Get_Psi_Value(EC4.BaseTypes.PSI_SOURCE_SELECTOR.Wind, EC4.BaseTypes.PSI_SELECTOR.Psi1);
                                     }
                                     else
                                     {
-                                        row[1] = db.Get_Psi_Value(EC4.BaseTypes.PSI_SOURCE_SELECTOR.WIND_LOAD, EC4.BaseTypes.PSI_SELECTOR.Two);
+                                        row[1] = db.Get_Psi_Value(EC4.BaseTypes.PSI_SOURCE_SELECTOR.Wind, EC4.BaseTypes.PSI_SELECTOR.Psi2);
                                     }
                                     countt++;
                                 }
@@ -759,36 +759,36 @@ namespace EC4_Beam.Operation_Objects
             command = new Global_Classes.AddCommandBase(rConstruction, combination, false);
             command.Execute();
             commands.Add(command);
-            combination.Phase = EC4.BaseTypes.CONSTRUCTION_PHASE.MixedConstruction;
-            combination.Type = EC4.BaseTypes.COMB_TYPE.EarthQuakeCombination;
+            combination.Phase = EC4.BaseTypes.CONSTRUCTION_PHASE.MIXED;
+            combination.Type = EC4.BaseTypes.COMB_TYPE.SEISMIC;
             for (int j = 0; j < count; j++)
             {
                 lc = (Construction_Data_Structure.Composite_Children.LoadingCase)rConstruction.ActiveBeam.BeamLoadingCases[j];
                 if (!lc.IsMirror)
                 {
-                    if (lc.LoadType == EC4.BaseTypes.LOAD_TYPE.VARIABLE_LOAD)
+                    if (lc.LoadType == EC4.BaseTypes.LOAD_TYPE.Q)
                     {
                         row = combination.CombinationTable.Rows.Find(lc.Name);
-                        row[1] = db.Get_Psi_Value(rConstruction.ActiveBeam.BuildingType, EC4.BaseTypes.PSI_SELECTOR.Two, rConstruction.ActiveBeam.Roof_Or_Floor);
+                        row[1] = db.Get_Psi_Value(rConstruction.ActiveBeam.BuildingType, EC4.BaseTypes.PSI_SELECTOR.Psi2, rConstruction.ActiveBeam.Roof_Or_Floor);
                     }
-                    else if (lc.LoadType == EC4.BaseTypes.LOAD_TYPE.SNOW_LOAD)
+                    else if (lc.LoadType == EC4.BaseTypes.LOAD_TYPE.Sn)
                     {
                         row = combination.CombinationTable.Rows.Find(lc.Name);
                         if (rConstruction.Altitude > 1000000)
                         {
-                            row[1] = db.Get_Psi_Value(EC4.BaseTypes.PSI_SOURCE_SELECTOR.SNOW_LOAD_ABOVE_1000, EC4.BaseTypes.PSI_SELECTOR.Two);
+                            row[1] = db.Get_Psi_Value(EC4.BaseTypes.PSI_SOURCE_SELECTOR.Snow_Above_1000, EC4.BaseTypes.PSI_SELECTOR.Psi2);
                         }
                         else
                         {
-                            row[1] = db.Get_Psi_Value(EC4.BaseTypes.PSI_SOURCE_SELECTOR.SNOW_LOAD_BELOW_1000, EC4.BaseTypes.PSI_SELECTOR.Two);
+                            row[1] = db.Get_Psi_Value(EC4.BaseTypes.PSI_SOURCE_SELECTOR.Snow_Below_1000, EC4.BaseTypes.PSI_SELECTOR.Psi2);
                         }
                     }
-                    if (lc.LoadType == EC4.BaseTypes.LOAD_TYPE.WIND_LOAD)
+                    if (lc.LoadType == EC4.BaseTypes.LOAD_TYPE.W)
                     {
                         row = combination.CombinationTable.Rows.Find(lc.Name);
-                        row[1] = db.Get_Psi_Value(EC4.BaseTypes.PSI_SOURCE_SELECTOR.WIND_LOAD, EC4.BaseTypes.PSI_SELECTOR.Two);
+                        row[1] = db.Get_Psi_Value(EC4.BaseTypes.PSI_SOURCE_SELECTOR.Wind, EC4.BaseTypes.PSI_SELECTOR.Psi2);
                     }
-                    else if (lc.LoadType == EC4.BaseTypes.LOAD_TYPE.TEMP_LOAD || lc.LoadType == EC4.BaseTypes.LOAD_TYPE.SELF_WEIGHT)
+                    else if (lc.LoadType == EC4.BaseTypes.LOAD_TYPE.E || lc.LoadType == EC4.BaseTypes.LOAD_TYPE.G)
                     {
                         row = combination.CombinationTable.Rows.Find(lc.Name);
                         row[1] = 1;
@@ -822,9 +822,9 @@ namespace EC4_Beam.Operation_Objects
             for (int i = 0; i < count; i++)
             {
                 lc = (Construction_Data_Structure.Composite_Children.LoadingCase)rConstruction.ActiveBeam.BeamLoadingCases[i];
-                if (lc.LoadApplicationPhase == EC4.BaseTypes.LOAD_APPLICATION_PHASE.Permanent)
+                if (lc.LoadApplicationPhase == EC4.BaseTypes.LOAD_APPLICATION_PHASE.BEFORE_CONCRETE_APPLICATION)
                 {
-                    if (lc.LoadType == EC4.BaseTypes.LOAD_TYPE.CONSTRUCTION_LOAD || lc.LoadType == EC4.BaseTypes.LOAD_TYPE.SELF_WEIGHT)
+                    if (lc.LoadType == EC4.BaseTypes.LOAD_TYPE.Qser || lc.LoadType == EC4.BaseTypes.LOAD_TYPE.G)
                     {
                         countVLoad++;
                     }
@@ -843,21 +843,21 @@ namespace EC4_Beam.Operation_Objects
                 command = new Global_Classes.AddCommandBase(rConstruction, combination, false);
                 command.Execute();
                 commands.Add(command);
-                combination.Phase = EC4.BaseTypes.CONSTRUCTION_PHASE.Construction;
-                combination.Type = EC4.BaseTypes.COMB_TYPE.BasicCombination;
+                combination.Phase = EC4.BaseTypes.CONSTRUCTION_PHASE.CONSTRUCTION;
+                combination.Type = EC4.BaseTypes.COMB_TYPE.BASIC;
                 for (int k = 0; k < count; k++)
                 {
                     lc = (Construction_Data_Structure.Composite_Children.LoadingCase)rConstruction.ActiveBeam.BeamLoadingCases[k];
-                    if (lc.LoadApplicationPhase == EC4.BaseTypes.LOAD_APPLICATION_PHASE.Permanent)
+                    if (lc.LoadApplicationPhase == EC4.BaseTypes.LOAD_APPLICATION_PHASE.BEFORE_CONCRETE_APPLICATION)
                     {
-                        if (lc.LoadType == EC4.BaseTypes.LOAD_TYPE.CONSTRUCTION_LOAD || lc.LoadType == EC4.BaseTypes.LOAD_TYPE.SELF_WEIGHT)
+                        if (lc.LoadType == EC4.BaseTypes.LOAD_TYPE.Qser || lc.LoadType == EC4.BaseTypes.LOAD_TYPE.G)
                         {
                             row = combination.CombinationTable.Rows.Find(lc.Name);
-                            if (lc.LoadType == EC4.BaseTypes.LOAD_TYPE.SELF_WEIGHT && lc.LoadApplicationPhase == EC4.BaseTypes.LOAD_APPLICATION_PHASE.Permanent)
+                            if (lc.LoadType == EC4.BaseTypes.LOAD_TYPE.G && lc.LoadApplicationPhase == EC4.BaseTypes.LOAD_APPLICATION_PHASE.BEFORE_CONCRETE_APPLICATION)
                             {
                                 row[1] = 1;
                             }
-                            else if (lc.LoadType == EC4.BaseTypes.LOAD_TYPE.CONSTRUCTION_LOAD)
+                            else if (lc.LoadType == EC4.BaseTypes.LOAD_TYPE.Qser)
                             {
                                 // Pattern index 1 sets the construction load to 0, which makes it
                                 // absent from that combination.
@@ -887,12 +887,12 @@ namespace EC4_Beam.Operation_Objects
                     new Global_Classes.Vector(0, 0, 0), EC4.BaseTypes.LIMIT_STATE.SLS, rConstruction.Mediator);
                 command = new Global_Classes.AddCommandBase(rConstruction, combination, false);
                 command.Execute();
-                combination.Phase = EC4.BaseTypes.CONSTRUCTION_PHASE.Construction;
-                combination.Type = EC4.BaseTypes.COMB_TYPE.BasicCombination;
+                combination.Phase = EC4.BaseTypes.CONSTRUCTION_PHASE.CONSTRUCTION;
+                combination.Type = EC4.BaseTypes.COMB_TYPE.BASIC;
                 for (int k = 0; k < count; k++)
                 {
                     Construction_Data_Structure.Composite_Children.LoadingCase lccc = (Construction_Data_Structure.Composite_Children.LoadingCase)rConstruction.ActiveBeam.BeamLoadingCases[k];
-                    if (lccc.LoadApplicationPhase == EC4.BaseTypes.LOAD_APPLICATION_PHASE.Permanent && lccc.LoadType == EC4.BaseTypes.LOAD_TYPE.SELF_WEIGHT)
+                    if (lccc.LoadApplicationPhase == EC4.BaseTypes.LOAD_APPLICATION_PHASE.BEFORE_CONCRETE_APPLICATION && lccc.LoadType == EC4.BaseTypes.LOAD_TYPE.G)
                     {
                         row = combination.CombinationTable.Rows.Find(lccc.Name);
                         row[1] = vFactors[((int[])Col[i])[indices]];
@@ -945,38 +945,38 @@ namespace EC4_Beam.Operation_Objects
                 lc = (Construction_Data_Structure.Composite_Children.LoadingCase)rConstruction.ActiveBeam.BeamLoadingCases[i];
                 // Restraint and long-term loads also get pattern positions here, but mirror loads
                 // are not excluded, unlike in the ULS version.
-                if (lc.LoadType == EC4.BaseTypes.LOAD_TYPE.SELF_WEIGHT || lc.LoadType == EC4.BaseTypes.LOAD_TYPE.RESTRAIN ||
-                    lc.LoadType == EC4.BaseTypes.LOAD_TYPE.VARIABLE_LOAD || lc.LoadType == EC4.BaseTypes.LOAD_TYPE.SNOW_LOAD ||
-                    lc.LoadType == EC4.BaseTypes.LOAD_TYPE.WIND_LOAD || lc.LoadType == EC4.BaseTypes.LOAD_TYPE.LONGTERM_CONCRETE)
+                if (lc.LoadType == EC4.BaseTypes.LOAD_TYPE.G || lc.LoadType == EC4.BaseTypes.LOAD_TYPE.S ||
+                    lc.LoadType == EC4.BaseTypes.LOAD_TYPE.Q || lc.LoadType == EC4.BaseTypes.LOAD_TYPE.Sn ||
+                    lc.LoadType == EC4.BaseTypes.LOAD_TYPE.W || lc.LoadType == EC4.BaseTypes.LOAD_TYPE.T)
                 {
                     countBasicLoads++;
                 }
-                if (lc.LoadType == EC4.BaseTypes.LOAD_TYPE.VARIABLE_LOAD)
+                if (lc.LoadType == EC4.BaseTypes.LOAD_TYPE.Q)
                 {
                     countLoads++;
-                    ColWeather.Add(db.Get_Psi_Value(rConstruction.ActiveBeam.BuildingType, EC4.BaseTypes.PSI_SELECTOR.Zero, rConstruction.ActiveBeam.Roof_Or_Floor));
+                    ColWeather.Add(db.Get_Psi_Value(rConstruction.ActiveBeam.BuildingType, EC4.BaseTypes.PSI_SELECTOR.Psi0, rConstruction.ActiveBeam.Roof_Or_Floor));
                 }
-                else if (lc.LoadType == EC4.BaseTypes.LOAD_TYPE.SNOW_LOAD)
+                else if (lc.LoadType == EC4.BaseTypes.LOAD_TYPE.Sn)
                 {
                     countLoads++;
                     if (rConstruction.Altitude > 1000000)
                     {
-                        ColWeather.Add(db.Get_Psi_Value(EC4.BaseTypes.PSI_SOURCE_SELECTOR.SNOW_LOAD_ABOVE_1000, EC4.BaseTypes.PSI_SELECTOR.Zero));
+                        ColWeather.Add(db.Get_Psi_Value(EC4.BaseTypes.PSI_SOURCE_SELECTOR.Snow_Above_1000, EC4.BaseTypes.PSI_SELECTOR.Psi0));
                     }
                     else
                     {
-                        ColWeather.Add(db.Get_Psi_Value(EC4.BaseTypes.PSI_SOURCE_SELECTOR.SNOW_LOAD_BELOW_1000, EC4.BaseTypes.PSI_SELECTOR.Zero));
+                        ColWeather.Add(db.Get_Psi_Value(EC4.BaseTypes.PSI_SOURCE_SELECTOR.Snow_Below_1000, EC4.BaseTypes.PSI_SELECTOR.Psi0));
                     }
                 }
-                else if (lc.LoadType == EC4.BaseTypes.LOAD_TYPE.WIND_LOAD)
+                else if (lc.LoadType == EC4.BaseTypes.LOAD_TYPE.W)
                 {
                     countLoads++;
-                    ColWeather.Add(db.Get_Psi_Value(EC4.BaseTypes.PSI_SOURCE_SELECTOR.WIND_LOAD, EC4.BaseTypes.PSI_SELECTOR.Zero));
+                    ColWeather.Add(db.Get_Psi_Value(EC4.BaseTypes.PSI_SOURCE_SELECTOR.Wind, EC4.BaseTypes.PSI_SELECTOR.Psi0));
                 }
-                else if (lc.LoadType == EC4.BaseTypes.LOAD_TYPE.LONGTERM_CONCRETE)
+                else if (lc.LoadType == EC4.BaseTypes.LOAD_TYPE.T)
                 {
                     countLoads++;
-                    ColWeather.Add(db.Get_Psi_Value(EC4.BaseTypes.PSI_SOURCE_SELECTOR.LONG_TERM_EFFECTS, EC4.BaseTypes.PSI_SELECTOR.Zero));
+                    ColWeather.Add(db.Get_Psi_Value(EC4.BaseTypes.PSI_SOURCE_SELECTOR.Temperature, EC4.BaseTypes.PSI_SELECTOR.Psi0));
                 }
             }
             int[] combinations = new int[countBasicLoads];
@@ -989,7 +989,7 @@ namespace EC4_Beam.Operation_Objects
             for (int i = 0; i < count; i++)
             {
                 lc = (Construction_Data_Structure.Composite_Children.LoadingCase)rConstruction.ActiveBeam.BeamLoadingCases[i];
-                if (lc.LoadType == EC4.BaseTypes.LOAD_TYPE.VARIABLE_LOAD || lc.LoadType == EC4.BaseTypes.LOAD_TYPE.SNOW_LOAD || lc.LoadType == EC4.BaseTypes.LOAD_TYPE.WIND_LOAD || lc.LoadType == EC4.BaseTypes.LOAD_TYPE.LONGTERM_CONCRETE)
+                if (lc.LoadType == EC4.BaseTypes.LOAD_TYPE.Q || lc.LoadType == EC4.BaseTypes.LOAD_TYPE.Sn || lc.LoadType == EC4.BaseTypes.LOAD_TYPE.W || lc.LoadType == EC4.BaseTypes.LOAD_TYPE.T)
                 {
                     for (int j = 0; j < Col.Count; j++)
                     {
@@ -997,21 +997,21 @@ namespace EC4_Beam.Operation_Objects
                            new Global_Classes.Vector(0, 0, 0), EC4.BaseTypes.LIMIT_STATE.SLS, rConstruction.Mediator);
                         command = new Global_Classes.AddCommandBase(rConstruction, combination, false);
                         command.Execute();
-                        combination.Phase = EC4.BaseTypes.CONSTRUCTION_PHASE.MixedConstruction;
-                        combination.Type = EC4.BaseTypes.COMB_TYPE.BasicCombination;
+                        combination.Phase = EC4.BaseTypes.CONSTRUCTION_PHASE.MIXED;
+                        combination.Type = EC4.BaseTypes.COMB_TYPE.BASIC;
                         for (int k = 0; k < count; k++)
                         {
                             lc = (Construction_Data_Structure.Composite_Children.LoadingCase)rConstruction.ActiveBeam.BeamLoadingCases[k];
-                            if (lc.LoadType == EC4.BaseTypes.LOAD_TYPE.SELF_WEIGHT || lc.LoadType == EC4.BaseTypes.LOAD_TYPE.VARIABLE_LOAD ||
-                                lc.LoadType == EC4.BaseTypes.LOAD_TYPE.SNOW_LOAD || lc.LoadType == EC4.BaseTypes.LOAD_TYPE.WIND_LOAD || lc.LoadType == EC4.BaseTypes.LOAD_TYPE.RESTRAIN ||
-                                lc.LoadType == EC4.BaseTypes.LOAD_TYPE.LONGTERM_CONCRETE)
+                            if (lc.LoadType == EC4.BaseTypes.LOAD_TYPE.G || lc.LoadType == EC4.BaseTypes.LOAD_TYPE.Q ||
+                                lc.LoadType == EC4.BaseTypes.LOAD_TYPE.Sn || lc.LoadType == EC4.BaseTypes.LOAD_TYPE.W || lc.LoadType == EC4.BaseTypes.LOAD_TYPE.S ||
+                                lc.LoadType == EC4.BaseTypes.LOAD_TYPE.T)
                             {
-                                if (lc.LoadType == EC4.BaseTypes.LOAD_TYPE.SELF_WEIGHT || lc.LoadType == EC4.BaseTypes.LOAD_TYPE.RESTRAIN)
+                                if (lc.LoadType == EC4.BaseTypes.LOAD_TYPE.G || lc.LoadType == EC4.BaseTypes.LOAD_TYPE.S)
                                 {
                                     row = combination.CombinationTable.Rows.Find(lc.Name);
                                     row[1] = 1;
                                 }
-                                else if (lc.LoadType == EC4.BaseTypes.LOAD_TYPE.VARIABLE_LOAD || lc.LoadType == EC4.BaseTypes.LOAD_TYPE.SNOW_LOAD || lc.LoadType == EC4.BaseTypes.LOAD_TYPE.WIND_LOAD || lc.LoadType == EC4.BaseTypes.LOAD_TYPE.LONGTERM_CONCRETE)
+                                else if (lc.LoadType == EC4.BaseTypes.LOAD_TYPE.Q || lc.LoadType == EC4.BaseTypes.LOAD_TYPE.Sn || lc.LoadType == EC4.BaseTypes.LOAD_TYPE.W || lc.LoadType == EC4.BaseTypes.LOAD_TYPE.T)
                                 {
                                     row = combination.CombinationTable.Rows.Find(lc.Name);
                                     // Example: a snow psi0 of 0.5 gives 0.5 when the pattern picks
@@ -1047,12 +1047,12 @@ namespace EC4_Beam.Operation_Objects
                            new Global_Classes.Vector(0, 0, 0), EC4.BaseTypes.LIMIT_STATE.SLS, rConstruction.Mediator);
                         command = new Global_Classes.AddCommandBase(rConstruction, combination, false);
                         command.Execute();
-                        combination.Phase = EC4.BaseTypes.CONSTRUCTION_PHASE.MixedConstruction;
-                        combination.Type = EC4.BaseTypes.COMB_TYPE.BasicCombination;
+                        combination.Phase = EC4.BaseTypes.CONSTRUCTION_PHASE.MIXED;
+                        combination.Type = EC4.BaseTypes.COMB_TYPE.BASIC;
                         for (int k = 0; k < count; k++)
                         {
                             lc = (Construction_Data_Structure.Composite_Children.LoadingCase)rConstruction.ActiveBeam.BeamLoadingCases[k];
-                            if (lc.LoadType == EC4.BaseTypes.LOAD_TYPE.SELF_WEIGHT || lc.LoadType == EC4.BaseTypes.LOAD_TYPE.RESTRAIN)
+                            if (lc.LoadType == EC4.BaseTypes.LOAD_TYPE.G || lc.LoadType == EC4.BaseTypes.LOAD_TYPE.S)
                             {
                                 row = combination.CombinationTable.Rows.Find(lc.Name);
                                 row[1] = 1;
@@ -1104,7 +1104,7 @@ namespace EC4_Beam.Operation_Objects
                         // A tolerant comparison stops factors such as 0.7 × 1.5, which are
                         // computed with floating-point products, from counting as different when
                         // they differ only by rounding.
-                        if (Global_Classes.CCS_Math.CompareDouble(value1, value2, Global_Classes.DERIVATIVE_PHYSICAL_UNITS.Zeroth) != Global_Classes.COMPARISON.EQUAL)
+                        if (Global_Classes.CCS_Math.CompareDouble(value1, value2, Global_Classes.DERIVATIVE_PHYSICAL_UNITS.UNDEFINED) != Global_Classes.COMPARISON.EQUAL)
                         {
                             break;
                         }
@@ -1146,7 +1146,7 @@ namespace EC4_Beam.Operation_Objects
                         double value1 = (double)cb.CombinationTable.Rows[j][1];
                         double value2 = (double)inCombination.CombinationTable.Rows[j][1];
 
-                        if (Global_Classes.CCS_Math.CompareDouble(value1, value2, Global_Classes.DERIVATIVE_PHYSICAL_UNITS.Zeroth) != Global_Classes.COMPARISON.EQUAL)
+                        if (Global_Classes.CCS_Math.CompareDouble(value1, value2, Global_Classes.DERIVATIVE_PHYSICAL_UNITS.UNDEFINED) != Global_Classes.COMPARISON.EQUAL)
                         {
                             break;
                         }

@@ -189,9 +189,9 @@ namespace EC4_Beam.Operation_Objects
                 // X is rounded to the configured number of decimals before conversion from
                 // internal to display length units. Y is converted to display force units and is
                 // not rounded.
-                _onlyValues[i].X = (float)CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.length,
+                _onlyValues[i].X = (float)CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.ULENGTH,
                     (Math.Round(_onlyValues[i].X, (Global_Classes.CCS_Number.X_Plot_mm_Decimals))));
-                _onlyValues[i].Y = (float)CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.Force, _onlyValues[i].Y);
+                _onlyValues[i].Y = (float)CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.UFORCE, _onlyValues[i].Y);
             }
 
             return _onlyValues;
@@ -245,9 +245,9 @@ namespace EC4_Beam.Operation_Objects
 
             for (int i = 0; i < _onlyValues.Length; i++)
             {
-                _onlyValues[i].X = (float)CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.length,
+                _onlyValues[i].X = (float)CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.ULENGTH,
                     (Math.Round(_onlyValues[i].X, (Global_Classes.CCS_Number.X_Plot_mm_Decimals))));
-                _onlyValues[i].Y = (float)CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.Force, _onlyValues[i].Y);
+                _onlyValues[i].Y = (float)CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.UFORCE, _onlyValues[i].Y);
             }
 
             return _onlyValues;
@@ -330,9 +330,9 @@ namespace EC4_Beam.Operation_Objects
 
             for (int i = 0; i < _onlyValues.Length; i++)
             {
-                _onlyValues[i].X = (float)CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.length,
+                _onlyValues[i].X = (float)CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.ULENGTH,
                     (Math.Round(_onlyValues[i].X, (Global_Classes.CCS_Number.X_Plot_mm_Decimals))));
-                _onlyValues[i].Y = (float)CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.Force, _onlyValues[i].Y);
+                _onlyValues[i].Y = (float)CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.UFORCE, _onlyValues[i].Y);
             }
 
             return _onlyValues;
@@ -387,9 +387,9 @@ namespace EC4_Beam.Operation_Objects
 
             for (int i = 0; i < _onlyValues.Length; i++)
             {
-                _onlyValues[i].X = (float)CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.length,
+                _onlyValues[i].X = (float)CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.ULENGTH,
                     (Math.Round(_onlyValues[i].X, (Global_Classes.CCS_Number.X_Plot_mm_Decimals))));
-                _onlyValues[i].Y = (float)CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.Force, _onlyValues[i].Y);
+                _onlyValues[i].Y = (float)CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.UFORCE, _onlyValues[i].Y);
             }
 
             return _onlyValues;

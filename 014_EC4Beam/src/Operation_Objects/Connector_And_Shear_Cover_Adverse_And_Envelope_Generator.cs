@@ -84,7 +84,7 @@ namespace EC4_Beam.Operation_Objects
         currentCombination = (EC4_Beam.Construction_Data_Structure.Leaf_Children.Combination)Beam.BeamULSCombinations[i];
         // Only final-stage combinations are enveloped. The fire flag then picks either the fire
         // combinations alone or every other type.
-        if (currentCombination.Phase == CONSTRUCTION_PHASE.FINAL)
+        if (currentCombination.Phase == CONSTRUCTION_PHASE.MIXED)
         {
           if (fire)
           {
@@ -255,10 +255,10 @@ namespace EC4_Beam.Operation_Objects
       PointF[] plotOut = (PointF[])m_ConnectorResMAX.Clone();
       for (int i = 0; i < plotOut.Length; i++)
       {
-        plotOut[i].X = (float)CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.LENGTH, Math.Round(plotOut[i].X, CCS_Number.X_Plot_mm_Decimals));
+        plotOut[i].X = (float)CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.ULENGTH, Math.Round(plotOut[i].X, CCS_Number.X_Plot_mm_Decimals));
         // Y is divided by the length factor rather than multiplied, which converts a per-length
         // value. For example, a factor of 0.001 turns Y = 5 into 5000.
-        plotOut[i].Y = 1f / (float)CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.LENGTH, 1d) * plotOut[i].Y;
+        plotOut[i].Y = 1f / (float)CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.ULENGTH, 1d) * plotOut[i].Y;
       }
 
       return plotOut;
@@ -269,9 +269,9 @@ namespace EC4_Beam.Operation_Objects
       PointF[] plotOut = (PointF[])m_Required_Max_e_D_Min.Clone();
       for (int i = 0; i < plotOut.Length; i++)
       {
-        plotOut[i].X = (float)CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.LENGTH, Math.Round(plotOut[i].X, CCS_Number.X_Plot_mm_Decimals));
+        plotOut[i].X = (float)CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.ULENGTH, Math.Round(plotOut[i].X, CCS_Number.X_Plot_mm_Decimals));
         // The spacing is a length, so it uses the plain length conversion.
-        plotOut[i].Y = (float)CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.LENGTH, (double)plotOut[i].Y);
+        plotOut[i].Y = (float)CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.ULENGTH, (double)plotOut[i].Y);
       }
 
       return plotOut;
@@ -282,8 +282,8 @@ namespace EC4_Beam.Operation_Objects
       PointF[] plotOut = (PointF[])m_Required_Min_e_D_Max.Clone();
       for (int i = 0; i < plotOut.Length; i++)
       {
-        plotOut[i].X = (float)CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.LENGTH, Math.Round(plotOut[i].X, CCS_Number.X_Plot_mm_Decimals));
-        plotOut[i].Y = (float)CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.LENGTH, (double)plotOut[i].Y);
+        plotOut[i].X = (float)CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.ULENGTH, Math.Round(plotOut[i].X, CCS_Number.X_Plot_mm_Decimals));
+        plotOut[i].Y = (float)CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.ULENGTH, (double)plotOut[i].Y);
       }
 
       return plotOut;
@@ -294,7 +294,7 @@ namespace EC4_Beam.Operation_Objects
       PointF[] plotOut = (PointF[])m_aa_bb_Envelope.Clone();
       for (int i = 0; i < plotOut.Length; i++)
       {
-        plotOut[i].X = (float)CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.LENGTH, Math.Round(plotOut[i].X, CCS_Number.X_Plot_mm_Decimals));
+        plotOut[i].X = (float)CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.ULENGTH, Math.Round(plotOut[i].X, CCS_Number.X_Plot_mm_Decimals));
         // The Vsd/Vrd ratio has no unit, so Y is left as it is.
         plotOut[i].Y = plotOut[i].Y;
       }

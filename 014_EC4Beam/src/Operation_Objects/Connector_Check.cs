@@ -8,12 +8,10 @@ using EC4.BaseTypes;
 using EC4.Tools.Tool_Connectors;
 using EC4.Tools.Tool_Connectors.Objects_Connectors;
 using EC4_Beam.Construction_Data_Structure.Section;
-using EC4_Beam.Construction_Data_Structure.Materials;
 using EC4_Beam.Construction_Data_Structure.Leaf_Children;
 using EC4_Beam.Construction_Data_Structure.Composite_Children;
 using EC4_Beam.EC4BeamApp;
 using EC4_Beam.Meshed_Data_Structure;
-using EC4_Beam.Properties;
 
 namespace EC4_Beam.Operation_Objects
 {
@@ -90,7 +88,7 @@ namespace EC4_Beam.Operation_Objects
             // per-region results stay in m_Data.
             switch (m_CalculationMethod)
             {
-                case CALCULATION_METHOD.NON_ELASTIC_THEORY:
+                case CALCULATION_METHOD.PLASTIC_THEORY:
                     // Non-elastic theory splits the beam between consecutive critical positions,
                     // so n sorted positions give n-1 regions. For example, positions 0, 2000 and
                     // 5000 give the regions [0, 2000] and [2000, 5000]. This relies on
@@ -275,10 +273,10 @@ namespace EC4_Beam.Operation_Objects
             PointF[] points = Get_Current_Connector_Distribution();
             for (int i = 0; i < points.Length; i++)
             {
-                points[i].X = (float)CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.DIST, Math.Round((double)points[i].X, CCS_Number.X_Plot_mm_Decimals));
+                points[i].X = (float)CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.ULENGTH, Math.Round((double)points[i].X, CCS_Number.X_Plot_mm_Decimals));
                 // Y is a count per length, so it is divided by the distance unit factor instead of
                 // multiplied. Only X is rounded to the plot decimals.
-                points[i].Y = 1f / (float)CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.DIST, 1d) * points[i].Y;
+                points[i].Y = 1f / (float)CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.ULENGTH, 1d) * points[i].Y;
             }
             return points;
         }
@@ -306,8 +304,8 @@ namespace EC4_Beam.Operation_Objects
             PointF[] points = Get_e_D_Minimum();
             for (int i = 0; i < points.Length; i++)
             {
-                points[i].X = (float)CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.DIST, Math.Round((double)points[i].X, CCS_Number.X_Plot_mm_Decimals));
-                points[i].Y = (float)CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.DIST, (double)points[i].Y);
+                points[i].X = (float)CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.ULENGTH, Math.Round((double)points[i].X, CCS_Number.X_Plot_mm_Decimals));
+                points[i].Y = (float)CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.ULENGTH, (double)points[i].Y);
             }
             return points;
         }
@@ -345,8 +343,8 @@ namespace EC4_Beam.Operation_Objects
             PointF[] points = Get_e_D_Current();
             for (int i = 0; i < points.Length; i++)
             {
-                points[i].X = (float)CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.DIST, Math.Round((double)points[i].X, CCS_Number.X_Plot_mm_Decimals));
-                points[i].Y = (float)CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.DIST, (double)points[i].Y);
+                points[i].X = (float)CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.ULENGTH, Math.Round((double)points[i].X, CCS_Number.X_Plot_mm_Decimals));
+                points[i].Y = (float)CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.ULENGTH, (double)points[i].Y);
             }
             return points;
         }
@@ -381,8 +379,8 @@ namespace EC4_Beam.Operation_Objects
             PointF[] points = Get_e_D_Required_Results();
             for (int i = 0; i < points.Length; i++)
             {
-                points[i].X = (float)CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.DIST, Math.Round((double)points[i].X, CCS_Number.X_Plot_mm_Decimals));
-                points[i].Y = (float)CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.DIST, (double)points[i].Y);
+                points[i].X = (float)CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.ULENGTH, Math.Round((double)points[i].X, CCS_Number.X_Plot_mm_Decimals));
+                points[i].Y = (float)CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.ULENGTH, (double)points[i].Y);
             }
             return points;
         }
@@ -417,8 +415,8 @@ namespace EC4_Beam.Operation_Objects
             PointF[] points = Get_N_req_for_class_1_Results();
             for (int i = 0; i < points.Length; i++)
             {
-                points[i].X = (float)CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.DIST, Math.Round((double)points[i].X, CCS_Number.X_Plot_mm_Decimals));
-                points[i].Y = 1f / (float)CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.DIST, 1d) * points[i].Y;
+                points[i].X = (float)CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.ULENGTH, Math.Round((double)points[i].X, CCS_Number.X_Plot_mm_Decimals));
+                points[i].Y = 1f / (float)CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.ULENGTH, 1d) * points[i].Y;
             }
             return points;
         }
@@ -463,8 +461,8 @@ namespace EC4_Beam.Operation_Objects
             PointF[] points = Get_N_Results();
             for (int i = 0; i < points.Length; i++)
             {
-                points[i].X = (float)CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.DIST, Math.Round((double)points[i].X, CCS_Number.X_Plot_mm_Decimals));
-                points[i].Y = 1f / (float)CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.DIST, 1d) * points[i].Y;
+                points[i].X = (float)CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.ULENGTH, Math.Round((double)points[i].X, CCS_Number.X_Plot_mm_Decimals));
+                points[i].Y = 1f / (float)CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.ULENGTH, 1d) * points[i].Y;
             }
             return points;
         }
@@ -1028,7 +1026,7 @@ namespace EC4_Beam.Operation_Objects
                 CheckMomentCriterias = true;
                 if (BeamNoVariable == true && CriticalSectionCheck != false && CheckMomentCriterias != false )
                 {
-                    result = CALCULATION_METHOD.NON_ELASTIC_THEORY;
+                    result = CALCULATION_METHOD.PLASTIC_THEORY;
                 }
                 else
                 {

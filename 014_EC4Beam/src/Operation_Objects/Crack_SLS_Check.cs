@@ -4,7 +4,6 @@ using System.Drawing;
 using EC4.BaseTypes;
 using EC4_Beam.EC4BeamApp;
 using EC4_Beam.Meshed_Data_Structure;
-using EC4_Beam.Operation_Objects.Generators;
 
 namespace EC4_Beam.Operation_Objects
 {
@@ -277,7 +276,7 @@ namespace EC4_Beam.Operation_Objects
             {
                 // Plot methods round the coordinate and convert it to display units. The Get
                 // methods return raw coordinates.
-                result[index].X = (float)Global_Classes.CCS_UNITS.U_I2E(Global_Classes.DERIVATIVE_PHYSICAL_UNITS.Length, Math.Round(Convert.ToSingle(m_Min_Rho_s_Results.Rows[index]["Coordinate"]), Global_Classes.CCS_Number.X_Plot_mm_Decimals));
+                result[index].X = (float)Global_Classes.CCS_UNITS.U_I2E(Global_Classes.DERIVATIVE_PHYSICAL_UNITS.ULENGTH, Math.Round(Convert.ToSingle(m_Min_Rho_s_Results.Rows[index]["Coordinate"]), Global_Classes.CCS_Number.X_Plot_mm_Decimals));
                 result[index].Y = Convert.ToSingle(m_Min_Rho_s_Results.Rows[index]["User_Reinforcement"]);
             }
             return result;
@@ -300,7 +299,7 @@ namespace EC4_Beam.Operation_Objects
             PointF[] result = new PointF[m_Min_Rho_s_Results.Rows.Count];
             for (int index = 0; index < m_Min_Rho_s_Results.Rows.Count; index++)
             {
-                result[index].X = (float)Global_Classes.CCS_UNITS.U_I2E(Global_Classes.DERIVATIVE_PHYSICAL_UNITS.Length, Math.Round(Convert.ToSingle(m_Min_Rho_s_Results.Rows[index]["Coordinate"]), Global_Classes.CCS_Number.X_Plot_mm_Decimals));
+                result[index].X = (float)Global_Classes.CCS_UNITS.U_I2E(Global_Classes.DERIVATIVE_PHYSICAL_UNITS.ULENGTH, Math.Round(Convert.ToSingle(m_Min_Rho_s_Results.Rows[index]["Coordinate"]), Global_Classes.CCS_Number.X_Plot_mm_Decimals));
                 result[index].Y = Convert.ToSingle(m_Min_Rho_s_Results.Rows[index]["Min_Rho_s"]);
             }
             return result;
@@ -335,10 +334,10 @@ namespace EC4_Beam.Operation_Objects
                 result = new PointF[t.Rows.Count];
             for (int index = 0; index < t.Rows.Count; index++)
             {
-                result[index].X = (float)Global_Classes.CCS_UNITS.U_I2E(Global_Classes.DERIVATIVE_PHYSICAL_UNITS.Length, Math.Round(Convert.ToSingle(t.Rows[index]["Coordinate"]), Global_Classes.CCS_Number.X_Plot_mm_Decimals));
+                result[index].X = (float)Global_Classes.CCS_UNITS.U_I2E(Global_Classes.DERIVATIVE_PHYSICAL_UNITS.ULENGTH, Math.Round(Convert.ToSingle(t.Rows[index]["Coordinate"]), Global_Classes.CCS_Number.X_Plot_mm_Decimals));
                 // The diameter is converted with the same length unit conversion as the
                 // coordinate.
-                result[index].Y = (float)Global_Classes.CCS_UNITS.U_I2E(Global_Classes.DERIVATIVE_PHYSICAL_UNITS.Length, Convert.ToSingle(t.Rows[index]["Current_Top_Longitudinal_Rod_Diameter"]));
+                result[index].Y = (float)Global_Classes.CCS_UNITS.U_I2E(Global_Classes.DERIVATIVE_PHYSICAL_UNITS.ULENGTH, Convert.ToSingle(t.Rows[index]["Current_Top_Longitudinal_Rod_Diameter"]));
             }
             return result;
         }
@@ -372,8 +371,8 @@ namespace EC4_Beam.Operation_Objects
                 PointF[] result = new PointF[m_Max_Rod_Diameter_Results.Rows.Count];
                 for (int index = 0; index < m_Max_Rod_Diameter_Results.Rows.Count; index++)
                 {
-                    result[index].X = (float)Global_Classes.CCS_UNITS.U_I2E(Global_Classes.DERIVATIVE_PHYSICAL_UNITS.Length, Math.Round(Convert.ToSingle(m_Max_Rod_Diameter_Results.Rows[index]["Coordinate"]), Global_Classes.CCS_Number.X_Plot_mm_Decimals));
-                    result[index].Y = (float)Global_Classes.CCS_UNITS.U_I2E(Global_Classes.DERIVATIVE_PHYSICAL_UNITS.Length, Convert.ToSingle(m_Max_Rod_Diameter_Results.Rows[index]["Max_rod_diameter"]));
+                    result[index].X = (float)Global_Classes.CCS_UNITS.U_I2E(Global_Classes.DERIVATIVE_PHYSICAL_UNITS.ULENGTH, Math.Round(Convert.ToSingle(m_Max_Rod_Diameter_Results.Rows[index]["Coordinate"]), Global_Classes.CCS_Number.X_Plot_mm_Decimals));
+                    result[index].Y = (float)Global_Classes.CCS_UNITS.U_I2E(Global_Classes.DERIVATIVE_PHYSICAL_UNITS.ULENGTH, Convert.ToSingle(m_Max_Rod_Diameter_Results.Rows[index]["Max_rod_diameter"]));
                 }
                 return result;
             }
@@ -392,8 +391,8 @@ namespace EC4_Beam.Operation_Objects
             PointF[] result = new PointF[m_Max_Rod_Diameter_Envelope_Results.Rows.Count];
             for (int index = 0; index < m_Max_Rod_Diameter_Envelope_Results.Rows.Count; index++)
             {
-                result[index].X = (float)Global_Classes.CCS_UNITS.U_I2E(Global_Classes.DERIVATIVE_PHYSICAL_UNITS.Length, Math.Round(Convert.ToSingle(m_Max_Rod_Diameter_Envelope_Results.Rows[index]["Coordinate"]), Global_Classes.CCS_Number.X_Plot_mm_Decimals));
-                result[index].Y = (float)Global_Classes.CCS_UNITS.U_I2E(Global_Classes.DERIVATIVE_PHYSICAL_UNITS.Length, Convert.ToSingle(m_Max_Rod_Diameter_Envelope_Results.Rows[index]["Envelope"]));
+                result[index].X = (float)Global_Classes.CCS_UNITS.U_I2E(Global_Classes.DERIVATIVE_PHYSICAL_UNITS.ULENGTH, Math.Round(Convert.ToSingle(m_Max_Rod_Diameter_Envelope_Results.Rows[index]["Coordinate"]), Global_Classes.CCS_Number.X_Plot_mm_Decimals));
+                result[index].Y = (float)Global_Classes.CCS_UNITS.U_I2E(Global_Classes.DERIVATIVE_PHYSICAL_UNITS.ULENGTH, Convert.ToSingle(m_Max_Rod_Diameter_Envelope_Results.Rows[index]["Envelope"]));
             }
             return result;
         }

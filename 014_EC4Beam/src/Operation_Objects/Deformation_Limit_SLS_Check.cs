@@ -1,6 +1,7 @@
 using System;
 using EC4_Beam.Construction_Data_Structure;
-using EC4_Beam.Construction_Data_Structure.Children;
+using Leaf_Children = EC4_Beam.Construction_Data_Structure.Leaf_Children;
+using Composite_Children = EC4_Beam.Construction_Data_Structure.Composite_Children;
 using EC4_Beam.Meshed_Data_Structure;
 using Global_Classes;
 using EC4;
@@ -77,7 +78,7 @@ namespace EC4_Beam.Operation_Objects
 
             // For a non-serviceability combination no rows are added. The later passes then index
             // rows that do not exist.
-            if (currentCombination.LimitState == LIMIT_STATE.SERVICEABILITY)
+            if (currentCombination.LimitState == LIMIT_STATE.SLS)
             {
                 for (int i = 0; i < r_Construction.ActiveBeam.MeshedModel.Members.Length; i++)
                 {
@@ -184,7 +185,7 @@ namespace EC4_Beam.Operation_Objects
             {
                 currentCombination = (Leaf_Children.Combination)r_Construction.ActiveBeam.BeamSLSCombinations[w];
 
-                if ((currentCombination.Phase == CONSTRUCTION_PHASE.MIXTE && mixte != false) || (currentCombination.Phase == CONSTRUCTION_PHASE.CONSTRUCTING && constr != false))
+                if ((currentCombination.Phase == CONSTRUCTION_PHASE.MIXED && mixte != false) || (currentCombination.Phase == CONSTRUCTION_PHASE.CONSTRUCTION && constr != false))
                 {
                     Check(ref currentCombination);
 
@@ -231,8 +232,8 @@ namespace EC4_Beam.Operation_Objects
 
                 for (int i = 0; i < m_Results.Rows.Count; i++)
                 {
-                    results[i].X = (float)CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.DISTANCE, Math.Round((Convert.ToSingle(m_Results.Rows[i]["Coordinate"])), CCS_Number.X_Plot_mm_Decimals));
-                    results[i].Y = (float)CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.DISTANCE, Convert.ToSingle(m_Results.Rows[i]["Delta_Max"]));
+                    results[i].X = (float)CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.ULENGTH, Math.Round((Convert.ToSingle(m_Results.Rows[i]["Coordinate"])), CCS_Number.X_Plot_mm_Decimals));
+                    results[i].Y = (float)CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.ULENGTH, Convert.ToSingle(m_Results.Rows[i]["Delta_Max"]));
                 }
                 return results;
             }
@@ -249,8 +250,8 @@ namespace EC4_Beam.Operation_Objects
 
                 for (int i = 0; i < m_Results.Rows.Count; i++)
                 {
-                    results[i].X = (float)CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.DISTANCE, Math.Round((Convert.ToSingle(m_Results.Rows[i]["Coordinate"])), CCS_Number.X_Plot_mm_Decimals));
-                    results[i].Y = (float)CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.DISTANCE, Convert.ToSingle(m_Results.Rows[i]["Delta_2"]));
+                    results[i].X = (float)CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.ULENGTH, Math.Round((Convert.ToSingle(m_Results.Rows[i]["Coordinate"])), CCS_Number.X_Plot_mm_Decimals));
+                    results[i].Y = (float)CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.ULENGTH, Convert.ToSingle(m_Results.Rows[i]["Delta_2"]));
                 }
                 return results;
             }
@@ -263,8 +264,8 @@ namespace EC4_Beam.Operation_Objects
 
             for (int i = 0; i < m_Results.Rows.Count; i++)
             {
-                results[i].X = (float)CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.DISTANCE, Math.Round((Convert.ToSingle(m_Results.Rows[i]["Coordinate"])), CCS_Number.X_Plot_mm_Decimals));
-                results[i].Y = (float)CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.DISTANCE, Convert.ToSingle(m_Results.Rows[i]["Generated_dy"]));
+                results[i].X = (float)CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.ULENGTH, Math.Round((Convert.ToSingle(m_Results.Rows[i]["Coordinate"])), CCS_Number.X_Plot_mm_Decimals));
+                results[i].Y = (float)CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.ULENGTH, Convert.ToSingle(m_Results.Rows[i]["Generated_dy"]));
             }
             return results;
         }
@@ -275,8 +276,8 @@ namespace EC4_Beam.Operation_Objects
 
             for (int i = 0; i < m_Results.Rows.Count; i++)
             {
-                results[i].X = (float)CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.DISTANCE, Math.Round((Convert.ToSingle(m_Results.Rows[i]["Coordinate"])), CCS_Number.X_Plot_mm_Decimals));
-                results[i].Y = (float)CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.DISTANCE, Convert.ToSingle(m_Results.Rows[i]["Dy_Member_Left_Right"]));
+                results[i].X = (float)CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.ULENGTH, Math.Round((Convert.ToSingle(m_Results.Rows[i]["Coordinate"])), CCS_Number.X_Plot_mm_Decimals));
+                results[i].Y = (float)CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.ULENGTH, Convert.ToSingle(m_Results.Rows[i]["Dy_Member_Left_Right"]));
             }
             return results;
         }
@@ -287,7 +288,7 @@ namespace EC4_Beam.Operation_Objects
 
             for (int i = 0; i < m_Envelope_Results.Rows.Count; i++)
             {
-                results[i].X = (float)CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.DISTANCE, Math.Round((Convert.ToSingle(m_Envelope_Results.Rows[i]["Coordinate"])), CCS_Number.X_Plot_mm_Decimals));
+                results[i].X = (float)CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.ULENGTH, Math.Round((Convert.ToSingle(m_Envelope_Results.Rows[i]["Coordinate"])), CCS_Number.X_Plot_mm_Decimals));
                 // The ratio is dimensionless, so unlike the other plots it is not converted
                 // through the distance unit.
                 results[i].Y = Convert.ToSingle(m_Envelope_Results.Rows[i]["Envelope"]);

@@ -56,7 +56,7 @@ namespace EC4_Beam.Operation_Objects
             PointF[] pts = new PointF[m_Kappa.Length];
             m_Kappa.CopyTo(pts, 0);
             for (int i = 0; i < pts.Length; i++)
-                pts[i].X = (Single)Global_Classes.CCS_UNITS.U_I2E(Global_Classes.DERIVATIVE_PHYSICAL_UNITS.Pl_mm, Math.Round(pts[i].X, Global_Classes.CCS_Number.X_Plot_mm_Decimals));
+                pts[i].X = (Single)Global_Classes.CCS_UNITS.U_I2E(Global_Classes.DERIVATIVE_PHYSICAL_UNITS.ULENGTH, Math.Round(pts[i].X, Global_Classes.CCS_Number.X_Plot_mm_Decimals));
             return pts;
         }
 
@@ -65,7 +65,7 @@ namespace EC4_Beam.Operation_Objects
             PointF[] pts = new PointF[m_Delta.Length];
             m_Delta.CopyTo(pts, 0);
             for (int i = 0; i < pts.Length; i++)
-                pts[i].X = (Single)Global_Classes.CCS_UNITS.U_I2E(Global_Classes.DERIVATIVE_PHYSICAL_UNITS.Pl_mm, Math.Round(pts[i].X, Global_Classes.CCS_Number.X_Plot_mm_Decimals));
+                pts[i].X = (Single)Global_Classes.CCS_UNITS.U_I2E(Global_Classes.DERIVATIVE_PHYSICAL_UNITS.ULENGTH, Math.Round(pts[i].X, Global_Classes.CCS_Number.X_Plot_mm_Decimals));
             return pts;
         }
 
@@ -74,7 +74,7 @@ namespace EC4_Beam.Operation_Objects
             PointF[] pts = new PointF[m_Kappa_Delta.Length];
             m_Kappa_Delta.CopyTo(pts, 0);
             for (int i = 0; i < pts.Length; i++)
-                pts[i].X = (Single)Global_Classes.CCS_UNITS.U_I2E(Global_Classes.DERIVATIVE_PHYSICAL_UNITS.Pl_mm, Math.Round(pts[i].X, Global_Classes.CCS_Number.X_Plot_mm_Decimals));
+                pts[i].X = (Single)Global_Classes.CCS_UNITS.U_I2E(Global_Classes.DERIVATIVE_PHYSICAL_UNITS.ULENGTH, Math.Round(pts[i].X, Global_Classes.CCS_Number.X_Plot_mm_Decimals));
             return pts;
         }
 
@@ -140,7 +140,7 @@ namespace EC4_Beam.Operation_Objects
             {
                 // && binds tighter than ||, so this reads as (MIXTE and isMixte) or (CONSTR and
                 // isConstr). Phases not enabled are skipped whatever their type.
-                if (((Combination)Beam.BeamULSCombinations[i]).Phase == EC4.BaseTypes.CONSTRUCTION_PHASE.MIXTE && isMixte || ((Combination)Beam.BeamULSCombinations[i]).Phase == EC4.BaseTypes.CONSTRUCTION_PHASE.CONSTR && isConstr)
+                if (((Combination)Beam.BeamULSCombinations[i]).Phase == EC4.BaseTypes.CONSTRUCTION_PHASE.MIXED && isMixte || ((Combination)Beam.BeamULSCombinations[i]).Phase == EC4.BaseTypes.CONSTRUCTION_PHASE.CONSTRUCTION && isConstr)
                     if (fire)
                     {
                         if (((Combination)Beam.BeamULSCombinations[i]).Type == EC4.BaseTypes.COMB_TYPE.FIRE)

@@ -80,8 +80,8 @@ namespace EC4_Beam.Operation_Objects
 			addCommand.Execute();
 			Commands.Add(addCommand);
 
-			concreteSelf.LoadApplicationPhase = LOAD_APPLICATION_PHASE.CONSTRUCTION;
-			concreteSelf.LoadType = LOAD_TYPE.PERMANENT;
+			concreteSelf.LoadApplicationPhase = LOAD_APPLICATION_PHASE.BEFORE_CONCRETE_APPLICATION;
+			concreteSelf.LoadType = LOAD_TYPE.G;
 
 			//Create the steel self weight loading case and add
 			LoadingCase steelSelf = new LoadingCase
@@ -91,8 +91,8 @@ namespace EC4_Beam.Operation_Objects
 			addCommand.Execute();
 			Commands.Add(addCommand);
 
-			steelSelf.LoadApplicationPhase = LOAD_APPLICATION_PHASE.CONSTRUCTION;
-			steelSelf.LoadType = LOAD_TYPE.PERMANENT;
+			steelSelf.LoadApplicationPhase = LOAD_APPLICATION_PHASE.BEFORE_CONCRETE_APPLICATION;
+			steelSelf.LoadType = LOAD_TYPE.G;
 			
 
 
@@ -109,7 +109,7 @@ namespace EC4_Beam.Operation_Objects
 				// On profiled sheeting only the ribs are filled with concrete. The rib depth h2 is
 				// scaled by the filled fraction (w + 2·line − d_flange) / (2·(w + line)). Example:
 				// w=100, line=150, d_flange=50 gives 350/500 = 0.7 of h2.
-				if (section.ConcreteConstructionMethod == CONCRETE_CONSTRUCTION_METHOD.IRON_SHEET)
+				if (section.ConcreteConstructionMethod == CONSTRUCTION_METHOD.IRON_SHEET)
 				{
 					//Assume that the perpendicular distance to the horisontal line passing through
 					//the iron sheet centroid is zero
@@ -185,7 +185,7 @@ namespace EC4_Beam.Operation_Objects
 					tl2 = section.ProfileEnd.tl;
 
 
-					if(section.Type == PROFILE_ORIENTATION.HEB)
+					if(section.Type == SECTION_TYPE.STANDARD)
 					{
 						R = ((SectionProfileFromDB) section.ProfileStart).r;
 					}
@@ -232,8 +232,8 @@ namespace EC4_Beam.Operation_Objects
 			addCommand.Execute();
 			Commands.Add(addCommand);
 
-			shrinkageLoadingCase.LoadApplicationPhase = LOAD_APPLICATION_PHASE.MIXED;
-			shrinkageLoadingCase.LoadType = LOAD_TYPE.SHRINKAGE;
+			shrinkageLoadingCase.LoadApplicationPhase = LOAD_APPLICATION_PHASE.AFTER_CONCRETE_APPLICATION;
+			shrinkageLoadingCase.LoadType = LOAD_TYPE.S;
 
 
 			//Default constant value for now.
@@ -272,8 +272,8 @@ namespace EC4_Beam.Operation_Objects
 			addCommand.Execute();
 			Commands.Add(addCommand);
 
-			permanentLoadingCase.LoadApplicationPhase = LOAD_APPLICATION_PHASE.MIXED;
-			permanentLoadingCase.LoadType = LOAD_TYPE.PERMANENT;
+			permanentLoadingCase.LoadApplicationPhase = LOAD_APPLICATION_PHASE.AFTER_CONCRETE_APPLICATION;
+			permanentLoadingCase.LoadType = LOAD_TYPE.G;
 
 			//According to the National Document it this value is 2.50 kPa
 			load = 2.5/1000.0d;
@@ -316,8 +316,8 @@ namespace EC4_Beam.Operation_Objects
 				addCommand.Execute();
 				Commands.Add(addCommand);
 
-				snowLoadingCase.LoadApplicationPhase = LOAD_APPLICATION_PHASE.MIXED;
-				snowLoadingCase.LoadType = LOAD_TYPE.ROOF_SNOW;
+				snowLoadingCase.LoadApplicationPhase = LOAD_APPLICATION_PHASE.AFTER_CONCRETE_APPLICATION;
+				snowLoadingCase.LoadType = LOAD_TYPE.Sn;
 
 				/*Set the snow load according to the National Document*/
 				double height = inConstruction.Altitude/1000.0d;
@@ -375,8 +375,8 @@ namespace EC4_Beam.Operation_Objects
 			addCommand.Execute();
 			Commands.Add(addCommand);
 
-			liveLoadingCase.LoadApplicationPhase = LOAD_APPLICATION_PHASE.MIXED;
-			liveLoadingCase.LoadType = LOAD_TYPE.LIVE;
+			liveLoadingCase.LoadApplicationPhase = LOAD_APPLICATION_PHASE.AFTER_CONCRETE_APPLICATION;
+			liveLoadingCase.LoadType = LOAD_TYPE.Q;
 
 			/*Set the live load according to the National Document*/
 			load = databaseAccess.GetBuildingTypeLoadValue(inConstruction.ActiveBeam.BuildingType,  

@@ -16,7 +16,6 @@ using EC4_Beam.Construction_Data_Structure;
 using EC4_Beam.Construction_Data_Structure.Leaf_Children;
 using EC4_Beam.Construction_Data_Structure.Section;
 using EC4_Beam.Meshed_Data_Structure;
-using EC4_Beam.Operational_Data_Structure;
 using EC4_Beam.Operation_Objects;
 
 namespace EC4_Beam.Operation_Objects
@@ -180,7 +179,7 @@ namespace EC4_Beam.Operation_Objects
 			for (int i = 0; i < m_Envelope_Results.Rows.Count; i++)
 			{
 				//convert results to current coordinate
-				converted.Rows[i]["Coordinate"] = (float)(CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.DISTANCE_GEOMETRY_METER, Convert.ToSingle(converted.Rows[i]["Coordinate"])));
+				converted.Rows[i]["Coordinate"] = (float)(CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.ULENGTH, Convert.ToSingle(converted.Rows[i]["Coordinate"])));
 			}
 
 			return converted;
@@ -202,7 +201,7 @@ namespace EC4_Beam.Operation_Objects
 			EC4_Beam.Construction_Data_Structure.Section.SectionType section = (SectionType)r_Construction.Sections[opening.Section_ID];
 
 			//set dataset input values
-			if (section.ConcreteConstructionMethod == EC4.BaseTypes.CONCRETE_CONSTRUCTION_METHOD.COMPOSITE_WITHOUT_PROPPING)
+			if (section.ConcreteConstructionMethod == EC4.BaseTypes.CONSTRUCTION_METHOD.IRON_SHEET)
 			{
 				dataSet.Input[0].Beam_Iron_Sheet_Connection = (int)GetBeam_Iron_Sheet_Connection(ref section);
 				dataSet.Input[0].Iron_Sheet_Continuity = (long)(int)section.ISheetContinuity;
@@ -420,8 +419,8 @@ namespace EC4_Beam.Operation_Objects
 
 				for (int i = 0; i < Positive_Results.Length; i++)
 				{
-					Result[i].X = (float)CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.DISTANCE_GEOMETRY_METER, Math.Round(Positive_Results[i].X, CCS_Number.X_Plot_mm_Decimals));
-					Result[i].Y = (float)CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.MOMENT_STRESS_ONLY, Positive_Results[i].Y);
+					Result[i].X = (float)CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.ULENGTH, Math.Round(Positive_Results[i].X, CCS_Number.X_Plot_mm_Decimals));
+					Result[i].Y = (float)CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.UMOMENT, Positive_Results[i].Y);
 				}
 
 				// The closing point reuses the last converted X, so it lies straight below the
@@ -435,8 +434,8 @@ namespace EC4_Beam.Operation_Objects
 
 				for (int i = 0; i < Positive_Results.Length; i++)
 				{
-					Result[i].X = (float)CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.DISTANCE_GEOMETRY_METER, Positive_Results[i].X);
-					Result[i].Y = (float)CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.MOMENT_STRESS_ONLY, Positive_Results[i].Y);
+					Result[i].X = (float)CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.ULENGTH, Positive_Results[i].X);
+					Result[i].Y = (float)CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.UMOMENT, Positive_Results[i].Y);
 				}
 			}
 
@@ -460,8 +459,8 @@ namespace EC4_Beam.Operation_Objects
 
 				for (int i = 0; i < Positive_Results.Length; i++)
 				{
-					Result[i].X = (float)CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.DISTANCE_GEOMETRY_METER, Math.Round(Positive_Results[i].X, CCS_Number.X_Plot_mm_Decimals));
-					Result[i].Y = (float)CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.MOMENT_STRESS_ONLY, Positive_Results[i].Y);
+					Result[i].X = (float)CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.ULENGTH, Math.Round(Positive_Results[i].X, CCS_Number.X_Plot_mm_Decimals));
+					Result[i].Y = (float)CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.UMOMENT, Positive_Results[i].Y);
 				}
 
 				Result[Result.Length - 1].X = Result[Positive_Results.Length - 1].X;
@@ -474,8 +473,8 @@ namespace EC4_Beam.Operation_Objects
 
 				for (int i = 0; i < Positive_Results.Length; i++)
 				{
-					Result[i].X = (float)CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.DISTANCE_GEOMETRY_METER, Positive_Results[i].X);
-					Result[i].Y = (float)CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.MOMENT_STRESS_ONLY, Positive_Results[i].Y);
+					Result[i].X = (float)CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.ULENGTH, Positive_Results[i].X);
+					Result[i].Y = (float)CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.UMOMENT, Positive_Results[i].Y);
 				}
 			}
 
@@ -677,7 +676,7 @@ namespace EC4_Beam.Operation_Objects
 		private double Get_I_t(ref SectionType sType)
 		{
 			//if it is a steel section
-			if (sType.Type == EC4.BaseTypes.SECTION_ORIGIN.STEEL_ORIGIN)
+			if (sType.Type == EC4.BaseTypes.SECTION_TYPE.STANDARD)
 			{
 				//return referenced data
 				return (((SectionProfileFromDB)sType.ProfileStart).I_t);
@@ -692,7 +691,7 @@ namespace EC4_Beam.Operation_Objects
 		private double Get_I_z(ref SectionType sType)
 		{
 			//if it is a steel section
-			if (sType.Type == EC4.BaseTypes.SECTION_ORIGIN.STEEL_ORIGIN)
+			if (sType.Type == EC4.BaseTypes.SECTION_TYPE.STANDARD)
 			{
 				//return referenced data
 				return (((SectionProfileFromDB)sType.ProfileStart).I_z);
@@ -707,7 +706,7 @@ namespace EC4_Beam.Operation_Objects
 		private double Get_d_c(ref SectionType sType)
 		{
 			// For unpropped composite sections the sheet height is taken off the concrete height.
-			if (sType.ConcreteConstructionMethod == EC4.BaseTypes.CONCRETE_CONSTRUCTION_METHOD.COMPOSITE_WITHOUT_PROPPING)
+			if (sType.ConcreteConstructionMethod == EC4.BaseTypes.CONSTRUCTION_METHOD.IRON_SHEET)
 			{
 				return (sType.ConcreteHeight -
 					sType.ISheet_H);
@@ -946,14 +945,14 @@ namespace EC4_Beam.Operation_Objects
 		{
 			SIDE_SUPPORT_STATE state;
 
-			if (sType.ConcreteConstructionMethod == EC4.BaseTypes.CONCRETE_CONSTRUCTION_METHOD.COMPOSITE_WITHOUT_PROPPING &&
-				sType.IronSheetOrientation == EC4.BaseTypes.ORIENTATION.SHEETING_PERPENDICULAR_TO_BEAM)
+			if (sType.ConcreteConstructionMethod == EC4.BaseTypes.CONSTRUCTION_METHOD.IRON_SHEET &&
+				sType.IronSheetOrientation == EC4.BaseTypes.ORIENTATION.TRANSVERSAL)
 			{
-				state = EC4.BaseTypes.SIDE_SUPPORT_STATE.NEGATIVE_BENDING_MOMENT;
+				state = EC4.BaseTypes.SIDE_SUPPORT_STATE.BEAM_WITH_CONTINUOUS_SIDE_SUP;
 			}
 			else
 			{
-				state = EC4.BaseTypes.SIDE_SUPPORT_STATE.CONSTRUCTION_PHASE_POSITIVE_BENDING_MOMENT;
+				state = EC4.BaseTypes.SIDE_SUPPORT_STATE.BEAM_WITHOUT_SIDE_SUP_OR_POINT_SIDE_SUP;
 			}
 
 			return state;
@@ -965,10 +964,10 @@ namespace EC4_Beam.Operation_Objects
 		private BEAM_IRON_SHEET_CONNECTION GetBeam_Iron_Sheet_Connection(ref SectionType sType)
 		{
 
-			BEAM_IRON_SHEET_CONNECTION result = BEAM_IRON_SHEET_CONNECTION.ORDINARY_CONNECTION_WITH_GROUP_A_TOP_FLANGE;
+			BEAM_IRON_SHEET_CONNECTION result = BEAM_IRON_SHEET_CONNECTION.EACH_STIFFENER_THROUGH_NARROW_BOTTOM_FLANGE;
 			bool iSheetTwGreaterThanIsheetBwe = false;
 
-			if (sType.ConcreteConstructionMethod == EC4.BaseTypes.CONCRETE_CONSTRUCTION_METHOD.COMPOSITE_WITHOUT_PROPPING)
+			if (sType.ConcreteConstructionMethod == EC4.BaseTypes.CONSTRUCTION_METHOD.IRON_SHEET)
 			{
 				// Only unpropped composite sections compare sheet dimensions; for other sections
 				// the flag stays false and the connection comes from the rigidity option alone.
@@ -984,27 +983,27 @@ namespace EC4_Beam.Operation_Objects
 
 			//if all connections of the top flange are all rigidly connected to all iron sheets
 			if (!iSheetTwGreaterThanIsheetBwe
-				&& sType.BeamIronSheetConnection == BEAM_AND_IRON_SHEET_CONNECTION.ALL_RIGID)
+				&& sType.BeamIronSheetConnection == BEAM_AND_IRON_SHEET_CONNECTION.ON_EACH_STIFFENER)
 			{
-				result = BEAM_IRON_SHEET_CONNECTION.ORDINARY_CONNECTION_WITH_GROUP_B_TOP_FLANGE;
+				result = BEAM_IRON_SHEET_CONNECTION.EACH_STIFFENER_THROUGH_WIDE_BOTTOM_FLANGE;
 			}
 			//if the top flange is connected every second iron sheet
 			else if (!iSheetTwGreaterThanIsheetBwe &&
-					 sType.BeamIronSheetConnection == BEAM_AND_IRON_SHEET_CONNECTION.RIGID_FIRST)
+					 sType.BeamIronSheetConnection == BEAM_AND_IRON_SHEET_CONNECTION.ON_EVERY_OTHER_STIFFENER)
 			{
-				result = BEAM_IRON_SHEET_CONNECTION.ORDINARY_CONNECTION_WITH_GROUP_B_3_STUDS;
+				result = BEAM_IRON_SHEET_CONNECTION.EVERY_OTHER_STIFFENER_THROUGH_WIDE_BOTTOM_FLANGE;
 			}
 			//if Iron_Sheet_Dimensions.W > Iron_Sheet_Dimensions.b AND every connections of the top flange are all rigidly connected to all iron sheets
 			else if (iSheetTwGreaterThanIsheetBwe
-					 && sType.BeamIronSheetConnection == BEAM_AND_IRON_SHEET_CONNECTION.ALL_RIGID)
+					 && sType.BeamIronSheetConnection == BEAM_AND_IRON_SHEET_CONNECTION.ON_EACH_STIFFENER)
 			{
-				result = BEAM_IRON_SHEET_CONNECTION.ORDINARY_CONNECTION_WITH_GROUP_A_TOP_FLANGE;
+				result = BEAM_IRON_SHEET_CONNECTION.EACH_STIFFENER_THROUGH_NARROW_BOTTOM_FLANGE;
 			}
 				//if Iron_Sheet_Dimensions.W > Iron_Sheet_Dimensions.b AND every second connections of the top flange is rigidly connected to every second iron sheet
 			else if (iSheetTwGreaterThanIsheetBwe
-					 && sType.BeamIronSheetConnection == BEAM_AND_IRON_SHEET_CONNECTION.RIGID_FIRST)
+					 && sType.BeamIronSheetConnection == BEAM_AND_IRON_SHEET_CONNECTION.ON_EVERY_OTHER_STIFFENER)
 			{
-				result = BEAM_IRON_SHEET_CONNECTION.NO_END_ANCHORAGE_WITH_GROUP_B_2_STUDS;
+				result = BEAM_IRON_SHEET_CONNECTION.EVERY_OTHER_STIFFENER_THROUGH_NARROW_BOTTOM_FLANGE;
 			}
 
 			return result;
@@ -1023,17 +1022,17 @@ namespace EC4_Beam.Operation_Objects
 
 			mr_dataSet.Input[0].Ea = r_Construction.ActiveBeam.Materials.SteelE;
 			mr_dataSet.Input[0].Ecm = r_Construction.ActiveBeam.Materials.ConcreteStrengthClassEcm;
-			mr_dataSet.Input[0].Load_Type = (int)EC4.BaseTypes.MODULAR_RATIO_LOAD.IMMEDIATE;
+			mr_dataSet.Input[0].Load_Type = (int)EC4.BaseTypes.LOAD_TYPE.Q;
 
 			//if combination type is construction
 			if (combination.Phase == EC4.BaseTypes.CONSTRUCTION_PHASE.CONSTRUCTION)
 			{
-				mr_dataSet.Input[0].Load_Application_Phase = (int)EC4.BaseTypes.CONSTRUCTION_STATE.CONSTRUCTION_STATE;
+				mr_dataSet.Input[0].Load_Application_Phase = (int)EC4.BaseTypes.LOAD_APPLICATION_PHASE.BEFORE_CONCRETE_APPLICATION;
 			}
 				//if combination type is mixed
 			else if (combination.Phase == EC4.BaseTypes.CONSTRUCTION_PHASE.MIXED)
 			{
-				mr_dataSet.Input[0].Load_Application_Phase = (int)EC4.BaseTypes.CONSTRUCTION_STATE.SERVICEABILITY_STATE;
+				mr_dataSet.Input[0].Load_Application_Phase = (int)EC4.BaseTypes.LOAD_APPLICATION_PHASE.AFTER_CONCRETE_APPLICATION;
 			}
 
 			mr_dataSet.Input[0].is_attic = _isAttic();
@@ -1118,15 +1117,15 @@ namespace EC4_Beam.Operation_Objects
 					double curFactor = 0;
 					// The factor is 1 when both end moments of a member match within the moment
 					// tolerance and -1 otherwise.
-					if (CCS_Math.CompareDouble(leftMomentEFFORP - rightMomentEFFORP, 0, DERIVATIVE_PHYSICAL_UNITS.MOMENT)
+					if (CCS_Math.CompareDouble(leftMomentEFFORP - rightMomentEFFORP, 0, DERIVATIVE_PHYSICAL_UNITS.UMOMENT)
 						== COMPARISON.EQUAL)
 					{
 						curFactor = 1;
 					}
-					else if (CCS_Math.CompareDouble(leftMomentEFFORP - rightMomentEFFORP, 0, DERIVATIVE_PHYSICAL_UNITS.MOMENT)
-						== COMPARISON.SMALLER ||
-						CCS_Math.CompareDouble(leftMomentEFFORP - rightMomentEFFORP, 0, DERIVATIVE_PHYSICAL_UNITS.MOMENT)
-						== COMPARISON.BIGGER)
+					else if (CCS_Math.CompareDouble(leftMomentEFFORP - rightMomentEFFORP, 0, DERIVATIVE_PHYSICAL_UNITS.UMOMENT)
+						== COMPARISON.FIRST_IS_SMALLER ||
+						CCS_Math.CompareDouble(leftMomentEFFORP - rightMomentEFFORP, 0, DERIVATIVE_PHYSICAL_UNITS.UMOMENT)
+						== COMPARISON.FIRST_IS_LARGER)
 					{
 						curFactor = -1;
 					}

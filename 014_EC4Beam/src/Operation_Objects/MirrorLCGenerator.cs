@@ -50,12 +50,12 @@ namespace EC4_Beam.Operation_Objects
 			{
 				sourceLoadingCase = (LoadingCase) inConstruction.ActiveBeam.BeamLoadingCases[i]; 
 
-				if(sourceLoadingCase.LoadApplicationPhase == LOAD_APPLICATION_PHASE.CONSTRUCTION)
+				if(sourceLoadingCase.LoadApplicationPhase == LOAD_APPLICATION_PHASE.BEFORE_CONCRETE_APPLICATION)
 				{
-					if(sourceLoadingCase.LoadType == LOAD_TYPE.PERMANENT || sourceLoadingCase.LoadType == LOAD_TYPE.POINT)
+					if(sourceLoadingCase.LoadType == LOAD_TYPE.G || sourceLoadingCase.LoadType == LOAD_TYPE.Qser)
 					{
 
-						if(createMirrors && sourceLoadingCase.LoadType == LOAD_TYPE.PERMANENT)
+						if(createMirrors && sourceLoadingCase.LoadType == LOAD_TYPE.G)
 						{
 
 							// A mirror case carries the reaction of a permanent construction load
@@ -69,8 +69,8 @@ namespace EC4_Beam.Operation_Objects
 							meldevo.Execute();
 							Commands.Add(meldevo);
 
-							mirrorLoadingCase.LoadApplicationPhase = LOAD_APPLICATION_PHASE.MIXED;
-							mirrorLoadingCase.LoadType = LOAD_TYPE.PERMANENT;
+							mirrorLoadingCase.LoadApplicationPhase = LOAD_APPLICATION_PHASE.AFTER_CONCRETE_APPLICATION;
+							mirrorLoadingCase.LoadType = LOAD_TYPE.G;
 							mirrorLoadingCase.IsMirror = true;
 						}
 
@@ -119,7 +119,7 @@ namespace EC4_Beam.Operation_Objects
 							// nodes, which can be 0.
 							mirrorLoadValue = LCreactions[combinationsIndex, supportIndex-1].REAC[1];
 							
-							if(createMirrors && sourceLoadingCase.LoadType == LOAD_TYPE.PERMANENT)
+							if(createMirrors && sourceLoadingCase.LoadType == LOAD_TYPE.G)
 							{
 								
 								// Selecting the case first makes AddCommandBase attach the load to

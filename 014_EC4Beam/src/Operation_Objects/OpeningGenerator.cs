@@ -6,7 +6,6 @@ using EC4_Beam.Meshed_Data_Structure;
 using EC4.BaseTypes;
 using EC4_Beam.Construction_Data_Structure.Leaf_Children;
 using EC4_Beam.Construction_Data_Structure.Section;
-using EC4_Beam.UI.Beam_Model_Tab;
 
 namespace EC4_Beam.Operation_Objects
 {
@@ -158,8 +157,8 @@ namespace EC4_Beam.Operation_Objects
 						//that are outside the tolerance from the respective SectionRegion because of an invalid support distribution
 						//ergo the opening is not continous.
 						//No auto adjusting of this error will be supported ever.(its too many for code)
-						if( CCS_Math.CompareDouble(openings[i].StartPosition, source.Position.X, DERIVATIVE_PHYSICAL_UNITS.LENGTH) != COMPARISON.EQUAL ||
-							CCS_Math.CompareDouble(openings[i].EndPosition, source.Position.X+source.Length, DERIVATIVE_PHYSICAL_UNITS.LENGTH) != COMPARISON.EQUAL ) 
+						if( CCS_Math.CompareDouble(openings[i].StartPosition, source.Position.X, DERIVATIVE_PHYSICAL_UNITS.ULENGTH) != COMPARISON.EQUAL ||
+							CCS_Math.CompareDouble(openings[i].EndPosition, source.Position.X+source.Length, DERIVATIVE_PHYSICAL_UNITS.ULENGTH) != COMPARISON.EQUAL ) 
 						{
 							if( !(openings[i].StartPosition >= source.Position.X && openings[i].EndPosition <= source.Position.X + source.Length) )
 							{
@@ -173,7 +172,7 @@ namespace EC4_Beam.Operation_Objects
 
 						// Variable sections count as continuous only for HEB profiles. Otherwise
 						// the opening keeps Section_ID "-1".
-						if( ((SectionType) r_Construction.Sections[source.Section_ID]).IsVariable && ((SectionType)r_Construction.Sections[source.Section_ID]).Type != PROFILE_ORIENTATION.HEB )
+						if( ((SectionType) r_Construction.Sections[source.Section_ID]).IsVariable && ((SectionType)r_Construction.Sections[source.Section_ID]).Type != SECTION_TYPE.STANDARD )
 							break;
 
 						openings[i].IsContinuous = true;

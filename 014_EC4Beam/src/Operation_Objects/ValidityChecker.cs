@@ -46,7 +46,7 @@ namespace EC4_Beam.Operation_Objects
                 Leaf_Children.Combination combination = (Leaf_Children.Combination)ActiveBeam.BeamSLSCombinations[k];
                 // Only phase 1 SLS combinations can make shrinkage mixed-phase. Column 1 of the
                 // combination table holds the factor for the case named in the key.
-                if (combination.Phase == EC4.BaseTypes.CONSTRUCTION_PHASE.PHASE_1)
+                if (combination.Phase == EC4.BaseTypes.CONSTRUCTION_PHASE.CONSTRUCTION)
                     for (int i = 0; i < shrinkageLoadingCaseNames.Count; i++)
                     {
                         DataRow combinationRow = combination.CombinationTable.Rows.Find(new object[] { shrinkageLoadingCaseNames[i] });
@@ -155,34 +155,34 @@ namespace EC4_Beam.Operation_Objects
             double totalSectionRegionLength = 0.0;
 
             if (app.WorkingFileName == null || app.WorkingFileName == "")
-                myBeamValidityCheckResult.Add(BEAM_VALIDITY_CHECK_RESULTS.NO_FILE);
+                myBeamValidityCheckResult.Add(BEAM_VALIDITY_CHECK_RESULTS.JOB_HAS_NOT_BEEN_SAVED);
 
             if (inBeam == null)
-                myBeamValidityCheckResult.Add(BEAM_VALIDITY_CHECK_RESULTS.NO_BEAM_WAS_ADDED);
+                myBeamValidityCheckResult.Add(BEAM_VALIDITY_CHECK_RESULTS.THERE_ARE_NO_BEAMS);
 
             if (numSectionRegions == 0)
-                myBeamValidityCheckResult.Add(BEAM_VALIDITY_CHECK_RESULTS.NO_BEAM_REGION_WAS_ADDED);
+                myBeamValidityCheckResult.Add(BEAM_VALIDITY_CHECK_RESULTS.BEAM_IS_NOT_COVERED_BY_SECTION_REGIONS);
 
             if (numConnectorRegions == 0)
-                myBeamValidityCheckResult.Add(BEAM_VALIDITY_CHECK_RESULTS.NO_BEAM_CONNECTOR_WAS_ADDED);
+                myBeamValidityCheckResult.Add(BEAM_VALIDITY_CHECK_RESULTS.THERE_ARE_NO_CONNECTOR_REGIONS);
 
             if (inBeam.Concretebe1 + inBeam.Concretebe2 <= 0)
-                myBeamValidityCheckResult.Add(BEAM_VALIDITY_CHECK_RESULTS.NO_BEAM_CONCRETE_WAS_ADDED);
+                myBeamValidityCheckResult.Add(BEAM_VALIDITY_CHECK_RESULTS.CONCRETE_WIDTH_SHOULD_NOT_BE_0);
 
             if (inBeam.BeamSegments.NumberOfChildren == 0)
-                myBeamValidityCheckResult.Add(BEAM_VALIDITY_CHECK_RESULTS.NO_BEAM_SEGMENTS_WAS_ADDED);
+                myBeamValidityCheckResult.Add(BEAM_VALIDITY_CHECK_RESULTS.THERE_ARE_NO_SEGMENTS);
 
             // Fewer than two permanent supports is reported separately from the Dx and Dy tallies
             // below.
             if (inBeam.BeamSupports.NumberOfChildren < 2)
-                myBeamValidityCheckResult.Add(BEAM_VALIDITY_CHECK_RESULTS.SUPPORT_SOME);
+                myBeamValidityCheckResult.Add(BEAM_VALIDITY_CHECK_RESULTS.THERE_ARE_LESS_THAN_TWO_SUPPORTS);
 
             // One stiffener beyond the beam length is enough. The break keeps this code from being
             // added once per stiffener.
             for (int i = 0; i < inBeam.Stiffeners.StiffenerTable.Rows.Count; i++)
                 if (Convert.ToDouble(inBeam.Stiffeners.StiffenerTable.Rows[i]["Position"]) > inBeam.GetLength())
                 {
-                    myBeamValidityCheckResult.Add(BEAM_VALIDITY_CHECK_RESULTS.STIFFENER_POSITION_BIGGER_THAN_BEAM_LENGTH);
+                    myBeamValidityCheckResult.Add(BEAM_VALIDITY_CHECK_RESULTS.THERE_ARE_STIFFENERS_OUTSIDE);
                     break;
                 }
 
@@ -192,9 +192,9 @@ namespace EC4_Beam.Operation_Objects
                 // reported several times under its ID.
                 Section.SectionType st = (Section.SectionType)inC.Sections[((Leaf_Children.SectionRegion)inBeam.SectionRegions[i]).Section_ID];
                 SECTION_TYPE_VALIDITY_RESULTS typeValidityResult = CheckSectionTypeValidity(st);
-                if (typeValidityResult != SECTION_TYPE_VALIDITY_RESULTS.VALID_SECTION)
+                if (typeValidityResult != SECTION_TYPE_VALIDITY_RESULTS.VALID)
                 {
-                    myBeamValidityCheckResult.Add(BEAM_VALIDITY_CHECK_RESULTS.SECTION_TYPE_INVALID);
+                    myBeamValidityCheckResult.Add(BEAM_VALIDITY_CHECK_RESULTS.SOME_SECTION_TYPE_IS_INVALID);
                     mySectionNames.Add(((Leaf_Children.SectionRegion)inBeam.SectionRegions[i]).Section_ID);
                     mySectionTypeResults.Add(typeValidityResult);
                 }
@@ -204,9 +204,9 @@ namespace EC4_Beam.Operation_Objects
             {
                 totalSectionRegionLength += ((Leaf_Children.SectionRegion)inBeam.SectionRegions[i]).Length;
                 SECTION_REGION_VALIDITY_RESULTS cvr = CheckValidity((Leaf_Children.SectionRegion)inBeam.SectionRegions[i], inBeam);
-                if (cvr != SECTION_REGION_VALIDITY_RESULTS.VALID_BEAM_REGION)
+                if (cvr != SECTION_REGION_VALIDITY_RESULTS.VALID)
                 {
-                    myBeamValidityCheckResult.Add(BEAM_VALIDITY_CHECK_RESULTS.SECTION_REGION_INVALID);
+                    myBeamValidityCheckResult.Add(BEAM_VALIDITY_CHECK_RESULTS.SOME_SECTION_REGION_IS_INVALID);
                     mySectionRegionNames.Add(inBeam.SectionRegions[i].Name);
                     mySectionRegionResults.Add(cvr);
                 }
@@ -218,9 +218,9 @@ namespace EC4_Beam.Operation_Objects
             for (int i = 0; i < numSupports; i++)
             {
                 SUPPORT_VALIDITY_RESULTS cvr = CheckValidity(((Leaf_Children.Support)inBeam.BeamSupports[i]), inBeam);
-                if (cvr != SUPPORT_VALIDITY_RESULTS.VALID_SUPPORT)
+                if (cvr != SUPPORT_VALIDITY_RESULTS.VALID)
                 {
-                    myBeamValidityCheckResult.Add(BEAM_VALIDITY_CHECK_RESULTS.SUPPORT_INVALID);
+                    myBeamValidityCheckResult.Add(BEAM_VALIDITY_CHECK_RESULTS.SOME_SUPPORT_IS_INVALID);
                     mySupportNames.Add(inBeam.BeamSupports[i].Name);
                     mySupportResults.Add(cvr);
                 }
@@ -235,18 +235,18 @@ namespace EC4_Beam.Operation_Objects
             }
 
             if (pinnedSupports < 1)
-                myBeamValidityCheckResult.Add(BEAM_VALIDITY_CHECK_RESULTS.NO_DX_SUPPORT);
+                myBeamValidityCheckResult.Add(BEAM_VALIDITY_CHECK_RESULTS.NEED_AT_LEAST_ONE_DX_BLOCKED_SUPPORT);
             if (rollerSupports < 2)
-                myBeamValidityCheckResult.Add(BEAM_VALIDITY_CHECK_RESULTS.NO_DY_SUPPORT);
+                myBeamValidityCheckResult.Add(BEAM_VALIDITY_CHECK_RESULTS.NEED_AT_LEAST_TWO_DY_BLOCKED_SUPPORT);
 
             for (int i = 0; i < numTempSupports; i++)
             {
                 SUPPORT_VALIDITY_RESULTS cvr = CheckValidity((Leaf_Children.TemporarySupport)inBeam.BeamTempSupports[i], inBeam);
-                if (cvr != SUPPORT_VALIDITY_RESULTS.VALID_SUPPORT)
+                if (cvr != SUPPORT_VALIDITY_RESULTS.VALID)
                 {
                     // Invalid temporary supports share the permanent support lists and codes, so
                     // names from both kinds appear together.
-                    myBeamValidityCheckResult.Add(BEAM_VALIDITY_CHECK_RESULTS.SUPPORT_INVALID);
+                    myBeamValidityCheckResult.Add(BEAM_VALIDITY_CHECK_RESULTS.SOME_SUPPORT_IS_INVALID);
                     mySupportNames.Add(inBeam.BeamTempSupports[i].Name);
                     mySupportResults.Add(cvr);
                 }
@@ -255,9 +255,9 @@ namespace EC4_Beam.Operation_Objects
             for (int i = 0; i < numConnectorRegions; i++)
             {
                 CONNECTOR_REGION_VALIDITY_RESULTS cvr = CheckValidity((Leaf_Children.ConnectorRegion)inBeam.ConnectorRegions[i], inBeam, inC);
-                if (cvr != CONNECTOR_REGION_VALIDITY_RESULTS.VALID_CONNECTOR)
+                if (cvr != CONNECTOR_REGION_VALIDITY_RESULTS.VALID)
                 {
-                    myBeamValidityCheckResult.Add(BEAM_VALIDITY_CHECK_RESULTS.CONNECTOR_REGION_INVALID);
+                    myBeamValidityCheckResult.Add(BEAM_VALIDITY_CHECK_RESULTS.SOME_CONNECTOR_REGION_IS_INVALID);
                     myConnectorNames.Add(inBeam.ConnectorRegions[i].Name);
                     myConnectorRegionResults.Add(cvr);
                 }
@@ -266,9 +266,9 @@ namespace EC4_Beam.Operation_Objects
             for (int i = 0; i < numBeamCases; i++)
             {
                 LOADING_CASE_VALIDITY_RESULTS cvr = CheckValidity((Composite_Children.LoadingCase)inBeam.BeamLoadingCases[i], inBeam);
-                if (cvr != LOADING_CASE_VALIDITY_RESULTS.VALIG_LOADING_CASE)
+                if (cvr != LOADING_CASE_VALIDITY_RESULTS.VALID)
                 {
-                    myBeamValidityCheckResult.Add(BEAM_VALIDITY_CHECK_RESULTS.LOADING_CASE_INVALID);
+                    myBeamValidityCheckResult.Add(BEAM_VALIDITY_CHECK_RESULTS.SOME_LOADING_CASE_IS_INVALID);
                     myCaseNames.Add(inBeam.BeamLoadingCases[i].Name);
                     myCaseResults.Add(cvr);
                 }
@@ -277,9 +277,9 @@ namespace EC4_Beam.Operation_Objects
             for (int i = 0; i < numSLSCombinations; i++)
             {
                 COMBINATION_VALIDITY_RESULTS cvr = CheckValidity((Leaf_Children.Combination)inBeam.BeamSLSCombinations[i], inBeam);
-                if (cvr != COMBINATION_VALIDITY_RESULTS.VALID_COMBINATION)
+                if (cvr != COMBINATION_VALIDITY_RESULTS.VALID)
                 {
-                    myBeamValidityCheckResult.Add(BEAM_VALIDITY_CHECK_RESULTS.COMBINATION_INVALID);
+                    myBeamValidityCheckResult.Add(BEAM_VALIDITY_CHECK_RESULTS.SOME_COMBINATION_IS_INVALID);
                     myCombinationNames.Add(inBeam.BeamSLSCombinations[i].Name);
                     myCombinationResults.Add(cvr);
                 }
@@ -288,11 +288,11 @@ namespace EC4_Beam.Operation_Objects
             for (int i = 0; i < numULSCombinations; i++)
             {
                 COMBINATION_VALIDITY_RESULTS cvr = CheckValidity((Leaf_Children.Combination)inBeam.BeamULSCombinations[i], inBeam);
-                if (cvr != COMBINATION_VALIDITY_RESULTS.VALID_COMBINATION)
+                if (cvr != COMBINATION_VALIDITY_RESULTS.VALID)
                 {
                     // ULS failures go to their own name and result lists, apart from SLS, but use
                     // the same summary code.
-                    myBeamValidityCheckResult.Add(BEAM_VALIDITY_CHECK_RESULTS.COMBINATION_INVALID);
+                    myBeamValidityCheckResult.Add(BEAM_VALIDITY_CHECK_RESULTS.SOME_COMBINATION_IS_INVALID);
                     myULSNames.Add(inBeam.BeamULSCombinations[i].Name);
                     myULSResults.Add(cvr);
                 }
@@ -300,12 +300,12 @@ namespace EC4_Beam.Operation_Objects
             
             // The permanent and temporary supports together must number 20 or fewer.
             if (21 <= inBeam.BeamSupports.NumberOfChildren + inBeam.BeamTempSupports.NumberOfChildren)
-                myBeamValidityCheckResult.Add(BEAM_VALIDITY_CHECK_RESULTS.SUPPORTS_TOO_MANY);
+                myBeamValidityCheckResult.Add(BEAM_VALIDITY_CHECK_RESULTS.TOO_MANY_SUPPORTS);
 
             // The section regions must together cover the beam length. For example, lengths 3 and
             // 4 on a beam of 8 fail. This reuses the same code as having no region at all.
             if (totalSectionRegionLength < inBeam.GetLength())
-                myBeamValidityCheckResult.Add(BEAM_VALIDITY_CHECK_RESULTS.NO_BEAM_REGION_WAS_ADDED);
+                myBeamValidityCheckResult.Add(BEAM_VALIDITY_CHECK_RESULTS.BEAM_IS_NOT_COVERED_BY_SECTION_REGIONS);
 
             // The beam is valid only when no summary code was added at all.
             if (myBeamValidityCheckResult.Count == 0)
@@ -343,16 +343,16 @@ namespace EC4_Beam.Operation_Objects
         static CONNECTOR_REGION_VALIDITY_RESULTS CheckValidity(Leaf_Children.ConnectorRegion cr, Composite_Children.Beam inBeam, Construction inC)
         {
             if (cr.ConnectorDistanceAlongBeam <= 0)
-                return CONNECTOR_REGION_VALIDITY_RESULTS.INVALID_CONNECTOR_DISTANCE;
+                return CONNECTOR_REGION_VALIDITY_RESULTS.DISTANCE_BETWEEN_CONNECTORS_CANNOT_BE_0;
 
             if (cr.Length <= 0)
-                return CONNECTOR_REGION_VALIDITY_RESULTS.INVALID_CONNECTOR_REGION;
+                return CONNECTOR_REGION_VALIDITY_RESULTS.LENGTH_MUST_BE_LARGER_THAN_0;
 
             for (int i = 0; i < inBeam.SectionRegions.NumberOfChildren; i++)
             {
                 Leaf_Children.SectionRegion sr = (Leaf_Children.SectionRegion)inBeam.SectionRegions[i];
                 Section.SectionType st = (Section.SectionType)inC.Sections[sr.Section_ID];
-                if (st.ConcreteConstructionMethod == CONCRETE_CONSTRUCTION_METHODS.IRON_SHEET && st.IronSheetOrientation == ORIENTATION.TRANSVERSALLY)
+                if (st.ConcreteConstructionMethod == CONSTRUCTION_METHOD.IRON_SHEET && st.IronSheetOrientation == ORIENTATION.TRANSVERSAL)
                 {
                     // Under transverse, interrupted sheeting, the connector spacing must be a
                     // whole multiple of the rib pitch bwc + bwe. IEEERemainder rounds to the
@@ -361,8 +361,8 @@ namespace EC4_Beam.Operation_Objects
                     double transDistInIronSheet = Math.IEEERemainder(cr.ConnectorDistanceAlongBeam, (st.ISheet_bwc + st.ISheet_bwe));
                     // The comparison with zero goes through CompareDouble with its tolerance
                     // instead of exact equality. Continuous sheeting skips this rule.
-                    if (CCSE.CompareDouble(transDistInIronSheet, 0, Global_Classes.DERIVATIVE_PHYSICAL_UNITS.FORCE_UNIT) != Global_Classes.COMPARISON.EQUAL && st.ISheetContinuity == IRON_SHEET_CONTINUITY.INTERRUPTED)
-                        return CONNECTOR_REGION_VALIDITY_RESULTS.INVALID_DISTANCE_HAS_TO_BE_ZERO;
+                    if (CCSE.CompareDouble(transDistInIronSheet, 0, Global_Classes.DERIVATIVE_PHYSICAL_UNITS.UFORCE) != Global_Classes.COMPARISON.EQUAL && st.ISheetContinuity == IRON_SHEET_CONTINUITY.INTERRUPTED)
+                        return CONNECTOR_REGION_VALIDITY_RESULTS.CONNECTOR_DISTANCE_ALONG_BEAM_NOT_SAME_AS_IRON_SHEET_VALLEYS;
                 }
             }
 
@@ -374,7 +374,7 @@ namespace EC4_Beam.Operation_Objects
             crEnd = cr.Position[0] + cr.Length;
 
             if (currBeamLength < crEnd)
-                return CONNECTOR_REGION_VALIDITY_RESULTS.BEAM_LENGTH_HIT;
+                return CONNECTOR_REGION_VALIDITY_RESULTS.CONNECTOR_REGION_IS_OUTSIDE;
 
             int cID = inBeam.ConnectorRegions.NumberOfChildren;
             double curPos;
@@ -392,13 +392,13 @@ namespace EC4_Beam.Operation_Objects
                 // starting at 1.5 overlaps, while one starting at 2 does not. A region is told
                 // apart from itself by name, so regions sharing a name are never compared.
                 if (cr.Position[0] < end && cr.Position[0] >= curPos && cr.Name != bRegion.Name)
-                    return CONNECTOR_REGION_VALIDITY_RESULTS.CONNECTOR_REGIONS_OVERLAP;
+                    return CONNECTOR_REGION_VALIDITY_RESULTS.CONNECTOR_REGION_OVERLAPS;
             }
 
             if (cr.Length <= 0)
-                return CONNECTOR_REGION_VALIDITY_RESULTS.INVALID_CONNECTOR_REGION;
+                return CONNECTOR_REGION_VALIDITY_RESULTS.LENGTH_MUST_BE_LARGER_THAN_0;
 
-            return CONNECTOR_REGION_VALIDITY_RESULTS.VALID_CONNECTOR;
+            return CONNECTOR_REGION_VALIDITY_RESULTS.VALID;
         }
 
         static LOADING_CASE_VALIDITY_RESULTS CheckValidity(Composite_Children.LoadingCase lc, Composite_Children.Beam inBeam)
@@ -410,13 +410,13 @@ namespace EC4_Beam.Operation_Objects
             if (lc.Shrinkage.NumberOfChildren > 0)
                 if (lc.Concentrated.NumberOfChildren > 0 || lc.Distributed.NumberOfChildren > 0 || lc.MomentZ.NumberOfChildren > 0 || lc.Temperature.NumberOfChildren > 0)
                 {
-                    return LOADING_CASE_VALIDITY_RESULTS.SHRINKAGE_WITH_OTHER_LOADS;
+                    return LOADING_CASE_VALIDITY_RESULTS.SHRINKAGE_HAS_TO_BE_ALONE_IN_LC;
                 }
 
             if (lc.Temperature.NumberOfChildren > 0)
                 if (lc.Concentrated.NumberOfChildren > 0 || lc.Distributed.NumberOfChildren > 0 || lc.MomentZ.NumberOfChildren > 0 || lc.Shrinkage.NumberOfChildren > 0)
                 {
-                    return LOADING_CASE_VALIDITY_RESULTS.TEMPERATURE_WITH_OTHER_LOADS;
+                    return LOADING_CASE_VALIDITY_RESULTS.TEMPERATURE_HAS_TO_BE_ALONE_IN_LC;
                 }
 
             // Point loads and moments must lie in [0, beam length]. Distributed loads must start
@@ -427,7 +427,7 @@ namespace EC4_Beam.Operation_Objects
             {
                 if (((Leaf_Children.ConcentratedLoad)lc.Concentrated[i]).Position.X > currBeamLength || ((Leaf_Children.ConcentratedLoad)lc.Concentrated[i]).Position.X < 0)
                 {
-                    return LOADING_CASE_VALIDITY_RESULTS.INVALID_POSITIONS_FOR_LOAD;
+                    return LOADING_CASE_VALIDITY_RESULTS.LOAD_IS_OUTSIDE;
                 }
             }
 
@@ -435,7 +435,7 @@ namespace EC4_Beam.Operation_Objects
             {
                 if (((Leaf_Children.MomentZ)lc.MomentZ[i]).Position.X > currBeamLength || ((Leaf_Children.MomentZ)lc.MomentZ[i]).Position.X < 0)
                 {
-                    return LOADING_CASE_VALIDITY_RESULTS.INVALID_POSITIONS_FOR_LOAD;
+                    return LOADING_CASE_VALIDITY_RESULTS.LOAD_IS_OUTSIDE;
                 }
             }
 
@@ -445,11 +445,11 @@ namespace EC4_Beam.Operation_Objects
                 // starting at 6 with length 3 on a beam of 8 fails.
                 if (((Leaf_Children.DistributedLoad)lc.Distributed[i]).Position.X + ((Leaf_Children.DistributedLoad)lc.Distributed[i]).Length > currBeamLength || ((Leaf_Children.DistributedLoad)lc.Distributed[i]).Position.X < 0)
                 {
-                    return LOADING_CASE_VALIDITY_RESULTS.INVALID_POSITIONS_FOR_LOAD;
+                    return LOADING_CASE_VALIDITY_RESULTS.LOAD_IS_OUTSIDE;
                 }
             }
 
-            return LOADING_CASE_VALIDITY_RESULTS.VALIG_LOADING_CASE;
+            return LOADING_CASE_VALIDITY_RESULTS.VALID;
         }
 
         /// <summary>
@@ -469,13 +469,13 @@ namespace EC4_Beam.Operation_Objects
             }
             if (loadSum == 0)
             {
-                return COMBINATION_VALIDITY_RESULTS.COMBINATION_ALL_ZERO;
+                return COMBINATION_VALIDITY_RESULTS.ALL_FACTORS_ARE_SET_TO_0;
             }
 
             if (loadings >= 50)
-                return COMBINATION_VALIDITY_RESULTS.COMBINATION_TOO_MANY_LOADINGS;
+                return COMBINATION_VALIDITY_RESULTS.THERE_ARE_MORE_THAN_50_LCS;
 
-            return COMBINATION_VALIDITY_RESULTS.VALID_COMBINATION;
+            return COMBINATION_VALIDITY_RESULTS.VALID;
         }
 
         /// <summary>
@@ -491,7 +491,7 @@ namespace EC4_Beam.Operation_Objects
             srEnd = objectToAdd.Position[0] + objectToAdd.Length;
 
             if (currBeamLength < srEnd)
-                return SECTION_REGION_VALIDITY_RESULTS.BEAM_LENGTH_EXCEEDED;
+                return SECTION_REGION_VALIDITY_RESULTS.SECTION_REGION_IS_OUTSIDE;
 
             int cID = local.SectionRegions.NumberOfChildren;
             double curPos;
@@ -507,13 +507,13 @@ namespace EC4_Beam.Operation_Objects
                 // This is the same start-inside-[start, end) overlap rule as for connector
                 // regions. Regions with equal names are skipped.
                 if (objectToAdd.Position[0] < end && objectToAdd.Position[0] >= curPos && objectToAdd.Name != bRegion.Name)
-                    return SECTION_REGION_VALIDITY_RESULTS.SECTION_REGION_OVERLAP;
+                    return SECTION_REGION_VALIDITY_RESULTS.SECTION_REGION_OVERLAPS;
             }
 
             if (objectToAdd.Length <= 0)
-                return SECTION_REGION_VALIDITY_RESULTS.INVALID_LENGTH;
+                return SECTION_REGION_VALIDITY_RESULTS.LENGTH_MUST_BE_LARGER_THAN_0;
 
-            return SECTION_REGION_VALIDITY_RESULTS.VALID_BEAM_REGION;
+            return SECTION_REGION_VALIDITY_RESULTS.VALID;
         }
 
         /// <summary>
@@ -529,7 +529,7 @@ namespace EC4_Beam.Operation_Objects
             currPos = objectToAdd.Position[0];
 
             if (currBeamLength < currPos)
-                return SUPPORT_VALIDITY_RESULTS.BEAM_LENGTH_EXCEEDED;
+                return SUPPORT_VALIDITY_RESULTS.SUPPORT_IS_OUTSIDE;
 
             int supportCount = local.BeamSupports.NumberOfChildren;
             Leaf_Children.Support bSupport = null;
@@ -538,7 +538,7 @@ namespace EC4_Beam.Operation_Objects
                 bSupport = (Leaf_Children.Support)local.BeamSupports[i];
                 // Positions are compared with == on the whole Position value.
                 if (objectToAdd.Position == bSupport.Position && objectToAdd.Name != bSupport.Name)
-                    return SUPPORT_VALIDITY_RESULTS.DUPLICATE_POSITIONS;
+                    return SUPPORT_VALIDITY_RESULTS.SUPPORT_OVERLAPS_OTHER_SUPPORT;
             }
 
             int tSupportCount = local.BeamTempSupports.NumberOfChildren;
@@ -547,10 +547,10 @@ namespace EC4_Beam.Operation_Objects
             {
                 bTSupport = (Leaf_Children.TemporarySupport)local.BeamTempSupports[i];
                 if (objectToAdd.Position == bTSupport.Position && objectToAdd.Name != bTSupport.Name)
-                    return SUPPORT_VALIDITY_RESULTS.DUPLICATE_POSITIONS;
+                    return SUPPORT_VALIDITY_RESULTS.SUPPORT_OVERLAPS_OTHER_SUPPORT;
             }
 
-            return SUPPORT_VALIDITY_RESULTS.VALID_SUPPORT;
+            return SUPPORT_VALIDITY_RESULTS.VALID;
         }
 
         /// <summary>
@@ -565,7 +565,7 @@ namespace EC4_Beam.Operation_Objects
             currPos = objectToAdd.Position[0];
 
             if (currBeamLength < currPos)
-                return SUPPORT_VALIDITY_RESULTS.BEAM_LENGTH_EXCEEDED;
+                return SUPPORT_VALIDITY_RESULTS.SUPPORT_IS_OUTSIDE;
 
             int supportCount = local.BeamSupports.NumberOfChildren;
             Leaf_Children.Support bSupport = null;
@@ -573,7 +573,7 @@ namespace EC4_Beam.Operation_Objects
             {
                 bSupport = (Leaf_Children.Support)local.BeamSupports[i];
                 if (objectToAdd.Position == bSupport.Position && objectToAdd.Name != bSupport.Name)
-                    return SUPPORT_VALIDITY_RESULTS.DUPLICATE_POSITIONS;
+                    return SUPPORT_VALIDITY_RESULTS.SUPPORT_OVERLAPS_OTHER_SUPPORT;
             }
 
             int tSupportCount = local.BeamTempSupports.NumberOfChildren;
@@ -582,10 +582,10 @@ namespace EC4_Beam.Operation_Objects
             {
                 bTSupport = (Leaf_Children.TemporarySupport)local.BeamTempSupports[i];
                 if (objectToAdd.Position == bTSupport.Position && objectToAdd.Name != bTSupport.Name)
-                    return SUPPORT_VALIDITY_RESULTS.DUPLICATE_POSITIONS;
+                    return SUPPORT_VALIDITY_RESULTS.SUPPORT_OVERLAPS_OTHER_SUPPORT;
             }
 
-            return SUPPORT_VALIDITY_RESULTS.VALID_SUPPORT;
+            return SUPPORT_VALIDITY_RESULTS.VALID;
         }
 
         static SECTION_TYPE_VALIDITY_RESULTS CheckSectionTypeValidity(Section.SectionType sType)
@@ -593,27 +593,27 @@ namespace EC4_Beam.Operation_Objects
             // When the second reinforcement area is nonzero, the first position must not exceed
             // the second.
             if (sType.ArmatureAs2 != 0 && sType.Armature1Pos > sType.Armature2Pos)
-                return SECTION_TYPE_VALIDITY_RESULTS.INVALID_ARMATURE_POSITIONS;
+                return SECTION_TYPE_VALIDITY_RESULTS.AS1_IS_BELOW_AS2;
 
-            if (sType.Type == SECTION_TYPE.SYMMETRICAL)
+            if (sType.Type == SECTION_TYPE.WELDED)
             {
                 // A product of the dimensions fails when any dimension is zero, or when an odd
                 // number of them is negative. The start and end profiles are checked only for
                 // symmetrical sections.
                 if (sType.ProfileStart.H * sType.ProfileStart.tu * sType.ProfileStart.tl * sType.ProfileStart.bu * sType.ProfileStart.bl * sType.ProfileStart.tw <= 0)
-                    return SECTION_TYPE_VALIDITY_RESULTS.INVALID_SIZES_PROFILE;
+                    return SECTION_TYPE_VALIDITY_RESULTS.START_PROFILE_AREA_IS_0;
 
                 if (sType.ProfileEnd.H * sType.ProfileEnd.tu * sType.ProfileEnd.tl * sType.ProfileEnd.bu * sType.ProfileEnd.bl * sType.ProfileEnd.tw <= 0)
-                    return SECTION_TYPE_VALIDITY_RESULTS.INVALID_SIZES_PROFILEEND;
+                    return SECTION_TYPE_VALIDITY_RESULTS.END_PROFILE_AREA_IS_0;
             }
 
             // Sheeting dimensions are checked with the same product rule, only when iron sheeting
             // is the construction method.
-            if (sType.ConcreteConstructionMethod == CONCRETE_CONSTRUCTION_METHODS.IRON_SHEET)
+            if (sType.ConcreteConstructionMethod == CONSTRUCTION_METHOD.IRON_SHEET)
                 if (sType.ISheet_H * sType.ISheet_tw * sType.ISheet_bwc * sType.ISheet_bwe * sType.ISheet_t <= 0)
-                    return SECTION_TYPE_VALIDITY_RESULTS.INVALID_SIZES_IRONSHEET;
+                    return SECTION_TYPE_VALIDITY_RESULTS.STEEL_SHEET_AREA_IS_0;
 
-            return SECTION_TYPE_VALIDITY_RESULTS.VALID_SECTION;
+            return SECTION_TYPE_VALIDITY_RESULTS.VALID;
         }
     }
 }

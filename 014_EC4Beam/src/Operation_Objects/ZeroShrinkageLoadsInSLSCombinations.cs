@@ -57,7 +57,7 @@ namespace EC4_Beam.Operation_Objects
             {
                 co = (Combination)IBeam.BeamSLSCombinations[i];
 
-                if (co.Phase == EC4.BaseTypes.CONSTRUCTION_PHASE.FINAL)
+                if (co.Phase == EC4.BaseTypes.CONSTRUCTION_PHASE.MIXED)
                 {
                     // If no loading case holds shrinkage, this loop does nothing and no
                     // combination is changed.

@@ -723,7 +723,7 @@ namespace EC4_Beam.Visitor
                             dTopFlangePosition = dBeginSubConnReg - host.Position.X;
                         }
 
-                        if (currentSection.ConcreteConstructionMethod == CONSTRUCTION_METHOD.Composite && currentSection.IronSheetOrientation == ORIENTATION.Orthogonal)
+                        if (currentSection.ConcreteConstructionMethod == CONSTRUCTION_METHOD.IRON_SHEET && currentSection.IronSheetOrientation == ORIENTATION.TRANSVERSAL)
                         {
                             // With sheeting across the beam, the first connector sits in the
                             // middle of a rib trough: bwe + bwc/2 past the overlap start.
@@ -935,7 +935,7 @@ namespace EC4_Beam.Visitor
                         OGLStockDrawing.DrawExtrusion(co.CSect, (float)host.Length, false, m_OGLScaleFactor);
                     }
 
-                    if (currentSection.ConcreteConstructionMethod == CONSTRUCTION_METHOD.Prefab)
+                    if (currentSection.ConcreteConstructionMethod == CONSTRUCTION_METHOD.PREFAB_CONCRETE_BASE)
                     {
                         GL.glColor4f(.5f, .5f, .5f, .66f);
 
@@ -953,11 +953,11 @@ namespace EC4_Beam.Visitor
             // concrete faces.
             GL.glEnable(GL.GL_POLYGON_OFFSET_FILL);
 
-            if (currentSection.ConcreteConstructionMethod == CONSTRUCTION_METHOD.Composite)
+            if (currentSection.ConcreteConstructionMethod == CONSTRUCTION_METHOD.IRON_SHEET)
             {
                 // Parallel ribs run along the beam. They are laid out from the web outward, first
                 // on the bf2 side, then rotated 180° to the bf1 side.
-                if (currentSection.IronSheetOrientation == ORIENTATION.Parallel)
+                if (currentSection.IronSheetOrientation == ORIENTATION.LONGITUDINAL)
                 {
                     GL.glPushMatrix();
                         GL.glRotated(90, 0, 1, 0);
@@ -1057,7 +1057,7 @@ namespace EC4_Beam.Visitor
                         GL.glPopMatrix();
                     GL.glPopMatrix();
                 }
-                else if (currentSection.IronSheetOrientation == ORIENTATION.Orthogonal)
+                else if (currentSection.IronSheetOrientation == ORIENTATION.TRANSVERSAL)
                 {
                     GL.glPushMatrix();
                         GL.glTranslated(0, 0, -bf2 * m_OGLScaleFactor);
@@ -1095,7 +1095,7 @@ namespace EC4_Beam.Visitor
             #region Pogressiv
 
             // A prefab slab adds its own depth before the steel starts.
-            if (currentSection.ConcreteConstructionMethod == CONSTRUCTION_METHOD.Prefab)
+            if (currentSection.ConcreteConstructionMethod == CONSTRUCTION_METHOD.PREFAB_CONCRETE_BASE)
             {
                 GL.glTranslated(0, -currentSection.PrefabC_hp * m_OGLScaleFactor, 0);
             }

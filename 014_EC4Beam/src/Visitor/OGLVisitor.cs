@@ -1,16 +1,12 @@
 using System;
 using EC4.BaseTypes;
 using Global_Classes;
-using Tool_Iron_Sheet_Moment_Of_Inertia;
 using EC4_Beam.Construction_Data_Structure;
 using EC4_Beam.Construction_Data_Structure.Composite_Children;
 using EC4_Beam.Construction_Data_Structure.Leaf_Children;
 using EC4_Beam.Construction_Data_Structure.Section;
 using EC4_Beam.Visitor;
-using EC4_Beam.Analysis.Elements;
-using EC4_Beam.Analysis.Geometry;
 using ElleDor;
-using EC4_Beam.Drawing;
 using EC4_Beam.EC4_Beam_Application.Construction_Mediator;
 using OpenGL;
 
@@ -113,7 +109,7 @@ namespace EC4_Beam.Visitor
             concreteHeight = SC.ConcreteHeight;
 
             // For prefabricated concrete, PrefabC_hp is added to the slab height.
-            if (SC.ConcreteConstructionMethod == CONSTRUCTION_METHOD.PREFAB)
+            if (SC.ConcreteConstructionMethod == CONSTRUCTION_METHOD.PREFAB_CONCRETE_BASE)
             {
                 concreteHeight += (float)SC.PrefabC_hp;
             }
@@ -390,7 +386,7 @@ namespace EC4_Beam.Visitor
             double offset = 300;
             GL.glTranslated((host.Position.X + host.Length / 2) * m_OGLScaleFactor, (host.Position.Y + offset) * m_OGLScaleFactor, (host.Position.Z) * m_OGLScaleFactor);
             GL.glRasterPos2f(0.0f, 0.0f);
-            OGLText.glPrint(Convert.ToString(CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.LENGTH, (float)host.Length)));
+            OGLText.glPrint(Convert.ToString(CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.ULENGTH, (float)host.Length)));
 
             GL.glPopMatrix();
 

@@ -153,28 +153,28 @@ namespace EC4_Beam.Construction_Data_Structure.Composite_Children
 
             switch (val)
             {
-                case EC4.BaseTypes.LOAD_TYPE.DEAD:
+                case EC4.BaseTypes.LOAD_TYPE.G:
                     break;
-                case EC4.BaseTypes.LOAD_TYPE.IMPOSED:
-                    temp = EC4.BaseTypes.LOAD_APPLICATION_PHASE.COMPOSITE;
+                case EC4.BaseTypes.LOAD_TYPE.Q:
+                    temp = EC4.BaseTypes.LOAD_APPLICATION_PHASE.AFTER_CONCRETE_APPLICATION;
                     break;
-                case EC4.BaseTypes.LOAD_TYPE.WIND:
-                    temp = EC4.BaseTypes.LOAD_APPLICATION_PHASE.COMPOSITE;
+                case EC4.BaseTypes.LOAD_TYPE.W:
+                    temp = EC4.BaseTypes.LOAD_APPLICATION_PHASE.AFTER_CONCRETE_APPLICATION;
                     break;
-                case EC4.BaseTypes.LOAD_TYPE.PONDING:
-                    temp = EC4.BaseTypes.LOAD_APPLICATION_PHASE.DEAD;
+                case EC4.BaseTypes.LOAD_TYPE.Qser:
+                    temp = EC4.BaseTypes.LOAD_APPLICATION_PHASE.BEFORE_CONCRETE_APPLICATION;
                     break;
-                case EC4.BaseTypes.LOAD_TYPE.SNOW:
-                    temp = EC4.BaseTypes.LOAD_APPLICATION_PHASE.COMPOSITE;
+                case EC4.BaseTypes.LOAD_TYPE.Sn:
+                    temp = EC4.BaseTypes.LOAD_APPLICATION_PHASE.AFTER_CONCRETE_APPLICATION;
                     break;
-                case EC4.BaseTypes.LOAD_TYPE.SHRINKAGE:
-                    temp = EC4.BaseTypes.LOAD_APPLICATION_PHASE.COMPOSITE;
+                case EC4.BaseTypes.LOAD_TYPE.S:
+                    temp = EC4.BaseTypes.LOAD_APPLICATION_PHASE.AFTER_CONCRETE_APPLICATION;
                     break;
-                case EC4.BaseTypes.LOAD_TYPE.TEMPERATURE:
-                    temp = EC4.BaseTypes.LOAD_APPLICATION_PHASE.COMPOSITE;
+                case EC4.BaseTypes.LOAD_TYPE.T:
+                    temp = EC4.BaseTypes.LOAD_APPLICATION_PHASE.AFTER_CONCRETE_APPLICATION;
                     break;
-                case EC4.BaseTypes.LOAD_TYPE.TORSION:
-                    temp = EC4.BaseTypes.LOAD_APPLICATION_PHASE.COMPOSITE;
+                case EC4.BaseTypes.LOAD_TYPE.A:
+                    temp = EC4.BaseTypes.LOAD_APPLICATION_PHASE.AFTER_CONCRETE_APPLICATION;
                     break;
             }
             m_LoadApplicationPhase.SetNewValue(temp);

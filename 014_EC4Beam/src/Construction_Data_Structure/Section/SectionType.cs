@@ -1,7 +1,6 @@
 using System;
 using System.Runtime.Serialization;
 using EC4.BaseTypes;
-using EC4_Beam.Construction_Data_Structure.Materials;
 using Global_Classes;
 
 namespace EC4_Beam.Construction_Data_Structure.Section
@@ -527,7 +526,7 @@ namespace EC4_Beam.Construction_Data_Structure.Section
 
 			// This default is overwritten by inType below. Every other field gets a defined value
 			// before any profile is built.
-			m_Type.Value = SECTION_TYPE.WELDER_PROFILE;
+			m_Type.Value = SECTION_TYPE.WELDED;
 			m_haveTopReinforcement.Value = false;
 			m_haveBottomReinforcement.Value = false;
 			m_TReinforcementWidth.Value = 0.0;
@@ -559,7 +558,7 @@ namespace EC4_Beam.Construction_Data_Structure.Section
 			m_ArmatureT2Pos.Value = 0.0;
 			m_ArmatureAt2.Value = 0.0;
 
-			m_ConcreteConstructionMethod.Value = CONSTRUCTION_METHOD.PREFABRICATE;
+			m_ConcreteConstructionMethod.Value = CONSTRUCTION_METHOD.PREFAB_CONCRETE_BASE;
 
 			m_ISheet_H.Value = 52.0;
 			m_ISheet_tw.Value = 33.0;
@@ -589,9 +588,9 @@ namespace EC4_Beam.Construction_Data_Structure.Section
 			// A profile is created only for WELDER_PROFILE and PROFILE_FROM_DB. Any other
 			// SECTION_TYPE leaves ProfileStart unset, and the area and CommandHandler members then
 			// read it.
-			if(Type == SECTION_TYPE.WELDER_PROFILE)
+			if(Type == SECTION_TYPE.WELDED)
 				ProfileStart = new SectionProfileWelded(CommandHandler, Factory);
-			else if(Type == SECTION_TYPE.PROFILE_FROM_DB)
+			else if(Type == SECTION_TYPE.STANDARD)
 				ProfileStart = new SectionProfileFromDB(CommandHandler, Factory);
 
 			// When the section is not variable, ProfileEnd is the same object as ProfileStart, so
@@ -882,7 +881,7 @@ namespace EC4_Beam.Construction_Data_Structure.Section
 		{
 			m_Type.Value = inType;
 
-			if(Type == SECTION_TYPE.WELDER_PROFILE)
+			if(Type == SECTION_TYPE.WELDED)
 			{
 				ProfileStart = new SectionProfileWelded(CommandHandler, Factory);
 
@@ -898,7 +897,7 @@ namespace EC4_Beam.Construction_Data_Structure.Section
 				else
 					ProfileEnd = ProfileStart;
 			}
-			else if(Type == SECTION_TYPE.PROFILE_FROM_DB)
+			else if(Type == SECTION_TYPE.STANDARD)
 			{
 				// Cleared directly through Value, so this change is not recorded the way
 				// SetSectionProfileWithUndo records it.
@@ -1078,7 +1077,7 @@ namespace EC4_Beam.Construction_Data_Structure.Section
 		{
 			m_Type.SetNewValue(inType);
 
-			if(Type == SECTION_TYPE.WELDER_PROFILE)
+			if(Type == SECTION_TYPE.WELDED)
 			{
 				m_haveBottomReinforcement.SetNewValue(false);
 				m_haveTopReinforcement.SetNewValue(false);
@@ -1092,7 +1091,7 @@ namespace EC4_Beam.Construction_Data_Structure.Section
 				else
 					m_ProfileEnd.SetNewValue(ProfileStart);
 			}
-			else if(Type == SECTION_TYPE.PROFILE_FROM_DB)
+			else if(Type == SECTION_TYPE.STANDARD)
 			{
 				// A database profile cannot vary along the beam, so variability is cleared before
 				// the profiles are replaced.

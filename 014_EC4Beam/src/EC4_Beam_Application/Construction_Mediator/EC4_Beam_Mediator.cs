@@ -234,12 +234,12 @@ namespace EC4_Beam.EC4_Beam_Application.Construction_Mediator
 				// factor is applied in the composite phase; only if none qualifies does it fall
 				// back to steel. Row i of the table is read as loading case i, so rows must stay
 				// in the same order as BeamLoadingCases.
-				if(VELRANEX_Math.CompareDouble(value, 0) != COMPARISON.EQUAL && LC.LoadApplicationPhase == LOAD_APPLICATION_PHASE.COMPOSITE) {
-					c.Phase = CONSTRUCTION_PHASE.COMPOSITE;
+				if(VELRANEX_Math.CompareDouble(value, 0) != COMPARISON.EQUAL && LC.LoadApplicationPhase == LOAD_APPLICATION_PHASE.AFTER_CONCRETE_APPLICATION) {
+					c.Phase = CONSTRUCTION_PHASE.MIXED;
 					return;
 				}
 			}
-			c.Phase = CONSTRUCTION_PHASE.STEEL;
+			c.Phase = CONSTRUCTION_PHASE.CONSTRUCTION;
 		}
 
 		/// <summary>

@@ -2,7 +2,6 @@ using OpenGL;
 using EC4_Beam.Construction_Data_Structure;
 using EC4_Beam.Construction_Data_Structure.Section;
 using EC4;
-using EC4_OpenGL;
 using EC4_Beam.Construction_Data_Structure.Leaf_Children;
 using Global_Classes;
 using ElleDor;

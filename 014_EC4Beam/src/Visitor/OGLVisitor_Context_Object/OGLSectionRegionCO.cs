@@ -1,8 +1,7 @@
 using OpenGL;
 using EC4_Beam.Construction_Data_Structure;
 using EC4_Beam.Construction_Data_Structure.Section;
-using EC4;
-using EC4_OpenGL;
+using EC4.BaseTypes;
 using EC4_Beam.Construction_Data_Structure.Leaf_Children;
 using Global_Classes;
 using ElleDor;
@@ -171,7 +170,7 @@ namespace EC4_Beam.Visitor.OGLVisitor_Context_Object
                 CSect[3, 0] = -concrete_be1; CSect[3, 1] = -concrete_h;
             }
             else
-                if (section.ConcreteConstructionMethod == CONSTRUCTION_METHOD.PREFABRICATED)
+                if (section.ConcreteConstructionMethod == CONSTRUCTION_METHOD.PREFAB_CONCRETE_BASE)
             {
                 // The prefabricated layer is drawn beneath the cast slab, from -h down to -(h +
                 // hp).
@@ -188,7 +187,7 @@ namespace EC4_Beam.Visitor.OGLVisitor_Context_Object
                 CSlabSect[2, 0] = concrete_be2; CSlabSect[2, 1] = -(concrete_h + prefabC_hp);
                 CSlabSect[3, 0] = -concrete_be1; CSlabSect[3, 1] = -(concrete_h + prefabC_hp);
             }
-            else if (section.ConcreteConstructionMethod == CONSTRUCTION_METHOD.IRONSHEET)
+            else if (section.ConcreteConstructionMethod == CONSTRUCTION_METHOD.IRON_SHEET)
             {
                 // Under decking the solid slab ends at the top of the ribs, so its depth is h
                 // minus rib height plus sheet thickness.
