@@ -262,9 +262,9 @@ namespace EC4_Slab.Construction_Data_Structure
             this.m_gamma_s.Value = 1.15;
             this.m_gamma_v.Value = 1.25;
             this.m_Altitude.Value = 0.0;
-            this.m_Zone.Value = ZONE.NON_CYCLONE;
-            this.m_BuildingType.Value = BUILDING_TYPE.CARPARK;
-            this.m_RoofType.Value = ROOF_TYPE.GENERAL;
+            this.m_Zone.Value = ZONE.ZONE_1;
+            this.m_BuildingType.Value = BUILDING_TYPE.F;
+            this.m_RoofType.Value = ROOF_TYPE.H;
         }
 
         #endregion
@@ -304,13 +304,13 @@ namespace EC4_Slab.Construction_Data_Structure
                 else if (Selected.Name == "SLS Combinations")
                 {
                     component = new Construction_Data_Structure.Leaf_Children.Combination(ProcessName(
-                        Resources.GetString("NAME_SLS_COMBINATION")), new Global_Classes.Vector(0, 0, 0), EC4.BaseTypes.LIMIT_STATE.DESIGN_SLS, m_Mediator);
+                        Resources.GetString("NAME_SLS_COMBINATION")), new Global_Classes.Vector(0, 0, 0), EC4.BaseTypes.LIMIT_STATE.SLS, m_Mediator);
                 }
                 //current component is "ULS combinations" ...
                 else if (Selected.Name == "ULS Combinations")
                 {
                     component = new Construction_Data_Structure.Leaf_Children.Combination(ProcessName(
-                        Resources.GetString("NAME_ULS_COMBINATION")), new Global_Classes.Vector(0, 0, 0), EC4.BaseTypes.LIMIT_STATE.DESIGN_ULS, m_Mediator);
+                        Resources.GetString("NAME_ULS_COMBINATION")), new Global_Classes.Vector(0, 0, 0), EC4.BaseTypes.LIMIT_STATE.ULS, m_Mediator);
                 }
                 //current component is "Concentrated" ...
                 else if (Selected.Name == "Concentrated")
@@ -403,9 +403,9 @@ namespace EC4_Slab.Construction_Data_Structure
                         if (ActiveSlab != null) ActiveSlab.LoadingCases.Add(component);
                         break;
                     case "Combination":
-                        if (ActiveSlab != null && ((Construction_Data_Structure.Leaf_Children.Combination)component).LimitState == EC4.BaseTypes.LIMIT_STATE.DESIGN_SLS)
+                        if (ActiveSlab != null && ((Construction_Data_Structure.Leaf_Children.Combination)component).LimitState == EC4.BaseTypes.LIMIT_STATE.SLS)
                             ActiveSlab.SLSCombinations.Add(component);
-                        else if (ActiveSlab != null && ((Construction_Data_Structure.Leaf_Children.Combination)component).LimitState == EC4.BaseTypes.LIMIT_STATE.DESIGN_ULS)
+                        else if (ActiveSlab != null && ((Construction_Data_Structure.Leaf_Children.Combination)component).LimitState == EC4.BaseTypes.LIMIT_STATE.ULS)
                             ActiveSlab.ULSCombinations.Add(component);
                         break;
                     case "ConcentratedLoad":
@@ -585,8 +585,8 @@ namespace EC4_Slab.Construction_Data_Structure
             else
             {
                 this.UpdateRoofAndBuildingType = false;
-                this.m_BuildingType.Value = BUILDING_TYPE.CARPARK;
-                this.m_RoofType.Value = ROOF_TYPE.GENERAL;
+                this.m_BuildingType.Value = BUILDING_TYPE.F;
+                this.m_RoofType.Value = ROOF_TYPE.H;
             }
             // The gamma factors and the altitude and zone keys are read from files of every
             // version. A file that lacks any of them throws, and the load stops.

@@ -16,7 +16,6 @@ using EC4.BaseTypes;
 using EC4_Slab.Mixte_Kernel_Facade;
 using EC4_Slab.EC4_Slab_Application.Construction_Mediator;
 using EC4_Slab.Operation_Objects;
-using EC4_Slab.Construction_Data_Structure.Loading;
 
 namespace EC4_Slab.EC4SlabApp
 {
@@ -104,15 +103,15 @@ namespace EC4_Slab.EC4SlabApp
                     m_CommandHandler.AddCommand(batchC);
                     m_CommandHandler.Commit();
 
-                    if (ResultsFromMeshing.Equals(CALCULATION_END_RESULTS.Success) == false)
+                    if (ResultsFromMeshing.Equals(CALCULATION_END_RESULTS.SUCCEEDED) == false)
                     {
-                        return CALCULATION_START_RESULTS.Model_Error;
+                        return CALCULATION_START_RESULTS.MESHING_REACTION_GENERATION_FAILED;
                     }
                     
                 }
                 else
                 {
-                    return CALCULATION_START_RESULTS.No_LC_Error;
+                    return CALCULATION_START_RESULTS.INVALID_CONSTRUCTION;
                 }
 
                 bool success = m_KernelFacade.CallKernel(refMeshedModel,
@@ -123,18 +122,18 @@ namespace EC4_Slab.EC4SlabApp
 
                 if (!success)
                 {
-                    return CALCULATION_START_RESULTS.Unknown_Error;
+                    return CALCULATION_START_RESULTS.FAILED_SETTING_UP_WATCHER;
                 }
                 else
                 {
                     m_Document.Construction.Mediator.ResultsAreCurrent = true;
-                    return CALCULATION_START_RESULTS.Success;
+                    return CALCULATION_START_RESULTS.SUCCEEDED;
                 }
 
             }
             else
             {
-                return CALCULATION_START_RESULTS.No_Active_Slab_Error;
+                return CALCULATION_START_RESULTS.THERE_IS_NO_ACTIVE_BEAM;
             }
         }
 

@@ -6,9 +6,7 @@ using System.Windows.Forms;
 using Global_Classes;
 using EC4.BaseTypes;
 using EC4_Slab.Construction_Data_Structure;
-using EC4_Slab.Construction_Data_Structure.Sheeting;
 using EC4_Slab.Meshed_Data_Structure;
-using EC4_Slab.Construction_Data_Structure.Sub_Construction;
 using System.Runtime.InteropServices;
 
 namespace EC4_Slab.Kernel_Internals
@@ -131,16 +129,16 @@ namespace EC4_Slab.Kernel_Internals
                 // EndInvoke.
                 Marshal.GetLastWin32Error();
                 Directory.SetCurrentDirectory(StartupDir);
-                return CALCULATION_END_RESULTS.KERNEL_EXCEPTION;
+                return CALCULATION_END_RESULTS.KERNEL_EXECUTION_CRASHED;
             }
             kernel.Dispose();
             if (!bRes)
             {
                 Directory.SetCurrentDirectory(StartupDir);
-                return CALCULATION_END_RESULTS.KERNEL_ERROR;
+                return CALCULATION_END_RESULTS.KERNEL_RETURNED_FALSE;
             }
             Directory.SetCurrentDirectory(StartupDir);
-            return CALCULATION_END_RESULTS.KERNEL_OK;
+            return CALCULATION_END_RESULTS.SUCCEEDED;
         }
         /// <summary>
         /// Expected file layout is current step, total steps and current lambda, one value per

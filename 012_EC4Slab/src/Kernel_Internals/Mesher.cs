@@ -825,7 +825,7 @@ namespace EC4_Slab.Kernel_Internals
 					continue;
 				}
 
-				bool after_ = _loadingCase.LoadApplicationPhase == LOAD_APPLICATION_PHASE.POST_COMPOSITE;
+				bool after_ = _loadingCase.LoadApplicationPhase == LOAD_APPLICATION_PHASE.AFTER_CONCRETE_APPLICATION;
 						
 				int count2;
 				count2 = (int)_loadingCase.Distributed.NumberOfChildren;
@@ -1134,7 +1134,7 @@ namespace EC4_Slab.Kernel_Internals
 				int transCount = (int)_loadingCase.TransLinear.NumberOfChildren;
 				int concCount = (int)_loadingCase.Concentrated.NumberOfChildren;
 
-				bool after = _loadingCase.LoadApplicationPhase == LOAD_APPLICATION_PHASE.POST_COMPOSITE;
+				bool after = _loadingCase.LoadApplicationPhase == LOAD_APPLICATION_PHASE.AFTER_CONCRETE_APPLICATION;
 				if (_loadingCase.IsMirror == true)
 				{
 					// Mirror cases keep their raw concentrated loads, copied one to one, without
@@ -1402,17 +1402,17 @@ namespace EC4_Slab.Kernel_Internals
 				if (OnlyConstPhaseLCsWTempSup)
 				{
 					useThisLC = false;
-					if (r_Construction.ActiveSlab.LoadingCases[i].LoadApplicationPhase ==
-						LOAD_APPLICATION_PHASE.CONSTRUCTION)
+					if (((LoadingCase)r_Construction.ActiveSlab.LoadingCases[i]).LoadApplicationPhase ==
+						LOAD_APPLICATION_PHASE.BEFORE_CONCRETE_APPLICATION)
 						useThisLC = true;
 				}
 				else useThisLC = true;
 				if (useThisLC)
 				{
-					numCL = (int)r_Construction.ActiveSlab.LoadingCases[i].Concentrated.NumberOfChildren;
+					numCL = (int)((LoadingCase)r_Construction.ActiveSlab.LoadingCases[i]).Concentrated.NumberOfChildren;
 					for (int j = 0; j < numCL; j++)
 					{
-						curCL = (ConcentratedLoad)r_Construction.ActiveSlab.LoadingCases[i].Concentrated[j];
+						curCL = (ConcentratedLoad)((LoadingCase)r_Construction.ActiveSlab.LoadingCases[i]).Concentrated[j];
 						if (CCS_Math.CompareDouble(inMember.StartNode.Coordinate, curCL.Position.X) == COMPARISON.EQUAL)
 						{
 							newCL.LoadingCase = i;
@@ -1428,10 +1428,10 @@ namespace EC4_Slab.Kernel_Internals
 							inMember.EndNode.ConcentratedLoads.Add(newCL);
 						}
 					}
-					numMZ = (int)r_Construction.ActiveSlab.LoadingCases[i].MomentZ.NumberOfChildren;
+					numMZ = (int)((LoadingCase)r_Construction.ActiveSlab.LoadingCases[i]).MomentZ.NumberOfChildren;
 					for (int j = 0; j < numMZ; j++)
 					{
-						curMZ = (MomentZ)r_Construction.ActiveSlab.LoadingCases[i].MomentZ[j];
+						curMZ = (MomentZ)((LoadingCase)r_Construction.ActiveSlab.LoadingCases[i]).MomentZ[j];
 						if (CCS_Math.CompareDouble(inMember.StartNode.Coordinate, curMZ.Position.X) == COMPARISON.EQUAL)
 						{
 							newMZ.LoadingCase = i;
@@ -1814,18 +1814,18 @@ namespace EC4_Slab.Kernel_Internals
 				if (UseOnlyConstPhaseLCs)
 				{
 					OnlyThisLC = false;
-					if (r_Construction.ActiveSlab.LoadingCases[j].LoadApplicationPhase ==
-						LOAD_APPLICATION_PHASE.CONSTRUCTION)
+					if (((LoadingCase)r_Construction.ActiveSlab.LoadingCases[j]).LoadApplicationPhase ==
+						LOAD_APPLICATION_PHASE.BEFORE_CONCRETE_APPLICATION)
 						OnlyThisLC = true;
 				}
 				if (OnlyThisLC)
 				{
-					int numOfConcParses = (int)s.LoadingCases[j].Concentrated.NumberOfChildren;
+					int numOfConcParses = (int)((LoadingCase)s.LoadingCases[j]).Concentrated.NumberOfChildren;
 					for (int i = 0; i < numOfConcParses; i++)
 					{
-						if (!concParsesNodes.Contains(s.LoadingCases[j].Concentrated[i].Position.X))
+						if (!concParsesNodes.Contains(((LoadingCase)s.LoadingCases[j]).Concentrated[i].Position.X))
 						{
-							concParsesNodes.Add(s.LoadingCases[j].Concentrated[i].Position.X);
+							concParsesNodes.Add(((LoadingCase)s.LoadingCases[j]).Concentrated[i].Position.X);
 						}
 					}
 				}
@@ -1844,18 +1844,18 @@ namespace EC4_Slab.Kernel_Internals
 				if (UseOnlyConstPhaseLCs)
 				{
 					OnlyThisLC = false;
-					if (r_Construction.ActiveSlab.LoadingCases[j].LoadApplicationPhase ==
-						LOAD_APPLICATION_PHASE.CONSTRUCTION)
+					if (((LoadingCase)r_Construction.ActiveSlab.LoadingCases[j]).LoadApplicationPhase ==
+						LOAD_APPLICATION_PHASE.BEFORE_CONCRETE_APPLICATION)
 						OnlyThisLC = true;
 				}
 				if (OnlyThisLC)
 				{
-					int numOfMomentZS = (int)s.LoadingCases[j].MomentZ.NumberOfChildren;
+					int numOfMomentZS = (int)((LoadingCase)s.LoadingCases[j]).MomentZ.NumberOfChildren;
 					for (int i = 0; i < numOfMomentZS; i++)
 					{
-						if (!momentZNodes.Contains(s.LoadingCases[j].MomentZ[i].Position.X))
+						if (!momentZNodes.Contains(((LoadingCase)s.LoadingCases[j]).MomentZ[i].Position.X))
 						{
-							momentZNodes.Add(s.LoadingCases[j].MomentZ[i].Position.X);
+							momentZNodes.Add(((LoadingCase)s.LoadingCases[j]).MomentZ[i].Position.X);
 						}
 					}
 				}

@@ -425,7 +425,7 @@ namespace EC4_Slab.Kernel_Internals
                 {
                     for (int i = 0; i < totalLoadingCasesCount; i++)
                     {
-                        if (((LoadingCase)r_Construction.ActiveSlab.LoadingCases[i]).LoadApplicationPhase == LOAD_APPLICATION_PHASE.Phase_0_Load_Application_on_Deck___no_Composite_Section_Yet)
+                        if (((LoadingCase)r_Construction.ActiveSlab.LoadingCases[i]).LoadApplicationPhase == LOAD_APPLICATION_PHASE.BEFORE_CONCRETE_APPLICATION)
                         {
                             selfLoadsComputationCount++;
                         }
@@ -446,7 +446,7 @@ namespace EC4_Slab.Kernel_Internals
                 for (int i = 0; i < totalLoadingCasesCount; i++)
                 {
                     LoadingCase currentCase = (LoadingCase)r_Construction.ActiveSlab.LoadingCases[i];
-                    if (currentCase.LoadApplicationPhase == LOAD_APPLICATION_PHASE.Phase_0_Load_Application_on_Deck___no_Composite_Section_Yet)
+                    if (currentCase.LoadApplicationPhase == LOAD_APPLICATION_PHASE.BEFORE_CONCRETE_APPLICATION)
                     {
                         sr.Write("{0} ", selfLoadsComputationCounter + 1);
                         // The label uses the zero-based counter of written cases, while the
@@ -495,7 +495,7 @@ namespace EC4_Slab.Kernel_Internals
                                     {
                                         // Node coordinates are matched with a moment-unit
                                         // tolerance, and only the first matching node is written.
-                                        if (VELRANEX_Math.CompareDouble(r_Members[k].StartNode.Coordinate, r_AllNodes[u], DERIVATIVE_PHYSICAL_UNITS.Moment) == COMPARISON.Exact)
+                                        if (VELRANEX_Math.CompareDouble(r_Members[k].StartNode.Coordinate, r_AllNodes[u], DERIVATIVE_PHYSICAL_UNITS.UMOMENT) == COMPARISON.EQUAL)
                                         {
                                             sr.Write("{0} ", u + 1);
                                             sr.Write(writeDouble + " ", 0);
@@ -514,7 +514,7 @@ namespace EC4_Slab.Kernel_Internals
                             {
                                 for (int u = 0; u < r_AllNodes.Length; u++)
                                 {
-                                    if (VELRANEX_Math.CompareDouble(r_Members[r_Members.Length - 1].EndNode.Coordinate, r_AllNodes[u], DERIVATIVE_PHYSICAL_UNITS.Moment) == COMPARISON.Exact)
+                                    if (VELRANEX_Math.CompareDouble(r_Members[r_Members.Length - 1].EndNode.Coordinate, r_AllNodes[u], DERIVATIVE_PHYSICAL_UNITS.UMOMENT) == COMPARISON.EQUAL)
                                     {
                                         sr.Write("{0} ", u + 1);
                                         sr.Write(writeDouble + " ", 0);
@@ -658,7 +658,7 @@ namespace EC4_Slab.Kernel_Internals
                 {
                     for (int i = 0; i < totalLoadingCasesCount; i++)
                     {
-                        if (((LoadingCase)r_Construction.ActiveSlab.LoadingCases[i]).LoadApplicationPhase == LOAD_APPLICATION_PHASE.Phase_0_Load_Application_on_Deck___no_Composite_Section_Yet)
+                        if (((LoadingCase)r_Construction.ActiveSlab.LoadingCases[i]).LoadApplicationPhase == LOAD_APPLICATION_PHASE.BEFORE_CONCRETE_APPLICATION)
                         {
                             LCDLC++;
                         }
@@ -679,7 +679,7 @@ namespace EC4_Slab.Kernel_Internals
                     bool writeLC = false;
                     if (runSettings == RUN_SETTINGS.DESIGN)
                     {
-                        if (currentCase.LoadApplicationPhase == LOAD_APPLICATION_PHASE.Phase_0_Load_Application_on_Deck___no_Composite_Section_Yet)
+                        if (currentCase.LoadApplicationPhase == LOAD_APPLICATION_PHASE.BEFORE_CONCRETE_APPLICATION)
                         {
                             writeLC = true;
                         }
@@ -729,7 +729,7 @@ namespace EC4_Slab.Kernel_Internals
                                     for (int u = 0; u < r_AllNodes.Length; u++)
                                     {
                                         if (VELRANEX_Math.CompareDouble(r_Members[k].StartNode.Coordinate, r_AllNodes[u],
-                                            DERIVATIVE_PHYSICAL_UNITS.Moment) == COMPARISON.Exact)
+                                            DERIVATIVE_PHYSICAL_UNITS.UMOMENT) == COMPARISON.EQUAL)
                                         {
                                             sr.Write("{0} ", u + 1);
                                             sr.Write(writeDouble + " ", 0);
@@ -750,7 +750,7 @@ namespace EC4_Slab.Kernel_Internals
                                 for (int u = 0; u < r_AllNodes.Length; u++)
                                 {
                                     if (VELRANEX_Math.CompareDouble(r_Members[r_Members.Length - 1].EndNode.Coordinate,
-                                        r_AllNodes[u], DERIVATIVE_PHYSICAL_UNITS.Moment) == COMPARISON.Exact)
+                                        r_AllNodes[u], DERIVATIVE_PHYSICAL_UNITS.UMOMENT) == COMPARISON.EQUAL)
                                     {
                                         sr.Write("{0} ", u + 1);
                                         sr.Write(writeDouble + " ", 0);

@@ -3,7 +3,6 @@ using Global_Classes;
 
 using EC3.BaseTypes;
 using EC4.BaseTypes;
-using EC4_Slab.Construction_Data_Structure_Base;
 
 using EC4_Slab.Construction_Data_Structure;
 using EC4_Slab.Construction_Data_Structure.Composite_Children;
@@ -77,13 +76,13 @@ namespace EC4_Slab.Mixte_Kernel_Facade
 			for( int i = 0; i < ((Global_Classes.Component)r_Construction.ActiveSlab.LoadingCases).NumberOfChildren; i++ )
 			{
 				if( ( (EC4_Slab.Construction_Data_Structure.Composite_Children.LoadingCase)((Global_Classes.Component)r_Construction.ActiveSlab.LoadingCases)[i] )
-					.LoadApplicationPhase == LOAD_APPLICATION_PHASE.CONSTRUCTION_PHASE )
+					.LoadApplicationPhase == LOAD_APPLICATION_PHASE.BEFORE_CONCRETE_APPLICATION )
 				{
 					CN++;
 				}
 			}
 
-			calcRes = CALCULATION_END_RESULTS.ERROR_FREE;
+			calcRes = CALCULATION_END_RESULTS.SUCCEEDED;
 
 			// With no temporary supports or no construction-phase cases, calcRes stays ERROR_FREE
 			// and only the deletions are queued.
@@ -93,7 +92,7 @@ namespace EC4_Slab.Mixte_Kernel_Facade
 				REACTIONS_REC[,] LCReactions;
 				calcRes = GetReactions( m_StartupDirectory, r_Construction, out crawl, CN, true, out LCReactions );
 
-				if( calcRes == CALCULATION_END_RESULTS.ERROR_FREE )
+				if( calcRes == CALCULATION_END_RESULTS.SUCCEEDED )
 				{
 					Commands.AddRange( MirrorLCGenerator.GenerateMirrorLCS( r_Construction, true, true, LCReactions, crawl ) );
 				}
@@ -148,7 +147,7 @@ namespace EC4_Slab.Mixte_Kernel_Facade
 			{
 				res = CalculationHandler.ExecuteKernel( m_StartupDirectory );
 
-				if( res == CALCULATION_END_RESULTS.ERROR_FREE )
+				if( res == CALCULATION_END_RESULTS.SUCCEEDED )
 				{
 					int noOfNodes = crawl.Nodes.Length;
 					// Rows are construction-phase load cases and columns are mesh nodes. Entries
@@ -159,7 +158,7 @@ namespace EC4_Slab.Mixte_Kernel_Facade
 
 					for( int c = 0; c < noOfCPhaseLCs; c++ )
 					{
-						DISPLACEMENTS_REC[] tempDisp = m_ResultsReader.GetDisplacementsResults( c, source, ref lin_theta );
+						DISPLACEMENTS_REC[] tempDisp = m_ResultsReader.GetDisplacementsResults( c, source, out lin_theta );
 
 						for( int i = 0; i < tempDisp.Length; i++ )
 						{
@@ -178,7 +177,7 @@ namespace EC4_Slab.Mixte_Kernel_Facade
 
 					System.IO.Directory.SetCurrentDirectory( m_StartupDirectory );
 
-					return CALCULATION_END_RESULTS.ERROR_FREE;
+					return CALCULATION_END_RESULTS.SUCCEEDED;
 				}
 					
 				// A solver failure returns an empty 0x0 array, while an exception returns null, so
@@ -190,7 +189,7 @@ namespace EC4_Slab.Mixte_Kernel_Facade
 			{
 				string message = e.Message;
 				LCdisplacements = null;
-				return CALCULATION_END_RESULTS.ERROR_KERNEL;
+				return CALCULATION_END_RESULTS.KERNEL_EXECUTION_CRASHED;
 			}
 		}
 		
@@ -230,13 +229,13 @@ namespace EC4_Slab.Mixte_Kernel_Facade
 			for( int i = 0; i < ((Global_Classes.Component)r_Construction.ActiveSlab.LoadingCases).NumberOfChildren; i++ )
 			{
 				if( ( (EC4_Slab.Construction_Data_Structure.Composite_Children.LoadingCase)((Global_Classes.Component)r_Construction.ActiveSlab.LoadingCases)[i] )
-					.LoadApplicationPhase == LOAD_APPLICATION_PHASE.CONSTRUCTION_PHASE )
+					.LoadApplicationPhase == LOAD_APPLICATION_PHASE.BEFORE_CONCRETE_APPLICATION )
 				{
 					CN++;
 				}
 			}
 
-			calcRes = CALCULATION_END_RESULTS.ERROR_FREE;
+			calcRes = CALCULATION_END_RESULTS.SUCCEEDED;
 
 			if( ( ((Global_Classes.Component)r_Construction.ActiveSlab.TempSupports).NumberOfChildren > 0 ) && ( CN > 0 ) )
 			{
@@ -244,7 +243,7 @@ namespace EC4_Slab.Mixte_Kernel_Facade
 				REACTIONS_REC[,] LCReactions;
 				calcRes = GetReactions( m_StartupDirectory, r_Construction, out crawl, CN, useShearingFactor , out LCReactions );
 
-				if( calcRes == CALCULATION_END_RESULTS.ERROR_FREE )
+				if( calcRes == CALCULATION_END_RESULTS.SUCCEEDED )
 				{
 					Commands.AddRange( MirrorLCGenerator.GenerateMirrorLCS( r_Construction, true, ReplaceMirrors, LCReactions, crawl ) );
 				}
@@ -351,7 +350,7 @@ namespace EC4_Slab.Mixte_Kernel_Facade
 
 			CALCULATION_END_RESULTS res = CalculationHandler.ExecuteKernel( StartupDir );
 
-			if( res == CALCULATION_END_RESULTS.ERROR_FREE )
+			if( res == CALCULATION_END_RESULTS.SUCCEEDED )
 			{
 				noOfSups = inConstruction.ActiveSlab.Supports.NumberOfChildren + inConstruction.ActiveSlab.TempSupports.NumberOfChildren;
 
@@ -378,7 +377,7 @@ namespace EC4_Slab.Mixte_Kernel_Facade
 				
 				System.IO.Directory.SetCurrentDirectory( StartupDir );
 
-				return  CALCULATION_END_RESULTS.ERROR_FREE;
+				return  CALCULATION_END_RESULTS.SUCCEEDED;
 			}
 				
 			LCreactions = new REACTIONS_REC[0,0];

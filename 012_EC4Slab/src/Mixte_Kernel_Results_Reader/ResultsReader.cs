@@ -90,47 +90,47 @@ namespace EC4_Slab.Mixte_Kernel_Results_Reader
 
 			switch (selection)
 			{
-				case SLAB_MULTS_SELECTOR.Mpos:
+				case SLAB_MULTS_SELECTOR.M_Positive:
 					for (int i = 0; i < MembersLength; i++)
 					{
-						pts[ptsIndex].Y = (float)CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.FORCE_REVERSE_MOMENT, multsRes[i].Mpos);
-						pts[ptsIndex].X = (float)CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.DIST, StartNodeCoord(i));
+						pts[ptsIndex].Y = (float)CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.UMOMENT, multsRes[i].Mpos);
+						pts[ptsIndex].X = (float)CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.ULENGTH, StartNodeCoord(i));
 						ptsIndex++;
-						pts[ptsIndex].Y = (float)CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.FORCE_REVERSE_MOMENT, multsRes[i].Mpos);
-						pts[ptsIndex].X = (float)CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.DIST, EndNodeCoord(i));
+						pts[ptsIndex].Y = (float)CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.UMOMENT, multsRes[i].Mpos);
+						pts[ptsIndex].X = (float)CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.ULENGTH, EndNodeCoord(i));
 						ptsIndex++;
 					}
 					break;
-				case SLAB_MULTS_SELECTOR.Mneg:
+				case SLAB_MULTS_SELECTOR.M_Negative:
 					for (int i = 0; i < MembersLength; i++)
 					{
-						pts[ptsIndex].Y = (float)CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.FORCE_REVERSE_MOMENT, multsRes[i].Mneg);
-						pts[ptsIndex].X = (float)CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.DIST, StartNodeCoord(i));
+						pts[ptsIndex].Y = (float)CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.UMOMENT, multsRes[i].Mneg);
+						pts[ptsIndex].X = (float)CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.ULENGTH, StartNodeCoord(i));
 						ptsIndex++;
-						pts[ptsIndex].Y = (float)CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.FORCE_REVERSE_MOMENT, multsRes[i].Mneg);
-						pts[ptsIndex].X = (float)CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.DIST, EndNodeCoord(i));
+						pts[ptsIndex].Y = (float)CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.UMOMENT, multsRes[i].Mneg);
+						pts[ptsIndex].X = (float)CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.ULENGTH, EndNodeCoord(i));
 						ptsIndex++;
 					}
 					break;
-				case SLAB_MULTS_SELECTOR.Zpos:
+				case SLAB_MULTS_SELECTOR.Z_Positive:
 					for (int i = 0; i < MembersLength; i++)
 					{
-						pts[ptsIndex].Y = (float)CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.DIST, multsRes[i].Zpos);
-						pts[ptsIndex].X = (float)CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.DIST, StartNodeCoord(i));
+						pts[ptsIndex].Y = (float)CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.ULENGTH, multsRes[i].Zpos);
+						pts[ptsIndex].X = (float)CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.ULENGTH, StartNodeCoord(i));
 						ptsIndex++;
-						pts[ptsIndex].Y = (float)CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.DIST, multsRes[i].Zpos);
-						pts[ptsIndex].X = (float)CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.DIST, EndNodeCoord(i));
+						pts[ptsIndex].Y = (float)CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.ULENGTH, multsRes[i].Zpos);
+						pts[ptsIndex].X = (float)CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.ULENGTH, EndNodeCoord(i));
 						ptsIndex++;
 					}
 					break;
-				case SLAB_MULTS_SELECTOR.Zneg:
+				case SLAB_MULTS_SELECTOR.Z_Negative:
 					for (int i = 0; i < MembersLength; i++)
 					{
-						pts[ptsIndex].Y = (float)CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.DIST, multsRes[i].Zneg);
-						pts[ptsIndex].X = (float)CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.DIST, StartNodeCoord(i));
+						pts[ptsIndex].Y = (float)CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.ULENGTH, multsRes[i].Zneg);
+						pts[ptsIndex].X = (float)CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.ULENGTH, StartNodeCoord(i));
 						ptsIndex++;
-						pts[ptsIndex].Y = (float)CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.DIST, multsRes[i].Zneg);
-						pts[ptsIndex].X = (float)CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.DIST, EndNodeCoord(i));
+						pts[ptsIndex].Y = (float)CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.ULENGTH, multsRes[i].Zneg);
+						pts[ptsIndex].X = (float)CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.ULENGTH, EndNodeCoord(i));
 						ptsIndex++;
 					}
 					break;

@@ -5,12 +5,10 @@ using System.Data;
 using EC3.BaseTypes;
 using EC4_Slab.Construction_Data_Structure;
 using EC4_Slab.Construction_Data_Structure.Composite_Children;
-using EC4_Slab.Construction_Data_Structure.Composite_Children_Collections;
 using EC4_Slab.Construction_Data_Structure.Leaf_Children;
 using EC4_Slab.Construction_Data_Structure.Section;
 using EC4_Slab.Command;
 
-using EC4_Slab.Friend_Assemblies;
 using Global_Classes;
 
 namespace EC4_Slab.Operation_Objects

@@ -8,7 +8,6 @@ using EC4_Slab.Construction_Data_Structure.Composite_Children;
 using EC4_Slab.Meshed_Data_Structure;
 using EC4_Slab.EC4SlabApp;
 using EC4_Slab.Mixte_Kernel_Results_Reader;
-using EC4_Slab.Kernel_Facade;
 
 namespace EC4_Slab.Operation_Objects
 {

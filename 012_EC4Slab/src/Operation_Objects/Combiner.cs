@@ -5,13 +5,8 @@ using Global_Classes;
 using EC4_Slab.Construction_Data_Structure.Composite_Children;
 using EC4_Slab.Construction_Data_Structure.Leaf_Children;
 using EC4_Slab.Construction_Data_Structure;
-using EC4_Slab.Construction_Data_Structure.Primitive_Children;
-using EC4_Slab.Graphics;
-using EC4_Slab.Operation_Objects.Structure.Elements;
 using EC4;
 using EC4.BaseTypes;
-using EC4_Slab.Operation_Objects.Curve_Methods;
-using CCSM_NET;
 using Global_Classes.Database_Access;
 
 
@@ -132,15 +127,15 @@ namespace EC4_Slab.Operation_Objects
             for (int l = 0; l < nloads; l++)
             {
                 lcase = (EC4_Slab.Construction_Data_Structure.Composite_Children.LoadingCase)rConstruction.ActiveSlab.LoadingCases[l];
-                if (lcase.LoadApplicationPhase == LOAD_APPLICATION_PHASE.CONSTRUCTION)
+                if (lcase.LoadApplicationPhase == LOAD_APPLICATION_PHASE.BEFORE_CONCRETE_APPLICATION)
                 {
-                    if (lcase.LoadType == LOAD_TYPE.Q_c || lcase.LoadType == LOAD_TYPE.G)
+                    if (lcase.LoadType == LOAD_TYPE.Qser || lcase.LoadType == LOAD_TYPE.G)
                     { 
                         k++;
-                        if (lcase.LoadType == LOAD_TYPE.Q_c)
+                        if (lcase.LoadType == LOAD_TYPE.Qser)
                         {
                             qloadsCount++;
-                            psi2s.Add(db.Get_Psi_Value(rConstruction.ActiveSlab.BuildingType, PSI_SELECTOR.PSIZERO, rConstruction.ActiveSlab.Roof_Or_Floor));
+                            psi2s.Add(db.Get_Psi_Value(rConstruction.ActiveSlab.BuildingType, PSI_SELECTOR.Psi0, rConstruction.ActiveSlab.Roof_Or_Floor));
 
                         }
                     }
@@ -157,9 +152,9 @@ namespace EC4_Slab.Operation_Objects
             for (int l = 0; l < nloads; l++)
             {
                 lcase = (EC4_Slab.Construction_Data_Structure.Composite_Children.LoadingCase)rConstruction.ActiveSlab.LoadingCases[l];
-                if (lcase.LoadApplicationPhase == LOAD_APPLICATION_PHASE.CONSTRUCTION)
+                if (lcase.LoadApplicationPhase == LOAD_APPLICATION_PHASE.BEFORE_CONCRETE_APPLICATION)
                 {
-                    if (lcase.LoadType == LOAD_TYPE.Q_c || lcase.LoadType == LOAD_TYPE.G)
+                    if (lcase.LoadType == LOAD_TYPE.Qser || lcase.LoadType == LOAD_TYPE.G)
                     {
                         //Συνδυασμοί με φορτίο
                         for (int i = 0; i < r.Count; i++)
@@ -171,20 +166,20 @@ namespace EC4_Slab.Operation_Objects
                             LIMIT_STATE.ULS, rConstruction.Mediator);
                             add = new AddCommandBase(rConstruction, comb, false);
                             add.Execute();
-                            comb.Phase = CONSTRUCTION_PHASE.CONSTRUCTION_PHASE_BASIC;
-                            comb.Type = COMB_TYPE.FUNDAMENTAL;
+                            comb.Phase = CONSTRUCTION_PHASE.CONSTRUCTION;
+                            comb.Type = COMB_TYPE.BASIC;
 
                             for (int j = 0; j < nloads; j++)
                             {
                                 mirroredLoadingCase = (EC4_Slab.Construction_Data_Structure.Composite_Children.LoadingCase)rConstruction.ActiveSlab.LoadingCases[j];
-                                if (mirroredLoadingCase.LoadApplicationPhase == LOAD_APPLICATION_PHASE.CONSTRUCTION)
+                                if (mirroredLoadingCase.LoadApplicationPhase == LOAD_APPLICATION_PHASE.BEFORE_CONCRETE_APPLICATION)
                                 {
-                                    if (mirroredLoadingCase.LoadType == LOAD_TYPE.Q_c || mirroredLoadingCase.LoadType == LOAD_TYPE.G)
+                                    if (mirroredLoadingCase.LoadType == LOAD_TYPE.Qser || mirroredLoadingCase.LoadType == LOAD_TYPE.G)
                                     {
                                         // Find looks up rows by primary key, so the table is keyed
                                         // by the loading-case name. Column 1 holds the factor.
                                         dr = comb.CombinationTable.Rows.Find(mirroredLoadingCase.Name);
-                                        if (mirroredLoadingCase.LoadType == LOAD_TYPE.Q_c)
+                                        if (mirroredLoadingCase.LoadType == LOAD_TYPE.Qser)
                                         {
                                             // A non-leading Q_c gets ψ0 × 1.5 or ψ0 × 0, depending
                                             // on the row. The leading Q_c always gets 1.5,
@@ -257,12 +252,12 @@ namespace EC4_Slab.Operation_Objects
                             LIMIT_STATE.ULS, rConstruction.Mediator);
                             add = new AddCommandBase(rConstruction, comb, false);
                             add.Execute();
-                            comb.Phase = CONSTRUCTION_PHASE.CONSTRUCTION_PHASE_BASIC;
-                            comb.Type = COMB_TYPE.FUNDAMENTAL;
+                            comb.Phase = CONSTRUCTION_PHASE.CONSTRUCTION;
+                            comb.Type = COMB_TYPE.BASIC;
                             for (int l2 = 0; l2 < nloads; l2++)
                             {
                                 mirroredLoadingCase = (EC4_Slab.Construction_Data_Structure.Composite_Children.LoadingCase)rConstruction.ActiveSlab.LoadingCases[l2];
-                                if (mirroredLoadingCase.LoadApplicationPhase == LOAD_APPLICATION_PHASE.CONSTRUCTION &&
+                                if (mirroredLoadingCase.LoadApplicationPhase == LOAD_APPLICATION_PHASE.BEFORE_CONCRETE_APPLICATION &&
                                     mirroredLoadingCase.LoadType == LOAD_TYPE.G)
                                 {
                                     dr = comb.CombinationTable.Rows.Find(mirroredLoadingCase.Name);
@@ -304,8 +299,8 @@ namespace EC4_Slab.Operation_Objects
                         }
                         // Advances only after all rows have been processed for a Q_c case. While
                         // the outer case is a G, the leading action is the next Q_c in order.
-                        if (lcase.LoadApplicationPhase == LOAD_APPLICATION_PHASE.CONSTRUCTION &&
-                            lcase.LoadType == LOAD_TYPE.Q_c)
+                        if (lcase.LoadApplicationPhase == LOAD_APPLICATION_PHASE.BEFORE_CONCRETE_APPLICATION &&
+                            lcase.LoadType == LOAD_TYPE.Qser)
                             qindex++;
                     }
                 }
@@ -351,7 +346,7 @@ namespace EC4_Slab.Operation_Objects
                 LoadingCase lcase = (EC4_Slab.Construction_Data_Structure.Composite_Children.LoadingCase)rConstruction.ActiveSlab.LoadingCases[l];
                 // Mirror cases do not count towards k, so the index-table rows cover only the
                 // non-mirror G, Q, Q_w and Q_t cases.
-                if (lcase.LoadType == LOAD_TYPE.Q || lcase.LoadType == LOAD_TYPE.G || lcase.LoadType == LOAD_TYPE.Q_w || lcase.LoadType == LOAD_TYPE.Q_t)
+                if (lcase.LoadType == LOAD_TYPE.Q || lcase.LoadType == LOAD_TYPE.G || lcase.LoadType == LOAD_TYPE.Sn || lcase.LoadType == LOAD_TYPE.W)
                 {
                     if (!lcase.IsMirror)
                         k++;
@@ -361,21 +356,21 @@ namespace EC4_Slab.Operation_Objects
                 if (lcase.LoadType == LOAD_TYPE.Q)
                 {
                     qloadsCount++;
-                    psi2s.Add(db.Get_Psi_Value(rConstruction.ActiveSlab.BuildingType, PSI_SELECTOR.PSIZERO, rConstruction.ActiveSlab.Roof_Or_Floor));
+                    psi2s.Add(db.Get_Psi_Value(rConstruction.ActiveSlab.BuildingType, PSI_SELECTOR.Psi0, rConstruction.ActiveSlab.Roof_Or_Floor));
                 }
-                else if (lcase.LoadType == LOAD_TYPE.Q_w)
+                else if (lcase.LoadType == LOAD_TYPE.Sn)
                 {
                     qloadsCount++;
                     // The threshold selects between the inland and the coastal ψ0 for wind.
                     if (rConstruction.Altitude > 1000000)
-                        psi2s.Add(db.Get_Psi_Value(PSI_SOURCE_SELECTOR.INLAND, PSI_SELECTOR.PSIZERO));
+                        psi2s.Add(db.Get_Psi_Value(PSI_SOURCE_SELECTOR.Snow_Above_1000, PSI_SELECTOR.Psi0));
                     else
-                        psi2s.Add(db.Get_Psi_Value(PSI_SOURCE_SELECTOR.COASTAL, PSI_SELECTOR.PSIZERO));
+                        psi2s.Add(db.Get_Psi_Value(PSI_SOURCE_SELECTOR.Snow_Below_1000, PSI_SELECTOR.Psi0));
                 }
-                else if (lcase.LoadType == LOAD_TYPE.Q_t)
+                else if (lcase.LoadType == LOAD_TYPE.W)
                 {
                     qloadsCount++;
-                    psi2s.Add(db.Get_Psi_Value(PSI_SOURCE_SELECTOR.NORTH, PSI_SELECTOR.PSIZERO));
+                    psi2s.Add(db.Get_Psi_Value(PSI_SOURCE_SELECTOR.Wind, PSI_SELECTOR.Psi0));
                 }
             }
             qcomb = new int[k];
@@ -387,7 +382,7 @@ namespace EC4_Slab.Operation_Objects
             for (int l = 0; l < nloads; l++)
             {
                 LoadingCase lcase = (EC4_Slab.Construction_Data_Structure.Composite_Children.LoadingCase)rConstruction.ActiveSlab.LoadingCases[l];
-                if (lcase.LoadType == LOAD_TYPE.Q || lcase.LoadType == LOAD_TYPE.G || lcase.LoadType == LOAD_TYPE.Q_w || lcase.LoadType == LOAD_TYPE.Q_t)
+                if (lcase.LoadType == LOAD_TYPE.Q || lcase.LoadType == LOAD_TYPE.G || lcase.LoadType == LOAD_TYPE.Sn || lcase.LoadType == LOAD_TYPE.W)
                 {
                     if (!lcase.IsMirror)
                     {
@@ -399,15 +394,15 @@ namespace EC4_Slab.Operation_Objects
                             LIMIT_STATE.ULS, rConstruction.Mediator);
                             add = new AddCommandBase(rConstruction, comb, false);
                             add.Execute();
-                            comb.Phase = CONSTRUCTION_PHASE.MIXED_PHASE;
-                            comb.Type = COMB_TYPE.FUNDAMENTAL;
+                            comb.Phase = CONSTRUCTION_PHASE.MIXED;
+                            comb.Type = COMB_TYPE.BASIC;
 
                             //Συνδυασμοί με φορτίο
                             for (int j = 0; j < nloads; j++)
                             {
                                 mirroredLoadingCase = (EC4_Slab.Construction_Data_Structure.Composite_Children.LoadingCase)rConstruction.ActiveSlab.LoadingCases[j];
                                 if (mirroredLoadingCase.LoadType == LOAD_TYPE.Q || mirroredLoadingCase.LoadType == LOAD_TYPE.G
-                                 || mirroredLoadingCase.LoadType == LOAD_TYPE.Q_w || mirroredLoadingCase.LoadType == LOAD_TYPE.Q_t)
+                                 || mirroredLoadingCase.LoadType == LOAD_TYPE.Sn || mirroredLoadingCase.LoadType == LOAD_TYPE.W)
                                 {
                                     if (!mirroredLoadingCase.IsMirror)
                                     {
@@ -432,7 +427,7 @@ namespace EC4_Slab.Operation_Objects
                                             }
                                             qlcaseCount++;
                                         }
-                                        else if (mirroredLoadingCase.LoadType == LOAD_TYPE.Q_w)
+                                        else if (mirroredLoadingCase.LoadType == LOAD_TYPE.Sn)
                                         {
                                             if (qlcaseCount != qindex)
                                             {
@@ -444,7 +439,7 @@ namespace EC4_Slab.Operation_Objects
                                             }
                                             qlcaseCount++;
                                         }
-                                        else if (mirroredLoadingCase.LoadType == LOAD_TYPE.Q_t)
+                                        else if (mirroredLoadingCase.LoadType == LOAD_TYPE.W)
                                         {
                                             if (qlcaseCount != qindex)
                                             {
@@ -481,14 +476,14 @@ namespace EC4_Slab.Operation_Objects
                             LIMIT_STATE.ULS, rConstruction.Mediator);
                             add = new AddCommandBase(rConstruction, comb, false);
                             add.Execute();
-                            comb.Phase = CONSTRUCTION_PHASE.MIXED_PHASE;
-                            comb.Type = COMB_TYPE.FUNDAMENTAL;
+                            comb.Phase = CONSTRUCTION_PHASE.MIXED;
+                            comb.Type = COMB_TYPE.BASIC;
 
                             for (int j = 0; j < nloads; j++)
                             {
                                 mirroredLoadingCase = (EC4_Slab.Construction_Data_Structure.Composite_Children.LoadingCase)rConstruction.ActiveSlab.LoadingCases[j];
                                 if (mirroredLoadingCase.LoadType == LOAD_TYPE.Q || mirroredLoadingCase.LoadType == LOAD_TYPE.G
-                                    || mirroredLoadingCase.LoadType == LOAD_TYPE.Q_w || mirroredLoadingCase.LoadType == LOAD_TYPE.Q_t)
+                                    || mirroredLoadingCase.LoadType == LOAD_TYPE.Sn || mirroredLoadingCase.LoadType == LOAD_TYPE.W)
                                 {
                                     if (!mirroredLoadingCase.IsMirror)
                                     {
@@ -519,7 +514,7 @@ namespace EC4_Slab.Operation_Objects
                         }
                         // qindex advances only past non-mirror variable cases, matching the way
                         // qlcaseCount is advanced in the loops above.
-                        if (lcase.LoadType == LOAD_TYPE.Q || lcase.LoadType == LOAD_TYPE.Q_w || lcase.LoadType == LOAD_TYPE.Q_t)
+                        if (lcase.LoadType == LOAD_TYPE.Q || lcase.LoadType == LOAD_TYPE.Sn || lcase.LoadType == LOAD_TYPE.W)
                         {
                             if (!lcase.IsMirror)
                                 qindex++;
@@ -550,7 +545,7 @@ namespace EC4_Slab.Operation_Objects
                 for (int i = 0; i < rC.ActiveSlab.LoadingCases.NumberOfChildren; i++)
                 {
                     inLCase = (EC4_Slab.Construction_Data_Structure.Composite_Children.LoadingCase)(rC.ActiveSlab.LoadingCases[i]);
-                    if (inLCase.LoadApplicationPhase == LOAD_APPLICATION_PHASE.CONSTRUCTION &&
+                    if (inLCase.LoadApplicationPhase == LOAD_APPLICATION_PHASE.BEFORE_CONCRETE_APPLICATION &&
                         inLCase.LoadType == LOAD_TYPE.G)
                     {
                         int MirrorIndex = 0;
@@ -572,7 +567,7 @@ namespace EC4_Slab.Operation_Objects
                         for (int j = 0; j < rC.ActiveSlab.ULSCombinations.NumberOfChildren; j++)
                         {
                             inCombo = (Combination)(rC.ActiveSlab.ULSCombinations[j]);
-                            if (inCombo.Phase == CONSTRUCTION_PHASE.MIXED_PHASE)
+                            if (inCombo.Phase == CONSTRUCTION_PHASE.MIXED)
                                 if (inCombo.CombinationTable.Rows.Count > mirrorIndex)
                                     inCombo.CombinationTable.Rows[mirrorIndex][1] = inCombo.CombinationTable.Rows[i][1];
                         }
@@ -606,7 +601,7 @@ namespace EC4_Slab.Operation_Objects
             for (int i = 0; i < nloads; i++)
             {
                 mirroredLoadingCase = (EC4_Slab.Construction_Data_Structure.Composite_Children.LoadingCase)rConstruction.ActiveSlab.LoadingCases[i];
-                if (mirroredLoadingCase.LoadType == LOAD_TYPE.Q_t || mirroredLoadingCase.LoadType == LOAD_TYPE.Q_w ||
+                if (mirroredLoadingCase.LoadType == LOAD_TYPE.W || mirroredLoadingCase.LoadType == LOAD_TYPE.Sn ||
                     mirroredLoadingCase.LoadType == LOAD_TYPE.Q)
                 {
                     if (!mirroredLoadingCase.IsMirror)
@@ -618,8 +613,8 @@ namespace EC4_Slab.Operation_Objects
                         // Added to the result as soon as it is created, because these combinations
                         // are never discarded.
                         combinations.Add(add);
-                        comb.Phase = CONSTRUCTION_PHASE.MIXED_PHASE;
-                        comb.Type = COMB_TYPE.ACCIDENTAL_TYPE_3_FIRE;
+                        comb.Phase = CONSTRUCTION_PHASE.MIXED;
+                        comb.Type = COMB_TYPE.FIRE;
                         for (int j = 0; j < nloads; j++)
                         {
                             mirroredLoadingCase = (EC4_Slab.Construction_Data_Structure.Composite_Children.LoadingCase)rConstruction.ActiveSlab.LoadingCases[j];
@@ -639,17 +634,17 @@ namespace EC4_Slab.Operation_Objects
                                     // gives Q_w ψ1, and gives Q and Q_t ψ2.
                                     if (qloadsCount == qlcaseCount)
                                     {
-                                        dr[1] = db.Get_Psi_Value(rConstruction.ActiveSlab.BuildingType, PSI_SELECTOR.PSIONE,
+                                        dr[1] = db.Get_Psi_Value(rConstruction.ActiveSlab.BuildingType, PSI_SELECTOR.Psi1,
                                         rConstruction.ActiveSlab.Roof_Or_Floor);
                                     }
                                     else
                                     {
-                                        dr[1] = db.Get_Psi_Value(rConstruction.ActiveSlab.BuildingType, PSI_SELECTOR.PSITWO,
+                                        dr[1] = db.Get_Psi_Value(rConstruction.ActiveSlab.BuildingType, PSI_SELECTOR.Psi2,
                                         rConstruction.ActiveSlab.Roof_Or_Floor);
                                     }
                                     qlcaseCount++;
                                 }
-                                else if (mirroredLoadingCase.LoadType == LOAD_TYPE.Q_w)
+                                else if (mirroredLoadingCase.LoadType == LOAD_TYPE.Sn)
                                 {
                                     dr = comb.CombinationTable.Rows.Find(mirroredLoadingCase.Name);
                                     // The same inland/coastal threshold is used here as in the ψ0
@@ -657,26 +652,26 @@ namespace EC4_Slab.Operation_Objects
                                     if (rConstruction.Altitude > 1000000)
                                     {
                                         if (qloadsCount == qlcaseCount)
-                                            dr[1] = db.Get_Psi_Value(PSI_SOURCE_SELECTOR.INLAND, PSI_SELECTOR.PSIONE);
+                                            dr[1] = db.Get_Psi_Value(PSI_SOURCE_SELECTOR.Snow_Above_1000, PSI_SELECTOR.Psi1);
                                         else
-                                            dr[1] = db.Get_Psi_Value(PSI_SOURCE_SELECTOR.INLAND, PSI_SELECTOR.PSITWO);
+                                            dr[1] = db.Get_Psi_Value(PSI_SOURCE_SELECTOR.Snow_Above_1000, PSI_SELECTOR.Psi2);
                                     }
                                     else
                                     {
                                         if (qloadsCount == qlcaseCount)
-                                            dr[1] = db.Get_Psi_Value(PSI_SOURCE_SELECTOR.COASTAL, PSI_SELECTOR.PSIONE);
+                                            dr[1] = db.Get_Psi_Value(PSI_SOURCE_SELECTOR.Snow_Below_1000, PSI_SELECTOR.Psi1);
                                         else
-                                            dr[1] = db.Get_Psi_Value(PSI_SOURCE_SELECTOR.COASTAL, PSI_SELECTOR.PSITWO);
+                                            dr[1] = db.Get_Psi_Value(PSI_SOURCE_SELECTOR.Snow_Below_1000, PSI_SELECTOR.Psi2);
                                     }
                                     qlcaseCount++;
                                 }
-                                else if (mirroredLoadingCase.LoadType == LOAD_TYPE.Q_t)
+                                else if (mirroredLoadingCase.LoadType == LOAD_TYPE.W)
                                 {
                                     dr = comb.CombinationTable.Rows.Find(mirroredLoadingCase.Name);
                                     if (qloadsCount == qlcaseCount)
-                                        dr[1] = db.Get_Psi_Value(PSI_SOURCE_SELECTOR.NORTH, PSI_SELECTOR.PSIONE);
+                                        dr[1] = db.Get_Psi_Value(PSI_SOURCE_SELECTOR.Wind, PSI_SELECTOR.Psi1);
                                     else
-                                        dr[1] = db.Get_Psi_Value(PSI_SOURCE_SELECTOR.NORTH, PSI_SELECTOR.PSITWO);
+                                        dr[1] = db.Get_Psi_Value(PSI_SOURCE_SELECTOR.Wind, PSI_SELECTOR.Psi2);
                                     qlcaseCount++;
                                 }
                             }
@@ -713,7 +708,7 @@ namespace EC4_Slab.Operation_Objects
             for (int i = 0; i < nloads; i++)
             {
                 mirroredLoadingCase = (EC4_Slab.Construction_Data_Structure.Composite_Children.LoadingCase)rConstruction.ActiveSlab.LoadingCases[i];
-                if (mirroredLoadingCase.LoadType == LOAD_TYPE.Q_t || mirroredLoadingCase.LoadType == LOAD_TYPE.Q_w ||
+                if (mirroredLoadingCase.LoadType == LOAD_TYPE.W || mirroredLoadingCase.LoadType == LOAD_TYPE.Sn ||
                     mirroredLoadingCase.LoadType == LOAD_TYPE.Q)
                 {
                     if (!mirroredLoadingCase.IsMirror)
@@ -723,8 +718,8 @@ namespace EC4_Slab.Operation_Objects
                         add = new AddCommandBase(rConstruction, comb, false);
                         add.Execute();
                         combinations.Add(add);
-                        comb.Phase = CONSTRUCTION_PHASE.MIXED_PHASE;
-                        comb.Type = COMB_TYPE.ACCIDENTAL_TYPE_1;
+                        comb.Phase = CONSTRUCTION_PHASE.MIXED;
+                        comb.Type = COMB_TYPE.ACCIDENTAL;
                         for (int j = 0; j < nloads; j++)
                         {
                             mirroredLoadingCase = (EC4_Slab.Construction_Data_Structure.Composite_Children.LoadingCase)rConstruction.ActiveSlab.LoadingCases[j];
@@ -741,42 +736,42 @@ namespace EC4_Slab.Operation_Objects
                                     dr = comb.CombinationTable.Rows.Find(mirroredLoadingCase.Name);
                                     if (qloadsCount == qlcaseCount)
                                     {
-                                        dr[1] = db.Get_Psi_Value(rConstruction.ActiveSlab.BuildingType, PSI_SELECTOR.PSIONE,
+                                        dr[1] = db.Get_Psi_Value(rConstruction.ActiveSlab.BuildingType, PSI_SELECTOR.Psi1,
                                         rConstruction.ActiveSlab.Roof_Or_Floor);
                                     }
                                     else
                                     {
-                                        dr[1] = db.Get_Psi_Value(rConstruction.ActiveSlab.BuildingType, PSI_SELECTOR.PSITWO,
+                                        dr[1] = db.Get_Psi_Value(rConstruction.ActiveSlab.BuildingType, PSI_SELECTOR.Psi2,
                                         rConstruction.ActiveSlab.Roof_Or_Floor);
                                     }
                                     qlcaseCount++;
                                 }
-                                else if (mirroredLoadingCase.LoadType == LOAD_TYPE.Q_w)
+                                else if (mirroredLoadingCase.LoadType == LOAD_TYPE.Sn)
                                 {
                                     dr = comb.CombinationTable.Rows.Find(mirroredLoadingCase.Name);
                                     if (rConstruction.Altitude > 1000000)
                                     {
                                         if (qloadsCount == qlcaseCount)
-                                            dr[1] = db.Get_Psi_Value(PSI_SOURCE_SELECTOR.INLAND, PSI_SELECTOR.PSIONE);
+                                            dr[1] = db.Get_Psi_Value(PSI_SOURCE_SELECTOR.Snow_Above_1000, PSI_SELECTOR.Psi1);
                                         else
-                                            dr[1] = db.Get_Psi_Value(PSI_SOURCE_SELECTOR.INLAND, PSI_SELECTOR.PSITWO);
+                                            dr[1] = db.Get_Psi_Value(PSI_SOURCE_SELECTOR.Snow_Above_1000, PSI_SELECTOR.Psi2);
                                     }
                                     else
                                     {
                                         if (qloadsCount == qlcaseCount)
-                                            dr[1] = db.Get_Psi_Value(PSI_SOURCE_SELECTOR.COASTAL, PSI_SELECTOR.PSIONE);
+                                            dr[1] = db.Get_Psi_Value(PSI_SOURCE_SELECTOR.Snow_Below_1000, PSI_SELECTOR.Psi1);
                                         else
-                                            dr[1] = db.Get_Psi_Value(PSI_SOURCE_SELECTOR.COASTAL, PSI_SELECTOR.PSITWO);
+                                            dr[1] = db.Get_Psi_Value(PSI_SOURCE_SELECTOR.Snow_Below_1000, PSI_SELECTOR.Psi2);
                                     }
                                     qlcaseCount++;
                                 }
-                                else if (mirroredLoadingCase.LoadType == LOAD_TYPE.Q_t)
+                                else if (mirroredLoadingCase.LoadType == LOAD_TYPE.W)
                                 {
                                     dr = comb.CombinationTable.Rows.Find(mirroredLoadingCase.Name);
                                     if (qloadsCount == qlcaseCount)
-                                        dr[1] = db.Get_Psi_Value(PSI_SOURCE_SELECTOR.NORTH, PSI_SELECTOR.PSIONE);
+                                        dr[1] = db.Get_Psi_Value(PSI_SOURCE_SELECTOR.Wind, PSI_SELECTOR.Psi1);
                                     else
-                                        dr[1] = db.Get_Psi_Value(PSI_SOURCE_SELECTOR.NORTH, PSI_SELECTOR.PSITWO);
+                                        dr[1] = db.Get_Psi_Value(PSI_SOURCE_SELECTOR.Wind, PSI_SELECTOR.Psi2);
                                     qlcaseCount++;
                                 }
                             }
@@ -811,8 +806,8 @@ namespace EC4_Slab.Operation_Objects
             add = new AddCommandBase(rConstruction, comb, false);
             add.Execute();
             combinations.Add(add);
-            comb.Phase = CONSTRUCTION_PHASE.MIXED_PHASE;
-            comb.Type = COMB_TYPE.ACCIDENTAL_TYPE_2;
+            comb.Phase = CONSTRUCTION_PHASE.MIXED;
+            comb.Type = COMB_TYPE.SEISMIC;
             for (int j = 0; j < nloads; j++)
             {
                 mirroredLoadingCase = (EC4_Slab.Construction_Data_Structure.Composite_Children.LoadingCase)rConstruction.ActiveSlab.LoadingCases[j];
@@ -821,24 +816,24 @@ namespace EC4_Slab.Operation_Objects
                     if (mirroredLoadingCase.LoadType == LOAD_TYPE.Q)
                     {
                         dr = comb.CombinationTable.Rows.Find(mirroredLoadingCase.Name);
-                        dr[1] = db.Get_Psi_Value(rConstruction.ActiveSlab.BuildingType, PSI_SELECTOR.PSITWO,                                                
+                        dr[1] = db.Get_Psi_Value(rConstruction.ActiveSlab.BuildingType, PSI_SELECTOR.Psi2,                                                
                         rConstruction.ActiveSlab.Roof_Or_Floor);
                     }
-                    else if (mirroredLoadingCase.LoadType == LOAD_TYPE.Q_w)
+                    else if (mirroredLoadingCase.LoadType == LOAD_TYPE.Sn)
                     {
                         dr = comb.CombinationTable.Rows.Find(mirroredLoadingCase.Name);
                         if (rConstruction.Altitude > 1000000)
-                            dr[1] = db.Get_Psi_Value(PSI_SOURCE_SELECTOR.INLAND, PSI_SELECTOR.PSITWO);
+                            dr[1] = db.Get_Psi_Value(PSI_SOURCE_SELECTOR.Snow_Above_1000, PSI_SELECTOR.Psi2);
                         else
-                            dr[1] = db.Get_Psi_Value(PSI_SOURCE_SELECTOR.COASTAL, PSI_SELECTOR.PSITWO);
+                            dr[1] = db.Get_Psi_Value(PSI_SOURCE_SELECTOR.Snow_Below_1000, PSI_SELECTOR.Psi2);
                     }
                     // This is a separate if, not an else-if, so it is evaluated even after the Q
                     // or Q_w branch has run. The following else-if is reached for Q and Q_w cases
                     // too, but does not match them.
-                    if (mirroredLoadingCase.LoadType == LOAD_TYPE.Q_t)
+                    if (mirroredLoadingCase.LoadType == LOAD_TYPE.W)
                     {
                         dr = comb.CombinationTable.Rows.Find(mirroredLoadingCase.Name);
-                        dr[1] = db.Get_Psi_Value(PSI_SOURCE_SELECTOR.NORTH, PSI_SELECTOR.PSITWO);
+                        dr[1] = db.Get_Psi_Value(PSI_SOURCE_SELECTOR.Wind, PSI_SELECTOR.Psi2);
                     }
                     else if (mirroredLoadingCase.LoadType == LOAD_TYPE.E || mirroredLoadingCase.LoadType == LOAD_TYPE.G)
                     {
@@ -877,9 +872,9 @@ namespace EC4_Slab.Operation_Objects
             for (int l = 0; l < nloads; l++)
             {
                 lcase = (EC4_Slab.Construction_Data_Structure.Composite_Children.LoadingCase)rConstruction.ActiveSlab.LoadingCases[l];
-                if (lcase.LoadApplicationPhase == LOAD_APPLICATION_PHASE.CONSTRUCTION)
+                if (lcase.LoadApplicationPhase == LOAD_APPLICATION_PHASE.BEFORE_CONCRETE_APPLICATION)
                 {
-                    if (lcase.LoadType == LOAD_TYPE.Q_c || lcase.LoadType == LOAD_TYPE.G)
+                    if (lcase.LoadType == LOAD_TYPE.Qser || lcase.LoadType == LOAD_TYPE.G)
                     {
                         k++;
                     }
@@ -894,23 +889,23 @@ namespace EC4_Slab.Operation_Objects
             for (int j = 0; j < r.Count; j++)
             {
                 comb = new Combination(res.GetString("NAME_CONSTRUCTION_PHASE_BASIC") + " " + counter++, new Vector(0, 0, 0),
-                LIMIT_STATE.SLS_DECOMPRESSION, rConstruction.Mediator);
+                LIMIT_STATE.SLS, rConstruction.Mediator);
                 add = new AddCommandBase(rConstruction, comb, false);
                 add.Execute();
-                comb.Phase = CONSTRUCTION_PHASE.CONSTRUCTION_PHASE_BASIC;
-                comb.Type = COMB_TYPE.FUNDAMENTAL;
+                comb.Phase = CONSTRUCTION_PHASE.CONSTRUCTION;
+                comb.Type = COMB_TYPE.BASIC;
 
                 // n advances for each construction-phase G or Q_c case in loading-case order,
                 // matching the counting loop.
                 for (int l = 0; l < nloads; l++)
                 {
                     lcase = (EC4_Slab.Construction_Data_Structure.Composite_Children.LoadingCase)rConstruction.ActiveSlab.LoadingCases[l];
-                    if (lcase.LoadApplicationPhase == LOAD_APPLICATION_PHASE.CONSTRUCTION)
+                    if (lcase.LoadApplicationPhase == LOAD_APPLICATION_PHASE.BEFORE_CONCRETE_APPLICATION)
                     {
-                        if (lcase.LoadType == LOAD_TYPE.G || lcase.LoadType == LOAD_TYPE.Q_c)
+                        if (lcase.LoadType == LOAD_TYPE.G || lcase.LoadType == LOAD_TYPE.Qser)
                         {
                             dr = comb.CombinationTable.Rows.Find(lcase.Name);
-                            if (lcase.LoadType == LOAD_TYPE.G && lcase.LoadApplicationPhase == LOAD_APPLICATION_PHASE.CONSTRUCTION)
+                            if (lcase.LoadType == LOAD_TYPE.G && lcase.LoadApplicationPhase == LOAD_APPLICATION_PHASE.BEFORE_CONCRETE_APPLICATION)
                             {
                                 // Permanent loads take 1 before the self-weight scaling below.
                                 dr[1] = 1;
@@ -923,7 +918,7 @@ namespace EC4_Slab.Operation_Objects
                                     dr[1] = Math.Round(pw * (double)dr[1] / pr, 4);
                                 }
                             }
-                            else if (lcase.LoadType == LOAD_TYPE.Q_c)
+                            else if (lcase.LoadType == LOAD_TYPE.Qser)
                             {
                                 // Picks 1 or 0 according to the row entry at this case's position.
                                 dr[1] = y1[((int[])r[j])[n]];
@@ -953,15 +948,15 @@ namespace EC4_Slab.Operation_Objects
 
                 //Συνδυασμοί χωρίς φορτίο
                 comb = new Combination(res.GetString("NAME_CONSTRUCTION_PHASE_BASIC") + " " + counter++, new Vector(0, 0, 0),
-                LIMIT_STATE.SLS_DECOMPRESSION, rConstruction.Mediator);
+                LIMIT_STATE.SLS, rConstruction.Mediator);
                 add = new AddCommandBase(rConstruction, comb, false);
                 add.Execute();
-                comb.Phase = CONSTRUCTION_PHASE.CONSTRUCTION_PHASE_BASIC;
-                comb.Type = COMB_TYPE.FUNDAMENTAL;
+                comb.Phase = CONSTRUCTION_PHASE.CONSTRUCTION;
+                comb.Type = COMB_TYPE.BASIC;
                 for (int l = 0; l < nloads; l++)
                 {
                     lcase = (EC4_Slab.Construction_Data_Structure.Composite_Children.LoadingCase)rConstruction.ActiveSlab.LoadingCases[l];
-                    if (lcase.LoadApplicationPhase == LOAD_APPLICATION_PHASE.CONSTRUCTION &&
+                    if (lcase.LoadApplicationPhase == LOAD_APPLICATION_PHASE.BEFORE_CONCRETE_APPLICATION &&
                         lcase.LoadType == LOAD_TYPE.G)
                     {
                         dr = comb.CombinationTable.Rows.Find(lcase.Name);
@@ -1031,9 +1026,9 @@ namespace EC4_Slab.Operation_Objects
                 // k counts G and Q_discomfort as well, so the row length covers every case that
                 // the inner loop advances n for.
                 if (
-                  lcase.LoadType == LOAD_TYPE.G || lcase.LoadType == LOAD_TYPE.Q_discomfort ||
-                  lcase.LoadType == LOAD_TYPE.Q || lcase.LoadType == LOAD_TYPE.Q_w || lcase.LoadType == LOAD_TYPE.Q_t ||
-                  lcase.LoadType == LOAD_TYPE.Q_s)
+                  lcase.LoadType == LOAD_TYPE.G || lcase.LoadType == LOAD_TYPE.S ||
+                  lcase.LoadType == LOAD_TYPE.Q || lcase.LoadType == LOAD_TYPE.Sn || lcase.LoadType == LOAD_TYPE.W ||
+                  lcase.LoadType == LOAD_TYPE.T)
                 {
                     //Ανάλογα με το είδος του φορτίου που λαμβάνεται επιλέγεται ένα ψ-value από 
                     //την ανάλογη κλάση της DatabaseFacade. Ολα τα ψ-values αποθηκεύονται σε έναν
@@ -1043,27 +1038,27 @@ namespace EC4_Slab.Operation_Objects
                 if (lcase.LoadType == LOAD_TYPE.Q)
                 {
                     qloadsCount++;
-                    psi2s.Add(db.Get_Psi_Value(rConstruction.ActiveSlab.BuildingType, PSI_SELECTOR.PSIZERO,
+                    psi2s.Add(db.Get_Psi_Value(rConstruction.ActiveSlab.BuildingType, PSI_SELECTOR.Psi0,
                     rConstruction.ActiveSlab.Roof_Or_Floor));
                 }
-                else if (lcase.LoadType == LOAD_TYPE.Q_w)
+                else if (lcase.LoadType == LOAD_TYPE.Sn)
                 {
                     qloadsCount++;
                     if (rConstruction.Altitude > 1000000)
-                        psi2s.Add(db.Get_Psi_Value(PSI_SOURCE_SELECTOR.INLAND, PSI_SELECTOR.PSIZERO));
+                        psi2s.Add(db.Get_Psi_Value(PSI_SOURCE_SELECTOR.Snow_Above_1000, PSI_SELECTOR.Psi0));
                     else
-                        psi2s.Add(db.Get_Psi_Value(PSI_SOURCE_SELECTOR.COASTAL, PSI_SELECTOR.PSIZERO));
+                        psi2s.Add(db.Get_Psi_Value(PSI_SOURCE_SELECTOR.Snow_Below_1000, PSI_SELECTOR.Psi0));
                 }
-                else if (lcase.LoadType == LOAD_TYPE.Q_t)
+                else if (lcase.LoadType == LOAD_TYPE.W)
                 {
                     qloadsCount++;
-                    psi2s.Add(db.Get_Psi_Value(PSI_SOURCE_SELECTOR.NORTH, PSI_SELECTOR.PSIZERO));
+                    psi2s.Add(db.Get_Psi_Value(PSI_SOURCE_SELECTOR.Wind, PSI_SELECTOR.Psi0));
                 }
-                else if (lcase.LoadType == LOAD_TYPE.Q_s)
+                else if (lcase.LoadType == LOAD_TYPE.T)
                 {
                     qloadsCount++;
                     // Snow-type actions draw ψ0 from their own category.
-                    psi2s.Add(db.Get_Psi_Value(PSI_SOURCE_SELECTOR.CAT_H, PSI_SELECTOR.PSIZERO));
+                    psi2s.Add(db.Get_Psi_Value(PSI_SOURCE_SELECTOR.Temperature, PSI_SELECTOR.Psi0));
                 }
             }
             qcomb = new int[k];
@@ -1078,28 +1073,28 @@ namespace EC4_Slab.Operation_Objects
                 // Only variable actions drive the outer loop, so a slab with no such action
                 // produces no mixed-phase SLS combination.
                 if (lcase.LoadType == LOAD_TYPE.Q ||
-                    lcase.LoadType == LOAD_TYPE.Q_w || lcase.LoadType == LOAD_TYPE.Q_t ||
-                    lcase.LoadType == LOAD_TYPE.Q_s)
+                    lcase.LoadType == LOAD_TYPE.Sn || lcase.LoadType == LOAD_TYPE.W ||
+                    lcase.LoadType == LOAD_TYPE.T)
                 {
                     for (int j = 0; j < r.Count; j++)
                     {
                         comb = new Combination(res.GetString("NAME_MIXED_PHASE_BASIC") + " " + counter++, new Vector(0, 0, 0),
-                        LIMIT_STATE.SLS_DECOMPRESSION, rConstruction.Mediator);
+                        LIMIT_STATE.SLS, rConstruction.Mediator);
                         add = new AddCommandBase(rConstruction, comb, false);
                         add.Execute();
-                        comb.Phase = CONSTRUCTION_PHASE.MIXED_PHASE;
-                        comb.Type = COMB_TYPE.FUNDAMENTAL;
+                        comb.Phase = CONSTRUCTION_PHASE.MIXED;
+                        comb.Type = COMB_TYPE.BASIC;
 
                         //Συνδυασμοί με φορτίο
                         for (int i = 0; i < nloads; i++)
                         {
                             mirroredLoadingCase = (EC4_Slab.Construction_Data_Structure.Composite_Children.LoadingCase)rConstruction.ActiveSlab.LoadingCases[i];
-                            if (mirroredLoadingCase.LoadType == LOAD_TYPE.G || mirroredLoadingCase.LoadType == LOAD_TYPE.Q_discomfort ||
-                                mirroredLoadingCase.LoadType == LOAD_TYPE.Q || mirroredLoadingCase.LoadType == LOAD_TYPE.Q_w ||
-                                mirroredLoadingCase.LoadType == LOAD_TYPE.Q_t || mirroredLoadingCase.LoadType == LOAD_TYPE.Q_s)
+                            if (mirroredLoadingCase.LoadType == LOAD_TYPE.G || mirroredLoadingCase.LoadType == LOAD_TYPE.S ||
+                                mirroredLoadingCase.LoadType == LOAD_TYPE.Q || mirroredLoadingCase.LoadType == LOAD_TYPE.Sn ||
+                                mirroredLoadingCase.LoadType == LOAD_TYPE.W || mirroredLoadingCase.LoadType == LOAD_TYPE.T)
                             {
                                 dr = comb.CombinationTable.Rows.Find(mirroredLoadingCase.Name);
-                                if (mirroredLoadingCase.LoadType == LOAD_TYPE.G || mirroredLoadingCase.LoadType == LOAD_TYPE.Q_discomfort)
+                                if (mirroredLoadingCase.LoadType == LOAD_TYPE.G || mirroredLoadingCase.LoadType == LOAD_TYPE.S)
                                 {
                                     dr[1] = 1;
                                 }
@@ -1113,8 +1108,8 @@ namespace EC4_Slab.Operation_Objects
                                         dr[1] = 1;
                                     qlcaseCount++;
                                 }
-                                else if (mirroredLoadingCase.LoadType == LOAD_TYPE.Q_w || mirroredLoadingCase.LoadType == LOAD_TYPE.Q_t ||
-                                    mirroredLoadingCase.LoadType == LOAD_TYPE.Q_s)
+                                else if (mirroredLoadingCase.LoadType == LOAD_TYPE.Sn || mirroredLoadingCase.LoadType == LOAD_TYPE.W ||
+                                    mirroredLoadingCase.LoadType == LOAD_TYPE.T)
                                 {
                                     if (qlcaseCount != qindex)
                                         dr[1] = (double)psi2s[qlcaseCount] * y1[((int[])r[j])[n]];
@@ -1143,11 +1138,11 @@ namespace EC4_Slab.Operation_Objects
 
                         //Συνδυασμοί χωρίς φορτίο
                         comb = new Combination(res.GetString("NAME_MIXED_PHASE_BASIC") + " " + counter++, new Vector(0, 0, 0),
-                        LIMIT_STATE.SLS_DECOMPRESSION, rConstruction.Mediator);
+                        LIMIT_STATE.SLS, rConstruction.Mediator);
                         add = new AddCommandBase(rConstruction, comb, false);
                         add.Execute();
-                        comb.Phase = CONSTRUCTION_PHASE.MIXED_PHASE;
-                        comb.Type = COMB_TYPE.FUNDAMENTAL;
+                        comb.Phase = CONSTRUCTION_PHASE.MIXED;
+                        comb.Type = COMB_TYPE.BASIC;
 
                         for (int i = 0; i < nloads; i++)
                         {
@@ -1156,7 +1151,7 @@ namespace EC4_Slab.Operation_Objects
                             // identical for every row and every leading action, so only its first
                             // instance survives the uniqueness check.
                             if (
-                                mirroredLoadingCase.LoadType == LOAD_TYPE.G || mirroredLoadingCase.LoadType == LOAD_TYPE.Q_discomfort)
+                                mirroredLoadingCase.LoadType == LOAD_TYPE.G || mirroredLoadingCase.LoadType == LOAD_TYPE.S)
                             {
                                 dr = comb.CombinationTable.Rows.Find(mirroredLoadingCase.Name);
                                 dr[1] = 1;
@@ -1203,7 +1198,7 @@ namespace EC4_Slab.Operation_Objects
                         // the next stored combination is tried.
                         double d1 = (double)comb.CombinationTable.Rows[j][1];
                         double d2 = (double)inCombination.CombinationTable.Rows[j][1];
-                        if (VELRANEX_Math.CompareDouble(d1,d2, DERIVATIVE_PHYSICAL_UNITS.Dimensionless) != COMPARISON.EQUAL)
+                        if (VELRANEX_Math.CompareDouble(d1,d2, DERIVATIVE_PHYSICAL_UNITS.UNDEFINED) != COMPARISON.EQUAL)
                             break;
                         n++;
                     }
@@ -1232,13 +1227,13 @@ namespace EC4_Slab.Operation_Objects
             for (int i = 0; i < nloads; i++)
             {
                 LoadingCase lcase = (EC4_Slab.Construction_Data_Structure.Composite_Children.LoadingCase)rConstruction.ActiveSlab.LoadingCases[i];
-                if (lcase.LoadApplicationPhase == LOAD_APPLICATION_PHASE.CONSTRUCTION &&
-                    lcase.LoadType == LOAD_TYPE.Q_c)
+                if (lcase.LoadApplicationPhase == LOAD_APPLICATION_PHASE.BEFORE_CONCRETE_APPLICATION &&
+                    lcase.LoadType == LOAD_TYPE.Qser)
                 {
                     dr = inCombination.CombinationTable.Rows.Find(lcase.Name);
                     double temp = (double)dr[1];
                     // Uses the tolerant comparison, so tiny round-off values count as zero.
-                    if (VELRANEX_Math.CompareDouble(temp, 0, DERIVATIVE_PHYSICAL_UNITS.Dimensionless) != COMPARISON.EQUAL)
+                    if (VELRANEX_Math.CompareDouble(temp, 0, DERIVATIVE_PHYSICAL_UNITS.UNDEFINED) != COMPARISON.EQUAL)
                         counter++;
                     if (counter == 2)
                         return true;
@@ -1265,7 +1260,7 @@ namespace EC4_Slab.Operation_Objects
                     {
                         double d1 = (double)comb.CombinationTable.Rows[j][1];
                         double d2 = (double)inCombination.CombinationTable.Rows[j][1];
-                        if (VELRANEX_Math.CompareDouble(d1, d2, DERIVATIVE_PHYSICAL_UNITS.Dimensionless) != COMPARISON.EQUAL)
+                        if (VELRANEX_Math.CompareDouble(d1, d2, DERIVATIVE_PHYSICAL_UNITS.UNDEFINED) != COMPARISON.EQUAL)
                             break;
                         n++;
                     }

@@ -11,10 +11,8 @@ using EC4_Slab;
 using EC4_Slab.Construction_Data_Structure;
 using EC4_Slab.Construction_Data_Structure.Leaf_Children;
 using EC4_Slab.Construction_Data_Structure.Composite_Children;
-using EC4_Slab.Construction_Data_Structure.Composite_Children_Collections;
 using EC4_Slab.EC4SlabApp;
 using EC4_Slab.Construction_Data_Structure.Section;
-using EC4.BaseTypes.FemProcessor;
 
 namespace EC4_Slab.Operation_Objects
 {
@@ -82,7 +80,7 @@ namespace EC4_Slab.Operation_Objects
             // ConsideratioNN: construction phases are currently hard-coded to work with numbers 1 and 2
 
 
-            if (currentCombination.Phase == CONSTRUCTION_PHASE.CONSTR)
+            if (currentCombination.Phase == CONSTRUCTION_PHASE.CONSTRUCTION)
             {
                 dmax_factor = r_Construction.deformation_dmax_factor_CONSTR;
                 d2_factor = r_Construction.deformation_d2_factor_CONSTR;
@@ -224,7 +222,7 @@ namespace EC4_Slab.Operation_Objects
             for (int CombinationsCount = 0; CombinationsCount < r_Construction.ActiveSlab.SLSCombinations.NumberOfChildren; CombinationsCount++)
             {
                 thisCombination = (Combination)r_Construction.ActiveSlab.SLSCombinations[CombinationsCount];
-                if ((mixte == true && thisCombination.Phase == CONSTRUCTION_PHASE.MIXTE) || (constr == true && thisCombination.Phase == CONSTRUCTION_PHASE.CONSTR))
+                if ((mixte == true && thisCombination.Phase == CONSTRUCTION_PHASE.MIXED) || (constr == true && thisCombination.Phase == CONSTRUCTION_PHASE.CONSTRUCTION))
                 {
 
                     // Check overwrites m_Results, so it must be read inside this loop before the
@@ -261,8 +259,8 @@ namespace EC4_Slab.Operation_Objects
             PointF[] results = new PointF[m_Results.Rows.Count];
             for (int i = 0; i < m_Results.Rows.Count; i++)
             {
-                results[i].X = (float)CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.Length, Math.Round(Convert.ToSingle(m_Results.Rows[i]["Coordinate"]), CCS_Number.X_Plot_mm_Decimals));
-                results[i].Y = (float)CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.Length, Convert.ToSingle(m_Results.Rows[i]["Delta_Max"]));
+                results[i].X = (float)CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.ULENGTH, Math.Round(Convert.ToSingle(m_Results.Rows[i]["Coordinate"]), CCS_Number.X_Plot_mm_Decimals));
+                results[i].Y = (float)CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.ULENGTH, Convert.ToSingle(m_Results.Rows[i]["Delta_Max"]));
             }
             return results;
         }
@@ -271,8 +269,8 @@ namespace EC4_Slab.Operation_Objects
             PointF[] results = new PointF[m_Results.Rows.Count];
             for (int i = 0; i < m_Results.Rows.Count; i++)
             {
-                results[i].X = (float)CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.Length, Math.Round(Convert.ToSingle(m_Results.Rows[i]["Coordinate"]), CCS_Number.X_Plot_mm_Decimals));
-                results[i].Y = (float)CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.Length, Convert.ToSingle(m_Results.Rows[i]["Delta_2"]));
+                results[i].X = (float)CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.ULENGTH, Math.Round(Convert.ToSingle(m_Results.Rows[i]["Coordinate"]), CCS_Number.X_Plot_mm_Decimals));
+                results[i].Y = (float)CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.ULENGTH, Convert.ToSingle(m_Results.Rows[i]["Delta_2"]));
             }
             return results;
         }
@@ -281,8 +279,8 @@ namespace EC4_Slab.Operation_Objects
             PointF[] results = new PointF[m_Results.Rows.Count];
             for (int i = 0; i < m_Results.Rows.Count; i++)
             {
-                results[i].X = (float)CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.Length, Math.Round(Convert.ToSingle(m_Results.Rows[i]["Coordinate"]), CCS_Number.X_Plot_mm_Decimals));
-                results[i].Y = (float)CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.Length, Convert.ToSingle(m_Results.Rows[i]["Generated_dy"]));
+                results[i].X = (float)CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.ULENGTH, Math.Round(Convert.ToSingle(m_Results.Rows[i]["Coordinate"]), CCS_Number.X_Plot_mm_Decimals));
+                results[i].Y = (float)CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.ULENGTH, Convert.ToSingle(m_Results.Rows[i]["Generated_dy"]));
             }
             return results;
         }
@@ -291,8 +289,8 @@ namespace EC4_Slab.Operation_Objects
             PointF[] results = new PointF[m_Results.Rows.Count];
             for (int i = 0; i < m_Results.Rows.Count; i++)
             {
-                results[i].X = (float)CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.Length, Math.Round(Convert.ToSingle(m_Results.Rows[i]["Coordinate"]), CCS_Number.X_Plot_mm_Decimals));
-                results[i].Y = (float)CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.Length, Convert.ToSingle(m_Results.Rows[i]["Dy_Member_Left_Right"]));
+                results[i].X = (float)CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.ULENGTH, Math.Round(Convert.ToSingle(m_Results.Rows[i]["Coordinate"]), CCS_Number.X_Plot_mm_Decimals));
+                results[i].Y = (float)CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.ULENGTH, Convert.ToSingle(m_Results.Rows[i]["Dy_Member_Left_Right"]));
             }
             return results;
         }
@@ -301,7 +299,7 @@ namespace EC4_Slab.Operation_Objects
             PointF[] results = new PointF[m_Envelope_Results.Rows.Count];
             for (int i = 0; i < m_Envelope_Results.Rows.Count; i++)
             {
-                results[i].X = (float)CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.Length, Math.Round(Convert.ToSingle(m_Envelope_Results.Rows[i]["Coordinate"]), CCS_Number.X_Plot_mm_Decimals));
+                results[i].X = (float)CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.ULENGTH, Math.Round(Convert.ToSingle(m_Envelope_Results.Rows[i]["Coordinate"]), CCS_Number.X_Plot_mm_Decimals));
                 // Y is a dimensionless ratio, so unlike the other plots it is not unit-converted.
                 results[i].Y = Convert.ToSingle(m_Envelope_Results.Rows[i]["Envelope"]);
             }
@@ -335,7 +333,7 @@ namespace EC4_Slab.Operation_Objects
             // Displacements are looked up by the combination's position in the SLS list.
             // DISPLACEMENTS[1] is read as the vertical component.
             DISPLACEMENTS_REC[] PuntualDisplacements =
-                        Res.GetDisplacementsResults(r_Construction.ActiveSlab.SLSCombinations.GetPositionInList(currentCombination), RESULT_SOURCE.Combination, out succeeded);
+                        Res.GetDisplacementsResults(r_Construction.ActiveSlab.SLSCombinations.GetPositionInList(currentCombination), RESULT_SOURCE.Comb_SLS, out succeeded);
 
             for (int i = 0; i < r_Construction.ActiveSlab.MeshedModel.Members.Length; i++)
             {
@@ -384,10 +382,10 @@ namespace EC4_Slab.Operation_Objects
                 // Every loading case needs a row in the combination table keyed by its name. A
                 // missing row makes Find return null and this line throws.
                 memberFactorInCombination = (double)currentCombination.CombinationTable.Rows.Find(thisLoadingCase.Name)[1];
-                if (thisLoadingCase.LoadType != LOAD_TYPE.PERMANENT_LOAD)
+                if (thisLoadingCase.LoadType != LOAD_TYPE.G)
                 {
                     bool succeeded;
-                    Dy = Res.GetDisplacementsResults(r_Construction.ActiveSlab.LoadingCases.GetPositionInList(thisLoadingCase), RESULT_SOURCE.Loadingcase, out succeeded);
+                    Dy = Res.GetDisplacementsResults(r_Construction.ActiveSlab.LoadingCases.GetPositionInList(thisLoadingCase), RESULT_SOURCE.LC_SLS, out succeeded);
                     for (int j = 0; j < r_Construction.ActiveSlab.MeshedModel.Nodes.Length; j++)
                     {
                         // For example, factors 1.0 and 0.5 on displacements of -4 and -2 give -5.

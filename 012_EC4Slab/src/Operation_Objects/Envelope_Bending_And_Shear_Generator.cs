@@ -52,7 +52,7 @@ namespace EC4_Slab.Operation_Objects
 
 			for (int i = 0; i < result.Length; i++)
 			{
-				result[i].X = (float)CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.DIST, Math.Round(result[i].X, CCS_Number.X_Plot_mm_Decimals));
+				result[i].X = (float)CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.ULENGTH, Math.Round(result[i].X, CCS_Number.X_Plot_mm_Decimals));
 			}
 
 			return result;
@@ -64,7 +64,7 @@ namespace EC4_Slab.Operation_Objects
 
 			for (int i = 0; i < result.Length; i++)
 			{
-				result[i].X = (float)CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.DIST, Math.Round(result[i].X, CCS_Number.X_Plot_mm_Decimals));
+				result[i].X = (float)CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.ULENGTH, Math.Round(result[i].X, CCS_Number.X_Plot_mm_Decimals));
 			}
 
 			return result;
@@ -144,8 +144,8 @@ namespace EC4_Slab.Operation_Objects
 			PointF[] Mel_neg = null;
 			PointF[] vrdPts = null;
 
-			Mel_pos = isoManager.GetMelResults(SLAB_MEL_SELECTOR.Mplp, true);
-			Mel_neg = isoManager.GetMelResults(SLAB_MEL_SELECTOR.Mnep, true);
+			Mel_pos = isoManager.GetMelResults(SLAB_MEL_SELECTOR.M_Positive, true);
+			Mel_neg = isoManager.GetMelResults(SLAB_MEL_SELECTOR.M_Negative, true);
 			vrdPts = isoManager.GetVrdResults(true, true, 1.0f);
 
 			//populate combIndicies it will be used later to write in the results table
@@ -154,7 +154,7 @@ namespace EC4_Slab.Operation_Objects
 				Combination combination = Slab.ULSCombinations[i] as Combination;
 				switch (combination.Phase)
 				{
-					case CONSTRUCTION_PHASE.USER_MIXTE:
+					case CONSTRUCTION_PHASE.MIXED:
 						if (mixte)
 						{
 							if (fire)
@@ -208,13 +208,13 @@ namespace EC4_Slab.Operation_Objects
 				PointF[] VRd = vrder.get_upper_VRd_Array(out vrdOk, comb);
 
 				Combination combConstruct = (EC4_Slab.Construction_Data_Structure.Leaf_Children.Combination)Slab.ULSCombinations[comb];
-				forcesRes = Res.GetForcesRecULS(comb, ref fileExists);
-				stressesRes = Res.GetStressesResults(comb, RESULT_SOURCE.ULSRS, ref fileExists);
+				forcesRes = Res.GetForcesRecULS(comb, out fileExists);
+				stressesRes = Res.GetStressesResults(comb, RESULT_SOURCE.ULSRS, out fileExists);
 				int j = 0;
 				for (int m = 0; m < Slab.MeshedModel.Members.Length; m++)
 				{
 					//first node
-					if (combConstruct.Phase == EC4.BaseTypes.CONSTRUCTION_PHASE.USER_MIXTE)
+					if (combConstruct.Phase == EC4.BaseTypes.CONSTRUCTION_PHASE.MIXED)
 					{
 						currentKappa = Get_Kappa(NODE_CHOICE.LEFT, ref classRes, ref forcesRes, ref stressesRes, m);
 						currentDelta = Get_Delta(NODE_CHOICE.LEFT, ref forcesRes, VRd, m);
@@ -240,7 +240,7 @@ namespace EC4_Slab.Operation_Objects
 					j += 1;
 
 					//second node
-					if (combConstruct.Phase == EC4.BaseTypes.CONSTRUCTION_PHASE.USER_MIXTE)
+					if (combConstruct.Phase == EC4.BaseTypes.CONSTRUCTION_PHASE.MIXED)
 					{
 						currentKappa = Get_Kappa(NODE_CHOICE.RIGHT, ref classRes, ref forcesRes, ref stressesRes, m);
 						currentDelta = Get_Delta(NODE_CHOICE.RIGHT, ref forcesRes, VRd, m);

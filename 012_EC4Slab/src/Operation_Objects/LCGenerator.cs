@@ -75,8 +75,8 @@ namespace EC4_Slab.Operation_Objects
 			addCommand = new AddCommand(inConstruction,iLoadingCase, false);
 			addCommand.Execute();
 
-			iLoadingCase.LoadApplicationPhase =  LOAD_APPLICATION_PHASE.PHASE_ONE;
-			iLoadingCase.LoadType = LOAD_TYPE.PERMANENT;
+			iLoadingCase.LoadApplicationPhase =  LOAD_APPLICATION_PHASE.BEFORE_CONCRETE_APPLICATION;
+			iLoadingCase.LoadType = LOAD_TYPE.G;
 
 			// the loading case will contain one DistributedLoad per section region
 			for (int i=0; i<numberOfConcretRegions; i++)	
@@ -141,7 +141,7 @@ namespace EC4_Slab.Operation_Objects
 			// already been applied.
 			CALCULATION_END_RESULTS result = kernelFacade.GetDisplacementsForSelfLoadsComputation(inConstruction, false, 1, out displacements, RESULT_SOURCE.SLS);
 			
-			if (result == CALCULATION_END_RESULTS.HAPPY)
+			if (result == CALCULATION_END_RESULTS.SUCCEEDED)
 			{
 				ArrayList regionDispRes = new ArrayList();
 				int numberOfNodes = slab.MeshedModel.Nodes.Length;
@@ -208,8 +208,8 @@ namespace EC4_Slab.Operation_Objects
 				addCommand.Execute();
 				Commands.Add(addCommand);
 
-				iLoadingCase.LoadApplicationPhase =  LOAD_APPLICATION_PHASE.PHASE_ONE;
-				iLoadingCase.LoadType = LOAD_TYPE.PERMANENT;
+				iLoadingCase.LoadApplicationPhase =  LOAD_APPLICATION_PHASE.BEFORE_CONCRETE_APPLICATION;
+				iLoadingCase.LoadType = LOAD_TYPE.G;
 				iLoadingCase.IsSelfWeights = true;
 
 				bool pondingConsidered = false;
@@ -300,8 +300,8 @@ namespace EC4_Slab.Operation_Objects
 			addCommand.Execute();
 			Commands.Add(addCommand);
 
-			iLoadingCase.LoadApplicationPhase =  LOAD_APPLICATION_PHASE.PHASE_ONE;
-			iLoadingCase.LoadType = LOAD_TYPE.CONSTRUCTION;
+			iLoadingCase.LoadApplicationPhase =  LOAD_APPLICATION_PHASE.BEFORE_CONCRETE_APPLICATION;
+			iLoadingCase.LoadType = LOAD_TYPE.Qser;
 
 			distLoad = new DistributedLoad(resources.GetString("NAME_DISTRIBUTED_LOAD_QSER")+" 0",
 				new Vector(0,0,0), slab.Length, qSer,qSer, inConstruction.Mediator);
@@ -422,8 +422,8 @@ namespace EC4_Slab.Operation_Objects
 			addCommand.Execute();
 			Commands.Add(addCommand);
 
-			iLoadingCase.LoadApplicationPhase =  LOAD_APPLICATION_PHASE.PHASE_ONE;
-			iLoadingCase.LoadType = LOAD_TYPE.CONSTRUCTION;
+			iLoadingCase.LoadApplicationPhase =  LOAD_APPLICATION_PHASE.BEFORE_CONCRETE_APPLICATION;
+			iLoadingCase.LoadType = LOAD_TYPE.Qser;
 
 			distLoad = new DistributedLoad(resources.GetString("NAME_DISTRIBUTED_LOAD_QSER")+" 0",
 				new Vector(0,0,0), slab.Length, qSer,qSer, inConstruction.Mediator);
@@ -472,8 +472,8 @@ namespace EC4_Slab.Operation_Objects
 			addCommand.Execute();
 			Commands.Add(addCommand);
 
-			iLoadingCase.LoadApplicationPhase = LOAD_APPLICATION_PHASE.PHASE_TWO;
-			iLoadingCase.LoadType = LOAD_TYPE.PERMANENT;
+			iLoadingCase.LoadApplicationPhase = LOAD_APPLICATION_PHASE.AFTER_CONCRETE_APPLICATION;
+			iLoadingCase.LoadType = LOAD_TYPE.G;
 			//Création charge permanente sur la longueur
 
 			distLoad = new DistributedLoad(resources.GetString("NAME_DISTRIBUTED_LOAD_PERMANENT")+" 0",
@@ -502,14 +502,14 @@ namespace EC4_Slab.Operation_Objects
 				addCommand.Execute();
 				Commands.Add(addCommand);
 
-				iLoadingCase.LoadApplicationPhase = LOAD_APPLICATION_PHASE.PHASE_TWO;
-				iLoadingCase.LoadType = LOAD_TYPE.SNOW;
+				iLoadingCase.LoadApplicationPhase = LOAD_APPLICATION_PHASE.AFTER_CONCRETE_APPLICATION;
+				iLoadingCase.LoadType = LOAD_TYPE.Sn;
 
 				double hDivided1000 = inConstruction.Altitude/1000.0;
 				int zoneFactor = 0;
-				if(inConstruction.Zone == ZONE.A) zoneFactor = 1;
-				if(inConstruction.Zone == ZONE.B) zoneFactor = 3;
-				if(inConstruction.Zone == ZONE.C) zoneFactor = 4;
+				if(inConstruction.Zone == ZONE.ZONE_1) zoneFactor = 1;
+				if(inConstruction.Zone == ZONE.ZONE_3) zoneFactor = 3;
+				if(inConstruction.Zone == ZONE.ZONE_4) zoneFactor = 4;
 				// zoneFactor stays 0 for any zone other than A, B or C, giving a negative base
 				// value of -0.03 and thus an upward load after the sign flip. Altitude is divided
 				// by 1000 and then by 917 inside the square.
@@ -542,8 +542,8 @@ namespace EC4_Slab.Operation_Objects
 			addCommand.Execute();
 			Commands.Add(addCommand);
 
-			iLoadingCase.LoadApplicationPhase =  LOAD_APPLICATION_PHASE.PHASE_TWO;
-			iLoadingCase.LoadType = LOAD_TYPE.LIVE;
+			iLoadingCase.LoadApplicationPhase =  LOAD_APPLICATION_PHASE.AFTER_CONCRETE_APPLICATION;
+			iLoadingCase.LoadType = LOAD_TYPE.Q;
 
 			// The stored value is positive; it is negated so the load acts downward like the
 			// others.

@@ -81,9 +81,9 @@ namespace EC4_Slab.Operation_Objects
                   // N supplies only the compressive part and is used to find the minimum
                   // compression per region; Ns and N1 both hold the full force, one for the
                   // support ratios and one for the plotted points.
-                  PointF[] N = m_Res.GetForces(RESULT_SOURCE.ULS, FORCES_SELECTOR.ONLY_COMPRESSIVE, index, units:false);
-                  PointF[] Ns = m_Res.GetForces(RESULT_SOURCE.ULS, FORCES_SELECTOR.FULL_ONLY, index, units:false);
-                  PointF[] N1 = m_Res.GetForces(RESULT_SOURCE.ULS, FORCES_SELECTOR.FULL_ONLY, index, units:false);
+                  PointF[] N = m_Res.GetForces(RESULT_SOURCE.Comb_ULS, FORCES_SELECTOR.ONLY_COMPRESSIVE, index, units:false);
+                  PointF[] Ns = m_Res.GetForces(RESULT_SOURCE.Comb_ULS, FORCES_SELECTOR.FULL_ONLY, index, units:false);
+                  PointF[] N1 = m_Res.GetForces(RESULT_SOURCE.Comb_ULS, FORCES_SELECTOR.FULL_ONLY, index, units:false);
 
                   int PUT = 0;
                   int numSR = m_ActiveSlab.SectionRegions.NumberOfChildren;
@@ -211,7 +211,7 @@ namespace EC4_Slab.Operation_Objects
                         {
                               if (units)
                               {
-                                    res[PUT].X = (float)CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.NONE, N1[PUT].X);
+                                    res[PUT].X = (float)CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.UNDEFINED, N1[PUT].X);
                               }
                               else
                               {
@@ -231,7 +231,7 @@ namespace EC4_Slab.Operation_Objects
 
                               if (units)
                               {
-                                    res[PUT].X = (float)CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.NONE, N1[PUT].X);
+                                    res[PUT].X = (float)CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.UNDEFINED, N1[PUT].X);
                               }
                               else
                               {
@@ -292,7 +292,7 @@ namespace EC4_Slab.Operation_Objects
                   for (int i = 0; i < m_ActiveSlab.ULSCombinations.NumberOfChildren; i++)
                   {
                         Combination ulsc = (Combination)m_ActiveSlab.ULSCombinations[i];
-                        if (ulsc.Phase == CONSTRUCTION_PHASE._2_COMPOSITE_SLAB)
+                        if (ulsc.Phase == CONSTRUCTION_PHASE.MIXED)
                         {
                               // The index passed on is the position among all ULS combinations,
                               // not only the composite ones.

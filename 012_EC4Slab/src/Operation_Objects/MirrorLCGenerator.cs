@@ -2,27 +2,13 @@ using System.Collections;
 using System.Data;
 using System.Windows.Forms;
 using EC4;
-using EC4.Applications.StartApplication;
 using EC4.BaseTypes;
-using EC4.Start.Forms;
 using Global_Classes;
 using EC4_Slab.Meshed_Data_Structure;
 using EC4_Slab.Construction_Data_Structure;
 using EC4_Slab.Construction_Data_Structure.Leaf_Children;
 using EC4_Slab.Construction_Data_Structure.Composite_Children;
 using EC4_Slab.EC4SlabApp;
-using EC4_Slab.Kernel_Wrapper;
-using EC4_Slab.Crack_Width_Response;
-using EC4_Slab.Longitudinal_Shear_Response;
-using EC4_Slab.Deformation_Limit_Response;
-using EC4_Slab.Output;
-using EC4_Slab.Output.Slab.Loading.Loads;
-using EC4_Slab.Output.Composite_Beam;
-using EC4.DataTableFacade;
-using EC4_Slab.Applications.Report.Infrastructure.Managers;
-using EC4.ResultBaseClasses;
-using EC4.AnalysisFacade;
-using EC4.Document;
 using EC4.Tools;
 
 namespace EC4_Slab.Operation_Objects
@@ -59,18 +45,18 @@ namespace EC4_Slab.Operation_Objects
                 // Only construction phase load cases that are permanent or live are handled here;
                 // loadsFound counts just these, so it must follow the same order as the
                 // LCreactions rows.
-                if (! (loadcase.LoadApplicationPhase != EC4.BaseTypes.LOAD_APPLICATION_PHASE.CONSTR || (loadcase.LoadType != EC4.BaseTypes.LOAD_TYPE.PERMANENT && loadcase.LoadType != EC4.BaseTypes.LOAD_TYPE.LIVE)))
+                if (! (loadcase.LoadApplicationPhase != EC4.BaseTypes.LOAD_APPLICATION_PHASE.BEFORE_CONCRETE_APPLICATION || (loadcase.LoadType != EC4.BaseTypes.LOAD_TYPE.G && loadcase.LoadType != EC4.BaseTypes.LOAD_TYPE.Q)))
                     {
                     // Mirror cases are made only for permanent loads and are moved to the ULS
                     // phase as permanent loads.
-                    if (createMirrors && loadcase.LoadType == EC4.BaseTypes.LOAD_TYPE.PERMANENT)
+                    if (createMirrors && loadcase.LoadType == EC4.BaseTypes.LOAD_TYPE.G)
                         {
                         mirrLc = new EC4_Slab.Construction_Data_Structure.Composite_Children.LoadingCase(loadcase.Name + " " + r_res.GetString("NAME_MIRROR"), loadcase.Position, inConstruction.Mediator);
                         command = new Global_Classes.AddCommandBase(inConstruction, mirrLc, false);
                         command.Execute();
                         result.Add(command);
-                        mirrLc.LoadApplicationPhase = EC4.BaseTypes.LOAD_APPLICATION_PHASE.ULS;
-                        mirrLc.LoadType = EC4.BaseTypes.LOAD_TYPE.PERMANENT; 
+                        mirrLc.LoadApplicationPhase = EC4.BaseTypes.LOAD_APPLICATION_PHASE.AFTER_CONCRETE_APPLICATION;
+                        mirrLc.LoadType = EC4.BaseTypes.LOAD_TYPE.G; 
                         mirrLc.IsMirror = true;
                         }
                     int cntTmpSupp = 0;
@@ -103,7 +89,7 @@ namespace EC4_Slab.Operation_Objects
                         // nodes and the last column is used.
                         reaction = LCreactions[loadsFound, cntTmpSupp - 1].REAC[1];
 
-                        if (createMirrors && loadcase.LoadType == EC4.BaseTypes.LOAD_TYPE.PERMANENT)
+                        if (createMirrors && loadcase.LoadType == EC4.BaseTypes.LOAD_TYPE.G)
                             {
                             inConstruction.Select(mirrLc, false);
                             // The mirrored load acts against the reaction, so it is given the

@@ -1,4 +1,3 @@
-using EC4.Start.Forms;
 using Global_Classes;
 using EC4_Slab.Construction_Data_Structure;
 

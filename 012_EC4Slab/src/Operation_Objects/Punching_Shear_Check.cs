@@ -41,7 +41,7 @@ namespace EC4_Slab.Operation_Objects
             noOfULSCombinations = ULSCombos.NumberOfChildren;
             for (int i = 0; i < noOfULSCombinations; i++)
             {
-                if (((Combination)ULSCombos[i]).Phase != CONSTRUCTION_PHASE._2_COMPOSITE_SLAB)
+                if (((Combination)ULSCombos[i]).Phase != CONSTRUCTION_PHASE.MIXED)
                 {
                     // Removing shifts later items down, so the counter and the index both step
                     // back to examine the item that moved into this slot.

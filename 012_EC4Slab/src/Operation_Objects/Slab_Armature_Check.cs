@@ -8,7 +8,6 @@ using EC4_Slab.Construction_Data_Structure.Composite_Children;
 using EC4.Tools.Tool_Slab_Armature;
 using EC4.Tools.Tool_Slab_Armature.Objects_Tool_Slab_Armature;
 using EC3.BaseTypes;
-using EC3.BaseTypes.Interfaces;
 using Global_Classes;
 using Global_Classes.Database_Access;
 

@@ -253,7 +253,7 @@ namespace EC4_Slab.Operation_Objects
                 }
                 // A new CCS_Number is made for each row because the struct is copied into the
                 // list. Sharing one instance would make every entry point at the same time value.
-                theFireSection.ti = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.Time); // ti is a new time Number. Make it accessible to OUT module
+                theFireSection.ti = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.UTIME); // ti is a new time Number. Make it accessible to OUT module
                 theFireSection.ti.InternalValue = p_data.Output[i].ti;
 
                 resultingFire.Add(theFireSection);

@@ -2,12 +2,10 @@ using System;
 using Global_Classes;
 using System.Collections;
 using EC4_Slab.Meshed_Data_Structure;
-using EC4.Start.Application;
 using EC4_Slab.Construction_Data_Structure;
 using EC4_Slab.Construction_Data_Structure.Leaf_Children;
 using EC4_Slab.Construction_Data_Structure.Composite_Children;
 using EC4.BaseTypes;
-using EC4.Document;
 using System.Collections.Generic;
 using System.Windows.Forms;
 
@@ -55,13 +53,13 @@ namespace EC4_Slab.Operation_Objects
         public static void SortCombinationsForKernel(Construction c)
             {
             ArrayList array = new ArrayList();
-            for (int i = 0; i < ((Combinations)c.ActiveSlab.ULSCombinations).NumberOfChildren; i++)
+            for (int i = 0; i < ((Composite)c.ActiveSlab.ULSCombinations).NumberOfChildren; i++)
                 {
-                Combination comb = (Combination)((Combinations)c.ActiveSlab.ULSCombinations)[i];
+                Combination comb = (Combination)((Composite)c.ActiveSlab.ULSCombinations)[i];
                 if (comb.Type == EC4.BaseTypes.COMB_TYPE.SERVICEABILITY)
                     {
                     array.Add(comb);
-                    ((Combinations)c.ActiveSlab.ULSCombinations).Remove(comb);
+                    ((Composite)c.ActiveSlab.ULSCombinations).Remove(comb);
                     // The index steps back after removal so the item that moves into this slot is
                     // not skipped.
                     i--;
@@ -69,7 +67,7 @@ namespace EC4_Slab.Operation_Objects
                 }
             for (int i = 0; i < array.Count; i++)
                 {
-                ((Combinations)c.ActiveSlab.ULSCombinations).Add((Combination)array[i]);
+                ((Composite)c.ActiveSlab.ULSCombinations).Add((Combination)array[i]);
                 }
             }
 

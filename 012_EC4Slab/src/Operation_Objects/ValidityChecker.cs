@@ -33,12 +33,12 @@ namespace EC4_Slab.Operation_Objects
 				// and not by reference.
 				if (list.IndexOf(t)>=0)
 				{
-					return EC4.BaseTypes.SUPPORT_VALIDITY_RESULTS.AT_THE_SAME_POSITION;
+					return EC4.BaseTypes.SUPPORT_VALIDITY_RESULTS.SUPPORT_OVERLAPS_OTHER_SUPPORT;
 				}
 				// Both ends are inclusive: a support at 0 or exactly at the slab length passes.
 				if (t < 0.0 || t > s.Length)
 				{
-					return EC4.BaseTypes.SUPPORT_VALIDITY_RESULTS.OUT_OF_BEAM;
+					return EC4.BaseTypes.SUPPORT_VALIDITY_RESULTS.SUPPORT_IS_OUTSIDE;
 				}
 				list.Add(t);
 			}
@@ -49,15 +49,15 @@ namespace EC4_Slab.Operation_Objects
 				double t = s.TempSupports[q].Position.X;
 				if (list.IndexOf(t)>=0)
 				{
-					return EC4.BaseTypes.SUPPORT_VALIDITY_RESULTS.AT_THE_SAME_POSITION;
+					return EC4.BaseTypes.SUPPORT_VALIDITY_RESULTS.SUPPORT_OVERLAPS_OTHER_SUPPORT;
 				}
 				if (t < 0.0 || t > s.Length)
 				{
-					return EC4.BaseTypes.SUPPORT_VALIDITY_RESULTS.OUT_OF_BEAM;
+					return EC4.BaseTypes.SUPPORT_VALIDITY_RESULTS.SUPPORT_IS_OUTSIDE;
 				}
 				list.Add(t);
 			}
-			return EC4.BaseTypes.SUPPORT_VALIDITY_RESULTS.OK;
+			return EC4.BaseTypes.SUPPORT_VALIDITY_RESULTS.VALID;
 		}
 
 		/// <summary>
@@ -86,7 +86,7 @@ namespace EC4_Slab.Operation_Objects
 			for (int q=0; q<s.SLSCombinations.NumberOfChildren; q++)
 			{
 				c = (Combination)s.SLSCombinations[q];
-				if (c.Phase == CONSTRUCTION_PHASE.B4ULSCOMB)
+				if (c.Phase == CONSTRUCTION_PHASE.CONSTRUCTION)
 				{
 					for (int w = 0; w<listlcNames.Count; w++)
 					{
@@ -142,20 +142,20 @@ namespace EC4_Slab.Operation_Objects
 
 			if (app.WorkingFileName == null || app.WorkingFileName == "")
 			{
-				brokenRules.Add(BEAM_VALIDITY_CHECK_RESULTS.FILE_NOT_SAVED);
+				brokenRules.Add(BEAM_VALIDITY_CHECK_RESULTS.JOB_HAS_NOT_BEEN_SAVED);
 			}
 
 			// This check comes after s has already been dereferenced above, so a null slab throws
 			// before it can be reported.
 			if (s == null)
 			{
-				brokenRules.Add(BEAM_VALIDITY_CHECK_RESULTS.NO_SLAB_DEFINED);
+				brokenRules.Add(BEAM_VALIDITY_CHECK_RESULTS.THERE_ARE_NO_BEAMS);
 			}
 
 			// Only permanent supports count toward the minimum of two.
 			if (s.Supports.NumberOfChildren < 2)
 			{
-				brokenRules.Add(BEAM_VALIDITY_CHECK_RESULTS.LESS_THAN_TWO_SUPPORTS);
+				brokenRules.Add(BEAM_VALIDITY_CHECK_RESULTS.THERE_ARE_LESS_THAN_TWO_SUPPORTS);
 			}
 
 			SECTION_TYPE_VALIDITY_RESULTS res;
@@ -167,9 +167,9 @@ namespace EC4_Slab.Operation_Objects
 				// reported once per region.
 				st = (SectionType)c.Sections[((SectionRegion)s.SectionRegions[q]).Section_ID];
 				res = ValidityChecker.CheckSectionTypeValidity(st);
-				if (res != EC4.BaseTypes.SECTION_TYPE_VALIDITY_RESULTS.OK)
+				if (res != EC4.BaseTypes.SECTION_TYPE_VALIDITY_RESULTS.VALID)
 				{
-					brokenRules.Add(BEAM_VALIDITY_CHECK_RESULTS.SECTION_TYPE_INVALID);
+					brokenRules.Add(BEAM_VALIDITY_CHECK_RESULTS.SOME_SECTION_TYPE_IS_INVALID);
 					brokenSecIDList.Add(((SectionRegion)s.SectionRegions[q]).Section_ID);
 					brokenSecValsList.Add(res);
 				}
@@ -180,9 +180,9 @@ namespace EC4_Slab.Operation_Objects
 			for (int q=0; q<suppCount; q++)
 			{
 				EC4.BaseTypes.SUPPORT_VALIDITY_RESULTS res11 = ValidityChecker.CheckValidity((EC4_Slab.Construction_Data_Structure.Leaf_Children.Support)s.Supports[q], s);
-				if (res11 != EC4.BaseTypes.SUPPORT_VALIDITY_RESULTS.OK)
+				if (res11 != EC4.BaseTypes.SUPPORT_VALIDITY_RESULTS.VALID)
 				{
-					brokenRules.Add(BEAM_VALIDITY_CHECK_RESULTS.SUPPORT_INVALID);
+					brokenRules.Add(BEAM_VALIDITY_CHECK_RESULTS.SOME_SUPPORT_IS_INVALID);
 					brokenSuppNamesList.Add(s.Supports[q].Name);
 					brokenSuppValsList.Add(res11);
 				}
@@ -202,12 +202,12 @@ namespace EC4_Slab.Operation_Objects
 
 			if (fnumber < 1)
 			{
-				brokenRules.Add(BEAM_VALIDITY_CHECK_RESULTS.NOT_ENOUGH_DX_SUPPORTS);
+				brokenRules.Add(BEAM_VALIDITY_CHECK_RESULTS.NEED_AT_LEAST_ONE_DX_BLOCKED_SUPPORT);
 			}
 
 			if (fnumber2 < 2)
 			{
-				brokenRules.Add(BEAM_VALIDITY_CHECK_RESULTS.NOT_ENOUGH_DY_SUPPORTS);
+				brokenRules.Add(BEAM_VALIDITY_CHECK_RESULTS.NEED_AT_LEAST_TWO_DY_BLOCKED_SUPPORT);
 			}
 
 			// This loop adds LOAD_INVALID again for each bad case already counted by the loop
@@ -216,18 +216,18 @@ namespace EC4_Slab.Operation_Objects
 			for (int q=0; q<LCCount; q++)
 			{
 				EC4.BaseTypes.LOAD_VALIDITY_RESULTS loadRes = ValidityChecker.CheckLoadsValidity(s, q);
-				if (loadRes != EC4.BaseTypes.LOAD_VALIDITY_RESULTS.OK)
+				if (loadRes != EC4.BaseTypes.LOAD_VALIDITY_RESULTS.VALID)
 				{
-					brokenRules.Add(BEAM_VALIDITY_CHECK_RESULTS.LOAD_INVALID);
+					brokenRules.Add(BEAM_VALIDITY_CHECK_RESULTS.SOME_LOADING_CASE_IS_INVALID);
 				}
 			}
 
 			for (int q=0; q<LCCount; q++)
 			{
 				EC4.BaseTypes.LOAD_VALIDITY_RESULTS loadRes = ValidityChecker.CheckLoadsValidity(s, q);
-				if (loadRes != EC4.BaseTypes.LOAD_VALIDITY_RESULTS.OK)
+				if (loadRes != EC4.BaseTypes.LOAD_VALIDITY_RESULTS.VALID)
 				{
-					brokenRules.Add(BEAM_VALIDITY_CHECK_RESULTS.LOAD_INVALID);
+					brokenRules.Add(BEAM_VALIDITY_CHECK_RESULTS.SOME_LOADING_CASE_IS_INVALID);
 					brokenLNamesList.Add(s.LoadingCases[q].Name);
 					brokenLValsList.Add(loadRes);
 				}
@@ -236,9 +236,9 @@ namespace EC4_Slab.Operation_Objects
 			for (int q=0; q<SLSCombiCount; q++)
 			{
 				EC4.BaseTypes.COMBINATION_VALIDITY_RESULTS Res4SLSCombi = ValidityChecker.CheckValidity((Combination)s.SLSCombinations[q], s);
-				if (Res4SLSCombi != EC4.BaseTypes.COMBINATION_VALIDITY_RESULTS.OK)
+				if (Res4SLSCombi != EC4.BaseTypes.COMBINATION_VALIDITY_RESULTS.VALID)
 				{
-					brokenRules.Add(BEAM_VALIDITY_CHECK_RESULTS.COMBINATION_INVALID);
+					brokenRules.Add(BEAM_VALIDITY_CHECK_RESULTS.SOME_COMBINATION_IS_INVALID);
 					brokenSLSNamesList.Add(s.SLSCombinations[q].Name);
 					brokenSLSValsList.Add(Res4SLSCombi);
 				}
@@ -247,9 +247,9 @@ namespace EC4_Slab.Operation_Objects
 			for (int q=0; q<ULSCombiCount; q++)
 			{
 				EC4.BaseTypes.COMBINATION_VALIDITY_RESULTS ResULSCombi = ValidityChecker.CheckValidity((Combination)s.ULSCombinations[q], s);
-				if (ResULSCombi != EC4.BaseTypes.COMBINATION_VALIDITY_RESULTS.OK)
+				if (ResULSCombi != EC4.BaseTypes.COMBINATION_VALIDITY_RESULTS.VALID)
 				{
-					brokenRules.Add(BEAM_VALIDITY_CHECK_RESULTS.COMBINATION_INVALID);
+					brokenRules.Add(BEAM_VALIDITY_CHECK_RESULTS.SOME_COMBINATION_IS_INVALID);
 					brokenULSNamesList.Add(s.ULSCombinations[q].Name);
 					brokenULSValsList.Add(ResULSCombi);
 				}
@@ -308,7 +308,7 @@ namespace EC4_Slab.Operation_Objects
 				// length, so the slab is taken to start at X = 0 for the upper check.
 				if (comps2[q].Position.X<bX || comps2[q].Position.X>sLen ||  (comps2[q].Position.X+((DistributedLoad)comps2[q]).Length)>sLen)
 				{
-					return LOAD_VALIDITY_RESULTS.OUT_OF_SLAB;
+					return LOAD_VALIDITY_RESULTS.LOAD_IS_OUTSIDE;
 				}
 			}
 
@@ -322,7 +322,7 @@ namespace EC4_Slab.Operation_Objects
 				// reaches to -0.1 and fails.
 				if ((comps2[q].Position.X-((ConcentratedLoad)comps2[q]).b_con_long/2.0)<bX || (comps2[q].Position.X+((ConcentratedLoad)comps2[q]).b_con_long/2.0)>sLen)
 				{
-					return LOAD_VALIDITY_RESULTS.OUT_OF_SLAB;
+					return LOAD_VALIDITY_RESULTS.LOAD_IS_OUTSIDE;
 				}
 			}
 
@@ -334,11 +334,11 @@ namespace EC4_Slab.Operation_Objects
 				// Long-linear loads start at their position and extend forward by b_con_long.
 				if (comps2[q].Position.X<bX || (comps2[q].Position.X+((LongLinearLoad)comps2[q]).b_con_long)>sLen)
 				{
-					return LOAD_VALIDITY_RESULTS.OUT_OF_SLAB;
+					return LOAD_VALIDITY_RESULTS.LOAD_IS_OUTSIDE;
 				}
 				if (((LongLinearLoad)comps2[q]).b_con_long <= 0.0)
 				{
-					return LOAD_VALIDITY_RESULTS.LL_ZERO_WIDTH;
+					return LOAD_VALIDITY_RESULTS.INVALID_B_CON_LONG;
 				}
 			}
 
@@ -349,11 +349,11 @@ namespace EC4_Slab.Operation_Objects
 			{
 				if ((comps2[q].Position.X-((TransLinearLoad)comps2[q]).b_con_long/2.0)<bX || (comps2[q].Position.X+((TransLinearLoad)comps2[q]).b_con_long/2.0)>sLen)
 				{
-					return LOAD_VALIDITY_RESULTS.OUT_OF_SLAB;
+					return LOAD_VALIDITY_RESULTS.LOAD_IS_OUTSIDE;
 				}
 				if (((TransLinearLoad)comps2[q]).b_con_trans <= 0.0)
 				{
-					return LOAD_VALIDITY_RESULTS.TL_ZERO_WIDTH;
+					return LOAD_VALIDITY_RESULTS.INVALID_B_CON_TRANS;
 				}
 			}
 
@@ -365,10 +365,10 @@ namespace EC4_Slab.Operation_Objects
 				// Moments are only checked against the start; no upper bound is applied.
 				if (comps2[q].Position.X<bX)
 				{
-					return LOAD_VALIDITY_RESULTS.OUT_OF_SLAB;
+					return LOAD_VALIDITY_RESULTS.LOAD_IS_OUTSIDE;
 				}
 			}
-			return LOAD_VALIDITY_RESULTS.OK;
+			return LOAD_VALIDITY_RESULTS.VALID;
 		}
 
 		/// <summary>
@@ -389,13 +389,13 @@ namespace EC4_Slab.Operation_Objects
 			}
 			if (counterZerosWhole == 0.0)
 			{
-					return COMBINATION_VALIDITY_RESULTS.ZERO_MULTIPLER;
+					return COMBINATION_VALIDITY_RESULTS.ALL_FACTORS_ARE_SET_TO_0;
 			}
 			if (q1>=50)
 			{
-				return COMBINATION_VALIDITY_RESULTS.TOO_MANY_NONZEROMULTIPLIERS;
+				return COMBINATION_VALIDITY_RESULTS.THERE_ARE_MORE_THAN_50_LCS;
 			}
-			return COMBINATION_VALIDITY_RESULTS.OK;
+			return COMBINATION_VALIDITY_RESULTS.VALID;
 		}
 
 		/// <summary>
@@ -410,7 +410,7 @@ namespace EC4_Slab.Operation_Objects
 			nLen = objectToAdd.Position[0];
 			if ((sLen<nLen) || (0.0>nLen))
 			{
-				return SUPPORT_VALIDITY_RESULTS.OUT_OF_BEAM;
+				return SUPPORT_VALIDITY_RESULTS.SUPPORT_IS_OUTSIDE;
 			}
 			int numberOfSupports = s.Supports.NumberOfChildren;
 			Support support = null;
@@ -423,11 +423,11 @@ namespace EC4_Slab.Operation_Objects
 				{
 					if(objectToAdd.Name != support.Name)
 					{
-						return SUPPORT_VALIDITY_RESULTS.AT_THE_SAME_POSITION;
+						return SUPPORT_VALIDITY_RESULTS.SUPPORT_OVERLAPS_OTHER_SUPPORT;
 					}
 				}
 			}
-			return SUPPORT_VALIDITY_RESULTS.OK;
+			return SUPPORT_VALIDITY_RESULTS.VALID;
 		}
 
 		private static SECTION_TYPE_VALIDITY_RESULTS CheckSectionTypeValidity(SectionType sType)
@@ -435,20 +435,20 @@ namespace EC4_Slab.Operation_Objects
 			// When a second rebar layer exists, layer 1 must not lie beyond layer 2.
 			if (sType.ArmatureAs2!=0.0 && sType.Armature1Pos>sType.Armature2Pos)
 			{
-				return SECTION_TYPE_VALIDITY_RESULTS.WRONG_REBAR_DISTANCES;
+				return SECTION_TYPE_VALIDITY_RESULTS.AS1_IS_BELOW_AS2;
 			}
 
 			if (sType.ISheet_Aeff<=0.0 || sType.ISheet_zG_eff <=0.0 || sType.ISheet_Iy_eff<=0.0)
 			{
-				return SECTION_TYPE_VALIDITY_RESULTS.SHEET_PROPERTIES_NEGATIVE;
+				return SECTION_TYPE_VALIDITY_RESULTS.STEEL_SHEET_INERTIAL_0;
 			}
 			// A product is positive only if no factor is zero and the negatives come in pairs, so
 			// two negative dimensions together still pass.
 			if (sType.ISheet_H*sType.ISheet_tw*sType.ISheet_bwc*sType.ISheet_bwe*sType.ISheet_t<=0.0)
 			{
-				return SECTION_TYPE_VALIDITY_RESULTS.SHEET_DIMENSION_PROPERTY_ZERO_OR_NEGATIVE;
+				return SECTION_TYPE_VALIDITY_RESULTS.STEEL_SHEET_AREA_IS_0;
 			}
-			return SECTION_TYPE_VALIDITY_RESULTS.OK;
+			return SECTION_TYPE_VALIDITY_RESULTS.VALID;
 		}
 	}
 }

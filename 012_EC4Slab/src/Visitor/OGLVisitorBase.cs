@@ -1,4 +1,3 @@
-using EC4_Slab.Construction_Data_Structure.StorageClasses;
 using Global_Classes;
 using EC4_Slab.Construction_Data_Structure;
 using EC4_Slab.Construction_Data_Structure.Leaf_Children;

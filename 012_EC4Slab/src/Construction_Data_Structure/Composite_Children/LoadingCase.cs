@@ -43,38 +43,38 @@ namespace EC4_Slab.Construction_Data_Structure.Composite_Children
 			// listed keep the phase as it is.
 			LOAD_APPLICATION_PHASE phase = (LOAD_APPLICATION_PHASE) m_LoadApplicationPhase.Value;
 			m_LoadType.SetNewValue (val);
-			if (val == LOAD_TYPE.PERMANET)
+			if (val == LOAD_TYPE.G)
 			{
 				
 			}
-			else if (val == LOAD_TYPE.USEFULL)
+			else if (val == LOAD_TYPE.Q)
 			{
-				phase = LOAD_APPLICATION_PHASE.CONSTRUCTION;
+				phase = LOAD_APPLICATION_PHASE.BEFORE_CONCRETE_APPLICATION;
 			}
-			else if (val == LOAD_TYPE.PRESTRESS)
+			else if (val == LOAD_TYPE.Qser)
 			{
-				phase = LOAD_APPLICATION_PHASE.CONSTRUCTION;
+				phase = LOAD_APPLICATION_PHASE.BEFORE_CONCRETE_APPLICATION;
 			}
-			else if (val == LOAD_TYPE.SHRINKAGE)
+			else if (val == LOAD_TYPE.S)
 			{
-				phase = LOAD_APPLICATION_PHASE.SERVICE;
+				phase = LOAD_APPLICATION_PHASE.AFTER_CONCRETE_APPLICATION;
 			}
-			else if (val == LOAD_TYPE.TEMPERATURE)
+			else if (val == LOAD_TYPE.T)
 			{
-				phase = LOAD_APPLICATION_PHASE.CONSTRUCTION;
+				phase = LOAD_APPLICATION_PHASE.BEFORE_CONCRETE_APPLICATION;
 			}
 
-			else if (val == LOAD_TYPE.DESING)
+			else if (val == LOAD_TYPE.A)
 			{
-				phase = LOAD_APPLICATION_PHASE.CONSTRUCTION;
+				phase = LOAD_APPLICATION_PHASE.BEFORE_CONCRETE_APPLICATION;
 			}
-			else if (val == LOAD_TYPE.WIND_BEFORE_MIXED_STRUCTURE_PRODUCTION)
+			else if (val == LOAD_TYPE.W)
 			{
-				phase = LOAD_APPLICATION_PHASE.CONSTRUCTION;
+				phase = LOAD_APPLICATION_PHASE.BEFORE_CONCRETE_APPLICATION;
 			}
-			else if (val == LOAD_TYPE.SEISMICAL)
+			else if (val == LOAD_TYPE.E)
 			{
-				phase = LOAD_APPLICATION_PHASE.CONSTRUCTION;
+				phase = LOAD_APPLICATION_PHASE.BEFORE_CONCRETE_APPLICATION;
 			}
 			// The phase is set after the type, so phase change handlers already see the new type.
 			m_LoadApplicationPhase.SetNewValue (phase);
@@ -148,8 +148,8 @@ namespace EC4_Slab.Construction_Data_Structure.Composite_Children
 			m_LoadApplicationPhase.Changed += new FieldWithUndoChangedEventHandler (m_LoadApplicationPhase_Changed);
 
 			m_IsMirror = false;
-			m_LoadType.Value = LOAD_TYPE.PERMANET;
-			m_LoadApplicationPhase.Value = LOAD_APPLICATION_PHASE.SERVICE;
+			m_LoadType.Value = LOAD_TYPE.G;
+			m_LoadApplicationPhase.Value = LOAD_APPLICATION_PHASE.AFTER_CONCRETE_APPLICATION;
 			m_IsSelfWeights = false;
 		}
 		

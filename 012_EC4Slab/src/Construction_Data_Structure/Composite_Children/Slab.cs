@@ -71,7 +71,7 @@ namespace EC4_Slab.Construction_Data_Structure.Composite_Children
 			m_Length.Value			= 1000;
 			m_Concretebe1.Value		= be1;
 			m_Concretebe2.Value		= be2;
-			m_Placement.Value		= BEAM_PLACEMENT.INTERIOR;
+			m_Placement.Value		= BEAM_PLACEMENT.MID_BEAM;
 			m_Roof_Or_Floor.Value	= ROOF_OR_FLOOR.FLOOR;
 			// Building and roof type are taken from the owning construction, so the mediator must
 			// already reference a Construction here.

@@ -2,12 +2,8 @@ using System;
 using System.Runtime.Serialization;
 using System.Xml.Serialization;
 using System.Data;
-using EC4_Slab.Global_Classes;
-using EC4_Slab.Construction_Data_Structure.Node_Children;
+using Global_Classes;
 using EC4_Slab.Construction_Data_Structure.Leaf_Children;
-using EC4_Slab.DB_Queries;
-using EC4_Slab.DB_Structure;
-using EC4_Slab.UI_Code;
 using BaseTypes = EC4.BaseTypes;
 
 namespace EC4_Slab.Construction_Data_Structure.Leaf_Children
@@ -181,8 +177,8 @@ namespace EC4_Slab.Construction_Data_Structure.Leaf_Children
 
             // A new combination starts as POSITIVE in the COMP phase; only the limit state comes
             // from the caller.
-            m_Type.Value = BaseTypes.COMB_TYPE.POSITIVE;
-            m_Phase.Value = BaseTypes.CONSTRUCTION_PHASE.COMP;
+            m_Type.Value = BaseTypes.COMB_TYPE.NONE;
+            m_Phase.Value = BaseTypes.CONSTRUCTION_PHASE.MIXED;
             m_LimitState.Value = inLS;
 
             ((DataTable)m_CombinationTable.Value).RowChanged += new DataRowChangeEventHandler(this.m_CombinationTable_RowChanged);

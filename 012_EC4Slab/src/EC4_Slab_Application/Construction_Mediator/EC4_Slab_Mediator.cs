@@ -473,13 +473,13 @@ namespace EC4_Slab.EC4_Slab_Application.Construction_Mediator {
             int count = ActiveSlab.LoadingCases.NumberOfChildren;
             for (int i = 0; i < count; i++) {
                 LoadingCase lc = (LoadingCase)ActiveSlab.LoadingCases[i];
-                if (CCS_Math.CompareDouble((double)c.CombinationTable.Rows[i][1], 0d, DERIVATIVE_PHYSICAL_UNITS.NONE) != COMPARISON.EQUAL
-                    && lc.LoadApplicationPhase == LOAD_APPLICATION_PHASE.CONSTRUCTION) {
+                if (CCS_Math.CompareDouble((double)c.CombinationTable.Rows[i][1], 0d, DERIVATIVE_PHYSICAL_UNITS.UNDEFINED) != COMPARISON.EQUAL
+                    && lc.LoadApplicationPhase == LOAD_APPLICATION_PHASE.BEFORE_CONCRETE_APPLICATION) {
                     c.Phase = CONSTRUCTION_PHASE.CONSTRUCTION;
                     return;
                 }
             }
-            c.Phase = CONSTRUCTION_PHASE.COMPOSITE;
+            c.Phase = CONSTRUCTION_PHASE.MIXED;
         }
 
         private void HandleRenamingLC(string oldName, string newName) {

@@ -5,22 +5,13 @@ using System.Drawing;
 using System.Windows.Forms;
 using EC4;
 using EC4.BaseTypes;
-using EC4.Start.Application;
-using EC4.Applications.StartApplication;
 using EC4_Slab.EC4SlabApp;
-using EC4_Slab.DocumentUIController;
-using EC4.Applications.DesignPackageApplication;
-using EC4.DataTableFacade;
 using Global_Classes;
 using EC4_Slab.Meshed_Data_Structure;
 using EC4_Slab.Construction_Data_Structure;
 using EC4_Slab.Construction_Data_Structure.Composite_Children;
 using EC4_Slab.Construction_Data_Structure.Leaf_Children;
 using EC4_Slab.Operation_Objects;
-using EC4_Slab.Kernel_Wrapper;
-using EC4.KernelFacade;
-using EC4.AnalysisFacade;
-using EC4.Shear_Response;
 namespace EC4_Slab_Dll.Operations
     {
     /// <summary>

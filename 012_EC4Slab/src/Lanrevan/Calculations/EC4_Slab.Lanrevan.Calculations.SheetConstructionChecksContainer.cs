@@ -3,10 +3,6 @@ using System.Windows.Forms;
 
 using EC4_Slab.Construction_Data_Structure;
 using EC4_Slab.EC4SlabApp;
-using EC4_Slab.Construction_Data_Structure.Material;
-using EC4_Slab.Construction_Data_Structure.Connector;
-using EC4_Slab.Construction_Data_Structure.Sub_Construction;
-using EC4_Slab.Construction_Data_Structure.Sheeting;
 using EC4_Slab.Construction_Data_Structure.Section;
 
 namespace EC4_Slab.Lanrevan.Calculations

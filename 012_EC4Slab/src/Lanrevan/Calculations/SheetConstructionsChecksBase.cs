@@ -69,13 +69,13 @@ namespace EC4_Slab.Lanrevan.Calculations
             {
                 switch (sel)
                 {
-                    case SLAB_MEL_SELECTOR.SLAB_MEL_RP:
+                    case SLAB_MEL_SELECTOR.M_Positive:
                         if (!noconversion)
                         {
                             // The positive moment resistance is negated so that it plots on the
                             // same sign side as the sagging moments.
-                            res[index].Y = (float)CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.DIU_rM, -Mel_res[index].Melpos);
-                            res[index].X = (float)CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.DIU_x, Mel_res[index].x);
+                            res[index].Y = (float)CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.UMOMENT, -Mel_res[index].Melpos);
+                            res[index].X = (float)CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.ULENGTH, Mel_res[index].x);
                         }
                         else
                         {
@@ -87,8 +87,8 @@ namespace EC4_Slab.Lanrevan.Calculations
                         index++;
                         if (!noconversion)
                         {
-                            res[index].Y = (float)CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.DIU_rM, -Mel_res[index].Melpos);
-                            res[index].X = (float)CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.DIU_x, Mel_res[index].x);
+                            res[index].Y = (float)CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.UMOMENT, -Mel_res[index].Melpos);
+                            res[index].X = (float)CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.ULENGTH, Mel_res[index].x);
                         }
                         else
                         {
@@ -96,11 +96,11 @@ namespace EC4_Slab.Lanrevan.Calculations
                             res[index].X = (float)Mel_res[index].x;
                         }
                         break;
-                    case SLAB_MEL_SELECTOR.SLAB_MEL_RN:
+                    case SLAB_MEL_SELECTOR.M_Negative:
                         if (!noconversion)
                         {
-                            res[index].Y = (float)CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.DIU_rM, Mel_res[index].Melneg);
-                            res[index].X = (float)CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.DIU_x, Mel_res[index].x);
+                            res[index].Y = (float)CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.UMOMENT, Mel_res[index].Melneg);
+                            res[index].X = (float)CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.ULENGTH, Mel_res[index].x);
                         }
                         else
                         {
@@ -110,8 +110,8 @@ namespace EC4_Slab.Lanrevan.Calculations
                         index++;
                         if (!noconversion)
                         {
-                            res[index].Y = (float)CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.DIU_rM, Mel_res[index].Melneg);
-                            res[index].X = (float)CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.DIU_x, Mel_res[index].x);
+                            res[index].Y = (float)CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.UMOMENT, Mel_res[index].Melneg);
+                            res[index].X = (float)CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.ULENGTH, Mel_res[index].x);
                         }
                         else
                         {
@@ -141,8 +141,8 @@ namespace EC4_Slab.Lanrevan.Calculations
             {
                 if (!noconversion)
                 {
-                    res[index].Y = t * factor * (float)CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.DIU_rF, Vrd_res[index].Y);
-                    res[index].X = (float)CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.DIU_x, Vrd_res[index].X);
+                    res[index].Y = t * factor * (float)CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.UFORCE, Vrd_res[index].Y);
+                    res[index].X = (float)CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.ULENGTH, Vrd_res[index].X);
                 }
                 else
                 {
@@ -179,8 +179,8 @@ namespace EC4_Slab.Lanrevan.Calculations
                 }
                 if (!noconversion)
                 {
-                    res[index].Y = (float)CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.DIU_rF, v);
-                    res[index].X = (float)CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.DIU_x, Rwrd_res[index].x);
+                    res[index].Y = (float)CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.UFORCE, v);
+                    res[index].X = (float)CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.ULENGTH, Rwrd_res[index].x);
                 }
                 else
                 {
@@ -201,7 +201,7 @@ namespace EC4_Slab.Lanrevan.Calculations
             int N1 = Rwrd_res.Length;
             PointF[] rwrds = GetRwrdResults(true);
             bool readState = false;
-            PointF[] results = (PointF[])m_Res.GetReactions(RESULT_SOURCE.ULS, REACTIONS_SELECTOR.REA_normal_stress, index, ref readState);
+            PointF[] results = (PointF[])m_Res.GetReactions(RESULT_SOURCE.Comb_ULS, REACTIONS_SELECTOR.REA_normal_stress, index, ref readState);
             PointF[] res = new PointF[N1];
             for (int i = 0; i < Rwrd_res.Length; i++)
             {
@@ -234,7 +234,7 @@ namespace EC4_Slab.Lanrevan.Calculations
             for (int i = 0; i < m_ActiveSlab.ULSCombinations.NumberOfChildren; i++)
             {  
                 Combination comb = (Combination) m_ActiveSlab.ULSCombinations[i];
-                if (comb.Phase == EC4.BaseTypes.CONSTRUCTION_PHASE.CP_FINAL)
+                if (comb.Phase == EC4.BaseTypes.CONSTRUCTION_PHASE.MIXED)
                 {
                     PointF[] vals = CalculReactionRatio(i);
                     if (!firstFound)
@@ -284,11 +284,11 @@ namespace EC4_Slab.Lanrevan.Calculations
             }
             PointF[] rwrds = GetRwrdResults(true);
             bool readState = false;
-            PointF[] results = (PointF[])m_Res.GetReactions(RESULT_SOURCE.ULS, REACTIONS_SELECTOR.REA_normal_stress, index, ref readState);
+            PointF[] results = (PointF[])m_Res.GetReactions(RESULT_SOURCE.Comb_ULS, REACTIONS_SELECTOR.REA_normal_stress, index, ref readState);
             readState = false;
-            PointF[] results2 = (PointF[])m_Res.GetForces(RESULT_SOURCE.ULS, FORCES_SELECTOR.FOR_Mt, index, ref readState);
-            PointF[] Mels_p = GetMelResults(SLAB_MEL_SELECTOR.SLAB_MEL_RP, true);
-            PointF[] Mels_n = GetMelResults(SLAB_MEL_SELECTOR.SLAB_MEL_RN, true);
+            PointF[] results2 = (PointF[])m_Res.GetForces(RESULT_SOURCE.Comb_ULS, FORCES_SELECTOR.FOR_Mt, index, ref readState);
+            PointF[] Mels_p = GetMelResults(SLAB_MEL_SELECTOR.M_Positive, true);
+            PointF[] Mels_n = GetMelResults(SLAB_MEL_SELECTOR.M_Negative, true);
             PointF[] res = new PointF[N1];
             int k = -1;
             int l = 0;
@@ -371,7 +371,7 @@ namespace EC4_Slab.Lanrevan.Calculations
             for (int i = 0; i < m_ActiveSlab.ULSCombinations.NumberOfChildren; i++)
             {
                 Combination comb = (Combination)m_ActiveSlab.ULSCombinations[i];
-                if (comb.Phase == EC4.BaseTypes.CONSTRUCTION_PHASE.CP_FINAL)
+                if (comb.Phase == EC4.BaseTypes.CONSTRUCTION_PHASE.MIXED)
                 {
                     PointF[] vals = CalculInteractedRatio(i);
                     if (!firstFound)
@@ -453,7 +453,7 @@ namespace EC4_Slab.Lanrevan.Calculations
             string Section_ID_2 = "";
             MeshedData md = m_ActiveSlab.MeshedModel;
             bool readState = false;
-            FORCES_REC[]  fr = m_Res.GetForcesRecULS(combNo, ref readState);
+            FORCES_REC[]  fr = m_Res.GetForcesRecULS(combNo, out readState);
             //calculate temporary results
             int Nsupp = m_ActiveSlab.Supports.NumberOfChildren;
             Rwrd_res = new RwrdResults_strct[Nsupp];
@@ -608,19 +608,19 @@ namespace EC4_Slab.Lanrevan.Calculations
             {
                 switch (sel)
                 {
-                    case SLAB_MEL_SELECTOR.SLAB_MEL_ELAPLA_P:
+                    case SLAB_MEL_SELECTOR.elapla_Positive:
                         res[index].bval = Mel_res[index].elaplaP;
-                        res[index].X = (float)CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.DIU_x, Mel_res[index].x);
+                        res[index].X = (float)CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.ULENGTH, Mel_res[index].x);
                         index++;
                         res[index].bval = Mel_res[index].elaplaP;
-                        res[index].X = (float)CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.DIU_x, Mel_res[index].x);
+                        res[index].X = (float)CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.ULENGTH, Mel_res[index].x);
                         break;
-                    case SLAB_MEL_SELECTOR.SLAB_MEL_ELAPLA_N:
+                    case SLAB_MEL_SELECTOR.elapla_Negative:
                         res[index].bval = Mel_res[index].elaplaN;
-                        res[index].X = (float)CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.DIU_x, Mel_res[index].x);
+                        res[index].X = (float)CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.ULENGTH, Mel_res[index].x);
                         index++;
                         res[index].bval = Mel_res[index].elaplaN;
-                        res[index].X = (float)CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.DIU_x, Mel_res[index].x);
+                        res[index].X = (float)CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.ULENGTH, Mel_res[index].x);
                         break;
                     default:
                         break;

@@ -7,10 +7,10 @@ using SectionRegion = EC4_Slab.Construction_Data_Structure.Leaf_Children.Section
 using Combination = EC4_Slab.Construction_Data_Structure.Leaf_Children.Combination;
 using MeshedData = EC4_Slab.Meshed_Data_Structure.MeshedData;
 using ResultsReader = EC4_Slab.Mixte_Kernel_Results_Reader.ResultsReader;
-using MelResults_strct = EC4_Slab.Lanrevan.Calculations.Values_Structures.MelResults_strct;
-using RwrdResults_strct = EC4_Slab.Lanrevan.Calculations.Values_Structures.RwrdResults_strct;
-using PointB = EC4_Slab.Lanrevan.Calculations.Values_Structures.PointB;
-using LanrevanChars_strct = EC4_Slab.Lanrevan.Calculations.Values_Structures.LanrevanChars_strct;
+using MelResults_strct = EC4_Slab.Lanrevan.Calculations.MelResults_strct;
+using RwrdResults_strct = EC4_Slab.Lanrevan.Calculations.RwrdResults_strct;
+using PointB = EC4_Slab.Lanrevan.Calculations.PointB;
+using LanrevanChars_strct = EC4_Slab.Lanrevan.Calculations.LanrevanChars_strct;
 using CCS = Global_Classes.DERIVATIVE_PHYSICAL_UNITS;
 using Global_Classes;
 using EC4.BaseTypes;
@@ -696,7 +696,7 @@ namespace EC4_Slab.Lanrevan.Calculations
 		{
 			MeshedData md = m_ActiveSlab.MeshedModel;
 			bool error = false;
-			FORCES_REC[] forces_rec = m_Res.GetForcesRecULS(combNo, ref error);
+			FORCES_REC[] forces_rec = m_Res.GetForcesRecULS(combNo, out error);
 			int nsupp = m_ActiveSlab.Supports.NumberOfChildren;
 
 			Rwrd_res = new RwrdResults_strct[nsupp];
@@ -818,11 +818,11 @@ namespace EC4_Slab.Lanrevan.Calculations
 			{
 				switch (sel)
 				{
-					case SLAB_MEL_SELECTOR.MEL_POSITIVE:
+					case SLAB_MEL_SELECTOR.M_Positive:
 						if (!noconversion)
 						{
-							results[cnt].Y = (float)CCS_UNITS.U_I2E(CCS.MOMENT, -Mel_res[cnt].Melpos);
-							results[cnt].X = (float)CCS_UNITS.U_I2E(CCS.LENGTH, Mel_res[cnt].x);
+							results[cnt].Y = (float)CCS_UNITS.U_I2E(CCS.UMOMENT, -Mel_res[cnt].Melpos);
+							results[cnt].X = (float)CCS_UNITS.U_I2E(CCS.ULENGTH, Mel_res[cnt].x);
 						}
 						else
 						{
@@ -833,8 +833,8 @@ namespace EC4_Slab.Lanrevan.Calculations
 
 						if (!noconversion)
 						{
-							results[cnt].Y = (float)CCS_UNITS.U_I2E(CCS.MOMENT, -Mel_res[cnt].Melpos);
-							results[cnt].X = (float)CCS_UNITS.U_I2E(CCS.LENGTH, Mel_res[cnt].x);
+							results[cnt].Y = (float)CCS_UNITS.U_I2E(CCS.UMOMENT, -Mel_res[cnt].Melpos);
+							results[cnt].X = (float)CCS_UNITS.U_I2E(CCS.ULENGTH, Mel_res[cnt].x);
 						}
 						else
 						{
@@ -842,11 +842,11 @@ namespace EC4_Slab.Lanrevan.Calculations
 							results[cnt].X = (float)Mel_res[cnt].x;
 						}
 						break;
-					case SLAB_MEL_SELECTOR.MEL_NEGATIVE:
+					case SLAB_MEL_SELECTOR.M_Negative:
 						if (!noconversion)
 						{
-							results[cnt].Y = (float)CCS_UNITS.U_I2E(CCS.MOMENT, Mel_res[cnt].Melneg);
-							results[cnt].X = (float)CCS_UNITS.U_I2E(CCS.LENGTH, Mel_res[cnt].x);
+							results[cnt].Y = (float)CCS_UNITS.U_I2E(CCS.UMOMENT, Mel_res[cnt].Melneg);
+							results[cnt].X = (float)CCS_UNITS.U_I2E(CCS.ULENGTH, Mel_res[cnt].x);
 						}
 						else
 						{
@@ -857,8 +857,8 @@ namespace EC4_Slab.Lanrevan.Calculations
 
 						if (!noconversion)
 						{
-							results[cnt].Y = (float)CCS_UNITS.U_I2E(CCS.MOMENT, Mel_res[cnt].Melneg);
-							results[cnt].X = (float)CCS_UNITS.U_I2E(CCS.LENGTH, Mel_res[cnt].x);
+							results[cnt].Y = (float)CCS_UNITS.U_I2E(CCS.UMOMENT, Mel_res[cnt].Melneg);
+							results[cnt].X = (float)CCS_UNITS.U_I2E(CCS.ULENGTH, Mel_res[cnt].x);
 						}
 						else
 						{
@@ -885,21 +885,21 @@ namespace EC4_Slab.Lanrevan.Calculations
 			{
 				switch (sel)
 				{
-					case SLAB_MEL_SELECTOR.ELAPLA_POSITIVE:
+					case SLAB_MEL_SELECTOR.elapla_Positive:
 						results[cnt].bval = Mel_res[cnt].elaplaP;
-						results[cnt].X = (float)CCS_UNITS.U_I2E(CCS.LENGTH, Mel_res[cnt].x);
+						results[cnt].X = (float)CCS_UNITS.U_I2E(CCS.ULENGTH, Mel_res[cnt].x);
 						++cnt;
 
 						results[cnt].bval = Mel_res[cnt].elaplaP;
-						results[cnt].X = (float)CCS_UNITS.U_I2E(CCS.LENGTH, Mel_res[cnt].x);
+						results[cnt].X = (float)CCS_UNITS.U_I2E(CCS.ULENGTH, Mel_res[cnt].x);
 						break;
-					case SLAB_MEL_SELECTOR.ELAPLA_NEGATIVE:
+					case SLAB_MEL_SELECTOR.elapla_Negative:
 						results[cnt].bval = Mel_res[cnt].elaplaN;
-						results[cnt].X = (float)CCS_UNITS.U_I2E(CCS.LENGTH, Mel_res[cnt].x);
+						results[cnt].X = (float)CCS_UNITS.U_I2E(CCS.ULENGTH, Mel_res[cnt].x);
 						++cnt;
 
 						results[cnt].bval = Mel_res[cnt].elaplaN;
-						results[cnt].X = (float)CCS_UNITS.U_I2E(CCS.LENGTH, Mel_res[cnt].x);	
+						results[cnt].X = (float)CCS_UNITS.U_I2E(CCS.ULENGTH, Mel_res[cnt].x);	
 						break;
 					default:
 						break;
@@ -923,8 +923,8 @@ namespace EC4_Slab.Lanrevan.Calculations
 			{
 				if (!noconversion)    
 				{												
-					results[cnt].Y = sumV*sign*(float)CCS_UNITS.U_I2E(CCS.FORCE, Vrd_res[cnt].Y);
-					results[cnt].X = (float)CCS_UNITS.U_I2E(CCS.LENGTH, Vrd_res[cnt].X);
+					results[cnt].Y = sumV*sign*(float)CCS_UNITS.U_I2E(CCS.UFORCE, Vrd_res[cnt].Y);
+					results[cnt].X = (float)CCS_UNITS.U_I2E(CCS.ULENGTH, Vrd_res[cnt].X);
 				}
 				else 
 				{
@@ -964,8 +964,8 @@ namespace EC4_Slab.Lanrevan.Calculations
 
 				if (!noconversion)    
 				{												
-					results[cnt].Y = (float)CCS_UNITS.U_I2E(CCS.FORCE, r_min);
-					results[cnt].X = (float)CCS_UNITS.U_I2E(CCS.LENGTH, Rwrd_res[cnt].x);
+					results[cnt].Y = (float)CCS_UNITS.U_I2E(CCS.UFORCE, r_min);
+					results[cnt].X = (float)CCS_UNITS.U_I2E(CCS.ULENGTH, Rwrd_res[cnt].x);
 				}
 				else 
 				{
@@ -1022,7 +1022,7 @@ namespace EC4_Slab.Lanrevan.Calculations
 			for (int i = 0; i < m_ActiveSlab.ULSCombinations.NumberOfChildren; ++i)
 			{
 				Combination localComb = (Combination)m_ActiveSlab.ULSCombinations[i];
-				if(localComb.Phase == CONSTRUCTION_PHASE.CP3_FINAL)
+				if(localComb.Phase == CONSTRUCTION_PHASE.MIXED)
 				{					
 					PointF[] localResult = this.CalculReactionRatio(i);
 					if(!assigned)
@@ -1077,8 +1077,8 @@ namespace EC4_Slab.Lanrevan.Calculations
 			PointF[] V_kernel = m_Res.GetForces(RESULT_SOURCE.KERNEL, FORCES_SELECTOR.FORCES_V, index, ref error);
 
 			//Mel results
-			PointF[] Mpos = this.GetMelResults(SLAB_MEL_SELECTOR.MEL_POSITIVE, true);
-			PointF[] Mneg = this.GetMelResults(SLAB_MEL_SELECTOR.MEL_NEGATIVE, true);
+			PointF[] Mpos = this.GetMelResults(SLAB_MEL_SELECTOR.M_Positive, true);
+			PointF[] Mneg = this.GetMelResults(SLAB_MEL_SELECTOR.M_Negative, true);
 
 			int state = -1;
 			int posMel = 0;
@@ -1147,7 +1147,7 @@ namespace EC4_Slab.Lanrevan.Calculations
 			for (int i = 0; i < m_ActiveSlab.ULSCombinations.NumberOfChildren; ++i)
 			{
 				Combination localComb = (Combination)m_ActiveSlab.ULSCombinations[i];
-				if(localComb.Phase == CONSTRUCTION_PHASE.CP3_FINAL)
+				if(localComb.Phase == CONSTRUCTION_PHASE.MIXED)
 				{					
 					PointF[] localResult = this.CalculInteractedRatio(i);
 					if(!assigned)

@@ -1,5 +1,6 @@
 using EC4_Slab.Construction_Data_Structure;
 using EC4_Slab.Construction_Data_Structure.Leaf_Children;
+using Section = EC4_Slab.Construction_Data_Structure.Section;
 using ElleDor;
 using OpenGL;
 using System.Windows.Forms;

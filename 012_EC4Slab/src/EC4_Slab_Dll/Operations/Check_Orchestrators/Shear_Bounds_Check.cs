@@ -237,8 +237,8 @@ namespace EC4_Slab_Dll.Operations.Check_Orchestrators
             {
                 // Converts internal units to display units. For the lower curve the sign is
                 // flipped so it can be plotted against negative shear.
-                inputPoints[i].X = (float)CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.LENGTH, inputPoints[i].X);
-                inputPoints[i].Y = signTransform * (float)CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.FORCE, inputPoints[i].Y);
+                inputPoints[i].X = (float)CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.ULENGTH, inputPoints[i].X);
+                inputPoints[i].Y = signTransform * (float)CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.UFORCE, inputPoints[i].Y);
             }
             return inputPoints;
         }
