@@ -3,7 +3,6 @@ using PassiveView;
 using BuildingApp;
 using BuildingKernel;
 using BasicOperations;
-using PassiveView.ApplicationManagement.Loads;
 namespace SupervisingController
 {
     /// <summary>

@@ -2,8 +2,8 @@ using System;
 using System.Collections.Generic;
 
 using AnalysisManagementKernel;
-using AnalysisManagementKernel.Phisycal;
 using BasicOperations;
+using Global_Classes;
 using BuildingApp.BuildingStruct;
 using BuildingBasicStructuralElements;
 using BuildingStaticAnalysis;
@@ -43,9 +43,9 @@ namespace AnalysisManagement
         private void InitDictionary()
         {
             IList<Instant_LoadingCase> list_case = m_adapter.GetRunLoadingCaseList();
-            IList<Instant_Combination> list_sls = m_adapter.GetRunCombinationList(AnalysisManagementKernel.INSTANT_LIMIT_STATE.INST_SLS);
-            IList<Instant_Combination> list_uls = m_adapter.GetRunCombinationList(AnalysisManagementKernel.INSTANT_LIMIT_STATE.INST_ULS);
-            IList<Instant_Combination> list_ula = m_adapter.GetRunCombinationList(AnalysisManagementKernel.INSTANT_LIMIT_STATE.INST_ULA);
+            IList<Instant_Combination> list_sls = m_adapter.GetRunCombinationList(AnalysisManagementKernel.INSTANT_LIMIT_STATE.SLS);
+            IList<Instant_Combination> list_uls = m_adapter.GetRunCombinationList(AnalysisManagementKernel.INSTANT_LIMIT_STATE.ULS);
+            IList<Instant_Combination> list_ula = m_adapter.GetRunCombinationList(AnalysisManagementKernel.INSTANT_LIMIT_STATE.ULA);
 
             m_load_name_dictionary = new Dictionary<string, string>();
 
@@ -94,9 +94,9 @@ namespace AnalysisManagement
         #region makeCombinationsList
         private void makeCombinationsList()
         {
-            combin_uls_list = this.GetRunCombinationList(INSTANT_LIMIT_STATE.INST_ULS);
-            combin_ula_list = this.GetRunCombinationList(INSTANT_LIMIT_STATE.INST_ULA);
-            combin_sls_list = this.GetRunCombinationList(INSTANT_LIMIT_STATE.INST_SLS);
+            combin_uls_list = this.GetRunCombinationList(INSTANT_LIMIT_STATE.ULS);
+            combin_ula_list = this.GetRunCombinationList(INSTANT_LIMIT_STATE.ULA);
+            combin_sls_list = this.GetRunCombinationList(INSTANT_LIMIT_STATE.SLS);
             full_combin_list = new List<Instant_Combination>( );
             // Order is SLS, ULS, ULA; on equal extreme values the earlier combination is kept, so
             // this order decides which one is reported.
@@ -315,21 +315,21 @@ namespace AnalysisManagement
 
         public Instant_Deformation_Result GetMaxDiaphragmDeformation(double level, DIRECTION global_direction, RES_FILTER fltr)
         {
-            RESULT_TYPE m_res = RESULT_TYPE.FX_RESULT;
+            RESULT_TYPE m_res = RESULT_TYPE.Dx;
 
             switch (global_direction)
             {
                 case DIRECTION.X:
-                    m_res = RESULT_TYPE.FX_RESULT;
+                    m_res = RESULT_TYPE.Dx;
                     break;
                 case DIRECTION.Y:
-                    m_res = RESULT_TYPE.FY_RESULT;
+                    m_res = RESULT_TYPE.Dy;
                     break;
                 case DIRECTION.Z:
-                    m_res = RESULT_TYPE.FZ_RESULT;
+                    m_res = RESULT_TYPE.Dz;
                     break;
                 default:
-                    m_res = RESULT_TYPE.FX_RESULT; 
+                    m_res = RESULT_TYPE.Dx; 
                     break;
             }
 
@@ -349,7 +349,7 @@ namespace AnalysisManagement
                         Double fResCurrent = m_adapter.GetNodeResult(node , c.Name , m_res);
                         // Compared by magnitude but the signed value is kept, e.g. -0.03 wins over
                         // 0.02 and is returned as -0.03.
-                        if (CCS_Math.CompareDouble(Math.Abs(fResCurrent), Math.Abs(max_nodeTocheck)) == COMPARISON.HAS_PRECEDENCE)
+                        if (CCS_Math.CompareDouble(Math.Abs(fResCurrent), Math.Abs(max_nodeTocheck)) == COMPARISON.FIRST_IS_LARGER)
                         {
                             max_nodeTocheck = fResCurrent;
                         }
@@ -357,7 +357,7 @@ namespace AnalysisManagement
                 }
                 // If every value is 0, no combination is chosen and a null combination is returned
                 // with 0.
-                if (CCS_Math.CompareDouble(Math.Abs(max_nodeTocheck), Math.Abs(resFirst) ) == COMPARISON.HAS_PRECEDENCE)
+                if (CCS_Math.CompareDouble(Math.Abs(max_nodeTocheck), Math.Abs(resFirst) ) == COMPARISON.FIRST_IS_LARGER)
                 {
                     resFirst = max_nodeTocheck;
                     combToReturn = c;
@@ -473,7 +473,7 @@ namespace AnalysisManagement
         /// </summary>
         private bool _needAbs(RESULT_TYPE res)
         {
-            if (res == RESULT_TYPE.FX_RESULT || res == RESULT_TYPE.FY_RESULT || res == RESULT_TYPE.FZ_RESULT)
+            if (res == RESULT_TYPE.Dx || res == RESULT_TYPE.Dy || res == RESULT_TYPE.Dz)
             {
                 return true;
             }

@@ -6,7 +6,6 @@ using AnalysisManagementKernel;
 using BuildingStaticAnalysis;
 using BuildingApp;
 using BuildingBasicStructuralElements;
-using AnalysisManagementKernel.Phisycal;
 using BasicOperations;
 
 namespace AnalysisManagement
@@ -76,9 +75,9 @@ namespace AnalysisManagement
 
             foreach (string nodeId in genList)
             {
-                dfx = resAdapter.GetNodeResult(nodeId, m_load, RESULT_TYPE.FX_RESULT);
-                dfy = resAdapter.GetNodeResult(nodeId, m_load, RESULT_TYPE.FY_RESULT);
-                dfz = resAdapter.GetNodeResult(nodeId, m_load, RESULT_TYPE.FZ_RESULT);
+                dfx = resAdapter.GetNodeResult(nodeId, m_load, RESULT_TYPE.Dx);
+                dfy = resAdapter.GetNodeResult(nodeId, m_load, RESULT_TYPE.Dy);
+                dfz = resAdapter.GetNodeResult(nodeId, m_load, RESULT_TYPE.Dz);
                 m_dictionary.Add(nodeId, new double[] { dfx, dfy, dfz });
             }
             
@@ -162,9 +161,9 @@ namespace AnalysisManagement
         private void InitDictionary()
         {
             IList<Instant_LoadingCase> list_case = resAdapter.GetRunLoadingCaseList();
-            IList<Instant_Combination> list_sls = resAdapter.GetRunCombinationList(AnalysisManagementKernel.INSTANT_LIMIT_STATE.INST_SLS);
-            IList<Instant_Combination> list_uls = resAdapter.GetRunCombinationList(AnalysisManagementKernel.INSTANT_LIMIT_STATE.INST_ULS);
-            IList<Instant_Combination> list_ula = resAdapter.GetRunCombinationList(AnalysisManagementKernel.INSTANT_LIMIT_STATE.INST_ULA);
+            IList<Instant_Combination> list_sls = resAdapter.GetRunCombinationList(AnalysisManagementKernel.INSTANT_LIMIT_STATE.SLS);
+            IList<Instant_Combination> list_uls = resAdapter.GetRunCombinationList(AnalysisManagementKernel.INSTANT_LIMIT_STATE.ULS);
+            IList<Instant_Combination> list_ula = resAdapter.GetRunCombinationList(AnalysisManagementKernel.INSTANT_LIMIT_STATE.ULA);
             
             m_load_name_dictionary = new Dictionary<string, string>();
 

@@ -4,7 +4,6 @@ using BuildingKernel;
 using AnalysisManagementKernel;
 using BuildingStaticAnalysis;
 
-using AnalysisManagementKernel.Phisycal;
 
 namespace AnalysisManagement
 {
@@ -58,9 +57,9 @@ namespace AnalysisManagement
 
             foreach (string nodeId in genList)
             {
-                dfx = resAdapter.GetEigenResult(nodeId, m_mode, RESULT_TYPE.FX_RESULT);
-                dfy = resAdapter.GetEigenResult(nodeId, m_mode, RESULT_TYPE.FY_RESULT);
-                dfz = resAdapter.GetEigenResult(nodeId, m_mode, RESULT_TYPE.FZ_RESULT);
+                dfx = resAdapter.GetEigenResult(nodeId, m_mode, RESULT_TYPE.Dx);
+                dfy = resAdapter.GetEigenResult(nodeId, m_mode, RESULT_TYPE.Dy);
+                dfz = resAdapter.GetEigenResult(nodeId, m_mode, RESULT_TYPE.Dz);
                 m_dictionary.Add(nodeId, new double[] { dfx, dfy, dfz });
             }
             

@@ -8,8 +8,6 @@ using BuildingBasicStructuralElements;
 
 using AnalysisManagementKernel;
 using BasicOperations ;
-using AnalysisManagementKernel.Phisycal;
-using BuildingKernel.Commands;
 
 namespace AnalysisManagement
 {

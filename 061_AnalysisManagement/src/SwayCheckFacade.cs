@@ -6,9 +6,7 @@ using BuildingKernel;
 using BasicOperations;
 using AnalysisManagementKernel;
 using BuildingStaticAnalysis;
-using BuildingStaticAnalysis.Phisycal;
 using BuildingStaticAnalysis.T3L;
-using Collections;
 
 namespace AnalysisManagement
 {

@@ -151,9 +151,9 @@ namespace EC4_Column.Construction_Data_Structure
             m_gamma_fire_reinf.Value = 1.0;
 
             m_Altitude.Value = 0.0;
-            m_Zone.Value = ZONE.A;
-            m_BuildingType.Value = BUILDING_TYPE.NonSway;    
-            m_RoofType.Value = ROOF_TYPE.NonTilted;
+            m_Zone.Value = ZONE.ZONE_1;
+            m_BuildingType.Value = BUILDING_TYPE.A1;    
+            m_RoofType.Value = ROOF_TYPE.H;
         }
         private void CreateFieldsWithUndo()
         {

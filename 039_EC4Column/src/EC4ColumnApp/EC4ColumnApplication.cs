@@ -9,7 +9,6 @@ using EC4_Column.Visitor;
 
 using Global_Classes;
 using EC4_Column.Construction_Data_Structure;
-using EC4_Column.Construction_Sketch_Creation;
 using EC4.BaseTypes;
 
 using System.Data;
@@ -138,8 +137,8 @@ namespace EC4_Column.EC4ColumnApp
 
             // The new section type starts as a full rectilinear steel section, and its profile is
             // then filled from the database row for that profile's type and category.
-            SectionType sectionType = new SectionType(name, COLUMN_STEEL_SECTION_TYPE.RECTILINEAR_STEEL_SECTION, 
-                COLUMN_SECTION_TYPE.FULL, m_CommandHandler, base.Factory);
+            SectionType sectionType = new SectionType(name, COLUMN_STEEL_SECTION_TYPE.I_STANDARD, 
+                COLUMN_SECTION_TYPE.I_ENCLOSED, m_CommandHandler, base.Factory);
 
             // get some item and generate steel section with it
             DataRow row = base.DatabaseAccess.GetSectionRow((sectionType.SteelProfile as I_SectionProfileFromDB).Type,

@@ -10,10 +10,8 @@ using EC4.Tools.Tool_Column_Creep_Coefficient;
 using EC4.Tools.Tool_Column_Creep_Coefficient.Objects_Column_Creep_Coefficient;
 
 using EC4_Column.Construction_Data_Structure;
-using EC4_Column.Construction_Data_Structure.Materials;
 using EC4_Column.Construction_Data_Structure.Section;
 using EC4_Column.Construction_Data_Structure.Composite_Children;
-using EC4_Column.Construction_Data_Structure.Steel_Materials;
 
 namespace EC4_Column.Operation_Objects
 {
@@ -50,7 +48,7 @@ namespace EC4_Column.Operation_Objects
         private void PopulateDataset(ref Column_Creep_Coefficient dataSet)
         {
             SectionType st = (SectionType)r_App.Document.Construction.Sections[ActiveColumn.Section_ID];
-            if (st.Type == COLUMN_SECTION_TYPE.EnclosedProfile)
+            if (st.Type == COLUMN_SECTION_TYPE.I_ENCLOSED)
             {
                 I_Enclosed_ColumnProfile enclosed_profile = (I_Enclosed_ColumnProfile)(object)st.SectionProfile;
                 I_SectionProfileFromDB steel_profile = (I_SectionProfileFromDB)(object)st.SteelProfile;
@@ -82,7 +80,7 @@ namespace EC4_Column.Operation_Objects
                 dataSet.Input[0].t = 3e+4;
                 dataSet.Input[0].HT = (int)ActiveColumn.Materials.HT;
             }
-            else if (st.Type == COLUMN_SECTION_TYPE.PiecewiseEnclosedProfile)
+            else if (st.Type == COLUMN_SECTION_TYPE.I_PARTIALLY_ENCLOSED)
             {
                 I_Partially_Enclosed_ColumnProfile piecewise_partially_enclosed_profile = (I_Partially_Enclosed_ColumnProfile)(object)st.SectionProfile;
                 I_SectionProfileFromDB steel_profile = (I_SectionProfileFromDB)(object)st.SteelProfile;

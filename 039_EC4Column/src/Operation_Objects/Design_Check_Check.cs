@@ -14,10 +14,8 @@ using EC4.Tools.Tool_Column_Bending_And_Compression.Objects;
 using EC4.Tools.Tool_Column_Compression_Resistance_and_Bending_Coefficients.Objects;
 
 using EC4_Column.Construction_Data_Structure;
-using EC4_Column.Construction_Data_Structure.Materials;
 using EC4_Column.Construction_Data_Structure.Section;
 using EC4_Column.Construction_Data_Structure.Composite_Children;
-using EC4_Column.Construction_Data_Structure.Steel_Materials;
 
 namespace EC4_Column.Operation_Objects
 {
@@ -60,9 +58,9 @@ namespace EC4_Column.Operation_Objects
             SectionType st = (SectionType)r_App.Document.Construction.Sections[c.Section_ID];
             // Only enclosed or partially enclosed sections with common steel fill the input row;
             // all other combinations leave it unfilled before processing.
-            if (st.Type == COLUMN_SECTION_TYPE.EnclosedProfile || st.Type == COLUMN_SECTION_TYPE.PiecewiseEnclosedProfile)
+            if (st.Type == COLUMN_SECTION_TYPE.I_ENCLOSED || st.Type == COLUMN_SECTION_TYPE.I_PARTIALLY_ENCLOSED)
             {
-                if (st.SteelType == COLUMN_STEEL_SECTION_TYPE.Common)
+                if (st.SteelType == COLUMN_STEEL_SECTION_TYPE.I_STANDARD)
                 {
                     // The design moments are those that go with the maximum axial force, not the
                     // largest moments found separately.

@@ -3,8 +3,6 @@ using System.Data;
 
 using EC4_Column.Construction_Data_Structure.Composite_Children;
 using EC4_Column.Construction_Data_Structure.Section;
-using EC4_Column.Construction_Data_Structure.Global_Settings.Settings_Coefficients;
-using EC4_Column.Construction_Data_Structure.Global_Settings.Load_Factor;
 using EC4_Column.EC4ColumnApp;
 
 using EC4.Tools.Tool_Column_Geometry_Checks.Objects;
@@ -42,7 +40,7 @@ namespace EC4_Column.Operation_Objects
                 // column's current section type, not the type used when the dataset was built.
                 SectionType section = (SectionType)r_App.Document.Construction.Sections[r_Construction.ActiveColumn.Section_ID];
 
-                if (section.Type == COLUMN_SECTION_TYPE.Enclosed)
+                if (section.Type == COLUMN_SECTION_TYPE.I_ENCLOSED)
                 {
                     // Throws an invalid cast if the section type changed since RunCheck built
                     // m_Data for another type.
@@ -75,7 +73,7 @@ namespace EC4_Column.Operation_Objects
             SectionType section = (SectionType)r_App.Document.Construction.Sections[column.Section_ID];
 
             //based on section type pushes new dataset to m_Data
-            if (section.Type == COLUMN_SECTION_TYPE.Enclosed)
+            if (section.Type == COLUMN_SECTION_TYPE.I_ENCLOSED)
             {
                 // Each call replaces the previous dataset, so results from an earlier run are not
                 // kept.
@@ -84,7 +82,7 @@ namespace EC4_Column.Operation_Objects
 
             // For any other section type m_Data keeps its previous value, which is null before the
             // first run.
-            if (section.Type == COLUMN_SECTION_TYPE.Partially_Enclosed)
+            if (section.Type == COLUMN_SECTION_TYPE.I_PARTIALLY_ENCLOSED)
             {
                 m_Data = new Partially_Geometry_Checks();
             }
@@ -122,7 +120,7 @@ namespace EC4_Column.Operation_Objects
 
             // The dataset parameter is not used; values are written straight into m_Data, which
             // RunCheck must have created for this section type first.
-            if (section.Type == COLUMN_SECTION_TYPE.Enclosed && section.SteelType == COLUMN_STEEL_SECTION_TYPE.HE)
+            if (section.Type == COLUMN_SECTION_TYPE.I_ENCLOSED && section.SteelType == COLUMN_STEEL_SECTION_TYPE.I_STANDARD)
             {
                 I_Enclosed_ColumnProfile profCol = (I_Enclosed_ColumnProfile)section.SectionProfile;
                 profSteel = (I_SectionProfileFromDB)section.SteelProfile;
@@ -155,7 +153,7 @@ namespace EC4_Column.Operation_Objects
                 return;
             }
 
-            if (section.Type == COLUMN_SECTION_TYPE.Partially_Enclosed && section.SteelType == COLUMN_STEEL_SECTION_TYPE.HE)
+            if (section.Type == COLUMN_SECTION_TYPE.I_PARTIALLY_ENCLOSED && section.SteelType == COLUMN_STEEL_SECTION_TYPE.I_STANDARD)
             {
                 I_Partially_Enclosed_ColumnProfile profCol = (I_Partially_Enclosed_ColumnProfile)section.SectionProfile;
                 profSteel = (I_SectionProfileFromDB)section.SteelProfile;

@@ -3,14 +3,11 @@ using System.Linq;
 
 using EC4_Column.Construction_Data_Structure.Composite_Children;
 using EC4_Column.Construction_Data_Structure.Section;
-using EC4_Column.Construction_Data_Structure.Global_Settings.Settings_Coefficients;
-using EC4_Column.Construction_Data_Structure.Global_Settings.Load_Factor;
 using EC4_Column.EC4ColumnApp;
 
 using EC4.Tools.Tool_Column_Geometry_Checks.Objects;
 using EC4.Tools.Tool_Column_Compression_Resistance_and_Bending_Coefficients.Objects;
 using EC4.Tools.Tool_Column_Bending_And_Compression.Objects;
-using EC4.Tools.Tool_Column_Creep_Coefficient.Objects;
 using EC4.Tools.Tool_Column_Design_Check.Objects;
 using EC4.BaseTypes;
 
@@ -148,7 +145,7 @@ namespace EC4_Column.Operation_Objects
                         // checks used ActiveColumn; both are taken to be the same column.
                         Column activeColumn = (Column)app.Document.Construction.ActiveSubRoot;
                         SectionType section = (SectionType)app.Document.Construction.Sections[activeColumn.Section_ID];
-                        if (section.Type == COLUMN_SECTION_TYPE.Enclosed && section.SteelType == COLUMN_STEEL_SECTION_TYPE.HE)
+                        if (section.Type == COLUMN_SECTION_TYPE.I_ENCLOSED && section.SteelType == COLUMN_STEEL_SECTION_TYPE.I_STANDARD)
                         {
                             // The new instance is replaced straight away by the checker's dataset,
                             // so only the second assignment matters.
@@ -157,7 +154,7 @@ namespace EC4_Column.Operation_Objects
                         }
                         // For other section or steel types m_GC stays as before, so it can be null
                         // after a run.
-                        if (section.Type == COLUMN_SECTION_TYPE.Partially_Enclosed && section.SteelType == COLUMN_STEEL_SECTION_TYPE.HE)
+                        if (section.Type == COLUMN_SECTION_TYPE.I_PARTIALLY_ENCLOSED && section.SteelType == COLUMN_STEEL_SECTION_TYPE.I_STANDARD)
                         {
                             m_GC = new Partially_Geometry_Checks();
                             m_GC = (Partially_Geometry_Checks)checkGC.Data;

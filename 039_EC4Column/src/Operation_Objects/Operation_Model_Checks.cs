@@ -89,10 +89,10 @@ namespace EC4_Column.Operation_Objects
 
             switch (rods)
             {
-                case EC4.BaseTypes.I_PARTIALLY_ENCLOSED_REINFORCEMENT_RODS.Rods_4_of_4_16: n_s = 4; break;
-                case EC4.BaseTypes.I_PARTIALLY_ENCLOSED_REINFORCEMENT_RODS.Rods_6_of_4_16: n_s = 6; break;
-                case EC4.BaseTypes.I_PARTIALLY_ENCLOSED_REINFORCEMENT_RODS.Rods_8_of_8_16_8_20:
-                case EC4.BaseTypes.I_PARTIALLY_ENCLOSED_REINFORCEMENT_RODS.Rods_8_of_8_16: n_s = 8; break;
+                case EC4.BaseTypes.I_PARTIALLY_ENCLOSED_REINFORCEMENT_RODS._4_RODS: n_s = 4; break;
+                case EC4.BaseTypes.I_PARTIALLY_ENCLOSED_REINFORCEMENT_RODS._6_RODS: n_s = 6; break;
+                case EC4.BaseTypes.I_PARTIALLY_ENCLOSED_REINFORCEMENT_RODS._8_RODS_IN_CORNERS:
+                case EC4.BaseTypes.I_PARTIALLY_ENCLOSED_REINFORCEMENT_RODS._8_RODS: n_s = 8; break;
                 // An unlisted rod layout gives -1 bars, so A_s comes back negative and A_c is
                 // enlarged by the same amount rather than an exception being raised.
                 default: n_s = -1; break;
@@ -107,15 +107,15 @@ namespace EC4_Column.Operation_Objects
 
             switch (rods)
             {
-                case EC4.BaseTypes.I_ENCLOSED_REINFORCEMENT_RODS.Rods_4_of_4_16: n_s = 4; break;
-                case EC4.BaseTypes.I_ENCLOSED_REINFORCEMENT_RODS.Rods_6_of_6_16:
-                case EC4.BaseTypes.I_ENCLOSED_REINFORCEMENT_RODS.Rods_6_of_4_16_2_20: n_s = 6; break;
-                case EC4.BaseTypes.I_ENCLOSED_REINFORCEMENT_RODS.Rods_8_of_8_16: n_s = 8; break;
-                case EC4.BaseTypes.I_ENCLOSED_REINFORCEMENT_RODS.Rods_10_of_10_16:
-                case EC4.BaseTypes.I_ENCLOSED_REINFORCEMENT_RODS.Rods_8_of_8_16_2_20: n_s = 10; break;
-                case EC4.BaseTypes.I_ENCLOSED_REINFORCEMENT_RODS.Rods_12_of_12_16:
-                case EC4.BaseTypes.I_ENCLOSED_REINFORCEMENT_RODS.Rods_12_of_12_20: n_s = 12; break;
-                case EC4.BaseTypes.I_ENCLOSED_REINFORCEMENT_RODS.Rods_20_of_20_20: n_s = 20; break;
+                case EC4.BaseTypes.I_ENCLOSED_REINFORCEMENT_RODS._4_RODS: n_s = 4; break;
+                case EC4.BaseTypes.I_ENCLOSED_REINFORCEMENT_RODS._6_RODS_VERTICAL:
+                case EC4.BaseTypes.I_ENCLOSED_REINFORCEMENT_RODS._6_RODS_HORIZONTAL: n_s = 6; break;
+                case EC4.BaseTypes.I_ENCLOSED_REINFORCEMENT_RODS._8_RODS: n_s = 8; break;
+                case EC4.BaseTypes.I_ENCLOSED_REINFORCEMENT_RODS._10_RODS_VERTICAL:
+                case EC4.BaseTypes.I_ENCLOSED_REINFORCEMENT_RODS._10_RODS_HORIZONTAL: n_s = 10; break;
+                case EC4.BaseTypes.I_ENCLOSED_REINFORCEMENT_RODS._12_RODS:
+                case EC4.BaseTypes.I_ENCLOSED_REINFORCEMENT_RODS._12_RODS_IN_CORNERS: n_s = 12; break;
+                case EC4.BaseTypes.I_ENCLOSED_REINFORCEMENT_RODS._20_RODS_IN_CORNERS: n_s = 20; break;
                 // An unlisted rod layout gives -1 bars, making A_s negative; callers receive that
                 // value as it is.
                 default: n_s = -1; break;
@@ -250,8 +250,8 @@ namespace EC4_Column.Operation_Objects
             Construction_Data_Structure.Section.SectionType section = (Construction_Data_Structure.Section.SectionType)r_App.Document.Construction.Sections[col.Section_ID];
             // Only I-section steel in enclosed or partially enclosed sections fills the input; any
             // other combination leaves the input at the defaults of a new dataset.
-            if (section.Type == EC4.BaseTypes.COLUMN_SECTION_TYPE.Enclosed
-                && section.SteelType == EC4.BaseTypes.COLUMN_STEEL_SECTION_TYPE.ISection)
+            if (section.Type == EC4.BaseTypes.COLUMN_SECTION_TYPE.I_ENCLOSED
+                && section.SteelType == EC4.BaseTypes.COLUMN_STEEL_SECTION_TYPE.I_STANDARD)
             {
                 Construction_Data_Structure.Section.I_Enclosed_ColumnProfile concreteProfile = (Construction_Data_Structure.Section.I_Enclosed_ColumnProfile)section.SectionProfile;
                 steelProfile = (Construction_Data_Structure.Section.I_SectionProfileFromDB)section.SteelProfile;
@@ -297,8 +297,8 @@ namespace EC4_Column.Operation_Objects
                 dataSet.Input[0].V_y_Ed = this.Get_Max_F_y(lc);
             }
 
-            else if (section.Type == EC4.BaseTypes.COLUMN_SECTION_TYPE.Partially_Enclosed
-                && section.SteelType == EC4.BaseTypes.COLUMN_STEEL_SECTION_TYPE.ISection)
+            else if (section.Type == EC4.BaseTypes.COLUMN_SECTION_TYPE.I_PARTIALLY_ENCLOSED
+                && section.SteelType == EC4.BaseTypes.COLUMN_STEEL_SECTION_TYPE.I_STANDARD)
             {
                 Construction_Data_Structure.Section.I_Partially_Enclosed_ColumnProfile concreteProfile = (Construction_Data_Structure.Section.I_Partially_Enclosed_ColumnProfile)section.SectionProfile;
                 steelProfile = (Construction_Data_Structure.Section.I_SectionProfileFromDB)section.SteelProfile;
@@ -410,8 +410,8 @@ namespace EC4_Column.Operation_Objects
             // steel profile is not from the database throws here.
             steelProfile = (Construction_Data_Structure.Section.I_SectionProfileFromDB)section.SteelProfile;
 
-            if (section.Type == EC4.BaseTypes.COLUMN_SECTION_TYPE.Enclosed
-                && section.SteelType == EC4.BaseTypes.COLUMN_STEEL_SECTION_TYPE.ISection)
+            if (section.Type == EC4.BaseTypes.COLUMN_SECTION_TYPE.I_ENCLOSED
+                && section.SteelType == EC4.BaseTypes.COLUMN_STEEL_SECTION_TYPE.I_STANDARD)
             {
                 Construction_Data_Structure.Section.I_Enclosed_ColumnProfile concreteProfile = (Construction_Data_Structure.Section.I_Enclosed_ColumnProfile)section.SectionProfile;
 
@@ -422,8 +422,8 @@ namespace EC4_Column.Operation_Objects
                 dataSet.Input[0].A_c = (b_c * h_c) - steelProfile.Area - Get_As(Math.PI * Math.Pow(concreteProfile.d_s / 2, 2), concreteProfile.Reinforcement_Rods);
             }
 
-            else if (section.Type == EC4.BaseTypes.COLUMN_SECTION_TYPE.Partially_Enclosed
-                && section.SteelType == EC4.BaseTypes.COLUMN_STEEL_SECTION_TYPE.ISection)
+            else if (section.Type == EC4.BaseTypes.COLUMN_SECTION_TYPE.I_PARTIALLY_ENCLOSED
+                && section.SteelType == EC4.BaseTypes.COLUMN_STEEL_SECTION_TYPE.I_STANDARD)
             {
                 Construction_Data_Structure.Section.I_Partially_Enclosed_ColumnProfile concreteProfile = (Construction_Data_Structure.Section.I_Partially_Enclosed_ColumnProfile)section.SectionProfile;
 
@@ -436,10 +436,10 @@ namespace EC4_Column.Operation_Objects
 
             // Strengths and stiffness inputs are filled only for I-section steel; any other steel
             // type leaves them at dataset defaults.
-            if (section.Type == EC4.BaseTypes.COLUMN_SECTION_TYPE.Enclosed
-                    || section.Type == EC4.BaseTypes.COLUMN_SECTION_TYPE.Partially_Enclosed)
+            if (section.Type == EC4.BaseTypes.COLUMN_SECTION_TYPE.I_ENCLOSED
+                    || section.Type == EC4.BaseTypes.COLUMN_SECTION_TYPE.I_PARTIALLY_ENCLOSED)
             {
-                if (section.SteelType == EC4.BaseTypes.COLUMN_STEEL_SECTION_TYPE.ISection)
+                if (section.SteelType == EC4.BaseTypes.COLUMN_STEEL_SECTION_TYPE.I_STANDARD)
                 {
                     dataSet.Input[0].A_a = steelProfile.Area;
 

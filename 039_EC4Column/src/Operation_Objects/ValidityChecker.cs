@@ -8,7 +8,6 @@ using EC4_Column.Construction_Data_Structure;
 using EC4_Column.Construction_Data_Structure.Composite_Children;
 using EC4_Column.Construction_Data_Structure.Section;
 using EC4_Column.EC4ColumnApp;
-using EC4_Column.Output_Controller;
 
 namespace EC4_Column.Operation_Objects
 {
@@ -48,30 +47,30 @@ namespace EC4_Column.Operation_Objects
             // section checks run.
             if (col_ActiveColumn == null)
             {
-                al_ValidationResults.Add(COLUMN_VALIDITY_CHECK_RESULTS.INVALID_COLUMN_COMPONENT_ACTIVE_COLUMN_NOT_DEFINED);
+                al_ValidationResults.Add(COLUMN_VALIDITY_CHECK_RESULTS.THERE_ARE_NO_COLUMNS);
             }
             else
             {
                 // A length equal to zero within the comparison tolerance for lengths counts as
                 // invalid, as does any negative length.
-                if (VELRANEX_Math.CompareDouble(col_ActiveColumn.Length,0,DERIVATIVE_PHYSICAL_UNITS.MEASURE)==COMPARISON.Equal || 
-                    VELRANEX_Math.CompareDouble(col_ActiveColumn.Length,0,DERIVATIVE_PHYSICAL_UNITS.MEASURE)==COMPARISON.Smaller)
+                if (VELRANEX_Math.CompareDouble(col_ActiveColumn.Length,0,DERIVATIVE_PHYSICAL_UNITS.ULENGTH)==COMPARISON.EQUAL || 
+                    VELRANEX_Math.CompareDouble(col_ActiveColumn.Length,0,DERIVATIVE_PHYSICAL_UNITS.ULENGTH)==COMPARISON.FIRST_IS_SMALLER)
                 {
-                    al_ValidationResults.Add(COLUMN_VALIDITY_CHECK_RESULTS.INVALID_COLUMN_COMPONENT_COLUMN_HAS_INVALID_LENGTH);
+                    al_ValidationResults.Add(COLUMN_VALIDITY_CHECK_RESULTS.COLUMN_LENGTH_IS_0);
                 }
                 if (  col_ActiveColumn.ColumnLoadingCases.NumberOfChildren==0)
                 {
-                    al_ValidationResults.Add(COLUMN_VALIDITY_CHECK_RESULTS.INVALID_COLUMN_COMPONENT_COLUMN_HAS_ZERO_LOAD_CASES);
+                    al_ValidationResults.Add(COLUMN_VALIDITY_CHECK_RESULTS.THERE_ARE_NO_LOADING_CASES);
                 }
                 // Each end-release pair is checked in both orders, so a single bad pair can add
                 // the same result code up to twice; the result list may hold duplicates.
                 if(!col_ActiveColumn.CheckConditions(col_ActiveColumn.End_ReleaseConditions_Start_XY,col_ActiveColumn.End_ReleaseConditions_End_XY))
                 {
-                    al_ValidationResults.Add(COLUMN_VALIDITY_CHECK_RESULTS.INVALID_COLUMN_COMPONENT_COLUMN_HAS_INVALID_END_RELEASE_CONDITIONS);
+                    al_ValidationResults.Add(COLUMN_VALIDITY_CHECK_RESULTS.INVALID_END_RELEASE_CONDITIONS);
                 }
                 if(!col_ActiveColumn.CheckConditions(col_ActiveColumn.End_ReleaseConditions_End_XY,col_ActiveColumn.End_ReleaseConditions_Start_XY))
                 {
-                    al_ValidationResults.Add(COLUMN_VALIDITY_CHECK_RESULTS.INVALID_COLUMN_COMPONENT_COLUMN_HAS_INVALID_END_RELEASE_CONDITIONS);
+                    al_ValidationResults.Add(COLUMN_VALIDITY_CHECK_RESULTS.INVALID_END_RELEASE_CONDITIONS);
                 }
                 // The XY factor must be strictly positive and finite. The XZ check below only
                 // rejects zero, so a negative XZ factor passes.
@@ -80,15 +79,15 @@ namespace EC4_Column.Operation_Objects
                    col_ActiveColumn.End_ReleaseConditions_XY_Factor == double.NegativeInfinity ||
                    col_ActiveColumn.End_ReleaseConditions_XY_Factor == double.PositiveInfinity)
                 {
-                    al_ValidationResults.Add(COLUMN_VALIDITY_CHECK_RESULTS.INVALID_COLUMN_COMPONENT_COLUMN_HAS_INVALID_END_RELEASE_CONDITIONS);
+                    al_ValidationResults.Add(COLUMN_VALIDITY_CHECK_RESULTS.INVALID_END_RELEASE_CONDITIONS);
                 }
                 if(!col_ActiveColumn.CheckConditions(col_ActiveColumn.End_ReleaseConditions_Start_XZ,col_ActiveColumn.End_ReleaseConditions_End_XZ))
                 {
-                    al_ValidationResults.Add(COLUMN_VALIDITY_CHECK_RESULTS.INVALID_COLUMN_COMPONENT_COLUMN_HAS_INVALID_END_RELEASE_CONDITIONS);
+                    al_ValidationResults.Add(COLUMN_VALIDITY_CHECK_RESULTS.INVALID_END_RELEASE_CONDITIONS);
                 }
                 if(!col_ActiveColumn.CheckConditions(col_ActiveColumn.End_ReleaseConditions_End_XZ,col_ActiveColumn.End_ReleaseConditions_Start_XZ))
                 {
-                    al_ValidationResults.Add(COLUMN_VALIDITY_CHECK_RESULTS.INVALID_COLUMN_COMPONENT_COLUMN_HAS_INVALID_END_RELEASE_CONDITIONS);
+                    al_ValidationResults.Add(COLUMN_VALIDITY_CHECK_RESULTS.INVALID_END_RELEASE_CONDITIONS);
                 }
 
                 if(col_ActiveColumn.End_ReleaseConditions_XZ_Factor == 0 ||
@@ -96,7 +95,7 @@ namespace EC4_Column.Operation_Objects
                     col_ActiveColumn.End_ReleaseConditions_XZ_Factor == double.NegativeInfinity ||
                     col_ActiveColumn.End_ReleaseConditions_XZ_Factor == double.PositiveInfinity)
                 {
-                    al_ValidationResults.Add(COLUMN_VALIDITY_CHECK_RESULTS.INVALID_COLUMN_COMPONENT_COLUMN_HAS_INVALID_END_RELEASE_CONDITIONS);
+                    al_ValidationResults.Add(COLUMN_VALIDITY_CHECK_RESULTS.INVALID_END_RELEASE_CONDITIONS);
                 }
 
                 // The section is looked up by the column's Section_ID and cast directly; its ID is
@@ -106,9 +105,9 @@ namespace EC4_Column.Operation_Objects
                 COLUMN_SECTION_TYPE_VALIDITY_RESULTS cvc_ValidationResult = CheckSectionTypeValidity(sTp);
                 // Only the first failing section rule is recorded, because
                 // CheckSectionTypeValidity returns on the first failure.
-                if(cvc_ValidationResult != COLUMN_SECTION_TYPE_VALIDITY_RESULTS.VALID_SECTION_TYPE)
+                if(cvc_ValidationResult != COLUMN_SECTION_TYPE_VALIDITY_RESULTS.VALID)
                 {
-                    al_ValidationResults.Add(COLUMN_VALIDITY_CHECK_RESULTS.INVALID_COLUMN_COMPONENT_COLUMN_SECTION_DEFINITION);
+                    al_ValidationResults.Add(COLUMN_VALIDITY_CHECK_RESULTS.SOME_SECTION_TYPE_IS_INVALID);
                     al_Invalid_SectionIDs.Add(col_ActiveColumn.Section_ID);
                     al_Invalid_SectionTypeValidations.Add(cvc_ValidationResult);
                 }
@@ -149,84 +148,83 @@ namespace EC4_Column.Operation_Objects
 
             // Only I-sections that are enclosed or partially enclosed are checked; every other
             // combination falls through as valid.
-            if(sType.Type == COLUMN_SECTION_TYPE.COLUMN_SECTION_TYPE_ENCLOSED &&
-                sType.SteelType == COLUMN_STEEL_SECTION_TYPE.COLUMN_STEEL_SECTION_TYPE_I_SECTION )
+            if(sType.Type == COLUMN_SECTION_TYPE.I_ENCLOSED &&
+                sType.SteelType == COLUMN_STEEL_SECTION_TYPE.I_STANDARD )
             {
                 I_Enclosed_ColumnProfile section_ID_ColumnProfile = (I_Enclosed_ColumnProfile) sType.SectionProfile;
 
             	// A zero rod diameter is only an error when the rod setting is none or not
             	// applicable; otherwise the check falls through.
-            	if(VELRANEX_Math.CompareDouble(section_ID_ColumnProfile.d_s,0,DERIVATIVE_PHYSICAL_UNITS.MEASURE)==COMPARISON.Equal)
+            	if(VELRANEX_Math.CompareDouble(section_ID_ColumnProfile.d_s,0,DERIVATIVE_PHYSICAL_UNITS.ULENGTH)==COMPARISON.EQUAL)
                 {
                     switch(section_ID_ColumnProfile.Reinforcement_Rods)
                     {
-                        case I_ENCLOSED_REINFORCEMENT_RODS.NO_REINFORCEMENT_RODS:
-                        case I_ENCLOSED_REINFORCEMENT_RODS.NOT_APPLICABLE:
+                        case I_ENCLOSED_REINFORCEMENT_RODS.NONE:
                         {
-                            return COLUMN_SECTION_TYPE_VALIDITY_RESULTS.INVALID_SECTION_TYPE_ENCLOSED_ZERO_REINFORCING_RODS;
+                            return COLUMN_SECTION_TYPE_VALIDITY_RESULTS.REINFORCEMENT_ROD_DISTANCE_IS_0;
                         }
                     }
                 }
 
                 // if concrete element height or width is zero
-                if(VELRANEX_Math.CompareDouble(section_ID_ColumnProfile.b_c,0,DERIVATIVE_PHYSICAL_UNITS.MEASURE)==COMPARISON.Equal ||
-                   VELRANEX_Math.CompareDouble(section_ID_ColumnProfile.h_c,0,DERIVATIVE_PHYSICAL_UNITS.MEASURE)==COMPARISON.Equal)
+                if(VELRANEX_Math.CompareDouble(section_ID_ColumnProfile.b_c,0,DERIVATIVE_PHYSICAL_UNITS.ULENGTH)==COMPARISON.EQUAL ||
+                   VELRANEX_Math.CompareDouble(section_ID_ColumnProfile.h_c,0,DERIVATIVE_PHYSICAL_UNITS.ULENGTH)==COMPARISON.EQUAL)
                 {
-                    return COLUMN_SECTION_TYPE_VALIDITY_RESULTS.INVALID_SECTION_TYPE_ENCLOSED_INVALID_CONCRETE_ELEMENT_SIZE;
+                    return COLUMN_SECTION_TYPE_VALIDITY_RESULTS.CONCRETE_PROFILE_AREA_IS_TOO_SMALL;
                 }
 
                 // if concrete element is smaller than the dimensions of the steel section it encloses
 
                 
-                if(VELRANEX_Math.CompareDouble(section_DB_steelProfile.b, section_ID_ColumnProfile.b_c, DERIVATIVE_PHYSICAL_UNITS.MEASURE)==COMPARISON.Greater)
+                if(VELRANEX_Math.CompareDouble(section_DB_steelProfile.b, section_ID_ColumnProfile.b_c, DERIVATIVE_PHYSICAL_UNITS.ULENGTH)==COMPARISON.FIRST_IS_LARGER)
                 {
-                    return COLUMN_SECTION_TYPE_VALIDITY_RESULTS.INVALID_SECTION_TYPE_ENCLOSED_INVALID_CONCRETE_ELEMENT_SIZE;
+                    return COLUMN_SECTION_TYPE_VALIDITY_RESULTS.CONCRETE_PROFILE_AREA_IS_TOO_SMALL;
                 }
-                if(VELRANEX_Math.CompareDouble(section_DB_steelProfile.h, section_ID_ColumnProfile.h_c, DERIVATIVE_PHYSICAL_UNITS.MEASURE)==COMPARISON.Greater)
+                if(VELRANEX_Math.CompareDouble(section_DB_steelProfile.h, section_ID_ColumnProfile.h_c, DERIVATIVE_PHYSICAL_UNITS.ULENGTH)==COMPARISON.FIRST_IS_LARGER)
                 {
-                    return COLUMN_SECTION_TYPE_VALIDITY_RESULTS.INVALID_SECTION_TYPE_ENCLOSED_INVALID_CONCRETE_ELEMENT_SIZE;
+                    return COLUMN_SECTION_TYPE_VALIDITY_RESULTS.CONCRETE_PROFILE_AREA_IS_TOO_SMALL;
                 }
 
                 // if rod placement dimension from edge is zero in either dimension
-                if(VELRANEX_Math.CompareDouble(section_ID_ColumnProfile.b_s,0,DERIVATIVE_PHYSICAL_UNITS.MEASURE)==COMPARISON.Equal ||
-                    VELRANEX_Math.CompareDouble(section_ID_ColumnProfile.h_s,0,DERIVATIVE_PHYSICAL_UNITS.MEASURE)==COMPARISON.Equal)
+                if(VELRANEX_Math.CompareDouble(section_ID_ColumnProfile.b_s,0,DERIVATIVE_PHYSICAL_UNITS.ULENGTH)==COMPARISON.EQUAL ||
+                    VELRANEX_Math.CompareDouble(section_ID_ColumnProfile.h_s,0,DERIVATIVE_PHYSICAL_UNITS.ULENGTH)==COMPARISON.EQUAL)
                 {
-                    return COLUMN_SECTION_TYPE_VALIDITY_RESULTS.INVALID_SECTION_TYPE_ENCLOSED_INVALID_REBAR_PLACEMENT_DIMENSIONS;
+                    return COLUMN_SECTION_TYPE_VALIDITY_RESULTS.INVALID_REINFORCEMENT_DIMENSIONS;
                 }
 
                 // if rod placement dimension is higher than concrete element dimensions (beyond epsilon) 
-                if(VELRANEX_Math.CompareDouble(section_ID_ColumnProfile.b_s, section_ID_ColumnProfile.b_c, DERIVATIVE_PHYSICAL_UNITS.MEASURE) == COMPARISON.Greater ||
-                         VELRANEX_Math.CompareDouble(section_ID_ColumnProfile.b_s,section_DB_steelProfile.b, DERIVATIVE_PHYSICAL_UNITS.MEASURE) == COMPARISON.Smaller)
+                if(VELRANEX_Math.CompareDouble(section_ID_ColumnProfile.b_s, section_ID_ColumnProfile.b_c, DERIVATIVE_PHYSICAL_UNITS.ULENGTH) == COMPARISON.FIRST_IS_LARGER ||
+                         VELRANEX_Math.CompareDouble(section_ID_ColumnProfile.b_s,section_DB_steelProfile.b, DERIVATIVE_PHYSICAL_UNITS.ULENGTH) == COMPARISON.FIRST_IS_SMALLER)
                 {
-                    return COLUMN_SECTION_TYPE_VALIDITY_RESULTS.INVALID_SECTION_TYPE_ENCLOSED_INVALID_REBAR_PLACEMENT_DIMENSIONS;
+                    return COLUMN_SECTION_TYPE_VALIDITY_RESULTS.INVALID_REINFORCEMENT_DIMENSIONS;
                 }
 
-                if(VELRANEX_Math.CompareDouble(section_ID_ColumnProfile.h_s,section_ID_ColumnProfile.h_c, DERIVATIVE_PHYSICAL_UNITS.MEASURE) == COMPARISON.Greater||
-                         VELRANEX_Math.CompareDouble(section_ID_ColumnProfile.h_s,section_DB_steelProfile.h, DERIVATIVE_PHYSICAL_UNITS.MEASURE) == COMPARISON.Smaller)
+                if(VELRANEX_Math.CompareDouble(section_ID_ColumnProfile.h_s,section_ID_ColumnProfile.h_c, DERIVATIVE_PHYSICAL_UNITS.ULENGTH) == COMPARISON.FIRST_IS_LARGER||
+                         VELRANEX_Math.CompareDouble(section_ID_ColumnProfile.h_s,section_DB_steelProfile.h, DERIVATIVE_PHYSICAL_UNITS.ULENGTH) == COMPARISON.FIRST_IS_SMALLER)
                 {
-                    return COLUMN_SECTION_TYPE_VALIDITY_RESULTS.INVALID_SECTION_TYPE_ENCLOSED_INVALID_REBAR_PLACEMENT_DIMENSIONS;
+                    return COLUMN_SECTION_TYPE_VALIDITY_RESULTS.INVALID_REINFORCEMENT_DIMENSIONS;
                 }  
             }
-            else if(sType.Type == COLUMN_SECTION_TYPE.COLUMN_SECTION_TYPE_PARTIALLY_ENCLOSED &&
-                	sType.SteelType == COLUMN_STEEL_SECTION_TYPE.COLUMN_STEEL_SECTION_TYPE_I_SECTION )
+            else if(sType.Type == COLUMN_SECTION_TYPE.I_PARTIALLY_ENCLOSED &&
+                	sType.SteelType == COLUMN_STEEL_SECTION_TYPE.I_STANDARD )
             {
                 I_Partially_Enclosed_ColumnProfile section_IP_ColumnProfile = (I_Partially_Enclosed_ColumnProfile)sType.SectionProfile;
 
                 // For partially enclosed sections the rod placement may not exceed the steel
                 // dimensions. This reuses the enclosed-section result code.
-                if(VELRANEX_Math.CompareDouble(section_IP_ColumnProfile.b_s,section_DB_steelProfile.b, DERIVATIVE_PHYSICAL_UNITS.MEASURE) == COMPARISON.Greater)
+                if(VELRANEX_Math.CompareDouble(section_IP_ColumnProfile.b_s,section_DB_steelProfile.b, DERIVATIVE_PHYSICAL_UNITS.ULENGTH) == COMPARISON.FIRST_IS_LARGER)
                 {
-                    return COLUMN_SECTION_TYPE_VALIDITY_RESULTS.INVALID_SECTION_TYPE_ENCLOSED_INVALID_REBAR_PLACEMENT_DIMENSIONS;
+                    return COLUMN_SECTION_TYPE_VALIDITY_RESULTS.INVALID_REINFORCEMENT_DIMENSIONS;
                 }
 
                    
-                if(VELRANEX_Math.CompareDouble(section_IP_ColumnProfile.h_s,section_DB_steelProfile.h, DERIVATIVE_PHYSICAL_UNITS.MEASURE) == COMPARISON.Greater)
+                if(VELRANEX_Math.CompareDouble(section_IP_ColumnProfile.h_s,section_DB_steelProfile.h, DERIVATIVE_PHYSICAL_UNITS.ULENGTH) == COMPARISON.FIRST_IS_LARGER)
                 {
-                    return COLUMN_SECTION_TYPE_VALIDITY_RESULTS.INVALID_SECTION_TYPE_ENCLOSED_INVALID_REBAR_PLACEMENT_DIMENSIONS;                                              
+                    return COLUMN_SECTION_TYPE_VALIDITY_RESULTS.INVALID_REINFORCEMENT_DIMENSIONS;                                              
                 }
             }
 
-            return COLUMN_SECTION_TYPE_VALIDITY_RESULTS.VALID_SECTION_TYPE;
+            return COLUMN_SECTION_TYPE_VALIDITY_RESULTS.VALID;
         }
         # endregion
     }

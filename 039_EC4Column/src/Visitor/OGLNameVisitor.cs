@@ -86,10 +86,10 @@ namespace EC4_Column.Visitor
             GL.glPushMatrix();
 			GL.glTranslated 	(host.Position.X*m_OGLScaleFactor, host.Position.Y*m_OGLScaleFactor, host.Position.Z*m_OGLScaleFactor);
 
-            double length = VELRANEX_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.MEASURE, host.Length);
+            double length = VELRANEX_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.ULENGTH, host.Length);
             
 			GL.glRasterPos2f	(0, 0);
-			OGLText.glPrint	(host.Name + ", " + ((float)System.Math.Round(length, 3)).ToString("F3") + VELRANEX_UNITS.GetUnitsLabel(DERIVATIVE_PHYSICAL_UNITS.MEASURE, " "));
+			OGLText.glPrint	(host.Name + ", " + ((float)System.Math.Round(length, 3)).ToString("F3") + VELRANEX_UNITS.GetUnitsLabel(DERIVATIVE_PHYSICAL_UNITS.ULENGTH, " "));
 			GL.glPopMatrix();
 		}
         

@@ -5,7 +5,7 @@ namespace EC4_Column.Visitor
 		/// <summary>
 		/// OpenGL Visitor Subclass 
 		/// </summary>
-		public class OGLVisitor : Global_Classes.Visitor.OGLVisitorBase
+		public class OGLVisitor : OGLVisitorBase
 		{
 			private bool m_DrawTransparent;
 		    [NonSerialized] ElleDor.Cone cone1;
@@ -567,32 +567,32 @@ namespace EC4_Column.Visitor
                         switch (((Construction_Data_Structure.Section.I_Enclosed_ColumnProfile) SChost.SectionProfile)
                                 .Reinforcement_Rods)
                             {
-                            case EC4.BaseTypes.I_ENCLOSED_REINFORCEMENT_RODS.N4:
+                            case EC4.BaseTypes.I_ENCLOSED_REINFORCEMENT_RODS._4_RODS:
                                 // A Reinforcement_Rods value not listed below draws no rods.
                                 Draw_4(p_b_s, p_h_s, p_d_s, host.Length);
                                 break;
-                            case EC4.BaseTypes.I_ENCLOSED_REINFORCEMENT_RODS.N6w:
+                            case EC4.BaseTypes.I_ENCLOSED_REINFORCEMENT_RODS._6_RODS_HORIZONTAL:
                                 Draw_6_Horizontal(p_b_s, p_h_s, p_d_s, host.Length);
                                 break;
-                            case EC4.BaseTypes.I_ENCLOSED_REINFORCEMENT_RODS.N6l:
+                            case EC4.BaseTypes.I_ENCLOSED_REINFORCEMENT_RODS._6_RODS_VERTICAL:
                                 Draw_6_Vertical(p_b_s, p_h_s, p_d_s, host.Length);
                                 break;
-                            case EC4.BaseTypes.I_ENCLOSED_REINFORCEMENT_RODS.N8n4:
+                            case EC4.BaseTypes.I_ENCLOSED_REINFORCEMENT_RODS._8_RODS:
                                 Draw_8(p_b_s, p_h_s, p_d_s, host.Length);
                                 break;
-                            case EC4.BaseTypes.I_ENCLOSED_REINFORCEMENT_RODS.N8n4w:
+                            case EC4.BaseTypes.I_ENCLOSED_REINFORCEMENT_RODS._10_RODS_HORIZONTAL:
                                 Draw_10_Horizontal(p_b_s, p_h_s, p_d_s, host.Length);
                                 break;
-                            case EC4.BaseTypes.I_ENCLOSED_REINFORCEMENT_RODS.N8n4v:
+                            case EC4.BaseTypes.I_ENCLOSED_REINFORCEMENT_RODS._10_RODS_VERTICAL:
                                 Draw_10_Vertical(p_b_s, p_h_s, p_d_s, host.Length);
                                 break;
-                            case EC4.BaseTypes.I_ENCLOSED_REINFORCEMENT_RODS.N12:
+                            case EC4.BaseTypes.I_ENCLOSED_REINFORCEMENT_RODS._12_RODS:
                                 Draw_12(p_b_s, p_h_s, p_d_s, host.Length);
                                 break;
-                            case EC4.BaseTypes.I_ENCLOSED_REINFORCEMENT_RODS.N12n12:
+                            case EC4.BaseTypes.I_ENCLOSED_REINFORCEMENT_RODS._12_RODS_IN_CORNERS:
                                 Draw_12_In_Corners(p_b_s, p_h_s, p_r_s, p_d_s, host.Length);
                                 break;
-                            case EC4.BaseTypes.I_ENCLOSED_REINFORCEMENT_RODS.N20n20:
+                            case EC4.BaseTypes.I_ENCLOSED_REINFORCEMENT_RODS._20_RODS_IN_CORNERS:
                                 Draw_20_In_Corners(p_b_s, p_h_s, p_r_s, p_d_s, host.Length);
                                 break;
                             }
@@ -609,13 +609,13 @@ namespace EC4_Column.Visitor
                                 double p_d_s1 = profileIPE.d_s;
                                 switch (((Construction_Data_Structure.Section.I_Partially_Enclosed_ColumnProfile)SChost.SectionProfile).Reinforcement_Rods)
                             {
-                            case EC4.BaseTypes.I_PARTIALLY_ENCLOSED_REINFORCEMENT_RODS.N4:
+                            case EC4.BaseTypes.I_PARTIALLY_ENCLOSED_REINFORCEMENT_RODS._4_RODS:
                                 Draw_4(p_b_s1,p_h_s1,p_d_s1,host.Length);
                                 break;
-                            case EC4.BaseTypes.I_PARTIALLY_ENCLOSED_REINFORCEMENT_RODS.N6:
+                            case EC4.BaseTypes.I_PARTIALLY_ENCLOSED_REINFORCEMENT_RODS._6_RODS:
                                 Draw_6_Vertical(p_b_s1,p_h_s1,p_d_s1,host.Length);
                                 break;
-                            case EC4.BaseTypes.I_PARTIALLY_ENCLOSED_REINFORCEMENT_RODS.N8n4:
+                            case EC4.BaseTypes.I_PARTIALLY_ENCLOSED_REINFORCEMENT_RODS._8_RODS:
                                 OpenGL.GL.glPushMatrix();
                                 // This places four rods on the +b_s/2 face at x = h_s/2, h_s/6,
                                 // −h_s/6 and −h_s/2, then the same four on the −b_s/2 face.
@@ -639,7 +639,7 @@ namespace EC4_Column.Visitor
                                 cyl1.Draw(p_d_s1 / 2 * m_OGLScaleFactor, (host.Length) * m_OGLScaleFactor);
                                 OpenGL.GL.glPopMatrix();
                                 break;
-                            case EC4.BaseTypes.I_PARTIALLY_ENCLOSED_REINFORCEMENT_RODS.N8n8:
+                            case EC4.BaseTypes.I_PARTIALLY_ENCLOSED_REINFORCEMENT_RODS._8_RODS_IN_CORNERS:
                                 OpenGL.GL.glPushMatrix();
                                 // This places two rods per corner: the corner itself and one r_s
                                 // inward along h_s, toward the centre.
@@ -684,31 +684,31 @@ namespace EC4_Column.Visitor
                             double pR_d_s1 = profileR.d_s;
                             switch (((Construction_Data_Structure.Section.Rectangular_ColumnProfile)SChost.SectionProfile).Reinforcement_Rods)
                             {
-                                case EC4.BaseTypes.RECTANGULAR_REINFORCEMENT_RODS.N4:
+                                case EC4.BaseTypes.RECTANGULAR_REINFORCEMENT_RODS._4_RODS:
                                     Draw_4(pR_b_s1, pR_h_s1, pR_d_s1, host.Length);
                                     break;
-                                case EC4.BaseTypes.RECTANGULAR_REINFORCEMENT_RODS.N6w:
+                                case EC4.BaseTypes.RECTANGULAR_REINFORCEMENT_RODS._6_RODS_HORIZONTAL:
                                     Draw_6_Horizontal(pR_b_s1, pR_h_s1, pR_d_s1, host.Length);
                                     break;
-                                case EC4.BaseTypes.RECTANGULAR_REINFORCEMENT_RODS.N6l:
+                                case EC4.BaseTypes.RECTANGULAR_REINFORCEMENT_RODS._6_RODS_VERTICAL:
                                     Draw_6_Vertical(pR_b_s1, pR_h_s1, pR_d_s1, host.Length);
                                     break;
-                                case EC4.BaseTypes.RECTANGULAR_REINFORCEMENT_RODS.N8n4:
+                                case EC4.BaseTypes.RECTANGULAR_REINFORCEMENT_RODS._8_RODS:
                                     Draw_8(pR_b_s1, pR_h_s1, pR_d_s1, host.Length);
                                     break;
-                                case EC4.BaseTypes.RECTANGULAR_REINFORCEMENT_RODS.N8n4w:
+                                case EC4.BaseTypes.RECTANGULAR_REINFORCEMENT_RODS._10_RODS_HORIZONTAL:
                                     Draw_10_Horizontal(pR_b_s1, pR_h_s1, pR_d_s1, host.Length);
                                     break;
-                                case EC4.BaseTypes.RECTANGULAR_REINFORCEMENT_RODS.N8n4v:
+                                case EC4.BaseTypes.RECTANGULAR_REINFORCEMENT_RODS._10_RODS_VERTICAL:
                                     Draw_10_Vertical(pR_b_s1, pR_h_s1, pR_d_s1, host.Length);
                                     break;
-                                case EC4.BaseTypes.RECTANGULAR_REINFORCEMENT_RODS.N12:
+                                case EC4.BaseTypes.RECTANGULAR_REINFORCEMENT_RODS._12_RODS:
                                     Draw_12(pR_b_s1, pR_h_s1, pR_d_s1, host.Length);
                                     break;
-                                case EC4.BaseTypes.RECTANGULAR_REINFORCEMENT_RODS.N12n12:
+                                case EC4.BaseTypes.RECTANGULAR_REINFORCEMENT_RODS._12_RODS_IN_CORNERS:
                                     Draw_12_In_Corners(pR_b_s1, pR_h_s1, pR_r_s1, pR_d_s1, host.Length);
                                     break;
-                                case EC4.BaseTypes.RECTANGULAR_REINFORCEMENT_RODS.N20n20:
+                                case EC4.BaseTypes.RECTANGULAR_REINFORCEMENT_RODS._20_RODS_IN_CORNERS:
                                     Draw_20_In_Corners(pR_b_s1, pR_h_s1, pR_r_s1, pR_d_s1, host.Length);
                                     break;
                             }
@@ -725,19 +725,19 @@ namespace EC4_Column.Visitor
                             int numOfReinforcements = 0;
                             switch (((Construction_Data_Structure.Section.Round_ColumnProfile)SChost.SectionProfile).Reinforcement_Rods)
                             {
-                                case EC4.BaseTypes.CIRCULAR_REINFORCEMENT_RODS.N4:
+                                case EC4.BaseTypes.CIRCULAR_REINFORCEMENT_RODS._4_RODS:
                                     numOfReinforcements = 4;
                                     break;
-                                case EC4.BaseTypes.CIRCULAR_REINFORCEMENT_RODS.N6:
+                                case EC4.BaseTypes.CIRCULAR_REINFORCEMENT_RODS._6_RODS:
                                     numOfReinforcements = 6;
                                     break;
-                                case EC4.BaseTypes.CIRCULAR_REINFORCEMENT_RODS.N8n4:
+                                case EC4.BaseTypes.CIRCULAR_REINFORCEMENT_RODS._8_RODS:
                                     numOfReinforcements = 8;
                                     break;
-                                case EC4.BaseTypes.CIRCULAR_REINFORCEMENT_RODS.N8n8:
+                                case EC4.BaseTypes.CIRCULAR_REINFORCEMENT_RODS._10_RODS:
                                     numOfReinforcements = 10;
                                     break;
-                                case EC4.BaseTypes.CIRCULAR_REINFORCEMENT_RODS.N12:
+                                case EC4.BaseTypes.CIRCULAR_REINFORCEMENT_RODS._12_RODS:
                                     numOfReinforcements = 12;
                                     break;
 
@@ -781,8 +781,8 @@ namespace EC4_Column.Visitor
                     // are read independently.
                     switch (SChost.SteelType)
                     {
-                        case EC4.BaseTypes.COLUMN_STEEL_SECTION_TYPE.I_ENCLOSED:
-                        case EC4.BaseTypes.COLUMN_STEEL_SECTION_TYPE.I_PARTIALLY_ENCLOSED:
+                        case EC4.BaseTypes.COLUMN_STEEL_SECTION_TYPE.I_STANDARD:
+                        case EC4.BaseTypes.COLUMN_STEEL_SECTION_TYPE.I_WELDED:
                             // When the generated geometry is null, the casing is skipped rather
                             // than drawn.
                             if (co.CSect != null)
@@ -791,13 +791,13 @@ namespace EC4_Column.Visitor
 				    
                             }
                             break;
-                        case EC4.BaseTypes.COLUMN_STEEL_SECTION_TYPE.RECTANGULAR:
+                        case EC4.BaseTypes.COLUMN_STEEL_SECTION_TYPE.RECTANGULAR_STANDARD:
                             if (co.CSect != null)
                             {
                                 ElleDor.OGLStockDrawing.DrawExtrusion(co.CSect, (float)(host.Length - plateThickness), true, this.m_OGLScaleFactor);
                             }
                             break;
-                        case EC4.BaseTypes.COLUMN_STEEL_SECTION_TYPE.ROUND:
+                        case EC4.BaseTypes.COLUMN_STEEL_SECTION_TYPE.ROUND_STANDARD:
                             if (co.RoundConcSect != null)
                             {
                                 ElleDor.OGLStockDrawing.DrawExtrusion(co.RoundConcSect, (float)(host.Length - plateThickness), true, this.m_OGLScaleFactor);
@@ -815,13 +815,13 @@ namespace EC4_Column.Visitor
 				    OpenGL.GL.glColor3f(1.0f,0.0f,0.0f);
                     switch (SChost.SteelType)
                     {
-                        case EC4.BaseTypes.COLUMN_STEEL_SECTION_TYPE.I_PARTIALLY_ENCLOSED:
-                        case EC4.BaseTypes.COLUMN_STEEL_SECTION_TYPE.I_ENCLOSED:
+                        case EC4.BaseTypes.COLUMN_STEEL_SECTION_TYPE.I_WELDED:
+                        case EC4.BaseTypes.COLUMN_STEEL_SECTION_TYPE.I_STANDARD:
                             // I-shaped steel is drawn from the vertex and record data generated on
                             // the context object. It is not extruded here.
                             ElleDor.OGLStockDrawing.DrawObject(co.Sv, co.Srec, this.m_OGLScaleFactor);
                             break;
-                        case EC4.BaseTypes.COLUMN_STEEL_SECTION_TYPE.RECTANGULAR:
+                        case EC4.BaseTypes.COLUMN_STEEL_SECTION_TYPE.RECTANGULAR_STANDARD:
                             OpenGL.GL.glPushMatrix();
                             // Hollow steel sections get the same 90° turn about Y as the casing.
                             // They run the full column length, not the shortened casing length.
@@ -833,7 +833,7 @@ namespace EC4_Column.Visitor
                             }
                             OpenGL.GL.glPopMatrix();
                             break;
-                        case EC4.BaseTypes.COLUMN_STEEL_SECTION_TYPE.ROUND:
+                        case EC4.BaseTypes.COLUMN_STEEL_SECTION_TYPE.ROUND_STANDARD:
                             OpenGL.GL.glPushMatrix();
                             OpenGL.GL.glRotated(90.0, 0.0, 1.0, 0.0);
                             if (co.RoundSect != null)

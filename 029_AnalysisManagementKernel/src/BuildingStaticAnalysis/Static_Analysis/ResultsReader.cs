@@ -16,6 +16,9 @@ namespace BuildingStaticAnalysis.Static_Analysis
 	///                              Loads are listed per kind in file order.
 	///   NRES LOAD INTNUM Dx Dy Dz Rx Ry Rz RFx RFy RFz RMx RMy RMz
 	///                              the 12 node results of node INTNUM under load LOAD.
+	///   BRES LOAD INTNUM DIST Fx Fy Fz Mx My Mz
+	///                              the forces of beam INTNUM under load LOAD at DIST from the
+	///                              beam's start node; a beam's stations are listed in file order.
 	///   MASS Mx My Mz              total mass along X, Y, Z.
 	///   MODE INDEX T Mx My Mz      an eigen mode (0-based INDEX), its period and mass parts.
 	///   MVEC INDEX INTNUM Dx Dy Dz the shape of mode INDEX at node INTNUM.
@@ -28,6 +31,7 @@ namespace BuildingStaticAnalysis.Static_Analysis
 		private Dictionary<ResLoadType, List<string>> loadNames = new Dictionary<ResLoadType, List<string>>();
 		private Dictionary<ResLoadType, List<int>> loadTypes = new Dictionary<ResLoadType, List<int>>();
 		private Dictionary<string, double[]> nodeResults = new Dictionary<string, double[]>();
+		private Dictionary<string, List<double[]>> beamResults = new Dictionary<string, List<double[]>>();
 		private List<EigenModeData> modes = new List<EigenModeData>();
 		private Dictionary<string, ResultVector> modeVectors = new Dictionary<string, ResultVector>();
 		private Dictionary<string, SwayResult> sway = new Dictionary<string, SwayResult>();
@@ -76,6 +80,14 @@ namespace BuildingStaticAnalysis.Static_Analysis
 					double[] v = new double[12];
 					for (int i = 0; i < 12; i++) v[i] = D(t[i + 3]);
 					nodeResults[t[1] + "|" + int.Parse(t[2], CultureInfo.InvariantCulture)] = v;
+				}
+				else if (t[0] == "BRES" && t.Length == 10)
+				{
+					double[] v = new double[7];
+					for (int i = 0; i < 7; i++) v[i] = D(t[i + 3]);
+					string key = t[1] + "|" + int.Parse(t[2], CultureInfo.InvariantCulture);
+					if (!beamResults.ContainsKey(key)) beamResults[key] = new List<double[]>();
+					beamResults[key].Add(v);
 				}
 				else if (t[0] == "MASS" && t.Length == 4)
 				{
@@ -130,20 +142,50 @@ namespace BuildingStaticAnalysis.Static_Analysis
 		}
 
 		/// <summary>
-		/// One point for each node of the model that has results under the load, in the order of
-		/// model.Nodes. Only node results (Dx … RMz) are read; any other type gives no points.
+		/// Node results (Dx … RMz): one point for each node of the model that has results under the
+		/// load, in the order of model.Nodes, at the node's distance from the first node. Element
+		/// results (Fx … Mz): the stations of each beam of model.Beams in turn, at the length of the
+		/// beams before it plus the station's DIST. Example: beams of length 2 and 3 with stations
+		/// at 0 and 2, and at 0 and 3, give points at 0, 2, 2 and 5. PP gives no points.
 		/// </summary>
 		public IList<DataPoint> GetResults(ModelData model, string load, ResultsType type)
 		{
 			IList<DataPoint> res = new List<DataPoint>();
-			if (type > ResultsType.RMz) return res;
+			if (type > ResultsType.Mz) return res;
+			if (type >= ResultsType.Fx)
+			{
+				double offset = 0;
+				foreach (ModelBeam b in model.Beams)
+				{
+					List<double[]> stations;
+					if (beamResults.TryGetValue(load + "|" + b.IntNum, out stations))
+						foreach (double[] v in stations)
+							res.Add(new DataPoint(v[1 + type - ResultsType.Fx], offset + v[0]));
+					offset += Distance(b.SNode, b.ENode);
+				}
+				return res;
+			}
 			foreach (ModelNode n in model.Nodes)
 			{
 				double[] v;
 				if (nodeResults.TryGetValue(load + "|" + n.IntNum, out v))
-					res.Add(new DataPoint(v[(int)type]));
+					res.Add(new DataPoint(v[(int)type], Distance(model.Nodes[0], n)));
 			}
 			return res;
+		}
+
+		private static double Distance(ModelNode a, ModelNode b)
+		{
+			return Math.Sqrt((a.x - b.x) * (a.x - b.x) + (a.y - b.y) * (a.y - b.y) + (a.z - b.z) * (a.z - b.z));
+		}
+
+		/// <summary>
+		/// The number of the analysis beam from (x1, y1, z1) to (x2, y2, z2), see TOPReader.FindBeam;
+		/// -1 when there is none or no topology.
+		/// </summary>
+		public int FindBeam(double x1, double y1, double z1, double x2, double y2, double z2)
+		{
+			return top == null ? -1 : top.FindBeam(x1, y1, z1, x2, y2, z2);
 		}
 
 		public List<int> GetEigenModesList()

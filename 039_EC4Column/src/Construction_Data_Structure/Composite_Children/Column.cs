@@ -178,7 +178,7 @@ namespace EC4_Column.Construction_Data_Structure.Composite_Children
                                                      "S220", 220, "S450", 450, "C20/25", 20,
                                                      2.2, 1.5, 2.9,
                                                      29000, 0.0024, 0.00001, 0.000007, 0.2, 0, 0.5,
-                                                     COLUMN_CONCRETE_HARDENING.Linear);
+                                                     COLUMN_CONCRETE_HARDENING.N);
 
             m_ConnectorID.Value = "Nelson 15-09-17";
             m_ConnectorTotalHeight.Value = 50.0;
@@ -188,10 +188,10 @@ namespace EC4_Column.Construction_Data_Structure.Composite_Children
             m_ConnectorHeadHeight.Value = 4.7;
             m_ConnectorWeldHeight.Value = 3.0;
 
-            m_End_ReleaseConditions_Start_XY.Value = COLUMN_END_RELEASE_CONDITIONS.Fixed;
-            m_End_ReleaseConditions_Start_XZ.Value = COLUMN_END_RELEASE_CONDITIONS.Fixed;
-            m_End_ReleaseConditions_End_XY.Value = COLUMN_END_RELEASE_CONDITIONS.Fixed;
-            m_End_ReleaseConditions_End_XZ.Value = COLUMN_END_RELEASE_CONDITIONS.Fixed;
+            m_End_ReleaseConditions_Start_XY.Value = COLUMN_END_RELEASE_CONDITIONS.NONE;
+            m_End_ReleaseConditions_Start_XZ.Value = COLUMN_END_RELEASE_CONDITIONS.NONE;
+            m_End_ReleaseConditions_End_XY.Value = COLUMN_END_RELEASE_CONDITIONS.NONE;
+            m_End_ReleaseConditions_End_XZ.Value = COLUMN_END_RELEASE_CONDITIONS.NONE;
             // A factor of 0.0 only marks that no factor has been derived yet; the Set...WithUndo
             // methods compute the real value.
             m_End_ReleaseConditions_XY_Factor.Value = 0.0;
@@ -369,11 +369,11 @@ namespace EC4_Column.Construction_Data_Structure.Composite_Children
 
             // A Fixed end with a non-Fixed end gives 2.0. After the check above, the other end can
             // only be Pinned here.
-            if ((start == COLUMN_END_RELEASE_CONDITIONS.Fixed) && (end != COLUMN_END_RELEASE_CONDITIONS.Fixed))
+            if ((start == COLUMN_END_RELEASE_CONDITIONS.NONE) && (end != COLUMN_END_RELEASE_CONDITIONS.NONE))
             {
                 return 2.0;
             }
-            if ((start != COLUMN_END_RELEASE_CONDITIONS.Fixed) && (end == COLUMN_END_RELEASE_CONDITIONS.Fixed))
+            if ((start != COLUMN_END_RELEASE_CONDITIONS.NONE) && (end == COLUMN_END_RELEASE_CONDITIONS.NONE))
             {
                 return 2.0;
             }
@@ -429,10 +429,10 @@ namespace EC4_Column.Construction_Data_Structure.Composite_Children
             switch (one)
 
             {
-                case COLUMN_END_RELEASE_CONDITIONS.Fixed:
-                case COLUMN_END_RELEASE_CONDITIONS.SnapThrough:
-                case COLUMN_END_RELEASE_CONDITIONS.SymmetricSnapThrough:
-                      if (other != COLUMN_END_RELEASE_CONDITIONS.Pinned )
+                case COLUMN_END_RELEASE_CONDITIONS.NONE:
+                case COLUMN_END_RELEASE_CONDITIONS.PINNED_SWAY:
+                case COLUMN_END_RELEASE_CONDITIONS.FIXED_SWAY:
+                      if (other != COLUMN_END_RELEASE_CONDITIONS.FIXED_NON_SWAY )
                       {
                           return false;
                       }
@@ -441,11 +441,11 @@ namespace EC4_Column.Construction_Data_Structure.Composite_Children
 
             // SnapThrough and SemiRigid may not face either snap-through kind. For SnapThrough
             // this is already covered by the switch above.
-            if ((one == COLUMN_END_RELEASE_CONDITIONS.SnapThrough)
-                || (one == COLUMN_END_RELEASE_CONDITIONS.SemiRigid))
+            if ((one == COLUMN_END_RELEASE_CONDITIONS.PINNED_SWAY)
+                || (one == COLUMN_END_RELEASE_CONDITIONS.PINNED_NON_SWAY))
             {
-                if ((other == COLUMN_END_RELEASE_CONDITIONS.SymmetricSnapThrough)
-                    || (other == COLUMN_END_RELEASE_CONDITIONS.SnapThrough))
+                if ((other == COLUMN_END_RELEASE_CONDITIONS.FIXED_SWAY)
+                    || (other == COLUMN_END_RELEASE_CONDITIONS.PINNED_SWAY))
                 {
                     return false;
                 }
@@ -462,16 +462,16 @@ namespace EC4_Column.Construction_Data_Structure.Composite_Children
         {
             switch (cond)
             {
-                case COLUMN_END_RELEASE_CONDITIONS.Pinned:
+                case COLUMN_END_RELEASE_CONDITIONS.FIXED_NON_SWAY:
                     return 0;
                 
-                case COLUMN_END_RELEASE_CONDITIONS.SymmetricSnapThrough:
+                case COLUMN_END_RELEASE_CONDITIONS.FIXED_SWAY:
                     return 0;
                 
-                case COLUMN_END_RELEASE_CONDITIONS.SemiRigid:
+                case COLUMN_END_RELEASE_CONDITIONS.PINNED_NON_SWAY:
                     return 1.0;
                 
-                case COLUMN_END_RELEASE_CONDITIONS.SnapThrough:
+                case COLUMN_END_RELEASE_CONDITIONS.PINNED_SWAY:
                     return 1.0;
                 
                 default:
@@ -487,16 +487,16 @@ namespace EC4_Column.Construction_Data_Structure.Composite_Children
         {
             switch (cond)
             {
-                case COLUMN_END_RELEASE_CONDITIONS.Pinned:
+                case COLUMN_END_RELEASE_CONDITIONS.FIXED_NON_SWAY:
                     return 0;
 
-                case COLUMN_END_RELEASE_CONDITIONS.SymmetricSnapThrough:
+                case COLUMN_END_RELEASE_CONDITIONS.FIXED_SWAY:
                     return 1;
 
-                case COLUMN_END_RELEASE_CONDITIONS.SemiRigid:
+                case COLUMN_END_RELEASE_CONDITIONS.PINNED_NON_SWAY:
                     return 0;
 
-                case COLUMN_END_RELEASE_CONDITIONS.SnapThrough:
+                case COLUMN_END_RELEASE_CONDITIONS.PINNED_SWAY:
                     return 1;
 
                 default:

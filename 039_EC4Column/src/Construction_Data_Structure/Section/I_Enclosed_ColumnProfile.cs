@@ -74,7 +74,7 @@ namespace EC4_Column.Construction_Data_Structure.Section
             m_h_c.Value = 0.0;
             m_b_s.Value = 0.0; 
             m_h_s.Value = 0.0;
-            m_Reinforcement_Rods.Value = I_ENCLOSED_REINFORCEMENT_RODS.FOUR_RODS_15mm;
+            m_Reinforcement_Rods.Value = I_ENCLOSED_REINFORCEMENT_RODS._4_RODS;
             m_d_s.Value = 0.0;
             m_r_s.Value = 0.0;
         }

@@ -57,7 +57,7 @@ namespace EC4_Column.Construction_Data_Structure.Section
             CreateFieldsWithUndo();
             m_b_s.Value = 0.0;
             m_h_s.Value = 0.0;
-            m_Reinforcement_Rods.Value = RECTANGULAR_REINFORCEMENT_RODS.FOUR_RODS_15mm;
+            m_Reinforcement_Rods.Value = RECTANGULAR_REINFORCEMENT_RODS._4_RODS;
             m_d_s.Value = 0.0;
             m_r_s.Value = 0.0;
         }

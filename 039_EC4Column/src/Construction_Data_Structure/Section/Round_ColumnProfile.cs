@@ -42,7 +42,7 @@ namespace EC4_Column.Construction_Data_Structure.Section
         public Round_ColumnProfile(CommandHandler h, FactoryBase f) : base(h, f)
         {
             CreateFieldsWithUndo();
-            m_Reinforcement_Rods.Value = CIRCULAR_REINFORCEMENT_RODS.FOUR_RODS_15mm;
+            m_Reinforcement_Rods.Value = CIRCULAR_REINFORCEMENT_RODS._4_RODS;
             m_d_reinf.Value = 0.0;
             m_d_s.Value = 0.0;
         }

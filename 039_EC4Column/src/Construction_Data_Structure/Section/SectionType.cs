@@ -67,13 +67,13 @@ namespace EC4_Column.Construction_Data_Structure.Section {
 				case COLUMN_STEEL_SECTION_TYPE.I_WELDED:
 					m_SteelProfile.Value = new I_SectionProfileWelded(this.CommandHandler,this.Factory);
 					break;
-				case COLUMN_STEEL_SECTION_TYPE.I_FROM_DB:
+				case COLUMN_STEEL_SECTION_TYPE.I_STANDARD:
 					m_SteelProfile.Value = new I_SectionProfileFromDB(this.CommandHandler,this.Factory);
 					break;
-				case COLUMN_STEEL_SECTION_TYPE.RECTANGULAR:
+				case COLUMN_STEEL_SECTION_TYPE.RECTANGULAR_STANDARD:
 					m_SteelProfile.Value = new Rectangular_SectionProfileFromDB(this.CommandHandler,this.Factory);
 					break;
-				case COLUMN_STEEL_SECTION_TYPE.ROUND_HOLLOW_STEEL:
+				case COLUMN_STEEL_SECTION_TYPE.ROUND_STANDARD:
 					m_SteelProfile.Value = new Round_SectionProfileFromDB(this.CommandHandler,this.Factory);
 					break;
 				default:
@@ -90,7 +90,7 @@ namespace EC4_Column.Construction_Data_Structure.Section {
 				case COLUMN_SECTION_TYPE.RECTANGULAR:
 					m_SectionProfile.Value = new Rectangular_ColumnProfile(this.CommandHandler,this.Factory);
 					break;
-				case COLUMN_SECTION_TYPE.CIRCULAR:
+				case COLUMN_SECTION_TYPE.ROUND:
 					m_SectionProfile.Value = new Round_ColumnProfile(this.CommandHandler,this.Factory);
 					break;
 				default:
@@ -125,13 +125,13 @@ namespace EC4_Column.Construction_Data_Structure.Section {
 				case COLUMN_STEEL_SECTION_TYPE.I_WELDED:
 					m_SteelProfile.SetNewValue(new I_SectionProfileWelded(this.CommandHandler,this.Factory));
 					break;
-				case COLUMN_STEEL_SECTION_TYPE.I_FROM_DB:
+				case COLUMN_STEEL_SECTION_TYPE.I_STANDARD:
 					m_SteelProfile.SetNewValue(new I_SectionProfileFromDB(this.CommandHandler,this.Factory));
 					break;
-				case COLUMN_STEEL_SECTION_TYPE.RECTANGULAR:
+				case COLUMN_STEEL_SECTION_TYPE.RECTANGULAR_STANDARD:
 					m_SteelProfile.SetNewValue(new Rectangular_SectionProfileFromDB(this.CommandHandler,this.Factory));
 					break;
-				case COLUMN_STEEL_SECTION_TYPE.ROUND_HOLLOW_STEEL:
+				case COLUMN_STEEL_SECTION_TYPE.ROUND_STANDARD:
 					m_SteelProfile.SetNewValue(new Round_SectionProfileFromDB(this.CommandHandler,this.Factory));
 					break;
 				default:
@@ -151,7 +151,7 @@ namespace EC4_Column.Construction_Data_Structure.Section {
 				case COLUMN_SECTION_TYPE.RECTANGULAR:
 					m_SectionProfile.SetNewValue(new Rectangular_ColumnProfile(this.CommandHandler,this.Factory));
 					break;
-				case COLUMN_SECTION_TYPE.CIRCULAR:
+				case COLUMN_SECTION_TYPE.ROUND:
 					m_SectionProfile.SetNewValue(new Round_ColumnProfile(this.CommandHandler,this.Factory));
 					break;
 				default:

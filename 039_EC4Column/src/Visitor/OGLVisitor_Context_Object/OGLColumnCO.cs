@@ -83,8 +83,8 @@ namespace EC4_Column.Visitor.OGLVisitor_Context_Object
 			CalculateConcretePoints(host);
 			switch (col_Section.SteelType)			
 			{
-				case COLUMN_STEEL_SECTION_TYPE.I:
-				case COLUMN_STEEL_SECTION_TYPE.I_Reinforced:
+				case COLUMN_STEEL_SECTION_TYPE.I_STANDARD:
+				case COLUMN_STEEL_SECTION_TYPE.I_WELDED:
 					SteelSectionProfileBase sProfileBase;
 
 					sProfileBase = col_Section.SteelProfile;
@@ -117,7 +117,7 @@ namespace EC4_Column.Visitor.OGLVisitor_Context_Object
 					Sv[22].Set(0d,sProfileBase.SSect[10,1],sProfileBase.SSect[10,0]);
 					Sv[23].Set(0d,sProfileBase.SSect[11,1],sProfileBase.SSect[11,0]);
 					break;
-				case COLUMN_STEEL_SECTION_TYPE.Rectangular:
+				case COLUMN_STEEL_SECTION_TYPE.RECTANGULAR_STANDARD:
 					// The array is allocated on first use and then reused. Every row is
 					// overwritten on each call.
 					if (RectSect==null)
@@ -156,7 +156,7 @@ namespace EC4_Column.Visitor.OGLVisitor_Context_Object
 					RectSect[0,0]=b/2-t;
 					RectSect[0,1]=h/2-t;
 					break;
-				case COLUMN_STEEL_SECTION_TYPE.Round:
+				case COLUMN_STEEL_SECTION_TYPE.ROUND_STANDARD:
 					// There are n = 1000 segments. The loop runs i = 0..n inclusive, so point n
 					// repeats point 0 and closes each ring. Rows 0..n hold the outer ring and rows
 					// n+1..2n+1 the inner ring, which gives the 2n+2 rows.
@@ -217,7 +217,7 @@ namespace EC4_Column.Visitor.OGLVisitor_Context_Object
 
 			switch (col_Section.Type)
 			{
-				case COLUMN_SECTION_TYPE.Encased_Or_ReinforcedEncased:
+				case COLUMN_SECTION_TYPE.I_ENCLOSED:
 					I_Enclosed_ColumnProfile eProf = (I_Enclosed_ColumnProfile)col_Section.SectionProfile;
 
 					CSect[0,0] = -eProf.b_c/2;
@@ -230,7 +230,7 @@ namespace EC4_Column.Visitor.OGLVisitor_Context_Object
 					CSect[3,1] = -eProf.h_c/2;
 					break;
 
-				case COLUMN_SECTION_TYPE.Filled_Or_Partially_Encased:
+				case COLUMN_SECTION_TYPE.I_PARTIALLY_ENCLOSED:
 					I_SectionProfileBase iSect = (I_SectionProfileBase)col_Section.SteelProfile;
 
 					CSect[0,0] = -(iSect.b/2-cov);
@@ -243,7 +243,7 @@ namespace EC4_Column.Visitor.OGLVisitor_Context_Object
 					CSect[3,1] = -(iSect.h/2-cov);
 					break;
 
-				case COLUMN_SECTION_TYPE.Rectangular:
+				case COLUMN_SECTION_TYPE.RECTANGULAR:
 					Rectangular_ColumnProfile rProf = (Rectangular_ColumnProfile)col_Section.SectionProfile;
 					Rectangular_SectionProfileBase rSect = (Rectangular_SectionProfileBase)col_Section.SteelProfile;
 
@@ -263,7 +263,7 @@ namespace EC4_Column.Visitor.OGLVisitor_Context_Object
 					CSect[3,1]=-h1/2;
 					break;
 
-				case COLUMN_SECTION_TYPE.Round:
+				case COLUMN_SECTION_TYPE.ROUND:
 					int n = 1000;
 					double inR1;
 					if (RoundConcSect==null)

@@ -1,7 +1,6 @@
 using System;
 using BuildingApp;
 using BasicOperations;
-using PassiveView.ApplicationManagement.Loads;
 using BuildingKernel;
 
 

@@ -1,0 +1,6 @@
+namespace Global_Classes
+{
+	public class VELRANEX_UNITS : CCS_UNITS
+	{
+	}
+}
