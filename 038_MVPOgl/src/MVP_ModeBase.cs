@@ -28,37 +28,37 @@ internal abstract class MVP_ModeBase
         {
             switch (mode)
             {
-                case MVP_MODE.MODE_FREE_LINE:
+                case MVP_MODE.MODE_DRAWFREELINE:
                     return new MVP_ModeFreeLine(ctrl);
-                case MVP_MODE.MODE_LINE:
+                case MVP_MODE.MODE_DRAWLINE:
                     return new MVP_ModeLine(ctrl);
-                case MVP_MODE.MODE_ADD_LINE:
+                case MVP_MODE.MODE_DRAWLINE_FORADDITION:
                     return new MVP_ModeAddLine(ctrl);
-                case MVP_MODE.MODE_POINT:
+                case MVP_MODE.MODE_DRAWPOINT:
                     return new MVP_ModePoint(ctrl);
-                case MVP_MODE.MODE_POLYGON:
+                case MVP_MODE.MODE_DRAWPOLYGON:
                     return new MVP_ModePolygon(ctrl);
                 case MVP_MODE.MODE_EXTEND:
                     return new MVP_ModeExtend(ctrl);
-                case MVP_MODE.MODE_EXTENDED_MOVE:
+                case MVP_MODE.MODE_EXTENDEDMOVE:
                     return new MVP_ModeExtendedMove(ctrl);
-                case MVP_MODE.MODE_FREE_CLICK:
+                case MVP_MODE.MODE_FREECLICK:
                     return new MVP_ModeFreeClick(ctrl);
                 case MVP_MODE.MODE_MOVE:
                     return new MVP_ModeMove(ctrl);
-                case MVP_MODE.MODE_MULTI_SEL:
+                case MVP_MODE.MODE_MULTISEL:
                     return new MVP_ModeMultiSel(ctrl);
-                case MVP_MODE.MODE_SET_STD:
+                case MVP_MODE.MODE_NONE:
                     return new MVP_ModeStd(ctrl);
                 case MVP_MODE.MODE_REMOVE:
                     return new MVP_ModeRemove(ctrl);
                 case MVP_MODE.MODE_SELECT:
                     return new MVP_ModeSelect(ctrl);
-                case MVP_MODE.MODE_SNAP_MOVE:
+                case MVP_MODE.MODE_SNAPMOVE:
                     return new MVP_ModeSnapMove(ctrl);
                 case MVP_MODE.MODE_CUBE:
                     return new MVP_ModeCube(ctrl);
-                case MVP_MODE.MODE_MEASURELINE:
+                case MVP_MODE.MODE_MEASURE:
                     return new MVP_ModeMeasureLine(ctrl);
                 default:
                     return null;

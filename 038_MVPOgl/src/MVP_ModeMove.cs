@@ -118,7 +118,7 @@ namespace MVP_Ogl
         {
             if (entity.EntityData is PassiveView.Workplane.MVPData)
             {
-                return (entity.EntityData as PassiveView.Workplane.MVPData).IsMovable();
+                return ((PassiveView.Workplane.MVPData)entity.EntityData).IsMovable();
             }
             return false;
         }

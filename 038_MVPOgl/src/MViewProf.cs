@@ -600,7 +600,7 @@ namespace MVP_Ogl
             m_RM = new Resourcer(RESOURCE_TYPE.MVP_WNDWS);
             SetupContextMenu();
             // Setting the mode calls Reset and GetCursor on the new mode object.
-            this.MVP_Mode = MVP_MODE.NONE;
+            this.MVP_Mode = MVP_MODE.MODE_NONE;
             m_movePlane = new MVP_MovementPlane(new Vector(0, 0, 0), new Vector(0, 0, 1));
             m_Geometry = inData;
             m_MVPOglVisitor = oglvisitor;
@@ -1053,7 +1053,7 @@ namespace MVP_Ogl
 
                     if (!all_fine) {
                         MessageBroadcaster.AddMessage(m_RM.GetResourceString(
-                        "IDS_TOO_MANY_GRIDPOINTS_LIMITED_TO100"), MESSAGE_TYPE.MVP_WARNING);
+                        "IDS_TOO_MANY_GRIDPOINTS_LIMITED_TO100"), MESSAGE_TYPE.WARNING);
                     }
 
                     if (OnAutocadUpdated != null) {

@@ -22,7 +22,7 @@ namespace DrawArea
 
         public my_DrawArea()
         {
-            MVP_Mode = PassiveView.Workplane.MVP_MODE.RES_MODE;
+            MVP_Mode = PassiveView.Workplane.MVP_MODE.MODE_NONE;
         }
 
         /// <summary>

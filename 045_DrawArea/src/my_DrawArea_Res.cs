@@ -24,7 +24,7 @@ namespace DrawArea
 
         public my_DrawArea_Res()
         {
-            MVP_Mode = PassiveView.Workplane.MVP_MODE.RES_MODE;
+            MVP_Mode = PassiveView.Workplane.MVP_MODE.MODE_NONE;
             m_DrawAxis = false;
         }
 
@@ -65,7 +65,7 @@ namespace DrawArea
                 
                 mode.MenuItems[0].Checked = true;
                 mode.MenuItems[1].Checked = false;
-                MVP_Mode = PassiveView.Workplane.MVP_MODE.RES_MODE;
+                MVP_Mode = PassiveView.Workplane.MVP_MODE.MODE_NONE;
             }
         }
 
@@ -79,7 +79,7 @@ namespace DrawArea
                 backupColors();
                 mode.MenuItems[1].Checked = true;
                 mode.MenuItems[0].Checked = false;
-                MVP_Mode = PassiveView.Workplane.MVP_MODE.RES_MODE_PICK3D;
+                MVP_Mode = PassiveView.Workplane.MVP_MODE.MODE_MEASURE;
             }
         }
         /// <summary>

@@ -50,6 +50,17 @@ namespace devDept.Eyeshot.Standard
         public void RotateY(double angle) { foreach (Point3D p in vertices) if (p != null) p.RotateY(angle); }
         public void RotateZ(double angle) { foreach (Point3D p in vertices) if (p != null) p.RotateZ(angle); }
 
+        /// <summary>Widens min and max to take in every vertex of the entity.</summary>
+        public void BoundingBox(ref Point3D min, ref Point3D max)
+        {
+            foreach (Point3D p in vertices)
+            {
+                if (p == null) continue;
+                min = new Point3D(Math.Min(min.X, p.X), Math.Min(min.Y, p.Y), Math.Min(min.Z, p.Z));
+                max = new Point3D(Math.Max(max.X, p.X), Math.Max(max.Y, p.Y), Math.Max(max.Z, p.Z));
+            }
+        }
+
         /// <summary>Nothing is drawn by this stand-in.</summary>
         public virtual void Draw() { }
 

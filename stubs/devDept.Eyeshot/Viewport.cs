@@ -198,7 +198,7 @@ namespace devDept.Eyeshot
         }
 
         /// <summary>The vertex of any visible entity nearest to the pixel, if within distance pixels.</summary>
-        public bool FindClosestVertex(System.Drawing.Point point, int distance, ref Point3D closest)
+        public bool FindClosestVertex(System.Drawing.Point point, double distance, ref Point3D closest)
         {
             double best = (double)distance * distance;
             bool found = false;
@@ -214,6 +214,68 @@ namespace devDept.Eyeshot
                 }
             }
             return found;
+        }
+
+        /// <summary>The part of the control the zoomed view spans, in pixels: the client area divided by the zoom.</summary>
+        protected Rectangle zoomRect
+        {
+            get { return new Rectangle(0, 0, (int)(ClientSize.Width / zoom), (int)(ClientSize.Height / zoom)); }
+        }
+
+        /// <summary>Index in Entities of the first visible entity one of whose edges (or its only vertex)
+        /// passes within PickBoxSize pixels of the point (at least 3); -1 if none does.</summary>
+        public int GetEntityUnderMouseCursor(System.Drawing.Point point)
+        {
+            double tol = Math.Max(3, PickBoxSize);
+            for (int i = 0; i < Entities.Count; i++)
+            {
+                Entity e = Entities[i] as Entity;
+                if (e == null || !e.Visible) continue;
+                PointF? prev = null;
+                foreach (Point3D v in e.Vertices)
+                {
+                    if (v == null) continue;
+                    PointF q = ToScreen(v);
+                    PointF a = prev ?? q;
+                    double dx = q.X - a.X, dy = q.Y - a.Y, len2 = dx * dx + dy * dy;
+                    double t = len2 > 0 ? Math.Max(0, Math.Min(1, ((point.X - a.X) * dx + (point.Y - a.Y) * dy) / len2)) : 0;
+                    double ex = a.X + t * dx - point.X, ey = a.Y + t * dy - point.Y;
+                    if (ex * ex + ey * ey <= tol * tol) return i;
+                    prev = q;
+                }
+            }
+            return -1;
+        }
+        #endregion
+
+        #region Animation
+        private Timer animationTimer;
+
+        /// <summary>Every interval milliseconds the frame number goes up by one and each entity is animated to it.</summary>
+        public void StartAnimation(int interval)
+        {
+            StopAnimation();
+            animationTimer = new Timer();
+            animationTimer.Interval = Math.Max(1, interval);
+            animationTimer.Tick += delegate
+            {
+                FrameNumber++;
+                foreach (object o in Entities)
+                {
+                    Entity e = o as Entity;
+                    if (e != null) e.Animate(FrameNumber);
+                }
+                Invalidate();
+            };
+            animationTimer.Start();
+        }
+
+        public void StopAnimation()
+        {
+            if (animationTimer == null) return;
+            animationTimer.Stop();
+            animationTimer.Dispose();
+            animationTimer = null;
         }
         #endregion
 

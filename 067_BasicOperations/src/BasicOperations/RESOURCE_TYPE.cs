@@ -7,6 +7,7 @@ namespace BasicOperations
 	{
 		UI_STRINGS,
 		SYSTEM,
-		OCCUPANCY
+		OCCUPANCY,
+		MVP_WNDWS
 	}
 }

@@ -21,6 +21,9 @@ namespace BasicOperations
 				case RESOURCE_TYPE.UI_STRINGS:
 					baseName = "ResourceMan.Resources.ComponentRes";
 					break;
+				case RESOURCE_TYPE.MVP_WNDWS:
+					baseName = "ResourceMan.Resources.MVPRes";
+					break;
 				default:
 					baseName = "ResourceMan.Resources.MainResources";
 					break;
