@@ -1,13 +1,10 @@
 using BuildingApp;
 using BuildingGrid;
 using BuildingGrid.planes;
-using BuildingGeometry.Operations;
 using System;
 using BuildingStruct;
 using BuildingMath.Math.Geometry3D;
 using BuildingGeometry;
-using BuildingStruct.Support;
-using BuildingApp.BuildingParameters;
 using Tool_ConcreteDesign_Preproc;
 using BuildingKernel;
 

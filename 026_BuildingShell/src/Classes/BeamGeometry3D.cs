@@ -1,5 +1,4 @@
 using BuildingGeometry;
-using BuildingMath.Geometry;
 
 namespace BuildingShell.Classes
 {

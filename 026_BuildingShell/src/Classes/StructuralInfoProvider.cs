@@ -5,7 +5,7 @@ using System.Linq;
 using BuildingKernel;
 using BuildingStruct;
 using BuildingGeometry;
-using BuildingMath.Geometry;
+using static BuildingMath.Geometry;
 using BuildingMath.Math;
 using BuildingKernel.Database_Access;
 

@@ -4,13 +4,8 @@ using BuildingGrid;
 using BuildingApp.ConcreteDesign;
 using BuildingApp;
 using BasicOperations;
-using Tool_EdgeReactionCalculation_Preproc;
 using BuildingKernel;
 using BuildingStruct;
-using Tool_EdgeReactionCalculation_Visual;
-using Tool_EdgeReactionCalculation_Postproc;
-using Tool_EdgeReactionCalculation_Calculation;
-using BuildingApp.AnalysisManagement;
 using BuildingApp.BuildingStruct.Section.BaseFoundation.Profiles3D;
 using Tool_ConcreteDesign_Preproc;
 

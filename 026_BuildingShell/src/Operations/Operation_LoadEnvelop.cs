@@ -1,15 +1,10 @@
 using BuildingGeometry;
 using BuildingMath.Math.Geometry3D;
-using BuildingApp.BuildingShell;
-using BuildingApp.AnalysisManagement;
 using BasicOperations;
 using BuildingKernel;
 using BuildingGrid.planes;
-using BuildingGeometry.Operations;
 using BuildingApp.BuildingStruct.Creature.Loadings;
-using Tool_InertialCalculation_Preproc;
 using BuildingStruct;
-using BasicOperations.ExceptionHandler;
 
 namespace BuildingShell.Operations
 {
@@ -24,7 +19,7 @@ namespace BuildingShell.Operations
             foreach (LinearLoadingCase lc in elem.LoadingCases.GetChildren())
             {
                 if (lc.LoadType == loadType)
-                    if (loadType == BasicEnums.LOAD_TYPE.TYPE_DEAD || loadType == BasicEnums.LOAD_TYPE.TYPE_LIVE)
+                    if (loadType == BasicEnums.LOAD_TYPE.G || loadType == BasicEnums.LOAD_TYPE.Q)
                     {
                         // Only dead and live loads are summed; for any other load type the result
                         // is always 0, even when matching cases exist.

@@ -5,7 +5,7 @@ using BuildingApp.ConcreteDesign;
 using BuildingStruct.Section;
 using BuildingGeometry;
 using BuildingKernel;
-using BuildingMath.Geometry;
+using static BuildingMath.Geometry;
 using BuildingApp.BuildingStruct.Section.ConcreteBeams.ConcreteProfiles;
 using BuildingStruct;
 using BasicOperations;

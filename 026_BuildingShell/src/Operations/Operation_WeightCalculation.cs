@@ -6,7 +6,6 @@ using BuildingStruct;
 using BuildingApp;
 using BuildingApp.BuildingStruct.Section.ConcreteBeams;
 
-using BuildingArea = BuildingMath.Area;
 using BuildingApp.Visitor;
 
 
@@ -64,7 +63,7 @@ namespace BuildingShell.Operations
                 // a SteelProfileRolled to supply a catalog.
                 string steelProfileCatalog = (profileStart as BuildingApp.BuildingStruct.Section.SteelProfiles.SteelProfileRolled).Catalog;
 
-                steelMetricAttribute = steelProfileAdapter.GetProfileAttribute(steelProfileCatalog, steelProfileName, BuildingApp.BuildingStruct.Section.ProfileAttribute.Area);
+                steelMetricAttribute = steelProfileAdapter.GetProfileAttribute(steelProfileCatalog, steelProfileName, BuildingApp.BuildingStruct.Section.ProfileAttribute.Ax);
 
                           
                 BuildingStruct.Material.MaterialSteel steelMaterial = m_informer.GetMaterial((mc as LinearElement).Material_ID) as BuildingStruct.Material.MaterialSteel;
@@ -117,7 +116,7 @@ namespace BuildingShell.Operations
 
                 // The volume is length times profile area. For example, a length of 5 with an area
                 // of 0.12 gives 0.6.
-                volume = beam.Length() * concreteProfileAdapter.GetProfileAttribute(BuildingApp.BuildingStruct.Section.ProfileAttribute.Area);
+                volume = beam.Length() * concreteProfileAdapter.GetProfileAttribute(BuildingApp.BuildingStruct.Section.ProfileAttribute.Ax);
                 BuildingStruct.Material.MaterialConcrete concrete = m_informer.GetMaterial(beam.Material_ID) as BuildingStruct.Material.MaterialConcrete;
                 ro = concrete.ro;
             }

@@ -75,9 +75,9 @@ namespace BuildingShell.Operations
                 = (BuildingApp.BuildingStruct.Section.SteelProfiles.SteelProfileRolled)(m_construction.Informer.GetSection(m_beam.Section_ID) as ISteelProfileContainer).ProfileStart;
 	        string Nom = profileRolled.Name;
 	        string Catalogue = profileRolled.Catalog;
-	        double Section_A = profileAdapter.GetProfileAttribute(Catalogue, Nom, BuildingApp.BuildingStruct.Section.ProfileAttribute.A);
-	        double Section_I = profileAdapter.GetProfileAttribute(Catalogue, Nom, BuildingApp.BuildingStruct.Section.ProfileAttribute.Iyy);
-	        double Section_H = profileAdapter.GetProfileAttribute(Catalogue, Nom, BuildingApp.BuildingStruct.Section.ProfileAttribute.H);
+	        double Section_A = profileAdapter.GetProfileAttribute(Catalogue, Nom, BuildingApp.BuildingStruct.Section.ProfileAttribute.Ax);
+	        double Section_I = profileAdapter.GetProfileAttribute(Catalogue, Nom, BuildingApp.BuildingStruct.Section.ProfileAttribute.Iy);
+	        double Section_H = profileAdapter.GetProfileAttribute(Catalogue, Nom, BuildingApp.BuildingStruct.Section.ProfileAttribute.h);
 	        // The neutral axis of the steel alone is taken at mid-height, which holds for doubly
 	        // symmetric profiles.
 	        double Section_Ycg = Section_H / 2.0;

@@ -1,7 +1,6 @@
 using System;
 using System.Collections;
 using EC4CompositeProc.SlabProc;
-using EC4.Materials;
 
 namespace BuildingShell.Run
 {

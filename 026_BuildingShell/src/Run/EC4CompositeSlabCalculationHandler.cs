@@ -84,7 +84,7 @@ namespace BuildingShell.Run
                         CompositeSlab cs = slab as CompositeSlab;
                         // Only slabs that have their own run can keep results. A related slab is
                         // re-evaluated in the main loop.
-                        if (cs.CompositeSlabRunData.MD_Type == MD_TYPE.MD_SELF)
+                        if (cs.CompositeSlabRunData.MD_Type == MD_TYPE.SELF)
                         {
                             //No relation
                             //Check the results are current.
@@ -306,15 +306,15 @@ namespace BuildingShell.Run
             // present.
             if (dead != 0)
             {
-                addLoadOfType(dataSet, cs, dead, LOAD_TYPE.DEAD, ref lcId, ref loadId, len);
+                addLoadOfType(dataSet, cs, dead, LOAD_TYPE.G, ref lcId, ref loadId, len);
             }
             if (live != 0)
             {
-                addLoadOfType(dataSet, cs, live, LOAD_TYPE.LIVE, ref lcId, ref loadId, len);
+                addLoadOfType(dataSet, cs, live, LOAD_TYPE.Q, ref lcId, ref loadId, len);
             }
             if (snow != 0)
             {
-                addLoadOfType(dataSet, cs, snow, LOAD_TYPE.SNOW, ref lcId, ref loadId, len);
+                addLoadOfType(dataSet, cs, snow, LOAD_TYPE.Sn, ref lcId, ref loadId, len);
             }
 
         }
@@ -324,7 +324,7 @@ namespace BuildingShell.Run
             // lcId is incremented before the row is added, so the distributed load that follows
             // refers to the case just created. The last value flags live and snow as variable
             // actions.
-            dataSet.tblLC.Rows.Add(++lcId, "LC" + lcId, LoadType(type), false, cs.Name, (type == LOAD_TYPE.LIVE || type == LOAD_TYPE.SNOW));
+            dataSet.tblLC.Rows.Add(++lcId, "LC" + lcId, LoadType(type), false, cs.Name, (type == LOAD_TYPE.Q || type == LOAD_TYPE.Sn));
             // Each load is uniform over the full span: it runs from 0 to the rounded length, with
             // the same intensity at both ends.
             dataSet.tblDistributed.Rows.Add(++loadId, "Distributed" + loadId, 0d, _rounded_dbl(len), xtra, xtra, lcId);
@@ -334,11 +334,11 @@ namespace BuildingShell.Run
         {
             switch (type)
             {
-                case LOAD_TYPE.DEAD:
+                case LOAD_TYPE.G:
                     return "G";
-                case LOAD_TYPE.LIVE:
+                case LOAD_TYPE.Q:
                     return "Q";
-                case LOAD_TYPE.SNOW:
+                case LOAD_TYPE.Sn:
                     return "Sn";
                 default:
                     // An unknown load type is written as permanent (G).
@@ -595,7 +595,7 @@ namespace BuildingShell.Run
             // A related slab reads the results of the slab it is linked to. A self slab that has
             // not been run has no run name, and the result paths are then built from an empty
             // name.
-            if (cs.CompositeSlabRunData.MD_Type == MD_TYPE.MD_RELATED)
+            if (cs.CompositeSlabRunData.MD_Type == MD_TYPE.RELATED)
                 return cs.CompositeSlabRunData.GetRelativeName();
             else if ((cs.CompositeSlabRunData.MemberDesign_Info as MD_InfoSelf).IsRun)
                 return cs.Name;

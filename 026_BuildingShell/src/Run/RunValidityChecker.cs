@@ -6,7 +6,6 @@ namespace BuildingShell.Run
     using System.IO;
 
     using BasicOperations;
-    using BasicOperations.ConfigurationAdapter;
 
     using BasicEnums;
 

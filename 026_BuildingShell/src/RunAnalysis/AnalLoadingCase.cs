@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using BasicOperations;
-using LOAD_TYPE = BasicOperations.BasicEnums.LOAD_TYPE;
+using LOAD_TYPE = BasicEnums.LOAD_TYPE;
 using System.Collections;
 
 namespace BuildingShell.RunAnalysis

@@ -11,15 +11,10 @@ using BuildingApp;
 using BuildingApp.BuildingStruct.Section.ConcreteBeams.ConcreteProfiles;
 
 using InstantMemberDesign;
-using ECCS;
 using BasicEnums;
 
-using BuildingShell.Misc;
-using BuildingShell.ProjectHandlers;
 using BuildingShell.Selection;
-using BuildingShell.Models;
 using BuildingShell.Classes.Elements;
-using BuildingShell.Common;
 using BuildingShell.Run;
 
 

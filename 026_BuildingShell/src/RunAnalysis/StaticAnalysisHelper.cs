@@ -7,12 +7,7 @@ using AnalysisManagementKernel;
 
 using BuildingMath;
 using BuildingStruct;
-using StaticAnalysis;
-using BuildingStruct.Analysis;
 
-using BasicEnums.Analysis;
-using AnalysisManagement.Results;
-using AnalysisManagementKernel.Results;
 
 namespace BuildingShell.RunAnalysis
 {

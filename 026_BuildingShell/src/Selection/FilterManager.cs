@@ -6,7 +6,7 @@ using BuildingApp.BuildingStruct.Creature.Linear;
 using BuildingGeometry;
 using BuildingKernel;
 using BuildingMath;
-using BuildingMath.Geometry;
+using static BuildingMath.Geometry;
 using BuildingMath.Math;
 using BuildingStruct;
 

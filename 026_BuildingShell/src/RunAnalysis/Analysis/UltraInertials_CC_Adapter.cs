@@ -9,11 +9,9 @@ using BuildingShell.Selection;
 using BuildingKernel;
 using BasicOperations;
 using System;
-using ClipperLib;
 using BuildingMath.Math;
 using BuildingApp.BuildingStruct.Section.ConcreteBeams.ConcreteProfiles;
 using BuildingStruct.Section;
-using BuildingStruct.Section.ConcreteBeams;
 using Tool_RandomSectionsInertials;
 
 namespace BuildingShell.RunAnalysis.Analysis

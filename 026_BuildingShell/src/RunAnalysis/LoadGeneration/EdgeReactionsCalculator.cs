@@ -17,14 +17,14 @@ namespace BuildingShell.RunAnalysis.LoadGeneration
         }
 
         /// <summary>
-        /// Any direction other than LocalX, LocalY or Z is treated as X.
+        /// Any direction other than X, Y or Z is treated as X.
         /// </summary>
         private static DIR_ENUM dir2dir(DIRECTION dIRECTION) {
 
             switch (dIRECTION)  {
-                case DIRECTION.LocalX: 
+                case DIRECTION.X: 
                     return DIR_ENUM.X;
-                case DIRECTION.LocalY:
+                case DIRECTION.Y:
                     return DIR_ENUM.Y;
                 case DIRECTION.Z:
                     return DIR_ENUM.Z;

@@ -5,6 +5,7 @@ using BuildingShell.Selection;
 using BuildingMath;
 using BuildingStruct;
 using BuildingKernel;
+using BuildingGeometry;
 
 namespace BuildingShell.RunAnalysis.LoadGeneration
 {

@@ -5,10 +5,8 @@ using BuildingApp;
 using BuildingStruct;
 using BuildingApp.BuildingStruct.Creature.Loadings;
 using BuildingMath.Math;
-using BuildingMath.LinearAlgebra;
 using BuildingGeometry;
 using BuildingKernel.Database_Access;
-using BuildingMath.Geometry;
 using BasicOperations;
 using BuildingShell.Classes.Elements;
 

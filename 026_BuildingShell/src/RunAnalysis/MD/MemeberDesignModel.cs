@@ -10,11 +10,9 @@ using BuildingKernel;
 using InstantMemberDesign;
 
 using BasicOperations;
-using Workspace;
 
 using BuildingShell.Run;
 using BuildingShell.Elements;
-using BuildingShell.ComponentsAccess;
 
 using BuildingShell.RunAnalysis.Analysis;
 
@@ -358,25 +356,25 @@ namespace BuildingShell.RunAnalysis.MD
             string name = profile.Name;
             string catalog = profile.Catalog;
             double A = BuildingApp.BuildingStruct.Section.SteelProfiles.SteelProfileAdapter.Instance.GetProfileAttribute(
-                catalog, name, BuildingApp.BuildingStruct.Section.ProfileAttribute.AREA);
+                catalog, name, BuildingApp.BuildingStruct.Section.ProfileAttribute.Ax);
             double Avz = BuildingApp.BuildingStruct.Section.SteelProfiles.SteelProfileAdapter.Instance.GetProfileAttribute(
-                catalog, name, BuildingApp.BuildingStruct.Section.ProfileAttribute.SHEAR_AREA_Z);
+                catalog, name, BuildingApp.BuildingStruct.Section.ProfileAttribute.Az);
             double Avy = BuildingApp.BuildingStruct.Section.SteelProfiles.SteelProfileAdapter.Instance.GetProfileAttribute(
-                catalog, name, BuildingApp.BuildingStruct.Section.ProfileAttribute.SHEAR_AREA_Y);
+                catalog, name, BuildingApp.BuildingStruct.Section.ProfileAttribute.Ay);
             double Iy = BuildingApp.BuildingStruct.Section.SteelProfiles.SteelProfileAdapter.Instance.GetProfileAttribute(
-                catalog, name, BuildingApp.BuildingStruct.Section.ProfileAttribute.INERTIA_Y);
+                catalog, name, BuildingApp.BuildingStruct.Section.ProfileAttribute.Iy);
             double Iz = BuildingApp.BuildingStruct.Section.SteelProfiles.SteelProfileAdapter.Instance.GetProfileAttribute(
-                catalog, name, BuildingApp.BuildingStruct.Section.ProfileAttribute.INERTIA_Z);
+                catalog, name, BuildingApp.BuildingStruct.Section.ProfileAttribute.Iz);
             // The class 1 plastic modulus goes into the Wply column and the class 3 elastic moduli
             // go into Wy and Wz.
             double Wply = BuildingApp.BuildingStruct.Section.SteelProfiles.SteelProfileAdapter.Instance.GetProfileAttribute(
-                catalog, name, BuildingApp.BuildingStruct.Section.ProfileAttribute.SECTION_CLASS_1_Y_PL);
+                catalog, name, BuildingApp.BuildingStruct.Section.ProfileAttribute.Wply);
             double It = BuildingApp.BuildingStruct.Section.SteelProfiles.SteelProfileAdapter.Instance.GetProfileAttribute(
-                catalog, name, BuildingApp.BuildingStruct.Section.ProfileAttribute.INERTIA_T);
+                catalog, name, BuildingApp.BuildingStruct.Section.ProfileAttribute.Ix);
             double Wy = BuildingApp.BuildingStruct.Section.SteelProfiles.SteelProfileAdapter.Instance.GetProfileAttribute(
-                catalog, name, BuildingApp.BuildingStruct.Section.ProfileAttribute.SECTION_CLASS_3_Y_EL);
+                catalog, name, BuildingApp.BuildingStruct.Section.ProfileAttribute.Wely);
             double Wz = BuildingApp.BuildingStruct.Section.SteelProfiles.SteelProfileAdapter.Instance.GetProfileAttribute(
-                catalog, name, BuildingApp.BuildingStruct.Section.ProfileAttribute.SECTION_CLASS_3_Z_EL);
+                catalog, name, BuildingApp.BuildingStruct.Section.ProfileAttribute.Welz);
             double ay = BuildingApp.BuildingStruct.Section.SteelProfiles.SteelProfileAdapter.Instance.GetProfileAttribute(
                 catalog, name, BuildingApp.BuildingStruct.Section.ProfileAttribute.BUCKLING_FACTOR_Y);
             double az = BuildingApp.BuildingStruct.Section.SteelProfiles.SteelProfileAdapter.Instance.GetProfileAttribute(

@@ -9,7 +9,6 @@ using BasicOperations;
 using System.Collections;
 using System.IO;
 using BuildingStruct;
-using BasicOperations.Point;
 using BuildingStruct.Section;
 using BuildingStruct.Material;
 using AnalysisManagementKernel;
@@ -18,11 +17,6 @@ using BuildingApp;
 using BuildingApp.BuildingStruct.Creature.RunInfo;
 using BuildingApp.BuildingStruct.Section.BaseFoundation.Profiles3D;
 using BuildingShell.RunAnalysis.Analysis;
-using BaseParameters;
-using BuildingApp.BuildingStruct.Creature.Materials;
-using BuildingStruct.Material.Steel;
-using BuildingStruct.Material.Concrete;
-using BuildingStruct.Material.ReinforcingSteel;
 
 namespace BuildingShell.RunAnalysis.ConcreteDesign.BaseElements
 {
@@ -286,7 +280,7 @@ namespace BuildingShell.RunAnalysis.ConcreteDesign.BaseElements
             // F_Q. The loop stops once both are found. A missing type leaves its force at 0.
             foreach (Instant_LoadingCase lc in load_list)
             {
-                if (lc.LcType == INSTANT_LOAD_TYPE.Permanent)
+                if (lc.LcType == INSTANT_LOAD_TYPE.G)
                 {
                     List<Point2D> resAx = m_fac.GetMeshedModelResults(meshed, lc.Name, RESULT_TYPE.Forces_Z);
                     if (resAx.Count != 1)
@@ -300,7 +294,7 @@ namespace BuildingShell.RunAnalysis.ConcreteDesign.BaseElements
                     bFG = true;
                 }
 
-                if (lc.LcType == INSTANT_LOAD_TYPE.Exploitational)
+                if (lc.LcType == INSTANT_LOAD_TYPE.Q)
                 {
                     List<Point2D> resAx = m_fac.GetMeshedModelResults(meshed, lc.Name, RESULT_TYPE.Forces_Z);
                     if (resAx.Count != 1)
@@ -407,7 +401,7 @@ namespace BuildingShell.RunAnalysis.ConcreteDesign.BaseElements
         {
             foreach (Instant_LoadingCase lc in combination.LoadingCase_dictionary.Keys)
             {
-                if (lc.LcType == INSTANT_LOAD_TYPE.Exploitational)
+                if (lc.LcType == INSTANT_LOAD_TYPE.Q)
                 {
                     return combination.LoadingCase_dictionary[lc];
                 }
@@ -422,7 +416,7 @@ namespace BuildingShell.RunAnalysis.ConcreteDesign.BaseElements
         {
             foreach (Instant_LoadingCase lc in combination.LoadingCase_dictionary.Keys)
             {
-                if (lc.LcType == INSTANT_LOAD_TYPE.Permanent)
+                if (lc.LcType == INSTANT_LOAD_TYPE.G)
                 {
                     return combination.LoadingCase_dictionary[lc];
                 }

@@ -103,7 +103,7 @@ namespace BuildingShell.RunAnalysis.ConcreteDesign.CC
 		/// <summary>
 		/// Ρουτίνα συγκέντρωσης δεδομένων για την τρέχουσα ομάδα
 		/// </summary>
-		private ConcreteDesigner.ConcreteColumn.dsConcreteColumnDesignInput PrepareData( BuildingStruct.ConcreteColumn _c )
+		private ConcreteDesigner.ConcreteColumn.dsConcreteColumnDesignInput PrepareData( global::BuildingStruct.ConcreteColumn _c )
 		{
 			// A null return means the column cannot be designed. Callers treat null as "not
 			// current" in the pre-check and as "unable to run" in the main loop.
@@ -133,7 +133,7 @@ namespace BuildingShell.RunAnalysis.ConcreteDesign.CC
 		/// τον οπλισμό κλπ
 		/// </summary>
 		/// <param name="ds">Το dataset με την προετοιμασία</param>
-		private void prepareGenaralInfo( BuildingStruct.ConcreteColumn _c, ConcreteDesigner.ConcreteColumn.dsConcreteColumnDesignInput ds )
+		private void prepareGenaralInfo( global::BuildingStruct.ConcreteColumn _c, ConcreteDesigner.ConcreteColumn.dsConcreteColumnDesignInput ds )
 		{
             //Concrete Material
             BuildingStruct.Material.MaterialConcrete concrete = m_con.Informer.GetMaterial(_c.Material_ID) as BuildingStruct.Material.MaterialConcrete;
@@ -270,7 +270,7 @@ namespace BuildingShell.RunAnalysis.ConcreteDesign.CC
 		/// <summary>
 		/// Προετοιμάζει όλα τα πεδία της διατομής κατά δοκού ξεκινώντας από την αρχή και φθάνοντας στο τέλος του στοιχείου
 		/// </summary>
-		private bool prepareColumnInfo( BuildingStruct.ConcreteColumn _c, ConcreteDesigner.ConcreteColumn.dsConcreteColumnDesignInput ds )
+		private bool prepareColumnInfo( global::BuildingStruct.ConcreteColumn _c, ConcreteDesigner.ConcreteColumn.dsConcreteColumnDesignInput ds )
 		{
 			BuildingStruct.Section.ConcreteColumnSection dim = m_con.Informer.GetSection(_c.Section_ID) as BuildingStruct.Section.ConcreteColumnSection;
 
@@ -459,7 +459,7 @@ namespace BuildingShell.RunAnalysis.ConcreteDesign.CC
 
             // Related columns take the relative run name, so they share the files of the column
             // that was actually run.
-            if (column.CC_RunData.MD_Type == MD_TYPE.RELATIVE)
+            if (column.CC_RunData.MD_Type == MD_TYPE.RELATED)
             {
                 return column.CC_RunData.GetRelativeName();
             }
@@ -482,7 +482,7 @@ namespace BuildingShell.RunAnalysis.ConcreteDesign.CC
         /// that input equals the stored input file. cDs holds the new dataset whenever PrepareData
         /// ran, even if the result is false.
         /// </summary>
-        private bool checkResultsAreCurrent( BuildingStruct.ConcreteColumn _c, ref ConcreteDesigner.ConcreteColumn.dsConcreteColumnDesignInput cDs  )
+        private bool checkResultsAreCurrent( global::BuildingStruct.ConcreteColumn _c, ref ConcreteDesigner.ConcreteColumn.dsConcreteColumnDesignInput cDs  )
         {
             string output_file = GetOutputFileName(_c);
             if (!File.Exists(output_file))

@@ -22,7 +22,6 @@ using BuildingStruct.Material;
 using BuildingStruct.Section;
 using ConcreteDesigner.StripFoundations;
 using BuildingApp.BuildingStruct;
-using BuildingApp.BasicStructures;
 
 namespace BuildingShell.RunAnalysis.ConcreteDesign.Strips
 {
@@ -272,7 +271,7 @@ namespace BuildingShell.RunAnalysis.ConcreteDesign.Strips
 			// results leaves its moment at 0.
 			foreach (Instant_LoadingCase lc in load_list)
 			{
-				if (lc.LcType == INSTANT_LOAD_TYPE.LOAD_G)
+				if (lc.LcType == INSTANT_LOAD_TYPE.G)
 				{
 					List<Point2D> moment_y = m_fac.GetMeshedModelResults(meshes, lc.Name, RESULT_TYPE.MESHED_BASIC_MOMENT_Y) as List<Point2D>;
 					if (moment_y != null && moment_y.Count > 0)
@@ -282,7 +281,7 @@ namespace BuildingShell.RunAnalysis.ConcreteDesign.Strips
 					}
 					G_found = true;
 				}
-				if (lc.LcType == INSTANT_LOAD_TYPE.LOAD_Q)
+				if (lc.LcType == INSTANT_LOAD_TYPE.Q)
 				{
 					List<Point2D> moment_y = m_fac.GetMeshedModelResults(meshes, lc.Name, RESULT_TYPE.MESHED_BASIC_MOMENT_Y) as List<Point2D>;
 					if (moment_y != null && moment_y.Count > 0)
@@ -467,7 +466,7 @@ namespace BuildingShell.RunAnalysis.ConcreteDesign.Strips
 		{
 			StripFoundation _strip = comp as StripFoundation;
 
-			if (_strip.StripRunData.MD_Type == MD_TYPE.MD_TYPE_REFERENCING)
+			if (_strip.StripRunData.MD_Type == MD_TYPE.RELATED)
 			{
 				return _strip.StripRunData.GetRelativeName();
 			}
@@ -584,7 +583,7 @@ namespace BuildingShell.RunAnalysis.ConcreteDesign.Strips
 
 				// Only strips that ran on their own are candidates for reuse. Referencing strips
 				// are not added to the unchanged list, so the main loop prepares them again.
-				if (strip.StripRunData.MD_Type != MD_TYPE.MD_TYPE_SELF)
+				if (strip.StripRunData.MD_Type != MD_TYPE.SELF)
 					continue;
 
 				dsStripDesignInput stripDs = null;

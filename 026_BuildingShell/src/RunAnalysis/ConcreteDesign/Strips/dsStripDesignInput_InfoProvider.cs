@@ -3,7 +3,6 @@ using System.Linq;
 
 using ConcreteDesigner.StripFoundations;
 
-using BuildingShell.Common;
 
 namespace BuildingShell.RunAnalysis.ConcreteDesign.Strips
 {

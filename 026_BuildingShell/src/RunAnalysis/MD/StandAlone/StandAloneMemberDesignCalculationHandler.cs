@@ -340,10 +340,10 @@ namespace BuildingShell.RunAnalysis.MD.StandAlone
 
 		private void fillLoadingCases(BuildingStruct.Beam beam, StandAloneMemberDesign.STD_MD_DataSet dataSet)
 		{
-			bool hasG = _hasAny(beam, BasicEnums.LOAD_TYPE.Permanent);
-			bool hasQ = _hasAny(beam, BasicEnums.LOAD_TYPE.Variable);
-			bool hasTemperature = _hasAny(beam, BasicEnums.LOAD_TYPE.Fire);
-			bool hasSnow = _hasAny(beam, BasicEnums.LOAD_TYPE.Snow);
+			bool hasG = _hasAny(beam, BasicEnums.LOAD_TYPE.G);
+			bool hasQ = _hasAny(beam, BasicEnums.LOAD_TYPE.Q);
+			bool hasTemperature = _hasAny(beam, BasicEnums.LOAD_TYPE.T);
+			bool hasSnow = _hasAny(beam, BasicEnums.LOAD_TYPE.Sn);
 			
 			// -1 marks a type with no loading case. A load is only ever assigned the index of its
 			// own case's type, and that type was found by _hasAny, so a load never receives -1.
@@ -434,13 +434,13 @@ namespace BuildingShell.RunAnalysis.MD.StandAlone
 		{
 			switch (dIRECTION) 
 			{
-				case DIRECTION.X_direction:
+				case DIRECTION.X:
 					return StandAloneMemberDesign.STD_MD_DIR._xx;
 
-				case DIRECTION.Y_direction:
+				case DIRECTION.Y:
 					return StandAloneMemberDesign.STD_MD_DIR._yy;
 
-				case DIRECTION.Z_direction:
+				case DIRECTION.Z:
 					return StandAloneMemberDesign.STD_MD_DIR._zz;
 
 				// Unknown directions fall back to the Z direction.
@@ -482,13 +482,13 @@ namespace BuildingShell.RunAnalysis.MD.StandAlone
 		{
 			switch (lOAD_TYPE) 
 			{
-				case BasicEnums.LOAD_TYPE.Permanent:
+				case BasicEnums.LOAD_TYPE.G:
 					return StandAloneMemberDesign.STD_MD_LOADTYPE.G;
-				case BasicEnums.LOAD_TYPE.Variable:
+				case BasicEnums.LOAD_TYPE.Q:
 					return StandAloneMemberDesign.STD_MD_LOADTYPE.Q;
-				case BasicEnums.LOAD_TYPE.Snow:
+				case BasicEnums.LOAD_TYPE.Sn:
 					return StandAloneMemberDesign.STD_MD_LOADTYPE.Sn;
-				case BasicEnums.LOAD_TYPE.Fire:
+				case BasicEnums.LOAD_TYPE.T:
 					return StandAloneMemberDesign.STD_MD_LOADTYPE.T;
 				// Unknown load types are treated as permanent.
 				default:
@@ -536,18 +536,18 @@ namespace BuildingShell.RunAnalysis.MD.StandAlone
 		{
 			string name = profile.Name;
 			string catalog = profile.Catalog;
-			double A = BuildingApp.BuildingStruct.Section.SteelProfiles.SteelProfileAdapter.Instance.GetProfileAttribute(catalog, name, BuildingApp.BuildingStruct.Section.ProfileAttribute.A);
-			double J = BuildingApp.BuildingStruct.Section.SteelProfiles.SteelProfileAdapter.Instance.GetProfileAttribute(catalog, name, BuildingApp.BuildingStruct.Section.ProfileAttribute.J);
-			double Iw = BuildingApp.BuildingStruct.Section.SteelProfiles.SteelProfileAdapter.Instance.GetProfileAttribute(catalog, name, BuildingApp.BuildingStruct.Section.ProfileAttribute.I_omega);
+			double A = BuildingApp.BuildingStruct.Section.SteelProfiles.SteelProfileAdapter.Instance.GetProfileAttribute(catalog, name, BuildingApp.BuildingStruct.Section.ProfileAttribute.Ax);
+			double J = BuildingApp.BuildingStruct.Section.SteelProfiles.SteelProfileAdapter.Instance.GetProfileAttribute(catalog, name, BuildingApp.BuildingStruct.Section.ProfileAttribute.Ix);
+			double Iw = BuildingApp.BuildingStruct.Section.SteelProfiles.SteelProfileAdapter.Instance.GetProfileAttribute(catalog, name, BuildingApp.BuildingStruct.Section.ProfileAttribute.Iw);
 			double Iy = BuildingApp.BuildingStruct.Section.SteelProfiles.SteelProfileAdapter.Instance.GetProfileAttribute(catalog, name, BuildingApp.BuildingStruct.Section.ProfileAttribute.Iy);
 			double Iz = BuildingApp.BuildingStruct.Section.SteelProfiles.SteelProfileAdapter.Instance.GetProfileAttribute(catalog, name, BuildingApp.BuildingStruct.Section.ProfileAttribute.Iz);
 			double wY = BuildingApp.BuildingStruct.Section.SteelProfiles.SteelProfileAdapter.Instance.GetProfileAttribute(catalog, name, BuildingApp.BuildingStruct.Section.ProfileAttribute.Iyp);
 			
 			double eZ = BuildingApp.BuildingStruct.Section.SteelProfiles.SteelProfileAdapter.Instance.GetProfileAttribute(catalog, name, BuildingApp.BuildingStruct.Section.ProfileAttribute.z);
-			double Wely   = BuildingApp.BuildingStruct.Section.SteelProfiles.SteelProfileAdapter.Instance.GetProfileAttribute(catalog, name, BuildingApp.BuildingStruct.Section.ProfileAttribute.Wel_y);
-			double Welz = BuildingApp.BuildingStruct.Section.SteelProfiles.SteelProfileAdapter.Instance.GetProfileAttribute(catalog, name, BuildingApp.BuildingStruct.Section.ProfileAttribute.Wel_z);
-			double Wply    = BuildingApp.BuildingStruct.Section.SteelProfiles.SteelProfileAdapter.Instance.GetProfileAttribute(catalog, name, BuildingApp.BuildingStruct.Section.ProfileAttribute.Wpl_y);
-			double Wplz    = BuildingApp.BuildingStruct.Section.SteelProfiles.SteelProfileAdapter.Instance.GetProfileAttribute(catalog, name, BuildingApp.BuildingStruct.Section.ProfileAttribute.Wpl_z);
+			double Wely   = BuildingApp.BuildingStruct.Section.SteelProfiles.SteelProfileAdapter.Instance.GetProfileAttribute(catalog, name, BuildingApp.BuildingStruct.Section.ProfileAttribute.Wely);
+			double Welz = BuildingApp.BuildingStruct.Section.SteelProfiles.SteelProfileAdapter.Instance.GetProfileAttribute(catalog, name, BuildingApp.BuildingStruct.Section.ProfileAttribute.Welz);
+			double Wply    = BuildingApp.BuildingStruct.Section.SteelProfiles.SteelProfileAdapter.Instance.GetProfileAttribute(catalog, name, BuildingApp.BuildingStruct.Section.ProfileAttribute.Wply);
+			double Wplz    = BuildingApp.BuildingStruct.Section.SteelProfiles.SteelProfileAdapter.Instance.GetProfileAttribute(catalog, name, BuildingApp.BuildingStruct.Section.ProfileAttribute.Wplz);
 			StandAloneMemberDesign.STD_MD_SECTION_TYPE type = this._profile_to_type(profile);
 			
 			if (type == StandAloneMemberDesign.STD_MD_SECTION_TYPE.III_ROLLED) 
@@ -699,7 +699,7 @@ namespace BuildingShell.RunAnalysis.MD.StandAlone
 			Instant_MD_InfoBase data = _getInstantRunData(beam);
 			// A related beam reports the name of the run it was linked to, a self-run beam reports
 			// its own name, and a beam that was never run gets an empty name.
-			if (data.MD_Type == MD_TYPE.Related)
+			if (data.MD_Type == MD_TYPE.RELATED)
 			{
 				return data.GetRelativeName();
 			}
@@ -716,7 +716,7 @@ namespace BuildingShell.RunAnalysis.MD.StandAlone
 		{
 			Beam beam = comp as Beam;
 			Instant_MD_InfoBase data = _getInstantRunData(beam);
-			if (data.MD_Type == MD_TYPE.Related)
+			if (data.MD_Type == MD_TYPE.RELATED)
 			{
 				return data.GetRelativeName();
 			}
@@ -840,7 +840,7 @@ namespace BuildingShell.RunAnalysis.MD.StandAlone
 				Instant_MD_InfoBase data = _getInstantRunData(beam); 
 				// Only beams that were run on their own are candidates for reuse; related beams
 				// point at another beam's files.
-				if (data is StandAlone_Instant_MD_Info && data.MD_Type == MD_TYPE.Self) //stand alone
+				if (data is StandAlone_Instant_MD_Info && data.MD_Type == MD_TYPE.SELF) //stand alone
 				{
 					StandAloneMemberDesign.STD_MD_DataSet dsToCompare = null;
 					bool results_are_current = checkResultsAreCurrent(beam, ref dsToCompare);

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Xml.Serialization;
 using BuildingApp;
 using EC4CompositeProc;
-using EC4_Preproc;
 using BuildingStruct;
 using BuildingShell.Run;
 
