@@ -133,7 +133,7 @@ namespace EC4_Beam.Kernel_Internals
                 this.r_Construction,
                 ref rMesh.Nodes, ref rMesh.Members, ref rMesh.Sections, ref rMesh.Panels,
                 this.r_DatabaseFacade);
-            KernelWriter.WriteFile(this.t_RunTag,this.t_WorkingFilePath + c_WorkingFileName + "\\" + "Temp",RUN_SETTINGS.SECOND_PASS, useShearingFactor);
+            KernelWriter.WriteFile(this.t_RunTag,this.t_WorkingFilePath + c_WorkingFileName + "\\" + "Temp",RUN_SETTINGS.SECOND_RUN, useShearingFactor);
 
             Directory.SetCurrentDirectory(this.t_WorkingFilePath + c_WorkingFileName);
 			
@@ -152,13 +152,13 @@ namespace EC4_Beam.Kernel_Internals
             // names stay empty and nothing is moved.
             switch (this.t_RunTag)
             {
-            case RUN_TAG.REFINED_FISSURED_SERVICEABILITY:
-            case RUN_TAG.FISSURED_SERVICEABILITY:
+            case RUN_TAG.REDISTRIBUTE_CRACKED:
+            case RUN_TAG.RUN_ALL_CRACKED:
                 fileSLSCrackCommand  = "FILE.COS_FISS";
                 fileSLSCrackStresses = "FILE.RNR_FISS";
                 break;
-            case RUN_TAG.NON_FISSURED_SERVICEABILITY:
-            case RUN_TAG.LTB_SERVICEABILITY:
+            case RUN_TAG.RUN_ALL_NON_CRACKED:
+            case RUN_TAG.REDISTRIBUTE_NON_CRACKED:
                 fileSLSCrackCommand  = "FILE.COS_NFISS";
                 fileSLSCrackStresses = "FILE.RNR_NFISS";
                 break;
@@ -219,7 +219,7 @@ namespace EC4_Beam.Kernel_Internals
                     this.r_DatabaseFacade);
 			//then write out the KernelJob.txt file
          
-            rMixte.WriteFile(runTag, WorkingFilePath + rundat_name, RUN_SETTINGS.FIRST_PASS, useShearingFactor);
+            rMixte.WriteFile(runTag, WorkingFilePath + rundat_name, RUN_SETTINGS.FIRST_RUN, useShearingFactor);
 
 			//subdirectory that may support recalc
             Directory.SetCurrentDirectory(WorkingFilePath);

@@ -276,7 +276,7 @@ namespace EC4_Beam.Kernel_Internals
 						s.c = sect.ConcreteHeight - sect.ISheet_H;
 						s.e = sect.ISheet_H;
 
-						if (sect.IronSheetOrientation == IRON_SHEET_ORIENTATION.SHEET_ORIENTATION_NORMAL)
+						if (sect.IronSheetOrientation == ORIENTATION.LONGITUDINAL)
 						{
 							// n is the side slope of the sheet rib, calculated as the width
 							// difference divided by twice the height. Example: |tw - bwe| = 30 and

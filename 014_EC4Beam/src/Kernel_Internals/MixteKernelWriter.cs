@@ -83,8 +83,8 @@ namespace EC4_Beam.Kernel_Internals
             // application culture is put back only after the file has been closed.
             Thread.CurrentThread.CurrentCulture = invariant;
 
-            if ((inTag == Global_Classes.RUN_TAG.SAG || inTag == Global_Classes.RUN_TAG.HOG)
-				&& runSettings == EC4.BaseTypes.RUN_SETTINGS.MOM_REDIST)
+            if ((inTag == Global_Classes.RUN_TAG.REDISTRIBUTE_NON_CRACKED || inTag == Global_Classes.RUN_TAG.REDISTRIBUTE_CRACKED)
+				&& runSettings == EC4.BaseTypes.RUN_SETTINGS.SECOND_RUN)
             {
                 // The flag is 1 only when a sagging or hogging run is combined with moment
                 // redistribution. Every other combination of tag and setting writes 0.
@@ -180,7 +180,7 @@ namespace EC4_Beam.Kernel_Internals
 
 			this.WriteWebbuckling(ref panels);
 
-			if (runSettings == EC4.BaseTypes.RUN_SETTINGS.NEUTRAL)
+			if (runSettings == EC4.BaseTypes.RUN_SETTINGS.FIRST_RUN)
 			{
 				// The fire block is written only for neutral runs, and only when at least one ULS
 				// combination is of the standard fire type. The break makes sure that FIREDATA
@@ -497,7 +497,7 @@ namespace EC4_Beam.Kernel_Internals
             #endregion Variable Instantiation
 
 			// Write number of cases regarding construction phases filtering
-			if (runSettings == EC4.BaseTypes.RUN_SETTINGS.CONSTRUCTION_PHASES)
+			if (runSettings == EC4.BaseTypes.RUN_SETTINGS.CONST_PHASE_LCS_WITH_TEMP_SUPPORTS)
 			{
 				for (int cases=0; cases < noCases; cases++)
 				{
@@ -521,7 +521,7 @@ namespace EC4_Beam.Kernel_Internals
 				bool isEligible = true;
 				Composite_Children.LoadingCase inCase = (Composite_Children.LoadingCase)r_Construction.ActiveBeam.BeamLoadingCases[cases];
 				
-				if ( runSettings == EC4.BaseTypes.RUN_SETTINGS.CONSTRUCTION_PHASES )
+				if ( runSettings == EC4.BaseTypes.RUN_SETTINGS.CONST_PHASE_LCS_WITH_TEMP_SUPPORTS )
 				{
 					isEligible = false;
 					inCaseIndex = (int) inCase.LoadApplicationPhase;
@@ -818,11 +818,11 @@ namespace EC4_Beam.Kernel_Internals
 					sr.Write("{0} ", 5);
 				}	
 
-                if (sections[i].Section_Type == EC4.BaseTypes.SECTION_TYPE.COMPOSITE)
+                if (sections[i].Section_Type == EC4.BaseTypes.SECTION_TYPE.WELDED)
                 {
                     sr.Write("{0} ", 1);
                 }
-                else if (sections[i].Section_Type == EC4.BaseTypes.SECTION_TYPE.STEEL)
+                else if (sections[i].Section_Type == EC4.BaseTypes.SECTION_TYPE.STANDARD)
                 {
                     sr.Write("{0} ", 2);
                 }
@@ -846,7 +846,7 @@ namespace EC4_Beam.Kernel_Internals
 					double tw = sections[i].IronSheet_tw;
 					double bwc = sections[i].IronSheet_bwc;
 
-					if (sections[i].IronSheetOrientation == EC4.BaseTypes.Iron_Sheet_Orientation.TOP_FLANGE )
+					if (sections[i].IronSheetOrientation == EC4.BaseTypes.ORIENTATION.LONGITUDINAL )
 					{
 						sr.WriteLine(this.writeDouble + " ", 100);
 					}
@@ -921,7 +921,7 @@ namespace EC4_Beam.Kernel_Internals
 
 		        if (sections[i].ConstructionMethod == EC4.BaseTypes.CONSTRUCTION_METHOD.TRADITIONAL)
 				{
-					if (sections[i].IronSheetOrientation == EC4.BaseTypes.Iron_Sheet_Orientation.TOP_FLANGE )
+					if (sections[i].IronSheetOrientation == EC4.BaseTypes.ORIENTATION.LONGITUDINAL )
 					{
 						sr.Write("{0} ", 0);
 					}
@@ -959,7 +959,7 @@ namespace EC4_Beam.Kernel_Internals
 
 				// The extra line with area, inertia, centre of gravity, m0 and H_Pure is written
 				// only for steel-only sections.
-				if (sections[i].Section_Type == EC4.BaseTypes.SECTION_TYPE.STEEL)
+				if (sections[i].Section_Type == EC4.BaseTypes.SECTION_TYPE.STANDARD)
 				{
 					sr.Write(this.writeDouble + " ", sections[i].Area);
 					sr.Write(this.writeDouble + " ", sections[i].I_y);
@@ -1026,7 +1026,7 @@ namespace EC4_Beam.Kernel_Internals
 			sr.Write("COMB._SLS(ELS) ");
 	        // Under construction phases the SLS count is 0, so no SLS combination blocks are
 	        // written.
-	        if (runSettings == EC4.BaseTypes.RUN_SETTINGS.CONSTRUCTION_PHASES)
+	        if (runSettings == EC4.BaseTypes.RUN_SETTINGS.CONST_PHASE_LCS_WITH_TEMP_SUPPORTS)
 			{
 				noOfSLSCombs = 0;
 			}
@@ -1064,8 +1064,8 @@ namespace EC4_Beam.Kernel_Internals
             // Under moment redistribution or construction phases, both the ULS count and the fire
             // count are written as 0, and the ULS blocks are skipped. The condition below must
             // stay the reverse of this one.
-            if (runSettings == EC4.BaseTypes.RUN_SETTINGS.MOM_REDIST
-                || runSettings == EC4.BaseTypes.RUN_SETTINGS.CONSTRUCTION_PHASES )
+            if (runSettings == EC4.BaseTypes.RUN_SETTINGS.SECOND_RUN
+                || runSettings == EC4.BaseTypes.RUN_SETTINGS.CONST_PHASE_LCS_WITH_TEMP_SUPPORTS )
             {
                 sr.Write("{0} ", noOfFullLines = 0);
                 sr.Write("{0} ", 0);
@@ -1088,8 +1088,8 @@ namespace EC4_Beam.Kernel_Internals
             }
 			sr.Write(sr.NewLine);
 
-            if (runSettings != EC4.BaseTypes.RUN_SETTINGS.MOM_REDIST
-                && runSettings != EC4.BaseTypes.RUN_SETTINGS.CONSTRUCTION_PHASES)
+            if (runSettings != EC4.BaseTypes.RUN_SETTINGS.SECOND_RUN
+                && runSettings != EC4.BaseTypes.RUN_SETTINGS.CONST_PHASE_LCS_WITH_TEMP_SUPPORTS)
             {
                 for (int i = 0; i < noOfULSCombs; i++)
                 {

@@ -361,7 +361,7 @@ namespace EC4_Beam.Mixte_Kernel_Facade
 				".\\Kernel\\Bin\\KernelJob.txt", 
 				inConstruction,
 				ref nodes, ref members, ref sections, ref panels, r_DatabaseFacade);
-			tmpWriter.WriteFile(RUN_TAG.ULS, thisresultsfilepath, RUN_SETTINGS.SUPPORT_MIRR, useShearingFactor);
+			tmpWriter.WriteFile(RUN_TAG.RUN_NORM_NON_CRACKED, thisresultsfilepath, RUN_SETTINGS.CONST_PHASE_LCS_WITH_TEMP_SUPPORTS, useShearingFactor);
 
 			#endregion
 			#region Execute kernel

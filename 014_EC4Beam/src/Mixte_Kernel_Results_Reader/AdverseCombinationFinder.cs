@@ -64,7 +64,7 @@ namespace EC4_Beam.Mixte_Kernel_Results_Reader
 				#region Find combinations
 
 				theCombination = (Combination) Beam.BeamULSCombinations[i];
-				if (theCombination.Type != COMB_TYPE.SERVICEABILITY)
+				if (theCombination.Type != COMB_TYPE.FIRE)
 				{
 					forces = Res.GetForcesRecULS(
 						r_Construction.ActiveBeam.BeamULSCombinations.GetPositionInList(theCombination),
@@ -123,7 +123,7 @@ namespace EC4_Beam.Mixte_Kernel_Results_Reader
 				#region Find combination
 
 				theCombination = (Combination) Beam.BeamULSCombinations[i];
-				if (theCombination.Type != COMB_TYPE.SERVICEABILITY)
+				if (theCombination.Type != COMB_TYPE.FIRE)
 				{
 					int pos = r_Construction.ActiveBeam.BeamULSCombinations.GetPositionInList(theCombination);
 					forces = Res.GetForcesRecULS(

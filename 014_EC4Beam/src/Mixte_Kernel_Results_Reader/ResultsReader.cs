@@ -97,13 +97,13 @@ namespace EC4_Beam.Mixte_Kernel_Results_Reader
             }
 
             bool IsVonMisesGenerated = false;
-            if (stress_Sel == STRESSES_SELECTOR.VON_MISES_UPPER)
+            if (stress_Sel == STRESSES_SELECTOR.VON_MIZES_UPPER)
             {
                 VonMizesGenerator vonMises = new VonMizesGenerator((Construction)r_Construction, StressRes);
                 points = vonMises.GenerateUpper();
                 IsVonMisesGenerated = true;
             }
-            else if (stress_Sel == STRESSES_SELECTOR.VON_MISES_LOWER)
+            else if (stress_Sel == STRESSES_SELECTOR.VON_MIZES_LOWER)
             {
                 VonMizesGenerator vonMises = new VonMizesGenerator((Construction)r_Construction, StressRes);
                 points = vonMises.GenerateLower();
@@ -119,31 +119,31 @@ namespace EC4_Beam.Mixte_Kernel_Results_Reader
                 // slot 4 at the end. A selector not listed leaves both at 0.
                 switch (stress_Sel)
                 {
-                    case STRESSES_SELECTOR.S_RA:
+                    case STRESSES_SELECTOR.STEEL_UPPER:
                         start = 0;
                         end = 4;
                         break;
-                    case STRESSES_SELECTOR.S_RG:
+                    case STRESSES_SELECTOR.STEEL_LOWER:
                         start = 1;
                         end = 5;
                         break;
-                    case STRESSES_SELECTOR.S_RP:
+                    case STRESSES_SELECTOR.CONCRETE_UPPER:
                         start = 2;
                         end = 6;
                         break;
-                    case STRESSES_SELECTOR.S_RB:
+                    case STRESSES_SELECTOR.CONCRETE_LOWER:
                         start = 3;
                         end = 7;
                         break;
-                    case STRESSES_SELECTOR.T_RA:
+                    case STRESSES_SELECTOR.REINFORCEMENT_UPPER:
                         start = 8;
                         end = 10;
                         break;
-                    case STRESSES_SELECTOR.T_RG:
+                    case STRESSES_SELECTOR.REINFORCEMENT_LOWER:
                         start = 9;
                         end = 11;
                         break;
-                    case STRESSES_SELECTOR.T_RP:
+                    case STRESSES_SELECTOR.AME:
                         start = 12;
                         end = 13;
                         break;

@@ -15,7 +15,7 @@ namespace EC4_Beam.Operation_Objects
         {
 			// The out flag is not used here.
 			bool asd;
-			m_efw = GetEFWResults(out asd);
+			m_efw = Res.GetEFWResults(out asd);
         }
 
         #endregion Constructors

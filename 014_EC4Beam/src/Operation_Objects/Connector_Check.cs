@@ -50,7 +50,7 @@ namespace EC4_Beam.Operation_Objects
             m_Openings = generator.GenerateMixedPhaseOpenings(true);
 
             bool StatusOK = false;
-            m_SectionProperties = Res.GetSectionProperties(ref StatusOK);
+            m_SectionProperties = Res.GetSectionProperties(out StatusOK);
         }
 
         private bool m_force_elastic_theory;
@@ -61,9 +61,9 @@ namespace EC4_Beam.Operation_Objects
             int I_Combination = (r_Construction.ActiveBeam.BeamULSCombinations).GetPositionInList(currentCombination);
 
             //get all input
-            m_ClassInput = Res.GetClassificationRecULS(I_Combination, ref DBIO_Result);
-            m_MomInput = Res.GetMomentsRecULS(I_Combination, ref DBIO_Result);
-            m_ForcesInput = Res.GetForcesRecULS(I_Combination, ref DBIO_Result);
+            m_ClassInput = Res.GetClassificationRecULS(I_Combination, out DBIO_Result);
+            m_MomInput = Res.GetMomentsRecULS(I_Combination, out DBIO_Result);
+            m_ForcesInput = Res.GetForcesRecULS(I_Combination, out DBIO_Result);
 
             int CurrentBeamCategory = GetBeamCategory(ref m_ClassInput);
             ArrayList criticalSections = GetCriticalSectionPositions();
@@ -77,7 +77,7 @@ namespace EC4_Beam.Operation_Objects
                 // Fire results are indexed by position among fire combinations only, not by
                 // position in the full ULS list. That is why a separate index is looked up here.
                 int selectedIndexUlsCombination = GetSelectedFireCombinationIndex(currentCombination.Name);
-                m_THF_results = Res.GetFireTHF(selectedIndexUlsCombination, r_Construction.ActiveBeam.TimesTable.Rows.Count, ref DBIO_Result);
+                m_THF_results = Res.GetFireTHF(selectedIndexUlsCombination, r_Construction.ActiveBeam.TimesTable.Rows.Count, out DBIO_Result);
             }
 
             //calculate connectors
@@ -476,19 +476,19 @@ namespace EC4_Beam.Operation_Objects
                 // Each outcome other than NO_CHECK_PERFORMED is collected once, however many
                 // regions report it. The result lists distinct outcomes across all regions, in
                 // first-seen order.
-                if (m_Data[i].Output[0].Connector_And_Armature_Distance_Check_Result != CONNECTOR_CHECK_RESULTS.NO_CHECK_PERFORMED && !FailedCheckList.Contains(m_Data[i].Output[0].Connector_And_Armature_Distance_Check_Result))
+                if (m_Data[i].Output[0].Connector_And_Armature_Distance_Check_Result != (int)CONNECTOR_CHECK_RESULTS.VALID && !FailedCheckList.Contains(m_Data[i].Output[0].Connector_And_Armature_Distance_Check_Result))
                     FailedCheckList.Add(m_Data[i].Output[0].Connector_And_Armature_Distance_Check_Result);
-                if (m_Data[i].Output[0].Connector_And_Concrete_Check_Result != CONNECTOR_CHECK_RESULTS.NO_CHECK_PERFORMED && !FailedCheckList.Contains(m_Data[i].Output[0].Connector_And_Concrete_Check_Result))
+                if (m_Data[i].Output[0].Connector_And_Concrete_Check_Result != (int)CONNECTOR_CHECK_RESULTS.VALID && !FailedCheckList.Contains(m_Data[i].Output[0].Connector_And_Concrete_Check_Result))
                     FailedCheckList.Add(m_Data[i].Output[0].Connector_And_Concrete_Check_Result);
-                if (m_Data[i].Output[0].Connector_And_Iron_Sheet_Check_Result != CONNECTOR_CHECK_RESULTS.NO_CHECK_PERFORMED && !FailedCheckList.Contains(m_Data[i].Output[0].Connector_And_Iron_Sheet_Check_Result))
+                if (m_Data[i].Output[0].Connector_And_Iron_Sheet_Check_Result != (int)CONNECTOR_CHECK_RESULTS.VALID && !FailedCheckList.Contains(m_Data[i].Output[0].Connector_And_Iron_Sheet_Check_Result))
                     FailedCheckList.Add(m_Data[i].Output[0].Connector_And_Iron_Sheet_Check_Result);
-                if (m_Data[i].Output[0].Connector_And_Steel_Section_Check_Result != CONNECTOR_CHECK_RESULTS.NO_CHECK_PERFORMED && !FailedCheckList.Contains(m_Data[i].Output[0].Connector_And_Steel_Section_Check_Result))
+                if (m_Data[i].Output[0].Connector_And_Steel_Section_Check_Result != (int)CONNECTOR_CHECK_RESULTS.VALID && !FailedCheckList.Contains(m_Data[i].Output[0].Connector_And_Steel_Section_Check_Result))
                     FailedCheckList.Add(m_Data[i].Output[0].Connector_And_Steel_Section_Check_Result);
-                if (m_Data[i].Output[0].Connector_And_Steel_Section_Class_Check_Result != CONNECTOR_CHECK_RESULTS.NO_CHECK_PERFORMED && !FailedCheckList.Contains(m_Data[i].Output[0].Connector_And_Steel_Section_Class_Check_Result))
+                if (m_Data[i].Output[0].Connector_And_Steel_Section_Class_Check_Result != (int)CONNECTOR_CHECK_RESULTS.VALID && !FailedCheckList.Contains(m_Data[i].Output[0].Connector_And_Steel_Section_Class_Check_Result))
                     FailedCheckList.Add(m_Data[i].Output[0].Connector_And_Steel_Section_Class_Check_Result);
-                if (m_Data[i].Output[0].Connector_Dimensions_Check_Result != CONNECTOR_CHECK_RESULTS.NO_CHECK_PERFORMED && !FailedCheckList.Contains(m_Data[i].Output[0].Connector_Dimensions_Check_Result))
+                if (m_Data[i].Output[0].Connector_Dimensions_Check_Result != (int)CONNECTOR_CHECK_RESULTS.VALID && !FailedCheckList.Contains(m_Data[i].Output[0].Connector_Dimensions_Check_Result))
                     FailedCheckList.Add(m_Data[i].Output[0].Connector_Dimensions_Check_Result);
-                if (m_Data[i].Output[0].Connector_Distances_Check_Result != CONNECTOR_CHECK_RESULTS.NO_CHECK_PERFORMED && !FailedCheckList.Contains(m_Data[i].Output[0].Connector_Distances_Check_Result))
+                if (m_Data[i].Output[0].Connector_Distances_Check_Result != (int)CONNECTOR_CHECK_RESULTS.VALID && !FailedCheckList.Contains(m_Data[i].Output[0].Connector_Distances_Check_Result))
                     FailedCheckList.Add(m_Data[i].Output[0].Connector_Distances_Check_Result);
             }
             CONNECTOR_CHECK_RESULTS[] results = new CONNECTOR_CHECK_RESULTS[FailedCheckList.Count];
@@ -551,37 +551,37 @@ namespace EC4_Beam.Operation_Objects
             // outcome. Outcomes not named here do not affect the table.
             for (int i = 0; i < results.Length; i++)
             {
-                if (results[i] == CONNECTOR_CHECK_RESULTS.CONCRETE_STRENGTH_TO_SMALL_FOR_CHOSEN_TYPE)
+                if (results[i] == CONNECTOR_CHECK_RESULTS.Check_Connector_And_Concrete_FAILED)
                     CheckConNConcrStrength_RESULT = FAILED;
 
-                if (results[i] == CONNECTOR_CHECK_RESULTS.CONCRETE_STRENGTH_TO_SMALL_FOR_SELECTED_SECTION)
+                if (results[i] == CONNECTOR_CHECK_RESULTS.Check_Connector_And_Steel_Section_FAILED)
                     CheckConNConcrStrengthAndSteelSec_RESULT = FAILED;
 
-                if (results[i] == CONNECTOR_CHECK_RESULTS.CONNECTOR_AND_ARMATURE_DISTANCE_TOO_SMALL)
+                if (results[i] == CONNECTOR_CHECK_RESULTS.Check_Connector_And_Armature_Distance_FAILED)
                     CheckConNAjointADistance_RESULT = FAILED;
 
-                if (results[i] == CONNECTOR_CHECK_RESULTS.CONNECTOR_AND_BEAM_DISTANCE_TOO_SMALL)
+                if (results[i] == CONNECTOR_CHECK_RESULTS.Check_Connector_And_Iron_Sheet_1_FAILED)
                     CheckConNAjoint_RESULT = FAILED;
 
-                if (results[i] == CONNECTOR_CHECK_RESULTS.CONNECTOR_AND_BEAM_LENGTH_DISTANCE_TOO_BIG)
+                if (results[i] == CONNECTOR_CHECK_RESULTS.Check_Connector_And_Iron_Sheet_2_FAILED)
                     CheckConNAjointLength_RESULT = FAILED;
 
-                if (results[i] == CONNECTOR_CHECK_RESULTS.CONNECTOR_AND_BEAM_TRANSVERSAL_DISTANCE_TOO_SMALL)
+                if (results[i] == CONNECTOR_CHECK_RESULTS.Check_Connector_And_Iron_Sheet_3_FAILED)
                     CheckConNAjointWidth_RESULT = FAILED;
 
-                if (results[i] == CONNECTOR_CHECK_RESULTS.CONNECTOR_AND_IRONSHEET_THICKNESS_ONLY_FOR_TROPEZOIDAL_SHEET)
+                if (results[i] == CONNECTOR_CHECK_RESULTS.Check_Connector_And_Iron_Sheet_4_FAILED)
                     CheckConNAjointThick_RESULT = FAILED;
 
-                if (results[i] == CONNECTOR_CHECK_RESULTS.IRONSHEET_WIDTH_TO_BIG)
+                if (results[i] == CONNECTOR_CHECK_RESULTS.Check_Connector_And_Iron_Sheet_5_FAILED)
                     CheckNConWc_CheckIronSheatNotTooWide_RESULT = FAILED;
 
-                if (results[i] == CONNECTOR_CHECK_RESULTS.CONNECTOR_HEAD_HEIGHT_TO_SMALL)
+                if (results[i] == CONNECTOR_CHECK_RESULTS.Check_Connector_Dimensions_FAILED)
                     CheckConNDimensions_RESULT = FAILED;
 
-                if (results[i] == CONNECTOR_CHECK_RESULTS.SMALLEST_WEB_IS_TOO_SLENDER_FOR_THE_CONNECTORS)
+                if (results[i] == CONNECTOR_CHECK_RESULTS.Check_Connector_And_Steel_Section_Class_FAILED)
                     CheckConNConcrStrengthAndSteelSecClass_RESULT = FAILED;
 
-                if (results[i] == CONNECTOR_CHECK_RESULTS.THE_SHEAR_LOAD_SD_TO_CONNECTORS_IS_TOO_LARGE)
+                if (results[i] == CONNECTOR_CHECK_RESULTS.Check_Connector_Distances_FAILED)
                     CheckConDistances_RESULT = FAILED;
             }
 
@@ -772,7 +772,7 @@ namespace EC4_Beam.Operation_Objects
         {
             // A MASHED section uses the gross profile area. Other types use the effective area if
             // classification reduced any plate, and the tabulated area otherwise.
-            if (sType.Type == SECTION_TYPE.MASHED)
+            if (sType.Type == SECTION_TYPE.STANDARD)
             {
                 return sType.ProfileStart.Area;
             }

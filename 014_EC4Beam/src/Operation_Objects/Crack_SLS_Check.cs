@@ -209,7 +209,7 @@ namespace EC4_Beam.Operation_Objects
             bool is_from_save;
             // Stresses are looked up by the combination's position in BeamSLSCombinations, so the
             // combination must belong to that list.
-            m_StressesRec = Res.GetStressesResults(r_Construction.ActiveBeam.BeamSLSCombinations.GetPositionInList(currentCombination), Global_Classes.RESULT_SOURCE.RESULT, out is_from_save);
+            m_StressesRec = Res.GetStressesResults(r_Construction.ActiveBeam.BeamSLSCombinations.GetPositionInList(currentCombination), Global_Classes.RESULT_SOURCE.Comb_SLS, out is_from_save);
 
             double sigma_s_0, A_s, efw_left, efw_right;
             double  I_1_left, I_0_left, I_2_left, 

@@ -321,7 +321,7 @@ namespace EC4_Beam.Operation_Objects
             double dummy;
             double mx;
             double mn;
-            DISPLACEMENTS_REC[] displacements = Res.GetDisplacementsResults(r_Construction.ActiveBeam.BeamSLSCombinations.GetPositionInList(currentCombination), RESULT_SOURCE.COMPOSITE, out succeeded);
+            DISPLACEMENTS_REC[] displacements = Res.GetDisplacementsResults(r_Construction.ActiveBeam.BeamSLSCombinations.GetPositionInList(currentCombination), RESULT_SOURCE.Comb_SLS, out succeeded);
 
             for (int i = 0; i < r_Construction.ActiveBeam.MeshedModel.Members.Length; i++)
             {
@@ -336,13 +336,13 @@ namespace EC4_Beam.Operation_Objects
 
                     if (dummy == mx)
                     {
-                        this.m_Results.Rows[k]["Dy_Member_Left_Right"] = displacements[p].DISPLACEMENTS[(int)NODAL_DISPLACEMENTD.dy_];
+                        this.m_Results.Rows[k]["Dy_Member_Left_Right"] = displacements[p].DISPLACEMENTS[(int)DISPLACEMENTS_SELECTOR.DY];
                         j = p;
                         k++;
                     }
                     else if (dummy == mn)
                     {
-                        this.m_Results.Rows[k]["Dy_Member_Left_Right"] = displacements[p].DISPLACEMENTS[(int)NODAL_DISPLACEMENTD.dy_];
+                        this.m_Results.Rows[k]["Dy_Member_Left_Right"] = displacements[p].DISPLACEMENTS[(int)DISPLACEMENTS_SELECTOR.DY];
                         j = p;
                         k++;
                     }
@@ -379,13 +379,13 @@ namespace EC4_Beam.Operation_Objects
                 // case name is missing from the table.
                 load_fact = (double)currentCombination.CombinationTable.Rows.Find(lc.Name)[1];
 
-                if (lc.LoadType != LOADING_CASE_TYPE.PERMANENT)
+                if (lc.LoadType != LOAD_TYPE.G)
                 {
-                    displacements = Res.GetDisplacementsResults(r_Construction.ActiveBeam.BeamLoadingCases.GetPositionInList(lc), RESULT_SOURCE.LOADINGCASE, out succeeded);
+                    displacements = Res.GetDisplacementsResults(r_Construction.ActiveBeam.BeamLoadingCases.GetPositionInList(lc), RESULT_SOURCE.LC_SLS, out succeeded);
 
                     for (int p = 0; p < r_Construction.ActiveBeam.MeshedModel.Nodes.Length; p++)
                     {
-                        dy[p].Y += (float)(displacements[p].DISPLACEMENTS[(int)NODAL_DISPLACEMENTD.dy_] * load_fact);
+                        dy[p].Y += (float)(displacements[p].DISPLACEMENTS[(int)DISPLACEMENTS_SELECTOR.DY] * load_fact);
                     }
                 }
 

@@ -178,10 +178,10 @@ namespace EC4_Beam.Operation_Objects
                 int i = (int)idxsComb[j];
                 Combination comb = (Combination)Beam.BeamULSCombinations[i];
                 //Get Results
-                CLASSIFEC4_REC[] classRes  = Res.GetClassificationRecULS(i, ref hadToUpdate);
-				FORCES_REC[] forcesRes = Res.GetForcesRecULS(i, ref hadToUpdate);
-                STRESSES_REC[] stressesRes = Res.GetStressesResults(i, RESULT_SOURCE.EC4_Concrete, ref hadToUpdate);
-                WEBBUCKLING_REC[] webbucklingRes = Res.GetWebbuckling(ref hadToUpdate, i);
+                CLASSIFEC4_REC[] classRes  = Res.GetClassificationRecULS(i, out hadToUpdate);
+				FORCES_REC[] forcesRes = Res.GetForcesRecULS(i, out hadToUpdate);
+                STRESSES_REC[] stressesRes = Res.GetStressesResults(i, RESULT_SOURCE.Comb_ULS, out hadToUpdate);
+                WEBBUCKLING_REC[] webbucklingRes = Res.GetWebbuckling(out hadToUpdate, i);
                 // The fire arrays are declared empty outside fire design so they can still be
                 // passed by ref. The helpers only index them when fire is true.
                 WEBBUCKLING_REC[,] webbucklingResFire;
@@ -191,8 +191,8 @@ namespace EC4_Beam.Operation_Objects
                 {
                     // Fire results are numbered by position among fire combinations, not by the
                     // ULS index i. The time dimension is sized from TimesTable.
-                    webbucklingResFire = Res.GetWebbucklingFire(ref hadToUpdate, GetFireCombinationIndex(comb.Name), Beam.TimesTable.Rows.Count);
-                    plf = Res.GetPlasticResultsFire(GetFireCombinationIndex(comb.Name), Beam.TimesTable.Rows.Count, ref hadToUpdate);
+                    webbucklingResFire = Res.GetWebbucklingFire(out hadToUpdate, GetFireCombinationIndex(comb.Name), Beam.TimesTable.Rows.Count);
+                    plf = Res.GetPlasticResultsFire(GetFireCombinationIndex(comb.Name), Beam.TimesTable.Rows.Count, out hadToUpdate);
                 }
                 else
                 {

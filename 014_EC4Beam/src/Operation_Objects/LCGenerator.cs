@@ -324,11 +324,11 @@ namespace EC4_Beam.Operation_Objects
 				// A zone outside the three handled values stays 0. That makes the load 0.42·0 −
 				// 0.03, which is negative, so it pushes upward once the sign is flipped.
 				int zone = 0;
-				if(inConstruction.Zone == ZONE.PLAIN)
+				if(inConstruction.Zone == ZONE.ZONE_1)
 					zone = 1;
-				else if(inConstruction.Zone == ZONE.MOUNTAINEOUS)
+				else if(inConstruction.Zone == ZONE.ZONE_3)
 					zone = 3;
-				else if(inConstruction.Zone == ZONE.SMALL_HILLS)
+				else if(inConstruction.Zone == ZONE.ZONE_4)
 					zone = 4;
 
 				// Example: plain zone (1) at height 0 gives 0.39. Height is Altitude/1000 and is

@@ -71,7 +71,7 @@ namespace EC4_Beam.Operation_Objects
 			: base(app)
 		{
 			bool issmo = false;
-			m_SectionProperties = Res.GetSectionProperties(ref issmo);
+			m_SectionProperties = Res.GetSectionProperties(out issmo);
 			m_ConstructionPhaseOpenings = r_Construction.ActiveBeam.MeshedModel.Construction_Phase_Openings_No_Provolo;
 			m_MixedPhaseOpenings = r_Construction.ActiveBeam.MeshedModel.Mixed_Phase_Openings_No_Provolo;
 			noOfEnclosedMembers = 0;
@@ -101,7 +101,7 @@ namespace EC4_Beam.Operation_Objects
 
 					//collect results of current combination (j) for current member (mesh())
 					PointF[] results =
-						this.r_App.KernelFacade.Results.PlotForces(RESULT_SOURCE.CURRENT, FORCES_SELECTOR.NORMAL_FORCE, j, ref issmo);
+						this.r_App.KernelFacade.Results.PlotForces(RESULT_SOURCE.Comb_ULS, FORCES_SELECTOR.MZ, j, out issmo);
 
 
 					// Any point below the positive limit or above the negative limit makes this
@@ -1045,9 +1045,9 @@ namespace EC4_Beam.Operation_Objects
 
 		private bool _isAttic()
 		{
-			if (r_Construction.ActiveBeam.BuildingType == EC4.BaseTypes.BUILDING_TYPE.FLAT_ATTIC_ZERO_SLOPE ||
-				r_Construction.ActiveBeam.BuildingType == EC4.BaseTypes.BUILDING_TYPE.ATTIC_CEILING_FLAT ||
-				r_Construction.ActiveBeam.BuildingType == EC4.BaseTypes.BUILDING_TYPE.ATTIC_CEILING_SLOPED)
+			if (r_Construction.ActiveBeam.BuildingType == EC4.BaseTypes.BUILDING_TYPE.D1 ||
+				r_Construction.ActiveBeam.BuildingType == EC4.BaseTypes.BUILDING_TYPE.D2 ||
+				r_Construction.ActiveBeam.BuildingType == EC4.BaseTypes.BUILDING_TYPE.D2)
 			{
 				return true;
 			}
@@ -1275,7 +1275,7 @@ namespace EC4_Beam.Operation_Objects
 
 				//init Forces_RECs of current combination
 				Forces_RECs[curComb] = this.r_App.KernelFacade.Results.GetForcesRecULS(
-					this.r_Construction.ActiveBeam.BeamULSCombinations.GetPositionInList(curCombination), ref weneedadifferentwindow);
+					this.r_Construction.ActiveBeam.BeamULSCombinations.GetPositionInList(curCombination), out weneedadifferentwindow);
 
 			}
 

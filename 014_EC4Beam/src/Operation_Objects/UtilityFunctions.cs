@@ -67,7 +67,7 @@ namespace EC4_Beam.Operation_Objects
 			{
 				cc = (Combination) c.ActiveBeam.BeamULSCombinations[i];
 
-				if( cc.Type == COMB_TYPE.FATIGUE )
+				if( cc.Type == COMB_TYPE.FIRE )
 				{
 					comb.Add( cc );
 					c.ActiveBeam.BeamULSCombinations.Remove( cc );

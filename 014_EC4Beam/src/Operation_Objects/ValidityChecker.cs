@@ -361,7 +361,7 @@ namespace EC4_Beam.Operation_Objects
                     double transDistInIronSheet = Math.IEEERemainder(cr.ConnectorDistanceAlongBeam, (st.ISheet_bwc + st.ISheet_bwe));
                     // The comparison with zero goes through CompareDouble with its tolerance
                     // instead of exact equality. Continuous sheeting skips this rule.
-                    if (CCSE.CompareDouble(transDistInIronSheet, 0, Global_Classes.DERIVATIVE_PHYSICAL_UNITS.UFORCE) != Global_Classes.COMPARISON.EQUAL && st.ISheetContinuity == IRON_SHEET_CONTINUITY.INTERRUPTED)
+                    if (CCSE.CompareDouble(transDistInIronSheet, 0, Global_Classes.DERIVATIVE_PHYSICAL_UNITS.UFORCE) != Global_Classes.COMPARISON.EQUAL && st.ISheetContinuity == IRON_SHEET_CONTINUITY.SIMPLY_SUPPORTED_OR_CONTINUOUS_OVER_TWO_OPENINGS)
                         return CONNECTOR_REGION_VALIDITY_RESULTS.CONNECTOR_DISTANCE_ALONG_BEAM_NOT_SAME_AS_IRON_SHEET_VALLEYS;
                 }
             }

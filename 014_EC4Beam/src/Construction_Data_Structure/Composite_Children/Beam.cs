@@ -330,7 +330,7 @@ namespace EC4_Beam.Construction_Data_Structure.Composite_Children
       m_Concretebe1.Value = be1;
       m_Concretebe2.Value = be2; 
 
-      m_Placement.Value = BEAM_PLACEMENT.USE_LOADS;
+      m_Placement.Value = BEAM_PLACEMENT.EDGE_BEAM;
       m_ConnectorID.Value = "Nelson 15-09-17";
       m_ConnectorTotalHeight.Value = 50.0;
       m_ConnectorBodyDiameter.Value = 6.35;
@@ -348,7 +348,7 @@ namespace EC4_Beam.Construction_Data_Structure.Composite_Children
       m_UseShearingFactor.Value = true;     // initially set by default
       m_ReplaceCombinations.Value = true;   // initially set by default
       m_ReplaceMirrors.Value = true;        // initially set by default
-      m_RunTag.Value = RUN_TAG.MATERIAL_PROPERTIES;
+      m_RunTag.Value = RUN_TAG.RUN_ALL_NON_CRACKED;
 
       m_ResultsAreCurrent = false;
 
@@ -735,7 +735,7 @@ namespace EC4_Beam.Construction_Data_Structure.Composite_Children
         this.m_UseShearingFactor.Value = true;
         this.m_ReplaceCombinations.Value = true;
         this.m_ReplaceMirrors.Value = true;
-        this.m_RunTag.Value = RUN_TAG.MATERIAL_PROPERTIES;
+        this.m_RunTag.Value = RUN_TAG.RUN_ALL_NON_CRACKED;
       }
 
       //Insert new fields for version 1.2+:

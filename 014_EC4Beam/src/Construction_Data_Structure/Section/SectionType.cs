@@ -565,10 +565,10 @@ namespace EC4_Beam.Construction_Data_Structure.Section
 			m_ISheet_bwc.Value = 186.7;
 			m_ISheet_bwe.Value = 133.3;
 			m_ISheet_t.Value = 0.75;
-            m_IronSheetOrientation.Value = ORIENTATION.VERTICAL;
-			m_BeamIronSheetConnection.Value = BEAM_AND_IRON_SHEET_CONNECTION.WITHOUT_CONNECTION;
-			m_ISheetContinuity.Value = IRON_SHEET_CONTINUITY.PERPENDICULAR;
-			m_ConnectorAndBeamWelding.Value = CONNECTOR_AND_BEAM_WELDING.WITHOUT_WELDING;
+            m_IronSheetOrientation.Value = ORIENTATION.TRANSVERSAL;
+			m_BeamIronSheetConnection.Value = BEAM_AND_IRON_SHEET_CONNECTION.ON_EVERY_OTHER_STIFFENER;
+			m_ISheetContinuity.Value = IRON_SHEET_CONTINUITY.CONTINUOUS_OVER_THREE_OR_MORE_OPENINGS;
+			m_ConnectorAndBeamWelding.Value = CONNECTOR_AND_BEAM_WELDING.DIRECT;
 			m_IronSheetIsContinuous.Value = false;
 
 			m_PrefabC_hp.Value = 0.0;
@@ -1301,7 +1301,7 @@ namespace EC4_Beam.Construction_Data_Structure.Section
 			}
 			else
 			{
-				m_ConnectorAndBeamWelding.Value = CONNECTOR_AND_BEAM_WELDING.WITHOUT_WELDING;
+				m_ConnectorAndBeamWelding.Value = CONNECTOR_AND_BEAM_WELDING.DIRECT;
 			}
 
 			// Identity, profiles and the base geometry are read only when the version sorts at or

@@ -162,7 +162,7 @@ namespace EC4_Beam.Visitor.OGLVisitor_Context_Object
             if (CSect == null) CSect = new double[4, 2];
 
             // For a composite slab the rectangle spans -be1 to be2 in width and 0 to -h in depth.
-            if (section.ConcreteConstructionMethod == CONSTRUCTION_METHOD.COMPOSITE)
+            if (section.ConcreteConstructionMethod == CONSTRUCTION_METHOD.TRADITIONAL)
             {
                 CSect[0, 0] = -concrete_be1; CSect[0, 1] = 0;
                 CSect[1, 0] = concrete_be2; CSect[1, 1] = 0;
