@@ -7,6 +7,7 @@ namespace Global_Classes
 		FY = 1,
 		MZ = 2,
 		Vlsd_Minus = 3,
+		ONLY_COMPRESSIVE = 4,
 	};
 
 	

@@ -595,6 +595,11 @@ namespace Global_Classes
 					iLeft = 12;
 					iRight = 13;
 					break;
+				// The axial force, of which only the compressive (negative) part is kept.
+				case FORCES_SELECTOR.ONLY_COMPRESSIVE:
+					iLeft = 0;
+					iRight = 6;
+					break;
 			}
 			for(int i=0; i<MembersLength; i++)
 			{
@@ -606,6 +611,11 @@ namespace Global_Classes
 				points[iPos].Y = (float)(-readFORCES[i].EFFORL[iRight]);
 				points[iPos].X = (float)EndNodeCoord(i);
 				iPos++;
+				if (force_Sel == FORCES_SELECTOR.ONLY_COMPRESSIVE)
+				{
+					points[iPos - 2].Y = Math.Min(points[iPos - 2].Y, 0f);
+					points[iPos - 1].Y = Math.Min(points[iPos - 1].Y, 0f);
+				}
 			}
 
 			return points;

@@ -98,7 +98,7 @@ namespace EC4_Slab.Kernel_Internals
             }
             writer = new MixteKernelWriter(".\\Kernel\\Bin\\KernelJob.txt", r_Construction, meshedModel, meshedModel.SelfLoadsComputation);
 
-            writer.WriteFile(runTag, WorkingFilePath + ResultPath, RUN_SETTINGS.NORMAL_RUN, useShearingFactor);
+            writer.WriteFile(runTag, WorkingFilePath + ResultPath, RUN_SETTINGS.FIRST_RUN, useShearingFactor);
 
             System.IO.Directory.SetCurrentDirectory(WorkingFilePath);
             // Results from any earlier run in this folder are discarded completely.

@@ -121,7 +121,7 @@ namespace EC4_Slab.Kernel_Internals
                 {
                     sr.WriteLine(17);
                 }
-                else if (inTag == Global_Classes.RUN_TAG.CONSTRUCTION)
+                else if (inTag == Global_Classes.RUN_TAG.SLAB_REDISTRIBUTION)
                 {
                     sr.WriteLine(17);
                 }
@@ -421,7 +421,7 @@ namespace EC4_Slab.Kernel_Internals
                 int selfLoadsComputationCount = 0;
                 int totalLoadingCasesCount = r_Construction.ActiveSlab.LoadingCases.NumberOfChildren;
 
-                if (runSettings == RUN_SETTINGS.DESIGN)
+                if (runSettings == RUN_SETTINGS.CONST_PHASE_LCS_WITH_TEMP_SUPPORTS)
                 {
                     for (int i = 0; i < totalLoadingCasesCount; i++)
                     {
@@ -654,7 +654,7 @@ namespace EC4_Slab.Kernel_Internals
             {
                 int totalLoadingCasesCount = r_Construction.ActiveSlab.LoadingCases.NumberOfChildren;
                 int LCDLC = 0;
-                if (runSettings == RUN_SETTINGS.DESIGN)
+                if (runSettings == RUN_SETTINGS.CONST_PHASE_LCS_WITH_TEMP_SUPPORTS)
                 {
                     for (int i = 0; i < totalLoadingCasesCount; i++)
                     {
@@ -677,14 +677,14 @@ namespace EC4_Slab.Kernel_Internals
                 {
                     LoadingCase currentCase = (LoadingCase)r_Construction.ActiveSlab.LoadingCases[i];
                     bool writeLC = false;
-                    if (runSettings == RUN_SETTINGS.DESIGN)
+                    if (runSettings == RUN_SETTINGS.CONST_PHASE_LCS_WITH_TEMP_SUPPORTS)
                     {
                         if (currentCase.LoadApplicationPhase == LOAD_APPLICATION_PHASE.BEFORE_CONCRETE_APPLICATION)
                         {
                             writeLC = true;
                         }
                     }
-                    else if (runSettings == RUN_SETTINGS.TEST)
+                    else if (runSettings == RUN_SETTINGS.FIRST_RUN)
                     {
                         writeLC = true;
                     }
@@ -867,9 +867,9 @@ namespace EC4_Slab.Kernel_Internals
 
         private bool _isAttic()
         {
-            if (r_Construction.ActiveSlab.BuildingType == BUILDING_TYPE.D1__Attic__________Unaccesible ||
-                r_Construction.ActiveSlab.BuildingType == BUILDING_TYPE.D2__Attic__________Accesible_Only ||
-                r_Construction.ActiveSlab.BuildingType == BUILDING_TYPE.D3__Attic__________Accesible_to_Public)
+            if (r_Construction.ActiveSlab.BuildingType == BUILDING_TYPE.D1 ||
+                r_Construction.ActiveSlab.BuildingType == BUILDING_TYPE.D2 ||
+                r_Construction.ActiveSlab.BuildingType == BUILDING_TYPE.D2)
                 return true;
             return false;
         }
@@ -932,7 +932,7 @@ namespace EC4_Slab.Kernel_Internals
         {
             // In self-load and DESIGN runs, empty SLS and ULS blocks are written, and the ULS line
             // has no trailing newline of its own. WriteFile adds it.
-            if (r_SelfLoadsComputation || m_runSettings == RUN_SETTINGS.DESIGN)
+            if (r_SelfLoadsComputation || m_runSettings == RUN_SETTINGS.CONST_PHASE_LCS_WITH_TEMP_SUPPORTS)
             {
                 sr.Write("COMB._SLS(ELS) {0} ", 0);
                 sr.Write(sr.NewLine);
@@ -972,7 +972,7 @@ namespace EC4_Slab.Kernel_Internals
             sr.Write("COMB._ULS(ELU) ");
             int uls_count = r_Construction.ActiveSlab.ULSCombinations.NumberOfChildren;
             // A COMPOSITE run writes a ULS count of zero and lists no ULS combinations.
-            if (runSettings == RUN_SETTINGS.COMPOSITE)
+            if (runSettings == RUN_SETTINGS.SECOND_RUN)
             {
                 sr.Write("{0} ", 0);
                 sr.Write("{0} ", 0);
@@ -985,7 +985,7 @@ namespace EC4_Slab.Kernel_Internals
 
             sr.Write(sr.NewLine);
 
-            if (runSettings != RUN_SETTINGS.COMPOSITE)
+            if (runSettings != RUN_SETTINGS.SECOND_RUN)
             {
                 for (int i = 0; i < uls_count; i++)
                 {

@@ -120,14 +120,14 @@ namespace EC4_Slab.Mixte_Kernel_Facade
 			}
 
 			MixteKernelWriter mki = new MixteKernelWriter( ".\\Kernel\\Bin\\KernelJob.txt", inConstruction, crawl, true );
-			RUN_TAG tempTag = RUN_TAG.SELF_LOAD;
+			RUN_TAG tempTag = RUN_TAG.SLAB_REDISTRIBUTION;
 			// A meshed model not marked for self-load computation is rerun with its own stored run
 			// tag instead of SELF_LOAD.
 			if( !crawl.SelfLoadsComputation )
 			{
 				tempTag = crawl.RunTag;
 			}
-			mki.WriteFile( tempTag, absoluteFile, RUN_SETTINGS.REBAR_DESIGN, useShearingFactor );
+			mki.WriteFile( tempTag, absoluteFile, RUN_SETTINGS.CONST_PHASE_LCS_WITH_TEMP_SUPPORTS, useShearingFactor );
 
 			System.IO.Directory.SetCurrentDirectory( m_WorkingFilePath );
 
@@ -331,7 +331,7 @@ namespace EC4_Slab.Mixte_Kernel_Facade
 				mki = new MixteKernelWriter( ".\\Kernel\\Bin\\KernelJob.txt", inConstruction, ref nodes, ref members, ref crawls,
 									ref newCL, ref newDL, true );
 				
-				mki.WriteFile( RUN_TAG.SUPPORT_CONDITIONS, absoluteFile, RUN_SETTINGS.REBAR_DESIGN, useShearingFactor );
+				mki.WriteFile( RUN_TAG.RUN_NORM_NON_CRACKED, absoluteFile, RUN_SETTINGS.CONST_PHASE_LCS_WITH_TEMP_SUPPORTS, useShearingFactor );
 			}
 			catch(Exception ex)
 			{

@@ -102,7 +102,7 @@ namespace EC4_Slab.Operation_Objects
 
             // Limit rows are added only for DEFORMATION combinations. For any other limit state
             // the table stays empty, and the Dy fill below writes to rows that do not exist.
-            if (currentCombination.LimitState == SLS_LIMIT_STATE.DEFORMATION)
+            if (currentCombination.LimitState == LIMIT_STATE.SLS)
             {
                 double teoricalBaySpan;
                 double realCoordinateStart;

@@ -209,7 +209,7 @@ namespace EC4_Slab.Operation_Objects
 
 				Combination combConstruct = (EC4_Slab.Construction_Data_Structure.Leaf_Children.Combination)Slab.ULSCombinations[comb];
 				forcesRes = Res.GetForcesRecULS(comb, out fileExists);
-				stressesRes = Res.GetStressesResults(comb, RESULT_SOURCE.ULSRS, out fileExists);
+				stressesRes = Res.GetStressesResults(comb, RESULT_SOURCE.Comb_ULS, out fileExists);
 				int j = 0;
 				for (int m = 0; m < Slab.MeshedModel.Members.Length; m++)
 				{

@@ -139,7 +139,7 @@ namespace EC4_Slab.Operation_Objects
 			// Load case index 1 and the SLS result source are requested; any result other than
 			// HAPPY ends in the exception below, after the temporary loading case and mesh have
 			// already been applied.
-			CALCULATION_END_RESULTS result = kernelFacade.GetDisplacementsForSelfLoadsComputation(inConstruction, false, 1, out displacements, RESULT_SOURCE.SLS);
+			CALCULATION_END_RESULTS result = kernelFacade.GetDisplacementsForSelfLoadsComputation(inConstruction, false, 1, out displacements, RESULT_SOURCE.LC_SLS);
 			
 			if (result == CALCULATION_END_RESULTS.SUCCEEDED)
 			{

@@ -81,9 +81,9 @@ namespace EC4_Slab.Operation_Objects
                   // N supplies only the compressive part and is used to find the minimum
                   // compression per region; Ns and N1 both hold the full force, one for the
                   // support ratios and one for the plotted points.
-                  PointF[] N = m_Res.GetForces(RESULT_SOURCE.Comb_ULS, FORCES_SELECTOR.ONLY_COMPRESSIVE, index, units:false);
-                  PointF[] Ns = m_Res.GetForces(RESULT_SOURCE.Comb_ULS, FORCES_SELECTOR.FULL_ONLY, index, units:false);
-                  PointF[] N1 = m_Res.GetForces(RESULT_SOURCE.Comb_ULS, FORCES_SELECTOR.FULL_ONLY, index, units:false);
+                  PointF[] N = m_Res.GetForces(RESULT_SOURCE.Comb_ULS, FORCES_SELECTOR.ONLY_COMPRESSIVE, index, out bool _);
+                  PointF[] Ns = m_Res.GetForces(RESULT_SOURCE.Comb_ULS, FORCES_SELECTOR.FX, index, out bool _);
+                  PointF[] N1 = m_Res.GetForces(RESULT_SOURCE.Comb_ULS, FORCES_SELECTOR.FX, index, out bool _);
 
                   int PUT = 0;
                   int numSR = m_ActiveSlab.SectionRegions.NumberOfChildren;

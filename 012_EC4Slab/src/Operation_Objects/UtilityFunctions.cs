@@ -56,7 +56,7 @@ namespace EC4_Slab.Operation_Objects
             for (int i = 0; i < ((Composite)c.ActiveSlab.ULSCombinations).NumberOfChildren; i++)
                 {
                 Combination comb = (Combination)((Composite)c.ActiveSlab.ULSCombinations)[i];
-                if (comb.Type == EC4.BaseTypes.COMB_TYPE.SERVICEABILITY)
+                if (comb.Type == EC4.BaseTypes.COMB_TYPE.FIRE)
                     {
                     array.Add(comb);
                     ((Composite)c.ActiveSlab.ULSCombinations).Remove(comb);

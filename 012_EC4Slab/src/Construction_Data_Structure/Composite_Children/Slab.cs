@@ -80,7 +80,7 @@ namespace EC4_Slab.Construction_Data_Structure.Composite_Children
 			m_UseShearingFactor.Value		= true;
 			m_ReplaceCombinations.Value		= true;
 			m_ReplaceMirrors.Value			= true;
-			m_RunTag.Value			= RUN_TAG.COMBINATIONS;
+			m_RunTag.Value			= RUN_TAG.SLAB_NO_REDISTRIBUTION;
             // The length handler is attached after the initial value is set, so constructing a
             // slab does not call the mediator.
             m_Length.Changed += new FieldWithUndoChangedEventHandler(m_Length_Changed);

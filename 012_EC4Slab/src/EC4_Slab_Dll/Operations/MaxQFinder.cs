@@ -206,7 +206,7 @@ namespace EC4_Slab_Dll.Operations
             }
         private void myKernelFinished(object sender, KernelFinishedEventArgs e)
             {
-	        EC4.BaseTypes.ResultsRootObject results = e.Results;
+	        EC4.BaseTypes.CALCULATION_END_RESULTS results = e.Results;
             m_continue = true;
             }
         /// <summary>
@@ -248,7 +248,7 @@ namespace EC4_Slab_Dll.Operations
             bool result = true;
             DataTable punch;
             EC4_Slab.Operation_Objects.Punching_Shear_Check shear = new Punching_Shear_Check(r_app);
-            punch = shear.ResultsByCombination;
+            punch = shear.get_ResultsByCombination();
             EC4.BaseTypes.Resourcer r_res = r_app.Document.Construction.Mediator.Resources;
             string failed = r_res.GetString("MSG_FAILED");
             foreach (DataRow row in punch.Rows)

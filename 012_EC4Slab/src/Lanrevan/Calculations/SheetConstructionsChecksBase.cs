@@ -201,7 +201,7 @@ namespace EC4_Slab.Lanrevan.Calculations
             int N1 = Rwrd_res.Length;
             PointF[] rwrds = GetRwrdResults(true);
             bool readState = false;
-            PointF[] results = (PointF[])m_Res.GetReactions(RESULT_SOURCE.Comb_ULS, REACTIONS_SELECTOR.REA_normal_stress, index, ref readState);
+            PointF[] results = (PointF[])m_Res.GetReactions(RESULT_SOURCE.Comb_ULS, REACTIONS_SELECTOR.FY, index, out readState);
             PointF[] res = new PointF[N1];
             for (int i = 0; i < Rwrd_res.Length; i++)
             {
@@ -284,9 +284,9 @@ namespace EC4_Slab.Lanrevan.Calculations
             }
             PointF[] rwrds = GetRwrdResults(true);
             bool readState = false;
-            PointF[] results = (PointF[])m_Res.GetReactions(RESULT_SOURCE.Comb_ULS, REACTIONS_SELECTOR.REA_normal_stress, index, ref readState);
+            PointF[] results = (PointF[])m_Res.GetReactions(RESULT_SOURCE.Comb_ULS, REACTIONS_SELECTOR.FY, index, out readState);
             readState = false;
-            PointF[] results2 = (PointF[])m_Res.GetForces(RESULT_SOURCE.Comb_ULS, FORCES_SELECTOR.FOR_Mt, index, ref readState);
+            PointF[] results2 = (PointF[])m_Res.GetForces(RESULT_SOURCE.Comb_ULS, FORCES_SELECTOR.MZ, index, out readState);
             PointF[] Mels_p = GetMelResults(SLAB_MEL_SELECTOR.M_Positive, true);
             PointF[] Mels_n = GetMelResults(SLAB_MEL_SELECTOR.M_Negative, true);
             PointF[] res = new PointF[N1];

@@ -989,7 +989,7 @@ namespace EC4_Slab.Lanrevan.Calculations
 			PointF[] r_res = this.GetRwrdResults(true);
 
 			bool error = false;
-			PointF[] r_kernel = m_Res.GetReactions(RESULT_SOURCE.KERNEL, REACTIONS_SELECTOR.REACT_Z, index, ref error);
+			PointF[] r_kernel = m_Res.GetReactions(RESULT_SOURCE.Comb_ULS, REACTIONS_SELECTOR.FY, index, out error);
 
 			PointF[] ratio = new PointF[nsupp];
 			for (int i = 0; i < Rwrd_res.Length; ++i)
@@ -1069,12 +1069,12 @@ namespace EC4_Slab.Lanrevan.Calculations
 			PointF[] r_res = this.GetRwrdResults(true);
 
 			bool error = false;
-			PointF[] r_kernel = m_Res.GetReactions(RESULT_SOURCE.KERNEL, REACTIONS_SELECTOR.REACT_Z, index, ref error);
+			PointF[] r_kernel = m_Res.GetReactions(RESULT_SOURCE.Comb_ULS, REACTIONS_SELECTOR.FY, index, out error);
 			
 			PointF[] V_res = new PointF[nsupp];
 
 			error = false;
-			PointF[] V_kernel = m_Res.GetForces(RESULT_SOURCE.KERNEL, FORCES_SELECTOR.FORCES_V, index, ref error);
+			PointF[] V_kernel = m_Res.GetForces(RESULT_SOURCE.Comb_ULS, FORCES_SELECTOR.FY, index, out error);
 
 			//Mel results
 			PointF[] Mpos = this.GetMelResults(SLAB_MEL_SELECTOR.M_Positive, true);

@@ -180,7 +180,7 @@ namespace EC4_Slab_Dll.Operations.Check_Orchestrators
                 // curve can step at member ends.
                 var currentPoints = new PointF[2 * membersCount];
                 succeeded = true;
-                var inputPointsToMember = this.m_Res.GetForces(RESULT_SOURCE.MEMBER, FORCES_SELECTOR.FY, combinIndex, ref succeeded);
+                var inputPointsToMember = this.m_Res.GetForces(RESULT_SOURCE.Comb_ULS, FORCES_SELECTOR.FY, combinIndex, out succeeded);
                 int SectionRegionIndex = -1;
                 int arrayIndex = 0;
                 double VRd = 0.0;
