@@ -6,18 +6,14 @@ using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Views.Grid; 
 using DevExpress.XtraGrid.Views.Base; 
 
-using PriveVex.UIFactories;
 using PriveVex.UIToolkit.UICommon;
 using PriveVex.Framework.ApplicationSystem;
 using PriveVex.Framework.ViewProcess;
-using PriveVex.Framework.UIProcess;
 
 using EC4;
 using EC4.BaseTypes;
 using EC4.Column;
-using EC4.Column.Tools.Geometry_Checks;
 
-using EC4.Quantity;
 
 
 using EC4_UI;

@@ -119,7 +119,7 @@ namespace EC4_Column_UI
         {
             base.OnViewCompleted(e);
             EditVMCalls();
-            r_workspace.UpdateOGL(APP.GEOMETRY_INPUT);
+            r_workspace.UpdateOGL(APP.COLUMN);
         }
 
         public void CalculateEndReleaseConditionFactorXY()

@@ -4,14 +4,11 @@ using System.Windows.Forms;
 using System.Text;
 using System.Collections;
 
-using PriveVex.UIFactories;
 using PriveVex.UIToolkit.UICommon;
 using PriveVex.Common.Messenger;
 using PriveVex.Framework.ApplicationSystem;
+using ApplicationManager = PriveVex.Framework.ApplicationSystem.ApplicationManager;
 using PriveVex.Framework.ViewProcess;
-using PriveVex.Framework.UIProcess;
-using PriveVex.UIFactories;
-using PriveVex.Core;
 
 using DevExpress.XtraGrid; 
 using DevExpress.XtraGrid.Views.Grid; 
@@ -21,16 +18,12 @@ using DevExpress.XtraPrinting;
 using EC4;
 using EC4.BaseTypes;
 using EC4.Column;
-using EC4.Column.ReportTool;
-using EC4.Column.Tools.Geometry_Checks;
 
-using EC4.Quantity;
 
 
 using EC4_UI;
 using EC4_UI.Events;
 using EC4_UI.Views;
-using EC4_UI.Tools;
 
 using EC4_Column.Construction_Data_Structure.Composite_Children; 
 

@@ -1,16 +1,12 @@
 using System;
-using PriveVex.UIToolkit.Validations;
-using PriveVex.UIProcess;
 using PriveVex.Framework.ViewProcess;
 using PriveVex.UIToolkit.UICommon;
 using EC4_Column_UI.Views.Adapters;
 using System.Windows.Forms;
-using PriveVex.Core;
 using System.Data;
 
 using EC4.Tools;
 using EC4_UI.Views;
-using EC4.Common;
 using EC4;
 using EC4.BaseTypes;
 using EC4_Column_UI;
@@ -171,7 +167,7 @@ namespace EC4_Column_UI
             {
                 // Column 0 of the selected row holds the case name, and it must be a string for
                 // this cast.
-                r_workspace.UpdateLoadsGDI(EC4_UI.APP.Column, (String)m_LCAdapter.SelectedRow[0]);
+                r_workspace.UpdateLoadsGDI(EC4_UI.APP.COLUMN, (String)m_LCAdapter.SelectedRow[0]);
             }
         }
 
@@ -259,7 +255,7 @@ namespace EC4_Column_UI
 
         private void UpdtOGL(object sender, System.EventArgs e)
         {
-            r_workspace.UpdateOGL(EC4_UI.APP.Column);
+            r_workspace.UpdateOGL(EC4_UI.APP.COLUMN);
         }
 
         private void RebindTable(object sender, System.EventArgs e)

@@ -1,17 +1,13 @@
 using System;
-using PriveVex.UIToolkit.Validations;
-using PriveVex.UIProcess;
 using PriveVex.Framework.ViewProcess;
 using PriveVex.UIToolkit.UICommon;
 using System.Data;
 using System.Collections;
 using System.Windows.Forms;
 
-using EC4.Common;
 using EC4.BaseTypes;
 using EC4.Tools;
 using EC4_UI;
-using EC4_UI.Common;
 using EC4_UI.Views;
 using EC4;
 using EC4_Column.Construction_Data_Structure.Composite_Children;
@@ -203,7 +199,7 @@ namespace EC4_Column_UI
             ColumnValidityCheckerResults results = default(ColumnValidityCheckerResults);
             // The design is calculated first. Invalid results publish the errors, show a warning
             // and build no report. Only the active sub-root is reported.
-            r_App.Calculate(ref results);
+            r_App.Calculate(out results);
             if (!results.Valid)
             {
                 PublishConstructionErrors(ref results);

@@ -4,10 +4,8 @@ namespace EC4_Column_UI {
     using PriveVex.Framework.ViewProcess;
 	using System.Data;
 	using PriveVex.Windows.Forms;
-	using PriveVex.Windows.Forms.CTDateTimePicker;
 	using EC4_Column.Construction_Data_Structure;
 	using EC4_Column.Construction_Data_Structure.Section;
-	using EC4_Column.Construction_Data_Structure.Result;
 	using EC4_Column.EC4ColumnApp;
 	using EC4_UI;
 	using EC4_UI.Events;
@@ -103,8 +101,8 @@ namespace EC4_Column_UI {
         private void SetMethodEnclosed() {
             // Every ...WithUndo call up to the Commit below belongs to one change. The type, the
             // steel profile kind and the profile dimensions are therefore undone together.
-            r_SectionTypeToEdit.SetTypeWithUndo(EC4.BaseTypes.COLUMN_SECTION_TYPE.I_SECTION_ENCLOSED);
-            r_SectionTypeToEdit.SetSteelSectionProfileWithUndo(EC4.BaseTypes.COLUMN_STEEL_SECTION_TYPE.I_SECTOR);
+            r_SectionTypeToEdit.SetTypeWithUndo(EC4.BaseTypes.COLUMN_SECTION_TYPE.I_ENCLOSED);
+            r_SectionTypeToEdit.SetSteelSectionProfileWithUndo(EC4.BaseTypes.COLUMN_STEEL_SECTION_TYPE.I_STANDARD);
             // The profile's current Type and Category select the database row. Its geometry and
             // section values are then copied into the profile.
             System.Data.DataRow row = r_ColumnApp.DatabaseAccess.GetSectionRow((r_SectionTypeToEdit.SteelProfile as I_SectionProfileFromDB).Type, (r_SectionTypeToEdit.SteelProfile as I_SectionProfileFromDB).Category);
@@ -128,8 +126,8 @@ namespace EC4_Column_UI {
         }
 
         private void SetMethodPartiallyEnclosed() {
-            r_SectionTypeToEdit.SetTypeWithUndo(EC4.BaseTypes.COLUMN_SECTION_TYPE.I_SECTION_PARTIALLY_ENCLOSED);
-            r_SectionTypeToEdit.SetSteelSectionProfileWithUndo(EC4.BaseTypes.COLUMN_STEEL_SECTION_TYPE.I_SECTOR);
+            r_SectionTypeToEdit.SetTypeWithUndo(EC4.BaseTypes.COLUMN_SECTION_TYPE.I_PARTIALLY_ENCLOSED);
+            r_SectionTypeToEdit.SetSteelSectionProfileWithUndo(EC4.BaseTypes.COLUMN_STEEL_SECTION_TYPE.I_STANDARD);
             System.Data.DataRow row = r_ColumnApp.DatabaseAccess.GetSectionRow((r_SectionTypeToEdit.SteelProfile as I_SectionProfileFromDB).Type, 
                 (r_SectionTypeToEdit.SteelProfile as I_SectionProfileFromDB).Category);
             (r_SectionTypeToEdit.SteelProfile as I_SectionProfileFromDB).SetSectionPropertiesWithUndo((double)row["h"], (double)row["b"], (double)row["tf"], (double)row["tw"],
@@ -146,8 +144,8 @@ namespace EC4_Column_UI {
         }
 
         private void SetMethodRectangular() {
-            r_SectionTypeToEdit.SetTypeWithUndo(EC4.BaseTypes.COLUMN_SECTION_TYPE.RECTANGULAR_FILLED);
-            r_SectionTypeToEdit.SetSteelSectionProfileWithUndo(EC4.BaseTypes.COLUMN_STEEL_SECTION_TYPE.RECTANGULAR_SECTOR);
+            r_SectionTypeToEdit.SetTypeWithUndo(EC4.BaseTypes.COLUMN_SECTION_TYPE.RECTANGULAR);
+            r_SectionTypeToEdit.SetSteelSectionProfileWithUndo(EC4.BaseTypes.COLUMN_STEEL_SECTION_TYPE.RECTANGULAR_STANDARD);
             // Rectangular tubes always use the "RHS" type, and only the Category comes from the
             // current profile. The row's h is passed a second time as the depth argument, and ri
             // is passed as the radius.
@@ -165,8 +163,8 @@ namespace EC4_Column_UI {
 
 
 		private void SetMethodRound() {
-            r_SectionTypeToEdit.SetTypeWithUndo(EC4.BaseTypes.COLUMN_SECTION_TYPE.ROUND_FILLED);
-            r_SectionTypeToEdit.SetSteelSectionProfileWithUndo(EC4.BaseTypes.COLUMN_STEEL_SECTION_TYPE.ROUND_SECTOR);
+            r_SectionTypeToEdit.SetTypeWithUndo(EC4.BaseTypes.COLUMN_SECTION_TYPE.ROUND);
+            r_SectionTypeToEdit.SetSteelSectionProfileWithUndo(EC4.BaseTypes.COLUMN_STEEL_SECTION_TYPE.ROUND_STANDARD);
 			DataRow row = r_ColumnApp.DatabaseAccess.GetSectionRow("CHS", (r_SectionTypeToEdit.SteelProfile as Round_SectionProfileFromDB).Category);
             (r_SectionTypeToEdit.SteelProfile as Round_SectionProfileFromDB).SetSectionPropertiesWithUndo((double)row["d"], (double)row["t"], "CHS", (r_SectionTypeToEdit.SteelProfile as Round_SectionProfileFromDB).Category, (double)row["A"] * 100.0,
                 (double)row["I"] * 10000.0, (double)row["I"], (double)row["Wpl"] * 1000.0, (double)row["Wpl"], (double)row["Wpl"], (double)row["J"] * 10000.0);
@@ -393,7 +391,7 @@ namespace EC4_Column_UI {
 		private void GetValuesFromSectionType() {
 			m_SectionTypeAdapter.GetValuesFromSectionType();
             switch(r_SectionTypeToEdit.Type) {
-                case EC4.BaseTypes.COLUMN_SECTION_TYPE.I_SECTION_ENCLOSED:
+                case EC4.BaseTypes.COLUMN_SECTION_TYPE.I_ENCLOSED:
                     // The inner page is selected before the outer tab here. The SelectedSection
                     // setter uses the opposite order.
                     ViewManager().SelectPage("pgEnclosed");
@@ -403,17 +401,17 @@ namespace EC4_Column_UI {
                     // undo and commit a new command while the view is only reading the model.
                     m_SectionTypeAdapter.SelectedSection = m_SectionTypeAdapter.enclosed_I_Section;
                     break;
-                case EC4.BaseTypes.COLUMN_SECTION_TYPE.I_SECTION_PARTIALLY_ENCLOSED:
+                case EC4.BaseTypes.COLUMN_SECTION_TYPE.I_PARTIALLY_ENCLOSED:
                     ViewManager().SelectPage("pgPartially_Enclosed");
                     ViewManager().SelectPage("pgI_Section");
                     m_SectionTypeAdapter.SelectedSection = m_SectionTypeAdapter.partially_Enclosed_I_Section;
                     break;
-                case EC4.BaseTypes.COLUMN_SECTION_TYPE.RECTANGULAR_FILLED:
+                case EC4.BaseTypes.COLUMN_SECTION_TYPE.RECTANGULAR:
                     ViewManager().SelectPage("pgRectangular");
                     ViewManager().SelectPage("pgRectangular_Section");
                     m_SectionTypeAdapter.SelectedSection = m_SectionTypeAdapter.rectangular_Section;
                     break;
-                case EC4.BaseTypes.COLUMN_SECTION_TYPE.ROUND_FILLED:
+                case EC4.BaseTypes.COLUMN_SECTION_TYPE.ROUND:
                     ViewManager().SelectPage("pgRound");
                     ViewManager().SelectPage("pgRound_Section");
                     m_SectionTypeAdapter.SelectedSection = m_SectionTypeAdapter.round_Section;
@@ -443,7 +441,7 @@ namespace EC4_Column_UI {
         /// This asks the workspace to redraw the column section that has this section's ID.
         /// </summary>
         private void UpdateGDI() {
-            r_workspace.UpdateSectionGDI(EC4_UI.APP.COLUMN_APP, r_SectionTypeToEdit.ID);
+            r_workspace.UpdateSectionGDI(EC4_UI.APP.COLUMN, r_SectionTypeToEdit.ID);
         }
            
 
@@ -456,7 +454,7 @@ namespace EC4_Column_UI {
             // Only the grid for the current steel type is refilled, and only its data source is
             // rebound. A steel type that matches none of these branches leaves all grids
             // unchanged.
-            if(r_SectionTypeToEdit.SteelType == EC4.BaseTypes.COLUMN_STEEL_SECTION_TYPE.I_SECTOR) {
+            if(r_SectionTypeToEdit.SteelType == EC4.BaseTypes.COLUMN_STEEL_SECTION_TYPE.I_STANDARD) {
                 I_SectionProfileFromDB profile = r_SectionTypeToEdit.SteelProfile as I_SectionProfileFromDB;
                 m_SectionTypeAdapter.I_Steel_Profile_Helper.SectionTypeDataGrid.Clear();
                 // Values are rounded to 3 decimals for display only. For example, 10.16249 is
@@ -467,14 +465,14 @@ namespace EC4_Column_UI {
                 m_SectionTypeAdapter.I_Steel_Profile_Helper.SectionTypeDataGrid.AddRow(RM.GetString("NAME_STEEL_SHEET_TABLE_HEADER_R"), Math.Round(profile.r, 3));
                 m_SectionTypeAdapter.I_Steel_Profile_Helper.SectionTypeDataGrid.AddRow(RM.GetString("NAME_STEEL_SHEET_TABLE_HEADER_B"), Math.Round(profile.b, 3));
                 ViewManager().Rebind("dsI_SectionTypeDataGrid");
-            } else if(r_SectionTypeToEdit.SteelType == EC4.BaseTypes.COLUMN_STEEL_SECTION_TYPE.RECTANGULAR_SECTOR) {
+            } else if(r_SectionTypeToEdit.SteelType == EC4.BaseTypes.COLUMN_STEEL_SECTION_TYPE.RECTANGULAR_STANDARD) {
                 Rectangular_SectionProfileFromDB profile = r_SectionTypeToEdit.SteelProfile as Rectangular_SectionProfileFromDB;
                 m_SectionTypeAdapter.Rectangular_Steel_Profile_Helper.SectionTypeDataGrid.Clear();
                 m_SectionTypeAdapter.Rectangular_Steel_Profile_Helper.SectionTypeDataGrid.AddRow(RM.GetString("NAME_STEEL_SHEET_TABLE_HEADER_H"), Math.Round(profile.h, 3));
                 m_SectionTypeAdapter.Rectangular_Steel_Profile_Helper.SectionTypeDataGrid.AddRow(RM.GetString("NAME_STEEL_SHEET_TABLE_HEADER_B"), Math.Round(profile.b, 3));
                 m_SectionTypeAdapter.Rectangular_Steel_Profile_Helper.SectionTypeDataGrid.AddRow(RM.GetString("NAME_T"), Math.Round(profile.t, 3));
                 ViewManager().Rebind("dsRectangular_SectionTypeDataGrid");
-            } else if(r_SectionTypeToEdit.SteelType == EC4.BaseTypes.COLUMN_STEEL_SECTION_TYPE.ROUND_SECTOR) {
+            } else if(r_SectionTypeToEdit.SteelType == EC4.BaseTypes.COLUMN_STEEL_SECTION_TYPE.ROUND_STANDARD) {
                 Round_SectionProfileFromDB profile = r_SectionTypeToEdit.SteelProfile as Round_SectionProfileFromDB;
                 m_SectionTypeAdapter.Round_Steel_Profile_Helper.SectionTypeDataGrid.Clear();
                 m_SectionTypeAdapter.Round_Steel_Profile_Helper.SectionTypeDataGrid.AddRow(RM.GetString("NAME_D"), Math.Round(profile.d, 3));

@@ -67,7 +67,7 @@ namespace Global_Classes
 		/// Add a row containing '.Length' columns (so order of objects is critical).
 		/// </summary>
 		/// <param name="objects">Array of objects to be added.</param>
-		public void AddRow(System.Object[] objects)
+		public void AddRow(params System.Object[] objects)
 		{
 			DERIVATIVE_PHYSICAL_UNITS type;
 			System.Double converted;

@@ -5,7 +5,6 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Resources;
 using DevExpress.XtraReports.UI;
-using EC4.Common.EC3EC4Common;
 using DevExpress.XtraPrinting;
 using System.Data;
 

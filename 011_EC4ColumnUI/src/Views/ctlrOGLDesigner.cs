@@ -388,8 +388,8 @@ namespace EC4_Column_UI.Views
                 for (int i = 0; i < 10; i++)
                 {
                     double yi = (double)(i * L);
-                    series.X[i] = CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.LENGTH, (float)yi);
-                    this.Chart.ChartArea.AxisX.ValueLabels.Add(CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.LENGTH, (float)yi), System.Convert.ToString(CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.LENGTH, System.Math.Round(yi, CCS_Number.X_Plot_mm_Decimals))));
+                    series.X[i] = CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.ULENGTH, (float)yi);
+                    this.Chart.ChartArea.AxisX.ValueLabels.Add(CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.ULENGTH, (float)yi), System.Convert.ToString(CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.ULENGTH, System.Math.Round(yi, CCS_Number.X_Plot_mm_Decimals))));
                     series.Y[i] = 0;
                 }
 
@@ -690,7 +690,7 @@ namespace EC4_Column_UI.Views
             this.Chart.ChartGroups.Group0.CoordToDataCoord(e.X, e.Y, ref xx, ref y);
 
 
-            this.r_workspace.PickInChart(CCS_UNITS.U_E2I(DERIVATIVE_PHYSICAL_UNITS.LENGTH, (float)xx), CCS_UNITS.U_E2I(DERIVATIVE_PHYSICAL_UNITS.LENGTH, (float)y));
+            this.r_workspace.PickInChart(CCS_UNITS.U_E2I(DERIVATIVE_PHYSICAL_UNITS.ULENGTH, (float)xx), CCS_UNITS.U_E2I(DERIVATIVE_PHYSICAL_UNITS.ULENGTH, (float)y));
         }
 
         /// <summary>

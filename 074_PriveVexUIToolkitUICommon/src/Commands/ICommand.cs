@@ -13,5 +13,6 @@ namespace PriveVex.UIToolkit.UICommon.Commands
 	public interface ICommand : IDisposable
 	{
 		void Execute();
+		string Request { get; }
 	}
 }

@@ -71,7 +71,7 @@ namespace DevExpress.XtraReports.UI
             List<DataRow> rows = DataRows();
             foreach (Band band in bands)
             {
-                if (band is DetailBand && rows != null)
+                if (band is DetailBand && rows != null && rows.Count > 0)
                     foreach (DataRow r in rows) band.RenderBand(document, this, r);
                 else
                     band.RenderBand(document, this, rows != null && rows.Count > 0 ? rows[0] : null);

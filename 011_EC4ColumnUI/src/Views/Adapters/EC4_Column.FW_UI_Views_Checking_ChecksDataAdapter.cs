@@ -3,18 +3,14 @@ using System.Data;
 using System.Drawing;
 using System.Collections;
 
-using CivT;
 using PriveVex.Common.Messenger;
 using EC4;
 using Global_Classes;
 using EC4_UI.Events;
-using PriveVex.DPL;
 using EC4_UI.Views;
 using EC4_Column.EC4ColumnApp;
 using EC4_Column.Construction_Data_Structure;
 using EC4_Column.Construction_Data_Structure.Composite_Children;
-using EC4_Column.Construction_Data_Structure.Properties;
-using EC4_Column.Construction_Data_Structure.CrossSection;
 
 
 
@@ -309,10 +305,10 @@ namespace EC4_Column_UI.Views.Adapters
                 // Forces are converted from internal to display units before rounding. The
                 // resistance and ratio rows below go into the string column unrounded.
                 m_PerLCShearDataGrid.Rows.Add(new object[2]{V_y_ed_max_txt,
-                    Convert.ToString(Math.Round(CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.FORCE,
+                    Convert.ToString(Math.Round(CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.UFORCE,
                     Max_V_y_ed), 3))});
                 m_PerLCShearDataGrid.Rows.Add(new object[2]{Vpl_a_y_Rd_txt,
-                CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.FORCE,
+                CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.UFORCE,
                     r_ColumnApp.Check.Get_V_pl_a_y_Rd(ind_LC))});
                 m_PerLCShearDataGrid.Rows.Add(new object[2]{V_y_ed_Vpl_a_y_Rd_txt,
                     r_ColumnApp.Check.Get_shear_ratio_y(ind_LC)});
@@ -327,10 +323,10 @@ namespace EC4_Column_UI.Views.Adapters
             if (Max_V_z_ed != 0.0)
             {
                 m_PerLCShearDataGrid.Rows.Add(new object[2]{V_z_ed_max_txt,
-                    Convert.ToString(Math.Round(CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.FORCE,
+                    Convert.ToString(Math.Round(CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.UFORCE,
                     Max_V_z_ed), 3))});
                 m_PerLCShearDataGrid.Rows.Add(new object[2]{Vpl_a_z_Rd_txt,
-                CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.FORCE,
+                CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.UFORCE,
                     r_ColumnApp.Check.Get_V_pl_a_z_Rd(ind_LC))});
                 m_PerLCShearDataGrid.Rows.Add(new object[2]{V_z_ed_Vpl_a_z_Rd_txt,
                     r_ColumnApp.Check.Get_shear_ratio_z(ind_LC)});
@@ -351,10 +347,10 @@ namespace EC4_Column_UI.Views.Adapters
             // For Undefined, the BNC table is left empty after the clear above.
             switch (check_performed)
             {
-                case EC4.BaseTypes.DESIGN_CHECK_PERFORMED.Undefined:
+                case EC4.BaseTypes.DESIGN_CHECK_PERFORMED.NONE:
                     //No action
                     break;
-                case EC4.BaseTypes.DESIGN_CHECK_PERFORMED.Buckling_Compression:
+                case EC4.BaseTypes.DESIGN_CHECK_PERFORMED.Compression:
 	                m_PerLCBNCDataGrid.Rows.Add(new object[2]{check_type_txt,compression_txt});
                     m_PerLCBNCDataGrid.Rows.Add(new object[2]{lambda_y_txt,
                         r_ColumnApp.Check.Get_lambda_y(ind_LC)});
@@ -369,28 +365,28 @@ namespace EC4_Column_UI.Views.Adapters
                     // Axial forces use the FORCE conversion and moments use MOMENT. Slenderness,
                     // Φ, X and μ values are shown without conversion.
                     m_PerLCBNCDataGrid.Rows.Add(new object[2]{Ned_max_txt,
-                        CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.FORCE,
+                        CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.UFORCE,
                         r_ColumnApp.Check.Get_max_Ned(ind_LC))});
                     m_PerLCBNCDataGrid.Rows.Add(new object[2]{Npl_a_Rd_txt,
-                        CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.FORCE,
+                        CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.UFORCE,
                         r_ColumnApp.Check.Get_N_pl_Rd(ind_LC))});
                     m_PerLCBNCDataGrid.Rows.Add(new object[2]{Ned_Npl_a_Rd_txt,
                         r_ColumnApp.Check.Get_compression_ratio(ind_LC)});
                     break;
-	            case EC4.BaseTypes.DESIGN_CHECK_PERFORMED.Single_Axis:
+	            case EC4.BaseTypes.DESIGN_CHECK_PERFORMED.Compression_and_Axial_Bending_y:
                     // A Y single-axis result is shown only while the Y axis is selected. Otherwise
                     // a single "no check required" row stands in its place.
                     if (m_SelectedResultAxis == axis_y)
                     {
                         m_PerLCBNCDataGrid.Rows.Add(new object[2]{check_type_txt,axial_y_txt});
                         m_PerLCBNCDataGrid.Rows.Add(new object[2]{Ned_max_txt,
-                            CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.FORCE,
+                            CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.UFORCE,
                             r_ColumnApp.Check.Get_max_Ned(ind_LC))});
                         m_PerLCBNCDataGrid.Rows.Add(new object[2]{M_y_ed_txt,
-                            CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.MOMENT,
+                            CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.UMOMENT,
                             r_ColumnApp.Check.Get_M_y_ed(ind_LC))});
                         m_PerLCBNCDataGrid.Rows.Add(new object[2]{Mpl_y_Rd_txt,
-                            CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.MOMENT,
+                            CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.UMOMENT,
                             r_ColumnApp.Check.Get_Mpl_y_Rd(ind_LC))});
                         m_PerLCBNCDataGrid.Rows.Add(new object[2]{mi_y_txt,
                             r_ColumnApp.Check.Get_mi_dy(ind_LC)});
@@ -402,20 +398,20 @@ namespace EC4_Column_UI.Views.Adapters
                         m_PerLCBNCDataGrid.Rows.Add(new object[2]{check_type_txt,no_val});
                     }
                     break;
-	            case EC4.BaseTypes.DESIGN_CHECK_PERFORMED.Single_Axis_Z:
+	            case EC4.BaseTypes.DESIGN_CHECK_PERFORMED.Compression_and_Axial_Bending_z:
                     // This mirrors the Y case. A Z single-axis result is listed only while the Z
                     // axis is selected.
                     if (m_SelectedResultAxis == axis_z)
                     {
                         m_PerLCBNCDataGrid.Rows.Add(new object[2]{check_type_txt,axial_z_txt});
                         m_PerLCBNCDataGrid.Rows.Add(new object[2]{Ned_max_txt,
-                            CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.FORCE,
+                            CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.UFORCE,
                             r_ColumnApp.Check.Get_max_Ned(ind_LC))});
                         m_PerLCBNCDataGrid.Rows.Add(new object[2]{M_z_ed_txt,
-                            CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.MOMENT,
+                            CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.UMOMENT,
                             r_ColumnApp.Check.Get_M_z_ed(ind_LC))});
                         m_PerLCBNCDataGrid.Rows.Add(new object[2]{Mpl_z_Rd_txt,
-                            CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.MOMENT,
+                            CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.UMOMENT,
                             r_ColumnApp.Check.Get_Mpl_z_Rd(ind_LC))});
                         m_PerLCBNCDataGrid.Rows.Add(new object[2]{mi_z_txt,
                             r_ColumnApp.Check.Get_mi_dz(ind_LC)});
@@ -429,22 +425,22 @@ namespace EC4_Column_UI.Views.Adapters
                     break;
                 // Biaxial results are listed whatever axis is selected, since they cover both
                 // axes.
-                case EC4.BaseTypes.DESIGN_CHECK_PERFORMED.Biaxial_Bending:
+                case EC4.BaseTypes.DESIGN_CHECK_PERFORMED.Compression_and_Biaxial_Bending_y_and_z:
                     m_PerLCBNCDataGrid.Rows.Add(new object[2] { check_type_txt, biaxial_txt });
                     m_PerLCBNCDataGrid.Rows.Add(new object[2]{Ned_max_txt,
-                        CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.FORCE,
+                        CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.UFORCE,
                         r_ColumnApp.Check.Get_max_Ned(ind_LC))});
                     m_PerLCBNCDataGrid.Rows.Add(new object[2]{M_y_ed_txt,
-                        CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.MOMENT,
+                        CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.UMOMENT,
                         r_ColumnApp.Check.Get_M_y_ed(ind_LC))});
                     m_PerLCBNCDataGrid.Rows.Add(new object[2]{M_z_ed_txt,
-                        CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.MOMENT,
+                        CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.UMOMENT,
                         r_ColumnApp.Check.Get_M_z_ed(ind_LC))});
                     m_PerLCBNCDataGrid.Rows.Add(new object[2]{Mpl_y_Rd_txt,
-                        CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.MOMENT,
+                        CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.UMOMENT,
                         r_ColumnApp.Check.Get_Mpl_y_Rd(ind_LC))});
                     m_PerLCBNCDataGrid.Rows.Add(new object[2]{Mpl_z_Rd_txt,
-                        CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.MOMENT,
+                        CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.UMOMENT,
                         r_ColumnApp.Check.Get_Mpl_z_Rd(ind_LC))});
                     m_PerLCBNCDataGrid.Rows.Add(new object[2]{mi_y_txt,
                         r_ColumnApp.Check.Get_mi_dy(ind_LC)});
@@ -582,10 +578,10 @@ namespace EC4_Column_UI.Views.Adapters
         public void CHECK_THE_LOT()
         {
             // here we check all the fields and publish errors for non-constructed ones
-            EC4.BaseTypes.ColumnValidityCheckerResults result = new EC4.BaseTypes.ColumnValidityCheckerResults();
+            EC4.BaseTypes.ColumnValidityCheckerResults result;
             // Calculate fills result by reference, and its Valid flag decides whether construction
             // errors are reported.
-            this.r_ColumnApp.Calculate(ref result);
+            this.r_ColumnApp.Calculate(out result);
 
             // output the results
             if (result.Valid == false)

@@ -550,19 +550,19 @@ namespace EC4_Column_UI.Views.Adapters
 
             r_ColumnApp = ColumnApp;
 
-            m_Steel_alpha_T = new CCS_Number( DERIVATIVE_PHYSICAL_UNITS.NUMERIC );
-            m_Steel_rho = new CCS_Number( DERIVATIVE_PHYSICAL_UNITS.MASS_PER_VOLUME );
-            m_Steel_ni = new CCS_Number( DERIVATIVE_PHYSICAL_UNITS.NUMERIC );
-            m_Steel_E = new CCS_Number( DERIVATIVE_PHYSICAL_UNITS.STRESS );
-            m_Steel_G = new CCS_Number( DERIVATIVE_PHYSICAL_UNITS.STRESS );
-            m_Conc_rho_c = new CCS_Number( DERIVATIVE_PHYSICAL_UNITS.MASS_PER_VOLUME );
-            m_Conc_alphaT_NormalWeight= new CCS_Number( DERIVATIVE_PHYSICAL_UNITS.NUMERIC );
-            m_Conc_alphaT_LightWeight = new CCS_Number( DERIVATIVE_PHYSICAL_UNITS.NUMERIC );
-            m_Conc_ni_c_el_strains = new CCS_Number( DERIVATIVE_PHYSICAL_UNITS.NUMERIC );
-            m_Conc_ni_c_cracked = new CCS_Number( DERIVATIVE_PHYSICAL_UNITS.NUMERIC );
+            m_Steel_alpha_T = new CCS_Number( DERIVATIVE_PHYSICAL_UNITS.UNDEFINED );
+            m_Steel_rho = new CCS_Number( DERIVATIVE_PHYSICAL_UNITS.UDENSITY );
+            m_Steel_ni = new CCS_Number( DERIVATIVE_PHYSICAL_UNITS.UNDEFINED );
+            m_Steel_E = new CCS_Number( DERIVATIVE_PHYSICAL_UNITS.UPRESSURE );
+            m_Steel_G = new CCS_Number( DERIVATIVE_PHYSICAL_UNITS.UPRESSURE );
+            m_Conc_rho_c = new CCS_Number( DERIVATIVE_PHYSICAL_UNITS.UDENSITY );
+            m_Conc_alphaT_NormalWeight= new CCS_Number( DERIVATIVE_PHYSICAL_UNITS.UNDEFINED );
+            m_Conc_alphaT_LightWeight = new CCS_Number( DERIVATIVE_PHYSICAL_UNITS.UNDEFINED );
+            m_Conc_ni_c_el_strains = new CCS_Number( DERIVATIVE_PHYSICAL_UNITS.UNDEFINED );
+            m_Conc_ni_c_cracked = new CCS_Number( DERIVATIVE_PHYSICAL_UNITS.UNDEFINED );
 
-            m_Length = new CCS_Number( DERIVATIVE_PHYSICAL_UNITS.LENGTH );
-            m_RH = new CCS_Number( DERIVATIVE_PHYSICAL_UNITS.NUMERIC );
+            m_Length = new CCS_Number( DERIVATIVE_PHYSICAL_UNITS.ULENGTH );
+            m_RH = new CCS_Number( DERIVATIVE_PHYSICAL_UNITS.UNDEFINED );
 
             m_SteelGradesList = new DataTable();
             m_ConcreteReinfGradesList = new DataTable();

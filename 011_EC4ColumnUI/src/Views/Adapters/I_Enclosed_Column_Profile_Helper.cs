@@ -4,7 +4,6 @@ using EC4_Column.EC4ColumnApp;
 using EC4_Column.Construction_Data_Structure.Section;
 using Global_Classes;
 using System.Data;
-using EC4.Utilities;
 using EC4_UI.Events;
 using EC4.BaseTypes;
 
@@ -43,12 +42,12 @@ namespace EC4_Column_UI.Views.Adapters
         {
             // These numbers are built after the base constructor, so they do not exist yet while
             // PopulateTables runs.
-            m_b_c = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.GENERAL_FORCE);
-            m_h_c = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.GENERAL_FORCE);
-            m_b_s = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.GENERAL_FORCE);
-            m_h_s = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.GENERAL_FORCE);
-            m_d_s = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.GENERAL_FORCE);
-            m_r_s = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.GENERAL_FORCE);
+            m_b_c = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.ULENGTH);
+            m_h_c = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.ULENGTH);
+            m_b_s = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.ULENGTH);
+            m_h_s = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.ULENGTH);
+            m_d_s = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.ULENGTH);
+            m_r_s = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.ULENGTH);
         }
 
         /// <summary>
@@ -115,31 +114,31 @@ namespace EC4_Column_UI.Views.Adapters
             // A layout not listed leaves the previous selection unchanged.
             switch (((I_Enclosed_ColumnProfile)r_SectionTypeToEdit.SectionProfile).Reinforcement_Rods)
             {
-                case I_ENCLOSED_REINFORCEMENT_RODS.FOUR_RODS_AT_CORNERS:
+                case I_ENCLOSED_REINFORCEMENT_RODS._4_RODS:
                     m_Selected_Reinforcement_Rod_Layout = reinf_rods_4;
                     break;
-                case I_ENCLOSED_REINFORCEMENT_RODS.SIX_RODS_AT_VERTICAL_FLANGES:
+                case I_ENCLOSED_REINFORCEMENT_RODS._6_RODS_VERTICAL:
                     m_Selected_Reinforcement_Rod_Layout = reinf_rods_6_vertical;
                     break;
-                case I_ENCLOSED_REINFORCEMENT_RODS.SIX_RODS_AT_HORIZONTAL_FLANGES:
+                case I_ENCLOSED_REINFORCEMENT_RODS._6_RODS_HORIZONTAL:
                     m_Selected_Reinforcement_Rod_Layout = reinf_rods_6_horizontal;
                     break;
-                case I_ENCLOSED_REINFORCEMENT_RODS.EIGHT_RODS_AT_CORNERS_AND_PER_SIDE:
+                case I_ENCLOSED_REINFORCEMENT_RODS._8_RODS:
                     m_Selected_Reinforcement_Rod_Layout = reinf_rods_8;
                     break;
-                case I_ENCLOSED_REINFORCEMENT_RODS.TEN_RODS_AT_VERTICAL_FLANGES:
+                case I_ENCLOSED_REINFORCEMENT_RODS._10_RODS_VERTICAL:
                     m_Selected_Reinforcement_Rod_Layout = reinf_rods_10_vertical;
                     break;
-                case I_ENCLOSED_REINFORCEMENT_RODS.TEN_RODS_AT_HORIZONTAL_FLANGES:
+                case I_ENCLOSED_REINFORCEMENT_RODS._10_RODS_HORIZONTAL:
                     m_Selected_Reinforcement_Rod_Layout = reinf_rods_10_horizontal;
                     break;
-                case I_ENCLOSED_REINFORCEMENT_RODS.TWELVE_RODS_AT_CORNERS_AND_EVERY_OTHER_PERIMETER_SPACINGS:
+                case I_ENCLOSED_REINFORCEMENT_RODS._12_RODS:
                     m_Selected_Reinforcement_Rod_Layout = reinf_rods_12;
                     break;
-                case I_ENCLOSED_REINFORCEMENT_RODS.TWELVE_RODS_PLACED_IN_CORNERS:
+                case I_ENCLOSED_REINFORCEMENT_RODS._12_RODS_IN_CORNERS:
                     m_Selected_Reinforcement_Rod_Layout = reinf_rods_12_in_corners;
                     break;
-                case I_ENCLOSED_REINFORCEMENT_RODS.TWENTY_RODS_PLACED_IN_CORNERS:
+                case I_ENCLOSED_REINFORCEMENT_RODS._20_RODS_IN_CORNERS:
                     m_Selected_Reinforcement_Rod_Layout = reinf_rods_20_in_corners;
                     break;
             }
@@ -178,47 +177,47 @@ namespace EC4_Column_UI.Views.Adapters
             // none leaves the profile's rod layout unchanged.
             if (m_Selected_Reinforcement_Rod_Layout == reinf_rods_4)
             {
-                ((I_Enclosed_ColumnProfile)r_SectionTypeToEdit.SectionProfile).Set_Reinforcement_Rods(I_ENCLOSED_REINFORCEMENT_RODS.FOUR_RODS_AT_CORNERS);
+                ((I_Enclosed_ColumnProfile)r_SectionTypeToEdit.SectionProfile).Set_Reinforcement_Rods(I_ENCLOSED_REINFORCEMENT_RODS._4_RODS);
                 return;
             }
             if (m_Selected_Reinforcement_Rod_Layout == reinf_rods_6_vertical)
             {
-                ((I_Enclosed_ColumnProfile)r_SectionTypeToEdit.SectionProfile).Set_Reinforcement_Rods(I_ENCLOSED_REINFORCEMENT_RODS.SIX_RODS_AT_VERTICAL_FLANGES);
+                ((I_Enclosed_ColumnProfile)r_SectionTypeToEdit.SectionProfile).Set_Reinforcement_Rods(I_ENCLOSED_REINFORCEMENT_RODS._6_RODS_VERTICAL);
                 return;
             }
             if (m_Selected_Reinforcement_Rod_Layout == reinf_rods_6_horizontal)
             {
-                ((I_Enclosed_ColumnProfile)r_SectionTypeToEdit.SectionProfile).Set_Reinforcement_Rods(I_ENCLOSED_REINFORCEMENT_RODS.SIX_RODS_AT_HORIZONTAL_FLANGES);
+                ((I_Enclosed_ColumnProfile)r_SectionTypeToEdit.SectionProfile).Set_Reinforcement_Rods(I_ENCLOSED_REINFORCEMENT_RODS._6_RODS_HORIZONTAL);
                 return;
             }
             if (m_Selected_Reinforcement_Rod_Layout == reinf_rods_8)
             {
-                ((I_Enclosed_ColumnProfile)r_SectionTypeToEdit.SectionProfile).Set_Reinforcement_Rods(I_ENCLOSED_REINFORCEMENT_RODS.EIGHT_RODS_AT_CORNERS_AND_PER_SIDE);
+                ((I_Enclosed_ColumnProfile)r_SectionTypeToEdit.SectionProfile).Set_Reinforcement_Rods(I_ENCLOSED_REINFORCEMENT_RODS._8_RODS);
                 return;
             }
             if (m_Selected_Reinforcement_Rod_Layout == reinf_rods_10_vertical)
             {
-                ((I_Enclosed_ColumnProfile)r_SectionTypeToEdit.SectionProfile).Set_Reinforcement_Rods(I_ENCLOSED_REINFORCEMENT_RODS.TEN_RODS_AT_VERTICAL_FLANGES);
+                ((I_Enclosed_ColumnProfile)r_SectionTypeToEdit.SectionProfile).Set_Reinforcement_Rods(I_ENCLOSED_REINFORCEMENT_RODS._10_RODS_VERTICAL);
                 return;
             }
             if (m_Selected_Reinforcement_Rod_Layout == reinf_rods_10_horizontal)
             {
-                ((I_Enclosed_ColumnProfile)r_SectionTypeToEdit.SectionProfile).Set_Reinforcement_Rods(I_ENCLOSED_REINFORCEMENT_RODS.TEN_RODS_AT_HORIZONTAL_FLANGES);
+                ((I_Enclosed_ColumnProfile)r_SectionTypeToEdit.SectionProfile).Set_Reinforcement_Rods(I_ENCLOSED_REINFORCEMENT_RODS._10_RODS_HORIZONTAL);
                 return;
             }
             if (m_Selected_Reinforcement_Rod_Layout == reinf_rods_12)
             {
-                ((I_Enclosed_ColumnProfile)r_SectionTypeToEdit.SectionProfile).Set_Reinforcement_Rods(I_ENCLOSED_REINFORCEMENT_RODS.TWELVE_RODS_AT_CORNERS_AND_EVERY_OTHER_PERIMETER_SPACINGS);
+                ((I_Enclosed_ColumnProfile)r_SectionTypeToEdit.SectionProfile).Set_Reinforcement_Rods(I_ENCLOSED_REINFORCEMENT_RODS._12_RODS);
                 return;
             }
             if (m_Selected_Reinforcement_Rod_Layout == reinf_rods_12_in_corners)
             {
-                ((I_Enclosed_ColumnProfile)r_SectionTypeToEdit.SectionProfile).Set_Reinforcement_Rods(I_ENCLOSED_REINFORCEMENT_RODS.TWELVE_RODS_PLACED_IN_CORNERS);
+                ((I_Enclosed_ColumnProfile)r_SectionTypeToEdit.SectionProfile).Set_Reinforcement_Rods(I_ENCLOSED_REINFORCEMENT_RODS._12_RODS_IN_CORNERS);
                 return;
             }
             if (m_Selected_Reinforcement_Rod_Layout == reinf_rods_20_in_corners)
             {
-                ((I_Enclosed_ColumnProfile)r_SectionTypeToEdit.SectionProfile).Set_Reinforcement_Rods(I_ENCLOSED_REINFORCEMENT_RODS.TWENTY_RODS_PLACED_IN_CORNERS);
+                ((I_Enclosed_ColumnProfile)r_SectionTypeToEdit.SectionProfile).Set_Reinforcement_Rods(I_ENCLOSED_REINFORCEMENT_RODS._20_RODS_IN_CORNERS);
                 return;
             }
         }

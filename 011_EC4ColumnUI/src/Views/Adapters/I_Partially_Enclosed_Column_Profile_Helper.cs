@@ -135,10 +135,10 @@ namespace EC4_Column_UI.Views.Adapters
             : base(sType, ColumnApp)
         {
             // All four dimensions are lengths, so each follows the length unit the user selects.
-            m_b_s = new Global_Classes.CCS_Number(DERIVATIVE_PHYSICAL_UNITS.Length);
-            m_h_s = new Global_Classes.CCS_Number(DERIVATIVE_PHYSICAL_UNITS.Length);
-            m_d_s = new Global_Classes.CCS_Number(DERIVATIVE_PHYSICAL_UNITS.Length);
-            m_r_s = new Global_Classes.CCS_Number(DERIVATIVE_PHYSICAL_UNITS.Length);
+            m_b_s = new Global_Classes.CCS_Number(DERIVATIVE_PHYSICAL_UNITS.ULENGTH);
+            m_h_s = new Global_Classes.CCS_Number(DERIVATIVE_PHYSICAL_UNITS.ULENGTH);
+            m_d_s = new Global_Classes.CCS_Number(DERIVATIVE_PHYSICAL_UNITS.ULENGTH);
+            m_r_s = new Global_Classes.CCS_Number(DERIVATIVE_PHYSICAL_UNITS.ULENGTH);
         }
 
         #endregion
@@ -216,16 +216,16 @@ namespace EC4_Column_UI.Views.Adapters
             switch (((I_Partially_Enclosed_ColumnProfile)base.r_SectionTypeToEdit.SectionProfile).Reinforcement_Rods)
             {
                 // An enum value with no case leaves the previous selection in place.
-                case EC4.BaseTypes.I_PARTIALLY_ENCLOSED_REINFORCEMENT_RODS.Rods_4:
+                case EC4.BaseTypes.I_PARTIALLY_ENCLOSED_REINFORCEMENT_RODS._4_RODS:
                     m_Selected_Reinforcement_Rod_Layout = reinf_rods_4;
                     break;
-                case EC4.BaseTypes.I_PARTIALLY_ENCLOSED_REINFORCEMENT_RODS.Rods_6:
+                case EC4.BaseTypes.I_PARTIALLY_ENCLOSED_REINFORCEMENT_RODS._6_RODS:
                     m_Selected_Reinforcement_Rod_Layout = reinf_rods_6;
                     break;
-                case EC4.BaseTypes.I_PARTIALLY_ENCLOSED_REINFORCEMENT_RODS.Rods_8:
+                case EC4.BaseTypes.I_PARTIALLY_ENCLOSED_REINFORCEMENT_RODS._8_RODS:
                     m_Selected_Reinforcement_Rod_Layout = reinf_rods_8;
                     break;
-                case EC4.BaseTypes.I_PARTIALLY_ENCLOSED_REINFORCEMENT_RODS.Rods_8_In_Corners:
+                case EC4.BaseTypes.I_PARTIALLY_ENCLOSED_REINFORCEMENT_RODS._8_RODS_IN_CORNERS:
                     m_Selected_Reinforcement_Rod_Layout = reinf_rods_8_in_corners;
                     break;
             }
@@ -266,24 +266,24 @@ namespace EC4_Column_UI.Views.Adapters
             //Convert rod string to EC4.BaseTypes.I_PARTIALLY_ENCLOSED_REINFORCEMENT_RODS
             if (m_Selected_Reinforcement_Rod_Layout == reinf_rods_4)
             {
-                ((I_Partially_Enclosed_ColumnProfile)base.r_SectionTypeToEdit.SectionProfile).Set_Reinforcement_Rods(EC4.BaseTypes.I_PARTIALLY_ENCLOSED_REINFORCEMENT_RODS.Rods_4);
+                ((I_Partially_Enclosed_ColumnProfile)base.r_SectionTypeToEdit.SectionProfile).Set_Reinforcement_Rods(EC4.BaseTypes.I_PARTIALLY_ENCLOSED_REINFORCEMENT_RODS._4_RODS);
                 // If the selection matches no name, as when it is null, the section keeps its
                 // previous rod layout.
                 return;
             }
             else if (m_Selected_Reinforcement_Rod_Layout == reinf_rods_6)
             {
-                ((I_Partially_Enclosed_ColumnProfile)base.r_SectionTypeToEdit.SectionProfile).Set_Reinforcement_Rods(EC4.BaseTypes.I_PARTIALLY_ENCLOSED_REINFORCEMENT_RODS.Rods_6);
+                ((I_Partially_Enclosed_ColumnProfile)base.r_SectionTypeToEdit.SectionProfile).Set_Reinforcement_Rods(EC4.BaseTypes.I_PARTIALLY_ENCLOSED_REINFORCEMENT_RODS._6_RODS);
                 return;
             }
             else if (m_Selected_Reinforcement_Rod_Layout == reinf_rods_8)
             {
-                ((I_Partially_Enclosed_ColumnProfile)base.r_SectionTypeToEdit.SectionProfile).Set_Reinforcement_Rods(EC4.BaseTypes.I_PARTIALLY_ENCLOSED_REINFORCEMENT_RODS.Rods_8);
+                ((I_Partially_Enclosed_ColumnProfile)base.r_SectionTypeToEdit.SectionProfile).Set_Reinforcement_Rods(EC4.BaseTypes.I_PARTIALLY_ENCLOSED_REINFORCEMENT_RODS._8_RODS);
                 return;
             }
             else if (m_Selected_Reinforcement_Rod_Layout == reinf_rods_8_in_corners)
             {
-                ((I_Partially_Enclosed_ColumnProfile)base.r_SectionTypeToEdit.SectionProfile).Set_Reinforcement_Rods(EC4.BaseTypes.I_PARTIALLY_ENCLOSED_REINFORCEMENT_RODS.Rods_8_In_Corners);
+                ((I_Partially_Enclosed_ColumnProfile)base.r_SectionTypeToEdit.SectionProfile).Set_Reinforcement_Rods(EC4.BaseTypes.I_PARTIALLY_ENCLOSED_REINFORCEMENT_RODS._8_RODS_IN_CORNERS);
             }
         }
 

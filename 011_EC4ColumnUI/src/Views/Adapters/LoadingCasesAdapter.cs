@@ -6,7 +6,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using EC4_UI.Events;
 using EC4_Column.EC4ColumnApp;
-using EC4_Column.BaseTypes;
 using EC4_Column.Construction_Data_Structure.Composite_Children;
 using ElleDor;
 using Global_Classes;
@@ -80,19 +79,19 @@ namespace EC4_Column_UI.Views.Adapters
                 // other code leaves the unit type unchanged.
                 if (m_SelectedLoad == load_Fx || m_SelectedLoad == load_Fy || m_SelectedLoad == load_Fz)
                 {
-                    m_LinearStartValue.UnitType = DERIVATIVE_PHYSICAL_UNITS.FORCE;
-                    m_LinearEndValue.UnitType = DERIVATIVE_PHYSICAL_UNITS.FORCE;
-                    m_ParabolicStartValue.UnitType = DERIVATIVE_PHYSICAL_UNITS.FORCE;
-                    m_ParabolicMidValue.UnitType = DERIVATIVE_PHYSICAL_UNITS.FORCE;
-                    m_ParabolicEndValue.UnitType = DERIVATIVE_PHYSICAL_UNITS.FORCE;
+                    m_LinearStartValue.UnitType = DERIVATIVE_PHYSICAL_UNITS.UFORCE;
+                    m_LinearEndValue.UnitType = DERIVATIVE_PHYSICAL_UNITS.UFORCE;
+                    m_ParabolicStartValue.UnitType = DERIVATIVE_PHYSICAL_UNITS.UFORCE;
+                    m_ParabolicMidValue.UnitType = DERIVATIVE_PHYSICAL_UNITS.UFORCE;
+                    m_ParabolicEndValue.UnitType = DERIVATIVE_PHYSICAL_UNITS.UFORCE;
                 }
                 else if (m_SelectedLoad == load_My || m_SelectedLoad == load_Mz)
                 {
-                    m_LinearStartValue.UnitType = DERIVATIVE_PHYSICAL_UNITS.MOMENT;
-                    m_LinearEndValue.UnitType = DERIVATIVE_PHYSICAL_UNITS.MOMENT;
-                    m_ParabolicStartValue.UnitType = DERIVATIVE_PHYSICAL_UNITS.MOMENT;
-                    m_ParabolicMidValue.UnitType = DERIVATIVE_PHYSICAL_UNITS.MOMENT;
-                    m_ParabolicEndValue.UnitType = DERIVATIVE_PHYSICAL_UNITS.MOMENT;
+                    m_LinearStartValue.UnitType = DERIVATIVE_PHYSICAL_UNITS.UMOMENT;
+                    m_LinearEndValue.UnitType = DERIVATIVE_PHYSICAL_UNITS.UMOMENT;
+                    m_ParabolicStartValue.UnitType = DERIVATIVE_PHYSICAL_UNITS.UMOMENT;
+                    m_ParabolicMidValue.UnitType = DERIVATIVE_PHYSICAL_UNITS.UMOMENT;
+                    m_ParabolicEndValue.UnitType = DERIVATIVE_PHYSICAL_UNITS.UMOMENT;
                 }
 
                 // This rebuilds the grid and the plot for the new load. In the constructor it runs
@@ -139,7 +138,7 @@ namespace EC4_Column_UI.Views.Adapters
                 // The value is in external units, so it is checked against the column length
                 // converted to external units. A value outside 0..length is silently ignored and
                 // the previous position is kept.
-                if (value >= 0.0 && value <= CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.LENGTH, Column.Length))
+                if (value >= 0.0 && value <= CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.ULENGTH, Column.Length))
                     m_ParabolicMidPosition.ExternalValue = value;
             }
         }
@@ -177,12 +176,12 @@ namespace EC4_Column_UI.Views.Adapters
         {
             r_ColumnApp = ColumnApp;
 
-            m_LinearStartValue = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.FORCE);
-            m_LinearEndValue = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.FORCE);
-            m_ParabolicStartValue = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.FORCE);
-            m_ParabolicMidValue = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.FORCE);
-            m_ParabolicMidPosition = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.LENGTH);
-            m_ParabolicEndValue = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.FORCE);
+            m_LinearStartValue = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.UFORCE);
+            m_LinearEndValue = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.UFORCE);
+            m_ParabolicStartValue = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.UFORCE);
+            m_ParabolicMidValue = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.UFORCE);
+            m_ParabolicMidPosition = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.ULENGTH);
+            m_ParabolicEndValue = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.UFORCE);
 
             load_My = "My";
             load_Mz = "Mz";
@@ -200,8 +199,8 @@ namespace EC4_Column_UI.Views.Adapters
 
             m_SelectedLoadTable = new CCS_Table();
             m_SelectedLoadTable.ColumnChanging += new CCS_TableChangeEventHandler(LoadsColumnChanging);
-            m_SelectedLoadTable.AddColumn(Res.GetString("NAME_POSITION"), typeof(double), DERIVATIVE_PHYSICAL_UNITS.LENGTH);
-            m_SelectedLoadTable.AddColumn(Res.GetString("NAME_FORCE"), typeof(double), DERIVATIVE_PHYSICAL_UNITS.FORCE);
+            m_SelectedLoadTable.AddColumn(Res.GetString("NAME_POSITION"), typeof(double), DERIVATIVE_PHYSICAL_UNITS.ULENGTH);
+            m_SelectedLoadTable.AddColumn(Res.GetString("NAME_FORCE"), typeof(double), DERIVATIVE_PHYSICAL_UNITS.UFORCE);
             // Position is the key, so two samples that round to the same position would clash.
             m_SelectedLoadTable.PrimaryKey = new DataColumn[] { m_SelectedLoadTable.Table.Columns[0] };
 
@@ -370,13 +369,13 @@ namespace EC4_Column_UI.Views.Adapters
             // force and moment.
             if (m_SelectedLoadTable.Table.Columns.Count > 0)
                 m_SelectedLoadTable.ClearColumns();
-            m_SelectedLoadTable.AddColumn(Res.GetString("NAME_POSITION"), typeof(double), DERIVATIVE_PHYSICAL_UNITS.LENGTH);
+            m_SelectedLoadTable.AddColumn(Res.GetString("NAME_POSITION"), typeof(double), DERIVATIVE_PHYSICAL_UNITS.ULENGTH);
             m_SelectedLoadTable.PrimaryKey = new DataColumn[] { m_SelectedLoadTable.Table.Columns[0] };
 
             if (selectedLoad == load_Fx || selectedLoad == load_Fy || selectedLoad == load_Fz)
-                m_SelectedLoadTable.AddColumn(Res.GetString("NAME_FORCE"), typeof(double), DERIVATIVE_PHYSICAL_UNITS.FORCE);
+                m_SelectedLoadTable.AddColumn(Res.GetString("NAME_FORCE"), typeof(double), DERIVATIVE_PHYSICAL_UNITS.UFORCE);
             else if (selectedLoad == load_My || selectedLoad == load_Mz)
-                m_SelectedLoadTable.AddColumn(Res.GetString("NAME_FORCE"), typeof(double), DERIVATIVE_PHYSICAL_UNITS.MOMENT);
+                m_SelectedLoadTable.AddColumn(Res.GetString("NAME_FORCE"), typeof(double), DERIVATIVE_PHYSICAL_UNITS.UMOMENT);
 
             if (r_ActiveLC != null)
             {
@@ -558,17 +557,17 @@ namespace EC4_Column_UI.Views.Adapters
             {
                 // Plot coordinates are converted to external units, so the axes match the units
                 // shown in the grid.
-                x = CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.LENGTH, i * subDelta);
+                x = CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.ULENGTH, i * subDelta);
                 if (selectedLoad == load_Fx)
-                    y = CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.FORCE, r_ActiveLC.Fx[i]);
+                    y = CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.UFORCE, r_ActiveLC.Fx[i]);
                 else if (selectedLoad == load_Fy)
-                    y = CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.FORCE, r_ActiveLC.Fy[i]);
+                    y = CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.UFORCE, r_ActiveLC.Fy[i]);
                 else if (selectedLoad == load_Fz)
-                    y = CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.FORCE, r_ActiveLC.Fz[i]);
+                    y = CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.UFORCE, r_ActiveLC.Fz[i]);
                 else if (selectedLoad == load_My)
-                    y = CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.MOMENT, r_ActiveLC.My[i]);
+                    y = CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.UMOMENT, r_ActiveLC.My[i]);
                 else if (selectedLoad == load_Mz)
-                    y = CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.MOMENT, r_ActiveLC.Mz[i]);
+                    y = CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.UMOMENT, r_ActiveLC.Mz[i]);
 
                 points[i].X = (float)x;
                 points[i].Y = (float)y;

@@ -138,10 +138,10 @@ namespace EC4_Column_UI.Views.Adapters
         public Rectangular_Column_Profile_Helper(SectionType sType, EC4ColumnApplication ColumnApp) : base(sType, ColumnApp)
         {
             // All four dimensions are lengths, so they follow the user's length unit setting.
-            m_b_s = new Global_Classes.CCS_Number(DERIVATIVE_PHYSICAL_UNITS.Length);
-            m_h_s = new Global_Classes.CCS_Number(DERIVATIVE_PHYSICAL_UNITS.Length);
-            m_d_s = new Global_Classes.CCS_Number(DERIVATIVE_PHYSICAL_UNITS.Length);
-            m_r_s = new Global_Classes.CCS_Number(DERIVATIVE_PHYSICAL_UNITS.Length);
+            m_b_s = new Global_Classes.CCS_Number(DERIVATIVE_PHYSICAL_UNITS.ULENGTH);
+            m_h_s = new Global_Classes.CCS_Number(DERIVATIVE_PHYSICAL_UNITS.ULENGTH);
+            m_d_s = new Global_Classes.CCS_Number(DERIVATIVE_PHYSICAL_UNITS.ULENGTH);
+            m_r_s = new Global_Classes.CCS_Number(DERIVATIVE_PHYSICAL_UNITS.ULENGTH);
         }
 
         #endregion
@@ -228,31 +228,31 @@ namespace EC4_Column_UI.Views.Adapters
             switch(((Rectangular_ColumnProfile)(base.r_SectionTypeToEdit.SectionProfile)).Reinforcement_Rods)
             {
                 // An enum value not listed here leaves the previous selection unchanged.
-                case EC4.BaseTypes.RECTANGULAR_REINFORCEMENT_RODS.Rods_4:
+                case EC4.BaseTypes.RECTANGULAR_REINFORCEMENT_RODS._4_RODS:
                     m_Selected_Reinforcement_Rod_Layout = reinf_rods_4;
                     break;
-                case EC4.BaseTypes.RECTANGULAR_REINFORCEMENT_RODS.Rods_6_Vertical:
+                case EC4.BaseTypes.RECTANGULAR_REINFORCEMENT_RODS._6_RODS_VERTICAL:
                     m_Selected_Reinforcement_Rod_Layout = reinf_rods_6_vertical;
                     break;
-                case EC4.BaseTypes.RECTANGULAR_REINFORCEMENT_RODS.Rods_6_Horizontal:
+                case EC4.BaseTypes.RECTANGULAR_REINFORCEMENT_RODS._6_RODS_HORIZONTAL:
                     m_Selected_Reinforcement_Rod_Layout = reinf_rods_6_horizontal;
                     break;
-                case EC4.BaseTypes.RECTANGULAR_REINFORCEMENT_RODS.Rods_8:
+                case EC4.BaseTypes.RECTANGULAR_REINFORCEMENT_RODS._8_RODS:
                     m_Selected_Reinforcement_Rod_Layout = reinf_rods_8;
                     break;
-                case EC4.BaseTypes.RECTANGULAR_REINFORCEMENT_RODS.Rods_10_Vertical:
+                case EC4.BaseTypes.RECTANGULAR_REINFORCEMENT_RODS._10_RODS_VERTICAL:
                     m_Selected_Reinforcement_Rod_Layout = reinf_rods_10_vertical;
                     break;
-                case EC4.BaseTypes.RECTANGULAR_REINFORCEMENT_RODS.Rods_10_Horizontal:
+                case EC4.BaseTypes.RECTANGULAR_REINFORCEMENT_RODS._10_RODS_HORIZONTAL:
                     m_Selected_Reinforcement_Rod_Layout = reinf_rods_10_horizontal;
                     break;
-                case EC4.BaseTypes.RECTANGULAR_REINFORCEMENT_RODS.Rods_12:
+                case EC4.BaseTypes.RECTANGULAR_REINFORCEMENT_RODS._12_RODS:
                     m_Selected_Reinforcement_Rod_Layout = reinf_rods_12;
                     break;
-                case EC4.BaseTypes.RECTANGULAR_REINFORCEMENT_RODS.Rods_12_In_Corners:
+                case EC4.BaseTypes.RECTANGULAR_REINFORCEMENT_RODS._12_RODS_IN_CORNERS:
                     m_Selected_Reinforcement_Rod_Layout = reinf_rods_12_in_corners;
                     break;
-                case EC4.BaseTypes.RECTANGULAR_REINFORCEMENT_RODS.Rods_20_In_Corners:
+                case EC4.BaseTypes.RECTANGULAR_REINFORCEMENT_RODS._20_RODS_IN_CORNERS:
                     m_Selected_Reinforcement_Rod_Layout = reinf_rods_20_in_corners;
                     break;
             }
@@ -296,49 +296,49 @@ namespace EC4_Column_UI.Views.Adapters
             //Convert rod string to EC4.BaseTypes.RECTANGULAR_REINFORCEMENT_RODS
             if (m_Selected_Reinforcement_Rod_Layout == reinf_rods_4)
             {
-                ((Rectangular_ColumnProfile)base.r_SectionTypeToEdit.SectionProfile).Set_Reinforcement_Rods(EC4.BaseTypes.RECTANGULAR_REINFORCEMENT_RODS.Rods_4);
+                ((Rectangular_ColumnProfile)base.r_SectionTypeToEdit.SectionProfile).Set_Reinforcement_Rods(EC4.BaseTypes.RECTANGULAR_REINFORCEMENT_RODS._4_RODS);
                 // A selection that matches no name, null included, leaves the section's rod layout
                 // unchanged while the dimensions are still written.
                 return;
             }
             else if (m_Selected_Reinforcement_Rod_Layout == reinf_rods_6_vertical)
             {
-                ((Rectangular_ColumnProfile)base.r_SectionTypeToEdit.SectionProfile).Set_Reinforcement_Rods(EC4.BaseTypes.RECTANGULAR_REINFORCEMENT_RODS.Rods_6_Vertical);
+                ((Rectangular_ColumnProfile)base.r_SectionTypeToEdit.SectionProfile).Set_Reinforcement_Rods(EC4.BaseTypes.RECTANGULAR_REINFORCEMENT_RODS._6_RODS_VERTICAL);
                 return;
             }
             else if (m_Selected_Reinforcement_Rod_Layout == reinf_rods_6_horizontal)
             {
-                ((Rectangular_ColumnProfile)base.r_SectionTypeToEdit.SectionProfile).Set_Reinforcement_Rods(EC4.BaseTypes.RECTANGULAR_REINFORCEMENT_RODS.Rods_6_Horizontal);
+                ((Rectangular_ColumnProfile)base.r_SectionTypeToEdit.SectionProfile).Set_Reinforcement_Rods(EC4.BaseTypes.RECTANGULAR_REINFORCEMENT_RODS._6_RODS_HORIZONTAL);
                 return;
             }
             else if (m_Selected_Reinforcement_Rod_Layout == reinf_rods_8)
             {
-                ((Rectangular_ColumnProfile)base.r_SectionTypeToEdit.SectionProfile).Set_Reinforcement_Rods(EC4.BaseTypes.RECTANGULAR_REINFORCEMENT_RODS.Rods_8);
+                ((Rectangular_ColumnProfile)base.r_SectionTypeToEdit.SectionProfile).Set_Reinforcement_Rods(EC4.BaseTypes.RECTANGULAR_REINFORCEMENT_RODS._8_RODS);
                 return;
             }
             else if (m_Selected_Reinforcement_Rod_Layout == reinf_rods_10_vertical)
             {
-                ((Rectangular_ColumnProfile)base.r_SectionTypeToEdit.SectionProfile).Set_Reinforcement_Rods(EC4.BaseTypes.RECTANGULAR_REINFORCEMENT_RODS.Rods_10_Vertical);
+                ((Rectangular_ColumnProfile)base.r_SectionTypeToEdit.SectionProfile).Set_Reinforcement_Rods(EC4.BaseTypes.RECTANGULAR_REINFORCEMENT_RODS._10_RODS_VERTICAL);
                 return;
             }
             else if (m_Selected_Reinforcement_Rod_Layout == reinf_rods_10_horizontal)
             {
-                ((Rectangular_ColumnProfile)base.r_SectionTypeToEdit.SectionProfile).Set_Reinforcement_Rods(EC4.BaseTypes.RECTANGULAR_REINFORCEMENT_RODS.Rods_10_Horizontal);
+                ((Rectangular_ColumnProfile)base.r_SectionTypeToEdit.SectionProfile).Set_Reinforcement_Rods(EC4.BaseTypes.RECTANGULAR_REINFORCEMENT_RODS._10_RODS_HORIZONTAL);
                 return;
             }
             else if (m_Selected_Reinforcement_Rod_Layout == reinf_rods_12)
             {
-                ((Rectangular_ColumnProfile)base.r_SectionTypeToEdit.SectionProfile).Set_Reinforcement_Rods(EC4.BaseTypes.RECTANGULAR_REINFORCEMENT_RODS.Rods_12);
+                ((Rectangular_ColumnProfile)base.r_SectionTypeToEdit.SectionProfile).Set_Reinforcement_Rods(EC4.BaseTypes.RECTANGULAR_REINFORCEMENT_RODS._12_RODS);
                 return;
             }
             else if (m_Selected_Reinforcement_Rod_Layout == reinf_rods_12_in_corners)
             {
-                ((Rectangular_ColumnProfile)base.r_SectionTypeToEdit.SectionProfile).Set_Reinforcement_Rods(EC4.BaseTypes.RECTANGULAR_REINFORCEMENT_RODS.Rods_12_In_Corners);
+                ((Rectangular_ColumnProfile)base.r_SectionTypeToEdit.SectionProfile).Set_Reinforcement_Rods(EC4.BaseTypes.RECTANGULAR_REINFORCEMENT_RODS._12_RODS_IN_CORNERS);
                 return;
             }
             else if (m_Selected_Reinforcement_Rod_Layout == reinf_rods_20_in_corners)
             {
-                ((Rectangular_ColumnProfile)base.r_SectionTypeToEdit.SectionProfile).Set_Reinforcement_Rods(EC4.BaseTypes.RECTANGULAR_REINFORCEMENT_RODS.Rods_20_In_Corners);
+                ((Rectangular_ColumnProfile)base.r_SectionTypeToEdit.SectionProfile).Set_Reinforcement_Rods(EC4.BaseTypes.RECTANGULAR_REINFORCEMENT_RODS._20_RODS_IN_CORNERS);
                 return;
             }
         }

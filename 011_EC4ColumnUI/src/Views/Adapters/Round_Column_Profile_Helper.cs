@@ -6,7 +6,6 @@ using EC4_Column.EC4ColumnApp;
 using EC4_Column.Construction_Data_Structure.Section;
 using EC4.BaseTypes;
 using EC4_UI.Events;
-using AttributeManager;
 
 namespace EC4_Column_UI.Views.Adapters
 {
@@ -67,8 +66,8 @@ namespace EC4_Column_UI.Views.Adapters
 		{
             // Both values are dimensionless, so a units switch does not rescale them.
             // ExternalValue and InternalValue still go through CCS_Number.
-            m_d_s = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.DIMENSIONLESS);
-            m_d_reinf = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.DIMENSIONLESS);
+            m_d_s = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.UNDEFINED);
+            m_d_reinf = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.UNDEFINED);
 		}
 
 		/// <summary>
@@ -117,19 +116,19 @@ namespace EC4_Column_UI.Views.Adapters
             // A rod count outside the five cases keeps the previously selected layout name.
             switch ((r_SectionTypeToEdit.SectionProfile as Round_ColumnProfile).Reinforcement_Rods)
             {
-                case CIRCULAR_REINFORCEMENT_RODS._4:
+                case CIRCULAR_REINFORCEMENT_RODS._4_RODS:
                     m_Selected_Reinforcement_Rod_Layout = reinf_rods_4;
                     break;
-                case CIRCULAR_REINFORCEMENT_RODS._6:
+                case CIRCULAR_REINFORCEMENT_RODS._6_RODS:
                     m_Selected_Reinforcement_Rod_Layout = reinf_rods_6;
                     break; 
-                case CIRCULAR_REINFORCEMENT_RODS._8:
+                case CIRCULAR_REINFORCEMENT_RODS._8_RODS:
                     m_Selected_Reinforcement_Rod_Layout = reinf_rods_8;
                     break;
-                case CIRCULAR_REINFORCEMENT_RODS._10:
+                case CIRCULAR_REINFORCEMENT_RODS._10_RODS:
                     m_Selected_Reinforcement_Rod_Layout = reinf_rods_10;
                     break;
-                case CIRCULAR_REINFORCEMENT_RODS._12:
+                case CIRCULAR_REINFORCEMENT_RODS._12_RODS:
                     m_Selected_Reinforcement_Rod_Layout = reinf_rods_12;
                     break;
                 default:
@@ -154,23 +153,23 @@ namespace EC4_Column_UI.Views.Adapters
             // leaves the profile's rods unchanged.
             if (m_Selected_Reinforcement_Rod_Layout == reinf_rods_4)
             {
-                (r_SectionTypeToEdit.SectionProfile as Round_ColumnProfile).Set_Reinforcement_Rods(CIRCULAR_REINFORCEMENT_RODS._4);
+                (r_SectionTypeToEdit.SectionProfile as Round_ColumnProfile).Set_Reinforcement_Rods(CIRCULAR_REINFORCEMENT_RODS._4_RODS);
             }
             else if (m_Selected_Reinforcement_Rod_Layout == reinf_rods_6)
             {
-                (r_SectionTypeToEdit.SectionProfile as Round_ColumnProfile).Set_Reinforcement_Rods(CIRCULAR_REINFORCEMENT_RODS._6);
+                (r_SectionTypeToEdit.SectionProfile as Round_ColumnProfile).Set_Reinforcement_Rods(CIRCULAR_REINFORCEMENT_RODS._6_RODS);
             }
             else if (m_Selected_Reinforcement_Rod_Layout == reinf_rods_8)
             {
-                (r_SectionTypeToEdit.SectionProfile as Round_ColumnProfile).Set_Reinforcement_Rods(CIRCULAR_REINFORCEMENT_RODS._8);
+                (r_SectionTypeToEdit.SectionProfile as Round_ColumnProfile).Set_Reinforcement_Rods(CIRCULAR_REINFORCEMENT_RODS._8_RODS);
             }
             else if (m_Selected_Reinforcement_Rod_Layout == reinf_rods_10)
             {
-                (r_SectionTypeToEdit.SectionProfile as Round_ColumnProfile).Set_Reinforcement_Rods(CIRCULAR_REINFORCEMENT_RODS._10);
+                (r_SectionTypeToEdit.SectionProfile as Round_ColumnProfile).Set_Reinforcement_Rods(CIRCULAR_REINFORCEMENT_RODS._10_RODS);
             }
             else if (m_Selected_Reinforcement_Rod_Layout == reinf_rods_12)
             {
-                (r_SectionTypeToEdit.SectionProfile as Round_ColumnProfile).Set_Reinforcement_Rods(CIRCULAR_REINFORCEMENT_RODS._12);
+                (r_SectionTypeToEdit.SectionProfile as Round_ColumnProfile).Set_Reinforcement_Rods(CIRCULAR_REINFORCEMENT_RODS._12_RODS);
             }
 		}
 	}

@@ -297,19 +297,19 @@ namespace EC4_Column_UI.Views.Adapters
 	    // same order.
 	    switch (r_SectionTypeToEdit.SteelType)
 	    {
-		case EC4.BaseTypes.COLUMN_STEEL_SECTION_TYPE.I_SECTION:
+		case EC4.BaseTypes.COLUMN_STEEL_SECTION_TYPE.I_STANDARD:
 		    {
 			m_I_Steel_Profile_Helper.GetValuesFromSectionType();
 
 			break;
 		    }
-		case EC4.BaseTypes.COLUMN_STEEL_SECTION_TYPE.RECTANGULAR_SECTION:
+		case EC4.BaseTypes.COLUMN_STEEL_SECTION_TYPE.RECTANGULAR_STANDARD:
 		    {
 			m_Rectangular_Steel_Profile_Helper.GetValuesFromSectionType();
 
 			break;
 		    }
-		case EC4.BaseTypes.COLUMN_STEEL_SECTION_TYPE.ROUND_SECTION:
+		case EC4.BaseTypes.COLUMN_STEEL_SECTION_TYPE.ROUND_STANDARD:
 		    {
 			m_Round_Steel_Profile_Helper.GetValuesFromSectionType();
 
@@ -319,25 +319,25 @@ namespace EC4_Column_UI.Views.Adapters
 
 	    switch (r_SectionTypeToEdit.Type)
 	    {
-		case EC4.BaseTypes.COLUMN_SECTION_TYPE.Enclosed_I_COLUMN:
+		case EC4.BaseTypes.COLUMN_SECTION_TYPE.I_ENCLOSED:
 		    {
 			m_I_Enclosed_Column_Profile_Helper.GetValuesFromSectionType();
 
 			break;
 		    }
-		case EC4.BaseTypes.COLUMN_SECTION_TYPE.Partially_Enclosed_I_COLUMN:
+		case EC4.BaseTypes.COLUMN_SECTION_TYPE.I_PARTIALLY_ENCLOSED:
 		    {
 			m_I_Partially_Enclosed_Column_Profile_Helper.GetValuesFromSectionType();
 
 			break;
 		    }
-		case EC4.BaseTypes.COLUMN_SECTION_TYPE.Rectangular_COLUMN:
+		case EC4.BaseTypes.COLUMN_SECTION_TYPE.RECTANGULAR:
 		    {
 			m_Rectangular_Column_Profile_Helper.GetValuesFromSectionType();
 
 			break;
 		    }
-		case EC4.BaseTypes.COLUMN_SECTION_TYPE.Round_COLUMN:
+		case EC4.BaseTypes.COLUMN_SECTION_TYPE.ROUND:
 		    {
 			m_Round_Column_Profile_Helper.GetValuesFromSectionType();
 
@@ -362,17 +362,17 @@ namespace EC4_Column_UI.Views.Adapters
 	{
 	    switch (r_SectionTypeToEdit.SteelType)
 	    {
-		case EC4.BaseTypes.COLUMN_STEEL_SECTION_TYPE.I_SECTION:
+		case EC4.BaseTypes.COLUMN_STEEL_SECTION_TYPE.I_STANDARD:
 		    {
 			m_I_Steel_Profile_Helper.SetVariablesToSectionType();
 			break;
 		    }
-		case EC4.BaseTypes.COLUMN_STEEL_SECTION_TYPE.RECTANGULAR_SECTION:
+		case EC4.BaseTypes.COLUMN_STEEL_SECTION_TYPE.RECTANGULAR_STANDARD:
 		    {
 			m_Rectangular_Steel_Profile_Helper.SetVariablesToSectionType();
 			break;
 		    }
-		case EC4.BaseTypes.COLUMN_STEEL_SECTION_TYPE.ROUND_SECTION:
+		case EC4.BaseTypes.COLUMN_STEEL_SECTION_TYPE.ROUND_STANDARD:
 		    {
 			m_Round_Steel_Profile_Helper.SetVariablesToSectionType();
 			break;
@@ -381,25 +381,25 @@ namespace EC4_Column_UI.Views.Adapters
 
 	    switch (r_SectionTypeToEdit.Type)
 	    {
-		case EC4.BaseTypes.COLUMN_SECTION_TYPE.Enclosed_I_COLUMN:
+		case EC4.BaseTypes.COLUMN_SECTION_TYPE.I_ENCLOSED:
 		    {
 			m_I_Enclosed_Column_Profile_Helper.SetVariablesToSectionType();
 
 			break;
 		    }
-		case EC4.BaseTypes.COLUMN_SECTION_TYPE.Partially_Enclosed_I_COLUMN:
+		case EC4.BaseTypes.COLUMN_SECTION_TYPE.I_PARTIALLY_ENCLOSED:
 		    {
 			m_I_Partially_Enclosed_Column_Profile_Helper.SetVariablesToSectionType();
 
 			break;
 		    }
-		case EC4.BaseTypes.COLUMN_SECTION_TYPE.Rectangular_COLUMN:
+		case EC4.BaseTypes.COLUMN_SECTION_TYPE.RECTANGULAR:
 		    {
 			m_Rectangular_Column_Profile_Helper.SetVariablesToSectionType();
 
 			break;
 		    }
-		case EC4.BaseTypes.COLUMN_SECTION_TYPE.Round_COLUMN:
+		case EC4.BaseTypes.COLUMN_SECTION_TYPE.ROUND:
 		    {
 			m_Round_Column_Profile_Helper.SetVariablesToSectionType();
 

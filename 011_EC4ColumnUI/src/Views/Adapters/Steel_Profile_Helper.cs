@@ -7,7 +7,6 @@ using EC4_Column.EC4ColumnApp;
 using EC4_Column.Construction_Data_Structure.Section;
 using EC4_UI.Events;
 using EC4.BaseTypes;
-using AttributeManager;
 
 namespace EC4_Column_UI.Views.Adapters
 {
@@ -184,8 +183,8 @@ namespace EC4_Column_UI.Views.Adapters
 
 			#endregion
 			#region Dynamic
-			m_SectionTypeDataGrid.AddColumn("Name", typeof(string), DERIVATIVE_PHYSICAL_UNITS.NONE);
-			m_SectionTypeDataGrid.AddColumn("Value", typeof(double), DERIVATIVE_PHYSICAL_UNITS.DIMENSIONLESS);
+			m_SectionTypeDataGrid.AddColumn("Name", typeof(string), DERIVATIVE_PHYSICAL_UNITS.UNDEFINED);
+			m_SectionTypeDataGrid.AddColumn("Value", typeof(double), DERIVATIVE_PHYSICAL_UNITS.UNDEFINED);
 			#endregion
 
 			// The grid is keyed by parameter name, so each name can appear only once.
@@ -274,8 +273,8 @@ namespace EC4_Column_UI.Views.Adapters
 
 			#endregion
 			#region Dynamic
-			m_SectionTypeDataGrid.AddColumn("Name", typeof(string), DERIVATIVE_PHYSICAL_UNITS.NONE);
-			m_SectionTypeDataGrid.AddColumn("Value", typeof(double), DERIVATIVE_PHYSICAL_UNITS.DIMENSIONLESS);
+			m_SectionTypeDataGrid.AddColumn("Name", typeof(string), DERIVATIVE_PHYSICAL_UNITS.UNDEFINED);
+			m_SectionTypeDataGrid.AddColumn("Value", typeof(double), DERIVATIVE_PHYSICAL_UNITS.UNDEFINED);
 			#endregion
 
 			m_SectionTypeDataGrid.PrimaryKey = new DataColumn[]{m_SectionTypeDataGrid.Table.Columns[0]};
@@ -359,8 +358,8 @@ namespace EC4_Column_UI.Views.Adapters
 
             #endregion
             #region Dynamic
-            m_SectionTypeDataGrid.AddColumn("Name", typeof(string), DERIVATIVE_PHYSICAL_UNITS.NONE);
-            m_SectionTypeDataGrid.AddColumn("Value", typeof(double), DERIVATIVE_PHYSICAL_UNITS.DIMENSIONLESS);
+            m_SectionTypeDataGrid.AddColumn("Name", typeof(string), DERIVATIVE_PHYSICAL_UNITS.UNDEFINED);
+            m_SectionTypeDataGrid.AddColumn("Value", typeof(double), DERIVATIVE_PHYSICAL_UNITS.UNDEFINED);
             #endregion
 
             m_SectionTypeDataGrid.PrimaryKey = new DataColumn[] { m_SectionTypeDataGrid.Table.Columns[0] };

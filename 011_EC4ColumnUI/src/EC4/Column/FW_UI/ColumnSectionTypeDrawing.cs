@@ -1,10 +1,7 @@
 using System;
 
 using EC4.BaseTypes;
-using EC4_Column.Construction_Data_Structure.Column;
 using EC4_Column.Construction_Data_Structure.Section;
-using EC4_Column.Construction_Data_Structure.Loads;
-using EC4_Column.Construction_Data_Structure.Building_Model;
 
 using PriveVex.VectorGraphs.GDIDesigner;
 using PriveVex.VectorGraphs.Drawing;
@@ -14,8 +11,6 @@ using PriveVex.VectorGraphs.Serialization.Image;
 using PriveVex.VectorGraphs.Serialization.BRD;
 using PriveVex.VectorGraphs.Symbols;
 
-using EC4.BaseTyeps.RequestResults;
-using EC4_Column.ReportTool.ColumnReport;
 
 namespace EC4.Column.FW_UI
 {
@@ -157,51 +152,51 @@ namespace EC4.Column.FW_UI
             // Enum values that have no case here add no rods, just like NO_REINFORCEMENT_RODS.
             switch (prof.Reinforcement_Rods)
             {
-                case I_ENCLOSED_REINFORCEMENT_RODS.NO_REINFORCEMENT_RODS:
+                case I_ENCLOSED_REINFORCEMENT_RODS.NONE:
                     break;
 
-                case I_ENCLOSED_REINFORCEMENT_RODS.FOUR_REINFORCEMENT_RODS:
+                case I_ENCLOSED_REINFORCEMENT_RODS._4_RODS:
                     {
                         this.Draw_4(b_s, h_s, d_s);
                         break;
                     }
-                case I_ENCLOSED_REINFORCEMENT_RODS.SIX_REINFORCEMENT_RODS_HORIZ:
+                case I_ENCLOSED_REINFORCEMENT_RODS._6_RODS_HORIZONTAL:
                     {
                         this.Draw_6_Horizontal(b_s, h_s, d_s);
                         break;
                     }
-                case I_ENCLOSED_REINFORCEMENT_RODS.SIX_REINFORCEMENT_RODS_VERF:
+                case I_ENCLOSED_REINFORCEMENT_RODS._6_RODS_VERTICAL:
                     {
                         this.Draw_6_Vertical(b_s, h_s, d_s);
                         break;
                     }
 
-                case I_ENCLOSED_REINFORCEMENT_RODS.EIGHT_REINFORCEMENT_RODS:
+                case I_ENCLOSED_REINFORCEMENT_RODS._8_RODS:
 
                     {
                         this.Draw_8(b_s, h_s, d_s);
                         break;
                     }
 
-                case I_ENCLOSED_REINFORCEMENT_RODS.TEN_REINFORCEMENT_RODS_HORIZ:
+                case I_ENCLOSED_REINFORCEMENT_RODS._10_RODS_HORIZONTAL:
                     {
                         this.Draw_10_Horizontal(b_s, h_s, d_s);
                         break;
                     }
-                case I_ENCLOSED_REINFORCEMENT_RODS.TEN_REINFORCEMENT_RODS_VERT:
+                case I_ENCLOSED_REINFORCEMENT_RODS._10_RODS_VERTICAL:
 
                     {
                         this.Draw_10_Vertical(b_s, h_s, d_s);
 
                         break;
                     }
-                case I_ENCLOSED_REINFORCEMENT_RODS.TWELVE_REINFORCEMENT_RODS:
+                case I_ENCLOSED_REINFORCEMENT_RODS._12_RODS:
 
                     {
                         this.Draw_12(b_s, h_s, d_s);
                         break;
                     }
-                case I_ENCLOSED_REINFORCEMENT_RODS.TWELVE_REINFORCEMENT_RODS_IN_CORNERS:
+                case I_ENCLOSED_REINFORCEMENT_RODS._12_RODS_IN_CORNERS:
 
                     {
                         // The corner-group layouts also need r_s, the offset of the extra rods
@@ -209,7 +204,7 @@ namespace EC4.Column.FW_UI
                         this.Draw_12_In_Corners(b_s, h_s, r_s, d_s);
                         break;
                     }
-                case I_ENCLOSED_REINFORCEMENT_RODS.TWENTY_REINFORCEMENT_RODS_IN_CORNERS:
+                case I_ENCLOSED_REINFORCEMENT_RODS._20_RODS_IN_CORNERS:
 
                     {
                         this.Draw_20_In_Corners(b_s, h_s, r_s, d_s);
@@ -1079,28 +1074,28 @@ h_s / 2 - reinfDiam / 2, (float)reinfDiam,
             switch (prof.Reinforcement_Rods)
             {
 
-                case EC4.BaseTypes.I_PARTIALLY_ENCLOSED_REINFORCEMENT_RODS.NO_REINFORCEMENT_RODS:
+                case EC4.BaseTypes.I_PARTIALLY_ENCLOSED_REINFORCEMENT_RODS.NONE:
                     break;
 
-                case EC4.BaseTypes.I_PARTIALLY_ENCLOSED_REINFORCEMENT_RODS.FOUR_REINFORCEMENT_RODS:
+                case EC4.BaseTypes.I_PARTIALLY_ENCLOSED_REINFORCEMENT_RODS._4_RODS:
                     {
                         this.Draw_4(b_s, h_s, d_s);
                         break;
                     }
-                case I_PARTIALLY_ENCLOSED_REINFORCEMENT_RODS.SIX_REINFORCEMENT_RODS_VERF:
+                case I_PARTIALLY_ENCLOSED_REINFORCEMENT_RODS._6_RODS:
                     {
                         this.Draw_6_Vertical(b_s, h_s, d_s);
                         break;
                     }
 
-                case I_PARTIALLY_ENCLOSED_REINFORCEMENT_RODS.EIGHT_REINFORCEMENT_RODS:
+                case I_PARTIALLY_ENCLOSED_REINFORCEMENT_RODS._8_RODS:
 
                     {
                         this.Draw_8_Partially(b_s, h_s, d_s);
                         break;
                     }
 
-                case I_PARTIALLY_ENCLOSED_REINFORCEMENT_RODS.EIGHT_REINFORCEMENT_RODS_IN_CORNERS:
+                case I_PARTIALLY_ENCLOSED_REINFORCEMENT_RODS._8_RODS_IN_CORNERS:
 
                     {
                         this.Draw_8_Partially_InCorners(b_s, h_s, r_s, d_s);
@@ -1156,57 +1151,57 @@ h_s / 2 - reinfDiam / 2, (float)reinfDiam,
             double d_s = prof.d_s;
             switch (prof.Reinforcement_Rods)
             {
-                case RECTANGULAR_REINFORCEMENT_RODS.NO_REINFORCEMENT_RODS:
+                case RECTANGULAR_REINFORCEMENT_RODS.NONE:
                     break;
 
-                case RECTANGULAR_REINFORCEMENT_RODS.FOUR_REINFORCEMENT_RODS:
+                case RECTANGULAR_REINFORCEMENT_RODS._4_RODS:
                     {
                         this.Draw_4(b_s, h_s, d_s);
                         break;
                     }
-                case RECTANGULAR_REINFORCEMENT_RODS.SIX_REINFORCEMENT_RODS_HORIZ:
+                case RECTANGULAR_REINFORCEMENT_RODS._6_RODS_HORIZONTAL:
                     {
                         this.Draw_6_Horizontal(b_s, h_s, d_s);
                         break;
                     }
-                case RECTANGULAR_REINFORCEMENT_RODS.SIX_REINFORCEMENT_RODS_VERF:
+                case RECTANGULAR_REINFORCEMENT_RODS._6_RODS_VERTICAL:
                     {
                         this.Draw_6_Vertical(b_s, h_s, d_s);
                         break;
                     }
 
-                case RECTANGULAR_REINFORCEMENT_RODS.EIGHT_REINFORCEMENT_RODS:
+                case RECTANGULAR_REINFORCEMENT_RODS._8_RODS:
 
                     {
                         this.Draw_8(b_s, h_s, d_s);
                         break;
                     }
 
-                case RECTANGULAR_REINFORCEMENT_RODS.TEN_REINFORCEMENT_RODS_HORIZ:
+                case RECTANGULAR_REINFORCEMENT_RODS._10_RODS_HORIZONTAL:
                     {
                         this.Draw_10_Horizontal(b_s, h_s, d_s);
                         break;
                     }
-                case RECTANGULAR_REINFORCEMENT_RODS.TEN_REINFORCEMENT_RODS_VERT:
+                case RECTANGULAR_REINFORCEMENT_RODS._10_RODS_VERTICAL:
 
                     {
                         this.Draw_10_Vertical(b_s, h_s, d_s);
 
                         break;
                     }
-                case RECTANGULAR_REINFORCEMENT_RODS.TWELVE_REINFORCEMENT_RODS:
+                case RECTANGULAR_REINFORCEMENT_RODS._12_RODS:
 
                     {
                         this.Draw_12(b_s, h_s, d_s);
                         break;
                     }
-                case RECTANGULAR_REINFORCEMENT_RODS.TWELVE_REINFORCEMENT_RODS_IN_CORNERS:
+                case RECTANGULAR_REINFORCEMENT_RODS._12_RODS_IN_CORNERS:
 
                     {
                         this.Draw_12_In_Corners(b_s, h_s, r_s, d_s);
                         break;
                     }
-                case RECTANGULAR_REINFORCEMENT_RODS.TWENTY_REINFORCEMENT_RODS_IN_CORNERS:
+                case RECTANGULAR_REINFORCEMENT_RODS._20_RODS_IN_CORNERS:
 
                     {
                         this.Draw_20_In_Corners(b_s, h_s, r_s, d_s);
@@ -1252,28 +1247,28 @@ h_s / 2 - reinfDiam / 2, (float)reinfDiam,
 
             switch (prof.Reinforcement_Rods)
             { 
-                case CIRCULAR_REINFORCEMENT_RODS.FOUR_REINFORCEMENT_RODS:
+                case CIRCULAR_REINFORCEMENT_RODS._4_RODS:
                     nrReinf = 4;
                     break;
                 
-                case CIRCULAR_REINFORCEMENT_RODS.SIX_REINFORCEMENT_RODS:
+                case CIRCULAR_REINFORCEMENT_RODS._6_RODS:
                     nrReinf = 6;
                     break;
                 
-                case CIRCULAR_REINFORCEMENT_RODS.EIGHT_REINFORCEMENT_RODS:
+                case CIRCULAR_REINFORCEMENT_RODS._8_RODS:
 
                     {
                         nrReinf = 8;
                         break;
                     }
 
-                case CIRCULAR_REINFORCEMENT_RODS.TEN_REINFORCEMENT_RODS:
+                case CIRCULAR_REINFORCEMENT_RODS._10_RODS:
                     {
                         nrReinf = 10;
                         break;
                     }
                 
-                case CIRCULAR_REINFORCEMENT_RODS.TWELVE_REINFORCEMENT_RODS:
+                case CIRCULAR_REINFORCEMENT_RODS._12_RODS:
                 {
                     nrReinf = 12;
                     break;
