@@ -4,8 +4,6 @@ namespace EC4_Beam_UI
     using System.ComponentModel;
     using System.Data;
     using System.Windows.Forms;
-    using PriveVex.ApplicationSystem;
-    using PriveVex.Core;
     using PriveVex.Framework.ViewProcess;
     using DevExpress.XtraGrid.Views.Grid;
     using DevExpress.XtraGrid;

@@ -4,7 +4,6 @@ namespace EC4_Beam_UI
 {
     using Global_Classes;
     using PriveVex.Common.Listeners;
-    using PriveVex.UIProcess;
 
     using EC4_UI;
     using EC4_Beam.ReportTool;

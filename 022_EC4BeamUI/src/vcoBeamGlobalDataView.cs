@@ -1,18 +1,10 @@
 using System.Data;
 using System.Windows.Forms;
 using PriveVex.UIToolkit.UICommon;
-using PriveVex.Framework.Common;
-using PriveVex.Framework.Component;
 using PriveVex.Framework.ViewProcess;
-using PriveVex.Framework.DataProcess;
-using PriveVex.Framework.DocumentProcess;
 using PriveVex.Framework.ApplicationSystem;
-using EC4_BaseTypes;
-using EC4_BaseTypes.BeamUI.Common;
-using EC4_BaseTypes.Views;
 using Global_Classes;
 using EC4_Beam_UI.Views.Adapters;
-using EC4_Beam_UI.MouseControls.Computer;
 using EC4_UI;
 
 namespace EC4_Beam_UI

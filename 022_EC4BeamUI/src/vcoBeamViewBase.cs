@@ -3,12 +3,11 @@ using System.Data;
 using System.Collections;
 using System.Windows.Forms;
 using PriveVex.UIToolkit.UICommon;
-using PriveVex.Framework.Common;
 using PriveVex.Framework.ViewProcess;
 using Global_Classes;
 using EC4_UI.Events;
 using EC4_UI;
-using EC4_BaseTypes.BeamUI.Common;
+using CalculatingMessage = EC4_Column_UI.CalculatingMessage;
 using EC4_Beam;
 using EC4_Beam.Construction_Data_Structure.Composite_Children;
 

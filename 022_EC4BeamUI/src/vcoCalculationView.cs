@@ -3,13 +3,10 @@ using System.Windows.Forms;
 using EC4_Beam;
 using EC4_Beam.Construction_Data_Structure.Composite_Children;
 using EC4_Beam.EC4BeamApp;
-using EC4_Beam.POEWrapper;
 using EC4_Beam_UI.Views.Adapters;
-using EC4_Beam_Utils;
 using EC4.BaseTypes;
 using EC4_UI.Events;
 using EC4_UI.Views;
-using PriveVex.UIFactories.UIData;
 using PriveVex.UIToolkit.UICommon;
 using PriveVex.Windows.Forms;
 using Global_Classes;
@@ -147,7 +144,7 @@ namespace EC4_Beam_UI {
       // The calculating state is cleared first whatever the result, so the screen never stays busy
       // after the kernel ends.
       SetCalculatingFinished(null);
-      if (result == CALCULATION_END_RESULTS.FIN_OK) {
+      if (result == CALCULATION_END_RESULTS.SUCCEEDED) {
         // The document is saved only on a successful finish.
         r_workspace.SaveDocument();
         r_workspace.ShowDockWindow();
@@ -157,10 +154,10 @@ namespace EC4_Beam_UI {
         // Results other than crashed or returned-false leave the detail text empty.
         string support = "";
         switch (result) {
-          case CALCULATION_END_RESULTS.FIN_CRASHED:
+          case CALCULATION_END_RESULTS.KERNEL_EXECUTION_CRASHED:
             support = Res.GetString("MSG_KERNEL_EXECUTION_CRASHED");
             break;
-          case CALCULATION_END_RESULTS.FIN_RESULTING:
+          case CALCULATION_END_RESULTS.KERNEL_RETURNED_FALSE:
             support = Res.GetString("MSG_KERNEL_RETURNED_FALSE");
             break;
         }
@@ -190,28 +187,28 @@ namespace EC4_Beam_UI {
       CALCULATION_START_RESULTS result = r_App.Calculate(ReplaceCombinations, ReplaceMirrors, runTag, CheckCombination, useShearingFactor, out vcResults,GenerateFireCombinations);
       r_App.Document.Construction.Mediator.Silent = false;
       // These start failures are reported only in the task list, with no message box.
-      if (result == CALCULATION_START_RESULTS.INERROR
-        || result == CALCULATION_START_RESULTS.WATCHERERROR
-        || result == CALCULATION_START_RESULTS.REACTIONERROR) {
+      if (result == CALCULATION_START_RESULTS.THERE_IS_NO_ACTIVE_BEAM
+        || result == CALCULATION_START_RESULTS.FAILED_SETTING_UP_WATCHER
+        || result == CALCULATION_START_RESULTS.MESHING_REACTION_GENERATION_FAILED) {
         string detailedMessage = "";
         switch (result) {
-          case CALCULATION_START_RESULTS.INERROR:
+          case CALCULATION_START_RESULTS.THERE_IS_NO_ACTIVE_BEAM:
             detailedMessage = Res.GetString("MSG_THERE_IS_NO_ACTIVE_BEAM");
             break;
-          case CALCULATION_START_RESULTS.WATCHERERROR:
+          case CALCULATION_START_RESULTS.FAILED_SETTING_UP_WATCHER:
             detailedMessage = Res.GetString("MSG_FAILED_SETTING_UP_WATCHER");
             break;
-          case CALCULATION_START_RESULTS.REACTIONERROR:
+          case CALCULATION_START_RESULTS.MESHING_REACTION_GENERATION_FAILED:
             detailedMessage = Res.GetString("MSG_MESHING_REACTION_GENERATION_FAILED");
             break;
         }
         r_workspace.ShowDockWindow();
         PriveVex.Common.Messenger.MessengerBroadcast.AddMessage("TaskList", new EC4_UI.Views.EC4_Message(PriveVex.Common.Messenger.SeverityType.Task, "", "", detailedMessage, Res.GetString("MSG_CALCULATION_ERROR_OCCURED")));
-      } else if (result == CALCULATION_START_RESULTS.ERROR) {
+      } else if (result == CALCULATION_START_RESULTS.INVALID_CONSTRUCTION) {
         PublishConstructionErrors(ref vcResults);
         r_workspace.ShowDockWindow();
         MessageBox.Show(Res.GetString("MSG_THERE_ARE_CONSTRUCTION_ERRORS"), Res.GetString("MSG_THERE_ARE_CONSTRUCTION_ERRORS_HEADER"), MessageBoxButtons.OK, MessageBoxIcon.Warning);
-      } else if (result == CALCULATION_START_RESULTS.SHINKAGENOTIFICATION) {
+      } else if (result == CALCULATION_START_RESULTS.SHRINKAGE_LOADS_NEED_ZEROING_IN_COMBINATIONS) {
         //show the message box
         DialogResult notification = MessageBox.Show(Res.GetString("MSG_SHRINKAGE_NOTIFICATION"), Res.GetString("MSG_ALTER_CONSTRUCTION"),
             MessageBoxButtons.YesNo, MessageBoxIcon.Warning);

@@ -1,7 +1,6 @@
 namespace EC4_Beam_UI {
 	using System;
   using System.Data;
-	using PriveVex.UIToolkit.ViewProcess;
   using EC4_Beam_UI.Views.Adapters;
 	using EC4_UI;
   using EC4_UI.Events;

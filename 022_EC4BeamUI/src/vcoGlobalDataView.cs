@@ -403,7 +403,7 @@ namespace EC4_Beam_UI
 			this.m_RoofTypesList = new DataTable();
 			this.m_ZonesList = new DataTable();
 
-			this.m_Altitude = new Global_Classes.CCS_Number( Global_Classes.DERIVATIVE_PHYSICAL_UNITS.LENGTH_UNIT );
+			this.m_Altitude = new Global_Classes.CCS_Number( Global_Classes.DERIVATIVE_PHYSICAL_UNITS.ULENGTH );
 
 			this.m_ZoneMapPic = new System.Drawing.Bitmap(r_BeamApp.StartupDirectory + "\\Images\\ZoneMap.bmp");		
 			// Scales the loaded bitmap to 600 x 467 pixels as a new Bitmap. The first Bitmap, read
@@ -550,15 +550,15 @@ namespace EC4_Beam_UI
 		{
 			// The list holds only zones 1, 3 and 4. Any other zone leaves the previous selection
 			// in place.
-			if(this.Construction.Zone == EC4.BaseTypes.ZONE.Zone_1)
+			if(this.Construction.Zone == EC4.BaseTypes.ZONE.ZONE_1)
 			{
 				this.m_Selected_Zone = this.NAME_ZONE_1;
 			}
-			else if(this.Construction.Zone == EC4.BaseTypes.ZONE.Zone_3)
+			else if(this.Construction.Zone == EC4.BaseTypes.ZONE.ZONE_3)
 			{
 				this.m_Selected_Zone = this.NAME_ZONE_3;
 			}
-			else if(this.Construction.Zone == EC4.BaseTypes.ZONE.Zone_4)
+			else if(this.Construction.Zone == EC4.BaseTypes.ZONE.ZONE_4)
 			{
 				this.m_Selected_Zone = this.NAME_ZONE_4;
 			}
@@ -655,15 +655,15 @@ namespace EC4_Beam_UI
 			// model's zone unchanged, and the Commit below still runs.
 			if(this.m_Selected_Zone == this.NAME_ZONE_1 )
 			{
-				this.Construction.SetZone( EC4.BaseTypes.ZONE.Zone_1 );
+				this.Construction.SetZone( EC4.BaseTypes.ZONE.ZONE_1 );
 			}
 			else if(this.m_Selected_Zone == this.NAME_ZONE_3 )
 			{
-				this.Construction.SetZone( EC4.BaseTypes.ZONE.Zone_3 );
+				this.Construction.SetZone( EC4.BaseTypes.ZONE.ZONE_3 );
 			}
 			else if(this.m_Selected_Zone == this.NAME_ZONE_4 )
 			{
-				this.Construction.SetZone( EC4.BaseTypes.ZONE.Zone_4 );
+				this.Construction.SetZone( EC4.BaseTypes.ZONE.ZONE_4 );
 			}
 			this.r_BeamApp.Document.Construction.Mediator.CommandHandler.Commit();
 		}

@@ -6,38 +6,17 @@ using System.Drawing;
 using DevExpress.XtraReports.UI;
 
 using EC4.BaseTypes;
-using PriveVex.Framework.Framework;
-using PriveVex.Framework.ViewProcess;
-using PriveVex.Framework.UIProcess;
-using PriveVex.Framework.UIFactories;
-using PriveVex.Framework.Core;
-using PriveVex.Framework.Windows.Forms;
-using PriveVex.Framework.Internationalization;
-using PriveVex.Framework.Framework.Exceptions;
 using PriveVex.Framework.ApplicationSystem;
-using PriveVex.Framework.UICommon;
 using Global_Classes;
 
-using Mixte_Geometry;
-using Mixte_Section_Properties_Calculation;
-using Mixte_Section_Analysis;
-using Mixte_Section_Factures;
-using Mixte_Loads_Computation;
-using Mixte_Design_Verifications;
-using Mixte_General_Analysis;
-using Mixte_Load_Level;
 
 using EC4.Tools.Tool_Connectors;
-using EC4.Common.Coordinate_Conversions;
 using EC4_Beam.Construction_Data_Structure;
 using EC4_Beam.Construction_Data_Structure.Composite_Children;
-using EC4_Beam.Construction_Data_Structure.Composite_Children.Grid_Children;
 using EC4_Beam.Construction_Data_Structure.Leaf_Children;
 using EC4_Beam.Mixte_Kernel_Results_Reader;
 using EC4_Beam.ReportTool;
 using EC4_Beam.Operation_Objects;
-using EC4_Beam.Material_Procedures;
-using EC4_Beam.Tools;
 
 
 namespace EC4_Beam_UI
@@ -426,7 +405,7 @@ namespace EC4_Beam_UI
                     bool combination_accidental_found = false;
                     for (j = 0; j < (int)Beam.BeamULSCombinations.NumberOfChildren; j++)
                     {
-                        if (((Combination)Beam.BeamULSCombinations[j]).Type == COMB_TYPE.Accidental)
+                        if (((Combination)Beam.BeamULSCombinations[j]).Type == COMB_TYPE.ACCIDENTAL)
                         {
                             combination_accidental_found = true;
                             break;
@@ -564,8 +543,8 @@ namespace EC4_Beam_UI
             // columns is returned so the slot for this load level is never null.
             for (int i = 0; i < Beam.BeamULSCombinations.NumberOfChildren; i++)
             {
-                if (((Combination)Beam.BeamULSCombinations[i]).Phase == CONSTRUCTION_PHASE.after_casting &&
-                    ((Combination)Beam.BeamULSCombinations[i]).Type == COMB_TYPE.Accidental)
+                if (((Combination)Beam.BeamULSCombinations[i]).Phase == CONSTRUCTION_PHASE.MIXED &&
+                    ((Combination)Beam.BeamULSCombinations[i]).Type == COMB_TYPE.ACCIDENTAL)
                 {
                     ULS_Comb = (Combination)Beam.BeamULSCombinations[i];
                     break;
@@ -633,8 +612,8 @@ namespace EC4_Beam_UI
             // normal connector check. Accidental combinations are left to the fire path.
             for (int i = 0; i < Beam.BeamULSCombinations.NumberOfChildren; i++)
             {
-                if (((Combination)Beam.BeamULSCombinations[i]).Phase == CONSTRUCTION_PHASE.after_casting &&
-                    ((Combination)Beam.BeamULSCombinations[i]).Type != COMB_TYPE.Accidental)
+                if (((Combination)Beam.BeamULSCombinations[i]).Phase == CONSTRUCTION_PHASE.MIXED &&
+                    ((Combination)Beam.BeamULSCombinations[i]).Type != COMB_TYPE.ACCIDENTAL)
                 {
                     ULS_Comb = (Combination)Beam.BeamULSCombinations[i];
                     break;

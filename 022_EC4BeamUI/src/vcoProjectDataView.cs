@@ -1,12 +1,10 @@
 using System;
 using PriveVex.Framework.ViewProcess;
 using PriveVex.UIToolkit.UIProcess;
-using PriveVex.UIToolkit.Controllers;
 using PriveVex.UIToolkit.UICommon.Commands;
 using PriveVex.Common.Listeners;
 using System.Windows.Forms;
 using PriveVex.UIToolkit.UICommon;
-using EC4.Tools.CtlrWinFormViews;
 using PriveVex.Framework.ApplicationSystem;
 
 using EC4_UI;

@@ -3,8 +3,6 @@ using System.Collections;
 using System.Data;
 using System.Drawing;
 using PriveVex.Framework.ApplicationSystem;
-using PriveVex.WebForms;
-using PriveVex.WebForms.Specialized;
 using Global_Classes;
 using EC4_Beam;
 using EC4_Beam.Construction_Data_Structure.Section;
@@ -267,8 +265,8 @@ public class vcoReportsView : vcoBeamViewBase
     m_ReportTool               = new ReportTool(r_App, PriveVex.Framework.ApplicationSystem.MyApplicationContext.Instance.ApplicationInfo.ApplicationCulture);
     m_BeamsTable               = new System.Data.DataTable();
     m_TimesList                = new CCS_Table();
-    m_TimesList.AddColumn("code", typeof(Double), DERIVATIVE_PHYSICAL_UNITS.Temperature);
-    m_TimesList.AddColumn("use",  typeof(Boolean), DERIVATIVE_PHYSICAL_UNITS.Dimensionless);
+    m_TimesList.AddColumn("code", typeof(Double), DERIVATIVE_PHYSICAL_UNITS.UTIME);
+    m_TimesList.AddColumn("use",  typeof(Boolean), DERIVATIVE_PHYSICAL_UNITS.UNDEFINED);
     // The time value is the primary key, so two equal times in Beam.TimesTable would make AddRow
     // fail on a duplicate key.
     m_TimesList.PrimaryKey     = new DataColumn[] {m_TimesList.Table.Columns[0]};
@@ -327,7 +325,7 @@ public class vcoReportsView : vcoBeamViewBase
 		  // This overwrites the values in place by row position. It assumes m_TimesList still has
 		  // the same row count and order that InitTables built from Beam.TimesTable. If the times
 		  // table has gained rows since then, the indexer throws.
-		  m_TimesList.Table.Rows[i][0] = CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.Temperature, value);
+		  m_TimesList.Table.Rows[i][0] = CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.UTIME, value);
 		}
   }//end UnitTime()
 
@@ -528,8 +526,8 @@ public class vcoReportsView : vcoBeamViewBase
 		{
 			// Only the first combination that is both service-phase and of fire type is used. If
 			// none exists, an empty table with only its columns is returned.
-			if (((Combination)Beam.BeamULSCombinations[i]).Phase == CONSTRUCTION_PHASE.Service &&
-				((Combination)Beam.BeamULSCombinations[i]).Type == COMB_TYPE.Fire)
+			if (((Combination)Beam.BeamULSCombinations[i]).Phase == CONSTRUCTION_PHASE.MIXED &&
+				((Combination)Beam.BeamULSCombinations[i]).Type == COMB_TYPE.FIRE)
 			{
 				combination = (Combination)Beam.BeamULSCombinations[i];
 				break;
@@ -583,8 +581,8 @@ public class vcoReportsView : vcoBeamViewBase
 		{
 			// This picks the first service-phase combination that is not a fire combination. Only
 			// that one drives the connector check, at time 0.
-			if (((Combination)Beam.BeamULSCombinations[i]).Phase == CONSTRUCTION_PHASE.Service &&
-				((Combination)Beam.BeamULSCombinations[i]).Type != COMB_TYPE.Fire)
+			if (((Combination)Beam.BeamULSCombinations[i]).Phase == CONSTRUCTION_PHASE.MIXED &&
+				((Combination)Beam.BeamULSCombinations[i]).Type != COMB_TYPE.FIRE)
 			{
 				combination = (Combination)Beam.BeamULSCombinations[i];
 				break;
@@ -674,7 +672,7 @@ public class vcoReportsView : vcoBeamViewBase
 
 		for (int n = 0; n < this.r_Beam.BeamULSCombinations.NumberOfChildren; n++)
 		{
-			if ( ((Combination)r_Beam.BeamULSCombinations[n]).Type == COMB_TYPE.Fire)
+			if ( ((Combination)r_Beam.BeamULSCombinations[n]).Type == COMB_TYPE.FIRE)
 			{
 				foundCombination = true;
 				break;

@@ -1,15 +1,10 @@
 using System;
 using System.Data;
 using PriveVex.UIToolkit.UICommon;
-using PriveVex.UIToolkit.ViewManager;
-using PriveVex.UIToolkit.UIFactories;
 
-using PriveVex.ApplicationSystem;
 
-using EC4_Beam_App;
 using EC4_Beam;
 using EC4_Beam.EC4BeamApp;
-using EC4_Beam_UI.vco;
 using EC4_Beam_UI.Views;
 using EC4_Beam_UI.Views.Adapters;
 using EC4_UI;

@@ -5,7 +5,6 @@ using System.IO;
 using System.Runtime.Serialization;
 using System.Runtime.Serialization.Formatters.Binary;
 using System.Reflection;
-using PriveVex.Core;
 using Global_Classes;
 using System.Windows.Forms;
 

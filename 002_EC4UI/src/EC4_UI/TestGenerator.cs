@@ -10,8 +10,6 @@ namespace EC4_UI
     using System.Windows.Forms;
     using System.Runtime.Serialization.Formatters.Soap;    
     using System.Data;
-    using Global_Classes.BaseFunctionality;
-    using EC4_Composite_App;
 
     public class TestGenerator
     {
@@ -38,7 +36,7 @@ namespace EC4_UI
         private void pFinished(object sender, KernelFinishedEventArgs e)
         {
             string calc;
-            calc = e.Results;
+            calc = e.Results.ToString();
             calcMsg.Close();
         }
 
@@ -220,13 +218,13 @@ namespace EC4_UI
             Av = jIron1;
 
 
-            LanrevanManager lanrevan1 = new LanrevanManager(theSpace.App.SlabApp);
+            obsolete_LanrevanManager lanrevan1 = new obsolete_LanrevanManager(theSpace.App.SlabApp);
             theSection1.SetIronSheet(wIron1, Av, Iz, b6, b4, t3,
                                     b5, hf1, Az, b3Min, 0, 0, 0, 0);
             // SetIronSheet is called twice. The first call gives the manager the geometry, using
             // placeholder values of 1 for wIron1, Av and Iz. The second call stores the properties
             // the manager has computed in their place.
-            lanrevan1.CalculateInertialChars(theSection1, ref Iz, ref Av, ref wIron1);
+            lanrevan1.CalculateInertialChars(theSection1.ISheet_t, ref Iz, ref Av, ref wIron1);
             theSection1.SetIronSheet(wIron1, Av, Iz, b6, b4, t3,
                                     b5, hf1, Az, b3Min, 0, 0, 0, 0);
 
@@ -805,7 +803,7 @@ namespace EC4_UI
             {
                 if (calcMsg == null)
                 {
-                    calcMsg = new aDummyForm();
+                    calcMsg = new EC4_Slab_Dll.myMessageForm();
                     calcMsg.StartPosition = FormStartPosition.CenterParent;
                 }
                 calcMsg.SetLabel(this.m_text);
@@ -820,7 +818,7 @@ namespace EC4_UI
             EC4.BaseTypes.SlabValidityCheckerResults v = default(EC4.BaseTypes.SlabValidityCheckerResults);
             // Each run opens the progress dialog modally. pFinished closes it when the kernel
             // reports it has finished, and only then does control return to the checks.
-            this.theSpace.App.SlabApp.Calculate(false, false, slab.RunTag, true, true, false, ref v, true);
+            this.theSpace.App.SlabApp.Calculate(false, false, slab.RunTag, true, true, false, out v, true);
             CreateCalcMsg();
         }
 
@@ -871,7 +869,7 @@ namespace EC4_UI
         //
         private bool CheckLanrevanConstruction()
         {
-            LanrevanManager isomanager = new LanrevanManager(theSpace.App.SlabApp);
+            obsolete_LanrevanManager isomanager = new obsolete_LanrevanManager(theSpace.App.SlabApp);
             isomanager.CalculateMelastic();
             System.Drawing.PointF[] out2 = isomanager.CalculInteractedRatio();
             for (int i = 0; i < out2.Length; i++)
@@ -905,7 +903,7 @@ namespace EC4_UI
             DataTable dtp;
 
             EC4_Slab.Operation_Objects.Punching_Shear_Check punch = new EC4_Slab.Operation_Objects.Punching_Shear_Check(theSpace.App.SlabApp);
-            dtp = punch.ResultsByCombination;
+            dtp = punch.get_ResultsByCombination();
             EC4.BaseTypes.Resourcer res = theSpace.App.SlabApp.Document.Construction.Mediator.Resources;
             string Failed = res.GetString("MSG_FAILED");
 
@@ -939,7 +937,7 @@ namespace EC4_UI
             }
             // ret stays null when no ULS combination has this name, and reading Phase would then
             // throw.
-            if (ret.Phase == EC4.BaseTypes.CONSTRUCTION_PHASE.MIXTE) return true;
+            if (ret.Phase == EC4.BaseTypes.CONSTRUCTION_PHASE.MIXED) return true;
             else return false;
         }
 
@@ -958,7 +956,7 @@ namespace EC4_UI
 
             System.Drawing.PointF[] outpg = sheark.Get_Kappa();
             System.Drawing.PointF[] outps = sheark.Get_Delta();
-            System.Collections.ArrayList arrl = sheark.Get_Combinations();
+            string[] arrl = sheark.Get_Combinations();
             // outps is indexed with outpg's length, so both arrays must have the same length.
             // Bending is tested before shear at each point, so at any point where both exceed 1
             // the result is reported as bending.
@@ -1224,7 +1222,7 @@ namespace EC4_UI
             sr.Close();
         }        
         private EC4_Composite_UI_Workspace theSpace;
-        private aDummyForm calcMsg;
+        private EC4_Slab_Dll.myMessageForm calcMsg;
         private string m_text;
         private double m_qvalstart;
         private double m_qvalstep;

@@ -1,9 +1,5 @@
 using System;
 using System.Runtime.Serialization;
-using PriveVex.ApplicationSystem;
-using PriveVex.Core;
-using PriveVex.Core.Documents;
-using PriveVex.Core.Documents.Views;
 
 
 
@@ -11,7 +7,6 @@ using EC4_Slab;
 using EC4_Beam;
 using EC4_Column;
 
-using EC4_BaseTypes;
 
 
 namespace Global_Classes

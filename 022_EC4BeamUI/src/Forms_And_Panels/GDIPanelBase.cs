@@ -8,7 +8,6 @@ using DevExpress.XtraGrid.Views.Grid;
 using EC4_Beam;
 
 using EC4.BaseTypes;
-using EC4_UI_Common;
 using Global_Classes;
 
 namespace EC4_Beam_UI.Forms_And_Panels
@@ -506,12 +505,12 @@ namespace EC4_Beam_UI.Forms_And_Panels
 		/// </summary>
 		public void SetActiveProfile(SECTION_PROFILE inProfile)
 		{
-			if (inProfile == SECTION_PROFILE.ProfileStart)
+			if (inProfile == SECTION_PROFILE.START)
 			{
     			r_ActiveProfile = r_SectionType.ProfileStart;
 			}
 			else
-			if (inProfile == SECTION_PROFILE.ProfileEnd)
+			if (inProfile == SECTION_PROFILE.END)
 			{
     			r_ActiveProfile = r_SectionType.ProfileEnd;
 			}

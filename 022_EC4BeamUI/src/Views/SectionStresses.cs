@@ -1185,7 +1185,7 @@ namespace EC4_Beam_UI.Views
 
 			// The concrete slab and its reinforcement lines are drawn only in the MIKTI phase. The
 			// slab occupies negative y, from 0 up to -ConcreteHeight, above the steel.
-			if(r_CurrentCB.Phase == EC4.BaseTypes.CONSTRUCTION_PHASE.MIKTI)
+			if(r_CurrentCB.Phase == EC4.BaseTypes.CONSTRUCTION_PHASE.MIXED)
 			{
 				float[] edge = new float[5];
 				float[] edgeY = new float[5];
@@ -1330,7 +1330,7 @@ namespace EC4_Beam_UI.Views
 
 			m_drawing.Add(line);
 
-			if(r_CurrentCB.Phase == EC4.BaseTypes.CONSTRUCTION_PHASE.MIKTI)
+			if(r_CurrentCB.Phase == EC4.BaseTypes.CONSTRUCTION_PHASE.MIXED)
 			{
 				// The reinforcement y is -ConcreteHeight + Armature1Pos, which measures the
 				// position down from the slab top. This matches the -Armature1Pos depths used on
@@ -1659,30 +1659,30 @@ namespace EC4_Beam_UI.Views
 			labelClassWebVal.BackColor = m_WebClassColor;
 
 			//Top flange effective width
-			labelTopFlangeEffWidthVal.Text = Global_Classes.CCS_UNITS.U_I2E(Global_Classes.DERIVATIVE_PHYSICAL_UNITS.LENGTH,m_Top_Flange_B_Eff).ToString();
+			labelTopFlangeEffWidthVal.Text = Global_Classes.CCS_UNITS.U_I2E(Global_Classes.DERIVATIVE_PHYSICAL_UNITS.ULENGTH,m_Top_Flange_B_Eff).ToString();
 
 			//Top Web Effective width
-			labelTopWebEffWidthVal.Text = Global_Classes.CCS_UNITS.U_I2E(Global_Classes.DERIVATIVE_PHYSICAL_UNITS.LENGTH, m_Top_Web_B_Eff).ToString();
+			labelTopWebEffWidthVal.Text = Global_Classes.CCS_UNITS.U_I2E(Global_Classes.DERIVATIVE_PHYSICAL_UNITS.ULENGTH, m_Top_Web_B_Eff).ToString();
 
 			//bottom Web Effective width
-			labelBotWebEffWidthVal.Text = Global_Classes.CCS_UNITS.U_I2E(Global_Classes.DERIVATIVE_PHYSICAL_UNITS.LENGTH, m_Bottom_Web_B_Eff).ToString();
+			labelBotWebEffWidthVal.Text = Global_Classes.CCS_UNITS.U_I2E(Global_Classes.DERIVATIVE_PHYSICAL_UNITS.ULENGTH, m_Bottom_Web_B_Eff).ToString();
 
 			//bottom flange effective width
-			labelBotFlangeEffWidthVal.Text = Global_Classes.CCS_UNITS.U_I2E(Global_Classes.DERIVATIVE_PHYSICAL_UNITS.LENGTH, m_Bottom_Flange_B_Eff).ToString();
+			labelBotFlangeEffWidthVal.Text = Global_Classes.CCS_UNITS.U_I2E(Global_Classes.DERIVATIVE_PHYSICAL_UNITS.ULENGTH, m_Bottom_Flange_B_Eff).ToString();
 
 			//Mz
-			labelMzVal.Text = Global_Classes.CCS_UNITS.U_I2E(Global_Classes.DERIVATIVE_PHYSICAL_UNITS.MOMENT, m_Mz).ToString();
+			labelMzVal.Text = Global_Classes.CCS_UNITS.U_I2E(Global_Classes.DERIVATIVE_PHYSICAL_UNITS.UMOMENT, m_Mz).ToString();
 
 			//plusPlRD
-			labelM_plus_pl_Rd_Val.Text = Global_Classes.CCS_UNITS.U_I2E(Global_Classes.DERIVATIVE_PHYSICAL_UNITS.MOMENT,
+			labelM_plus_pl_Rd_Val.Text = Global_Classes.CCS_UNITS.U_I2E(Global_Classes.DERIVATIVE_PHYSICAL_UNITS.UMOMENT,
 				m_M_Plus_pl_Rd).ToString();
 
 			//MinusplRD
-			label_M_Minus_pl_Rd_Val.Text = Global_Classes.CCS_UNITS.U_I2E(Global_Classes.DERIVATIVE_PHYSICAL_UNITS.MOMENT,
+			label_M_Minus_pl_Rd_Val.Text = Global_Classes.CCS_UNITS.U_I2E(Global_Classes.DERIVATIVE_PHYSICAL_UNITS.UMOMENT,
 				m_M_Minus_pl_Rd).ToString();
 
 			//Xinter
-			labelNeutralPlasticAxis_Val.Text = Global_Classes.CCS_UNITS.U_I2E(Global_Classes.DERIVATIVE_PHYSICAL_UNITS.LENGTH,
+			labelNeutralPlasticAxis_Val.Text = Global_Classes.CCS_UNITS.U_I2E(Global_Classes.DERIVATIVE_PHYSICAL_UNITS.ULENGTH,
 				m_X_Inter).ToString();
 		}
 

@@ -7,10 +7,8 @@ using System.Windows.Forms;
 using PriveVex.Windows.Forms;
 using PriveVex.Common.Listeners;
 using PriveVex.UIToolkit.UIProcess;
-using PriveVex.UIToolkit.UIProcess.Designer;
 using PriveVex.VectorGraphs.GraphicsSurface;
 using PriveVex.VectorGraphs.NativeGraphicsSurface;
-using PriveVex.Windows.Forms.Widgets;
 using PriveVex.VectorGraphs.Drawing;
 using PriveVex.VectorGraphs.GDIDesigner;
 using PriveVex.VectorGraphs.Geometry;
@@ -26,12 +24,9 @@ using EC4.BaseTypes;
 using EC4_Beam;
 using EC4_Beam.Construction_Data_Structure.Composite_Children;
 using EC4_Beam.Construction_Data_Structure.Leaf_Children;
-using EC4_Beam.Construction_Data_Structure.Roots;
+using EC4_Beam.Construction_Data_Structure;
 using EC4_Beam.EC4BeamApp;
-using EC4_Beam.Parameter;
 using EC4_Beam.Visitor;
-using PriveVex.Common.Test_Commons;
-using EC4_Beam_UI.Views.ReportSchemeDesign;
 namespace EC4_Beam_UI.Views
 {
 	/// <summary>
@@ -254,7 +249,7 @@ namespace EC4_Beam_UI.Views
 				// itself stays in internal units.
 				m_drawing.Add(new GDIText((float)s.Position.X,
 					fHeight*2.0f,
-					r_BeamApp.Document.Construction.Mediator.Resources.GetString("NAME_POSITION")+": "+Convert.ToString(Math.Round(CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.LENGTH,(float)s.Position.X),3)),
+					r_BeamApp.Document.Construction.Mediator.Resources.GetString("NAME_POSITION")+": "+Convert.ToString(Math.Round(CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.ULENGTH,(float)s.Position.X),3)),
 					fSize,"Arial",FontStyle.Regular));
 				m_drawing.Add(box);
 			}
@@ -282,7 +277,7 @@ namespace EC4_Beam_UI.Views
 			// label sits at y -500 above it.
 			GDIArc   arc			= new GDIArc(x-250,-250,500,500,startangle,endangle,pe,Color.Transparent);
 
-			m_drawing.Add(new GDIText(x-250,-500,Convert.ToString(Math.Round(CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.MOMENT,(float)m.Moment),3)),
+			m_drawing.Add(new GDIText(x-250,-500,Convert.ToString(Math.Round(CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.UMOMENT,(float)m.Moment),3)),
                   fSize,"Arial",FontStyle.Regular));
 			m_drawing.Add(arc);
 		}
@@ -296,7 +291,7 @@ namespace EC4_Beam_UI.Views
 			pe.StartCap			= System.Drawing.Drawing2D.LineCap.NoAnchor;
 			pe.EndCap			= System.Drawing.Drawing2D.LineCap.ArrowAnchor;
 			GDILine line		= new GDILine(x,y,x,0,pe);
-			m_drawing.Add(new GDIText(x,y,Convert.ToString(Math.Round(CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.FORCE,(float)c.Intensity),3)),
+			m_drawing.Add(new GDIText(x,y,Convert.ToString(Math.Round(CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.UFORCE,(float)c.Intensity),3)),
                   fSize,"Arial",FontStyle.Regular));
 			m_drawing.Add(line);
 		}
@@ -317,9 +312,9 @@ namespace EC4_Beam_UI.Views
 			GDILine line1		= new GDILine(x+width,h2,x+width,0,pe);
 			GDILine line2		= new GDILine(x,h1,x+width,h2,pe1);
 
-			m_drawing.Add(new GDIText(x,h1,Convert.ToString(Math.Round(CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.FORCE_PER_LENGTH,(float)d.Height1),3)),
+			m_drawing.Add(new GDIText(x,h1,Convert.ToString(Math.Round(CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.UFORLEN,(float)d.Height1),3)),
                   fSize,"Arial",FontStyle.Regular));
-			m_drawing.Add(new GDIText(x+width,h2,Convert.ToString(Math.Round(CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.FORCE_PER_LENGTH,(float)d.Height2),3)),
+			m_drawing.Add(new GDIText(x+width,h2,Convert.ToString(Math.Round(CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.UFORLEN,(float)d.Height2),3)),
                   fSize,"Arial",FontStyle.Regular));
 
 			m_drawing.Add(line);
@@ -520,7 +515,7 @@ namespace EC4_Beam_UI.Views
 			{
 				// The X axis ends at the last mesh node, which assumes MeshedModel has at least
 				// one node.
-				Chart.ChartArea.AxisX.Max	= CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.LENGTH,
+				Chart.ChartArea.AxisX.Max	= CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.ULENGTH,
                                           (float)Beam.MeshedModel.Nodes[Beam.MeshedModel.Nodes.Length-1]);
 				Chart.ChartArea.AxisY.AutoMin = true;
 				ChartDataSeriesCollection list = Chart.ChartGroups.Group0.ChartData.SeriesList;
@@ -579,11 +574,11 @@ namespace EC4_Beam_UI.Views
 				Chart.ChartArea.AxisX.ValueLabels.Clear();
 				for(int i=0;i<Beam.MeshedModel.Nodes.Length;i++)
 				{
-					s1.X[i]			= CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.LENGTH,(float)Beam.MeshedModel.Nodes[i]);
+					s1.X[i]			= CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.ULENGTH,(float)Beam.MeshedModel.Nodes[i]);
 					
 					Chart.ChartArea.AxisX.ValueLabels.Add(
-                     CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.LENGTH,(float)Beam.MeshedModel.Nodes[i]),
-                     Convert.ToString(CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.LENGTH,Math.Round(Beam.MeshedModel.Nodes[i],Global_Classes.CCS_Number.X_Plot_mm_Decimals))));
+                     CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.ULENGTH,(float)Beam.MeshedModel.Nodes[i]),
+                     Convert.ToString(CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.ULENGTH,Math.Round(Beam.MeshedModel.Nodes[i],Global_Classes.CCS_Number.X_Plot_mm_Decimals))));
 					s1.Y[i]			= 0;
 				}
 				return s1;
@@ -611,7 +606,7 @@ namespace EC4_Beam_UI.Views
 
 				for(int i=0;i<s1.PointData.Length;i++)
 				{
-					s1.X[i]			= CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.LENGTH,(float)Beam.BeamSupports[i].Position.X);
+					s1.X[i]			= CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.ULENGTH,(float)Beam.BeamSupports[i].Position.X);
 					s1.Y[i]			= 0;
 				}
 				return s1;
@@ -644,7 +639,7 @@ namespace EC4_Beam_UI.Views
 			{
 				// Order matters: both groups are cleared first, then nodes and supports are added
 				// back. Result curves from later Draw events are then added on top.
-				Chart.ChartArea.AxisX.Max	= CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.LENGTH,
+				Chart.ChartArea.AxisX.Max	= CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.ULENGTH,
                                           (float)Beam.MeshedModel.Nodes[Beam.MeshedModel.Nodes.Length-1]);
 				Chart.Header.Text = label;
 				ChartDataSeriesCollection list = Chart.ChartGroups.Group0.ChartData.SeriesList;
@@ -862,8 +857,8 @@ namespace EC4_Beam_UI.Views
 			double valX				= 0;
 			double valY				= 0;
 			((frmOGLDesigner)_view).c1Chart1.ChartGroups.Group0.CoordToDataCoord(e.X,e.Y,ref valX,ref valY);	
-			r_workspace.PickInChart(CCS_UNITS.U_E2I(DERIVATIVE_PHYSICAL_UNITS.LENGTH,(float)valX),
-               CCS_UNITS.U_E2I(DERIVATIVE_PHYSICAL_UNITS.LENGTH,(float)valY));
+			r_workspace.PickInChart(CCS_UNITS.U_E2I(DERIVATIVE_PHYSICAL_UNITS.ULENGTH,(float)valX),
+               CCS_UNITS.U_E2I(DERIVATIVE_PHYSICAL_UNITS.ULENGTH,(float)valY));
 		}
 
 		private void r_workspace_BeforeSaveEvent(object sender, System.EventArgs e)

@@ -8,8 +8,6 @@ using PriveVex.VectorGraphs.GraphicsSurface;
 using PriveVex.VectorGraphs.GDIDesigner;
 
 using PriveVex.Framework.ApplicationSystem;
-using EC4.Common;
-using EC4.UICommon;
 using EC4.BaseTypes;
 
 namespace EC4_Beam_UI.Views

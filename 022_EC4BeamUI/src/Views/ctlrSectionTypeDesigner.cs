@@ -3,33 +3,17 @@ using System.Drawing;
 using System.Windows.Forms;
 
 // Framework reference(s)
-using PriveVex.Constants;
 using PriveVex.Common.IO;
-using PriveVex.Configuration;
-using PriveVex.Core;
 using PriveVex.Common.Listeners;
-using PriveVex.UIToolkit.UIProperties;
-using PriveVex.UIToolkit.UIProperties.Controls;
-using PriveVex.UIToolkit.UIProperties.Controls.Widgets.PropertyGrid;
-using PriveVex.UIToolkit.UIProperties.Controls.Widgets.Composite;
 using PriveVex.UIToolkit.UICommon.Commands;
-using PriveVex.UIToolkit.UICommon.Mediators;
 using PriveVex.UIToolkit.UIProcess;
-using PriveVex.UIToolkit.UICommon.UIEvents;
-using PriveVex.UIToolkit.Mvc;
-using PriveVex.Framework.UIFactories;
 using PriveVex.Framework.ApplicationSystem.ApplicationManager;
-using PriveVex.Geometry;
 using PriveVex.Common;
-using PriveVex.Configuration;
 using PriveVex.Windows.Forms;
 using PriveVex.VectorGraphs;
 using PriveVex.VectorGraphs.Drawing.Shape;
 using PriveVex.VectorGraphs.Drawing;
 using PriveVex.VectorGraphs.GraphicsSurface;
-using PriveVex.Mathematics;
-using PriveVex.Math2D;
-using PriveVex.Factory;
 
 using EC4_UI;
 using EC4.BaseTypes;

@@ -18,7 +18,6 @@ namespace EC4_Beam_UI.Views
 	using DevExpress.XtraPrinting;
 
 	using PriveVex.UIToolkit.UIProcess;
-	using PriveVex.UIToolkit.ViewProcess;
 
 	using EC4_UI.Events;
 	using EC4.BaseTypes;
@@ -185,7 +184,7 @@ namespace EC4_Beam_UI.Views
 			this.panelOGL.GeometryData = null;
 			this.panelOGL.ImeMode = ((System.Windows.Forms.ImeMode)(resources.GetObject("panelOGL.ImeMode")));
 			this.panelOGL.Location = ((System.Drawing.Point)(resources.GetObject("panelOGL.Location")));
-			this.panelOGL.Mouse_Mode = ElleDor.OGL_MOUSE_MODE.MM_REGULAR;
+			this.panelOGL.Mouse_Mode = ElleDor.OGL_MOUSE_MODE.NONE;
 			this.panelOGL.Name = "panelOGL";
 			this.panelOGL.OrthoZoom = 0.4F;
 			this.panelOGL.RightToLeft = ((System.Windows.Forms.RightToLeft)(resources.GetObject("panelOGL.RightToLeft")));
@@ -453,24 +452,24 @@ namespace EC4_Beam_UI.Views
 
 		private void OGL_zoom_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
 		{
-			panelOGL.Mouse_Mode = OGL_MOUSE_MODE.MM_ZOOMING;
+			panelOGL.Mouse_Mode = OGL_MOUSE_MODE.ZOOM;
 		}
 
 		private void OGL_Orbit_Horizontally_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
 		{
 			// Orbiting horizontally turns the view about the Y axis, and orbiting vertically turns
 			// it about the X axis.
-			panelOGL.Mouse_Mode = OGL_MOUSE_MODE.MM_ROTATING_Y;
+			panelOGL.Mouse_Mode = OGL_MOUSE_MODE.ORBIT_HORIZONTALLY;
 		}
 
 		private void OGL_Orbit_Vertically_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
 		{
-			panelOGL.Mouse_Mode = OGL_MOUSE_MODE.MM_ROTATING_X;
+			panelOGL.Mouse_Mode = OGL_MOUSE_MODE.ORBIT_VERTICALLY;
 		}
 
 		private void OGL_Orbit_Pan_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
 		{
-			panelOGL.Mouse_Mode = OGL_MOUSE_MODE.MM_PANNING;
+			panelOGL.Mouse_Mode = OGL_MOUSE_MODE.PAN;
 		}
 		#endregion
 		#region Edit GDI Controls

@@ -10,16 +10,9 @@ namespace EC4_Beam_UI.Views
     using PriveVex.Common;
 	using PriveVex.UIToolkit.UIProcess;
 	using PriveVex.Common.Listeners;
-	using PriveVex.UIToolkit.UIProperties;
-	using PriveVex.UIToolkit.UIProcess.Widgets;
-	using PriveVex.UIToolkit.UIProperties.Controls;
-	using PriveVex.UIToolkit.UIProcess.Widgets.PropDlg;
-	using PriveVex.UIToolkit.UIProperties.Controls.Widgets.PropertyGrid;
-	using PriveVex.UIToolkit.UIProperties.Controls.Widgets.Composite;
     using PriveVex.VectorGraphs.GraphicsSurface;
     using PriveVex.VectorGraphs;
     using EC4_UI;
-    using PriveVex.Framework.UIFactories;
     using PriveVex.VectorGraphs;
     using PriveVex.VectorGraphs.Serialization;
     #endregion

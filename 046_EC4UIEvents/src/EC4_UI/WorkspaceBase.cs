@@ -391,7 +391,7 @@ namespace EC4_UI
 	{
 		System.Collections.ArrayList _selections = null;
 
-		public EC4SelectionElement(object[] selections)
+		public EC4SelectionElement(params object[] selections)
 		{
 			_selections = new System.Collections.ArrayList(selections);
 		}

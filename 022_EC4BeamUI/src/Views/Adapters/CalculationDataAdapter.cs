@@ -1,7 +1,5 @@
 using System;
 using System.Data;
-using PriveVex.Framework.Common;
-using PriveVex.Framework.Component;
 using EC4_Beam;
 using EC4_Beam.EC4BeamApp;
 using EC4.BaseTypes;
@@ -127,19 +125,19 @@ namespace EC4_Beam_UI.Views.Adapters
 
             if( (m_SelectedCrackedOrNot == crackedYes) && (m_SelectedRedistributeOrNot == redistYes) )
             {
-                r = RUN_TAG.Composite_CrackedSectionSlipRedistDegRigi;
+                r = RUN_TAG.REDISTRIBUTE_CRACKED;
             }
             else if( (m_SelectedCrackedOrNot == crackedNo) && (m_SelectedRedistributeOrNot == redistYes) )
             {
-                r = RUN_TAG.Composite_UncrackedSectionSlipRedistDegRigi;
+                r = RUN_TAG.REDISTRIBUTE_NON_CRACKED;
             }
             else if( (m_SelectedCrackedOrNot == crackedYes) && (m_SelectedRedistributeOrNot == redistNo) )
             {
-                r = RUN_TAG.Composite_CrackedSectionSlipDegRigi;
+                r = RUN_TAG.RUN_ALL_CRACKED;
             }
             else if( (m_SelectedCrackedOrNot == crackedNo) && (m_SelectedRedistributeOrNot == redistNo) )
             {
-                r = RUN_TAG.Composite_UncrackedSectionSlipDegRigi;
+                r = RUN_TAG.RUN_ALL_NON_CRACKED;
             }
 
             Beam.SetRunTag( r );
@@ -191,22 +189,22 @@ namespace EC4_Beam_UI.Views.Adapters
 		{
             if ( Beam != null )
             {
-                if (Beam.RunTag == RUN_TAG.Composite_CrackedSectionSlipRedistDegRigi)
+                if (Beam.RunTag == RUN_TAG.REDISTRIBUTE_CRACKED)
                 {
                     m_SelectedCrackedOrNot = crackedYes;
                     m_SelectedRedistributeOrNot = redistYes;
                 }
-                else if (Beam.RunTag == RUN_TAG.Composite_UncrackedSectionSlipRedistDegRigi)
+                else if (Beam.RunTag == RUN_TAG.REDISTRIBUTE_NON_CRACKED)
                 {
                     m_SelectedCrackedOrNot = crackedNo;
                     m_SelectedRedistributeOrNot = redistYes;
                 }
-                else if (Beam.RunTag == RUN_TAG.Composite_CrackedSectionSlipDegRigi)
+                else if (Beam.RunTag == RUN_TAG.RUN_ALL_CRACKED)
                 {
                     m_SelectedCrackedOrNot = crackedYes;
                     m_SelectedRedistributeOrNot = redistNo;
                 }
-                else if (Beam.RunTag == RUN_TAG.Composite_UncrackedSectionSlipDegRigi)
+                else if (Beam.RunTag == RUN_TAG.RUN_ALL_NON_CRACKED)
                 {
                     m_SelectedCrackedOrNot = crackedNo;
                     m_SelectedRedistributeOrNot = redistNo;

@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using System.Collections;
 using System.Drawing;
 using System.Data;
-using PriveVex.Core;
 
 using EC4.BaseTypes;
 using EC4_Beam;
@@ -317,11 +316,11 @@ namespace EC4_Beam_UI.Views.Adapters
 			if( no_failure )
 			{
 				PlotAdverseShearCombination(bad_combination.Name, RM.GetString("MSG_SHEAR_FAILED_COMBINATION") + ": " + bad_combination.Name );
-				PostMessage(PriveVex.Common.Messenger.SeverityType.INFORMATION, "", "", RM.GetString("MSG_SHEAR_FAILED_COMBINATION") + bad_combination.Name, ""); 
+				PostMessage(PriveVex.Common.Messenger.SeverityType.Information, "", "", RM.GetString("MSG_SHEAR_FAILED_COMBINATION") + bad_combination.Name, ""); 
 			}
 			else
 			{
-				PostMessage(PriveVex.Common.Messenger.SeverityType.INFORMATION, "", "", RM.GetString("MSG_SHEAR_ALL_PASSED"), ""); 
+				PostMessage(PriveVex.Common.Messenger.SeverityType.Information, "", "", RM.GetString("MSG_SHEAR_ALL_PASSED"), ""); 
 			}
 			// This is recorded even when nothing is plotted, so Init reruns the shear search on
 			// the next visit to the force and shear page.
@@ -338,11 +337,11 @@ namespace EC4_Beam_UI.Views.Adapters
 			if( no_failure )
 			{
 				PlotAdverseBendingCombination(bad_combination.Name, RM.GetString("MSG_BENDING_FAILED_COMBINATION") + ": " + bad_combination.Name );
-				PostMessage(PriveVex.Common.Messenger.SeverityType.INFORMATION, "", "", RM.GetString("MSG_BENDING_FAILED_COMBINATION") + bad_combination.Name, ""); 
+				PostMessage(PriveVex.Common.Messenger.SeverityType.Information, "", "", RM.GetString("MSG_BENDING_FAILED_COMBINATION") + bad_combination.Name, ""); 
 			}
 			else
 			{
-				PostMessage(PriveVex.Common.Messenger.SeverityType.INFORMATION, "", "", RM.GetString("MSG_BENDING_ALL_PASSED"), ""); 
+				PostMessage(PriveVex.Common.Messenger.SeverityType.Information, "", "", RM.GetString("MSG_BENDING_ALL_PASSED"), ""); 
 			}
 			m_SelForceShearCheck = SelFSCH.Bending;
 		}

@@ -2,7 +2,6 @@ using System;
 using System.Data;
 
 using PriveVex.UIToolkit.UICommon;
-using PriveVex.UIToolkit.UIFactories;
 
 using Global_Classes;
 using EC4_Beam;
@@ -59,24 +58,24 @@ namespace EC4_Beam_UI.Views.Adapters
 		// Constructors
 		public ConnectorRegionsAdapter(EC4BeamApplication beamApp) : base(beamApp)
 		{
-			m_Table.AddColumn(Res.GetString("NAME_NAME"), typeof(string), DERIVATIVE_PHYSICAL_UNITS.String);
-			m_Table.AddColumn(Res.GetString("NAME_POSITION"), typeof(double), DERIVATIVE_PHYSICAL_UNITS.Length);
-			m_Table.AddColumn(Res.GetString("NAME_LENGTH"), typeof(double), DERIVATIVE_PHYSICAL_UNITS.Length);
-			m_Table.AddColumn(Res.GetString("NAME_INTERVAL_ALONG_BEAM"), typeof(double), DERIVATIVE_PHYSICAL_UNITS.Length);
-			m_Table.AddColumn(Res.GetString("NAME_INTERVAL_TRANSVERSAL"), typeof(double), DERIVATIVE_PHYSICAL_UNITS.Length);
-			m_Table.AddColumn(Res.GetString("NAME_ROWS"), typeof(int), DERIVATIVE_PHYSICAL_UNITS.String);
+			m_Table.AddColumn(Res.GetString("NAME_NAME"), typeof(string), DERIVATIVE_PHYSICAL_UNITS.UNDEFINED);
+			m_Table.AddColumn(Res.GetString("NAME_POSITION"), typeof(double), DERIVATIVE_PHYSICAL_UNITS.ULENGTH);
+			m_Table.AddColumn(Res.GetString("NAME_LENGTH"), typeof(double), DERIVATIVE_PHYSICAL_UNITS.ULENGTH);
+			m_Table.AddColumn(Res.GetString("NAME_INTERVAL_ALONG_BEAM"), typeof(double), DERIVATIVE_PHYSICAL_UNITS.ULENGTH);
+			m_Table.AddColumn(Res.GetString("NAME_INTERVAL_TRANSVERSAL"), typeof(double), DERIVATIVE_PHYSICAL_UNITS.ULENGTH);
+			m_Table.AddColumn(Res.GetString("NAME_ROWS"), typeof(int), DERIVATIVE_PHYSICAL_UNITS.UNDEFINED);
 			// The name is the key, so two regions with the same name cannot both be listed, and
 			// lookups by name find the first match.
 			m_Table.PrimaryKey = new DataColumn[] { m_Table.Table.Columns[0] };
 
 			m_ConnectorsList = new CCS_Table();
-			m_ConnectorsList.AddColumn("ID", typeof(string), DERIVATIVE_PHYSICAL_UNITS.String);
-			m_ConnectorsList.AddColumn("TotalHeight", typeof(double), DERIVATIVE_PHYSICAL_UNITS.Length);
-			m_ConnectorsList.AddColumn("BodyDiameter", typeof(double), DERIVATIVE_PHYSICAL_UNITS.Length);
-			m_ConnectorsList.AddColumn("HeadDiameter", typeof(double), DERIVATIVE_PHYSICAL_UNITS.Length);
-			m_ConnectorsList.AddColumn("WeldBaseWidth", typeof(double), DERIVATIVE_PHYSICAL_UNITS.Length);
-			m_ConnectorsList.AddColumn("HeadHeight", typeof(double), DERIVATIVE_PHYSICAL_UNITS.Length);
-			m_ConnectorsList.AddColumn("WeldHeight", typeof(double), DERIVATIVE_PHYSICAL_UNITS.Length);
+			m_ConnectorsList.AddColumn("ID", typeof(string), DERIVATIVE_PHYSICAL_UNITS.UNDEFINED);
+			m_ConnectorsList.AddColumn("TotalHeight", typeof(double), DERIVATIVE_PHYSICAL_UNITS.ULENGTH);
+			m_ConnectorsList.AddColumn("BodyDiameter", typeof(double), DERIVATIVE_PHYSICAL_UNITS.ULENGTH);
+			m_ConnectorsList.AddColumn("HeadDiameter", typeof(double), DERIVATIVE_PHYSICAL_UNITS.ULENGTH);
+			m_ConnectorsList.AddColumn("WeldBaseWidth", typeof(double), DERIVATIVE_PHYSICAL_UNITS.ULENGTH);
+			m_ConnectorsList.AddColumn("HeadHeight", typeof(double), DERIVATIVE_PHYSICAL_UNITS.ULENGTH);
+			m_ConnectorsList.AddColumn("WeldHeight", typeof(double), DERIVATIVE_PHYSICAL_UNITS.ULENGTH);
 			m_ConnectorsList.PrimaryKey = new DataColumn[] { m_ConnectorsList.Table.Columns[0] };
 		}
 

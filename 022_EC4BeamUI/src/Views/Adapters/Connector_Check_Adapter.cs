@@ -5,42 +5,21 @@ using System.Text;
 using System.Windows.Forms;
 
 using PriveVex.Common;
-using PriveVex.ViewProcess;
-using PriveVex.ViewProcess.Serialization;
 using PriveVex.Windows.Forms;
-using PriveVex.VectorGraphs.GDIDesigner;
 using Global_Classes;
 using C1.Win.C1Chart;
 
 using EC4;
 using EC4.BaseTypes;
-using EC4.Parameters;
-using EC4.Settings;
-using EC4.Common;
-using EC4.EC3_EN1993_1_1;
-using EC4.EC3_EN1993_1_1.IProfiles;
-using EC4.EC3_EN1993_1_1.Rolled_Sections;
-using EC4.EC3_EN1993_1_1.Welded_Sections;
-using EC4.EC4_EN1994_1_1;
-using EC4.EC4_EN1994_1_1.Reinforcement_Design_Data;
 using EC4.Tools.Tool_Connectors;
 using EC4.Tools.Tool_Connectors.Objects_Connectors;
 
 using EC4_UI;
-using EC4_UI.Data;
-using EC4_UI.DrawUI;
 using EC4_UI.Events;
-using EC4_UI.Serialization;
 
 using EC4_Beam.Construction_Data_Structure;
 using EC4_Beam.EC4BeamApp;
 using EC4_Beam.Construction_Data_Structure.Leaf_Children;
-using EC4_Beam.Construction_Data_Structure.Supporting_Objects;
-using EC4_Beam.Constructor;
-using EC4_Beam.Views;
-using EC4_Beam.Views.UI;
-using EC4_Beam.Views.UserInteraction.Wizard;
-using EC4_Beam_UI.Views.Serialization;
 using EC4_Beam.Operation_Objects;
 
 namespace EC4_Beam_UI.Views.Adapters
@@ -275,7 +254,7 @@ namespace EC4_Beam_UI.Views.Adapters
 				{
 					// Only composite-phase combinations that are not short-term are offered for
 					// the check.
-					if (((Combination)Beam.BeamULSCombinations[i]).Phase == CONSTRUCTION_PHASE.COMPOSITE_FC && ((Combination)Beam.BeamULSCombinations[i]).Type != COMB_TYPE.SHORT_TERM)
+					if (((Combination)Beam.BeamULSCombinations[i]).Phase == CONSTRUCTION_PHASE.MIXED && ((Combination)Beam.BeamULSCombinations[i]).Type != COMB_TYPE.SHORT_TERM)
 					{
 						m_CombinationList.Rows.Add(Beam.BeamULSCombinations[i].Name);
 					}
@@ -319,7 +298,7 @@ namespace EC4_Beam_UI.Views.Adapters
 			CALCULATION_METHOD method = m_Connector_Check.CalculationMethod;
 
 			// Any method other than elastic is reported as plastic.
-			if (method == CALCULATION_METHOD.ELASTIC)
+			if (method == CALCULATION_METHOD.ELASTIC_THEORY)
 			{
 				CheckMethodText = Res.GetString("MSG_CONNECTOR_CALCULATION_METHOD_ELASTIC");
 			}

@@ -3,11 +3,7 @@ using System.Text;
 using EC4_Beam.EC4BeamApp;
 using EC4_Beam;
 using EC4_Beam.Operation_Objects;
-using EC4_UI.Res;
-using EC4_UI.Steel;
-using EC4_Beam.Operation_Objects.Stress_Strain_Diagrams;
 
-using PriveVex.ApplicationSystem;
 using DevExpress.Utils;
 using DevExpress.XtraGrid.Views.Grid;
 
@@ -15,14 +11,11 @@ using System.Data;
 using System.Drawing;
 using System.Drawing.Imaging;
 
-using PriveVex.Reports.Controls;
 
 using Global_Classes;
 
-using EC4_Beam.Construction_Data_Structure.Composite;
 using EC4_Beam.Construction_Data_Structure.Leaf_Children;
 
-using Envelope_Calculations;
 
 namespace EC4_Beam_UI.Views.Adapters
 {
@@ -106,7 +99,7 @@ namespace EC4_Beam_UI.Views.Adapters
             {
                 // Only combinations in the composite phase are offered, so the list can be shorter
                 // than BeamSLSCombinations.
-                if (((Combination)Beam.BeamSLSCombinations[i]).Phase == EC4.BaseTypes.CONSTRUCTION_PHASE.Composite)
+                if (((Combination)Beam.BeamSLSCombinations[i]).Phase == EC4.BaseTypes.CONSTRUCTION_PHASE.MIXED)
                     m_CombinationList.Rows.Add(Beam.BeamSLSCombinations[i].Name);
             }
 

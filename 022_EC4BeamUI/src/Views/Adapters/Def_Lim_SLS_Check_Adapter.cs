@@ -4,11 +4,7 @@ using System.Text;
 using EC4_Beam.EC4BeamApp;
 using EC4_Beam;
 using EC4_Beam.Operation_Objects;
-using EC4_UI.Res;
-using EC4_UI.Steel;
-using EC4_Beam.Operation_Objects.Stress_Strain_Diagrams;
 
-using PriveVex.ApplicationSystem;
 using DevExpress.Utils;
 using DevExpress.XtraGrid.Views.Grid;
 
@@ -16,11 +12,9 @@ using System.Data;
 using System.Drawing;
 using System.Drawing.Imaging;
 
-using PriveVex.Reports.Controls;
 
 using Global_Classes;
 
-using EC4_Beam.Construction_Data_Structure.Composite;
 using EC4_Beam.Construction_Data_Structure.Leaf_Children;
 
 namespace EC4_Beam_UI.Views.Adapters

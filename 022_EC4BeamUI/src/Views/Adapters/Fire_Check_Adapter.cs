@@ -9,19 +9,10 @@ using EC4_UI;
 using EC4_UI.Events;
 using System.Drawing;
 using EC4_Beam.Operation_Objects;
-using ReportTool.WindowsForms;
 using System.Windows.Forms;
 using Global_Classes;
 using EC4_Beam.Construction_Data_Structure.Leaf_Children;
-using EC4_Beam.Construction_Data_Structure.Collections_Template;
-using EC4_Beam.Construction_Data_Structure.Collections;
 using EC4_Beam.Construction_Data_Structure.Section;
-using EC4_Beam.Construction_Data_Structure.Materials.Steel_Classes;
-using EC4_Beam.Construction_Data_Structure.Materials.Main_Structure;
-using EC4_Beam.Construction_Data_Structure.Materials.Reinforcement;
-using EC4_Beam.Construction_Data_Structure.Materials.Structural_Steel;
-using EC4_Beam.Construction_Data_Structure.Load_Class;
-using EC4_Beam.Construction_Data_Structure.Load_Class.SubClasses;
 using EC4_Beam.Meshed_Data_Structure;
 
 namespace EC4_Beam_UI.Views.Adapters
@@ -321,7 +312,7 @@ namespace EC4_Beam_UI.Views.Adapters
             // Init fills m_TimesList. The primary key on the time column means duplicate times
             // cannot be added.
             m_CombinationList.Columns.Add("code");
-            this.m_TimesList.AddColumn("code", typeof(double), DERIVATIVE_PHYSICAL_UNITS.TIME);
+            this.m_TimesList.AddColumn("code", typeof(double), DERIVATIVE_PHYSICAL_UNITS.UTIME);
             this.m_TimesList.PrimaryKey = new DataColumn[] { this.m_TimesList.Table.Columns[0] };
             m_ForcesList.Columns.Add("code");
             m_ForcesList.Rows.Add(new object[] { FORCE_V });
@@ -333,7 +324,7 @@ namespace EC4_Beam_UI.Views.Adapters
                 m_SelectedForce = FORCE_V;
                 for (int i = 0; i < base.Beam.BeamULSCombinations.NumberOfChildren; i++)
                 {
-                    if (base.Beam.BeamULSCombinations[i].Type == COMB_TYPE.FIRE_COMBINATION)
+                    if (base.Beam.BeamULSCombinations[i].Type == COMB_TYPE.FIRE)
                     {
                         m_CombinationList.Rows.Add(new object[] { base.Beam.BeamULSCombinations[i].Name });
                     }
@@ -369,7 +360,7 @@ namespace EC4_Beam_UI.Views.Adapters
                     // matches, the check is skipped and the plot below shows the previous results.
                     for (int i = 0; i < base.Beam.TimesTable.Rows.Count; i++)
                     {
-                        if ((double)base.Beam.TimesTable.Rows[i][0] == CCS_UNITS.U_E2I(DERIVATIVE_PHYSICAL_UNITS.TIME,m_Selected_Time_Connectors))
+                        if ((double)base.Beam.TimesTable.Rows[i][0] == CCS_UNITS.U_E2I(DERIVATIVE_PHYSICAL_UNITS.UTIME,m_Selected_Time_Connectors))
                         {
                             m_Connector_Check.RunCheck(ref comb, i);
                             break;
@@ -394,7 +385,7 @@ namespace EC4_Beam_UI.Views.Adapters
             CONNECTOR_CALCULATION_TYPES calcType = m_Connector_Check.CalculationMethod;
 
             this.StartGridDraw(m_ConnectorRes);
-            DoBeforeDrawing(Res.GetString("NAME_CONNECTOR_FIRE_CHECK") + CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.TIME, m_Selected_Time).ToString() + " " + CCS_UNITS.GetUnitsLabel(DERIVATIVE_PHYSICAL_UNITS.TIME, "") + ", " + Res.GetString("NAME_COMBINATION") + ": " + this.Selected_Combination, PLOT_TYPE.FIRE);
+            DoBeforeDrawing(Res.GetString("NAME_CONNECTOR_FIRE_CHECK") + CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.UTIME, m_Selected_Time).ToString() + " " + CCS_UNITS.GetUnitsLabel(DERIVATIVE_PHYSICAL_UNITS.UTIME, "") + ", " + Res.GetString("NAME_COMBINATION") + ": " + this.Selected_Combination, PLOT_TYPE.FIRE);
             Draw(m_ConnectorRes, System.Drawing.Color.Red, Res.GetString("NAME_REQUIRED"), PLOT_TYPE.FIRE);
             Draw(m_ConnectorRes_for_Class_1, System.Drawing.Color.Plum, Res.GetString("NAME_REQUIRED_FOR_CLASS_1"), PLOT_TYPE.FIRE);
             Draw(m_CurrentConnectors, System.Drawing.Color.Green, Res.GetString("NAME_CURRENT"), PLOT_TYPE.FIRE);
@@ -418,7 +409,7 @@ namespace EC4_Beam_UI.Views.Adapters
                 // earlier LTB results are replotted.
                 for (int i = 0; i < base.Beam.TimesTable.Rows.Count; i++)
                 {
-                    if ((double)base.Beam.TimesTable.Rows[i][0] == CCS_UNITS.U_E2I(DERIVATIVE_PHYSICAL_UNITS.TIME,m_Selected_Time_LTB))
+                    if ((double)base.Beam.TimesTable.Rows[i][0] == CCS_UNITS.U_E2I(DERIVATIVE_PHYSICAL_UNITS.UTIME,m_Selected_Time_LTB))
                     {
                         m_LTBCheck.RunCheck(ref comb, i);
                         break;
@@ -441,7 +432,7 @@ namespace EC4_Beam_UI.Views.Adapters
             // the first LTB run.
             if (m_Positive_results != null && m_Negative_results != null)
             {
-                DoBeforeDrawing(Res.GetString("NAME_LTB_FIRE_CHECK") + CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.TIME, m_Selected_Time).ToString() + " " + CCS_UNITS.GetUnitsLabel(DERIVATIVE_PHYSICAL_UNITS.TIME, "") + ", " + Res.GetString("NAME_COMBINATION") + ": " + this.Selected_Combination, PLOT_TYPE.FIRE);
+                DoBeforeDrawing(Res.GetString("NAME_LTB_FIRE_CHECK") + CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.UTIME, m_Selected_Time).ToString() + " " + CCS_UNITS.GetUnitsLabel(DERIVATIVE_PHYSICAL_UNITS.UTIME, "") + ", " + Res.GetString("NAME_COMBINATION") + ": " + this.Selected_Combination, PLOT_TYPE.FIRE);
 
                 this.StartGridDraw(m_Positive_results);
 
@@ -454,7 +445,7 @@ namespace EC4_Beam_UI.Views.Adapters
                 bool valid = false;
                 // A failed read of the acting moment raises the event, but drawing still continues
                 // with whatever array came back.
-                PointF[] res = r_BeamApp.KernelFacade.Results.PlotForces(RESULT_SOURCE.FIRE_CHECK, FORCES_SELECTOR.M_z, this.GetSelectedCombinationIndex(this.Selected_Combination), out valid);
+                PointF[] res = r_BeamApp.KernelFacade.Results.PlotForces(RESULT_SOURCE.FIRE_CHECK, FORCES_SELECTOR.MZ, this.GetSelectedCombinationIndex(this.Selected_Combination), out valid);
                 if (!valid)
                 {
                     if (this.ResultsFileReadFailedEvent != null)
@@ -478,7 +469,7 @@ namespace EC4_Beam_UI.Views.Adapters
             m_Selected_Plot = SELECTED_PLOT.REGULAR;
             FORCES_SELECTOR selectetedForce = GetSelectedForce();
             bool valid = false;
-            if (selectetedForce == FORCES_SELECTOR.M_z)
+            if (selectetedForce == FORCES_SELECTOR.MZ)
             {
                 //NEW IMPLEMENTATION - TEMPERATURE DEPENDENT MEMBERS OF PLASTIC RECORD ARE SAVED - SO THEY ARE DIRECTLY READ (ONLY MTA,RD and MINUS VERSION ARE SAVED!)
                 PointF[][] m_eff = r_BeamApp.KernelFacade.Results.PlotPlasticResultsFire(FIRE_SELECTOR.MtEfRd, GetSelectedFireCombinationIndex(Selected_Combination), this.Beam.TimesTable.Rows.Count, out valid);
@@ -513,7 +504,7 @@ namespace EC4_Beam_UI.Views.Adapters
                         this.ResultsFileReadFailedEvent(this, EventArgs.Empty);
                     }
                 }
-                PointF[] mz = r_BeamApp.KernelFacade.Results.PlotForces(RESULT_SOURCE.FIRE_CHECK, FORCES_SELECTOR.M_z, this.GetSelectedCombinationIndex(Selected_Combination), out valid);
+                PointF[] mz = r_BeamApp.KernelFacade.Results.PlotForces(RESULT_SOURCE.FIRE_CHECK, FORCES_SELECTOR.MZ, this.GetSelectedCombinationIndex(Selected_Combination), out valid);
                 if (!valid)
                 {
                     if (this.ResultsFileReadFailedEvent != null)
@@ -521,7 +512,7 @@ namespace EC4_Beam_UI.Views.Adapters
                         this.ResultsFileReadFailedEvent(this, EventArgs.Empty);
                     }
                 }
-                DoBeforeDrawing(Res.GetString("NAME_FIRE_CHECK_MZ") + CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.TIME, m_Selected_Time).ToString() + " " + CCS_UNITS.GetUnitsLabel(DERIVATIVE_PHYSICAL_UNITS.TIME, "") + ", " + Res.GetString("NAME_COMBINATION") + ": " + this.Selected_Combination, PLOT_TYPE.FIRE);
+                DoBeforeDrawing(Res.GetString("NAME_FIRE_CHECK_MZ") + CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.UTIME, m_Selected_Time).ToString() + " " + CCS_UNITS.GetUnitsLabel(DERIVATIVE_PHYSICAL_UNITS.UTIME, "") + ", " + Res.GetString("NAME_COMBINATION") + ": " + this.Selected_Combination, PLOT_TYPE.FIRE);
 
                 this.StartGridDraw(mz);
                 Draw(mz, System.Drawing.Color.Green, Res.GetString("NAME_MZ"), PLOT_TYPE.FIRE);
@@ -531,7 +522,7 @@ namespace EC4_Beam_UI.Views.Adapters
                 // no row, only the acting moment appears.
                 for (int i = 0; i < base.Beam.TimesTable.Rows.Count; i++)
                 {
-                    if ((double)base.Beam.TimesTable.Rows[i][0] == CCS_UNITS.U_E2I(DERIVATIVE_PHYSICAL_UNITS.TIME, this.m_Selected_Time))
+                    if ((double)base.Beam.TimesTable.Rows[i][0] == CCS_UNITS.U_E2I(DERIVATIVE_PHYSICAL_UNITS.UTIME, this.m_Selected_Time))
                     {
                         string idName = RM.GetString("NAME_MOMENT_ULTIMUM_PLUS");  // ultimate moment resistance (+)
                         string idName2 = RM.GetString("NAME_MOMENT_ULTIMUM_MINUS"); // ultimate moment resistance (-)
@@ -559,9 +550,9 @@ namespace EC4_Beam_UI.Views.Adapters
             }
             else
             {
-                if (selectetedForce == FORCES_SELECTOR.V_z) // "V"
+                if (selectetedForce == FORCES_SELECTOR.FY) // "V"
                 {
-                    PointF[] res = this.r_BeamApp.KernelFacade.Results.PlotForces(RESULT_SOURCE.FIRE_CHECK, FORCES_SELECTOR.V_z, GetSelectedCombinationIndex(this.Selected_Combination), out valid);
+                    PointF[] res = this.r_BeamApp.KernelFacade.Results.PlotForces(RESULT_SOURCE.FIRE_CHECK, FORCES_SELECTOR.FY, GetSelectedCombinationIndex(this.Selected_Combination), out valid);
 
                     bool validWeb = false;
                     bool validWebMin = false;
@@ -571,14 +562,14 @@ namespace EC4_Beam_UI.Views.Adapters
                     PointF[][] m_V_zRd_web_min = r_BeamApp.KernelFacade.Results.PlotWebbucklingFire(out validWebMin, GetSelectedFireCombinationIndex(this.Selected_Combination), Beam.TimesTable.Rows.Count);
 
                     this.StartGridDraw(res);
-                    DoBeforeDrawing(Res.GetString("NAME_FIRE_CHECK_V") + CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.TIME, m_Selected_Time).ToString() + " " + CCS_UNITS.GetUnitsLabel(DERIVATIVE_PHYSICAL_UNITS.TIME, "") + ", " + Res.GetString("NAME_COMBINATION") + ": " + this.Selected_Combination, PLOT_TYPE.FIRE);
+                    DoBeforeDrawing(Res.GetString("NAME_FIRE_CHECK_V") + CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.UTIME, m_Selected_Time).ToString() + " " + CCS_UNITS.GetUnitsLabel(DERIVATIVE_PHYSICAL_UNITS.UTIME, "") + ", " + Res.GetString("NAME_COMBINATION") + ": " + this.Selected_Combination, PLOT_TYPE.FIRE);
 
                     this.Draw(res, System.Drawing.Color.Green, this.m_SelectedForce, PLOT_TYPE.FIRE);
                     DrawToGrid(res, m_SelectedForce);
 
                     for (int i = 0; i < base.Beam.TimesTable.Rows.Count; i++)
                     {
-                        if ((double)base.Beam.TimesTable.Rows[i][0] == CCS_UNITS.U_E2I(DERIVATIVE_PHYSICAL_UNITS.TIME, this.m_Selected_Time))
+                        if ((double)base.Beam.TimesTable.Rows[i][0] == CCS_UNITS.U_E2I(DERIVATIVE_PHYSICAL_UNITS.UTIME, this.m_Selected_Time))
                         {
                             string idName = RM.GetString("NAME_VRD");
 
@@ -617,7 +608,7 @@ namespace EC4_Beam_UI.Views.Adapters
 
             for (int i = 0; i < base.Beam.BeamULSCombinations.NumberOfChildren; i++)
             {
-                if (base.Beam.BeamULSCombinations[i].Type == EC4.BaseTypes.COMB_TYPE.FIRE_COMBINATION)
+                if (base.Beam.BeamULSCombinations[i].Type == EC4.BaseTypes.COMB_TYPE.FIRE)
                 {
                     en = true;
                     break;
@@ -640,7 +631,7 @@ namespace EC4_Beam_UI.Views.Adapters
                 }
                 for (int i = 0; i < base.Beam.TimesTable.Rows.Count; i++)
                 {
-                    if ((double)base.Beam.TimesTable.Rows[i][0] == CCS_UNITS.U_E2I(DERIVATIVE_PHYSICAL_UNITS.TIME, this.m_Selected_Time))
+                    if ((double)base.Beam.TimesTable.Rows[i][0] == CCS_UNITS.U_E2I(DERIVATIVE_PHYSICAL_UNITS.UTIME, this.m_Selected_Time))
                     {
                         timeIndex = i;
                         break;
@@ -734,7 +725,7 @@ namespace EC4_Beam_UI.Views.Adapters
             int iter = 0;
             for (int i = 0; i < base.Beam.BeamULSCombinations.NumberOfChildren; i++)
             {
-                if (base.Beam.BeamULSCombinations[i].Type == COMB_TYPE.FIRE_COMBINATION)
+                if (base.Beam.BeamULSCombinations[i].Type == COMB_TYPE.FIRE)
                 {
                     if (base.Beam.BeamULSCombinations[i].Name == ID)
                     {
@@ -787,14 +778,14 @@ namespace EC4_Beam_UI.Views.Adapters
         {
             if (this.m_SelectedForce == this.FORCE_V)
             {
-                return Global_Classes.FORCES_SELECTOR.V_z;
+                return Global_Classes.FORCES_SELECTOR.FY;
             }
             if (this.m_SelectedForce == this.FORCE_MZ)
             {
-                return Global_Classes.FORCES_SELECTOR.M_z;
+                return Global_Classes.FORCES_SELECTOR.MZ;
             }
 
-            return Global_Classes.FORCES_SELECTOR.V_z;
+            return Global_Classes.FORCES_SELECTOR.FY;
         }
         void m_SectionTemperaturesForm_Disposed(object sender, EventArgs e)
         {

@@ -9,14 +9,6 @@ using Global_Classes;
 using System.Diagnostics;					///For Debug
 using EC4_Beam.EC4BeamApp;
 using EC4_Beam.Construction_Data_Structure.Composite_Children;
-using EC4_Beam.Construction_Data_Structure.Section_Children;
-using EC4_Beam.Construction_Data_Structure.Section_Children.SectionMainGlobal;
-using EC4_Beam.OVC_Navigation;
-using EC4_Beam.OVC_Navigation.Views;
-using EC4_Beam.Construction_Data_Structure.Bar_Children.Local_Axis_Moment_Diagram_Information;
-using Document_Management;
-using EC4_Beam.Construction_Data_Structure.LoadSetup;
-using EC4_Beam.Construction_Data_Structure.LoadCase;
 using DevExpress.XtraBars;
 
 
@@ -390,8 +382,8 @@ namespace EC4_Beam_UI.Views.Adapters
 		{
 			get {return m_Start_Time.ExternalValue;}
 			set {
-                    if (CCS_UNITS.U_E2I(DERIVATIVE_PHYSICAL_UNITS.TIME, value) >= 30.0*60.0   // 30 min
-                        && CCS_UNITS.U_E2I(DERIVATIVE_PHYSICAL_UNITS.TIME, value) <= 240.0*60.0)  // 240 min
+                    if (CCS_UNITS.U_E2I(DERIVATIVE_PHYSICAL_UNITS.UTIME, value) >= 30.0*60.0   // 30 min
+                        && CCS_UNITS.U_E2I(DERIVATIVE_PHYSICAL_UNITS.UTIME, value) <= 240.0*60.0)  // 240 min
                         m_Start_Time.ExternalValue = value;
                     else
                         MessageBox.Show(Res.GetString("MSG_INVALID_TIME_VALUE"), Res.GetString("MSG_INVALID_TIME_VALUE_HEADER"), MessageBoxButtons.OK, MessageBoxIcon.Information);
@@ -401,8 +393,8 @@ namespace EC4_Beam_UI.Views.Adapters
 		{
 			get {return m_End_Time.ExternalValue;}
 			set {
-                    if (CCS_UNITS.U_E2I(DERIVATIVE_PHYSICAL_UNITS.TIME, value) >= 30.0 * 60.0   // 30 min
-                        && CCS_UNITS.U_E2I(DERIVATIVE_PHYSICAL_UNITS.TIME, value) <= 240.0 * 60.0)  // 240 min
+                    if (CCS_UNITS.U_E2I(DERIVATIVE_PHYSICAL_UNITS.UTIME, value) >= 30.0 * 60.0   // 30 min
+                        && CCS_UNITS.U_E2I(DERIVATIVE_PHYSICAL_UNITS.UTIME, value) <= 240.0 * 60.0)  // 240 min
                         m_End_Time.ExternalValue = value;
                     else
                         MessageBox.Show(Res.GetString("MSG_INVALID_TIME_VALUE"), Res.GetString("MSG_INVALID_TIME_VALUE_HEADER"), MessageBoxButtons.OK, MessageBoxIcon.Information);
@@ -441,26 +433,26 @@ namespace EC4_Beam_UI.Views.Adapters
             r_BeamApp = beamApp;
 
             ///Initialize member objects
-            m_Steel_alpha_T = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.DIMENSIONLESS);
-            m_Steel_rho = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.MASS_DENSITY);
-            m_Steel_ni = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.DIMENSIONLESS);
-            m_Steel_E = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.FORCE_PER_AREA);
-            m_Steel_G = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.FORCE_PER_AREA);
-            m_Conc_rho_c = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.MASS_DENSITY);
-            m_Conc_alphaT_NormalWeight = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.DIMENSIONLESS);
-            m_Conc_alphaT_LightWeight = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.DIMENSIONLESS);
-            m_Conc_ni_c_el_strains = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.DIMENSIONLESS);
-            m_Conc_ni_c_cracked = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.DIMENSIONLESS);
-            m_Beam_Concretebe1 = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.LENGTH);
-            m_Beam_Concretebe2 = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.LENGTH);
-            m_MinMemberLength = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.LENGTH);
-            m_MaxMemberLength = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.LENGTH);
-            m_delta_t_Not_Resistant = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.TIME);
-            m_delta_t_Resistant = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.TIME);
-            m_ConcreteStep = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.LENGTH);
-            m_Start_Time = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.TIME);
-            m_End_Time = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.TIME);
-            m_Time_Step = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.TIME);
+            m_Steel_alpha_T = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.UNDEFINED);
+            m_Steel_rho = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.UDENSITY);
+            m_Steel_ni = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.UNDEFINED);
+            m_Steel_E = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.UPRESSURE);
+            m_Steel_G = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.UPRESSURE);
+            m_Conc_rho_c = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.UDENSITY);
+            m_Conc_alphaT_NormalWeight = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.UNDEFINED);
+            m_Conc_alphaT_LightWeight = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.UNDEFINED);
+            m_Conc_ni_c_el_strains = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.UNDEFINED);
+            m_Conc_ni_c_cracked = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.UNDEFINED);
+            m_Beam_Concretebe1 = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.ULENGTH);
+            m_Beam_Concretebe2 = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.ULENGTH);
+            m_MinMemberLength = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.ULENGTH);
+            m_MaxMemberLength = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.ULENGTH);
+            m_delta_t_Not_Resistant = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.UTIME);
+            m_delta_t_Resistant = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.UTIME);
+            m_ConcreteStep = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.ULENGTH);
+            m_Start_Time = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.UTIME);
+            m_End_Time = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.UTIME);
+            m_Time_Step = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.UTIME);
             m_BeamPlacementList = new DataTable();
             m_RoofOrFloorList = new DataTable();
             m_BuildingTypesList = new DataTable();
@@ -476,7 +468,7 @@ namespace EC4_Beam_UI.Views.Adapters
 			m_Time_Step.InternalValue  = 15.0 * 60.0;	// 15 min
 
             m_TimesTable = new CCS_Table();
-            m_TimesTable.AddColumn("Time", typeof(double), DERIVATIVE_PHYSICAL_UNITS.TIME);
+            m_TimesTable.AddColumn("Time", typeof(double), DERIVATIVE_PHYSICAL_UNITS.UTIME);
             m_TimesTable.PrimaryKey = new DataColumn[] { m_TimesTable.Table.Columns[0] };
             m_TimesTable.ColumnChanging += new CCS_TableChangeEventHandler(TimesColumnChanging);
 
@@ -621,7 +613,7 @@ namespace EC4_Beam_UI.Views.Adapters
                 r_BeamApp.Document.Construction.Select(Beam, true);
 
                 double lTime =(double)r_SelectedTimeRow[0];
-                double dMemb_TimeVal = CCS_UNITS.U_E2I(DERIVATIVE_PHYSICAL_UNITS.TIME, (float)lTime);
+                double dMemb_TimeVal = CCS_UNITS.U_E2I(DERIVATIVE_PHYSICAL_UNITS.UTIME, (float)lTime);
                 Beam.RemoveTimesTableRowWithUndo(dMemb_TimeVal);
                 Beam.CommandHandler.Commit();
 
@@ -766,9 +758,9 @@ namespace EC4_Beam_UI.Views.Adapters
             ROOF_TYPE dummy = Beam.RoofType;
 
             if (m_Selected_Roof_Type == NAME_ROOF_TYPE_H)
-                dummy = ROOF_TYPE.CONTINUOUS_H; 
+                dummy = ROOF_TYPE.H; 
             else if (m_Selected_Roof_Type == NAME_ROOF_TYPE_I)
-                dummy = ROOF_TYPE.CONTINUOUS_I; 
+                dummy = ROOF_TYPE.I; 
             
             Beam.SetRoofType(dummy);
             Beam.CommandHandler.Commit();
@@ -826,9 +818,9 @@ namespace EC4_Beam_UI.Views.Adapters
         /// </summary>
         private void GetRoofType()
         {
-            if (Beam.RoofType == ROOF_TYPE.CONTINUOUS_H) // 0
+            if (Beam.RoofType == ROOF_TYPE.H) // 0
                 m_Selected_Roof_Type = NAME_ROOF_TYPE_H;
-            else if (Beam.RoofType == ROOF_TYPE.CONTINUOUS_I) // 1
+            else if (Beam.RoofType == ROOF_TYPE.I) // 1
                 m_Selected_Roof_Type = NAME_ROOF_TYPE_I;
         }
 
@@ -838,11 +830,11 @@ namespace EC4_Beam_UI.Views.Adapters
         private void SetBeamPlacement()
         {
             if (SelectedBeamPlacement == NAME_EDGE_BEAM)
-                Beam.SetPlacement(BEAM_PLACEMENT.EDGE);
+                Beam.SetPlacement(BEAM_PLACEMENT.EDGE_BEAM);
             else if (SelectedBeamPlacement == NAME_MID_BEAM)
                 Beam.SetPlacement(BEAM_PLACEMENT.SINGLE);
             else if (SelectedBeamPlacement == NAME_MID_BEAM_ON_FLOOR_WITH_4_OR_MORE_IDENTICAL_SECONDARY_BEAMS)
-                Beam.SetPlacement(BEAM_PLACEMENT.WITH_4_BEAMS);
+                Beam.SetPlacement(BEAM_PLACEMENT.MID_BEAM_ON_FLOOR_WITH_4_OR_MORE_IDENTICAL_SECONDARY_BEAMS);
 
             Beam.CommandHandler.Commit();
         }
@@ -852,11 +844,11 @@ namespace EC4_Beam_UI.Views.Adapters
         /// </summary>
         private void GetBeamPlacement()
         {
-            if (Beam.Placement == BEAM_PLACEMENT.EDGE) // 0
+            if (Beam.Placement == BEAM_PLACEMENT.EDGE_BEAM) // 0
                 m_SelectedBeamPlacement = NAME_EDGE_BEAM;
             else if (Beam.Placement == BEAM_PLACEMENT.SINGLE) // 1
                 m_SelectedBeamPlacement = NAME_MID_BEAM;
-            else if (Beam.Placement == BEAM_PLACEMENT.WITH_4_BEAMS) // 2
+            else if (Beam.Placement == BEAM_PLACEMENT.MID_BEAM_ON_FLOOR_WITH_4_OR_MORE_IDENTICAL_SECONDARY_BEAMS) // 2
                 m_SelectedBeamPlacement = NAME_MID_BEAM_ON_FLOOR_WITH_4_OR_MORE_IDENTICAL_SECONDARY_BEAMS;
         }
 
@@ -968,7 +960,7 @@ namespace EC4_Beam_UI.Views.Adapters
                 && !m_TimesTable.Table.Rows.Contains(Convert.ToDouble(args.ProposedValue)))
             {
                 double dMemb_TimeVal_Old = (double)args.Row[0];//In INTERNAL UNITS
-                double dMemb_TimeVal_Old_External = CCS_UNITS.U_E2I(DERIVATIVE_PHYSICAL_UNITS.TIME, dMemb_TimeVal_Old);
+                double dMemb_TimeVal_Old_External = CCS_UNITS.U_E2I(DERIVATIVE_PHYSICAL_UNITS.UTIME, dMemb_TimeVal_Old);
 
                 Beam.ChangeTimesTableRowWithUndo(dMemb_TimeVal_Old_External, Convert.ToDouble(args.ProposedValueInternal));
                 Beam.CommandHandler.Commit();
@@ -978,7 +970,7 @@ namespace EC4_Beam_UI.Views.Adapters
             else
             {               
                 double dMemb_TimeVal_Old = (double)args.Row[0];//In INTERNAL UNITS
-                double dMemb_TimeVal_Old_External = CCS_UNITS.U_E2I(DERIVATIVE_PHYSICAL_UNITS.TIME, dMemb_TimeVal_Old);
+                double dMemb_TimeVal_Old_External = CCS_UNITS.U_E2I(DERIVATIVE_PHYSICAL_UNITS.UTIME, dMemb_TimeVal_Old);
                 args.Row.CancelEdit();
                 args.ProposedValue = dMemb_TimeVal_Old;
                 m_TimesTable.RejectChanges();

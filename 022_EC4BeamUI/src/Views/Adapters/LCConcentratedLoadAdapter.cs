@@ -8,8 +8,6 @@ namespace EC4_Beam_UI.Views.Adapters
     using EC4_Beam.Construction_Data_Structure.Composite_Children;
     using EC4_Beam.Construction_Data_Structure.Leaf_Children;
     using Global_Classes;
-    using PriveVex.Language;
-    using EC4_Beam.Construction_Data_Structure.Components;
 
     /// <summary>
     /// Grid editor for the point forces of one load case; each row is one load, keyed by its name
@@ -19,9 +17,9 @@ namespace EC4_Beam_UI.Views.Adapters
     {
         public LCConcentratedLoadAdapter( EC4BeamApplication beamApp, LoadingCase lc) : base(beamApp, lc)
         {
-            m_Table.AddColumn(Res.GetString("NAME_NAME"), typeof(string), DERIVATIVE_PHYSICAL_UNITS.ARBITRARY);
-            m_Table.AddColumn(Res.GetString("NAME_POSITION"), typeof(double), DERIVATIVE_PHYSICAL_UNITS.LENGTH);
-            m_Table.AddColumn(Res.GetString("NAME_FORCE"), typeof(double), DERIVATIVE_PHYSICAL_UNITS.FORCE);
+            m_Table.AddColumn(Res.GetString("NAME_NAME"), typeof(string), DERIVATIVE_PHYSICAL_UNITS.UNDEFINED);
+            m_Table.AddColumn(Res.GetString("NAME_POSITION"), typeof(double), DERIVATIVE_PHYSICAL_UNITS.ULENGTH);
+            m_Table.AddColumn(Res.GetString("NAME_FORCE"), typeof(double), DERIVATIVE_PHYSICAL_UNITS.UFORCE);
             // The name column is the primary key because every later lookup matches a grid row to
             // a model load by name alone.
             m_Table.PrimaryKey = new System.Data.DataColumn[] { m_Table.Table.Columns[0] };

@@ -8,8 +8,6 @@ namespace EC4_Beam_UI.Views.Adapters
     using EC4_Beam.Construction_Data_Structure.Composite_Children;
     using EC4_Beam.Construction_Data_Structure.Leaf_Children;
     using Global_Classes;
-    using PriveVex.Language;
-    using EC4_Beam.Construction_Data_Structure.Components;
 
     /// <summary>
     /// Grid editor for distributed loads; each row holds a start, an end and a line load at each
@@ -20,11 +18,11 @@ namespace EC4_Beam_UI.Views.Adapters
         public LCDistributedLoadAdapter( EC4BeamApplication beamApp, LoadingCase lc)
             : base(beamApp, lc)
         {
-            m_Table.AddColumn(Res.GetString("NAME_NAME"), typeof(string), DERIVATIVE_PHYSICAL_UNITS.ARBITRARY);
-            m_Table.AddColumn(Res.GetString("NAME_POSITION_A"), typeof(double), DERIVATIVE_PHYSICAL_UNITS.LENGTH);
-            m_Table.AddColumn(Res.GetString("NAME_POSITION_B"), typeof(double), DERIVATIVE_PHYSICAL_UNITS.LENGTH);
-            m_Table.AddColumn(Res.GetString("NAME_FORCE_AT_A"), typeof(double), DERIVATIVE_PHYSICAL_UNITS.LINEAR_LOAD);
-            m_Table.AddColumn(Res.GetString("NAME_FORCE_AT_B"), typeof(double), DERIVATIVE_PHYSICAL_UNITS.LINEAR_LOAD);
+            m_Table.AddColumn(Res.GetString("NAME_NAME"), typeof(string), DERIVATIVE_PHYSICAL_UNITS.UNDEFINED);
+            m_Table.AddColumn(Res.GetString("NAME_POSITION_A"), typeof(double), DERIVATIVE_PHYSICAL_UNITS.ULENGTH);
+            m_Table.AddColumn(Res.GetString("NAME_POSITION_B"), typeof(double), DERIVATIVE_PHYSICAL_UNITS.ULENGTH);
+            m_Table.AddColumn(Res.GetString("NAME_FORCE_AT_A"), typeof(double), DERIVATIVE_PHYSICAL_UNITS.UFORLEN);
+            m_Table.AddColumn(Res.GetString("NAME_FORCE_AT_B"), typeof(double), DERIVATIVE_PHYSICAL_UNITS.UFORLEN);
             // The name is the key, since every lookup matches a row to a load by name.
             m_Table.PrimaryKey = new System.Data.DataColumn[] { m_Table.Table.Columns[0] };
         }

@@ -8,8 +8,6 @@ namespace EC4_Beam_UI.Views.Adapters
     using EC4_Beam.Construction_Data_Structure.Composite_Children;
     using EC4_Beam.Construction_Data_Structure.Leaf_Children;
     using Global_Classes;
-    using PriveVex.Language;
-    using EC4_Beam.Construction_Data_Structure.Components;
 
     /// <summary>
     /// Grid editor for shrinkage strains over a stretch of the beam, from A to B with one strain
@@ -20,11 +18,11 @@ namespace EC4_Beam_UI.Views.Adapters
         public LCShrinkageAdapter( EC4BeamApplication beamApp, LoadingCase lc)
             : base(beamApp, lc)
         {
-            m_Table.AddColumn(Res.GetString("NAME_NAME"), typeof(string), DERIVATIVE_PHYSICAL_UNITS.ARBITRARY);
-            m_Table.AddColumn(Res.GetString("NAME_POSITION_A"), typeof(double), DERIVATIVE_PHYSICAL_UNITS.LENGTH);
-            m_Table.AddColumn(Res.GetString("NAME_POSITION_B"), typeof(double), DERIVATIVE_PHYSICAL_UNITS.LENGTH);
+            m_Table.AddColumn(Res.GetString("NAME_NAME"), typeof(string), DERIVATIVE_PHYSICAL_UNITS.UNDEFINED);
+            m_Table.AddColumn(Res.GetString("NAME_POSITION_A"), typeof(double), DERIVATIVE_PHYSICAL_UNITS.ULENGTH);
+            m_Table.AddColumn(Res.GetString("NAME_POSITION_B"), typeof(double), DERIVATIVE_PHYSICAL_UNITS.ULENGTH);
             // The strain has no physical unit, so its column is arbitrary.
-            m_Table.AddColumn(Res.GetString("NAME_EPS"), typeof(double), DERIVATIVE_PHYSICAL_UNITS.ARBITRARY);
+            m_Table.AddColumn(Res.GetString("NAME_EPS"), typeof(double), DERIVATIVE_PHYSICAL_UNITS.UNDEFINED);
             // Name is the key, since rows and model loads are paired by name.
             m_Table.PrimaryKey = new System.Data.DataColumn[] { m_Table.Table.Columns[0] };
         }

@@ -5,7 +5,6 @@ using System.Data;
 using EC4_Beam.Construction_Data_Structure.Composite_Children;
 using EC4_Beam.EC4BeamApp;
 using EC4_Beam.Construction_Data_Structure.Leaf_Children;
-using ReportTool;
 using EC4.BaseTypes;
 using Global_Classes;
 
@@ -21,10 +20,10 @@ namespace EC4_Beam_UI.Views.Adapters
         public LCTemperatureAdapter(EC4BeamApplication beamApp, LoadingCase lc)
             :base(beamApp, lc)
         {
-            m_Table.AddColumn(Res.GetString("NAME_NAME"), typeof(string), Global_Classes.DERIVATIVE_PHYSICAL_UNITS.NONE);
-            m_Table.AddColumn(Res.GetString("NAME_POSITION_A"), typeof(Double), Global_Classes.DERIVATIVE_PHYSICAL_UNITS.DISTANCE);
-            m_Table.AddColumn(Res.GetString("NAME_POSITION_B"), typeof(Double), Global_Classes.DERIVATIVE_PHYSICAL_UNITS.DISTANCE);
-            m_Table.AddColumn(Res.GetString("NAME_TEMPERATURE"), typeof(Double), Global_Classes.DERIVATIVE_PHYSICAL_UNITS.NONE);
+            m_Table.AddColumn(Res.GetString("NAME_NAME"), typeof(string), Global_Classes.DERIVATIVE_PHYSICAL_UNITS.UNDEFINED);
+            m_Table.AddColumn(Res.GetString("NAME_POSITION_A"), typeof(Double), Global_Classes.DERIVATIVE_PHYSICAL_UNITS.ULENGTH);
+            m_Table.AddColumn(Res.GetString("NAME_POSITION_B"), typeof(Double), Global_Classes.DERIVATIVE_PHYSICAL_UNITS.ULENGTH);
+            m_Table.AddColumn(Res.GetString("NAME_TEMPERATURE"), typeof(Double), Global_Classes.DERIVATIVE_PHYSICAL_UNITS.UNDEFINED);
             // The name column is the primary key, so two temperature loads with the same name
             // cannot both appear in the table.
             m_Table.PrimaryKey = new DataColumn[] { m_Table.Table.Columns[0] };

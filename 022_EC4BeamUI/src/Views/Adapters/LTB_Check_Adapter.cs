@@ -7,8 +7,6 @@ using PriveVex.Common.Messenger;
 using EC4;
 using EC4.BaseTypes;
 using EC4_Beam.Construction_Data_Structure.Leaf_Children;
-using Results4.Local_Call_Objects.LSA;
-using EC4.Common;
 using EC4_UI;
 using Global_Classes;
 
@@ -157,11 +155,11 @@ namespace EC4_Beam_UI.Views.Adapters
                 for (int i = 0; i < Beam.MeshedModel.Construction_Phase_Openings_No_Provolo.Length; i++)
                 {
                     string sidesupportstate;
-                    if (Beam.MeshedModel.Construction_Phase_Openings_No_Provolo[i].NumberOfSideSupports == NUMBER_OF_SIDE_SUPPORTS.No_Side_Supports)
+                    if (Beam.MeshedModel.Construction_Phase_Openings_No_Provolo[i].NumberOfSideSupports == NUMBER_OF_SIDE_SUPPORTS.NO_SIDE_SUPPORT)
                     {
                         sidesupportstate = NO_SIDE_SUPPORT;
                     }
-                    else if (Beam.MeshedModel.Construction_Phase_Openings_No_Provolo[i].NumberOfSideSupports == NUMBER_OF_SIDE_SUPPORTS.One_Side_Support_in_the_Middle)
+                    else if (Beam.MeshedModel.Construction_Phase_Openings_No_Provolo[i].NumberOfSideSupports == NUMBER_OF_SIDE_SUPPORTS.ONE_SIDE_SUPPORT_IN_THE_MIDDLE)
                     {
                         sidesupportstate = ONE_SIDE_SUPPORT_IN_THE_MIDDLE;
                     }
@@ -177,11 +175,11 @@ namespace EC4_Beam_UI.Views.Adapters
                 for (int i = 0; i < Beam.MeshedModel.Mixed_Phase_Openings_No_Provolo.Length; i++)
                 {
                     string sidesupportstate;
-                    if (Beam.MeshedModel.Mixed_Phase_Openings_No_Provolo[i].NumberOfSideSupports == NUMBER_OF_SIDE_SUPPORTS.No_Side_Supports)
+                    if (Beam.MeshedModel.Mixed_Phase_Openings_No_Provolo[i].NumberOfSideSupports == NUMBER_OF_SIDE_SUPPORTS.NO_SIDE_SUPPORT)
                     {
                         sidesupportstate = NO_SIDE_SUPPORT;
                     }
-                    else if (Beam.MeshedModel.Mixed_Phase_Openings_No_Provolo[i].NumberOfSideSupports == NUMBER_OF_SIDE_SUPPORTS.One_Side_Support_in_the_Middle)
+                    else if (Beam.MeshedModel.Mixed_Phase_Openings_No_Provolo[i].NumberOfSideSupports == NUMBER_OF_SIDE_SUPPORTS.ONE_SIDE_SUPPORT_IN_THE_MIDDLE)
                     {
                         sidesupportstate = ONE_SIDE_SUPPORT_IN_THE_MIDDLE;
                     }
@@ -204,14 +202,14 @@ namespace EC4_Beam_UI.Views.Adapters
             m_SideSupportStateList.Add(new SideSupportComboNode(ONE_SIDE_SUPPORT_IN_THE_MIDDLE));
             m_SideSupportStateList.Add(new SideSupportComboNode(TWO_SIDE_SUPPORTS_AT_THE_THIRDS));
 
-            m_OpeningCPhaseTableData.AddColumn(Res.GetString("NAME_START_POSITION"), typeof(double), Global_Classes.DERIVATIVE_PHYSICAL_UNITS.Position);
-            m_OpeningCPhaseTableData.AddColumn(Res.GetString("NAME_END_POSITION"), typeof(double), Global_Classes.DERIVATIVE_PHYSICAL_UNITS.Position);
+            m_OpeningCPhaseTableData.AddColumn(Res.GetString("NAME_START_POSITION"), typeof(double), Global_Classes.DERIVATIVE_PHYSICAL_UNITS.ULENGTH);
+            m_OpeningCPhaseTableData.AddColumn(Res.GetString("NAME_END_POSITION"), typeof(double), Global_Classes.DERIVATIVE_PHYSICAL_UNITS.ULENGTH);
             System.String name = Res.GetString("NAME_SIDE_SUPPORT");
-            m_OpeningCPhaseTableData.AddColumn(name, typeof(string), Global_Classes.DERIVATIVE_PHYSICAL_UNITS.No);
+            m_OpeningCPhaseTableData.AddColumn(name, typeof(string), Global_Classes.DERIVATIVE_PHYSICAL_UNITS.UNDEFINED);
 
-            m_OpeningMPhaseTableData.AddColumn(Res.GetString("NAME_START_POSITION"), typeof(double), Global_Classes.DERIVATIVE_PHYSICAL_UNITS.Position);
-            m_OpeningMPhaseTableData.AddColumn(Res.GetString("NAME_END_POSITION"), typeof(double), Global_Classes.DERIVATIVE_PHYSICAL_UNITS.Position);
-            m_OpeningMPhaseTableData.AddColumn(Res.GetString("NAME_SIDE_SUPPORT"), typeof(string), Global_Classes.DERIVATIVE_PHYSICAL_UNITS.No);
+            m_OpeningMPhaseTableData.AddColumn(Res.GetString("NAME_START_POSITION"), typeof(double), Global_Classes.DERIVATIVE_PHYSICAL_UNITS.ULENGTH);
+            m_OpeningMPhaseTableData.AddColumn(Res.GetString("NAME_END_POSITION"), typeof(double), Global_Classes.DERIVATIVE_PHYSICAL_UNITS.ULENGTH);
+            m_OpeningMPhaseTableData.AddColumn(Res.GetString("NAME_SIDE_SUPPORT"), typeof(string), Global_Classes.DERIVATIVE_PHYSICAL_UNITS.UNDEFINED);
 
             // Rows are read back through the "code" column name in the selection below.
             m_CombinationList.Columns.Add("code");
@@ -271,8 +269,8 @@ namespace EC4_Beam_UI.Views.Adapters
                 if (Plot_MZ)
                 {
                     EC4_Beam.LateralTorsional.Memberstrength_Checks_ReduceArguments reduceArgs = new EC4_Beam.LateralTorsional.Memberstrength_Checks_ReduceArguments();
-                    reduceArgs.RESULT_SOURCE_Value_1 = RESULT_SOURCE.ULS_comb;
-                    reduceArgs.FORCES_SELECTOR__Value = FORCES_SELECTOR.MZ_max;
+                    reduceArgs.RESULT_SOURCE_Value_1 = RESULT_SOURCE.Comb_ULS;
+                    reduceArgs.FORCES_SELECTOR__Value = FORCES_SELECTOR.MZ;
 
                     Global_Classes.Global_Reduce_Arguments_LSA reduce = new Global_Reduce_Arguments_LSA();
                     reduce.Common.Result_Source = reduceArgs.RESULT_SOURCE_Value_1;
@@ -308,11 +306,11 @@ namespace EC4_Beam_UI.Views.Adapters
             Combination adverse = m_Check.FindAdverseCombination(out foundone);
             if (adverse != null)
             {
-                PostMessage(SeverityType.Message, "", Res.GetString("MSG_LTB_FAILED_COMBINATION") + adverse.Name);
+                PostMessage(SeverityType.Information, "", Res.GetString("MSG_LTB_FAILED_COMBINATION") + adverse.Name);
             }
             else
             {
-                PostMessage(SeverityType.Message, "", Res.GetString("MSG_LTB_ALL_PASSED"));
+                PostMessage(SeverityType.Information, "", Res.GetString("MSG_LTB_ALL_PASSED"));
             }
             return adverse;
         }
@@ -432,15 +430,15 @@ namespace EC4_Beam_UI.Views.Adapters
             }
             if (val == NO_SIDE_SUPPORT)
             {
-                Beam.MeshedModel.Construction_Phase_Openings_No_Provolo[index].NumberOfSideSupports = NUMBER_OF_SIDE_SUPPORTS.No_Side_Supports;
+                Beam.MeshedModel.Construction_Phase_Openings_No_Provolo[index].NumberOfSideSupports = NUMBER_OF_SIDE_SUPPORTS.NO_SIDE_SUPPORT;
             }
             else if (val == ONE_SIDE_SUPPORT_IN_THE_MIDDLE)
             {
-                Beam.MeshedModel.Construction_Phase_Openings_No_Provolo[index].NumberOfSideSupports = NUMBER_OF_SIDE_SUPPORTS.One_Side_Support_in_the_Middle;
+                Beam.MeshedModel.Construction_Phase_Openings_No_Provolo[index].NumberOfSideSupports = NUMBER_OF_SIDE_SUPPORTS.ONE_SIDE_SUPPORT_IN_THE_MIDDLE;
             }
             else if (val == TWO_SIDE_SUPPORTS_AT_THE_THIRDS)
             {
-                Beam.MeshedModel.Construction_Phase_Openings_No_Provolo[index].NumberOfSideSupports = NUMBER_OF_SIDE_SUPPORTS.Two_Side_Supports_at_One_Third_and_Two_Third;
+                Beam.MeshedModel.Construction_Phase_Openings_No_Provolo[index].NumberOfSideSupports = NUMBER_OF_SIDE_SUPPORTS.TWO_SIDE_SUPPORTS_AT_THE_THIRDS;
             }
         }
         /// <summary>
@@ -460,15 +458,15 @@ namespace EC4_Beam_UI.Views.Adapters
             }
             if (val == NO_SIDE_SUPPORT)
             {
-                Beam.MeshedModel.Mixed_Phase_Openings_No_Provolo[index].NumberOfSideSupports = NUMBER_OF_SIDE_SUPPORTS.No_Side_Supports;
+                Beam.MeshedModel.Mixed_Phase_Openings_No_Provolo[index].NumberOfSideSupports = NUMBER_OF_SIDE_SUPPORTS.NO_SIDE_SUPPORT;
             }
             else if (val == ONE_SIDE_SUPPORT_IN_THE_MIDDLE)
             {
-                Beam.MeshedModel.Mixed_Phase_Openings_No_Provolo[index].NumberOfSideSupports = NUMBER_OF_SIDE_SUPPORTS.One_Side_Support_in_the_Middle;
+                Beam.MeshedModel.Mixed_Phase_Openings_No_Provolo[index].NumberOfSideSupports = NUMBER_OF_SIDE_SUPPORTS.ONE_SIDE_SUPPORT_IN_THE_MIDDLE;
             }
             else if (val == TWO_SIDE_SUPPORTS_AT_THE_THIRDS)
             {
-                Beam.MeshedModel.Mixed_Phase_Openings_No_Provolo[index].NumberOfSideSupports = NUMBER_OF_SIDE_SUPPORTS.Two_Side_Supports_at_One_Third_and_Two_Third;
+                Beam.MeshedModel.Mixed_Phase_Openings_No_Provolo[index].NumberOfSideSupports = NUMBER_OF_SIDE_SUPPORTS.TWO_SIDE_SUPPORTS_AT_THE_THIRDS;
             }
         }
     }

@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using EC4_Beam.EC4BeamApp;
 using EC4_Beam.Construction_Data_Structure.Composite_Children;
 using EC4.BaseTypes;
-using ReportTool;
 using Global_Classes;
 using EC4_UI.Events;
 
@@ -424,11 +423,11 @@ namespace EC4_Beam_UI.Views.Adapters
                 // The stored phase is shown first, then overridden by the load type below: every
                 // type except G forces a fixed phase, and only G keeps the phase stored in the
                 // case.
-                if (r_ActiveLC.LoadApplicationPhase == EC4.BaseTypes.LOAD_APPLICATION_PHASE.BEFORE_CONCRETE)
+                if (r_ActiveLC.LoadApplicationPhase == EC4.BaseTypes.LOAD_APPLICATION_PHASE.BEFORE_CONCRETE_APPLICATION)
                 {
                     m_SelectedLoadApplicationPhase = LoadApplPhase_Before;
                 }
-                else if (r_ActiveLC.LoadApplicationPhase == EC4.BaseTypes.LOAD_APPLICATION_PHASE.AFTER_CONCRETE)
+                else if (r_ActiveLC.LoadApplicationPhase == EC4.BaseTypes.LOAD_APPLICATION_PHASE.AFTER_CONCRETE_APPLICATION)
                 {
                     m_SelectedLoadApplicationPhase = LoadApplPhase_After;
                 }
@@ -598,11 +597,11 @@ namespace EC4_Beam_UI.Views.Adapters
                 // A text that matches neither phase sets nothing, but the commit still runs.
                 if (m_SelectedLoadApplicationPhase == LoadApplPhase_Before)
                 {
-                    r_ActiveLC.SetLoadApplicationPhase(LOAD_APPLICATION_PHASE.BEFORE_CONCRETE);
+                    r_ActiveLC.SetLoadApplicationPhase(LOAD_APPLICATION_PHASE.BEFORE_CONCRETE_APPLICATION);
                 }
                 else if (m_SelectedLoadApplicationPhase == LoadApplPhase_After)
                 {
-                    r_ActiveLC.SetLoadApplicationPhase(LOAD_APPLICATION_PHASE.AFTER_CONCRETE);
+                    r_ActiveLC.SetLoadApplicationPhase(LOAD_APPLICATION_PHASE.AFTER_CONCRETE_APPLICATION);
                 }
                 r_ActiveLC.CommandHandler.Commit();
             }

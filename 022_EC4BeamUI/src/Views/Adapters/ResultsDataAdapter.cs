@@ -580,8 +580,8 @@ namespace EC4_Beam_UI.Views.Adapters
 
             m_Grid=new DataTable();
 
-            m_Selected_SPPosition=new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.geometry);
-            m_EffectiveWidthAtPoint=new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.geometry);
+            m_Selected_SPPosition=new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.ULENGTH);
+            m_EffectiveWidthAtPoint=new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.ULENGTH);
 
             // Creates the "code" columns that the list tables need before the selectors below fill
             // or read them.
@@ -633,7 +633,7 @@ namespace EC4_Beam_UI.Views.Adapters
                 this.m_SPPositions.Rows.Clear();
                 for(int i=0; i<this.Beam.MeshedModel.Nodes.Length; i++)
                     this.m_SPPositions.Rows.Add(new object[]{
-                                                            Math.Round(CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.geometry, (double)this.Beam.MeshedModel.Nodes[i].Coordinate), 3)
+                                                            Math.Round(CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.ULENGTH, (double)this.Beam.MeshedModel.Nodes[i].Coordinate), 3)
                                                                 });
 
                 this.RedrawPlotArea();
@@ -803,9 +803,9 @@ namespace EC4_Beam_UI.Views.Adapters
             // in member order. The efwCounter walk below relies on this.
             PointF[] points;
             if(this.Selected_SP_EFW==EFW_1)
-                points=this.Res.PlotEFW(EFW.EFW_1, out b_Success);
+                points=this.Res.PlotEFW(EFW.EFW1, out b_Success);
             else
-                points=this.Res.PlotEFW(EFW.EFW_2, out b_Success);
+                points=this.Res.PlotEFW(EFW.EFW2, out b_Success);
             // Advanced twice per member, so for member i the start point is points[2*i] and the
             // end point is points[2*i+1]. For example, member 3 uses points[6] at its start and
             // points[7] at its end.
@@ -822,7 +822,7 @@ namespace EC4_Beam_UI.Views.Adapters
                 // sides are compared after rounding to 3 decimals in external units.
                 if(
                     Math.Round(this.m_Selected_SPPosition.ExternalValue, 3)==
-                    Math.Round(CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.geometry, (double)this.Beam.MeshedModel.Members[i].StartNode.Coordinate), 3)
+                    Math.Round(CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.ULENGTH, (double)this.Beam.MeshedModel.Members[i].StartNode.Coordinate), 3)
                     &&
                     this.m_Selected_LeftRight==RIGHT
                   )
@@ -848,9 +848,9 @@ namespace EC4_Beam_UI.Views.Adapters
                         m_Grid.Rows.Add(new object[]
                                            {
                                                Math.Round(sectPropRec[j].M_Value, 3), 
-                                               Math.Round(CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.loadPerSurface, A1), 3),
-                                               Math.Round(CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.forceLength3, I1), 3),
-                                               Math.Round(CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.geometry, ycg1), 3)
+                                               Math.Round(CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.USURFACE, A1), 3),
+                                               Math.Round(CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.UINERTIA, I1), 3),
+                                               Math.Round(CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.ULENGTH, ycg1), 3)
                                            });
                     }
                     // Only the first matching member is used.
@@ -860,7 +860,7 @@ namespace EC4_Beam_UI.Views.Adapters
                 // Choosing the left side of a node matches the member that ends there.
                 if(
                     Math.Round(this.m_Selected_SPPosition.ExternalValue, 3)==
-                    Math.Round(CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.geometry, (double)this.Beam.MeshedModel.Members[i].EndNode.Coordinate), 3)
+                    Math.Round(CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.ULENGTH, (double)this.Beam.MeshedModel.Members[i].EndNode.Coordinate), 3)
                     &&
                     this.m_Selected_LeftRight==LEFT
                   )
@@ -884,9 +884,9 @@ namespace EC4_Beam_UI.Views.Adapters
                         m_Grid.Rows.Add(new object[]
                                            {
                                                Math.Round(sectPropRec[j].M_Value, 3), 
-                                               Math.Round(CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.loadPerSurface, A1), 3),
-                                               Math.Round(CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.forceLength3, I1), 3),
-                                               Math.Round(CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.geometry, ycg1), 3)
+                                               Math.Round(CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.USURFACE, A1), 3),
+                                               Math.Round(CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.UINERTIA, I1), 3),
+                                               Math.Round(CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.ULENGTH, ycg1), 3)
                                            });
                     }
                     break;
@@ -1010,21 +1010,21 @@ namespace EC4_Beam_UI.Views.Adapters
                 {
                     if(this.SelectedEFW==this.EFW_1)
                     {
-                        PointF[] efw=this.Res.PlotEFW(EFW.EFW_1, out isApplicable);
+                        PointF[] efw=this.Res.PlotEFW(EFW.EFW1, out isApplicable);
                         this.DoBeforeDrawing(this.RM.GetString("NAME_EFFECTIVE_WIDTH")+": "+RM.GetString("NAME_EFFECTIVE_WIDTH_1"), PLOT_TYPE.GRAPH);
                         this.DrawToGrid(RM.GetString("NAME_EFFECTIVE_WIDTH_1"), efw);
                         this.Draw(efw, Color.Green, RM.GetString("NAME_EFFECTIVE_WIDTH_1"), EC4_UI.Events.PLOT_TYPE.GRAPH);
                     }
                     else if(this.SelectedEFW==this.EFW_2)
                     {
-                        PointF[] efw=this.Res.PlotEFW(EFW.EFW_2, out isApplicable);
+                        PointF[] efw=this.Res.PlotEFW(EFW.EFW2, out isApplicable);
                         this.DoBeforeDrawing(this.RM.GetString("NAME_EFFECTIVE_WIDTH")+": "+RM.GetString("NAME_EFFECTIVE_WIDTH_2"), PLOT_TYPE.GRAPH);
                         this.DrawToGrid(RM.GetString("NAME_EFFECTIVE_WIDTH_2"), efw);
                         this.Draw(efw, Color.Green, RM.GetString("NAME_EFFECTIVE_WIDTH_2"), EC4_UI.Events.PLOT_TYPE.GRAPH);
                     }
                     else if(this.SelectedEFW==this.EFW_MXT)
                     {
-                        PointF[] efw=this.Res.PlotEFW(EFW.EFW_MXT, out isApplicable);
+                        PointF[] efw=this.Res.PlotEFW(EFW.Max_Transversal_EFW2, out isApplicable);
                         this.DoBeforeDrawing(this.RM.GetString("NAME_EFFECTIVE_WIDTH")+": "+RM.GetString("NAME_EFFECTIVE_WIDTH_MXT"), PLOT_TYPE.GRAPH);
                         this.DrawToGrid(RM.GetString("NAME_EFFECTIVE_WIDTH_MXT"), efw);
                         this.Draw(efw, Color.Green, RM.GetString("NAME_EFFECTIVE_WIDTH_MXT"), EC4_UI.Events.PLOT_TYPE.GRAPH);
@@ -1033,7 +1033,7 @@ namespace EC4_Beam_UI.Views.Adapters
                 else if(this.Selected_Result_Type==RESULT_TYPES.Classification)
                 {
                     // Classification is plotted only for ULS combinations.
-                    if(resultSource==RESULT_SOURCE.ULS)
+                    if(resultSource==RESULT_SOURCE.Comb_ULS)
                     {
                         this.DoBeforeDrawing(this.RM.GetString("NAME_CLASSIFICATION")+": "+this.m_SelectedClassification+": "+this.m_SelectedSource, PLOT_TYPE.GRAPH);
                         PointF[] classification=this.Res.PlotClassificationEC4(classToPlot, selectedIndex, out isApplicable);
@@ -1049,7 +1049,7 @@ namespace EC4_Beam_UI.Views.Adapters
                 else if(this.Selected_Result_Type==RESULT_TYPES.Displacements)
                 {
                     // Displacements are not plotted for ULS combinations.
-                    if(resultSource!=RESULT_SOURCE.ULS)
+                    if(resultSource!=RESULT_SOURCE.Comb_ULS)
                     {
                         this.DoBeforeDrawing (this.RM.GetString("NAME_DISPLACEMENTS")+": "+this.m_SelectedDisplacement+": "+this.m_SelectedSource, PLOT_TYPE.GRAPH);
                         PointF[] displacements=this.Res.PlotDisplacements(resultSource ,displacementSelector, selectedIndex, out isApplicable);
@@ -1069,9 +1069,9 @@ namespace EC4_Beam_UI.Views.Adapters
                     // Resistance envelopes are shown only for ULS moment results on non-fatigue
                     // combinations. GetSelectedULSCombinationObject returns null when the name is
                     // not found.
-                    if(forceSelector==FORCES_SELECTOR.MZ && resultSource==RESULT_SOURCE.ULS)
+                    if(forceSelector==FORCES_SELECTOR.MZ && resultSource==RESULT_SOURCE.Comb_ULS)
                     {
-                        if(this.GetSelectedULSCombinationObject(this.m_SelectedSource).Type!=COMB_TYPE.Fatigue)
+                        if(this.GetSelectedULSCombinationObject(this.m_SelectedSource).Type!=COMB_TYPE.FIRE)
                         {
                             bool b_M_Ult_Inter_Plus_Applicable, b_M_Ult_Inter_Minus_Applicable, b_MPInterPlus_Applicable, b_MPInterMinus_Applicable;
                             PointF[] MPInterPlusEC4=this.Res.PlotClassificationEC4(CLASSIFICEC4.MPInterPLUS, selectedIndex, out b_MPInterPlus_Applicable);
@@ -1104,9 +1104,9 @@ namespace EC4_Beam_UI.Views.Adapters
                     
                         }
                     }
-                    else if(forceSelector==FORCES_SELECTOR.FY && resultSource==RESULT_SOURCE.ULS)
+                    else if(forceSelector==FORCES_SELECTOR.FY && resultSource==RESULT_SOURCE.Comb_ULS)
                     {
-                        if(this.GetSelectedULSCombinationObject(this.m_SelectedSource).Type!=COMB_TYPE.Fatigue)
+                        if(this.GetSelectedULSCombinationObject(this.m_SelectedSource).Type!=COMB_TYPE.FIRE)
                         {
                             bool b_ResultOk, b_ResultOk2;
                             // The same curve is fetched twice, and the second copy is negated
@@ -1149,21 +1149,21 @@ namespace EC4_Beam_UI.Views.Adapters
                     this.Draw(stresses, Color.Green, this.m_SelectedStress, PLOT_TYPE.GRAPH);
                     // Limit lines are drawn for SLS combinations and for non-fatigue ULS
                     // combinations only.
-                    if(resultSource==RESULT_SOURCE.COMB_SLS || 
-                     (resultSource==RESULT_SOURCE.ULS && this.GetSelectedULSCombinationObject(this.m_SelectedSource).Type!=COMB_TYPE.Fatigue)
+                    if(resultSource==RESULT_SOURCE.Comb_SLS || 
+                     (resultSource==RESULT_SOURCE.Comb_ULS && this.GetSelectedULSCombinationObject(this.m_SelectedSource).Type!=COMB_TYPE.FIRE)
                      )
                     {
                         // No class area is drawn for von Mises stresses.
-                        if(stressSelector!=STRESSES_SELECTOR.STRESS_VON_MIZES_LOWER &&
-                            stressSelector!=STRESSES_SELECTOR.STRESS_VON_MIZES_UPPER)
+                        if(stressSelector!=STRESSES_SELECTOR.VON_MIZES_LOWER &&
+                            stressSelector!=STRESSES_SELECTOR.VON_MIZES_UPPER)
                         {
                             this.DrawClassArea(this.Res.GetMaxClass(selectedIndex), Color.LightGray, this.RM.GetString("ΝΑΜΕ_CLASS_AREA_34"), EC4_UI.Events.PLOT_TYPE.GRAPH2);
                         }
 
                         switch(stressSelector)
                         {
-                            case STRESSES_SELECTOR.STRESS_CONCRETE_LOWER:
-                            case STRESSES_SELECTOR.STRESS_CONCRETE_UPPER:
+                            case STRESSES_SELECTOR.CONCRETE_LOWER:
+                            case STRESSES_SELECTOR.CONCRETE_UPPER:
                                 // A horizontal limit line spans from the first to the last plotted
                                 // position. It assumes the stresses array is not empty.
                                 PointF[] drawingStress=new PointF[2];
@@ -1171,26 +1171,26 @@ namespace EC4_Beam_UI.Views.Adapters
                                 drawingStress[1].X=stresses[stresses.Length-1].X;
                                 // The limit is fck times 0.85 times gamma_c, converted to external
                                 // stress units.
-                                drawingStress[0].Y=(float)CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.stress, (float)(this.Beam.Materials.ConcreteStrengthClassfck*0.85*this.Construction.gamma_c));
-                                drawingStress[1].Y=(float)CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.stress, (float)(this.Beam.Materials.ConcreteStrengthClassfck*0.85*this.Construction.gamma_c));
+                                drawingStress[0].Y=(float)CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.UPRESSURE, (float)(this.Beam.Materials.ConcreteStrengthClassfck*0.85*this.Construction.gamma_c));
+                                drawingStress[1].Y=(float)CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.UPRESSURE, (float)(this.Beam.Materials.ConcreteStrengthClassfck*0.85*this.Construction.gamma_c));
                                 this.Draw(drawingStress, Color.Red, this.RM.GetString("NAME_DRAWING_STRESS"), EC4_UI.Events.PLOT_TYPE.GRAPH);
                                 break;
-                            case STRESSES_SELECTOR.STRESS_REINF_LOWER:
-                            case STRESSES_SELECTOR.STRESS_REINF_UPPER:
+                            case STRESSES_SELECTOR.REINFORCEMENT_LOWER:
+                            case STRESSES_SELECTOR.REINFORCEMENT_UPPER:
                                 drawingStress=new PointF[2];
                                 drawingStress[0].X=stresses[0].X;
                                 drawingStress[1].X=stresses[stresses.Length-1].X;
                                 // The reinforcement limit is negative, -fsk/gamma_s, plotted on
                                 // the same side as the reinforcement stresses.
-                                drawingStress[0].Y=(float)CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.stress, (float)(-this.Beam.Materials.ConcreteReinforcingSteelGradefsk/this.Construction.gamma_s));
-                                drawingStress[1].Y=(float)CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.stress, (float)(-this.Beam.Materials.ConcreteReinforcingSteelGradefsk/this.Construction.gamma_s));
+                                drawingStress[0].Y=(float)CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.UPRESSURE, (float)(-this.Beam.Materials.ConcreteReinforcingSteelGradefsk/this.Construction.gamma_s));
+                                drawingStress[1].Y=(float)CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.UPRESSURE, (float)(-this.Beam.Materials.ConcreteReinforcingSteelGradefsk/this.Construction.gamma_s));
                                 this.Draw(drawingStress, Color.Red, this.RM.GetString("NAME_DRAWING_STRESS"), EC4_UI.Events.PLOT_TYPE.GRAPH);
                                 break;
-                            case STRESSES_SELECTOR.STRESS_STEEL_LOWER:
-                            case STRESSES_SELECTOR.STRESS_STEEL_UPPER:
-                            case STRESSES_SELECTOR.STRESS_WEB:
-                            case STRESSES_SELECTOR.STRESS_VON_MIZES_LOWER:
-                            case STRESSES_SELECTOR.STRESS_VON_MIZES_UPPER:
+                            case STRESSES_SELECTOR.STEEL_LOWER:
+                            case STRESSES_SELECTOR.STEEL_UPPER:
+                            case STRESSES_SELECTOR.AME:
+                            case STRESSES_SELECTOR.VON_MIZES_LOWER:
+                            case STRESSES_SELECTOR.VON_MIZES_UPPER:
                                 // Starting from a copy of the stress points keeps their X
                                 // positions. Only Y is replaced with the steel limit per member.
                                 PointF[] drawingStress2=(PointF[])stresses.Clone();
@@ -1207,15 +1207,15 @@ namespace EC4_Beam_UI.Views.Adapters
                                     // the profile at the section start, so the limit can change
                                     // from member to member.
                                     fy=this.r_BeamApp.DatabaseAccess.GetSteel_fy(Beam.Materials.SectionSteelGrade, sectionType.ProfileStart.tw);
-                                    drawingStress2[j].Y=(float)CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.stress, (float)(fy/Construction.gamma_m0));
+                                    drawingStress2[j].Y=(float)CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.UPRESSURE, (float)(fy/Construction.gamma_m0));
                                     j++;
-                                    drawingStress2[j].Y=(float)CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.stress, (float)(fy/Construction.gamma_m0));
+                                    drawingStress2[j].Y=(float)CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.UPRESSURE, (float)(fy/Construction.gamma_m0));
                                     j++;
                                 }
                                 // Von Mises limits are drawn as positive only. The other steel
                                 // stresses get a mirrored negative limit too.
-                                if(stressSelector==STRESSES_SELECTOR.STRESS_VON_MIZES_LOWER ||
-                                    stressSelector==STRESSES_SELECTOR.STRESS_VON_MIZES_UPPER)
+                                if(stressSelector==STRESSES_SELECTOR.VON_MIZES_LOWER ||
+                                    stressSelector==STRESSES_SELECTOR.VON_MIZES_UPPER)
                                 {
                                     this.Draw(drawingStress2, Color.Red, this.RM.GetString("NAME_DRAWING_STRESS"), EC4_UI.Events.PLOT_TYPE.GRAPH);
                                 }
@@ -1451,25 +1451,25 @@ namespace EC4_Beam_UI.Views.Adapters
         private STRESSES_SELECTOR GetSelectedStresses()
         {
             if(m_SelectedStress==STRESS_STEEL_LOWER)
-                return STRESSES_SELECTOR.STRESS_STEEL_LOWER;
+                return STRESSES_SELECTOR.STEEL_LOWER;
             else if(m_SelectedStress==STRESS_STEEL_UPPER)
-                return STRESSES_SELECTOR.STRESS_STEEL_UPPER;
+                return STRESSES_SELECTOR.STEEL_UPPER;
             else if(m_SelectedStress==STRESS_CONCRETE_LOWER)
-                return STRESSES_SELECTOR.STRESS_CONCRETE_LOWER;
+                return STRESSES_SELECTOR.CONCRETE_LOWER;
             else if(m_SelectedStress==STRESS_CONCRETE_UPPER)
-                return STRESSES_SELECTOR.STRESS_CONCRETE_UPPER;
+                return STRESSES_SELECTOR.CONCRETE_UPPER;
             else if(m_SelectedStress==STRESS_REINF_LOWER)
-                return STRESSES_SELECTOR.STRESS_REINF_LOWER;
+                return STRESSES_SELECTOR.REINFORCEMENT_LOWER;
             else if(m_SelectedStress==STRESS_REINF_UPPER)
-                return STRESSES_SELECTOR.STRESS_REINF_UPPER;
+                return STRESSES_SELECTOR.REINFORCEMENT_UPPER;
             else if(m_SelectedStress==STRESS_WEB)
-                return STRESSES_SELECTOR.STRESS_WEB;
+                return STRESSES_SELECTOR.AME;
             else if(m_SelectedStress==STRESS_VON_MIZES_UPPER)
-                return STRESSES_SELECTOR.STRESS_VON_MIZES_UPPER;
+                return STRESSES_SELECTOR.VON_MIZES_UPPER;
             else if(m_SelectedStress==STRESS_VON_MIZES_LOWER)
-                return STRESSES_SELECTOR.STRESS_VON_MIZES_LOWER;
+                return STRESSES_SELECTOR.VON_MIZES_LOWER;
             else
-                return STRESSES_SELECTOR.STRESS_STEEL_LOWER;
+                return STRESSES_SELECTOR.STEEL_LOWER;
         }
 
         /// <summary>
@@ -1478,13 +1478,13 @@ namespace EC4_Beam_UI.Views.Adapters
         private RESULT_SOURCE GetSelectedResultSource()
         {
             if(m_SelectedSourceType==SOURCE_TYPE_LC_SLS)
-                return RESULT_SOURCE.SLS;
+                return RESULT_SOURCE.LC_SLS;
             else if(m_SelectedSourceType==SOURCE_TYPE_LC_ULS)
                 return RESULT_SOURCE.LC_ULS;
             else if(m_SelectedSourceType==SOURCE_TYPE_COMB_SLS)
-                return RESULT_SOURCE.COMB_SLS;
+                return RESULT_SOURCE.Comb_SLS;
             else if(m_SelectedSourceType==SOURCE_TYPE_COMB_ULS)
-                return RESULT_SOURCE.ULS;
+                return RESULT_SOURCE.Comb_ULS;
             else
                 throw new Exception();
         }
@@ -1507,7 +1507,7 @@ namespace EC4_Beam_UI.Views.Adapters
             FORCES_SELECTOR selForce=this.GetSelectedForce();
 
             if(this.Selected_Result_Type==RESULT_TYPES.Forces &&
-                resultSource==RESULT_SOURCE.ULS && 
+                resultSource==RESULT_SOURCE.Comb_ULS && 
                 selForce==FORCES_SELECTOR.MZ)
             {
                 // Find member on which click has occurred

@@ -1,7 +1,6 @@
 using System;
 using System.Data;
 using PriveVex.UIToolkit.UICommon;
-using PriveVex.UIToolkit.UIFactories;
 
 using Global_Classes;
 
@@ -24,10 +23,10 @@ namespace EC4_Beam_UI.Views.Adapters
 	{
 		public SectionRegionsAdapter(EC4BeamApplication beamApp) : base(beamApp)
 		{
-			m_Table.AddColumn(Res.GetString("NAME_NAME"), typeof(string), DERIVATIVE_PHYSICAL_UNITS.String);
-			m_Table.AddColumn(Res.GetString("NAME_POSITION"), typeof(double), DERIVATIVE_PHYSICAL_UNITS.Length);
-			m_Table.AddColumn(Res.GetString("NAME_LENGTH"), typeof(double), DERIVATIVE_PHYSICAL_UNITS.Length);
-			m_Table.AddColumn(Res.GetString("NAME_SECTION_TYPE"), typeof(string), DERIVATIVE_PHYSICAL_UNITS.String);
+			m_Table.AddColumn(Res.GetString("NAME_NAME"), typeof(string), DERIVATIVE_PHYSICAL_UNITS.UNDEFINED);
+			m_Table.AddColumn(Res.GetString("NAME_POSITION"), typeof(double), DERIVATIVE_PHYSICAL_UNITS.ULENGTH);
+			m_Table.AddColumn(Res.GetString("NAME_LENGTH"), typeof(double), DERIVATIVE_PHYSICAL_UNITS.ULENGTH);
+			m_Table.AddColumn(Res.GetString("NAME_SECTION_TYPE"), typeof(string), DERIVATIVE_PHYSICAL_UNITS.UNDEFINED);
 			// The name is the key, so lookups by name find one row.
 			m_Table.PrimaryKey = new DataColumn[] { m_Table.Table.Columns[0] };
 		}

@@ -6,8 +6,6 @@ using System.Drawing;
 using Global_Classes;
 using EC4_UI.Events;
 using EC4.BaseTypes;
-using EC4.Common;
-using EC4_Composite_App.Views;
 using EC4_Beam.EC4_Beam_Application.Construction_Mediator;
 using EC4_Beam.Construction_Data_Structure.Section;
 using EC4_Beam.EC4BeamApp;
@@ -573,7 +571,7 @@ namespace EC4_Beam_UI.Views.Adapters
 		/// </summary>
 		public void Calculate_As1()
 		{
-			if (CCS_Math.CompareDouble(m_Armature_As1_Divisor.InternalValue, 0, DERIVATIVE_PHYSICAL_UNITS.LENGTH) != COMPARISON.EQUAL) 
+			if (CCS_Math.CompareDouble(m_Armature_As1_Divisor.InternalValue, 0, DERIVATIVE_PHYSICAL_UNITS.ULENGTH) != COMPARISON.EQUAL) 
 			{
 				double tmp = r_BeamApp.DatabaseAccess.GetReinforcementArea(Selected_As1_Rod_Diameter);
 				r_SectionTypeToEdit.SetAs1WithUndo(tmp, m_Armature_As1_Divisor.InternalValue);
@@ -620,7 +618,7 @@ namespace EC4_Beam_UI.Views.Adapters
 		/// </summary>
 		public void Calculate_As2()
 		{
-			if (CCS_Math.CompareDouble(m_Armature_As2_Divisor.InternalValue, 0, DERIVATIVE_PHYSICAL_UNITS.LENGTH) != COMPARISON.EQUAL) 
+			if (CCS_Math.CompareDouble(m_Armature_As2_Divisor.InternalValue, 0, DERIVATIVE_PHYSICAL_UNITS.ULENGTH) != COMPARISON.EQUAL) 
 			{
 				double tmp = r_BeamApp.DatabaseAccess.GetReinforcementArea(Selected_As2_Rod_Diameter);
 				r_SectionTypeToEdit.SetAs2WithUndo(tmp, m_Armature_As2_Divisor.InternalValue);
@@ -683,7 +681,7 @@ namespace EC4_Beam_UI.Views.Adapters
 		/// </summary>
 		public void Calculate_At1()
 		{
-			if (CCS_Math.CompareDouble(m_Armature_At1_Divisor.InternalValue, 0, DERIVATIVE_PHYSICAL_UNITS.LENGTH) != COMPARISON.EQUAL) 
+			if (CCS_Math.CompareDouble(m_Armature_At1_Divisor.InternalValue, 0, DERIVATIVE_PHYSICAL_UNITS.ULENGTH) != COMPARISON.EQUAL) 
 			{
 				double tmp = r_BeamApp.DatabaseAccess.GetReinforcementArea(Selected_At1_Rod_Diameter);
 				r_SectionTypeToEdit.SetAt1WithUndo(tmp , m_Armature_At1_Divisor.InternalValue);
@@ -749,7 +747,7 @@ namespace EC4_Beam_UI.Views.Adapters
 		/// </summary>
 		public void Calculate_At2()
 		{
-			if (CCS_Math.CompareDouble(m_Armature_At2_Divisor.InternalValue, 0, DERIVATIVE_PHYSICAL_UNITS.LENGTH) != COMPARISON.EQUAL) 
+			if (CCS_Math.CompareDouble(m_Armature_At2_Divisor.InternalValue, 0, DERIVATIVE_PHYSICAL_UNITS.ULENGTH) != COMPARISON.EQUAL) 
 			{
 				double tmp = r_BeamApp.DatabaseAccess.GetReinforcementArea(Selected_At2_Rod_Diameter);
 				r_SectionTypeToEdit.SetAt2WithUndo(tmp, m_Armature_At2_Divisor.InternalValue);
@@ -848,48 +846,48 @@ namespace EC4_Beam_UI.Views.Adapters
 
 			// initializing local values
 			// General Section Tab
-			m_ConcreteOnSidesWidth = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.LENGTH);
+			m_ConcreteOnSidesWidth = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.ULENGTH);
 			// Steel Section Tab
-			m_WeldedProfile_bu = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.LENGTH);
-			m_WeldedProfile_bl = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.LENGTH);
-			m_WeldedProfile_tw = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.LENGTH);
-			m_WeldedProfile_H_Front = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.LENGTH);
-			m_WeldedProfile_tu_Front = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.LENGTH);
-			m_WeldedProfile_tl_Front = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.LENGTH);
-			m_WeldedProfile_H_End = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.LENGTH);
-			m_WeldedProfile_tu_End = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.LENGTH);
-			m_WeldedProfile_tl_End = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.LENGTH);
+			m_WeldedProfile_bu = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.ULENGTH);
+			m_WeldedProfile_bl = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.ULENGTH);
+			m_WeldedProfile_tw = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.ULENGTH);
+			m_WeldedProfile_H_Front = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.ULENGTH);
+			m_WeldedProfile_tu_Front = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.ULENGTH);
+			m_WeldedProfile_tl_Front = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.ULENGTH);
+			m_WeldedProfile_H_End = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.ULENGTH);
+			m_WeldedProfile_tu_End = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.ULENGTH);
+			m_WeldedProfile_tl_End = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.ULENGTH);
             
 			// Concrete Design
-			m_ConcreteThickness = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.LENGTH);
-			m_PrefabSlabThickness = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.LENGTH);
-			m_IronSheet_H = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.LENGTH);
-			m_IronSheet_tw = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.LENGTH);
-			m_IronSheet_bwc = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.LENGTH);
-			m_IronSheet_bwe = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.LENGTH);
-			m_IronSheet_t = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.LENGTH);
+			m_ConcreteThickness = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.ULENGTH);
+			m_PrefabSlabThickness = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.ULENGTH);
+			m_IronSheet_H = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.ULENGTH);
+			m_IronSheet_tw = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.ULENGTH);
+			m_IronSheet_bwc = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.ULENGTH);
+			m_IronSheet_bwe = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.ULENGTH);
+			m_IronSheet_t = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.ULENGTH);
 			
-			m_Armature_As1_Position = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.LENGTH);
-			m_Armature_As1 = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.LENGTH);
-			m_Armature_As1_Divisor = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.LENGTH);
+			m_Armature_As1_Position = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.ULENGTH);
+			m_Armature_As1 = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.ULENGTH);
+			m_Armature_As1_Divisor = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.ULENGTH);
 
-			m_Armature_As2_Position = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.LENGTH);
-			m_Armature_As2 = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.LENGTH);
-			m_Armature_As2_Divisor = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.LENGTH);
+			m_Armature_As2_Position = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.ULENGTH);
+			m_Armature_As2 = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.ULENGTH);
+			m_Armature_As2_Divisor = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.ULENGTH);
 
-			m_Armature_At1_Position = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.LENGTH);
-			m_Armature_At1 = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.LENGTH);
-			m_Armature_At1_Divisor = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.LENGTH);
+			m_Armature_At1_Position = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.ULENGTH);
+			m_Armature_At1 = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.ULENGTH);
+			m_Armature_At1_Divisor = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.ULENGTH);
 	
-			m_Armature_At2_Position = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.LENGTH);
-			m_Armature_At2 = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.LENGTH);
-			m_Armature_At2_Divisor = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.LENGTH);
+			m_Armature_At2_Position = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.ULENGTH);
+			m_Armature_At2 = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.ULENGTH);
+			m_Armature_At2_Divisor = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.ULENGTH);
 
 			//Kappa Faktoren
-			m_lp = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.ARC);
-			m_dp = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.LENGTH);
-			m_cp = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.AREA);
-			m_pp = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.SECOND_MOMENT_OF_INERTIA);
+			m_lp = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.UNDEFINED);
+			m_dp = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.ULENGTH);
+			m_cp = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.UNDEFINED);
+			m_pp = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.UDENSITY);
 
 			m_ReinfAreaDesignations = r_BeamApp.DatabaseAccess.GetReinforcementRodDesignations();
 			m_ReinfAsDesignations = r_BeamApp.DatabaseAccess.GetReinforcementDBDesignations();
@@ -1065,19 +1063,19 @@ namespace EC4_Beam_UI.Views.Adapters
 			// fill composite data display grid
 			//
 			// string objects have to be set, otherwise DataGrid fails with invalid cast
-			m_SectionTypeDataGrid.AddColumn("Name", typeof(string), DERIVATIVE_PHYSICAL_UNITS.SIMPLE);
-			m_SectionTypeDataGrid.AddColumn("Value", typeof(double), DERIVATIVE_PHYSICAL_UNITS.LENGTH);
+			m_SectionTypeDataGrid.AddColumn("Name", typeof(string), DERIVATIVE_PHYSICAL_UNITS.UNDEFINED);
+			m_SectionTypeDataGrid.AddColumn("Value", typeof(double), DERIVATIVE_PHYSICAL_UNITS.ULENGTH);
 			m_SectionTypeDataGrid.PrimaryKey = new DataColumn[] {m_SectionTypeDataGrid.Table.Columns[0] };
 
 			///////////////////
 			// load steelsheeting data in datagrid
 			// string objects have to be set, otherwise DataGrid fails with invalid cast
-			m_Steel_Sheet_DataGrid.AddColumn("ID", typeof(string), DERIVATIVE_PHYSICAL_UNITS.SIMPLE);
-			m_Steel_Sheet_DataGrid.AddColumn("H", typeof(double), DERIVATIVE_PHYSICAL_UNITS.LENGTH);
-			m_Steel_Sheet_DataGrid.AddColumn("tw", typeof(double), DERIVATIVE_PHYSICAL_UNITS.LENGTH);
-			m_Steel_Sheet_DataGrid.AddColumn("bwe", typeof(double), DERIVATIVE_PHYSICAL_UNITS.LENGTH);
-			m_Steel_Sheet_DataGrid.AddColumn("bwc", typeof(double), DERIVATIVE_PHYSICAL_UNITS.LENGTH);
-			m_Steel_Sheet_DataGrid.AddColumn("t", typeof(double), DERIVATIVE_PHYSICAL_UNITS.LENGTH);
+			m_Steel_Sheet_DataGrid.AddColumn("ID", typeof(string), DERIVATIVE_PHYSICAL_UNITS.UNDEFINED);
+			m_Steel_Sheet_DataGrid.AddColumn("H", typeof(double), DERIVATIVE_PHYSICAL_UNITS.ULENGTH);
+			m_Steel_Sheet_DataGrid.AddColumn("tw", typeof(double), DERIVATIVE_PHYSICAL_UNITS.ULENGTH);
+			m_Steel_Sheet_DataGrid.AddColumn("bwe", typeof(double), DERIVATIVE_PHYSICAL_UNITS.ULENGTH);
+			m_Steel_Sheet_DataGrid.AddColumn("bwc", typeof(double), DERIVATIVE_PHYSICAL_UNITS.ULENGTH);
+			m_Steel_Sheet_DataGrid.AddColumn("t", typeof(double), DERIVATIVE_PHYSICAL_UNITS.ULENGTH);
 			m_Steel_Sheet_DataGrid.PrimaryKey = new DataColumn[] {m_Steel_Sheet_DataGrid.Table.Columns[0] };
 
 			FillSteelSheetTable();
@@ -1085,14 +1083,14 @@ namespace EC4_Beam_UI.Views.Adapters
 			///////////////////
 			// load firedatabase in datagrid
 			// string objects have to be set, otherwise DataGrid fails with invalid cast
-			m_FireProtectionTypesDataGrid.AddColumn("ID", typeof(string), DERIVATIVE_PHYSICAL_UNITS.SIMPLE);
-			m_FireProtectionTypesDataGrid.AddColumn("Description", typeof(string), DERIVATIVE_PHYSICAL_UNITS.SIMPLE);
-			m_FireProtectionTypesDataGrid.AddColumn("lp", typeof(double), DERIVATIVE_PHYSICAL_UNITS.ARC);
-			m_FireProtectionTypesDataGrid.AddColumn("dp", typeof(double), DERIVATIVE_PHYSICAL_UNITS.LENGTH);
-			m_FireProtectionTypesDataGrid.AddColumn("cp", typeof(double), DERIVATIVE_PHYSICAL_UNITS.AREA);
-			m_FireProtectionTypesDataGrid.AddColumn("pp", typeof(double), DERIVATIVE_PHYSICAL_UNITS.SECOND_MOMENT_OF_INERTIA);
-			m_FireProtectionTypesDataGrid.AddColumn("PaintProtection", typeof(bool), DERIVATIVE_PHYSICAL_UNITS.SIMPLE);
-			m_FireProtectionTypesDataGrid.AddColumn("FireResistant", typeof(bool), DERIVATIVE_PHYSICAL_UNITS.SIMPLE);
+			m_FireProtectionTypesDataGrid.AddColumn("ID", typeof(string), DERIVATIVE_PHYSICAL_UNITS.UNDEFINED);
+			m_FireProtectionTypesDataGrid.AddColumn("Description", typeof(string), DERIVATIVE_PHYSICAL_UNITS.UNDEFINED);
+			m_FireProtectionTypesDataGrid.AddColumn("lp", typeof(double), DERIVATIVE_PHYSICAL_UNITS.UNDEFINED);
+			m_FireProtectionTypesDataGrid.AddColumn("dp", typeof(double), DERIVATIVE_PHYSICAL_UNITS.ULENGTH);
+			m_FireProtectionTypesDataGrid.AddColumn("cp", typeof(double), DERIVATIVE_PHYSICAL_UNITS.UNDEFINED);
+			m_FireProtectionTypesDataGrid.AddColumn("pp", typeof(double), DERIVATIVE_PHYSICAL_UNITS.UDENSITY);
+			m_FireProtectionTypesDataGrid.AddColumn("PaintProtection", typeof(bool), DERIVATIVE_PHYSICAL_UNITS.UNDEFINED);
+			m_FireProtectionTypesDataGrid.AddColumn("FireResistant", typeof(bool), DERIVATIVE_PHYSICAL_UNITS.UNDEFINED);
 			m_FireProtectionTypesDataGrid.PrimaryKey = new DataColumn[] {m_FireProtectionTypesDataGrid.Table.Columns[0] };
 
 			FillFireProtectionTypesTable();
@@ -1179,7 +1177,7 @@ namespace EC4_Beam_UI.Views.Adapters
 				m_SelectedFireProtection = fireProtectionNone;
 
 			// Any connection other than ON_RIB is shown as every other stiffener.
-			if (r_SectionTypeToEdit.BeamIronSheetConnection == BEAM_AND_IRON_SHEET_CONNECTION.ON_RIB)
+			if (r_SectionTypeToEdit.BeamIronSheetConnection == BEAM_AND_IRON_SHEET_CONNECTION.ON_EACH_STIFFENER)
 				m_SelectedISBeamConnection = connectionEvery;
 			else
 				m_SelectedISBeamConnection = connectionEveryOther;
@@ -1198,7 +1196,7 @@ namespace EC4_Beam_UI.Views.Adapters
 				m_SelectedISOrientation = orientationTrans;
 
 			// SENK is shown as single span. Every other value is shown as continuous.
-			if (r_SectionTypeToEdit.ISheetContinuity == IRON_SHEET_CONTINUITY.SENK )
+			if (r_SectionTypeToEdit.ISheetContinuity == IRON_SHEET_CONTINUITY.SIMPLY_SUPPORTED_OR_CONTINUOUS_OVER_TWO_OPENINGS )
 				m_SelectedISSpanning = spanningSSOCOTO;
 			else
 				m_SelectedISSpanning = spanningCOTOMO;
@@ -1213,7 +1211,7 @@ namespace EC4_Beam_UI.Views.Adapters
 			// ProfileStart (and ProfileEnd when welded) match that type.
 			switch (r_SectionTypeToEdit.Type)
 			{
-				case SECTION_TYPE.DATABASE:
+				case SECTION_TYPE.STANDARD:
 					m_SelectedSteelProfileFamily = ((SectionProfileFromDB)r_SectionTypeToEdit.ProfileStart).Type;
 					// The family entries list is refreshed before the entry is set, so the entry
 					// combobox offers that family's sections. The backing field is set directly,
@@ -1307,10 +1305,10 @@ namespace EC4_Beam_UI.Views.Adapters
 			// nothing extra.
 			switch (r_SectionTypeToEdit.ConcreteConstructionMethod)
 			{
-				case CONSTRUCTION_METHOD.PREFAB_SLAB:
+				case CONSTRUCTION_METHOD.PREFAB_CONCRETE_BASE:
 					r_SectionTypeToEdit.SetPrefabC_hp(m_PrefabSlabThickness.InternalValue);
 					break;
-				case CONSTRUCTION_METHOD.STEEL_SHEET:	// all iron sheet values are passed in one setter
+				case CONSTRUCTION_METHOD.IRON_SHEET:	// all iron sheet values are passed in one setter
 					// conversion of the selections into enum values
 					ORIENTATION orientation;
 					BEAM_AND_IRON_SHEET_CONNECTION beamIronSheetConnection;
@@ -1320,9 +1318,9 @@ namespace EC4_Beam_UI.Views.Adapters
 					// localized string. Any text other than the first option maps to the second
 					// enum value.
 					if (m_SelectedISBeamConnection == connectionEvery)
-						beamIronSheetConnection = BEAM_AND_IRON_SHEET_CONNECTION.ON_RIB;
+						beamIronSheetConnection = BEAM_AND_IRON_SHEET_CONNECTION.ON_EACH_STIFFENER;
 					else
-						beamIronSheetConnection = BEAM_AND_IRON_SHEET_CONNECTION.ON_EVERY_SECOND_RIB;
+						beamIronSheetConnection = BEAM_AND_IRON_SHEET_CONNECTION.ON_EVERY_OTHER_STIFFENER;
 
 					if (m_SelectedISConnectorAndBeamWelding == connectorAndBeamWeldingThroughIS)
 						connectorAndBeamWelding = CONNECTOR_AND_BEAM_WELDING.THROUGH_IRON_SHEET;
@@ -1334,12 +1332,12 @@ namespace EC4_Beam_UI.Views.Adapters
 					if (m_SelectedISOrientation == orientationLong)
 						orientation = ORIENTATION.LONGITUDINAL;
 					else
-						orientation = ORIENTATION.TRANSVERSE;
+						orientation = ORIENTATION.TRANSVERSAL;
 						
 					if (m_SelectedISSpanning == spanningSSOCOTO)
-						isheetContinuity = IRON_SHEET_CONTINUITY.SENK;
+						isheetContinuity = IRON_SHEET_CONTINUITY.SIMPLY_SUPPORTED_OR_CONTINUOUS_OVER_TWO_OPENINGS;
 					else
-						isheetContinuity = IRON_SHEET_CONTINUITY.KONT;
+						isheetContinuity = IRON_SHEET_CONTINUITY.CONTINUOUS_OVER_THREE_OR_MORE_OPENINGS;
 					r_SectionTypeToEdit.SetIronSheetWithUndo(orientation, beamIronSheetConnection, isheetContinuity,
 						m_IronSheet_H.InternalValue, m_IronSheet_tw.InternalValue, m_IronSheet_bwc.InternalValue, 
 						m_IronSheet_bwe.InternalValue, m_IronSheet_t.InternalValue, connectorAndBeamWelding, isheetCont);
@@ -1353,7 +1351,7 @@ namespace EC4_Beam_UI.Views.Adapters
 			// kind (welded dimensions or database family) are kept but not written.
 			switch (r_SectionTypeToEdit.Type)
 			{
-				case SECTION_TYPE.DATABASE:
+				case SECTION_TYPE.STANDARD:
 					// The row is looked up by family and entry. It is read unchecked, so the
 					// family entry has to name an existing section.
 					DataRow newSectionProfileData = r_BeamApp.DatabaseAccess.GetSectionRow(m_SelectedSteelProfileFamily, 

@@ -4,7 +4,6 @@ namespace EC4_Beam_UI.Views.Adapters
 	using Global_Classes;
 	using EC4_Beam;
 	using System.Drawing;
-	using EC4_Beam_UI.UICommon;
 
 	/// <summary>
 	/// Summary description for StiffenersAdapter.
@@ -50,10 +49,10 @@ namespace EC4_Beam_UI.Views.Adapters
 		/// </summary>
 		public StiffenersAdapter(EC4_Beam.EC4BeamApp.EC4BeamApplication beamApp) : base(beamApp)
 		{
-			m_Thickness = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.LENGTH);
-			m_WidthFromWeb = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.LENGTH);
+			m_Thickness = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.ULENGTH);
+			m_WidthFromWeb = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.ULENGTH);
 
-			m_Table.AddColumn("Position", typeof(double), DERIVATIVE_PHYSICAL_UNITS.LENGTH);
+			m_Table.AddColumn("Position", typeof(double), DERIVATIVE_PHYSICAL_UNITS.ULENGTH);
 
 			m_Table.PrimaryKey = new System.Data.DataColumn[1] { m_Table.Table.Columns[(int)StiffenerTableColumns.position] };
 
@@ -134,7 +133,7 @@ namespace EC4_Beam_UI.Views.Adapters
 				double pos = (double)r_SelectedRow[(int)StiffenerTableColumns.position];
 				// Grid positions are in display units; the model table is looked up by the
 				// internal value.
-				double i_pos = Global_Classes.CCS_UNITS.U_E2I(DERIVATIVE_PHYSICAL_UNITS.LENGTH, (float)pos);
+				double i_pos = Global_Classes.CCS_UNITS.U_E2I(DERIVATIVE_PHYSICAL_UNITS.ULENGTH, (float)pos);
 				Beam.Stiffeners.RemoveStiffenerTableRowWithUndo(i_pos);
 				Beam.CommandHandler.Commit();
 
@@ -150,7 +149,7 @@ namespace EC4_Beam_UI.Views.Adapters
 			{
 				// Change the row with undo
 				double pos = (double)args.Row[(int)StiffenerTableColumns.position];
-				double i_pos = Global_Classes.CCS_UNITS.U_E2I(DERIVATIVE_PHYSICAL_UNITS.LENGTH, (float)pos);
+				double i_pos = Global_Classes.CCS_UNITS.U_E2I(DERIVATIVE_PHYSICAL_UNITS.ULENGTH, (float)pos);
 				Beam.Stiffeners.ChangeStiffenerTableRowWithUndo(i_pos, (double)args.ProposedValueInternal);
 				Beam.CommandHandler.Commit();
 			}

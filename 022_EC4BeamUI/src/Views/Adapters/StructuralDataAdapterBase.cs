@@ -1,6 +1,5 @@
 using System.Data;
 using PriveVex.UIToolkit.UICommon;
-using PriveVex.UIToolkit.UIFactories;
 using Global_Classes;
 using EC4_Beam;
 using EC4_Beam.EC4BeamApp;

@@ -14,11 +14,11 @@ namespace EC4_Beam_UI.Views.Adapters
 		/// </summary>
 		public SupportsAdapter(EC4_Beam.EC4BeamApp.EC4BeamApplication beamApp) : base(beamApp)
 		{
-			m_Table.AddColumn(Res.GetString("NAME_NAME"), typeof(string), DERIVATIVE_PHYSICAL_UNITS.DIMENSIONLESS);
-			m_Table.AddColumn(Res.GetString("NAME_POSITION"), typeof(double), DERIVATIVE_PHYSICAL_UNITS.LENGTH);
-			m_Table.AddColumn(Res.GetString("NAME_SUP_DX"), typeof(bool), DERIVATIVE_PHYSICAL_UNITS.DIMENSIONLESS);
-			m_Table.AddColumn(Res.GetString("NAME_SUP_DY"), typeof(bool), DERIVATIVE_PHYSICAL_UNITS.DIMENSIONLESS);
-			m_Table.AddColumn(Res.GetString("NAME_SUP_RZ"), typeof(bool), DERIVATIVE_PHYSICAL_UNITS.DIMENSIONLESS);
+			m_Table.AddColumn(Res.GetString("NAME_NAME"), typeof(string), DERIVATIVE_PHYSICAL_UNITS.UNDEFINED);
+			m_Table.AddColumn(Res.GetString("NAME_POSITION"), typeof(double), DERIVATIVE_PHYSICAL_UNITS.ULENGTH);
+			m_Table.AddColumn(Res.GetString("NAME_SUP_DX"), typeof(bool), DERIVATIVE_PHYSICAL_UNITS.UNDEFINED);
+			m_Table.AddColumn(Res.GetString("NAME_SUP_DY"), typeof(bool), DERIVATIVE_PHYSICAL_UNITS.UNDEFINED);
+			m_Table.AddColumn(Res.GetString("NAME_SUP_RZ"), typeof(bool), DERIVATIVE_PHYSICAL_UNITS.UNDEFINED);
 
 			// Primary key on the name column rejects duplicate names in the grid.
 			m_Table.PrimaryKey = new System.Data.DataColumn[1] { m_Table.Table.Columns[0] };

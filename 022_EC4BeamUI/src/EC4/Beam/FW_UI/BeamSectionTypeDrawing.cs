@@ -112,12 +112,12 @@ namespace EC4.Beam.FW_UI
             // With decking the slab starts above the rib height plus the sheet thickness. With a
             // precast slab it starts above the precast depth, and the slab top is raised by that
             // same depth. Any other method puts the slab directly on the steel.
-            if (this.r_SectionType.ConcreteConstructionMethod == EC4.BaseTypes.CONSTRUCTION_METHOD.LOCAL)
+            if (this.r_SectionType.ConcreteConstructionMethod == EC4.BaseTypes.CONSTRUCTION_METHOD.TRADITIONAL)
             {
                 h_railspar = (float)(this.r_SectionType.ISheet_H + this.r_SectionType.ISheet_t);
                 h_railspar2 = (float)this.r_SectionType.ConcreteHeight;
             }
-            else if (this.r_SectionType.ConcreteConstructionMethod == EC4.BaseTypes.CONSTRUCTION_METHOD.PREFABRICATED)
+            else if (this.r_SectionType.ConcreteConstructionMethod == EC4.BaseTypes.CONSTRUCTION_METHOD.PREFAB_CONCRETE_BASE)
             {
                 h_railspar = (float)this.r_SectionType.PrefabC_hp;
                 h_railspar2 = (float)this.r_SectionType.ConcreteHeight +
@@ -143,12 +143,12 @@ namespace EC4.Beam.FW_UI
             y[4] = y[0];
 
             if (this.r_SectionType.ConcreteConstructionMethod ==
-                EC4.BaseTypes.CONSTRUCTION_METHOD.LOCAL)
+                EC4.BaseTypes.CONSTRUCTION_METHOD.TRADITIONAL)
             {
                 // Decking laid across the beam is seen edge-on in this view, so it is drawn as a
                 // flat band of height ISheet_H. Other orientations show the rib profile through
                 // DrawLongIS.
-                if (this.r_SectionType.IronSheetOrientation == EC4.BaseTypes.ORIENTATION.TRAVERSAL)
+                if (this.r_SectionType.IronSheetOrientation == EC4.BaseTypes.ORIENTATION.TRANSVERSAL)
                 {
                     float[] sheetx = new float[5];
                     float[] sheety = new float[5];
@@ -174,7 +174,7 @@ namespace EC4.Beam.FW_UI
                 }
             }
             else if (this.r_SectionType.ConcreteConstructionMethod ==
-                EC4.BaseTypes.CONSTRUCTION_METHOD.PREFABRICATED)
+                EC4.BaseTypes.CONSTRUCTION_METHOD.PREFAB_CONCRETE_BASE)
             {
                 float[] px = new float[5];
                 float[] py = new float[5];
