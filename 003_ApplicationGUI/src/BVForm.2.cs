@@ -21,6 +21,11 @@ namespace ApplicationGUI
         , IModelWorkplaneContainer
         , IModelVco
     {
+        // The delegates behind the events whose accessors are written out below.
+        private EventHandler agc, agd, age, agf;
+        private ShowHideChangedHandler agg, agi;
+        private DWG_Save_Handler agh;
+
         public event EventHandler ShowRegular_Requested
         {
             add { agc += value; }
@@ -147,7 +152,7 @@ namespace ApplicationGUI
 
             if (!(sender is RadioGroup)) return;
             // Index 0 is the regular view and raises ShowRegular_Requested. Any other index raises
-            // agb.
+            // ShowLoaded_Requested.
             if ((sender as RadioGroup).SelectedIndex == 0)
             {
                 if (agc != null)
@@ -155,8 +160,8 @@ namespace ApplicationGUI
             }
             else
             {
-                if (agb != null)
-                    agb(this, new EventArgs());
+                if (ShowLoaded_Requested != null)
+                    ShowLoaded_Requested(this, new EventArgs());
             }
 
             // Mirrors the chosen index back into the bar item, so the bar and the radio group show
@@ -182,8 +187,8 @@ namespace ApplicationGUI
             if (dlg.ShowDialog(this) == DialogResult.OK)
             {
                 string fname = dlg.FileName;
-                if(afr != null)
-                    afr(this, new DWG_Args(fname, grid));
+                if(DWG_Requested != null)
+                    DWG_Requested(this, new DWG_Args(fname, grid));
             }
         }
         public event DWG_Save_Handler DWG_Save_Requested
@@ -305,23 +310,23 @@ namespace ApplicationGUI
         {
             if (inbatchMode)
                 return;
-            if (this.aft != null)
-                aft(this, new ShowHideChangedArgs(checkEdit_show_grids.Checked));
+            if (this.ShowHideGridsChange_Requested != null)
+                ShowHideGridsChange_Requested(this, new ShowHideChangedArgs(checkEdit_show_grids.Checked));
         }
 
         private void checkEdit_show_grid_lines_CheckedChanged(object sender, EventArgs e)
         {
             if (inbatchMode)
                 return;
-            if (this.afu != null)
-                afu(this, new ShowHideChangedArgs(checkEdit_show_grid_lines.Checked));
+            if (this.ShowHideGridLinesChange_Requested != null)
+                ShowHideGridLinesChange_Requested(this, new ShowHideChangedArgs(checkEdit_show_grid_lines.Checked));
         }
 
         private void checkEdit_show_terrain_CheckedChanged(object sender, EventArgs e)
         {
             if (inbatchMode)
                 return;
-            this.ShowHideElements(ELEMENT_TYPE.ET_TERRAIN, checkEdit_show_terrain.Checked);
+            this.ShowHideElements(ELEMENT_TYPE.GroundPart, checkEdit_show_terrain.Checked);
         }
 
         private void checkEdit_show_beams_CheckedChanged(object sender, EventArgs e)
@@ -330,25 +335,25 @@ namespace ApplicationGUI
                 return;
             // One checkbox covers five frame kinds, including the HSS brace. They are always shown
             // or hidden together.
-            this.ShowHideElements(ELEMENT_TYPE.ET_FRAME_WIDE_FLANGE_BEAM, checkEdit_show_beams.Checked);
-            this.ShowHideElements(ELEMENT_TYPE.ET_FRAME_HSS_BRACE, checkEdit_show_beams.Checked);
-            this.ShowHideElements(ELEMENT_TYPE.ET_FRAME_COMPOSITE_BEAM, checkEdit_show_beams.Checked);
-            this.ShowHideElements(ELEMENT_TYPE.ET_FRAME_WOOD_BEAM, checkEdit_show_beams.Checked);
-            this.ShowHideElements(ELEMENT_TYPE.ET_FRAME_CONCRETE_BEAM, checkEdit_show_beams.Checked);
+            this.ShowHideElements(ELEMENT_TYPE.PrimarySteelBeam, checkEdit_show_beams.Checked);
+            this.ShowHideElements(ELEMENT_TYPE.SecondarySteelBeam, checkEdit_show_beams.Checked);
+            this.ShowHideElements(ELEMENT_TYPE.PrimaryCompositeBeam, checkEdit_show_beams.Checked);
+            this.ShowHideElements(ELEMENT_TYPE.SecondaryCompositeBeam, checkEdit_show_beams.Checked);
+            this.ShowHideElements(ELEMENT_TYPE.ConcreteBeam, checkEdit_show_beams.Checked);
         }
 
         private void checkEdit_show_steel_columns_CheckedChanged(object sender, EventArgs e)
         {
             if (inbatchMode)
                 return;
-            this.ShowHideElements(ELEMENT_TYPE.ET_FRAME_STEEL_COLUMN, checkEdit_show_steel_columns.Checked);
+            this.ShowHideElements(ELEMENT_TYPE.SteelColumn, checkEdit_show_steel_columns.Checked);
         }
 
         private void checkEdit_show_concrete_columns_CheckedChanged(object sender, EventArgs e)
         {
             if (inbatchMode)
                 return;
-            this.ShowHideElements(ELEMENT_TYPE.ET_FRAME_CONCRETE_COLUMN, checkEdit_show_concrete_columns.Checked);
+            this.ShowHideElements(ELEMENT_TYPE.ConcreteColumn, checkEdit_show_concrete_columns.Checked);
         }
 
         private void checkEdit_show_slabs_CheckedChanged(object sender, EventArgs e)
@@ -356,43 +361,43 @@ namespace ApplicationGUI
             if (inbatchMode)
                 return;
             // Both slab kinds follow the one slabs checkbox.
-            this.ShowHideElements(ELEMENT_TYPE.ET_SLAB, checkEdit_show_slabs.Checked);
-            this.ShowHideElements(ELEMENT_TYPE.ET_CONCRETE_SLAB, checkEdit_show_slabs.Checked);
+            this.ShowHideElements(ELEMENT_TYPE.Slab, checkEdit_show_slabs.Checked);
+            this.ShowHideElements(ELEMENT_TYPE.CompositeSlab, checkEdit_show_slabs.Checked);
         }
 
         private void checkEdit_show_shear_walls_CheckedChanged(object sender, EventArgs e)
         {
             if (inbatchMode)
                 return;
-            this.ShowHideElements(ELEMENT_TYPE.ET_SHEAR_WALL, checkEdit_show_shear_walls.Checked);
+            this.ShowHideElements(ELEMENT_TYPE.ShearWall, checkEdit_show_shear_walls.Checked);
         }
 
         private void checkEdit_show_bracings_CheckedChanged(object sender, EventArgs e)
         {
             if (inbatchMode)
                 return;
-            this.ShowHideElements(ELEMENT_TYPE.ET_BRACING, checkEdit_show_bracings.Checked);
+            this.ShowHideElements(ELEMENT_TYPE.Bracing, checkEdit_show_bracings.Checked);
         }
 
         private void checkEdit_show_strips_CheckedChanged(object sender, EventArgs e)
         {
             if (inbatchMode)
                 return;
-            this.ShowHideElements(ELEMENT_TYPE.ET_SWAY_STRIP, checkEdit_show_strips.Checked);
+            this.ShowHideElements(ELEMENT_TYPE.StripFoundation, checkEdit_show_strips.Checked);
         }
 
         private void checkEdit_show_supports_CheckedChanged(object sender, EventArgs e)
         {
             if (inbatchMode)
                 return;
-            this.ShowHideElements(ELEMENT_TYPE.ET_TEMP_SUPP, checkEdit_show_supports.Checked);
+            this.ShowHideElements(ELEMENT_TYPE.Support, checkEdit_show_supports.Checked);
         }
 
         private void checkEdit_show_base_CheckedChanged(object sender, EventArgs e)
         {
             if (inbatchMode)
                 return;
-            this.ShowHideElements(ELEMENT_TYPE.ET_BASE_SUPP, checkEdit_show_base.Checked);
+            this.ShowHideElements(ELEMENT_TYPE.Base, checkEdit_show_base.Checked);
         }
 
         private void linkLabel_Show_All_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
@@ -409,8 +414,8 @@ namespace ApplicationGUI
         {
             if (inbatchMode)
                 return;
-            if (this.afv != null)
-                afv(this, new ShowHideChangedArgs(checkEdit_show_local_axis.Checked));
+            if (this.ShowHideLocalAxisChange_Requested != null)
+                ShowHideLocalAxisChange_Requested(this, new ShowHideChangedArgs(checkEdit_show_local_axis.Checked));
         }
 
         private void checkEdit_Show_temp_supps_CheckedChanged(object sender, EventArgs e)

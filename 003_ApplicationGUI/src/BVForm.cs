@@ -219,7 +219,7 @@ namespace ApplicationGUI
                 }
             }
 
-            return ELEMENT_TYPE.NOTHING;
+            return ELEMENT_TYPE.None;
         }
 
         private void _SetSelElem(ELEMENT_TYPE etd)
@@ -269,9 +269,9 @@ namespace ApplicationGUI
 
         private void BVForm_Activated(object sender, EventArgs e)
         {
-            if (Activated != null)
+            if (agd != null)
             {
-                Activated(this, new EventArgs());
+                agd(this, new EventArgs());
             }
         }
 
@@ -1027,16 +1027,16 @@ namespace ApplicationGUI
             // Disabling raises ActionsDisabled, and enabling raises Deactivate.
             if (!enable)
             {
-                if (ActionsDisabled != null)
+                if (age != null)
                 {
-                    ActionsDisabled(this, new EventArgs());
+                    age(this, new EventArgs());
                 }
             }
             else
             {
-                if (Deactivate != null)
+                if (agf != null)
                 {
-                    Deactivate(this, new EventArgs());
+                    agf(this, new EventArgs());
                 }
             }
 
@@ -1126,7 +1126,7 @@ namespace ApplicationGUI
             switch (type)
             {
                 case ACTION_TYPE.ROTATE: return 6;
-                case ACTION_TYPE.SELECT: return 5;
+                case ACTION_TYPE.ACTION_SELECT: return 5;
                 case ACTION_TYPE.CUT: return 1;
                 case ACTION_TYPE.DIVIDE: return 2;
                 case ACTION_TYPE.PAN: return 3;

@@ -11,10 +11,7 @@ using DevExpress.XtraBars;
 
 using devDept.Eyeshot;
 using devDept.Eyeshot.Labels;
-using Model;
 
-using Ogl;
-using DevDeptEyeshotWrapper;
 using MVP_Ogl;
 namespace ApplicationGUI
 {
@@ -266,7 +263,7 @@ namespace ApplicationGUI
             this.myMVP.MouseWheelZoomMode = devDept.Eyeshot.Viewport.mouseWheelZoomType.CursorPosition;
             this.myMVP.MVP_DrawNames = true;
             this.myMVP.MVP_IdTable = null;
-            this.myMVP.MVP_Mode = PassiveView.Workplane.MVP_MODE.LEVEL_CONSIDERED;
+            this.myMVP.MVP_Mode = PassiveView.Workplane.MVP_MODE.MODE_NONE;
             this.myMVP.Name = "myMVP";
             this.myMVP.OriginLabelDistance = 24;
             this.myMVP.OriginSymbolSize = 0.02F;

@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 using PassiveView.Workplane;
-using Building;
 using DevExpress.Utils;
 using DevExpress.XtraEditors;
 using DevExpress.XtraTreeList;

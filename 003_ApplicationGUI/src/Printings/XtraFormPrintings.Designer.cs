@@ -1,9 +1,6 @@
 using System;
-using ApplicationGUI.Vcos;
 using DevExpress.XtraEditors.Repository;
 using PassiveView;
-using PassiveView.Vcos;
-using PassiveView.Vcos.Reports;
 using PassiveView.Workplane;
 
 namespace ApplicationGUI.Printings
@@ -166,7 +163,7 @@ namespace ApplicationGUI.Printings
             this.myMVP.MouseWheelZoomMode = devDept.Eyeshot.Viewport.mouseWheelZoomType.RelativeToModel;
             this.myMVP.MVP_DrawNames = true;
             this.myMVP.MVP_IdTable = null;
-            this.myMVP.MVP_Mode = MVP_MODE.MVPM_SHOW_DRAW;
+            this.myMVP.MVP_Mode = MVP_MODE.MODE_NONE;
             this.myMVP.Name = "myMVP";
             this.myMVP.OriginLabelDistance = 24;
             this.myMVP.OriginSymbolSize = 0.02F;
@@ -265,7 +262,7 @@ namespace ApplicationGUI.Printings
             this.myMVP_eig.MouseWheelZoomMode = devDept.Eyeshot.Viewport.mouseWheelZoomType.RelativeToModel;
             this.myMVP_eig.MVP_DrawNames = true;
             this.myMVP_eig.MVP_IdTable = null;
-            this.myMVP_eig.MVP_Mode = MVP_MODE.MVPM_SHOW_DRAW;
+            this.myMVP_eig.MVP_Mode = MVP_MODE.MODE_NONE;
             this.myMVP_eig.Name = "myMVP_eig";
             this.myMVP_eig.OriginLabelDistance = 24;
             this.myMVP_eig.OriginSymbolSize = 0.02F;

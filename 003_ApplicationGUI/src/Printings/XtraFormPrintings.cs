@@ -1,14 +1,8 @@
 using System.Windows.Forms;
 
 using PassiveView;
-using PassiveView.Properties;
-using PassiveView.Realisations;
-using PassiveView.Localization;
-using PassiveView.Application;
-using PassiveView.Notification;
 
 using PassiveView.Workplane;
-using PassiveView.Dpv;
 
 namespace ApplicationGUI.Printings
 {

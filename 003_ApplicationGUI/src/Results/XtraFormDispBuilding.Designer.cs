@@ -90,7 +90,7 @@ namespace ApplicationGUI.Results
             this.myMVP.MouseWheelZoomMode = devDept.Eyeshot.Viewport.mouseWheelZoomType.AtCursorLocation;
             this.myMVP.MVP_DrawNames = true;
             this.myMVP.MVP_IdTable = null;
-            this.myMVP.MVP_Mode = PassiveView.Workplane.MVP_MODE.DisplacementsBuilding;
+            this.myMVP.MVP_Mode = PassiveView.Workplane.MVP_MODE.MODE_NONE;
             this.myMVP.Name = "myMVP";
             this.myMVP.OriginLabelDistance = 24;
             this.myMVP.OriginSymbolSize = 0.02F;

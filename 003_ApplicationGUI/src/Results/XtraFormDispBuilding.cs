@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Threading;
 using System.Windows.Forms;
 using DevExpress.XtraBars.Docking;
-using BasicOperations.Extending;
 using ApplicationGUI.WorkSpace;
 using PassiveView.Results;
 

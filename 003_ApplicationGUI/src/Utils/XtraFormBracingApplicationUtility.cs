@@ -11,7 +11,7 @@ using DevExpress.XtraEditors;
 
 using PassiveView;
 using PassiveView.Utilities;
-using PassiveView.Utilities.DataSetConnectorUtility;
+using static PassiveView.Utilities.DataSetConnectorUtility;
 
 using BasicEnums;
 using BasicOperations;
@@ -576,7 +576,7 @@ namespace ApplicationGUI.Utils
             // Clearing the parent look-and-feel makes this form use its own skin settings.
             LookAndFeel.ParentLookAndFeel = null;
 
-            Resourcer rm = new Resourcer(RESOURCE_TYPE.STRUCTURAL_MEMBERS_PLACEMENT_UTILITY, System.Threading.Thread.CurrentThread.CurrentUICulture.Name);
+            Resourcer rm = new Resourcer(RESOURCE_TYPE.UI, System.Threading.Thread.CurrentThread.CurrentUICulture.Name);
 
             // These captions are applied by position, so they must follow the item order V, V with
             // opening, X.

@@ -554,7 +554,7 @@ namespace ApplicationGUI.Utils
 		/// The explicit implementation lets the controller open the form as a modal dialog through
 		/// IApplicationForm.
 		/// </summary>
-		DialogResult PassiveView.IApplicationForm.ShowDialog()
+		DialogResult IApplicationForm.ShowDialog()
 		{
 			return this.ShowDialog();
 		}

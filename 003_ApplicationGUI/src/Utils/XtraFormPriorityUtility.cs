@@ -21,7 +21,7 @@ namespace ApplicationGUI.Utils
             InitializeComponent();
             // This if set to null, then there is no skin used
             this.LookAndFeel.ParentLookAndFeel = null;
-            Resourcer res = new Resourcer(RESOURCE_TYPE.FORMS, System.Threading.Thread.CurrentThread.CurrentUICulture.Name);
+            Resourcer res = new Resourcer(RESOURCE_TYPE.UI, System.Threading.Thread.CurrentThread.CurrentUICulture.Name);
             // Replaces the designer captions with localized text for the current UI culture, which
             // relies on the same item order.
             radioGroupPrSec.Properties.Items[0].Description = res.GetResourceString("UI_PRIMARY");

@@ -20,7 +20,7 @@ namespace ApplicationGUI.Utils
 
         public XtraFormReactionDeliverManagement()
         {
-            m_Resourcer = new Resourcer(RESOURCE_TYPE.REST_DELIVER, System.Threading.Thread.CurrentThread.CurrentUICulture.Name);
+            m_Resourcer = new Resourcer(RESOURCE_TYPE.UI, System.Threading.Thread.CurrentThread.CurrentUICulture.Name);
 
             InitializeComponent();
             defaultLookAndFeel1.LookAndFeel.ParentLookAndFeel = null;

@@ -16,7 +16,7 @@ namespace ApplicationGUI.Utils
     using DevExpress.XtraEditors.Repository;
     using PassiveView;
     using PassiveView.Utilities;
-    using PassiveView.Utilities.DataSetConnectorUtility;
+    using static PassiveView.Utilities.DataSetConnectorUtility;
     using BasicOperations;
 
 
@@ -517,7 +517,7 @@ namespace ApplicationGUI.Utils
             // The form is detached from the parent look-and-feel so it keeps its own skin
             // settings.
             this.LookAndFeel.ParentLookAndFeel = null;
-            Resourcer l_resourcer = new Resourcer(RESOURCE_TYPE.FORM_GUI, System.Threading.Thread.CurrentThread.CurrentUICulture.Name);
+            Resourcer l_resourcer = new Resourcer(RESOURCE_TYPE.UI, System.Threading.Thread.CurrentThread.CurrentUICulture.Name);
 
             // The item captions are replaced at run time by strings from the GUI resources for the
             // current UI culture.
@@ -667,11 +667,11 @@ namespace ApplicationGUI.Utils
                 // nothing selected, maps to ELEMENT_2D_SHELL.
                 if (radioGroupPrSec.SelectedIndex == 0)
                 {
-                    return STDMD_ELEMENT_TYPE.BEAM_COLUMN;
+                    return STDMD_ELEMENT_TYPE.RUNABLE;
                 }
                 else
                 {
-                    return STDMD_ELEMENT_TYPE.ELEMENT_2D_SHELL;
+                    return STDMD_ELEMENT_TYPE.NONRUNABLE;
                 }
             }
             set
@@ -679,7 +679,7 @@ namespace ApplicationGUI.Utils
                 // Setting the radio index here would fire EditValueChanged; m_silent keeps that
                 // programmatic change from raising Type_Changed back to the presenter.
                 m_silent = true;
-                if (value == STDMD_ELEMENT_TYPE.BEAM_COLUMN)
+                if (value == STDMD_ELEMENT_TYPE.RUNABLE)
                 {
                     radioGroupPrSec.SelectedIndex = 0;
                 }

@@ -5,7 +5,7 @@ using System.Windows.Forms;
 using PassiveView;
 using PassiveView.ApplicationManagement.Structural;
 using PassiveView.Utilities;
-using PassiveView.Utilities.DataSetConnectorUtility;
+using static PassiveView.Utilities.DataSetConnectorUtility;
 
 namespace ApplicationGUI.Utils
 {

@@ -26,7 +26,7 @@ namespace ApplicationGUI.WorkSpace
 			m_on_shown_called = true;
 		}
 
-        public Message Message
+        public PassiveView.Message Message
         {
             set
             {

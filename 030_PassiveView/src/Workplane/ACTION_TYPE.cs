@@ -29,5 +29,17 @@ namespace PassiveView.Workplane {
         MRES_SHEARWALL,
         RES_EVENTS,
         RES_VERIFICATION,
+        ROTATE,
+        CUT,
+        DIVIDE,
+        PAN,
+        ZOOM,
+        VIEW,
+        MAXIMIZE,
+        ZOOMINOUT,
+        CREATEGRID,
+        CREATEDIR,
+        CREATESTAIR,
+        CREATERAMP,
     }
 }

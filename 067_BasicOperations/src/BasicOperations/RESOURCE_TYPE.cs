@@ -8,6 +8,7 @@ namespace BasicOperations
 		UI_STRINGS,
 		SYSTEM,
 		OCCUPANCY,
-		MVP_WNDWS
+		MVP_WNDWS,
+		UI
 	}
 }

@@ -24,12 +24,21 @@ namespace BasicOperations
 				case RESOURCE_TYPE.MVP_WNDWS:
 					baseName = "ResourceMan.Resources.MVPRes";
 					break;
+				case RESOURCE_TYPE.UI:
+					baseName = "ResourceMan.Resources.UI_NonLocalizable_Resource";
+					break;
 				default:
 					baseName = "ResourceMan.Resources.MainResources";
 					break;
 			}
 			m_ResourceManager = new ResourceManager(baseName, typeof(Resourcer).Assembly);
 			m_CInfo = new CultureInfo(ConfigurationAdapter.Culture, true);
+		}
+
+		/// <summary>The same table, read in the named culture.</summary>
+		public Resourcer(RESOURCE_TYPE type, string culture) : this(type)
+		{
+			m_CInfo = new CultureInfo(culture, true);
 		}
 
 		/// <summary>

@@ -21,6 +21,10 @@ namespace DevExpress.XtraEditors.Controls
 
     public class ComboBoxItemCollection : NotifyingCollection<object>
     {
+        public void AddRange(System.Collections.ICollection items)
+        {
+            foreach (object item in items) Add(item);
+        }
     }
 
     public class RadioGroupItem

@@ -41,8 +41,26 @@ namespace DevExpress.XtraEditors
     {
     }
 
+    public class SplitGroupPanel : PanelControl
+    {
+    }
+
     public class SplitContainerControl : SplitContainer
     {
+        private SplitGroupPanel panel1, panel2;
+
+        /// <summary>Each side is a group panel filling the splitter's own panel.</summary>
+        public new SplitGroupPanel Panel1 { get { return panel1 ?? (panel1 = Fill(base.Panel1)); } }
+        public new SplitGroupPanel Panel2 { get { return panel2 ?? (panel2 = Fill(base.Panel2)); } }
+
+        private static SplitGroupPanel Fill(SplitterPanel host)
+        {
+            SplitGroupPanel p = new SplitGroupPanel();
+            p.Dock = DockStyle.Fill;
+            host.Controls.Add(p);
+            return p;
+        }
+
         /// <summary>True places Panel1 left of Panel2, false above it.</summary>
         public bool Horizontal
         {

@@ -44,6 +44,8 @@ namespace DevExpress.XtraGrid
 
     public class GridControl : UserControl, ISupportInitialize
     {
+        public bool IsFocused { get { return ContainsFocus; } }
+        public object MenuManager { get; set; }
         private readonly DataGridView grid = new DataGridView();
         private object dataSource;
         private BaseView mainView;

@@ -1,18 +1,18 @@
 using System;
 using PassiveView;
-using BusinessLogic.ApplicationManagement.Grid;
-using Model.ApplicationManagement.Grid;
 using PassiveView.ApplicationManagement.Grid;
 using PassiveView.Utilities;
-using PassiveView.ApplicationManagement.HelpDocumentManagement;
 using System.Windows.Forms;
-using Model.Utilities;
 using DevExpress.Utils;
 namespace ApplicationGUI.ApplicationForms.Grid
 {
 		public partial class XtraGridForm : DevExpress.XtraEditors.XtraForm,IGridVCO, IModelVco, PassiveView.Workplane.IModelWorkplaneContainer
 		{
             #region Variables
+
+         // The delegates behind RequestedUpdate and RequestedGridUtil2, whose accessors are
+         // written out below.
+         private EventHandler ip, iq;
 
          public event EventHandler RequestedUpdate
          {
@@ -205,9 +205,9 @@ namespace ApplicationGUI.ApplicationForms.Grid
          {
              // Raised on Shown rather than Load, so subscribers see a form whose handle exists and
              // whose setters can marshal through Invoke.
-             if (io != null)
+             if (Loaded != null)
              {
-                 io(this, new EventArgs());
+                 Loaded(this, new EventArgs());
              }
          }
 

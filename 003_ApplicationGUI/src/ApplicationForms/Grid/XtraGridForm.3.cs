@@ -1501,7 +1501,7 @@ namespace ApplicationGUI.ApplicationForms.Grid
 			this.myMVP.MouseWheelZoomMode = devDept.Eyeshot.Viewport.mouseWheelZoomType.MouseLocation;
 			this.myMVP.MVP_DrawNames = true;
 			this.myMVP.MVP_IdTable = null;
-			this.myMVP.MVP_Mode = PassiveView.Workplane.MVP_MODE.None;
+			this.myMVP.MVP_Mode = PassiveView.Workplane.MVP_MODE.MODE_NONE;
 			this.myMVP.Name = "myMVP";
 			this.myMVP.OriginLabelDistance = 24;
 			this.myMVP.OriginSymbolSize = 0.02F;

@@ -129,7 +129,7 @@ namespace ApplicationGUI.ApplicationForms.Grid
                 // The new cell value is unboxed straight to double, so the bound column must hold
                 // doubles; a null or differently typed value makes this cast throw. The row handle
                 // is sent as the row index.
-                this.RequestChangeValue(this, new GridRowChangeEventArgs(Tbl_Kind.Xgrid, rowIndex, (double)e.Value));
+                this.RequestChangeValue(this, new GridRowChangeEventArgs(Tbl_Kind.x, rowIndex, (double)e.Value));
             }
         }
 
@@ -145,7 +145,7 @@ namespace ApplicationGUI.ApplicationForms.Grid
 
             if (this.RequestChangeValue != null)
             {
-                this.RequestChangeValue(this, new GridRowChangeEventArgs(Tbl_Kind.Ygrid, rowIndex, (double)e.Value));
+                this.RequestChangeValue(this, new GridRowChangeEventArgs(Tbl_Kind.y, rowIndex, (double)e.Value));
             }
         }
 
@@ -161,7 +161,7 @@ namespace ApplicationGUI.ApplicationForms.Grid
 
             if (this.RequestChangeValue != null)
             {
-                this.RequestChangeValue(this, new GridRowChangeEventArgs(Tbl_Kind.Zgrid, rowIndex, (double)e.Value));
+                this.RequestChangeValue(this, new GridRowChangeEventArgs(Tbl_Kind.z, rowIndex, (double)e.Value));
             }
         }
 
@@ -207,21 +207,21 @@ namespace ApplicationGUI.ApplicationForms.Grid
                     // selecting every row still passes this check and all selected ids are sent.
                     if (gridDataSet.Xdata.Rows.Count > 1)
                     {
-                        DeleteSelectedRows((gridControlX.Views[0] as GridView), PassiveView.ApplicationManagement.Grid.Tbl_Kind.Xgrid);
+                        DeleteSelectedRows((gridControlX.Views[0] as GridView), PassiveView.ApplicationManagement.Grid.Tbl_Kind.x);
                     }
                 }
                 if (sender == gridControlY)
                 {
                     if (gridDataSet.Ydata.Rows.Count > 1)
                     {
-                        DeleteSelectedRows((gridControlY.Views[0] as GridView), PassiveView.ApplicationManagement.Grid.Tbl_Kind.Ygrid);
+                        DeleteSelectedRows((gridControlY.Views[0] as GridView), PassiveView.ApplicationManagement.Grid.Tbl_Kind.y);
                     }
                 }
                 if (sender == gridControlZ)
                 {
                     if (gridDataSet.Zdata.Rows.Count > 1)
                     {
-                        DeleteSelectedRows((gridControlZ.Views[0] as GridView), PassiveView.ApplicationManagement.Grid.Tbl_Kind.Zgrid);
+                        DeleteSelectedRows((gridControlZ.Views[0] as GridView), PassiveView.ApplicationManagement.Grid.Tbl_Kind.z);
                     }
                 }
             }
@@ -240,7 +240,7 @@ namespace ApplicationGUI.ApplicationForms.Grid
                     {
                         if (this.RequestedRowAddition != null)
                         {
-                            this.RequestedRowAddition(this, new GridRowAdditionEventArgs(PassiveView.ApplicationManagement.Grid.Tbl_Kind.Xgrid));
+                            this.RequestedRowAddition(this, new GridRowAdditionEventArgs(PassiveView.ApplicationManagement.Grid.Tbl_Kind.x));
                         }
                     }
                 }
@@ -253,7 +253,7 @@ namespace ApplicationGUI.ApplicationForms.Grid
                     {
                         if (this.RequestedRowAddition != null)
                         {
-                            this.RequestedRowAddition(this, new GridRowAdditionEventArgs(PassiveView.ApplicationManagement.Grid.Tbl_Kind.Ygrid));
+                            this.RequestedRowAddition(this, new GridRowAdditionEventArgs(PassiveView.ApplicationManagement.Grid.Tbl_Kind.y));
                         }
                     }
                     
@@ -267,7 +267,7 @@ namespace ApplicationGUI.ApplicationForms.Grid
                     {
                         if (this.RequestedRowAddition != null)
                         {
-                            this.RequestedRowAddition(this, new GridRowAdditionEventArgs(PassiveView.ApplicationManagement.Grid.Tbl_Kind.Zgrid));
+                            this.RequestedRowAddition(this, new GridRowAdditionEventArgs(PassiveView.ApplicationManagement.Grid.Tbl_Kind.z));
                         }
                     }
                     

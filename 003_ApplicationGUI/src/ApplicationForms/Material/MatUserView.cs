@@ -2,7 +2,6 @@ using System;
 using System.Runtime.CompilerServices;
 using System.Windows.Forms;
 
-using MVPPglView;
 using PassiveView;
 using PassiveView.ApplicationManagement.Material;
 

@@ -413,7 +413,7 @@ namespace ApplicationGUI.ApplicationForms.Section
         {
             set
             {
-                bool pyr = BaseSection_Image_Type.Pyramid == value;
+                bool pyr = BaseSection_Image_Type.Image_Pyramid == value;
 
                 this.pictureEdit_Pyr.Visible = pyr;
                 this.pictureEdit_NoPyr.Visible = ! pyr;

@@ -12,7 +12,7 @@ using DevExpress.XtraGrid.Columns;
 namespace ApplicationGUI.ApplicationForms.Section
 {
     public partial class XtraFormCompositeSlabSection : DevExpress.XtraEditors.XtraForm,
-                                                        ApplicationManagement.Section.ICompositeSlabSectionForm
+                                                        ICompositeSlabSectionForm
     {
         /// <summary>
         /// Suppresses the *_Changed events while the presenter writes values into the controls.
@@ -38,7 +38,7 @@ namespace ApplicationGUI.ApplicationForms.Section
 
             // Localised labels follow the current thread's UI culture, which has to be set before
             // the form is built.
-            Resourcer reser = new Resourcer(RESOURCE_TYPE.LANGUAGE, System.Threading.Thread.CurrentThread.CurrentUICulture.Name);
+            Resourcer reser = new Resourcer(RESOURCE_TYPE.UI, System.Threading.Thread.CurrentThread.CurrentUICulture.Name);
 
             // Radio item indices 0, 1 and 2 must match the mapping in ConstructionMethod: PLAIN,
             // PREFAB, STEELSHEET.
@@ -319,18 +319,18 @@ namespace ApplicationGUI.ApplicationForms.Section
         {
             set { m_silent = true; 
                 int ind = 0; 
-                if      (value == BasicEnums.CONSTRUCTION_METHOD.PLAIN)     ind = 0;
-                else if (value == BasicEnums.CONSTRUCTION_METHOD.PREFAB)    ind = 1;
-                else if (value == BasicEnums.CONSTRUCTION_METHOD.STEELSHEET)ind = 2;
+                if      (value == BasicEnums.CONSTRUCTION_METHOD.TRADITIONAL)     ind = 0;
+                else if (value == BasicEnums.CONSTRUCTION_METHOD.PREFAB_CONCRETE_BASE)    ind = 1;
+                else if (value == BasicEnums.CONSTRUCTION_METHOD.IRON_SHEET)ind = 2;
                 radioGroupSlabMethod.SelectedIndex = ind;
                 m_silent = false; 
             }
             get
             {
-                BasicEnums.CONSTRUCTION_METHOD val = BasicEnums.CONSTRUCTION_METHOD.PLAIN;
-                if (radioGroupSlabMethod.SelectedIndex == 0) val = BasicEnums.CONSTRUCTION_METHOD.PLAIN;
-                else if (radioGroupSlabMethod.SelectedIndex == 1) val = BasicEnums.CONSTRUCTION_METHOD.PREFAB;
-                else if (radioGroupSlabMethod.SelectedIndex == 2) val = BasicEnums.CONSTRUCTION_METHOD.STEELSHEET;
+                BasicEnums.CONSTRUCTION_METHOD val = BasicEnums.CONSTRUCTION_METHOD.TRADITIONAL;
+                if (radioGroupSlabMethod.SelectedIndex == 0) val = BasicEnums.CONSTRUCTION_METHOD.TRADITIONAL;
+                else if (radioGroupSlabMethod.SelectedIndex == 1) val = BasicEnums.CONSTRUCTION_METHOD.PREFAB_CONCRETE_BASE;
+                else if (radioGroupSlabMethod.SelectedIndex == 2) val = BasicEnums.CONSTRUCTION_METHOD.IRON_SHEET;
                 return val; 
             }
         }

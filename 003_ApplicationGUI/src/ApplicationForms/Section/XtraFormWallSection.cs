@@ -7,7 +7,7 @@ using PassiveView.ApplicationManagement.Section;
 
 namespace ApplicationGUI.ApplicationForms.Section
 {
-    public partial class XtraFormWallSection : DevExpress.XtraEditors.XtraForm, PassiveView.ApplicationManagement.Section.IShearWallSectionForm
+    public partial class XtraFormWallSection : DevExpress.XtraEditors.XtraForm, IShearWallSectionForm
     {
         /// <summary>
         /// Set while a property setter writes to a control, so the control's change handler does

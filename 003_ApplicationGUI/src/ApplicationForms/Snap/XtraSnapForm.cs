@@ -500,7 +500,7 @@ namespace ApplicationGUI.ApplicationForms.Snap
             this.myMVP.MouseWheelZoomMode = devDept.Eyeshot.Viewport.mouseWheelZoomType.MouseCursor;
             this.myMVP.MVP_DrawNames = true;
             this.myMVP.MVP_IdTable = null;
-            this.myMVP.MVP_Mode = PassiveView.Workplane.MVP_MODE.Normal;
+            this.myMVP.MVP_Mode = PassiveView.Workplane.MVP_MODE.MODE_NONE;
             this.myMVP.Name = "myMVP";
             this.myMVP.OriginLabelDistance = 24;
             this.myMVP.OriginSymbolSize = 0.02F;

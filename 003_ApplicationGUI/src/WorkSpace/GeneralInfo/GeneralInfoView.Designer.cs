@@ -11,7 +11,6 @@ using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraTab;
 using PassiveView;
 using PassiveView.WorkSpace;
-using PassiveView.WorkSpace.FireDataSet;
 using ApplicationGUI.WorkSpace.Quake;
 namespace ApplicationGUI.WorkSpace.GeneralInfo
 {

@@ -8,7 +8,6 @@ using DevExpress.XtraVerticalGrid;
 using PassiveView;
 using PassiveView.WorkSpace;
 using DevExpress.XtraGrid;
-using PassiveView.WorkSpace.FireDataSet;
 using ApplicationGUI.WorkSpace.Quake;
 using DevExpress.Utils;
 namespace ApplicationGUI.WorkSpace.GeneralInfo {

@@ -4,11 +4,9 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using MyCad = PassiveView;
 using PassiveView;
-using ApplicationGUI.MainForm;
 using DevExpress.XtraTreeList.Nodes;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraEditors;
-using PassiveView.MainView.TreeDataSet;
 
 namespace ApplicationGUI.WorkSpace.MaterialPlane
 {

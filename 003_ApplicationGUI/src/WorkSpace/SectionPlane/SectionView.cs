@@ -1,7 +1,5 @@
 using System.Windows.Forms;
 using BasicOperations;
-using BuildingKernel.Components;
-using BuildingKernel.Works;
 using BuildingMath;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors.Mask;
@@ -224,12 +222,12 @@ namespace ApplicationGUI.WorkSpace.SectionPlane
 
         private void linkLabelAddSF_Ortho_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
-            addSF(ConcreteSectionType.Ortho);
+            addSF(ConcreteSectionType.ORTHOGONIC);
         }
 
         private void linkLabel_AddSF_Tau_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
-            addSF(ConcreteSectionType.TauSection);
+            addSF(ConcreteSectionType.TAU);
         }
 
         /// <summary>
@@ -407,12 +405,12 @@ namespace ApplicationGUI.WorkSpace.SectionPlane
 
         private void linkLabel_Add_CC_Ortho_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
-            addCC(ConcreteSectionType.Ortho);
+            addCC(ConcreteSectionType.ORTHOGONIC);
         }
 
         private void linkLabel_Add_CC_Circ_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
-            addCC(ConcreteSectionType.Circular);
+            addCC(ConcreteSectionType.CIRC);
 
         }
 

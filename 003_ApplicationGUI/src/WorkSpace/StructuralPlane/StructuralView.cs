@@ -17,6 +17,7 @@ using ApplicationGUI.ApplicationForms;
 using DevExpress.XtraEditors.Controls;
 using tblTreeNodeElementDataTable = PassiveView.MainView.TreeDataSet.tblTreeNodeElementDataTable;
 using tblTreeNodeElementRow = PassiveView.MainView.TreeDataSet.tblTreeNodeElementRow;
+using Workplane = PassiveView.Workplane;
 
 namespace ApplicationGUI.WorkSpace.StructuralPlane
 {

@@ -451,7 +451,7 @@ namespace ApplicationGUI.ApplicationForms.Section.ConcreteBeams
 			this.myMVP.MouseWheelZoomMode = devDept.Eyeshot.Viewport.mouseWheelZoomType.Exponential;
 			this.myMVP.MVP_DrawNames = true;
 			this.myMVP.MVP_IdTable = null;
-			this.myMVP.MVP_Mode = PassiveView.Workplane.MVP_MODE.sec_profile;
+			this.myMVP.MVP_Mode = PassiveView.Workplane.MVP_MODE.MODE_NONE;
 			this.myMVP.Name = "myMVP";
 			this.myMVP.OriginLabelDistance = 24;
 			this.myMVP.OriginSymbolSize = 0.02F;

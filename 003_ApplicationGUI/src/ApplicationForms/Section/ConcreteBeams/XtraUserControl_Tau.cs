@@ -4,8 +4,6 @@ using DevExpress.XtraEditors;
 using PassiveView;
 using DevExpress.LookAndFeel;
 using PassiveView.ApplicationManagement.Section;
-using Criterion.DeepEndsGUIControls;
-using ApplicationGUI.ApplicationForms.Section.ConcreteBeams.Sections.supportBar;
 
 namespace ApplicationGUI.ApplicationForms.Section.ConcreteBeams {
     public partial class XtraUserControl_Tau : XtraUserControl, IProfileTauVco {

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using ApplicationGUI.ApplicationInterfaces;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraEditors.Controls;
 using BasicOperations;
@@ -59,7 +58,7 @@ namespace ApplicationGUI.ApplicationForms.Structural.Beam
             this.LookAndFeel.ParentLookAndFeel = null;
             // Strings are looked up for the current UI culture of this thread, so the form must be
             // built on the UI thread whose culture is wanted.
-            Resourcer lan = new Resourcer(RESOURCE_TYPE.XTRA_ENUMERATIONS, System.Threading.Thread.CurrentThread.CurrentUICulture.Name);
+            Resourcer lan = new Resourcer(RESOURCE_TYPE.UI, System.Threading.Thread.CurrentThread.CurrentUICulture.Name);
             
             // for beams only!
             radioGroup1.Properties.Items[0].Description = lan.GetResourceString("UI_FIXED");
@@ -203,16 +202,16 @@ namespace ApplicationGUI.ApplicationForms.Structural.Beam
                 // Any index other than 0, including -1 when nothing is selected, reads as
                 // secondary.
                 if (this.radioGroupPrSec.SelectedIndex == 0)
-                    return BasicEnums.BEAM_TYPE.BEAM1D;
+                    return BasicEnums.BEAM_TYPE.PRIMARY;
                 else
-                    return BasicEnums.BEAM_TYPE.BEAM1D_SEC;
+                    return BasicEnums.BEAM_TYPE.SECONDARY;
             }
             set 
             {
                 m_silent = true;
                 // Every value other than BEAM1D selects secondary, so further BEAM_TYPE members
                 // collapse to BEAM1D_SEC here.
-                if (value == BasicEnums.BEAM_TYPE.BEAM1D) this.radioGroupPrSec.SelectedIndex = 0;
+                if (value == BasicEnums.BEAM_TYPE.PRIMARY) this.radioGroupPrSec.SelectedIndex = 0;
                 else this.radioGroupPrSec.SelectedIndex = 1;
                 m_silent = false;
             }

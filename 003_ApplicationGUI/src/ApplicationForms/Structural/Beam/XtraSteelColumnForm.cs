@@ -150,7 +150,7 @@ namespace ApplicationGUI.ApplicationForms.Structural.Beam
         /// </summary>
         void barButtonItemU_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
-            BasicOperations.VELRANEX_UNITS.ShowUnitsDlg();
+            BasicOperations.CCS_UNITS.ShowUnitsDlg();
         }
 
         /// <summary>

@@ -13,7 +13,6 @@ using DevExpress.XtraGrid.Views.Base;
 using PassiveView;
 using PassiveView.ApplicationManagement.Structural;
 using PassiveView.StructuralForms;
-using BasicEnums = BasicOperations.Enums.General;
 using BasicOperations;
 
 namespace ApplicationGUI.ApplicationForms.Structural.CompositeBeam
@@ -33,7 +32,7 @@ namespace ApplicationGUI.ApplicationForms.Structural.CompositeBeam
             base.LookAndFeel.ParentLookAndFeel = null;
 
             Resourcer resourcer = new Resourcer(
-                RESOURCE_TYPE.UI_TEXT, Thread.CurrentThread.CurrentUICulture.Name);
+                RESOURCE_TYPE.UI, Thread.CurrentThread.CurrentUICulture.Name);
 
             // Descriptions come from the current UI culture. Index 0 must stay Fixed and index 1
             // Pinned, because the constraint getters and setters map by index.

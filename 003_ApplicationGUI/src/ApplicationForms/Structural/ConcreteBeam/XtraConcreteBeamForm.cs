@@ -38,7 +38,7 @@ namespace ApplicationGUI.ApplicationForms.Structural.ConcreteBeam
             // the application default.
             this.LookAndFeel.ParentLookAndFeel = null;
 
-            Resourcer res = new Resourcer(RESOURCE_TYPE.GUI, System.Threading.Thread.CurrentThread.CurrentUICulture.Name);
+            Resourcer res = new Resourcer(RESOURCE_TYPE.UI, System.Threading.Thread.CurrentThread.CurrentUICulture.Name);
 
             // These descriptions are set by index: 0 must stay Fixed and 1 Pinned to agree with
             // the StartConstraint and EndConstraint getters.

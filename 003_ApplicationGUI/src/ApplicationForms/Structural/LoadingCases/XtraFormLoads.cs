@@ -1560,7 +1560,7 @@ namespace ApplicationGUI.ApplicationForms.Structural.LoadingCases
 
         private void barButtonItemU_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
-            BasicOperations.VELRANEX_UNITS.ShowUnitsDlg();
+            BasicOperations.CCS_UNITS.ShowUnitsDlg();
         }
 
         #region ILoadsForm Members

@@ -6,7 +6,6 @@ using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Views.Grid;
 using BasicOperations;
 using BuildingKernel;
-using BuildingKernel.Standards;
 using DevExpress.XtraBars;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraEditors.Controls;
@@ -38,7 +37,7 @@ namespace ApplicationGUI.ApplicationForms.Structural.Slab
       // to match the ROOF_OR_FLOOR cast in Roof_or_floor.
       InitializeComponent();
       this.LookAndFeel.ParentLookAndFeel = null;
-      Resourcer rsr= new Resourcer(RESOURCE_TYPE.WINDOWS, System.Threading.Thread.CurrentThread.CurrentUICulture.Name);
+      Resourcer rsr= new Resourcer(RESOURCE_TYPE.UI, System.Threading.Thread.CurrentThread.CurrentUICulture.Name);
       radioGroupRoofFloor.Properties.Items[0].Description = rsr.GetResourceString("UI_ROOF");
       radioGroupRoofFloor.Properties.Items[1].Description = rsr.GetResourceString("UI_FLOOR");
       // The mass rotation editor and its label start hidden, and the span group starts disabled;

@@ -185,7 +185,7 @@ namespace ApplicationGUI.ApplicationForms.Structural.Strip
     {
       // Only index 0 maps to FIXED. Any other index, including -1 when nothing is selected, reads
       // as HINGE.
-      get => (radioGroup1.SelectedIndex == 0) ? CONSTRAINT_TYPE.FIXED : CONSTRAINT_TYPE.HINGE;
+      get => (radioGroup1.SelectedIndex == 0) ? CONSTRAINT_TYPE.FIXED : CONSTRAINT_TYPE.PINNED;
       set
       {
         m_silent = true;
@@ -198,7 +198,7 @@ namespace ApplicationGUI.ApplicationForms.Structural.Strip
 
     public CONSTRAINT_TYPE EndConstraint
     {
-      get => (radioGroup2.SelectedIndex == 0) ? CONSTRAINT_TYPE.FIXED : CONSTRAINT_TYPE.HINGE;
+      get => (radioGroup2.SelectedIndex == 0) ? CONSTRAINT_TYPE.FIXED : CONSTRAINT_TYPE.PINNED;
       set
       {
         m_silent = true;
