@@ -2,16 +2,12 @@ namespace EC4_Slab_UI
 {
 	using System;
 	using System.Windows.Forms;
-	using PriveVex.UIToolkit.ViewModel;
 	using EC4_Slab.EC4SlabApp;
 	using EC4_Slab;
 	using EC4_Slab.Construction_Data_Structure.Composite_Children; 
 	using EC4_UI.Events;
-	using EC4_Slab.Mediators;
 	using Global_Classes;
 	using EC4.BaseTypes;
-	using EC4_Slab.Construction_Data_Structure.Composite_Shear_Connectors;
-	using EC4_Slab.Construction_Data_Structure.Composite_Class_Sections;
 
 	using PriveVex.Common.Messenger;
 	using EC4_UI.Views;
@@ -21,11 +17,8 @@ namespace EC4_Slab_UI
 	using Global_Classes;
 	using EC4_Slab_UI;
 	using System.Data;
-	using EC4_Slab.Construction_Data_Structure.Composite_Shear_Connectors.HiltiFactors;
-	using PriveVex.UIToolkit.CvtControls;
-	using EC4_Slab_UI.Controls;
-	using EC4_Slab.Operations.Traverse;
 	using EC4_Slab_UI.Views.Adapters;
+	using CalculatingMessage = EC4_Column_UI.CalculatingMessage;
 	using System.Text;
 	
 	/// <summary>
@@ -224,7 +217,7 @@ namespace EC4_Slab_UI
 			CALCULATION_END_RESULTS res = e.Results;
 			this.SetCalculatingFinished(null);
 
-			if(res == CALCULATION_END_RESULTS.SUCCESS)
+			if(res == CALCULATION_END_RESULTS.SUCCEEDED)
 			{
 				r_workspace.SaveDocument();
 				r_workspace.ShowDockWindow();
@@ -241,10 +234,10 @@ namespace EC4_Slab_UI
 
 				switch(res)
 				{
-					case CALCULATION_END_RESULTS.CRASHED:
+					case CALCULATION_END_RESULTS.KERNEL_EXECUTION_CRASHED:
 						desc = Res.GetString("MSG_KERNEL_EXECUTION_CRASHED");
 						break;
-					case CALCULATION_END_RESULTS.FALSE:
+					case CALCULATION_END_RESULTS.KERNEL_RETURNED_FALSE:
 						desc = Res.GetString("MSG_KERNEL_RETURNED_FALSE");
 						break;
 				}
@@ -364,28 +357,28 @@ namespace EC4_Slab_UI
 				CheckCombination,
 				useShearingFactor,
 				false,
-				ref validityResults,
+				out validityResults,
 				true);
 
 			((Global_Classes.ApplicationBase)r_SlabApp).Document.Construction.Mediator.Silent = false;
 
 			// These start failures go to the task list only, with no message box and no busy
 			// dialog.
-			if(res == CALCULATION_START_RESULTS.NO_BEAM_ACTIVE ||
-				res == CALCULATION_START_RESULTS.WATCHER_EXCEPTION ||
-				res == CALCULATION_START_RESULTS.MESHING_EXCEPTION)
+			if(res == CALCULATION_START_RESULTS.THERE_IS_NO_ACTIVE_BEAM ||
+				res == CALCULATION_START_RESULTS.FAILED_SETTING_UP_WATCHER ||
+				res == CALCULATION_START_RESULTS.MESHING_REACTION_GENERATION_FAILED)
 			{
 				string desc = "";
 
 				switch(res)
 				{
-					case CALCULATION_START_RESULTS.NO_BEAM_ACTIVE:
+					case CALCULATION_START_RESULTS.THERE_IS_NO_ACTIVE_BEAM:
 						desc = Res.GetString("MSG_THERE_IS_NO_ACTIVE_BEAM");
 						break;
-					case CALCULATION_START_RESULTS.WATCHER_EXCEPTION:
+					case CALCULATION_START_RESULTS.FAILED_SETTING_UP_WATCHER:
 						desc = Res.GetString("MSG_FAILED_SETTING_UP_WATCHER");
 						break;
-					case CALCULATION_START_RESULTS.MESHING_EXCEPTION:
+					case CALCULATION_START_RESULTS.MESHING_REACTION_GENERATION_FAILED:
 						desc = Res.GetString("MSG_MESHING_REACTION_GENERATION_FAILED");
 						break;
 				}
@@ -399,7 +392,7 @@ namespace EC4_Slab_UI
 			{
 				// The busy dialog is shown for any start result other than the errors above,
 				// because the run's end is reported through pFinished.
-				if(res == CALCULATION_START_RESULTS.CONSTRUCTION_ERROR)
+				if(res == CALCULATION_START_RESULTS.INVALID_CONSTRUCTION)
 				{
 					// add validity errors to the message
 					this.PublishConstructionErrors(ref validityResults);
@@ -513,7 +506,7 @@ namespace EC4_Slab_UI
 			// paired or pFinished runs more than once.
 			r_SlabApp.KernelFacade.CalculationHandler.Finished += new KernelFinished(this.pFinished);
 			
-			r_workspace.UpdateOGL(EC4_UI.APP.EC4_SLAB);
+			r_workspace.UpdateOGL(EC4_UI.APP.SLAB);
 		}
 
 		protected override void UnRegisterEventHandlers()

@@ -1,29 +1,18 @@
 using System;
 using System.Data;
-using PriveVex.Framework.Binding;
 using PriveVex.UIToolkit.UICommon;
 using PriveVex.UIToolkit.UIProcess;
 using PriveVex.Framework.ViewProcess;
-using PriveVex.UIFramework;
-using PriveVex.UIFramework.UICommon;
 using EC4_UI;
-using EC4_UI.Viewers;
 using EC4_UI.Events;
-using EC4.EC4_ModIII;
-using EC4.Slab;
 using EC4_Slab;
 using EC4_Slab.Operation_Objects;
 using EC4_Slab.Construction_Data_Structure;
 using EC4_Slab.Construction_Data_Structure.Composite_Children;
 using EC4_Slab.Construction_Data_Structure.Leaf_Children;
-using PriveVex.Framework.Component;
-using PriveVex.Framework.Collections;
-using PriveVex.UIToolkit.Containers;
 using EC4_Slab_UI.Views.Adapters;
 using PriveVex;
-using PriveVex.UIToolkit.UnitSystem;
 using Global_Classes;
-using Global_Classes.UnitSystem;
 
 namespace EC4_Slab_UI
 {
@@ -34,6 +23,8 @@ namespace EC4_Slab_UI
 	public class vcoChecksView : vcoSlabViewBase
 	{
 		private ChecksDataAdapter m_ChecksDataAdapter;
+		// The application whose results this view asks the workspace to show: always the slab.
+		private readonly APP m_eAPP = APP.SLAB;
 		protected FireCheckSectionInfo[] m_FireSectionInfo;
 
 		#region DataAdapter
@@ -125,7 +116,7 @@ namespace EC4_Slab_UI
 
             // A fresh area-unit number is needed before get_max_ds, which writes its internal
             // value; calling get_max_ds earlier would fail on a null field.
-            m_max_ds_value = new Global_Classes.CCS_Number(DERIVATIVE_PHYSICAL_UNITS.Area);
+            m_max_ds_value = new Global_Classes.CCS_Number(DERIVATIVE_PHYSICAL_UNITS.USURFACE);
             m_max_d_s = get_max_ds();
             
             m_RegionsBySelectedSectionType = m_ChecksDataAdapter.RegionsBySelectedSectionType;

@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using System.Data;
 using System.Text;
 
-using PriveVex.UIFramework;
 using PriveVex.Framework.ViewProcess;
 using PriveVex.UIToolkit.UICommon;
 
@@ -561,7 +560,7 @@ namespace EC4_Slab_UI
 
                 //Update drawing
                 if (alsodraw && !inUndo)
-                    r_workspace.UpdateOGL(EC4_UI.APP.ec4slab);
+                    r_workspace.UpdateOGL(EC4_UI.APP.SLAB);
             }
             else
             {
@@ -585,7 +584,7 @@ namespace EC4_Slab_UI
                 base.ViewState("pgLongLinearLoads").Disabled = lc.IsMirror;
 
                 if (alsodraw && !inUndo)
-                    this.r_workspace.UpdateLoadsGDI(EC4_UI.APP.ec4slab, (string)this.m_LCAdapter.SelectedRow[0]);
+                    this.r_workspace.UpdateLoadsGDI(EC4_UI.APP.SLAB, (string)this.m_LCAdapter.SelectedRow[0]);
             }          
         }
 

@@ -101,8 +101,8 @@ namespace EC4_Slab_UI
             this.m_SlabsTable = new DataTable();
             this.m_TimesList = new Global_Classes.CCS_Table();
             // Column 0 is the fire time period and column 1 is its "use" flag.
-            this.m_TimesList.AddColumn("code", typeof(double), DERIVATIVE_PHYSICAL_UNITS.TIME_PERIOD);
-            this.m_TimesList.AddColumn("use", typeof(bool), DERIVATIVE_PHYSICAL_UNITS.NDIM);
+            this.m_TimesList.AddColumn("code", typeof(double), DERIVATIVE_PHYSICAL_UNITS.UTIME);
+            this.m_TimesList.AddColumn("use", typeof(bool), DERIVATIVE_PHYSICAL_UNITS.UNDEFINED);
             // Fire times are keyed by their value, so each time period can appear only once.
             this.m_TimesList.PrimaryKey = new DataColumn[] { this.m_TimesList.Table.Columns[0] };
             InitTables();
@@ -335,8 +335,8 @@ namespace EC4_Slab_UI
 
                     // The flag is passed by ref and is never reset between slabs, so results from
                     // earlier slabs can carry into later ones.
-                    m_SectionProperties = this.ResReader.GetSectionProperties(ref oneSlabHasComposite);
-                    m_efw = this.ResReader.GetEFWResults(ref oneSlabHasEFW);
+                    m_SectionProperties = this.ResReader.GetSectionProperties(out oneSlabHasComposite);
+                    m_efw = this.ResReader.GetEFWResults(out oneSlabHasEFW);
 
                     if (i == 0)
                     {
@@ -359,7 +359,7 @@ namespace EC4_Slab_UI
                         m_Bending_And_Shear_Table = m_Envelope_Bending_And_Shear_Generator.GetResults();
 
                         m_Check_Combinations_For_Punching_Shear = new Punching_Shear_Check(this.r_SlabApp);
-                        m_PunchingShearCheckResults = m_Check_Combinations_For_Punching_Shear.ResultsByCombination;
+                        m_PunchingShearCheckResults = m_Check_Combinations_For_Punching_Shear.get_ResultsByCombination();
 
                         FireULS();
                         LongShearULS();
@@ -369,7 +369,7 @@ namespace EC4_Slab_UI
                     if (m_ReportTool.ReportVisibility.CheckResultVisibility.ShowChecksSLS)
                     {
                         m_Sections_Armature_Check = new Slab_Armature_Check(this.r_SlabApp);
-                        m_Sections_Armature_CheckResults = m_Sections_Armature_Check.ResultsBySection;
+                        m_Sections_Armature_CheckResults = m_Sections_Armature_Check.get_ResultsBySection();
 
                         m_Def_Lim_SLS_Check = new Deformation_Limit_SLS_Check(this.r_SlabApp);
                         m_Def_Lim_SLS_Check.GenerateEnvelope();

@@ -226,8 +226,8 @@ namespace EC4_Slab_UI
             lsManager = new LongShearManager(r_SlabApp);
             m_SlabsTable = new DataTable();
             m_TimesList = new CCS_Table();
-            m_TimesList.AddColumn("code", typeof(double), DERIVATIVE_PHYSICAL_UNITS.TIME);
-            m_TimesList.AddColumn("use", typeof(bool), DERIVATIVE_PHYSICAL_UNITS.NONE);
+            m_TimesList.AddColumn("code", typeof(double), DERIVATIVE_PHYSICAL_UNITS.UTIME);
+            m_TimesList.AddColumn("use", typeof(bool), DERIVATIVE_PHYSICAL_UNITS.UNDEFINED);
             // The time value is the primary key, so adding the same fire time twice makes the
             // DataTable throw.
             m_TimesList.PrimaryKey = new DataColumn[] { m_TimesList.Table.Columns[0] };
@@ -434,8 +434,8 @@ namespace EC4_Slab_UI
                     // calls would report the wrong slab's data.
                     r_SlabApp.Document.Construction.Select(
                         (Global_Classes.Component)beams[i1], true);
-                    this.m_SectionProperties = this.ResReader.GetSectionProperties(ref b1);
-                    this.m_efw = this.ResReader.GetEFWResults(ref b2);
+                    this.m_SectionProperties = this.ResReader.GetSectionProperties(out b1);
+                    this.m_efw = this.ResReader.GetEFWResults(out b2);
                     if (i1 == 0)
                     {
                         Generate_Report_Data_Page = generateDatapage;
@@ -461,7 +461,7 @@ namespace EC4_Slab_UI
 
                         // Punching shear results are read straight from the new check object,
                         // without a separate generate call, unlike the bending envelope above it.
-                        m_PunchingShearCheckResults = m_Check_Combinations_For_Punching_Shear.ResultsByCombination;
+                        m_PunchingShearCheckResults = m_Check_Combinations_For_Punching_Shear.get_ResultsByCombination();
                         FireULS();
                         LongShearULS();
                         LanrevanULS();
@@ -471,7 +471,7 @@ namespace EC4_Slab_UI
                         m_Sections_Armature_Check
                     = new Slab_Armature_Check(r_SlabApp);
                         m_Sections_Armature_CheckResults
-                            = m_Sections_Armature_Check.ResultsBySection;
+                            = m_Sections_Armature_Check.get_ResultsBySection();
 
 
                         m_Def_Lim_SLS_Check

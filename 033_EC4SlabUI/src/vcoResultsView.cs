@@ -1,8 +1,6 @@
 namespace EC4_Slab_UI
 {
     using PriveVex.UIToolkit.UICommon;
-    using EC3_BaseTypes.UI.EventDelegates;
-    using EC4_BaseTypes;
     using EC4_Slab_Dll;
     using EC4_Slab_UI.Views.Adapters;
     using EC4_UI;
@@ -237,7 +235,7 @@ namespace EC4_Slab_UI
 
             // Handlers are attached first so that drawing triggered by the update reaches the
             // workspace.
-            r_workspace.UpdateResults(APP.Slab);
+            r_workspace.UpdateResults(APP.SLAB);
 
             // The view opens with both source pickers disabled, as on the section-properties page;
             // OnViewPageChanged enables them on the other pages.

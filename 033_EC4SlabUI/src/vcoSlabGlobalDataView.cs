@@ -5,13 +5,10 @@ using EC4_Slab;
 using EC4_Slab.Construction_Data_Structure;
 using EC4_Slab.EC4SlabApp;
 using EC4_Slab_UI.Views.Adapters;
-using PriveVex.Framework.ViewProcess;
-using EC4.Common;
 using EC4_UI;
 using EC4_Slab_UI;
 using PriveVex.UIToolkit.UICommon;
 using EC4_Slab.Construction_Data_Structure.Composite_Children;
-using EC4_Slab.Construction_Data_Structure.Calculation;
 
 namespace EC4_Slab_UI
 {

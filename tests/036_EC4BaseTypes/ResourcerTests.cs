@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Runtime.CompilerServices;
 using EC4.BaseTypes;
 using EC4_Column.EC4ColumnApp;
 using Global_Classes;
@@ -7,8 +8,19 @@ using Xunit;
 
 namespace Tests.EC4BaseTypes
 {
+    // The test changes the working directory, which the whole process shares: it runs alone.
+    [CollectionDefinition("Working directory", DisableParallelization = true)]
+    public class WorkingDirectoryCollection { }
+
+    [Collection("Working directory")]
     public class ResourcerTests
     {
+        // The data files shipped with 051, found from this file's place in the tree.
+        static string Shipped([CallerFilePath] string here = "")
+        {
+            return Path.Combine(Path.GetDirectoryName(here), "..", "..", "051_GlobalClasses", "src", "DataBase") + Path.DirectorySeparatorChar;
+        }
+
         // The column job starts from the embedded texts and the data files that the program reads
         // from DataBase\ under the working directory. Its root must be named "Construction",
         // which Construction.AddElement tests for before it adds a column. fy of S355 follows the
@@ -16,7 +28,7 @@ namespace Tests.EC4BaseTypes
         [Fact]
         public void ColumnJob_StartsWithTextsAndDataFiles()
         {
-            string src = "/work/main/051_GlobalClasses/src/DataBase/";
+            string src = Shipped();
             string dir = Path.Combine(Path.GetTempPath(), "res036-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(Path.Combine(dir, "DataBase"));
             File.Copy(src + "SteelDataSet.xml", Path.Combine(dir, "DataBase", "SteelDataSet.xml"));

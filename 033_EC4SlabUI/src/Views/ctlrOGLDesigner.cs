@@ -377,7 +377,7 @@ namespace EC4_Slab_UI.Views
                                                                                                                                 Color.Yellow);
                 PriveVex.VectorGraphs.GDIDesigner.GDIText  t       =   new PriveVex.VectorGraphs.GDIDesigner.GDIText((float)item.Position.X,
                                                                                                                        d*2,
-                                                                                                                       this.Res.GetString("NAME_POSITION") + ": " + Convert.ToString(Math.Round(CCS_UNITS.U_I2E(Global_Classes.DERIVATIVE_PHYSICAL_UNITS.LENGTH,(float)item.Position.X),
+                                                                                                                       this.Res.GetString("NAME_POSITION") + ": " + Convert.ToString(Math.Round(CCS_UNITS.U_I2E(Global_Classes.DERIVATIVE_PHYSICAL_UNITS.ULENGTH,(float)item.Position.X),
                                                                                                                                                                                             3)),
                                                                                                                        (float)fSize,
                                                                                                                        "Arial",
@@ -415,7 +415,7 @@ namespace EC4_Slab_UI.Views
                                                                                                                 300,
                                                                                                                 pen,
                                                                                                                 Color.Transparent);                                                            
-            PriveVex.VectorGraphs.GDIDesigner.GDIText  text    =   new PriveVex.VectorGraphs.GDIDesigner.GDIText(x-250, -500, Convert.ToString(Math.Round(CCS_UNITS.U_I2E(Global_Classes.DERIVATIVE_PHYSICAL_UNITS.MOMENT, (float)m.Moment),3)),fSize,"Arial",FontStyle.Regular);
+            PriveVex.VectorGraphs.GDIDesigner.GDIText  text    =   new PriveVex.VectorGraphs.GDIDesigner.GDIText(x-250, -500, Convert.ToString(Math.Round(CCS_UNITS.U_I2E(Global_Classes.DERIVATIVE_PHYSICAL_UNITS.UMOMENT, (float)m.Moment),3)),fSize,"Arial",FontStyle.Regular);
 
             m_drawing.Add(text);
             m_drawing.Add(arc);
@@ -432,7 +432,7 @@ namespace EC4_Slab_UI.Views
             DrawRectRegion(x,0,(float)c.b_con_long,(float)c.b_con_trans, Color.Blue, Color.PowderBlue);
 
             PriveVex.VectorGraphs.GDIDesigner.GDILine  l       =   new PriveVex.VectorGraphs.GDIDesigner.GDILine(x, y, x, 0, pen);
-            PriveVex.VectorGraphs.GDIDesigner.GDIText  text    =   new PriveVex.VectorGraphs.GDIDesigner.GDIText(x,y, Convert.ToString(Math.Round(CCS_UNITS.U_I2E(Global_Classes.DERIVATIVE_PHYSICAL_UNITS.FORCE, (float)c.Intensity),3)),fSize,"Arial",FontStyle.Regular);
+            PriveVex.VectorGraphs.GDIDesigner.GDIText  text    =   new PriveVex.VectorGraphs.GDIDesigner.GDIText(x,y, Convert.ToString(Math.Round(CCS_UNITS.U_I2E(Global_Classes.DERIVATIVE_PHYSICAL_UNITS.UFORCE, (float)c.Intensity),3)),fSize,"Arial",FontStyle.Regular);
 
             m_drawing.Add(text);
             m_drawing.Add(l);
@@ -451,7 +451,7 @@ namespace EC4_Slab_UI.Views
                                                                                                                     y, 
                                                                                                                     Convert.ToString                    (
                                                                                                                                                         Math.Round
-                                                                                                                                                        (CCS_UNITS.U_I2E(Global_Classes.DERIVATIVE_PHYSICAL_UNITS.DISTRIBUTED_FORCE, (float)tl.Height),
+                                                                                                                                                        (CCS_UNITS.U_I2E(Global_Classes.DERIVATIVE_PHYSICAL_UNITS.UFORLEN, (float)tl.Height),
                                                                                                                                                         3)
                                                                                                                                                         ),
                                                                                                                                             fSize,
@@ -476,7 +476,7 @@ namespace EC4_Slab_UI.Views
                                                                                                                                                         Math.Round
                                                                                                                                                             (
                                                                                                                                                             CCS_UNITS.U_I2E
-                                                                                                                                                            (Global_Classes.DERIVATIVE_PHYSICAL_UNITS.DISTRIBUTED_FORCE, (float)ll.Height),
+                                                                                                                                                            (Global_Classes.DERIVATIVE_PHYSICAL_UNITS.UFORLEN, (float)ll.Height),
                                                                                                                                                             3)),
                                                                                                                                             fSize,"Arial",FontStyle.Regular);
 
@@ -504,8 +504,8 @@ namespace EC4_Slab_UI.Views
             PriveVex.VectorGraphs.GDIDesigner.GDILine  l2      =   new PriveVex.VectorGraphs.GDIDesigner.GDILine(x+len, h2, x+len, 0, pen);
             PriveVex.VectorGraphs.GDIDesigner.GDILine  l3      =   new PriveVex.VectorGraphs.GDIDesigner.GDILine(x, h1, x+len, h2, pen2);
 
-            PriveVex.VectorGraphs.GDIDesigner.GDIText  text    =   new PriveVex.VectorGraphs.GDIDesigner.GDIText(x, h1, Convert.ToString(Math.Round(CCS_UNITS.U_I2E(Global_Classes.DERIVATIVE_PHYSICAL_UNITS.FORCE_PER_UNIT_DIST, (float)d.Height1),3)),fSize,"Arial",FontStyle.Regular);
-            PriveVex.VectorGraphs.GDIDesigner.GDIText  text2   =   new PriveVex.VectorGraphs.GDIDesigner.GDIText(x+len, h2, Convert.ToString(Math.Round(CCS_UNITS.U_I2E(Global_Classes.DERIVATIVE_PHYSICAL_UNITS.FORCE_PER_UNIT_DIST, (float)d.Height2),3)),fSize,"Arial",FontStyle.Regular);
+            PriveVex.VectorGraphs.GDIDesigner.GDIText  text    =   new PriveVex.VectorGraphs.GDIDesigner.GDIText(x, h1, Convert.ToString(Math.Round(CCS_UNITS.U_I2E(Global_Classes.DERIVATIVE_PHYSICAL_UNITS.UFORLEN, (float)d.Height1),3)),fSize,"Arial",FontStyle.Regular);
+            PriveVex.VectorGraphs.GDIDesigner.GDIText  text2   =   new PriveVex.VectorGraphs.GDIDesigner.GDIText(x+len, h2, Convert.ToString(Math.Round(CCS_UNITS.U_I2E(Global_Classes.DERIVATIVE_PHYSICAL_UNITS.UFORLEN, (float)d.Height2),3)),fSize,"Arial",FontStyle.Regular);
             m_drawing.Add(text);
             m_drawing.Add(text2);
             m_drawing.Add(l1);
@@ -814,10 +814,10 @@ namespace EC4_Slab_UI.Views
                 this.Chart.ChartArea.AxisX.ValueLabels.Clear();
                 for(int i=0; i<Slab.MeshedModel.Nodes.Length; i++)
                 {
-                    d.X[i]=CCS_UNITS.U_I2E(Global_Classes.DERIVATIVE_PHYSICAL_UNITS.LENGTH, (float)Slab.MeshedModel.Nodes[i]);
+                    d.X[i]=CCS_UNITS.U_I2E(Global_Classes.DERIVATIVE_PHYSICAL_UNITS.ULENGTH, (float)Slab.MeshedModel.Nodes[i]);
                     Chart.ChartArea.AxisX.ValueLabels.Add
-                        (   CCS_UNITS.U_I2E(Global_Classes.DERIVATIVE_PHYSICAL_UNITS.LENGTH, (float)Slab.MeshedModel.Nodes[i]),
-                        Convert.ToString(    Math.Round(CCS_UNITS.U_I2E(Global_Classes.DERIVATIVE_PHYSICAL_UNITS.LENGTH, Math.Round(Slab.MeshedModel.Nodes[i], CCS_Number.X_Plot_mm_Decimals)))));
+                        (   CCS_UNITS.U_I2E(Global_Classes.DERIVATIVE_PHYSICAL_UNITS.ULENGTH, (float)Slab.MeshedModel.Nodes[i]),
+                        Convert.ToString(    Math.Round(CCS_UNITS.U_I2E(Global_Classes.DERIVATIVE_PHYSICAL_UNITS.ULENGTH, Math.Round(Slab.MeshedModel.Nodes[i], CCS_Number.X_Plot_mm_Decimals)))));
                     d.Y[i]=0;
                 }
                 
@@ -841,7 +841,7 @@ namespace EC4_Slab_UI.Views
                 // Loops over supports by the series length, which was set from the support count.
                 for(int i=0; i<d.PointData.Length; i++)
                 {
-                    d.X[i]=CCS_UNITS.U_I2E(Global_Classes.DERIVATIVE_PHYSICAL_UNITS.LENGTH, (float)Slab.Supports[i].Position.X);
+                    d.X[i]=CCS_UNITS.U_I2E(Global_Classes.DERIVATIVE_PHYSICAL_UNITS.ULENGTH, (float)Slab.Supports[i].Position.X);
                     d.Y[i]=0;
                 }
                 return d;
@@ -871,7 +871,7 @@ namespace EC4_Slab_UI.Views
                 // The X axis ends at the last node. This expects a meshed model with at least one
                 // node, with the last node farthest along.
                 this.Chart.ChartArea.AxisX.Max=
-                    CCS_UNITS.U_I2E(Global_Classes.DERIVATIVE_PHYSICAL_UNITS.LENGTH, (float)Slab.MeshedModel.Nodes[Slab.MeshedModel.Nodes.Length-1]);
+                    CCS_UNITS.U_I2E(Global_Classes.DERIVATIVE_PHYSICAL_UNITS.ULENGTH, (float)Slab.MeshedModel.Nodes[Slab.MeshedModel.Nodes.Length-1]);
                 this.Chart.Header.Text = label;
                 // Both groups are cleared before the nodes and supports are redrawn, so each
                 // drawing starts with only these two series.
@@ -942,7 +942,7 @@ namespace EC4_Slab_UI.Views
                         // are ignored until the OGL task has been shown once.
                         m_NeedsInit=false;
                         (_view as frmOGLDesigner).panelOGL.Initialize(
-                            VIEWPORT_TYPE.SHELLISMETRIC,
+                            VIEWPORT_TYPE.PERSPECTIVE,
                             active_sub_root as Global_Classes.IVisitorHost,
                             m_OglVisitor,
                             m_OglNameVisitor);
@@ -1064,7 +1064,7 @@ namespace EC4_Slab_UI.Views
             _view = view as WinFormView;
             
             (_view as frmOGLDesigner).panelOGL.Initialize(
-                VIEWPORT_TYPE.SHELLISMETRIC,
+                VIEWPORT_TYPE.PERSPECTIVE,
                 null,
                 this.m_OglVisitor,
                 this.m_OglNameVisitor,
@@ -1166,8 +1166,8 @@ namespace EC4_Slab_UI.Views
             // and then back to internal units for picking.
             this.Chart.ChartGroups.Group0.CoordToDataCoord(e.X, e.Y, ref x, ref y);
             
-            r_workspace.PickInChart(CCS_UNITS.U_E2I(Global_Classes.DERIVATIVE_PHYSICAL_UNITS.LENGTH, (float)x),
-                                    CCS_UNITS.U_E2I(Global_Classes.DERIVATIVE_PHYSICAL_UNITS.LENGTH, (float)y));
+            r_workspace.PickInChart(CCS_UNITS.U_E2I(Global_Classes.DERIVATIVE_PHYSICAL_UNITS.ULENGTH, (float)x),
+                                    CCS_UNITS.U_E2I(Global_Classes.DERIVATIVE_PHYSICAL_UNITS.ULENGTH, (float)y));
             
         }
 

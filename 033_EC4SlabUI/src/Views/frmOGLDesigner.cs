@@ -59,7 +59,7 @@ namespace EC4_Slab_UI.Views
             InitializeComponent();
 
             // setView must come after InitializeComponent, because panelOGL is only created there.
-            panelOGL.setView(VIEWPORT_TYPE.VIEW_3D);
+            panelOGL.setView(VIEWPORT_TYPE.PERSPECTIVE);
             
             // The toolbar buttons are created after InitializeComponent because barManager1 must
             // exist first. They are only placed on bar2 by the AddButtonsFor methods.
@@ -348,17 +348,17 @@ namespace EC4_Slab_UI.Views
         {
             // The OGL buttons only set how later mouse drags act on the panel. Nothing moves the
             // camera until the user drags.
-            panelOGL.Mouse_Mode = OGL_MOUSE_MODE.ZOOM_CAM;
+            panelOGL.Mouse_Mode = OGL_MOUSE_MODE.ZOOM;
         }
 
         private void OGL_Orbit_Horizontally_ItemClick(object sender, ItemClickEventArgs e)
         {
-            panelOGL.Mouse_Mode = OGL_MOUSE_MODE.ORBIT_X;
+            panelOGL.Mouse_Mode = OGL_MOUSE_MODE.ORBIT_HORIZONTALLY;
         }
 
         private void OGL_Orbit_Vertically_ItemClick(object sender, ItemClickEventArgs e)
         {
-            panelOGL.Mouse_Mode = OGL_MOUSE_MODE.ORBIT_Y;
+            panelOGL.Mouse_Mode = OGL_MOUSE_MODE.ORBIT_VERTICALLY;
         }
 
         private void OGL_Orbit_Pan_ItemClick(object sender, ItemClickEventArgs e)

@@ -2,7 +2,6 @@ using System;
 using System.Drawing;
 using System.ComponentModel;
 using System.Windows.Forms;
-using PriveVex.VectorGraphs.GraphicsSurface;
 using EC4.BaseTypes;
 using DevExpress.XtraReports.UI;
 

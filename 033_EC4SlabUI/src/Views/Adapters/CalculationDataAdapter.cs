@@ -7,7 +7,6 @@ using EC4_Slab.Construction_Data_Structure.Composite_Children;
 using EC4_Slab.Construction_Data_Structure.Leaf_Children;
 using EC4_Slab_UI.Views.Adapters;
 using EC4.BaseTypes;
-using PriveVex.UICommon;
 namespace EC4_Slab_UI.Views.Adapters
 {
     /// <summary>
@@ -184,9 +183,9 @@ namespace EC4_Slab_UI.Views.Adapters
             RUN_TAG rt = Slab.RunTag;
 
             if (m_SelectedRedistributeOrNot == redistYes)
-                rt = RUN_TAG.REDISTRIBUTE;								
+                rt = RUN_TAG.SLAB_REDISTRIBUTION;								
             else
-                rt = RUN_TAG.NO_REDISTRIBUTION;
+                rt = RUN_TAG.SLAB_NO_REDISTRIBUTION;
 									
             Slab.SetRunTag(rt);											
             Slab.CommandHandler.Commit();
@@ -201,7 +200,7 @@ namespace EC4_Slab_UI.Views.Adapters
         {
             if (Slab != null)
             {
-                if (Slab.RunTag == RUN_TAG.REDISTRIBUTE)
+                if (Slab.RunTag == RUN_TAG.SLAB_REDISTRIBUTION)
                     this.m_SelectedRedistributeOrNot = redistYes;
                 else
                     this.m_SelectedRedistributeOrNot = redistNo;

@@ -65,7 +65,7 @@ namespace EC4_Slab_UI.Views.Adapters
 			DrawReactionsEvent(this, e);
 		}
 
-		protected void Draw(System.Drawing.PointF[] points, System.Drawing.Color color, string label, EC4_UI.Events.PLOT_TYPE  plotType)
+		protected void Draw(System.Drawing.PointF[] points, System.Drawing.Color color, string label, EC4_UI.Events.PLOT_TYPE  plotType = EC4_UI.Events.PLOT_TYPE.Normal)
 		{
 			DrawEvent(this, new DrawEventArgs(points, color, label, plotType));
 		}
@@ -75,7 +75,7 @@ namespace EC4_Slab_UI.Views.Adapters
 			DoAfterDrawEvent(this, System.EventArgs.Empty);
 		}
 
-		protected void DoBeforeDrawing(string label, EC4_UI.Events.PLOT_TYPE  plotType)
+		protected void DoBeforeDrawing(string label, EC4_UI.Events.PLOT_TYPE  plotType = EC4_UI.Events.PLOT_TYPE.Normal)
 		{
 			DoBeforeDrawEventArgs e = new DoBeforeDrawEventArgs(label, plotType);
 

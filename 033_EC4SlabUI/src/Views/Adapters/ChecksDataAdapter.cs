@@ -7,24 +7,9 @@ using System.Drawing;
 
 using EC4;
 using Global_Classes;
-using Construction_Library;
-using EC4.DialogUtilityForms;
-using EC4.UserControl;
-using EC4.DialogUtilityForms.Extenders;
-using EC4.Global;
 using EC4_Slab.EC4SlabApp;
-using EC4_Slab.Construction_Data_Structure.Leaf_Children.Utility_Classes;
 using EC4_Slab.Construction_Data_Structure.Composite_Children;
 using EC4_UI.Events;
-using EC4_Slab.Results.Punching_Shear_Check_Results_Reader;
-using EC4_Slab.Results.ULS_Combinations_Results_Reader;
-using EC4_Slab.Results.Def_Lim_SLS_Combinations_Results_Reader;
-using EC4_Slab.Results.Intra_Plate_Interactions_Results_Reader;
-using EC4_Slab.Results.Fire_Results_Reader;
-using EC4_Slab.Results.Armature_Check_Results_Reader;
-using EC4_Slab.Results.Diam_Rated_Load_Results_Reader;
-using EC4_Slab.Results;
-using EC4_Slab.Results.Min_Applied_Moment_Results_Reader;
 
 using System.Windows.Forms;
 using PriveVex.Framework.ApplicationSystem;
@@ -389,10 +374,10 @@ namespace EC4_Slab_UI.Views.Adapters
                     // FORCE units.
                     this.m_PunchingShearGrid.Rows.Add (
                         new Object[] { 
-                        CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.LENGTH,Math.Round(this.m_Results[i].Left_Load_Coordinate,3)), 
-                        CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.LENGTH,Math.Round(this.m_Results[i].Right_Load_Coordinate,3)), 
-                        CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.FORCE,Math.Round(this.m_Results[i].P,3)),
-                        CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.FORCE,Math.Round(this.m_Results[i].Vp_Rd,3))
+                        CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.ULENGTH,Math.Round(this.m_Results[i].Left_Load_Coordinate,3)), 
+                        CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.ULENGTH,Math.Round(this.m_Results[i].Right_Load_Coordinate,3)), 
+                        CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.UFORCE,Math.Round(this.m_Results[i].P,3)),
+                        CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.UFORCE,Math.Round(this.m_Results[i].Vp_Rd,3))
                         }
                         );
                 }
@@ -447,13 +432,13 @@ namespace EC4_Slab_UI.Views.Adapters
 
 
             // Clone so that removing combinations below never alters the slab's own collection.
-            ULSCombos ULSCombinations = (ULSCombos)((Slab)r_SlabApp.Document.Construction.ActiveSubRoot).ULSCombinations.Clone();
+            Global_Classes.Composite ULSCombinations = (Global_Classes.Composite)((Slab)r_SlabApp.Document.Construction.ActiveSubRoot).ULSCombinations.Clone();
             int numOfChilds = ULSCombinations.NumberOfChildren;
             // Removing shifts later children down by one. Decrementing i re-examines the same
             // index, and decrementing numOfChilds keeps the bound on the shrinking collection.
             for (int i = 0; i < numOfChilds; i++)
             {
-                if (((EC4_Slab.Construction_Data_Structure.Leaf_Children.Combination)ULSCombinations[i]).Phase != EC4.BaseTypes.CONSTRUCTION_PHASE.SERVICEABILITY)
+                if (((EC4_Slab.Construction_Data_Structure.Leaf_Children.Combination)ULSCombinations[i]).Phase != EC4.BaseTypes.CONSTRUCTION_PHASE.MIXED)
                 {
                     ULSCombinations.Remove(ULSCombinations[i]);
                     numOfChilds--;

@@ -1,14 +1,7 @@
 using System;
 using System.Data;
 using PriveVex.UIToolkit.UICommon;
-using PriveVex.Framework.Container;
-using PriveVex.Framework.Component;
-using PriveVex.Framework.Collections;
-using PriveVex.UIFramework;
-using EC4_UI.Grid;
-using EC4_UI.Xml;
 using EC4_UI.Events;
-using PriveVex.UIToolkit.UnitSystem;
 using EC4_Slab;
 using EC4_Slab.Construction_Data_Structure;
 using EC4_Slab.Construction_Data_Structure.Composite_Children;

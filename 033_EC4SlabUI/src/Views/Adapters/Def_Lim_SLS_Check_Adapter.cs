@@ -1,6 +1,5 @@
 using System.Drawing;
 using System.Data;
-using PriveVex.Reports.Controls;
 using EC4_Slab.Construction_Data_Structure;
 using EC4_Slab.Construction_Data_Structure.Leaf_Children;
 using EC4_Slab.EC4SlabApp;

@@ -1,6 +1,5 @@
 using System.Data;
 using System.Drawing;
-using PriveVex.Reports.Controls;
 using EC4_Slab.Construction_Data_Structure;
 using EC4_Slab.Construction_Data_Structure.Leaf_Children;
 using EC4_Slab.EC4SlabApp;
@@ -56,7 +55,7 @@ namespace EC4_Slab_UI.Views.Adapters
 				for (int i=0;i<Slab.ULSCombinations.NumberOfChildren;i++)
 				{
 					Combination cmb=(Combination)Slab.ULSCombinations[i];					
-					if (cmb.Phase == CONSTRUCTION_PHASE.EXPLOITATION)
+					if (cmb.Phase == CONSTRUCTION_PHASE.MIXED)
 						m_CombinationList.Rows.Add(new object[] {cmb.Name});
 				}
 				if (m_CombinationList.Rows.Count>0) 
@@ -82,7 +81,7 @@ namespace EC4_Slab_UI.Views.Adapters
 			// The limit runs from X = 0 to the slab length converted to display units, at Y = 1.
 			limit[0].Y = limit[1].Y=1f;
 			limit[1].X=0f;
-			limit[1].X=(float)CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.LENGTH,this.Slab.Length);
+			limit[1].X=(float)CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.ULENGTH,this.Slab.Length);
 			DoBeforeDrawing(title_main+title_end);
 			Draw(limit, Color.Red, Res.GetString("NAME_LIMIT"));
 			Draw(m_Ratios, Color.Goldenrod, Res.GetString("NAME_RATIO"));
@@ -107,7 +106,7 @@ namespace EC4_Slab_UI.Views.Adapters
 			PointF[] limit=new PointF[2];
 			limit[0].Y = limit[1].Y=1f;
 			limit[1].X=0f;
-			limit[1].X=(float)CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.LENGTH,this.Slab.Length);
+			limit[1].X=(float)CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.ULENGTH,this.Slab.Length);
 			DoBeforeDrawing(title_main);
 			Draw(limit,Color.Red,Res.GetString("NAME_LIMIT"));
 			Draw(m_Ratios, Color.Goldenrod, Res.GetString("NAME_RATIO"));

@@ -8,7 +8,6 @@ using EC4_Slab.Construction_Data_Structure;
 using EC4_Slab.Construction_Data_Structure.Composite_Children;
 using EC4.BaseTypes;
 using Global_Classes;
-using Modeless_Forms_and_Trigger_Events;
 
 namespace EC4_Slab_UI.Views.Adapters
 {
@@ -106,7 +105,7 @@ namespace EC4_Slab_UI.Views.Adapters
             // slab is currently active.
             get
             {
-                return r_SlabApp.Document.Construction.ActiveSlab;
+                return ((EC4_Slab.Construction_Data_Structure.Construction)r_SlabApp.Document.Construction).ActiveSlab;
             }
         }
 
@@ -368,17 +367,17 @@ namespace EC4_Slab_UI.Views.Adapters
             // reached through it.
             m_InUndo = false;
             r_SlabApp = SlabApp;
-            m_Steel_alpha_T = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.Thermal_Expansion);
-            m_Steel_rho = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.Mass_Density);
-            m_Steel_ni = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.Thermal_Expansion);
-            m_Steel_E = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.Young_Modulus);
-            m_Steel_G = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.Young_Modulus);
-            m_Conc_rho_c = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.Mass_Density);
-            m_Conc_alphaT_NormalWeight = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.Thermal_Expansion);
-            m_Conc_ni_c_el_strains = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.Thermal_Expansion);
-            m_Conc_ni_c_cracked = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.Thermal_Expansion);
-            m_MinMemberLength = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.Length);
-            m_MaxMemberLength = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.Length);
+            m_Steel_alpha_T = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.UNDEFINED);
+            m_Steel_rho = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.UDENSITY);
+            m_Steel_ni = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.UNDEFINED);
+            m_Steel_E = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.UPRESSURE);
+            m_Steel_G = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.UPRESSURE);
+            m_Conc_rho_c = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.UDENSITY);
+            m_Conc_alphaT_NormalWeight = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.UNDEFINED);
+            m_Conc_ni_c_el_strains = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.UNDEFINED);
+            m_Conc_ni_c_cracked = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.UNDEFINED);
+            m_MinMemberLength = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.ULENGTH);
+            m_MaxMemberLength = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.ULENGTH);
             
 
             //Init datatables
@@ -544,9 +543,9 @@ namespace EC4_Slab_UI.Views.Adapters
             // Matching is exact string equality against the localized names. Text that matches
             // neither leaves the slab's setting unchanged, but the commit still runs.
             if (SelectedRoofOrFloor == NAME_FLOOR)
-            { Slab.SetRoof_Or_Floor(ROOF_OR_FLOOR.Floor); }
+            { Slab.SetRoof_Or_Floor(ROOF_OR_FLOOR.FLOOR); }
             else if (SelectedRoofOrFloor == NAME_ROOF)
-            { Slab.SetRoof_Or_Floor(ROOF_OR_FLOOR.Roof); }
+            { Slab.SetRoof_Or_Floor(ROOF_OR_FLOOR.ROOF); }
             Slab.CommandHandler.Commit();
         }
         #endregion
@@ -622,9 +621,9 @@ namespace EC4_Slab_UI.Views.Adapters
             ROOF_TYPE rooftype= Slab.RoofType;
 
             if (m_Selected_Roof_Type == NAME_ROOF_TYPE_H)
-                rooftype = ROOF_TYPE.Non_Accessible_Roof_TYPE_H;
+                rooftype = ROOF_TYPE.H;
             else if (m_Selected_Roof_Type == NAME_ROOF_TYPE_I)
-                rooftype = ROOF_TYPE.Accessible_Roof_TYPE_I;
+                rooftype = ROOF_TYPE.I;
 
             Slab.SetRoofType(rooftype);
             Slab.CommandHandler.Commit();
@@ -637,8 +636,8 @@ namespace EC4_Slab_UI.Views.Adapters
         /// </summary>
         private void GetRoofOrFloor()
         {
-            if (Slab.Roof_Or_Floor == ROOF_OR_FLOOR.Roof) m_SelectedRoofOrFloor = this.NAME_ROOF;
-            else if (Slab.Roof_Or_Floor == ROOF_OR_FLOOR.Floor) m_SelectedRoofOrFloor = this.NAME_FLOOR;
+            if (Slab.Roof_Or_Floor == ROOF_OR_FLOOR.ROOF) m_SelectedRoofOrFloor = this.NAME_ROOF;
+            else if (Slab.Roof_Or_Floor == ROOF_OR_FLOOR.FLOOR) m_SelectedRoofOrFloor = this.NAME_FLOOR;
         }
 
         private void GetBuildingType()
@@ -669,8 +668,8 @@ namespace EC4_Slab_UI.Views.Adapters
 
         private void GetRoofType()
         {
-            if (Slab.RoofType == ROOF_TYPE.Non_Accessible_Roof_TYPE_H) m_Selected_Roof_Type = NAME_ROOF_TYPE_H;
-            else if (Slab.RoofType == ROOF_TYPE.Accessible_Roof_TYPE_I) m_Selected_Roof_Type = NAME_ROOF_TYPE_I;
+            if (Slab.RoofType == ROOF_TYPE.H) m_Selected_Roof_Type = NAME_ROOF_TYPE_H;
+            else if (Slab.RoofType == ROOF_TYPE.I) m_Selected_Roof_Type = NAME_ROOF_TYPE_I;
         }
 
 

@@ -4,7 +4,6 @@ using System.Data;
 
 using EC4_Slab.EC4SlabApp;
 using EC4_Slab.Construction_Data_Structure.Leaf_Children;
-using EC4_Slab.Load_Classes;
 using EC4_Slab.Lanrevan.Calculations;
 
 using EC4_UI.Events;
@@ -68,7 +67,7 @@ namespace EC4_Slab_UI.Views.Adapters
                 {
                     Combination combination = (Combination)Slab.ULSCombinations[i];
                     // Only final-stage characteristic combinations are offered for selection.
-                    if (combination.Phase == CONSTRUCTION_PHASE.END_CHARACTERISTIC)
+                    if (combination.Phase == CONSTRUCTION_PHASE.MIXED)
                         m_CombinationList.Rows.Add(combination.Name);
                 }
                 // The first listed combination becomes the default; an empty list leaves the
@@ -100,7 +99,7 @@ namespace EC4_Slab_UI.Views.Adapters
             // converted from internal units to metres so it matches the ratio abscissae.
             LimitLine[0].Y = LimitLine[1].Y = 1.25F;
             LimitLine[1].X = 0;
-            LimitLine[1].X = (float) CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.M, Slab.Length); 
+            LimitLine[1].X = (float) CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.ULENGTH, Slab.Length); 
             DoBeforeDrawing(Txt + txt, PLOT_TYPE.UY);
 
             Draw(LimitLine, Color.Red, Res.GetString("NAME_LIMIT"), PLOT_TYPE.UY);
@@ -132,7 +131,7 @@ namespace EC4_Slab_UI.Views.Adapters
             PointF[] LimitLine = new PointF[2];
             LimitLine[0].Y = LimitLine[1].Y = 1.25F;
             LimitLine[1].X = 0;
-            LimitLine[1].X = (float)CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.M, Slab.Length); 
+            LimitLine[1].X = (float)CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.ULENGTH, Slab.Length); 
             DoBeforeDrawing(Txt, PLOT_TYPE.UY);
         
             Draw(LimitLine, Color.Red, Res.GetString("NAME_LIMIT"), PLOT_TYPE.UY);

@@ -21,13 +21,13 @@ namespace EC4_Slab_UI.Views.Adapters
 
 		public LCConcentratedLoadAdapter( EC4SlabApplication SlabApp, LoadingCase lc):base(SlabApp, lc)
 		{
-			m_Table.AddColumn(Res.GetString("NAME_NAME"), typeof(string), DERIVATIVE_PHYSICAL_UNITS.A);
-			m_Table.AddColumn(Res.GetString("NAME_POSITION"), typeof(double), DERIVATIVE_PHYSICAL_UNITS.LENGTH);
-            m_Table.AddColumn(Res.GetString("NAME_FORCE"), typeof(double), DERIVATIVE_PHYSICAL_UNITS.LINE_LOAD);
+			m_Table.AddColumn(Res.GetString("NAME_NAME"), typeof(string), DERIVATIVE_PHYSICAL_UNITS.UNDEFINED);
+			m_Table.AddColumn(Res.GetString("NAME_POSITION"), typeof(double), DERIVATIVE_PHYSICAL_UNITS.ULENGTH);
+            m_Table.AddColumn(Res.GetString("NAME_FORCE"), typeof(double), DERIVATIVE_PHYSICAL_UNITS.UFORCE);
             // These captions are plain strings instead of resource strings. ColumnChanging
             // compares them with the same literals, so the two places must be changed together.
-            m_Table.AddColumn("b(con.long)", typeof(double), DERIVATIVE_PHYSICAL_UNITS.LENGTH);
-            m_Table.AddColumn("b(con.trans)", typeof(double), DERIVATIVE_PHYSICAL_UNITS.LENGTH);
+            m_Table.AddColumn("b(con.long)", typeof(double), DERIVATIVE_PHYSICAL_UNITS.ULENGTH);
+            m_Table.AddColumn("b(con.trans)", typeof(double), DERIVATIVE_PHYSICAL_UNITS.ULENGTH);
             // The name column is the key, because both Remove and ColumnChanging find loads by
             // name.
             m_Table.PrimaryKey = new DataColumn[] { m_Table.Table.Columns[0]  };			

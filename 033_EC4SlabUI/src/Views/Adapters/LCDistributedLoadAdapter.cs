@@ -21,11 +21,11 @@ namespace EC4_Slab_UI.Views.Adapters
 
 		public LCDistributedLoadAdapter( EC4SlabApplication SlabApp, LoadingCase lc) : base(SlabApp, lc)
 		{
-			m_Table.AddColumn(Res.GetString("NAME_NAME"), typeof(string), DERIVATIVE_PHYSICAL_UNITS.A);
-			m_Table.AddColumn(Res.GetString("NAME_POSITION_A"), typeof(double), DERIVATIVE_PHYSICAL_UNITS.LENGTH);
-			m_Table.AddColumn(Res.GetString("NAME_POSITION_B"), typeof(double), DERIVATIVE_PHYSICAL_UNITS.LENGTH);
-			m_Table.AddColumn(Res.GetString("NAME_FORCE_AT_A"), typeof(double), DERIVATIVE_PHYSICAL_UNITS.f);
-			m_Table.AddColumn(Res.GetString("NAME_FORCE_AT_B"), typeof(double), DERIVATIVE_PHYSICAL_UNITS.f);
+			m_Table.AddColumn(Res.GetString("NAME_NAME"), typeof(string), DERIVATIVE_PHYSICAL_UNITS.UNDEFINED);
+			m_Table.AddColumn(Res.GetString("NAME_POSITION_A"), typeof(double), DERIVATIVE_PHYSICAL_UNITS.ULENGTH);
+			m_Table.AddColumn(Res.GetString("NAME_POSITION_B"), typeof(double), DERIVATIVE_PHYSICAL_UNITS.ULENGTH);
+			m_Table.AddColumn(Res.GetString("NAME_FORCE_AT_A"), typeof(double), DERIVATIVE_PHYSICAL_UNITS.UFORLEN);
+			m_Table.AddColumn(Res.GetString("NAME_FORCE_AT_B"), typeof(double), DERIVATIVE_PHYSICAL_UNITS.UFORLEN);
 			
 			m_Table.PrimaryKey = new DataColumn[] { m_Table.Table.Columns[0]  };			
 		}

@@ -19,11 +19,11 @@ namespace EC4_Slab_UI.Views.Adapters
       public LCLongLinearLoadAdapter(EC4SlabApplication SlabApp, LoadingCase lc)
          : base(SlabApp, lc)
       {
-         m_Table.AddColumn(Res.GetString("NAME_NAME"), typeof(string), DERIVATIVE_PHYSICAL_UNITS.DIMENSIONLESS);
-         m_Table.AddColumn(Res.GetString("NAME_POSITION_A"), typeof(double), DERIVATIVE_PHYSICAL_UNITS.LENGTH);
-         m_Table.AddColumn(Res.GetString("NAME_POSITION_B"), typeof(double), DERIVATIVE_PHYSICAL_UNITS.LENGTH);
-         m_Table.AddColumn(Res.GetString("NAME_FORCE"), typeof(double), DERIVATIVE_PHYSICAL_UNITS.FORCE_PER_LENGTH);
-         m_Table.AddColumn("b(con.trans)", typeof(double), DERIVATIVE_PHYSICAL_UNITS.LENGTH);
+         m_Table.AddColumn(Res.GetString("NAME_NAME"), typeof(string), DERIVATIVE_PHYSICAL_UNITS.UNDEFINED);
+         m_Table.AddColumn(Res.GetString("NAME_POSITION_A"), typeof(double), DERIVATIVE_PHYSICAL_UNITS.ULENGTH);
+         m_Table.AddColumn(Res.GetString("NAME_POSITION_B"), typeof(double), DERIVATIVE_PHYSICAL_UNITS.ULENGTH);
+         m_Table.AddColumn(Res.GetString("NAME_FORCE"), typeof(double), DERIVATIVE_PHYSICAL_UNITS.UFORLEN);
+         m_Table.AddColumn("b(con.trans)", typeof(double), DERIVATIVE_PHYSICAL_UNITS.ULENGTH);
 
          // Rows are matched to model loads by name, so the name column is the key and duplicate
          // names are rejected by the table.

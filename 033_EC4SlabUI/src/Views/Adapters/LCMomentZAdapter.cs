@@ -18,9 +18,9 @@ namespace EC4_Slab_UI.Views.Adapters
       public LCMomentZAdapter(EC4SlabApplication SlabApp, LoadingCase lc)
          : base(SlabApp, lc)
       {
-         m_Table.AddColumn(Res.GetString("NAME_NAME"), typeof(string), DERIVATIVE_PHYSICAL_UNITS.DIMENSIONLESS);
-         m_Table.AddColumn(Res.GetString("NAME_POSITION"), typeof(double), DERIVATIVE_PHYSICAL_UNITS.LENGTH);
-         m_Table.AddColumn(Res.GetString("NAME_MOMENT_Z"), typeof(double), DERIVATIVE_PHYSICAL_UNITS.MOMENT);
+         m_Table.AddColumn(Res.GetString("NAME_NAME"), typeof(string), DERIVATIVE_PHYSICAL_UNITS.UNDEFINED);
+         m_Table.AddColumn(Res.GetString("NAME_POSITION"), typeof(double), DERIVATIVE_PHYSICAL_UNITS.ULENGTH);
+         m_Table.AddColumn(Res.GetString("NAME_MOMENT_Z"), typeof(double), DERIVATIVE_PHYSICAL_UNITS.UMOMENT);
 
          // Moments are found again by name, so the name column is the primary key and names must
          // stay unique within the table.

@@ -18,13 +18,13 @@ namespace EC4_Slab_UI.Views.Adapters
       public LCTransLinearLoadAdapter(EC4SlabApplication SlabApp, LoadingCase lc)
          : base(SlabApp, lc)
       {
-         m_Table.AddColumn(Res.GetString("NAME_NAME"), typeof(string), DERIVATIVE_PHYSICAL_UNITS.DIMENSIONLESS);
-         m_Table.AddColumn(Res.GetString("NAME_POSITION"), typeof(double), DERIVATIVE_PHYSICAL_UNITS.LENGTH);
-         m_Table.AddColumn(Res.GetString("NAME_FORCE"), typeof(double), DERIVATIVE_PHYSICAL_UNITS.FORCE_PER_LENGTH);
+         m_Table.AddColumn(Res.GetString("NAME_NAME"), typeof(string), DERIVATIVE_PHYSICAL_UNITS.UNDEFINED);
+         m_Table.AddColumn(Res.GetString("NAME_POSITION"), typeof(double), DERIVATIVE_PHYSICAL_UNITS.ULENGTH);
+         m_Table.AddColumn(Res.GetString("NAME_FORCE"), typeof(double), DERIVATIVE_PHYSICAL_UNITS.UFORLEN);
          // These captions are fixed text, not resource strings, and ColumnChanging matches them by
          // the same literal text.
-         m_Table.AddColumn("b(con.long)", typeof(double), DERIVATIVE_PHYSICAL_UNITS.LENGTH);
-         m_Table.AddColumn("b(con.trans)", typeof(double), DERIVATIVE_PHYSICAL_UNITS.LENGTH);
+         m_Table.AddColumn("b(con.long)", typeof(double), DERIVATIVE_PHYSICAL_UNITS.ULENGTH);
+         m_Table.AddColumn("b(con.trans)", typeof(double), DERIVATIVE_PHYSICAL_UNITS.ULENGTH);
 
          // Loads are matched to rows by name, so the name column is the primary key.
          m_Table.PrimaryKey = new DataColumn[] { m_Table.Table.Columns[0] };

@@ -514,7 +514,7 @@ namespace EC4_Slab_UI.Views.Adapters
 				{
 					m_SelectedLoadType = LoadType_Q;
 				}
-				else if ( r_ActiveLC.LoadType == LOAD_TYPE.QSER )
+				else if ( r_ActiveLC.LoadType == LOAD_TYPE.Qser )
 				{
 					m_SelectedLoadType = LoadType_Qser;
 				}
@@ -522,7 +522,7 @@ namespace EC4_Slab_UI.Views.Adapters
 				{
 					m_SelectedLoadType = LoadType_W;
 				}
-				else if ( r_ActiveLC.LoadType == LOAD_TYPE.SNOW )
+				else if ( r_ActiveLC.LoadType == LOAD_TYPE.Sn )
 				{
 					m_SelectedLoadType = LoadType_Sn;
 				}
@@ -580,7 +580,7 @@ namespace EC4_Slab_UI.Views.Adapters
 				}
 				else if ( m_SelectedLoadType == LoadType_Qser )
 				{
-					l_LoadType = LOAD_TYPE.QSER;
+					l_LoadType = LOAD_TYPE.Qser;
 				}
 				else if ( m_SelectedLoadType == LoadType_W )
 				{
@@ -588,7 +588,7 @@ namespace EC4_Slab_UI.Views.Adapters
 				}
 				else if ( m_SelectedLoadType == LoadType_Sn )
 				{
-					l_LoadType = LOAD_TYPE.SNOW;
+					l_LoadType = LOAD_TYPE.Sn;
 				}
 
 				// The call sets the phase together with the type, so InitRadios below shows the

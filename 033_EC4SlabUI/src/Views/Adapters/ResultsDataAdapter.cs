@@ -366,8 +366,8 @@ namespace EC4_Slab_UI.Views.Adapters
             m_LeftRight = new DataTable();
 
             m_Grid = new DataTable();
-            m_Selected_SPPosition = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.LENGTH);
-            m_EffectiveWidthAtPoint = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.LENGTH);
+            m_Selected_SPPosition = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.ULENGTH);
+            m_EffectiveWidthAtPoint = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.ULENGTH);
             // Lists must be filled before SelectedSourceType is set, because its setter reads the
             // first source row.
             PopulateControls();
@@ -392,8 +392,8 @@ namespace EC4_Slab_UI.Views.Adapters
             Grid.AcceptChanges();
             //get results
             bool res = false;
-            m_efw = Res.GetEFWResults(ref res);
-            m_SectionProperties = Res.GetSectionProperties(ref res);
+            m_efw = Res.GetEFWResults(out res);
+            m_SectionProperties = Res.GetSectionProperties(out res);
             PopulateSourceTable();
             // Keeps the user's source across reloads; only an unset source falls back to the first
             // entry.
@@ -406,7 +406,7 @@ namespace EC4_Slab_UI.Views.Adapters
             {
                 // Node coordinates are narrowed to float before conversion and rounding so these
                 // values match the ones compared in PopulateSectionProperties.
-                m_SPPositions.Rows.Add(Math.Round(CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.LENGTH, (double)(float)Slab.MeshedModel.Nodes[i]), 3));
+                m_SPPositions.Rows.Add(Math.Round(CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.ULENGTH, (double)(float)Slab.MeshedModel.Nodes[i]), 3));
             }
 
             RedrawPlotArea();
@@ -529,7 +529,7 @@ namespace EC4_Slab_UI.Views.Adapters
                 // in Init; an unrounded comparison would rarely match. Choosing the right side of
                 // a point matches a member starting there, so the properties shown are the
                 // EFW_2_LEFT values of the member to its right.
-                if (Math.Round(m_Selected_SPPosition.ExternalValue, 3) == Math.Round(CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.LENGTH, (double)(float)Slab.MeshedModel.Members[i].StartNode.Coordinate), 3) && m_Selected_LeftRight == RIGHT)
+                if (Math.Round(m_Selected_SPPosition.ExternalValue, 3) == Math.Round(CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.ULENGTH, (double)(float)Slab.MeshedModel.Members[i].StartNode.Coordinate), 3) && m_Selected_LeftRight == RIGHT)
                 {
 
                     m_EffectiveWidthAtPoint.ExternalValue = efwPoints[cnt2].Y;
@@ -543,9 +543,9 @@ namespace EC4_Slab_UI.Views.Adapters
 
                         m_Grid.Rows.Add(new object[]{
                             Math.Round(SectionProp[k].M_Value,3),
-                            Math.Round( CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.AREA, (double) A),3),
-                            Math.Round(CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.INERTIA, (double) I),3),
-                            Math.Round(CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.LENGTH, (double) ycg),3)
+                            Math.Round( CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.USURFACE, (double) A),3),
+                            Math.Round(CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.UINERTIA, (double) I),3),
+                            Math.Round(CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.ULENGTH, (double) ycg),3)
                                        });
                     }
                     // Only the first matching member is used; a node shared by two members is
@@ -557,7 +557,7 @@ namespace EC4_Slab_UI.Views.Adapters
                 // EFW_2_RIGHT values of that member to its left are shown. At the first node only
                 // a right match exists and at the last only a left match, so the other side leaves
                 // the grid with headers only and an effective width of zero.
-                if (Math.Round(m_Selected_SPPosition.ExternalValue, 3) == Math.Round(CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.LENGTH, (double)(float)Slab.MeshedModel.Members[i].EndNode.Coordinate), 3) && m_Selected_LeftRight == LEFT)
+                if (Math.Round(m_Selected_SPPosition.ExternalValue, 3) == Math.Round(CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.ULENGTH, (double)(float)Slab.MeshedModel.Members[i].EndNode.Coordinate), 3) && m_Selected_LeftRight == LEFT)
                 {
 
                     m_EffectiveWidthAtPoint.ExternalValue = efwPoints[cnt2].Y;
@@ -570,9 +570,9 @@ namespace EC4_Slab_UI.Views.Adapters
 
                         m_Grid.Rows.Add(new object[]{
                             Math.Round(SectionProp[k].M_Value,3),
-                            Math.Round( CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.AREA, (double) A),3),
-                            Math.Round(CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.INERTIA, (double) I),3),
-                            Math.Round(CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.LENGTH, (double) ycg),3)
+                            Math.Round( CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.USURFACE, (double) A),3),
+                            Math.Round(CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.UINERTIA, (double) I),3),
+                            Math.Round(CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.ULENGTH, (double) ycg),3)
                                        });
                     }
                     break;
@@ -696,10 +696,10 @@ namespace EC4_Slab_UI.Views.Adapters
             {
                 // Displacements are not plotted for ULS combinations; m_Drew stays false and the
                 // plot and grid are cleared below.
-                if (source != RESULT_SOURCE.COMBULS)
+                if (source != RESULT_SOURCE.Comb_ULS)
                 {
                     DoBeforeDrawing(RM.GetString("NAME_DISPLACEMENTS") + ": " + m_SelectedDisplacement + ": " + m_SelectedSource, PLOT_TYPE.Normal);
-                    Res = this.Res.PlotDisplacements(source, selDispl, indx, ref overall);
+                    Res = this.Res.PlotDisplacements(source, selDispl, indx, out overall);
                     DrawToGrid(m_SelectedDisplacement, Res);
 
 
@@ -711,13 +711,13 @@ namespace EC4_Slab_UI.Views.Adapters
                 if (Selected_Result_Type == RESULT_TYPES.Forces)
                 {
                     DoBeforeDrawing(RM.GetString("NAME_FORCES") + ": " + m_SelectedForce + ": " + m_SelectedSource, PLOT_TYPE.Normal);
-                    Res = this.Res.PlotForces(source, selForce, indx, ref overall);
+                    Res = this.Res.PlotForces(source, selForce, indx, out overall);
 
                     this.StartDataTableDraw(Res);
                     // Limit curves are only overlaid for bending moment and shear under ULS
                     // combinations; the kernel's ultimate moments apply once concrete has cured,
                     // and the elastic or Vrd values from isoManager during construction.
-                    if (selForce == FORCES_SELECTOR.STRESS_B && source == RESULT_SOURCE.COMBULS)
+                    if (selForce == FORCES_SELECTOR.MZ && source == RESULT_SOURCE.Comb_ULS)
                     {
                         int indx2 = -1;
                         // Returns null when no ULS combination has this name, so the Type and
@@ -725,13 +725,13 @@ namespace EC4_Slab_UI.Views.Adapters
                         // name.
                         Combination comb = GetSelectedULSCombinationObject(this.m_SelectedSource, ref indx2);
 
-                        if (comb.Type != COMB_TYPE.SLSFreq)
+                        if (comb.Type != COMB_TYPE.FIRE)
                         {
-                            if (comb.Phase == CONSTRUCTION_PHASE.CONCRETE_CURED)
+                            if (comb.Phase == CONSTRUCTION_PHASE.MIXED)
                             {
                                 bool ok1 = false, ok2 = false;
-                                PointF[] resPlus = this.Res.PlotMULTS(SLAB_MULTS_SELECTOR.PLUS, ref ok1);
-                                PointF[] resMinus = this.Res.PlotMULTS(SLAB_MULTS_SELECTOR.MINUS, ref ok2);
+                                PointF[] resPlus = this.Res.PlotMULTS(SLAB_MULTS_SELECTOR.M_Positive, out ok1);
+                                PointF[] resMinus = this.Res.PlotMULTS(SLAB_MULTS_SELECTOR.M_Negative, out ok2);
                                 if (!ok1 || !ok2)
                                 {
                                     overall = false;
@@ -750,8 +750,8 @@ namespace EC4_Slab_UI.Views.Adapters
                             }
                             if (comb.Phase == CONSTRUCTION_PHASE.CONSTRUCTION)
                             {
-                                PointF[] resPlus = isoManager.GetMelResults(SLAB_MEL_SELECTOR.PLUS, false);
-                                PointF[] resMinus = isoManager.GetMelResults(SLAB_MEL_SELECTOR.MINUS, false);
+                                PointF[] resPlus = isoManager.GetMelResults(SLAB_MEL_SELECTOR.M_Positive, false);
+                                PointF[] resMinus = isoManager.GetMelResults(SLAB_MEL_SELECTOR.M_Negative, false);
                                 this.Draw(resPlus, Color.Red, RM.GetString("NAME_MOMENT_ELA_PLUS"), PLOT_TYPE.Normal);
                                 this.Draw(resMinus, Color.Red, RM.GetString("NAME_MOMENT_ELA_MINUS"), PLOT_TYPE.Normal);
                                 this.AddColumnToDataTable(resPlus, RM.GetString("NAME_MOMENT_ELA_PLUS"));
@@ -762,19 +762,19 @@ namespace EC4_Slab_UI.Views.Adapters
                     }
                     else
                     {
-                        if (selForce == FORCES_SELECTOR.SHEAR && source == RESULT_SOURCE.COMBULS)
+                        if (selForce == FORCES_SELECTOR.FY && source == RESULT_SOURCE.Comb_ULS)
                         {
                             int indx2 = -1;
                             Combination comb = GetSelectedULSCombinationObject(this.m_SelectedSource, ref indx2);
-                            if (comb.Type != COMB_TYPE.SLSFreq)
+                            if (comb.Type != COMB_TYPE.FIRE)
                             {
-                                if (comb.Phase == CONSTRUCTION_PHASE.CONCRETE_CURED)
+                                if (comb.Phase == CONSTRUCTION_PHASE.MIXED)
                                 {
                                     bool ok1 = false, ok2 = false;
                                     Shear_Bounds_Check bounds = new Shear_Bounds_Check(this.r_SlabApp);
 
-                                    PointF[] resPlus = bounds.get_plot_VRd_Array(ref ok1, true, indx2);
-                                    PointF[] resMinus = bounds.get_plot_VRd_Array(ref ok2, false, indx2);
+                                    PointF[] resPlus = bounds.get_plot_VRd_Array(out ok1, true, indx2);
+                                    PointF[] resMinus = bounds.get_plot_VRd_Array(out ok2, false, indx2);
                                     if (!ok1 || !ok2)
                                     {
                                         overall = false;
@@ -825,16 +825,16 @@ namespace EC4_Slab_UI.Views.Adapters
                     if (Selected_Result_Type == RESULT_TYPES.Reactions)
                     {
                         DoBeforeDrawing(RM.GetString("NAME_REACTIONS") + ": " + m_SelectedReaction + ": " + m_SelectedSource, PLOT_TYPE.Normal);
-                        Res = this.Res.PlotReactions(source, selReac, indx, ref overall);
+                        Res = this.Res.PlotReactions(source, selReac, indx, out overall);
                         bool rwrdPresent = false;
                         PointB[] rwrdBval = null;
                         PointF[] rwrdRes = null;
                         StartDataTableDraw(Res);
-                        if (selReac == REACTIONS_SELECTOR.FY && source == RESULT_SOURCE.COMBULS)
+                        if (selReac == REACTIONS_SELECTOR.FY && source == RESULT_SOURCE.Comb_ULS)
                         {
                             int indx2 = -1;
                             Combination comb = GetSelectedULSCombinationObject(this.m_SelectedSource, ref indx2);
-                            if (comb.Type != COMB_TYPE.SLSFreq)
+                            if (comb.Type != COMB_TYPE.FIRE)
                             {
                                 if (comb.Phase == CONSTRUCTION_PHASE.CONSTRUCTION)
                                 {
@@ -1061,12 +1061,12 @@ namespace EC4_Slab_UI.Views.Adapters
         private FORCES_SELECTOR GetSelectedForce()
         {
             if (m_SelectedForce == FORCE_FX)
-                return FORCES_SELECTOR.NORMAL;
+                return FORCES_SELECTOR.FX;
             if (m_SelectedForce == FORCE_FY)
-                return FORCES_SELECTOR.SHEAR;
+                return FORCES_SELECTOR.FY;
             if (m_SelectedForce == FORCE_MZ)
-                return FORCES_SELECTOR.STRESS_B;
-            return FORCES_SELECTOR.NORMAL;
+                return FORCES_SELECTOR.MZ;
+            return FORCES_SELECTOR.FX;
         }
 
         private REACTIONS_SELECTOR GetSelectedReaction()
@@ -1087,11 +1087,11 @@ namespace EC4_Slab_UI.Views.Adapters
         private RESULT_SOURCE GetSelectedResultSource()
         {
             if (m_SelectedSourceType == SOURCE_TYPE_LC_ULS)
-                return RESULT_SOURCE.BOUNDARYCASE;
+                return RESULT_SOURCE.LC_ULS;
             else if (m_SelectedSourceType == SOURCE_TYPE_COMB_SLS)
-                return RESULT_SOURCE.COMBSLS;
+                return RESULT_SOURCE.Comb_SLS;
             else if (m_SelectedSourceType == SOURCE_TYPE_COMB_ULS)
-                return RESULT_SOURCE.COMBULS;
+                return RESULT_SOURCE.Comb_ULS;
             else
                 throw new Exception();
         }

@@ -18,7 +18,7 @@ using EC4.BaseTypes;
 using PriveVex.Framework.ApplicationSystem;
 
 using Global_Classes;
-using Global_Classes.Database_Access.Objects.Beam_Editor_Database;
+using static Global_Classes.Database_Access.Objects.Beam_Editor_Database;
 
 namespace EC4_Slab_UI.Views.Adapters
 {
@@ -132,13 +132,13 @@ namespace EC4_Slab_UI.Views.Adapters
 		/// </summary>
 		private void Calculate_Inertial_Lanrevan()
 		{
-			LanrevanManager l_manager = new LanrevanManager(r_SlabApp);
+			obsolete_LanrevanManager l_manager = new obsolete_LanrevanManager(r_SlabApp);
 			// All three outputs start at zero and are passed by ref, so any of them the manager
 			// leaves unset is stored as zero.
 			double l_zG = 0;
 			double l_Iy = l_zG;
 			double l_A = l_zG; 
-            l_manager.CalculateInertialChars(r_SectionTypeToEdit, ref l_A, ref l_Iy, ref l_zG);
+            l_manager.CalculateInertialChars(r_SectionTypeToEdit.ISheet_t, ref l_A, ref l_Iy, ref l_zG);
 			m_IronSheet_Aeff.InternalValue = l_A;
 			m_IronSheet_Iy_eff.InternalValue = l_Iy;
 			m_IronSheet_zG_eff.InternalValue = l_zG;
@@ -338,7 +338,7 @@ namespace EC4_Slab_UI.Views.Adapters
 		/// </summary>
 		public void Calculate_As1()
 		{
-			if (CCS_Math.CompareDouble(m_Armature_As1_Divisor.InternalValue, 0.0, DERIVATIVE_PHYSICAL_UNITS.PU_ALENGTH) != COMPARISON.EQUAL)
+			if (CCS_Math.CompareDouble(m_Armature_As1_Divisor.InternalValue, 0.0, DERIVATIVE_PHYSICAL_UNITS.ULENGTH) != COMPARISON.EQUAL)
 			{
                 // The bar area looked up for the chosen diameter and the divisor are passed to the
                 // section type, which works out As1 and records it for undo; the adapter then
@@ -389,7 +389,7 @@ namespace EC4_Slab_UI.Views.Adapters
 		}
 		public void Calculate_As2()
 		{
-			if (CCS_Math.CompareDouble(m_Armature_As2_Divisor.InternalValue, 0.0, DERIVATIVE_PHYSICAL_UNITS.PU_ALENGTH) != COMPARISON.EQUAL)
+			if (CCS_Math.CompareDouble(m_Armature_As2_Divisor.InternalValue, 0.0, DERIVATIVE_PHYSICAL_UNITS.ULENGTH) != COMPARISON.EQUAL)
 			{
                 double l_ReinforcementArea = r_SlabApp.DatabaseAccess.GetReinforcementArea(Selected_As2_Rod_Diameter);	
 				r_SectionTypeToEdit.SetAs2WithUndo(l_ReinforcementArea, m_Armature_As2_Divisor.InternalValue);
@@ -564,7 +564,7 @@ namespace EC4_Slab_UI.Views.Adapters
 		}
 		public void Calculate_At1()
 		{
-			if (CCS_Math.CompareDouble(m_Armature_At1_Divisor.InternalValue, 0.0, DERIVATIVE_PHYSICAL_UNITS.PU_ALENGTH) != COMPARISON.EQUAL)
+			if (CCS_Math.CompareDouble(m_Armature_At1_Divisor.InternalValue, 0.0, DERIVATIVE_PHYSICAL_UNITS.ULENGTH) != COMPARISON.EQUAL)
 			{
                 double l_ReinforcementArea = r_SlabApp.DatabaseAccess.GetReinforcementArea(Selected_At1_Rod_Diameter);	
 				r_SectionTypeToEdit.SetAt1WithUndo(l_ReinforcementArea, m_Armature_At1_Divisor.InternalValue);
@@ -644,7 +644,7 @@ namespace EC4_Slab_UI.Views.Adapters
 		}
 		public void Calculate_At2()
 		{
-			if (CCS_Math.CompareDouble(m_Armature_At2_Divisor.InternalValue, 0.0, DERIVATIVE_PHYSICAL_UNITS.PU_ALENGTH) != COMPARISON.EQUAL)
+			if (CCS_Math.CompareDouble(m_Armature_At2_Divisor.InternalValue, 0.0, DERIVATIVE_PHYSICAL_UNITS.ULENGTH) != COMPARISON.EQUAL)
 			{
                 double l_ReinforcementArea = r_SlabApp.DatabaseAccess.GetReinforcementArea(Selected_At2_Rod_Diameter);	
 				r_SectionTypeToEdit.SetAt2WithUndo(l_ReinforcementArea, m_Armature_At2_Divisor.InternalValue);
@@ -938,36 +938,36 @@ namespace EC4_Slab_UI.Views.Adapters
 			r_SlabApp = SlabApp;
 			r_SectionTypeToEdit = sType;
 
-			m_ConcreteThickness = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.PU_ALENGTH);
-			m_hf = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.PU_ALENGTH);
-			m_IronSheet_zG_eff = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.PU_ALENGTH);
-			m_IronSheet_Iy_eff = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.PU_ADIST4);
-			m_IronSheet_Aeff = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.PU_ADIST2);
-			m_IronSheet_H = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.PU_ALENGTH);
-			m_IronSheet_tw = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.PU_ALENGTH);
-			m_IronSheet_bwc = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.PU_ALENGTH);
-			m_IronSheet_bwe = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.PU_ALENGTH);
-			m_IronSheet_t = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.PU_ALENGTH);
-			m_IronSheet_r = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.PU_ALENGTH);
-			m_IronSheet_tmetal = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.PU_ALENGTH);
-			m_IronSheet_Weff_Pos = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.PU_ADIST3);
-			m_IronSheet_Weff_Neg = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.PU_ADIST3);
+			m_ConcreteThickness = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.ULENGTH);
+			m_hf = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.ULENGTH);
+			m_IronSheet_zG_eff = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.ULENGTH);
+			m_IronSheet_Iy_eff = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.UINERTIA);
+			m_IronSheet_Aeff = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.USURFACE);
+			m_IronSheet_H = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.ULENGTH);
+			m_IronSheet_tw = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.ULENGTH);
+			m_IronSheet_bwc = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.ULENGTH);
+			m_IronSheet_bwe = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.ULENGTH);
+			m_IronSheet_t = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.ULENGTH);
+			m_IronSheet_r = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.ULENGTH);
+			m_IronSheet_tmetal = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.ULENGTH);
+			m_IronSheet_Weff_Pos = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.UVOLUME);
+			m_IronSheet_Weff_Neg = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.UVOLUME);
 
-			m_Armature_As1_Position = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.PU_ALENGTH);
-			m_Armature_As1 = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.PU_ALENGTH);
-			m_Armature_As1_Divisor = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.PU_ALENGTH);
-			m_Armature_As2_Position = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.PU_ALENGTH);
-			m_Armature_As2 = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.PU_ALENGTH);
-			m_Armature_As2_Divisor = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.PU_ALENGTH);
-			m_Armature_As3_Position = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.PU_ALENGTH);
-			m_Armature_As3 = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.PU_ALENGTH);
-			m_Armature_As3_Divisor = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.PU_ALENGTH);
-			m_Armature_At1_Position = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.PU_ALENGTH);
-			m_Armature_At1 = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.PU_ALENGTH);
-			m_Armature_At1_Divisor = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.PU_ALENGTH);
-			m_Armature_At2_Position = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.PU_ALENGTH);
-			m_Armature_At2 = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.PU_ALENGTH);
-			m_Armature_At2_Divisor = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.PU_ALENGTH);
+			m_Armature_As1_Position = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.ULENGTH);
+			m_Armature_As1 = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.ULENGTH);
+			m_Armature_As1_Divisor = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.ULENGTH);
+			m_Armature_As2_Position = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.ULENGTH);
+			m_Armature_As2 = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.ULENGTH);
+			m_Armature_As2_Divisor = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.ULENGTH);
+			m_Armature_As3_Position = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.ULENGTH);
+			m_Armature_As3 = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.ULENGTH);
+			m_Armature_As3_Divisor = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.ULENGTH);
+			m_Armature_At1_Position = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.ULENGTH);
+			m_Armature_At1 = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.ULENGTH);
+			m_Armature_At1_Divisor = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.ULENGTH);
+			m_Armature_At2_Position = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.ULENGTH);
+			m_Armature_At2 = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.ULENGTH);
+			m_Armature_At2_Divisor = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.ULENGTH);
 
             m_ReinfAreaDesignations = r_SlabApp.DatabaseAccess.GetReinforcementRodDesignations();
             m_ReinfAsDesignations = r_SlabApp.DatabaseAccess.GetReinforcementDBDesignations();
@@ -1099,16 +1099,16 @@ namespace EC4_Slab_UI.Views.Adapters
 			m_Selected_At2_FromDB = (string)m_As_FromDB_List.Rows[0][0];
 
 			// Steel Sheet Table
-			m_Steel_Sheet_DataGrid.AddColumn("ID", typeof(string), DERIVATIVE_PHYSICAL_UNITS.PU_NULL);
-			m_Steel_Sheet_DataGrid.AddColumn("H", typeof(double), DERIVATIVE_PHYSICAL_UNITS.PU_ALENGTH);
-			m_Steel_Sheet_DataGrid.AddColumn("tw", typeof(double), DERIVATIVE_PHYSICAL_UNITS.PU_ALENGTH);
-			m_Steel_Sheet_DataGrid.AddColumn("bwe", typeof(double), DERIVATIVE_PHYSICAL_UNITS.PU_ALENGTH);
-			m_Steel_Sheet_DataGrid.AddColumn("bwc", typeof(double), DERIVATIVE_PHYSICAL_UNITS.PU_ALENGTH);
-			m_Steel_Sheet_DataGrid.AddColumn("t", typeof(double), DERIVATIVE_PHYSICAL_UNITS.PU_ALENGTH);
-			m_Steel_Sheet_DataGrid.AddColumn("m", typeof(double), DERIVATIVE_PHYSICAL_UNITS.PU_NULL);
-			m_Steel_Sheet_DataGrid.AddColumn("k", typeof(double), DERIVATIVE_PHYSICAL_UNITS.PU_NULL);
-			m_Steel_Sheet_DataGrid.AddColumn("r", typeof(double), DERIVATIVE_PHYSICAL_UNITS.PU_ALENGTH);
-			m_Steel_Sheet_DataGrid.AddColumn("tmetalic_coating", typeof(double), DERIVATIVE_PHYSICAL_UNITS.PU_ALENGTH);
+			m_Steel_Sheet_DataGrid.AddColumn("ID", typeof(string), DERIVATIVE_PHYSICAL_UNITS.UNDEFINED);
+			m_Steel_Sheet_DataGrid.AddColumn("H", typeof(double), DERIVATIVE_PHYSICAL_UNITS.ULENGTH);
+			m_Steel_Sheet_DataGrid.AddColumn("tw", typeof(double), DERIVATIVE_PHYSICAL_UNITS.ULENGTH);
+			m_Steel_Sheet_DataGrid.AddColumn("bwe", typeof(double), DERIVATIVE_PHYSICAL_UNITS.ULENGTH);
+			m_Steel_Sheet_DataGrid.AddColumn("bwc", typeof(double), DERIVATIVE_PHYSICAL_UNITS.ULENGTH);
+			m_Steel_Sheet_DataGrid.AddColumn("t", typeof(double), DERIVATIVE_PHYSICAL_UNITS.ULENGTH);
+			m_Steel_Sheet_DataGrid.AddColumn("m", typeof(double), DERIVATIVE_PHYSICAL_UNITS.UNDEFINED);
+			m_Steel_Sheet_DataGrid.AddColumn("k", typeof(double), DERIVATIVE_PHYSICAL_UNITS.UNDEFINED);
+			m_Steel_Sheet_DataGrid.AddColumn("r", typeof(double), DERIVATIVE_PHYSICAL_UNITS.ULENGTH);
+			m_Steel_Sheet_DataGrid.AddColumn("tmetalic_coating", typeof(double), DERIVATIVE_PHYSICAL_UNITS.ULENGTH);
 			// Keying the grid on ID lets rows be found by sheet ID.
 			m_Steel_Sheet_DataGrid.PrimaryKey = new DataColumn[] {m_Steel_Sheet_DataGrid.Table.Columns[0]};
 			FillSteelSheetTable();

@@ -1,5 +1,4 @@
 using System.Windows.Forms;
-using PriveVex.Framework.ViewProcess;
 using EC4_Slab_UI;
 using EC4_Slab.Construction_Data_Structure.Composite_Children;
 

@@ -3,11 +3,9 @@ using System.Windows.Forms;
 using Global_Classes;
 using EC4_Slab_UI.Views;
 using EC4_Slab.Construction_Data_Structure;
-using Global_Enumerations;
 using EC4_Slab.EC4SlabApp;
 using EC4_Slab.Construction_Data_Structure.Composite_Children;
 using EC4_Slab.Construction_Data_Structure.Leaf_Children;
-using EC4_Slab.Construction_Data_Structure.Calculation;
 
 namespace EC4_Slab_UI.Views.Adapters
 {
@@ -27,14 +25,14 @@ namespace EC4_Slab_UI.Views.Adapters
         #region Protected Properties
 		protected Slab Slab
 		{ 
-			get { return r_SlabApp.Document.Construction.ActiveSlab;}
+			get { return ((EC4_Slab.Construction_Data_Structure.Construction)r_SlabApp.Document.Construction).ActiveSlab;}
 		}
         #endregion
 
 		#region Methods
         public void Init()
         {
-            m_SlabLength.UnitType = DERIVATIVE_PHYSICAL_UNITS.LENGTH;
+            m_SlabLength.UnitType = DERIVATIVE_PHYSICAL_UNITS.ULENGTH;
             // Init reads Slab.Length directly, so a null ActiveSlab throws here.
             m_SlabLength.InternalValue = Slab.Length;
 
@@ -85,7 +83,7 @@ namespace EC4_Slab_UI.Views.Adapters
 		{
 			r_SlabApp = slabApp;
 
-            m_SlabLength = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.LENGTH);
+            m_SlabLength = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.ULENGTH);
             m_InUndo = false;
 		}
 		#endregion

@@ -1,14 +1,11 @@
 using System.Windows.Forms;
 using System.Data;
-using PriveVex.Framework.ViewProcess;
 
 using Global_Classes;
-using Global_Enumerations;
 using EC4_Slab.EC4SlabApp;
 using EC4_Slab.Construction_Data_Structure;
 using EC4_Slab.Construction_Data_Structure.Composite_Children;
 using EC4_Slab.Construction_Data_Structure.Leaf_Children;
-using EC4_Slab.Construction_Data_Structure.Calculation;
 using EC4_Slab_UI;
 using EC4_Slab_UI.Views;
 using EC4.BaseTypes;
@@ -39,7 +36,7 @@ namespace EC4_Slab_UI.Views.Adapters
 		{ 
 			// This can be null when no slab is active; InitTable overrides check for that before
 			// reading any children.
-			get { return r_SlabApp.Document.Construction.ActiveSlab;}
+			get { return ((EC4_Slab.Construction_Data_Structure.Construction)r_SlabApp.Document.Construction).ActiveSlab;}
 		}
         #endregion
 

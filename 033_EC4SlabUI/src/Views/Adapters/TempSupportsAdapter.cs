@@ -4,11 +4,9 @@ using System.Data;
 using Global_Classes;
 using EC4_Slab_UI.Views;
 using EC4_Slab.Construction_Data_Structure;
-using Global_Enumerations;
 using EC4_Slab.EC4SlabApp;
 using EC4_Slab.Construction_Data_Structure.Composite_Children;
 using EC4_Slab.Construction_Data_Structure.Leaf_Children;
-using EC4_Slab.Construction_Data_Structure.Calculation;
 
 namespace EC4_Slab_UI.Views.Adapters
 {
@@ -24,8 +22,8 @@ namespace EC4_Slab_UI.Views.Adapters
 		#region Constructor(s)
 		public TempSupportsAdapter(EC4SlabApplication SlabApp) : base(SlabApp)
 		{
-			m_Table.AddColumn(Res.GetString("NAME_NAME"), typeof(string), DERIVATIVE_PHYSICAL_UNITS.NON_PHYSICAL);
-			m_Table.AddColumn(Res.GetString("NAME_POSITION"), typeof(double), DERIVATIVE_PHYSICAL_UNITS.LENGTH);  
+			m_Table.AddColumn(Res.GetString("NAME_NAME"), typeof(string), DERIVATIVE_PHYSICAL_UNITS.UNDEFINED);
+			m_Table.AddColumn(Res.GetString("NAME_POSITION"), typeof(double), DERIVATIVE_PHYSICAL_UNITS.ULENGTH);  
 
 			m_Table.PrimaryKey = new DataColumn[] {m_Table.Table.Columns[0]};
 		}
