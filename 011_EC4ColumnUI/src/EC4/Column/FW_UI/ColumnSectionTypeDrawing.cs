@@ -5,11 +5,8 @@ using EC4_Column.Construction_Data_Structure.Section;
 
 using PriveVex.VectorGraphs.GDIDesigner;
 using PriveVex.VectorGraphs.Drawing;
-using PriveVex.VectorGraphs.Graphs;
 using PriveVex.VectorGraphs.GraphicsSurface;
 using PriveVex.VectorGraphs.Serialization.Image;
-using PriveVex.VectorGraphs.Serialization.BRD;
-using PriveVex.VectorGraphs.Symbols;
 
 
 namespace EC4.Column.FW_UI
