@@ -8,11 +8,6 @@ using BuildingMath.Math;
 using BuildingGeometry;
 using AnalysisManagement;
 using BuildingShell.Classes;
-using StandAloneMemberDesign;
-using StandAloneMemberDesign.Database.Eurocode;
-using StandAloneMemberDesign.Database.AISC;
-using StandAloneMemberDesign.Common;
-using ConcreteDesigner;
 
 
 namespace BuildingShell.Elements

@@ -10,13 +10,10 @@ using BuildingStruct.Section;
 using BuildingMath.Math.Geometry3D;
 using BuildingShell.Selection;
 using MathNet.Numerics.LinearAlgebra.Double;
-using StandAloneMemberDesign;
-using StandAloneMemberDesign.SizeChecking;
 using InstantMemberDesign;
 using System.Windows.Forms;
 using BasicOperations;
 using System.Collections;
-using ConcreteDesigner;
 using Tool_ConcreteDesign_Preproc;
 using BuildingStaticAnalysis;
 using System.Linq;
@@ -31,7 +28,7 @@ namespace BuildingShell.Operations
         IList<double> level_list;
         bool m_can_run_wall;
         Resourcer m_res;
-        ConcreteDesign.ConcreteDesignData m_data;
+        BuildingApp.ConcreteDesign.ConcreteDesignData m_data;
         double m_hcrit;
         List<double> m_distance_list;
 
@@ -190,7 +187,7 @@ namespace BuildingShell.Operations
         /// </summary>
         void _calculateHcrit()
         {
-            Tool_ConcreteDesign_Preproc.DESIGN_RULE codes = m_data.CDD_Norm == ConcreteDesign.CDD_Norm.EUROCODE_2 ? Tool_ConcreteDesign_Preproc.DESIGN_RULE.EN : Tool_ConcreteDesign_Preproc.DESIGN_RULE.STB;
+            Tool_ConcreteDesign_Preproc.DESIGN_RULE codes = m_data.CDD_Norm == BuildingApp.ConcreteDesign.CDD_Norm.EC ? Tool_ConcreteDesign_Preproc.DESIGN_RULE.EN : Tool_ConcreteDesign_Preproc.DESIGN_RULE.STB;
             bool useQuake = m_informer.Construction.QuakeInfo.UseQuake;
 
             m_hcrit = 0;
@@ -202,7 +199,7 @@ namespace BuildingShell.Operations
             {
                 m_can_run_wall = true;
                 m_hcrit = line.Length();
-                if (m_data.CDD_Norm == ConcreteDesign.CDD_Norm.EUROCODE_2)
+                if (m_data.CDD_Norm == BuildingApp.ConcreteDesign.CDD_Norm.EC)
                 {
                     if (!m_informer.Construction.QuakeInfo.UseQuake)
                         m_hcrit = 0;
@@ -411,7 +408,7 @@ namespace BuildingShell.Operations
                 wall.A2,
                 level_list, // V level_list je soubor vsech vysek, kudy vede stena+ navic urovne Budov ( tyto vysky v mezisouboru se oznacuj se podivne)
                 _getType(wall.GetType()),
-                m_data.CDD_Norm == ConcreteDesign.CDD_Norm.EUROCODE_2 ? Tool_ConcreteDesign_Preproc.DESIGN_RULE.EN : Tool_ConcreteDesign_Preproc.DESIGN_RULE.STB,
+                m_data.CDD_Norm == BuildingApp.ConcreteDesign.CDD_Norm.EC ? Tool_ConcreteDesign_Preproc.DESIGN_RULE.EN : Tool_ConcreteDesign_Preproc.DESIGN_RULE.STB,
             useQuake);
 
             WALL_DESIGN_ERROR rect = wdp.CheckWall();

@@ -1,7 +1,6 @@
 using System;
 
 using StandAloneMemberDesign ;
-using StandAloneMemberDesign.STD_MD_DataSetTableAdapters ;
 
 namespace BuildingShell.RunAnalysis.MD.StandAlone
 {
