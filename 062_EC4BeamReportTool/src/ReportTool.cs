@@ -3,11 +3,9 @@ using System.Text;
 using System.Windows.Forms;
 using Global_Classes;
 using EC4;
-using EC4.Math;
 using EC4_Beam.EC4BeamApp;
-using EC4_Beam.Basic_Interfaces;
 using EC4_Beam.Construction_Data_Structure;
-using EC4_Beam.Construction_Data_Structure.Beam_Children;
+using BaseTypes = EC4.BaseTypes;
 using EC4_Beam.Construction_Data_Structure.Section;
 using EC4_Beam.Construction_Data_Structure.Composite_Children;
 using EC4_Beam.Construction_Data_Structure.Leaf_Children;
@@ -71,6 +69,14 @@ namespace EC4_Beam.ReportTool
         private object[,] LastCoopWidth1Results;
         private object[,] LastCoopWidth2Results;
 
+        public ReportTool(EC4BeamApplication app, CultureInfo culture)
+        {
+            r_App = app;
+            Culture = culture;
+            localRcManager = new ResourceManager("EC4_Beam.ReportTool.ReportResources", typeof(ReportTool).Assembly);
+            publicRcManager = new EC4.BaseTypes.Resourcer();
+            InitVisibility();
+        }
         public void SetAssumptionsRtfFile(string path)
         {
             AssumptionsRftFilePath = path;
@@ -1016,11 +1022,11 @@ namespace EC4_Beam.ReportTool
             string pos = "";
             string floorOrRoof = "";
 
-            if (Beam.Placement == BaseTypes.BEAM_PLACEMENT.EDGE)
+            if (Beam.Placement == BaseTypes.BEAM_PLACEMENT.EDGE_BEAM)
             {
                 pos = publicRcManager.GetString("NAME_EDGE_BEAM");
             }
-            else if (Beam.Placement == BaseTypes.BEAM_PLACEMENT.MID)
+            else if (Beam.Placement == BaseTypes.BEAM_PLACEMENT.MID_BEAM)
             {
                 pos = publicRcManager.GetString("NAME_MID_BEAM");
             }
@@ -1645,7 +1651,7 @@ namespace EC4_Beam.ReportTool
         }
         private void CreatePrefabData(DataSet data, SectionType sec, int id)
         {
-            if (sec.ConcreteConstructionMethod == BaseTypes.CONSTRUCTION_METHOD.PREFABRICATED)
+            if (sec.ConcreteConstructionMethod == BaseTypes.CONSTRUCTION_METHOD.PREFAB_CONCRETE_BASE)
             {
                 Object[] numbers = new Object[2];
                 numbers[0] = id;
@@ -1694,7 +1700,7 @@ namespace EC4_Beam.ReportTool
             {
                 s = localRcManager.GetString("ID_TRADITIONAL");
             }
-            else if (method == BaseTypes.CONSTRUCTION_METHOD.PREFABRICATED)
+            else if (method == BaseTypes.CONSTRUCTION_METHOD.PREFAB_CONCRETE_BASE)
             {
                 s = localRcManager.GetString("ID_PREFAB_CONCRETE_BASE");
             }
@@ -1707,7 +1713,7 @@ namespace EC4_Beam.ReportTool
         private string GetIronSheetOrienation(BaseTypes.ORIENTATION orient)
         {
             string s = "";
-            if (orient == BaseTypes.ORIENTATION.LONG)
+            if (orient == BaseTypes.ORIENTATION.LONGITUDINAL)
             {
                 s = publicRcManager.GetString("NAME_LONGITUDINAL");
             }
@@ -1720,7 +1726,7 @@ namespace EC4_Beam.ReportTool
         private string GetBeamIronSheetConnection(BaseTypes.BEAM_AND_IRON_SHEET_CONNECTION conn)
         {
             string s = "";
-            if (conn == BaseTypes.BEAM_AND_IRON_SHEET_CONNECTION.EVERY_STIFFNER)
+            if (conn == BaseTypes.BEAM_AND_IRON_SHEET_CONNECTION.ON_EACH_STIFFENER)
             {
                 s = publicRcManager.GetString("NAME_EVERY_STIFFENER");
             }
@@ -1733,7 +1739,7 @@ namespace EC4_Beam.ReportTool
         private string GetConnectorAndBeamWelding(BaseTypes.CONNECTOR_AND_BEAM_WELDING conn)
         {
             string s = "";
-            if (conn == BaseTypes.CONNECTOR_AND_BEAM_WELDING.DIRECTLY_TO_BEAM_OR_IRON_SHEET)
+            if (conn == BaseTypes.CONNECTOR_AND_BEAM_WELDING.DIRECT)
             {
                 s = publicRcManager.GetString("NAME_DIRECT");
             }
@@ -1746,7 +1752,7 @@ namespace EC4_Beam.ReportTool
         private string GetSheetContiniuity(BaseTypes.IRON_SHEET_CONTINUITY cont)
         {
             string s = "";
-            if (cont == BaseTypes.IRON_SHEET_CONTINUITY.SSOCOTO)
+            if (cont == BaseTypes.IRON_SHEET_CONTINUITY.SIMPLY_SUPPORTED_OR_CONTINUOUS_OVER_TWO_OPENINGS)
             {
                 s = publicRcManager.GetString("NAME_SSOCOTO");
             }
@@ -1951,7 +1957,7 @@ namespace EC4_Beam.ReportTool
             {
                 str = publicRcManager.GetString("NAME_LOAD_TYPE_S");
             }
-            else if (lt == BaseTypes.LOAD_TYPE.QSER)
+            else if (lt == BaseTypes.LOAD_TYPE.Qser)
             {
                 str = publicRcManager.GetString("NAME_LOAD_TYPE_QSER");
             }
@@ -1959,7 +1965,7 @@ namespace EC4_Beam.ReportTool
             {
                 str = publicRcManager.GetString("NAME_LOAD_TYPE_W");
             }
-            else if (lt == BaseTypes.LOAD_TYPE.SN)
+            else if (lt == BaseTypes.LOAD_TYPE.Sn)
             {
                 str = publicRcManager.GetString("NAME_LOAD_TYPE_SN");
             }
@@ -1972,7 +1978,7 @@ namespace EC4_Beam.ReportTool
         private string GetLoadPhase(BaseTypes.LOAD_APPLICATION_PHASE lp)
         {
             string str;
-            if (lp == BaseTypes.LOAD_APPLICATION_PHASE.BEFORE_CONCRETE_HARDENS)
+            if (lp == BaseTypes.LOAD_APPLICATION_PHASE.BEFORE_CONCRETE_APPLICATION)
             {
                 str = publicRcManager.GetString("NAME_BEFORE_CONCRETE_APPLICATION");
             }
@@ -2235,11 +2241,11 @@ namespace EC4_Beam.ReportTool
         private string GetConditionString(BaseTypes.NUMBER_OF_SIDE_SUPPORTS cond)
         {
             string str = "";
-            if (cond == BaseTypes.NUMBER_OF_SIDE_SUPPORTS.NONE)
+            if (cond == BaseTypes.NUMBER_OF_SIDE_SUPPORTS.NO_SIDE_SUPPORT)
             {
                 str = publicRcManager.GetString("NAME_NO_SIDE_SUPPORT");
             }
-            else if (cond == BaseTypes.NUMBER_OF_SIDE_SUPPORTS.ONE)
+            else if (cond == BaseTypes.NUMBER_OF_SIDE_SUPPORTS.ONE_SIDE_SUPPORT_IN_THE_MIDDLE)
             {
                 str = publicRcManager.GetString("NAME_ONE_SIDE_SUPPORT_IN_THE_MIDDLE");
             }

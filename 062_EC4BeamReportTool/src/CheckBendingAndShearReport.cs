@@ -1,0 +1,28 @@
+using System.Resources;
+using DevExpress.XtraReports.UI;
+
+namespace EC4_Beam.ReportTool
+{
+	/// <summary>
+	/// Report section with the bending and shear check envelope along the beam.
+	/// </summary>
+	public class CheckBendingAndShearReport : BeamTableReport
+	{
+		public CheckBendingAndShearReport() : base("checkBendingAndShearDataSet")
+		{
+			AddHeader("Header");
+			AddTable("TableHeader", "Title", "Position", "Bending", "Shear", "BendingAndShear", "Combination", "Class");
+			AddTable("Data", "Position", "Bending", "Shear", "BendingAndShear", "Combination", "Class");
+		}
+
+		/// <summary>
+		/// The heading becomes a bookmark nested under the heading of the check group that holds
+		/// this section.
+		/// </summary>
+		public void SetBookmarks(EC4XtraReport report, ResourceManager rcManager, XRLabel parentLabel)
+		{
+			this.xrlblMainLabel.Bookmark = rcManager.GetString("ID_CHECKS_BEND_SHEAR");
+			this.xrlblMainLabel.BookmarkParent = parentLabel;
+		}
+	}
+}
