@@ -8,7 +8,7 @@ using PriveVex.Common.Listeners;
 using System;
 using System.ComponentModel;
 using System.Windows.Forms;
-using PriveVex.Framework.ApplicationSystem.ApplicationManager;
+using ApplicationManager = PriveVex.Framework.ApplicationSystem.ApplicationManager;
 using PriveVex.Framework.ApplicationSystem;
 
 

@@ -144,7 +144,7 @@ namespace EC4_Slab_UI.Views
         {
             // The selection is assumed to be non-empty with the application first; an empty
             // selection throws, and any other first item fails the cast.
-            object[] temp = args.GetSelection().ToArray();
+            object[] temp = ((IStructuredSelection)args.GetSelection()).ToArray();
             r_SlabApp = (EC4SlabApplication)temp[0];
             Paint();
         }

@@ -344,7 +344,7 @@ namespace EC4_Slab_UI.Views
         /// </summary>
         public void SelectionChanged(PriveVex.Common.Listeners.SelectionChangedEventArgs args)
         {
-            object[] temp = args.GetSelection().ToArray();
+            object[] temp = ((IStructuredSelection)args.GetSelection()).ToArray();
             r_SlabApp = (EC4SlabApplication)temp[0];
             // temp[1] must be the section key string; this assumes the selection holds the
             // application and then the key, in that order.

@@ -517,7 +517,7 @@ namespace EC4_Slab_UI.Views.Adapters
 
 
             bool o1 = false;
-            PointF[] efwPoints = Res.PlotEFW(EFW.SECTION_PROPERTIES, ref o1);
+            PointF[] efwPoints = Res.PlotEFW(EFW.EFW2, out o1);
             int cnt2 = 0;
             // Reset so that a position with no matching member reports zero rather than the
             // previous point's width.
@@ -685,7 +685,7 @@ namespace EC4_Slab_UI.Views.Adapters
             DISPLACEMENTS_SELECTOR selDispl = this.GetSelectedDisplacement();
             REACTIONS_SELECTOR selReac = this.GetSelectedReaction();
             RESULT_SOURCE source = GetSelectedResultSource();
-            string tag = Slab.MeshedModel.RunTag;
+            string tag = Slab.MeshedModel.RunTag.ToString();
 
             int indx = GetSelectedIndex();
             PointF[] Res;
