@@ -763,7 +763,7 @@ namespace EC4_Beam_UI
                 // after the base call.
                 if (alsodraw && !inUndo)
                 {
-                    r_workspace.UpdateOGL(EC4_UI.APP.ACTIVE);
+                    r_workspace.UpdateOGL(EC4_UI.APP.BEAM);
                 }
                 
                 return;
@@ -795,7 +795,7 @@ namespace EC4_Beam_UI
                 {
                     // The loads drawing is keyed by the selected case name in column 0, so
                     // SelectedRow must not be null whenever rows exist.
-                    r_workspace.UpdateLoadsGDI(EC4_UI.APP.ACTIVE, (string)m_LCAdapter.SelectedRow[0]);
+                    r_workspace.UpdateLoadsGDI(EC4_UI.APP.BEAM, (string)m_LCAdapter.SelectedRow[0]);
                 }
             }            
 

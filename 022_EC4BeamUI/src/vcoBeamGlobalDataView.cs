@@ -78,7 +78,7 @@ namespace EC4_Beam_UI
             // The dsTimes source is put into edit mode once here; after that, the undo, redo and
             // unit handlers do it again.
             EditVMCalls();
-            r_workspace.UpdateOGL(APP.Beam);
+            r_workspace.UpdateOGL(APP.BEAM);
         }
 
         /// <summary>

@@ -274,7 +274,7 @@ namespace EC4_Beam_UI {
       // UnRegisterEventHandlers; the two must stay paired or pFinished runs more than once per
       // calculation.
       r_App.KernelFacade.CalculationHandler.Finished += new KernelFinished(pFinished);
-      r_workspace.UpdateOGL(APP.CALCULATION);
+      r_workspace.UpdateOGL(EC4_UI.APP.BEAM);
     }
 
     protected override void UnRegisterEventHandlers() {

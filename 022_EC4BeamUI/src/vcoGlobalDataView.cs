@@ -7,6 +7,7 @@ using System.Data;
 using EC4_Beam.Construction_Data_Structure;
 using PriveVex.UIToolkit.UICommon;
 using System.Drawing;
+using ApplicationManager = PriveVex.Framework.ApplicationSystem.ApplicationManager;
 
 namespace EC4_Beam_UI
 {
@@ -536,11 +537,11 @@ namespace EC4_Beam_UI
 		{
 			// Only these two roof types have a display name. Any other value leaves the previous
 			// selection in place.
-			if( this.Construction.RoofType == EC4.BaseTypes.ROOF_TYPE.Gable_or_Hip_Roof )
+			if( this.Construction.RoofType == EC4.BaseTypes.ROOF_TYPE.H )
 			{
 				this.m_Selected_Roof_Type = this.NAME_ROOF_TYPE_H;
 			}
-			else if(this.Construction.RoofType == EC4.BaseTypes.ROOF_TYPE.Row_Roof_or_Flat_Roof )
+			else if(this.Construction.RoofType == EC4.BaseTypes.ROOF_TYPE.I )
 			{
 				this.m_Selected_Roof_Type = this.NAME_ROOF_TYPE_I;
 			}
@@ -640,11 +641,11 @@ namespace EC4_Beam_UI
 			// model's roof type as it is, but the Commit below still runs.
 			if( this.m_Selected_Roof_Type == this.NAME_ROOF_TYPE_H )
 			{
-				this.Construction.SetRoofType( EC4.BaseTypes.ROOF_TYPE.Gable_or_Hip_Roof );
+				this.Construction.SetRoofType( EC4.BaseTypes.ROOF_TYPE.H );
 			}
 			else if( this.m_Selected_Roof_Type == this.NAME_ROOF_TYPE_I )
 			{
-				this.Construction.SetRoofType( EC4.BaseTypes.ROOF_TYPE.Row_Roof_or_Flat_Roof );
+				this.Construction.SetRoofType( EC4.BaseTypes.ROOF_TYPE.I );
 			}
 			this.r_BeamApp.Document.Construction.Mediator.CommandHandler.Commit();
 		}

@@ -345,11 +345,11 @@ namespace EC4_Beam_UI
             ArrayList loadlevels = new ArrayList();
                         
             int i, j;
-            int n_PSD;
-            int n_PSD_FIRE;
+            bool n_PSD;
+            bool n_PSD_FIRE;
 
-            n_PSD = 0;
-            n_PSD_FIRE = 0;
+            n_PSD = false;
+            n_PSD_FIRE = false;
 
             // The user's choices are captured before the loop because the loop overwrites
             // Generate_Report_Data_Page, Generate_Legend and Generate_Checks_ULS_FIRE for each
@@ -429,8 +429,8 @@ namespace EC4_Beam_UI
 
                     // n_PSD and n_PSD_FIRE are passed by reference so the reader can set them.
                     // Their values are not used further in this method.
-                    m_SectionProperties = ResReader.GetSectionProperties(ref n_PSD);
-                    m_efw = ResReader.GetEFWResults(ref n_PSD_FIRE);
+                    m_SectionProperties = ResReader.GetSectionProperties(out n_PSD);
+                    m_efw = ResReader.GetEFWResults(out n_PSD_FIRE);
                 
                     #region Checks ULS - ULS FIRE - SLS
 

@@ -407,21 +407,21 @@ public class vcoReportsView : vcoBeamViewBase
       r_App.Document.Construction.Select((Component) beams[i], true);
       // Selecting the beam first makes it the active sub-root. The results reader and the check
       // generators all read from the active beam, so this call must come before them.
-      m_SectionProperties     =  this.ResReader.GetSectionProperties(ref dummyBool);
-      m_efw                   =  this.ResReader.GetEFWResults(ref dummyBool);
+      m_SectionProperties     =  this.ResReader.GetSectionProperties(out dummyBool);
+      m_efw                   =  this.ResReader.GetEFWResults(out dummyBool);
 
       if (m_ReportTool.ReportVisibility.CheckResultVisibility.ShowChecksULS)
       {
-        m_Envelope_Bending_And_Shear_Generator   = new Envelope_Bending_And_Shear_Generator(this.r_App as Beam_App);
+        m_Envelope_Bending_And_Shear_Generator   = new Envelope_Bending_And_Shear_Generator(this.r_App as EC4_Beam.EC4BeamApp.EC4BeamApplication);
         m_Envelope_Bending_And_Shear_Generator.Generate();
         m_Bending_And_Shear_Table                = m_Envelope_Bending_And_Shear_Generator.GetResults();
 
-        m_LTBCheck                               = new Lateral_Torsional_Buckling_Check(this.r_App as Beam_App);
+        m_LTBCheck                               = new Lateral_Torsional_Buckling_Check(this.r_App as EC4_Beam.EC4BeamApp.EC4BeamApplication);
         m_LTBCheck.Generate_Envelope();
         m_LTB_Table                              = m_LTBCheck.GetEnvelope_Results();
 
-        m_Connector_And_Shear_Cover_Adverse_And_Envelope_Generator = new Connector_And_Shear_Cover_Adverse_And_Envelope_Generator(this.r_App as Beam_App);
-        m_Connector_Check = new Connector_Check();
+        m_Connector_And_Shear_Cover_Adverse_And_Envelope_Generator = new Connector_And_Shear_Cover_Adverse_And_Envelope_Generator(this.r_App as EC4_Beam.EC4BeamApp.EC4BeamApplication);
+        m_Connector_Check = new Connector_Check(this.r_App);
 
         // A false result means no non-fire service combination was found. In that case the
         // connector tables are left empty, or keep their values from an earlier beam.
@@ -430,11 +430,11 @@ public class vcoReportsView : vcoBeamViewBase
 
       if (m_ReportTool.ReportVisibility.CheckResultVisibility.ShowChecksSLS)
       {
-        m_Def_Lim_SLS_Check = new Deformation_Limit_SLS_Check(r_App as Beam_App);
+        m_Def_Lim_SLS_Check = new Deformation_Limit_SLS_Check(r_App as EC4_Beam.EC4BeamApp.EC4BeamApplication);
         m_Def_Lim_SLS_Check.GenerateEnvelope();
         m_Def_Lim_Envelope    = m_Def_Lim_SLS_Check.Envelope_Results;
 
-        m_Crack_SLS_Check     = new Crack_SLS_Check(r_App as Beam_App);
+        m_Crack_SLS_Check     = new Crack_SLS_Check(r_App as EC4_Beam.EC4BeamApp.EC4BeamApplication);
         m_Crack_SLS_Check.Calculate_Max_Rod_Diameter_Envelope();
         m_Max_Rod_Diam_Envelope_Table = m_Crack_SLS_Check.Max_Rod_Diameter_Envelope_Results;
         m_Crack_SLS_Check.Calculate_Min_Rho_s();
@@ -535,10 +535,10 @@ public class vcoReportsView : vcoBeamViewBase
 		}
 
 		if (combination != null && 
-            base.r_App.Document.Construction.Beam.ConnectorRegions.NumberOfChildren > 0)
+            base.Construction.ActiveBeam.ConnectorRegions.NumberOfChildren > 0)
 		{
 			m_Connector_And_Shear_Cover_Adverse_And_Envelope_Generator.Generate_Fire(fireTime);
-			m_Connector_Check.RunCheck(((Beam_App)base.r_App).KernelFacade.Model, ref combination, fireTime);
+			m_Connector_Check.RunCheck(ref combination, fireTime);
 			PointF[] ConnectorResMAX = m_Connector_And_Shear_Cover_Adverse_And_Envelope_Generator.Get_ConnectorResMAX();
 			PointF[] N_reg_for_class_1_Results = m_Connector_Check.Get_N_req_for_class_1_Results();
 			PointF[] CurrentConnectorDistribution = m_Connector_Check.Get_Current_Connector_Distribution();
@@ -591,11 +591,11 @@ public class vcoReportsView : vcoBeamViewBase
 
 		if (combination != null)
 		{
-			if (base.r_App.Document.Construction.Beam.ConnectorRegions.NumberOfChildren > 0)
+			if (base.Construction.ActiveBeam.ConnectorRegions.NumberOfChildren > 0)
 			{
 				// Check_Connection_and_Shear_Cover (Connector force and shear cover adverse and envelope)
 				m_Connector_And_Shear_Cover_Adverse_And_Envelope_Generator.Generate();
-				m_Connector_Check.RunCheck(((Beam_App)base.r_App).KernelFacade.Model, ref combination, 0);
+				m_Connector_Check.RunCheck(ref combination, 0);
 				PointF[] ConnectorResMAX = m_Connector_And_Shear_Cover_Adverse_And_Envelope_Generator.Get_ConnectorResMAX();
 				PointF[] N_reg_for_class_1_Results = m_Connector_Check.Get_N_req_for_class_1_Results();
 				PointF[] CurrentConnectorDistribution = m_Connector_Check.Get_Current_Connector_Distribution();

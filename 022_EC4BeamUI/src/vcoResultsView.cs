@@ -194,12 +194,12 @@ namespace EC4_Beam_UI
 			m_ResultsDataAdapter.DoBeforeDrawEvent += new EC4_UI.Events.DoBeforeDrawEventHandler(r_workspace.DoBeforeDraw);
 			m_ResultsDataAdapter.DoAfterDrawEvent += new System.EventHandler(r_workspace.DoAfterDraw);
 			m_ResultsDataAdapter.ClearDrawingEvent += new System.EventHandler(r_workspace.ClearDrawing);
-			m_ResultsDataAdapter.DoBeforeGridDrawEvent += new EventHandler(vcoResults_DoBeforeGridDrawEvent);
-			m_ResultsDataAdapter.DoAfterGridDrawEvent += new EventHandler(vcoResults_DoAfterGridDrawEvent);
-			m_ResultsDataAdapter.ResultsFileReadFailedEvent  += new EventHandler(vcoResultsView_FileReadFailedEvent);
+			m_ResultsDataAdapter.DoBeforeGridDrawEvent += new EventHandler(pDoBeforeGridDrawEvent);
+			m_ResultsDataAdapter.DoAfterGridDrawEvent += new EventHandler(pDoAfterGridDrawEvent);
+			m_ResultsDataAdapter.ResultsFileReadFailedEvent  += new EventHandler(pFileReadFailedEvent);
 			// Called after all handlers are attached so the drawing it triggers reaches the
 			// workspace.
-			r_workspace.UpdateResults(EC4_UI.APP.RESULTS); 
+			r_workspace.UpdateResults(EC4_UI.APP.BEAM); 
 
 			// Both selectors start disabled, as on the section properties page.
 			ViewState("rdSourceTypes").Disabled = true;
@@ -217,9 +217,9 @@ namespace EC4_Beam_UI
 			m_ResultsDataAdapter.DrawReactionsEvent -= new DrawReactionsEventHandler(r_workspace.DrawReactions);
 			m_ResultsDataAdapter.DoBeforeDrawEvent -= new EC4_UI.Events.DoBeforeDrawEventHandler(r_workspace.DoBeforeDraw);
 			m_ResultsDataAdapter.DoAfterDrawEvent -= new System.EventHandler(r_workspace.DoAfterDraw);
-			m_ResultsDataAdapter.DoBeforeGridDrawEvent -= new EventHandler(vcoResults_DoBeforeGridDrawEvent);
-			m_ResultsDataAdapter.DoAfterGridDrawEvent -= new EventHandler(vcoResults_DoAfterGridDrawEvent);
-			m_ResultsDataAdapter.ResultsFileReadFailedEvent -= new EventHandler(vcoResultsView_FileReadFailedEvent);
+			m_ResultsDataAdapter.DoBeforeGridDrawEvent -= new EventHandler(pDoBeforeGridDrawEvent);
+			m_ResultsDataAdapter.DoAfterGridDrawEvent -= new EventHandler(pDoAfterGridDrawEvent);
+			m_ResultsDataAdapter.ResultsFileReadFailedEvent -= new EventHandler(pFileReadFailedEvent);
 			m_ResultsDataAdapter.ClearDrawingEvent -= new System.EventHandler(r_workspace.ClearDrawing);
 
             r_workspace.PickInChartEvent -= new PickInChartEventHandler(m_ResultsDataAdapter.PickInChartEvent);

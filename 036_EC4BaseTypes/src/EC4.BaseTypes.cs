@@ -656,6 +656,10 @@ namespace EC4.BaseTypes
         SEISMIC,
 
         FIRE,
+
+        Envelope,
+
+        SHORT_TERM,
     }
 
     /// <summary>

@@ -13,6 +13,10 @@ namespace C1.Win.C1Chart
 {
     public class C1Chart : Control, ISupportInitialize
     {
+        public bool AutoScroll { get; set; }
+        public Size AutoScrollMargin { get; set; }
+        public Size AutoScrollMinSize { get; set; }
+
         private const int LeftMargin = 55, BottomMargin = 28, RightMargin = 12, TopMargin = 10;
 
         public C1Chart()

@@ -247,7 +247,7 @@ namespace EC4_Column_UI.Views
 
                 // this is an Interaction curve draw legend.
 
-                if (plotType == EC4_UI.Events.PLOT_TYPE.INTER)
+                if (plotType == EC4_UI.Events.PLOT_TYPE.BiaxialBending)
                 {
                     // For interaction curves each point also gets a box marker and a label giving
                     // both ratios, rounded to 3 decimals.
@@ -443,7 +443,7 @@ namespace EC4_Column_UI.Views
                 ChartDataSeriesCollection lines = this.Chart.ChartGroups.Group1.ChartData.SeriesList;
                 (lines as System.Collections.CollectionBase).Clear();
 
-                if (plotType != EC4_UI.Events.PLOT_TYPE.INTER)
+                if (plotType != EC4_UI.Events.PLOT_TYPE.BiaxialBending)
                 {
                     this.DrawNodes();
                     this.DrawSupports();

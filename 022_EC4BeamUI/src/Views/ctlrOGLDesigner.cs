@@ -27,6 +27,7 @@ using EC4_Beam.Construction_Data_Structure.Leaf_Children;
 using EC4_Beam.Construction_Data_Structure;
 using EC4_Beam.EC4BeamApp;
 using EC4_Beam.Visitor;
+using ApplicationManager = PriveVex.Framework.ApplicationSystem.ApplicationManager;
 namespace EC4_Beam_UI.Views
 {
 	/// <summary>

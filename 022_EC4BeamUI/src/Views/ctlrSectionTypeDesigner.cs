@@ -19,6 +19,7 @@ using EC4_UI;
 using EC4.BaseTypes;
 using EC4_Beam;
 using Global_Classes;
+using ApplicationManager = PriveVex.Framework.ApplicationSystem.ApplicationManager;
 namespace EC4_Beam_UI.Views
 {    	
 	/// <summary>
@@ -69,7 +70,7 @@ namespace EC4_Beam_UI.Views
                 m_drawing.DrawSectionProfile(true);
                 // A solid section with variable geometry gets a second profile, drawn with false,
                 // on top of the first one.
-                if ((m_drawing.SectionType.Type == SECTION_TYPE.SOLID &&
+                if ((m_drawing.SectionType.Type == SECTION_TYPE.WELDED &&
                     m_drawing.SectionType.IsVariable)) {
                     m_drawing.DrawSectionProfile(false);
                 }

@@ -620,6 +620,41 @@ namespace EC4_Column_UI.Views.Adapters
             }
         }
 
+        /// <summary>
+        /// Posts the geometry checks of the column to the task list: a warning naming each *_Check
+        /// of the Output table that failed, or one message that all passed. Before a calculation,
+        /// or for a section no geometry check covers, there are no data, and the task list keeps
+        /// what it holds (the construction errors, say).
+        /// </summary>
+        public void DisplayGeometryCheckResults()
+        {
+            DataSet data = this.r_ColumnApp.Check.Geometry_Checks_Data;
+            if (data == null)
+                return;
+
+            DataRow output = data.Tables["Output"].Rows[0];
+            bool passed = true;
+
+            MessengerBroadcast.ClearAll();
+            MessengerBroadcast.StartMessenger();
+
+            foreach (DataColumn check in data.Tables["Output"].Columns)
+            {
+                if (check.ColumnName.EndsWith("_Check") && output[check] is bool && !(bool)output[check])
+                {
+                    passed = false;
+                    MessengerBroadcast.AddMessage("TaskList",
+                        new EC4_UI.Views.EC4_Message(SeverityType.Warning, "", "", check.ColumnName, this.RM.GetString("MSG_GEO_CHECK_RESULTS_FAIL")));
+                }
+            }
+
+            if (passed)
+            {
+                MessengerBroadcast.AddMessage("TaskList",
+                    new EC4_UI.Views.EC4_Message(SeverityType.Information, "", "", "", this.RM.GetString("MSG_GEO_CHECK_RESULTS_SUC")));
+            }
+        }
+
         public void UpdatePlot()
         {
             int ind_LC = GetSelectedLC_Index();

@@ -312,7 +312,7 @@ namespace EC4_Beam_UI.Views.Adapters
 			// The finder fills no_failure through ref. In this method, true means a failed
 			// combination was found and is plotted. Despite the name, false means every
 			// combination passed.
-			Combination bad_combination = r_BeamApp.KernelFacade.AdverseCombinationFinder.FindAdverseCombinationULS_FY( ref no_failure );
+			Combination bad_combination = r_BeamApp.KernelFacade.AdverseCombinationFinder.FindAdverseCombinationULS_FY( out no_failure );
 			if( no_failure )
 			{
 				PlotAdverseShearCombination(bad_combination.Name, RM.GetString("MSG_SHEAR_FAILED_COMBINATION") + ": " + bad_combination.Name );
@@ -333,7 +333,7 @@ namespace EC4_Beam_UI.Views.Adapters
 
 			// This works the same way as the shear search. no_failure set to true means
 			// bad_combination names a failing bending combination to plot.
-			Combination bad_combination = r_BeamApp.KernelFacade.AdverseCombinationFinder.FindAdverseCombinationULS_MZ( ref no_failure );
+			Combination bad_combination = r_BeamApp.KernelFacade.AdverseCombinationFinder.FindAdverseCombinationULS_MZ( out no_failure );
 			if( no_failure )
 			{
 				PlotAdverseBendingCombination(bad_combination.Name, RM.GetString("MSG_BENDING_FAILED_COMBINATION") + ": " + bad_combination.Name );
@@ -1187,7 +1187,7 @@ namespace EC4_Beam_UI.Views.Adapters
 
 			// Plot Forces in Bending
 			DoBeforeDrawing(label, PLOT_TYPE.CARTESIAN);
-			points = Results.PlotForces( RESULT_SOURCE.RESULTS_INTERNAL_WORK, FORCES_SELECTOR.ENVE_FYFZMXMYMZ, combination_index, ref success );
+			points = Results.PlotForces( RESULT_SOURCE.Comb_ULS, FORCES_SELECTOR.MZ, combination_index, out success );
 
 			// The position column and the row count are fixed here from the force points. Every
 			// column added later is indexed by these rows, so each classification array must be at
@@ -1196,10 +1196,10 @@ namespace EC4_Beam_UI.Views.Adapters
 
 			// Get classification data
 			bool	bSupInterPlus = false, bSupInterMinus = false, bInfInterPlus = false, bInfInterMinus = false;
-			PointF[]pSupInterPlus = Results.PlotClassificationEC4( CLASSIFICEC4.STRESS_INTERMEDIATE_SUP_PLUS,	combination_index, ref bSupInterPlus);
-			PointF[]pSupInterMinus= Results.PlotClassificationEC4( CLASSIFICEC4.STRESS_INTERMEDIATE_SUP_MINUS,	combination_index, ref bSupInterMinus);
-			PointF[]pInfInterPlus = Results.PlotClassificationEC4( CLASSIFICEC4.STRESS_INTERMEDIATE_INF_PLUS,	combination_index, ref bInfInterPlus);
-			PointF[]pInfInterMinus= Results.PlotClassificationEC4( CLASSIFICEC4.STRESS_INTERMEDIATE_INF_MINUS,	combination_index, ref bInfInterMinus);
+			PointF[]pSupInterPlus = Results.PlotClassificationEC4( CLASSIFICEC4.Moment_Ultimum_Plus,	combination_index, out bSupInterPlus);
+			PointF[]pSupInterMinus= Results.PlotClassificationEC4( CLASSIFICEC4.Moment_Ultimum_Minus,	combination_index, out bSupInterMinus);
+			PointF[]pInfInterPlus = Results.PlotClassificationEC4( CLASSIFICEC4.Moment_Ultimum_Inter_Plus,	combination_index, out bInfInterPlus);
+			PointF[]pInfInterMinus= Results.PlotClassificationEC4( CLASSIFICEC4.Moment_Ultimum_Inter_Minus,	combination_index, out bInfInterMinus);
 			
 			// The success flag is recomputed from the four classification reads only, so the
 			// result of the PlotForces read above is overwritten and never changes the flow.
@@ -1249,7 +1249,7 @@ namespace EC4_Beam_UI.Views.Adapters
 
 			// Plot Forces in Shear
 			DoBeforeDrawing(label, PLOT_TYPE.CARTESIAN);
-			points = Results.PlotForces( RESULT_SOURCE.RESULTS_INTERNAL_WORK, FORCES_SELECTOR.ENVE_FYFZ,	combination_index, ref success );
+			points = Results.PlotForces( RESULT_SOURCE.Comb_ULS, FORCES_SELECTOR.FY,	combination_index, out success );
 
 			StartDataTableDraw(points);
 
@@ -1258,8 +1258,8 @@ namespace EC4_Beam_UI.Views.Adapters
 			// Both calls use the same combination index and the same method, so w_b and w_b_neg
 			// start out with the same points. Only the later sign flip makes them differ, and the
 			// success flag requires both reads to report true.
-			PointF[] w_b = Results.PlotWebbuckling(ref bReal, combination_index);
-			PointF[] w_b_neg = Results.PlotWebbuckling(ref bNeg, combination_index);
+			PointF[] w_b = Results.PlotWebbuckling(out bReal, combination_index);
+			PointF[] w_b_neg = Results.PlotWebbuckling(out bNeg, combination_index);
 	
 			// The success flag is replaced here by the two web buckling flags, so the earlier
 			// force read result has no effect.

@@ -179,7 +179,7 @@ namespace EC4_Beam_UI.Views.Adapters {
 						if(Convert.ToBoolean(args.ProposedValue)){
 							cur.SetType(COMB_TYPE.FIRE);
 						} else {
-							cur.SetType(COMB_TYPE.NO_COMPLETENESS);
+							cur.SetType(COMB_TYPE.NONE);
 						}
 					} else{
 						// Columns other than name and fire are taken as load case names with

@@ -124,9 +124,9 @@ namespace EC4_Beam_UI.Views.Adapters
             String str1 = Res.GetString("NAME_CRACK_CHECK_SLS") + ": ";
             String str2 = ". " + Res.GetString("NAME_LOAD") + ": " + this.Selected_Combination;
 
-            DoBeforeDrawing(str1 + Res.GetString("NAME_MAX_ROD_DIAM") + str2);
-            Draw(m_Max_rod_diameter_Results, Color.Red, Res.GetString("NAME_MAX_ROD_DIAM"));
-            Draw(m_Current_Top_Longitudinal_Rod_Diameter, Color.Blue, Res.GetString("NAME_CURRENT_ROD_DIAM"));
+            DoBeforeDrawing(str1 + Res.GetString("NAME_MAX_ROD_DIAM") + str2, EC4_UI.Events.PLOT_TYPE.CARTESIAN);
+            Draw(m_Max_rod_diameter_Results, Color.Red, Res.GetString("NAME_MAX_ROD_DIAM"), EC4_UI.Events.PLOT_TYPE.CARTESIAN);
+            Draw(m_Current_Top_Longitudinal_Rod_Diameter, Color.Blue, Res.GetString("NAME_CURRENT_ROD_DIAM"), EC4_UI.Events.PLOT_TYPE.CARTESIAN);
             DoAfterDrawing();
 
             // The first series passed to StartGridDraw sets up the grid rows, so the other series
@@ -144,10 +144,10 @@ namespace EC4_Beam_UI.Views.Adapters
 
             String str1 = Res.GetString("NAME_CRACK_CHECK_SLS") + ": ";
 
-            DoBeforeDrawing(str1 + Res.GetString("NAME_REQUIRED_REINF"));
+            DoBeforeDrawing(str1 + Res.GetString("NAME_REQUIRED_REINF"), EC4_UI.Events.PLOT_TYPE.CARTESIAN);
 
-            Draw(m_UserReinfRes, Color.Green, Res.GetString("NAME_CURRENT_REINF"));
-            Draw(m_Min_rho_s_Results, Color.Red, Res.GetString("NAME_REQUIRED_REINF"));
+            Draw(m_UserReinfRes, Color.Green, Res.GetString("NAME_CURRENT_REINF"), EC4_UI.Events.PLOT_TYPE.CARTESIAN);
+            Draw(m_Min_rho_s_Results, Color.Red, Res.GetString("NAME_REQUIRED_REINF"), EC4_UI.Events.PLOT_TYPE.CARTESIAN);
 
             DoAfterDrawing();
 
@@ -166,11 +166,11 @@ namespace EC4_Beam_UI.Views.Adapters
             m_Max_rod_diameter_Envelope_Results = m_Crack_SLS_Check.Plot_Max_Rod_Diameter_Envelope();
             m_Current_Top_Longitudinal_Rod_Diameter = m_Crack_SLS_Check.Plot_Current_Top_Longitudinal_Rod_Diameter();
 
-            DoBeforeDrawing(Res.GetString("NAME_MAX_ROD_DIAM_ENVELOPE"));
+            DoBeforeDrawing(Res.GetString("NAME_MAX_ROD_DIAM_ENVELOPE"), EC4_UI.Events.PLOT_TYPE.CARTESIAN);
             StartGridDraw(m_Max_rod_diameter_Envelope_Results);
 
-            Draw(m_Max_rod_diameter_Envelope_Results, Color.Red, Res.GetString("NAME_MAX_ROD_DIAM_ENVELOPE"));
-            Draw(m_Current_Top_Longitudinal_Rod_Diameter, Color.Blue, Res.GetString("NAME_CURRENT_ROD_DIAM"));
+            Draw(m_Max_rod_diameter_Envelope_Results, Color.Red, Res.GetString("NAME_MAX_ROD_DIAM_ENVELOPE"), EC4_UI.Events.PLOT_TYPE.CARTESIAN);
+            Draw(m_Current_Top_Longitudinal_Rod_Diameter, Color.Blue, Res.GetString("NAME_CURRENT_ROD_DIAM"), EC4_UI.Events.PLOT_TYPE.CARTESIAN);
 
             DrawToGrid(m_Max_rod_diameter_Envelope_Results, Res.GetString("NAME_MAX_ROD_DIAM_ENVELOPE"));
             DrawToGrid(m_Current_Top_Longitudinal_Rod_Diameter, Res.GetString("NAME_CURRENT_ROD_DIAM"));

@@ -184,20 +184,20 @@ namespace EC4_Beam_UI.Views.Adapters
                 // chart are opened and closed with nothing added.
                 if (Selected_Def_Lim_SLS_Check_To_Draw == DRAW_DELTA_MAX)
                 {
-                    DoBeforeDrawing(str1 + Res.GetString("NAME_DELTA_MAX") + str2);
-                    Draw(m_Deformation_limit_Delta_Max_Results, Color.Red, Res.GetString("NAME_DELTA_MAX"));
-                    Draw(m_Deformation_limit_Delta_Max_Results_Inverse, Color.Blue, Res.GetString("NAME_DELTA_MAX_INVERSE"));
-                    Draw(m_Deformation_Dy, Color.Green, Res.GetString("NAME_DISPLACEMENT"));
+                    DoBeforeDrawing(str1 + Res.GetString("NAME_DELTA_MAX") + str2, EC4_UI.Events.PLOT_TYPE.CARTESIAN);
+                    Draw(m_Deformation_limit_Delta_Max_Results, Color.Red, Res.GetString("NAME_DELTA_MAX"), EC4_UI.Events.PLOT_TYPE.CARTESIAN);
+                    Draw(m_Deformation_limit_Delta_Max_Results_Inverse, Color.Blue, Res.GetString("NAME_DELTA_MAX_INVERSE"), EC4_UI.Events.PLOT_TYPE.CARTESIAN);
+                    Draw(m_Deformation_Dy, Color.Green, Res.GetString("NAME_DISPLACEMENT"), EC4_UI.Events.PLOT_TYPE.CARTESIAN);
                     DrawToGrid(m_Deformation_Dy, Res.GetString("NAME_DISPLACEMENT"));
                     DrawToGrid(m_Deformation_limit_Delta_Max_Results, Res.GetString("NAME_DELTA_MAX"));
                     DrawToGrid(m_Deformation_limit_Delta_Max_Results_Inverse, Res.GetString("NAME_DELTA_MAX_INVERSE"));
                 }
                 else if (Selected_Def_Lim_SLS_Check_To_Draw == DRAW_DELTA_2)
                 {
-                    DoBeforeDrawing(Res.GetString("NAME_DEF_LIM_SLS") + ": " + Res.GetString("NAME_DELTA_2") + str2);
-                    Draw(m_Deformation_limit_Delta_2_Results, Color.Red, Res.GetString("NAME_DELTA_2"));
-                    Draw(m_Deformation_limit_Delta_2_Results_Inverse, Color.Blue, Res.GetString("NAME_DELTA_2_INVERSE"));
-                    Draw(m_Generated_Dy, Color.Green, Res.GetString("NAME_DISPLACEMENT"));
+                    DoBeforeDrawing(Res.GetString("NAME_DEF_LIM_SLS") + ": " + Res.GetString("NAME_DELTA_2") + str2, EC4_UI.Events.PLOT_TYPE.CARTESIAN);
+                    Draw(m_Deformation_limit_Delta_2_Results, Color.Red, Res.GetString("NAME_DELTA_2"), EC4_UI.Events.PLOT_TYPE.CARTESIAN);
+                    Draw(m_Deformation_limit_Delta_2_Results_Inverse, Color.Blue, Res.GetString("NAME_DELTA_2_INVERSE"), EC4_UI.Events.PLOT_TYPE.CARTESIAN);
+                    Draw(m_Generated_Dy, Color.Green, Res.GetString("NAME_DISPLACEMENT"), EC4_UI.Events.PLOT_TYPE.CARTESIAN);
                     DrawToGrid(m_Generated_Dy, Res.GetString("NAME_DISPLACEMENT"));
                     DrawToGrid(m_Deformation_limit_Delta_2_Results, Res.GetString("NAME_DELTA_2"));
                     DrawToGrid(m_Deformation_limit_Delta_2_Results_Inverse, Res.GetString("NAME_DELTA_2_INVERSE"));
@@ -242,9 +242,9 @@ namespace EC4_Beam_UI.Views.Adapters
             LimitValue[1].X = Envelope[Envelope.Length - 1].X;
             LimitValue[1].Y = 1.0f;
 
-            DoBeforeDrawing(Res.GetString("NAME_ENVELOPE_DEF_LIM"));
-            Draw(LimitValue, Color.Red, Res.GetString("NAME_LIMIT"));
-            Draw(Envelope, Color.Green, Res.GetString("NAME_ENVELOPE"));
+            DoBeforeDrawing(Res.GetString("NAME_ENVELOPE_DEF_LIM"), EC4_UI.Events.PLOT_TYPE.CARTESIAN);
+            Draw(LimitValue, Color.Red, Res.GetString("NAME_LIMIT"), EC4_UI.Events.PLOT_TYPE.CARTESIAN);
+            Draw(Envelope, Color.Green, Res.GetString("NAME_ENVELOPE"), EC4_UI.Events.PLOT_TYPE.CARTESIAN);
             DoAfterDrawing();
 
             StartGridDraw(Envelope);

@@ -324,7 +324,7 @@ namespace EC4_Beam_UI.Views.Adapters
                 m_SelectedForce = FORCE_V;
                 for (int i = 0; i < base.Beam.BeamULSCombinations.NumberOfChildren; i++)
                 {
-                    if (base.Beam.BeamULSCombinations[i].Type == COMB_TYPE.FIRE)
+                    if (((Combination)base.Beam.BeamULSCombinations[i]).Type == COMB_TYPE.FIRE)
                     {
                         m_CombinationList.Rows.Add(new object[] { base.Beam.BeamULSCombinations[i].Name });
                     }
@@ -382,7 +382,7 @@ namespace EC4_Beam_UI.Views.Adapters
             m_ConnectorRes = m_Connector_Check.Plot_N_Results();
             m_CurrentConnectors = m_Connector_Check.Plot_Current_Connector_Distribution();
             m_ConnectorRes_for_Class_1 = m_Connector_Check.Plot_N_req_for_class_1_Results();
-            CONNECTOR_CALCULATION_TYPES calcType = m_Connector_Check.CalculationMethod;
+            CALCULATION_METHOD calcType = m_Connector_Check.CalculationMethod;
 
             this.StartGridDraw(m_ConnectorRes);
             DoBeforeDrawing(Res.GetString("NAME_CONNECTOR_FIRE_CHECK") + CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.UTIME, m_Selected_Time).ToString() + " " + CCS_UNITS.GetUnitsLabel(DERIVATIVE_PHYSICAL_UNITS.UTIME, "") + ", " + Res.GetString("NAME_COMBINATION") + ": " + this.Selected_Combination, PLOT_TYPE.FIRE);
@@ -445,7 +445,7 @@ namespace EC4_Beam_UI.Views.Adapters
                 bool valid = false;
                 // A failed read of the acting moment raises the event, but drawing still continues
                 // with whatever array came back.
-                PointF[] res = r_BeamApp.KernelFacade.Results.PlotForces(RESULT_SOURCE.FIRE_CHECK, FORCES_SELECTOR.MZ, this.GetSelectedCombinationIndex(this.Selected_Combination), out valid);
+                PointF[] res = r_BeamApp.KernelFacade.Results.PlotForces(RESULT_SOURCE.Comb_ULS, FORCES_SELECTOR.MZ, this.GetSelectedCombinationIndex(this.Selected_Combination), out valid);
                 if (!valid)
                 {
                     if (this.ResultsFileReadFailedEvent != null)
@@ -472,7 +472,7 @@ namespace EC4_Beam_UI.Views.Adapters
             if (selectetedForce == FORCES_SELECTOR.MZ)
             {
                 //NEW IMPLEMENTATION - TEMPERATURE DEPENDENT MEMBERS OF PLASTIC RECORD ARE SAVED - SO THEY ARE DIRECTLY READ (ONLY MTA,RD and MINUS VERSION ARE SAVED!)
-                PointF[][] m_eff = r_BeamApp.KernelFacade.Results.PlotPlasticResultsFire(FIRE_SELECTOR.MtEfRd, GetSelectedFireCombinationIndex(Selected_Combination), this.Beam.TimesTable.Rows.Count, out valid);
+                PointF[][] m_eff = r_BeamApp.KernelFacade.Results.PlotPlasticResultsFire(FIRE_SELECTOR.Mpos, GetSelectedFireCombinationIndex(Selected_Combination), this.Beam.TimesTable.Rows.Count, out valid);
                 if (!valid)
                 {
                     if (this.ResultsFileReadFailedEvent != null)
@@ -480,7 +480,7 @@ namespace EC4_Beam_UI.Views.Adapters
                         this.ResultsFileReadFailedEvent(this, EventArgs.Empty);
                     }
                 }
-                PointF[][] m_Inter = r_BeamApp.KernelFacade.Results.PlotPlasticResultsFire(FIRE_SELECTOR.MtInterRd, GetSelectedFireCombinationIndex(Selected_Combination), this.Beam.TimesTable.Rows.Count, out valid);
+                PointF[][] m_Inter = r_BeamApp.KernelFacade.Results.PlotPlasticResultsFire(FIRE_SELECTOR.Mpos_Inter, GetSelectedFireCombinationIndex(Selected_Combination), this.Beam.TimesTable.Rows.Count, out valid);
                 if (!valid)
                 {
                     if (this.ResultsFileReadFailedEvent != null)
@@ -488,7 +488,7 @@ namespace EC4_Beam_UI.Views.Adapters
                         this.ResultsFileReadFailedEvent(this, EventArgs.Empty);
                     }
                 }
-                PointF[][] m_eff_min = r_BeamApp.KernelFacade.Results.PlotPlasticResultsFire(FIRE_SELECTOR.MtEfRdMINUS, GetSelectedFireCombinationIndex(Selected_Combination), this.Beam.TimesTable.Rows.Count, out valid);
+                PointF[][] m_eff_min = r_BeamApp.KernelFacade.Results.PlotPlasticResultsFire(FIRE_SELECTOR.Mneg, GetSelectedFireCombinationIndex(Selected_Combination), this.Beam.TimesTable.Rows.Count, out valid);
                 if (!valid)
                 {
                     if (this.ResultsFileReadFailedEvent != null)
@@ -496,7 +496,7 @@ namespace EC4_Beam_UI.Views.Adapters
                         this.ResultsFileReadFailedEvent(this, EventArgs.Empty);
                     }
                 }
-                PointF[][] m_Inter_min = r_BeamApp.KernelFacade.Results.PlotPlasticResultsFire(FIRE_SELECTOR.MtInterRdMINUS, GetSelectedFireCombinationIndex(Selected_Combination), this.Beam.TimesTable.Rows.Count, out valid);
+                PointF[][] m_Inter_min = r_BeamApp.KernelFacade.Results.PlotPlasticResultsFire(FIRE_SELECTOR.Mneg_Inter, GetSelectedFireCombinationIndex(Selected_Combination), this.Beam.TimesTable.Rows.Count, out valid);
                 if (!valid)
                 {
                     if (this.ResultsFileReadFailedEvent != null)
@@ -504,7 +504,7 @@ namespace EC4_Beam_UI.Views.Adapters
                         this.ResultsFileReadFailedEvent(this, EventArgs.Empty);
                     }
                 }
-                PointF[] mz = r_BeamApp.KernelFacade.Results.PlotForces(RESULT_SOURCE.FIRE_CHECK, FORCES_SELECTOR.MZ, this.GetSelectedCombinationIndex(Selected_Combination), out valid);
+                PointF[] mz = r_BeamApp.KernelFacade.Results.PlotForces(RESULT_SOURCE.Comb_ULS, FORCES_SELECTOR.MZ, this.GetSelectedCombinationIndex(Selected_Combination), out valid);
                 if (!valid)
                 {
                     if (this.ResultsFileReadFailedEvent != null)
@@ -552,7 +552,7 @@ namespace EC4_Beam_UI.Views.Adapters
             {
                 if (selectetedForce == FORCES_SELECTOR.FY) // "V"
                 {
-                    PointF[] res = this.r_BeamApp.KernelFacade.Results.PlotForces(RESULT_SOURCE.FIRE_CHECK, FORCES_SELECTOR.FY, GetSelectedCombinationIndex(this.Selected_Combination), out valid);
+                    PointF[] res = this.r_BeamApp.KernelFacade.Results.PlotForces(RESULT_SOURCE.Comb_ULS, FORCES_SELECTOR.FY, GetSelectedCombinationIndex(this.Selected_Combination), out valid);
 
                     bool validWeb = false;
                     bool validWebMin = false;
@@ -608,7 +608,7 @@ namespace EC4_Beam_UI.Views.Adapters
 
             for (int i = 0; i < base.Beam.BeamULSCombinations.NumberOfChildren; i++)
             {
-                if (base.Beam.BeamULSCombinations[i].Type == EC4.BaseTypes.COMB_TYPE.FIRE)
+                if (((Combination)base.Beam.BeamULSCombinations[i]).Type == EC4.BaseTypes.COMB_TYPE.FIRE)
                 {
                     en = true;
                     break;
@@ -725,7 +725,7 @@ namespace EC4_Beam_UI.Views.Adapters
             int iter = 0;
             for (int i = 0; i < base.Beam.BeamULSCombinations.NumberOfChildren; i++)
             {
-                if (base.Beam.BeamULSCombinations[i].Type == COMB_TYPE.FIRE)
+                if (((Combination)base.Beam.BeamULSCombinations[i]).Type == COMB_TYPE.FIRE)
                 {
                     if (base.Beam.BeamULSCombinations[i].Name == ID)
                     {

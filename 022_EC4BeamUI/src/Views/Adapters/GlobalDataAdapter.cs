@@ -832,7 +832,7 @@ namespace EC4_Beam_UI.Views.Adapters
             if (SelectedBeamPlacement == NAME_EDGE_BEAM)
                 Beam.SetPlacement(BEAM_PLACEMENT.EDGE_BEAM);
             else if (SelectedBeamPlacement == NAME_MID_BEAM)
-                Beam.SetPlacement(BEAM_PLACEMENT.SINGLE);
+                Beam.SetPlacement(BEAM_PLACEMENT.MID_BEAM);
             else if (SelectedBeamPlacement == NAME_MID_BEAM_ON_FLOOR_WITH_4_OR_MORE_IDENTICAL_SECONDARY_BEAMS)
                 Beam.SetPlacement(BEAM_PLACEMENT.MID_BEAM_ON_FLOOR_WITH_4_OR_MORE_IDENTICAL_SECONDARY_BEAMS);
 
@@ -846,7 +846,7 @@ namespace EC4_Beam_UI.Views.Adapters
         {
             if (Beam.Placement == BEAM_PLACEMENT.EDGE_BEAM) // 0
                 m_SelectedBeamPlacement = NAME_EDGE_BEAM;
-            else if (Beam.Placement == BEAM_PLACEMENT.SINGLE) // 1
+            else if (Beam.Placement == BEAM_PLACEMENT.MID_BEAM) // 1
                 m_SelectedBeamPlacement = NAME_MID_BEAM;
             else if (Beam.Placement == BEAM_PLACEMENT.MID_BEAM_ON_FLOOR_WITH_4_OR_MORE_IDENTICAL_SECONDARY_BEAMS) // 2
                 m_SelectedBeamPlacement = NAME_MID_BEAM_ON_FLOOR_WITH_4_OR_MORE_IDENTICAL_SECONDARY_BEAMS;

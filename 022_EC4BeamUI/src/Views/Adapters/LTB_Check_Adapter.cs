@@ -248,7 +248,7 @@ namespace EC4_Beam_UI.Views.Adapters
                 m_Negative_results = m_Check.Plot_Negative_Results();
                 DoBeforeDrawing("" + Res.GetString("NAME_LTB_CHECK") + " "
                         + Res.GetString("NAME_LOAD") + ": " + Selected_Combination
-                        , Events.PLOT_TYPE.Memberstrength_Checks);
+                        , EC4_UI.Events.PLOT_TYPE.Memberstrength_Checks);
 
                 StartGridDraw(m_Positive_results);
 
@@ -257,38 +257,26 @@ namespace EC4_Beam_UI.Views.Adapters
                 if (m_Positive_results != null
                     && m_Positive_results.Length > 0)
                 {
-                    Draw(m_Positive_results, System.Drawing.Color.Red, Res.GetString("NAME_POSITIVE_M_B_RD"), Events.PLOT_TYPE.Memberstrength_Checks);
+                    Draw(m_Positive_results, System.Drawing.Color.Red, Res.GetString("NAME_POSITIVE_M_B_RD"), EC4_UI.Events.PLOT_TYPE.Memberstrength_Checks);
                     DrawToGrid(m_Positive_results, Res.GetString("NAME_POSITIVE_M_B_RD"));
                 }
                 if (m_Negative_results != null
                     && m_Negative_results.Length > 0)
                 {
-                    Draw(m_Negative_results, System.Drawing.Color.Red, Res.GetString("NAME_NEGATIVE_M_B_RD"), Events.PLOT_TYPE.Memberstrength_Checks);
+                    Draw(m_Negative_results, System.Drawing.Color.Red, Res.GetString("NAME_NEGATIVE_M_B_RD"), EC4_UI.Events.PLOT_TYPE.Memberstrength_Checks);
                     DrawToGrid(m_Negative_results, Res.GetString("NAME_NEGATIVE_M_B_RD"));
                 }
                 if (Plot_MZ)
                 {
-                    EC4_Beam.LateralTorsional.Memberstrength_Checks_ReduceArguments reduceArgs = new EC4_Beam.LateralTorsional.Memberstrength_Checks_ReduceArguments();
-                    reduceArgs.RESULT_SOURCE_Value_1 = RESULT_SOURCE.Comb_ULS;
-                    reduceArgs.FORCES_SELECTOR__Value = FORCES_SELECTOR.MZ;
-
-                    Global_Classes.Global_Reduce_Arguments_LSA reduce = new Global_Reduce_Arguments_LSA();
-                    reduce.Common.Result_Source = reduceArgs.RESULT_SOURCE_Value_1;
-                    reduce.Common.Output = reduceArgs.FORCES_SELECTOR__Value;
-                    reduce.LSA.Section_Coordinate_Format = reduceArgs.COORD_FROMAT__Value;
-
                     // The index counts every ULS combination, including envelope ones, so it can
                     // differ from the row's position in CombinationList. An unmatched name falls
                     // back to index 0.
-                    reduce.Common.Case = GetSelectedCombinationIndex(Selected_Combination);
-                    r_BeamApp.KernelFacade.Results.ReducingArguments = reduce;
-
-                    PointF[] mz = r_BeamApp.KernelFacade.Results.PlotForces(out foundmz);
+                    PointF[] mz = r_BeamApp.KernelFacade.Results.PlotForces(RESULT_SOURCE.Comb_ULS, FORCES_SELECTOR.MZ, GetSelectedCombinationIndex(Selected_Combination), out foundmz);
                     // Listeners are told when the results file could not be read. The returned
                     // points are still passed to Draw.
                     if (!foundmz && ResultsFileReadFailedEvent != null)
                         ResultsFileReadFailedEvent(this, EventArgs.Empty);
-                    Draw(mz, System.Drawing.Color.Green, Res.GetString("NAME_MZ"), Events.PLOT_TYPE.Memberstrength_Checks);
+                    Draw(mz, System.Drawing.Color.Green, Res.GetString("NAME_MZ"), EC4_UI.Events.PLOT_TYPE.Memberstrength_Checks);
                     DrawToGrid(mz, Res.GetString("NAME_MZ"));
                 }
 
@@ -306,11 +294,11 @@ namespace EC4_Beam_UI.Views.Adapters
             Combination adverse = m_Check.FindAdverseCombination(out foundone);
             if (adverse != null)
             {
-                PostMessage(SeverityType.Information, "", Res.GetString("MSG_LTB_FAILED_COMBINATION") + adverse.Name);
+                PostMessage(SeverityType.Information, "", "", Res.GetString("MSG_LTB_FAILED_COMBINATION") + adverse.Name, "");
             }
             else
             {
-                PostMessage(SeverityType.Information, "", Res.GetString("MSG_LTB_ALL_PASSED"));
+                PostMessage(SeverityType.Information, "", "", Res.GetString("MSG_LTB_ALL_PASSED"), "");
             }
             return adverse;
         }
@@ -364,9 +352,9 @@ namespace EC4_Beam_UI.Views.Adapters
             linearray[0].Y = (float)1;
             linearray[1].X = envelope[envelope.Length - 1].X;
             linearray[1].Y = (float)1;
-            DoBeforeDrawing(Res.GetString("NAME_ENVELOPE_LTB_CHECK"), Events.PLOT_TYPE.Memberstrength_Checks);
-            Draw(envelope, System.Drawing.Color.Blue, Res.GetString("NAME_ENVELOPE"), Events.PLOT_TYPE.Memberstrength_Checks);
-            Draw(linearray, System.Drawing.Color.Red, Res.GetString("NAME_LIMIT"), Events.PLOT_TYPE.Memberstrength_Checks);
+            DoBeforeDrawing(Res.GetString("NAME_ENVELOPE_LTB_CHECK"), EC4_UI.Events.PLOT_TYPE.Memberstrength_Checks);
+            Draw(envelope, System.Drawing.Color.Blue, Res.GetString("NAME_ENVELOPE"), EC4_UI.Events.PLOT_TYPE.Memberstrength_Checks);
+            Draw(linearray, System.Drawing.Color.Red, Res.GetString("NAME_LIMIT"), EC4_UI.Events.PLOT_TYPE.Memberstrength_Checks);
             DoAfterDrawing();
         }
 

@@ -633,7 +633,7 @@ namespace EC4_Beam_UI.Views.Adapters
                 this.m_SPPositions.Rows.Clear();
                 for(int i=0; i<this.Beam.MeshedModel.Nodes.Length; i++)
                     this.m_SPPositions.Rows.Add(new object[]{
-                                                            Math.Round(CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.ULENGTH, (double)this.Beam.MeshedModel.Nodes[i].Coordinate), 3)
+                                                            Math.Round(CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.ULENGTH, (double)this.Beam.MeshedModel.Nodes[i]), 3)
                                                                 });
 
                 this.RedrawPlotArea();
@@ -998,7 +998,7 @@ namespace EC4_Beam_UI.Views.Adapters
                 {
                     // This result is skipped for ULS-only and connection runs, which leaves the
                     // plot cleared.
-                    if(runTag!=RUN_TAG.ONLY_BEAM_ANALYSIS_ULS && runTag!=RUN_TAG.WITH_CONNECTIONS)
+                    if(runTag!=RUN_TAG.RUN_NORM_NON_CRACKED && runTag!=RUN_TAG.RUN_NORM_NON_CRACKED)
                     {
                         this.DoBeforeDrawing(this.RM.GetString("NAME_FIS_AREAS"), EC4_UI.Events.PLOT_TYPE.GIS);
                         PointF[] FIS=this.Res.PlotFIS(out isApplicable);
@@ -1040,7 +1040,7 @@ namespace EC4_Beam_UI.Views.Adapters
                         this.DrawToGrid(this.m_SelectedClassification, classification);
                         // Flange and web classes are drawn as GIS plots, and the effective-width
                         // variants as graphs.
-                        if(classToPlot==CLASSIFICEC4.FlangeT || classToPlot==CLASSIFICEC4.FlangeC || classToPlot==CLASSIFICEC4.web)
+                        if(classToPlot==CLASSIFICEC4.Class_of_Upper_Flange || classToPlot==CLASSIFICEC4.Class_of_Lower_Flange || classToPlot==CLASSIFICEC4.Class_of_Ame)
                             this.Draw(classification, Color.Green, this.m_SelectedClassification, PLOT_TYPE.GIS);
                         else
                             this.Draw(classification, Color.Green, this.m_SelectedClassification, PLOT_TYPE.GRAPH);
@@ -1074,10 +1074,10 @@ namespace EC4_Beam_UI.Views.Adapters
                         if(this.GetSelectedULSCombinationObject(this.m_SelectedSource).Type!=COMB_TYPE.FIRE)
                         {
                             bool b_M_Ult_Inter_Plus_Applicable, b_M_Ult_Inter_Minus_Applicable, b_MPInterPlus_Applicable, b_MPInterMinus_Applicable;
-                            PointF[] MPInterPlusEC4=this.Res.PlotClassificationEC4(CLASSIFICEC4.MPInterPLUS, selectedIndex, out b_MPInterPlus_Applicable);
-                            PointF[] MPInterMinusEC4=this.Res.PlotClassificationEC4(CLASSIFICEC4.MPInterMINUS, selectedIndex, out b_MPInterMinus_Applicable);
-                            PointF[] M_Ult_Inter_Plus_EC4=this.Res.PlotClassificationEC4(CLASSIFICEC4.M_Ult_Inter_Plus, selectedIndex, out b_M_Ult_Inter_Plus_Applicable);
-                            PointF[] M_Ult_Inter_Minus_EC4=this.Res.PlotClassificationEC4(CLASSIFICEC4.M_Ult_Inter_Minus, selectedIndex, out b_M_Ult_Inter_Minus_Applicable);
+                            PointF[] MPInterPlusEC4=this.Res.PlotClassificationEC4(CLASSIFICEC4.Moment_Ultimum_Plus, selectedIndex, out b_MPInterPlus_Applicable);
+                            PointF[] MPInterMinusEC4=this.Res.PlotClassificationEC4(CLASSIFICEC4.Moment_Ultimum_Minus, selectedIndex, out b_MPInterMinus_Applicable);
+                            PointF[] M_Ult_Inter_Plus_EC4=this.Res.PlotClassificationEC4(CLASSIFICEC4.Moment_Ultimum_Inter_Plus, selectedIndex, out b_M_Ult_Inter_Plus_Applicable);
+                            PointF[] M_Ult_Inter_Minus_EC4=this.Res.PlotClassificationEC4(CLASSIFICEC4.Moment_Ultimum_Inter_Minus, selectedIndex, out b_M_Ult_Inter_Minus_Applicable);
 
                             // Applicability reflects these four curves and overrides the value
                             // reported for the forces.
@@ -1389,21 +1389,21 @@ namespace EC4_Beam_UI.Views.Adapters
         private CLASSIFICEC4 GetSelectedClassification()
         {
             if(m_SelectedClassification==CLASS_B_EFF_UPPER_FLANGE)
-                return CLASSIFICEC4.FlangeT_Beff;
+                return CLASSIFICEC4.B_effective_of_Upper_Flange;
             else if(m_SelectedClassification==CLASS_B_EFF_LOWER_FLANGE)
-                return CLASSIFICEC4.FlangeC_Beff;
+                return CLASSIFICEC4.B_effective_of_Lower_Flange;
             else if(m_SelectedClassification==CLASS_B_EFF_WEB_UPPER)
-                return CLASSIFICEC4.web_Beff1;
+                return CLASSIFICEC4.B_effective_of_Ame_Upper;
             else if(m_SelectedClassification==CLASS_B_EFF_WEB_LOWER)
-                return CLASSIFICEC4.web_Beff2;
+                return CLASSIFICEC4.B_effective_of_Ame_Lower;
             else if(m_SelectedClassification==CLASS_UPPER_FLANGE)
-                return CLASSIFICEC4.FlangeT;
+                return CLASSIFICEC4.Class_of_Upper_Flange;
             else if(m_SelectedClassification==CLASS_LOWER_FLANGE)
-                return CLASSIFICEC4.FlangeC;
+                return CLASSIFICEC4.Class_of_Lower_Flange;
             else if(m_SelectedClassification==CLASS_WEB)
-                return CLASSIFICEC4.web;
+                return CLASSIFICEC4.Class_of_Ame;
             else
-                return CLASSIFICEC4.web_Beff2;
+                return CLASSIFICEC4.B_effective_of_Ame_Lower;
         }
         
         private DISPLACEMENTS_SELECTOR GetSelectedDisplacement()
@@ -1560,7 +1560,7 @@ namespace EC4_Beam_UI.Views.Adapters
                         this.m_SectionStressesForm.Disposed+=new EventHandler(this.m_SectionStressesForm_Disposed);
                     }
 
-                    this.m_SectionStressesForm.ReInit(mem_prop_rec, stressesRec, classRec, forcesRec, efwResults, sectType, memberIndex1, secReg, out cmbo);
+                    this.m_SectionStressesForm.ReInit(mem_prop_rec, stressesRec, classRec, forcesRec, efwResults, sectType, memberIndex1, secReg, ref cmbo);
                     this.m_SectionStressesForm.Show();
                 }
             }

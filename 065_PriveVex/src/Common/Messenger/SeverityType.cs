@@ -12,6 +12,8 @@ namespace PriveVex.Common.Messenger
 	  	Reminder = 4,
 	  	SystemInformation = 5,
 	  	Debug = 6,
-	  	Error = 7
+	  	Error = 7,
+	  	Task = 8,
+	  	Result = 9
 	}
 }
