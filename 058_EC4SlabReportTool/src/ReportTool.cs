@@ -19,6 +19,8 @@ namespace EC4_Slab.ReportTool
 	using EC4_Slab.Construction_Data_Structure.Section;
 	using EC4_Slab.Meshed_Data_Structure;
 	using System.Collections;
+	using Leaf_Children = EC4_Slab.Construction_Data_Structure.Leaf_Children;
+	using Composite_Children = EC4_Slab.Construction_Data_Structure.Composite_Children;
 	#endregion
 
 	public class ReportTool
@@ -116,6 +118,15 @@ namespace EC4_Slab.ReportTool
 		#endregion
 
 		public Visibility ReportVisibility;
+
+		public ReportTool(EC4SlabApplication app, CultureInfo culture)
+		{
+			r_App = app;
+			Culture = culture;
+			localRcManager = new ResourceManager(typeof(ReportTool));
+			publicRcManager = new EC4.BaseTypes.Resourcer();
+			InitVisibility();
+		}
 
 		public void SetAssumptionsRtfFile(string path)
 		{
@@ -1397,7 +1408,7 @@ namespace EC4_Slab.ReportTool
 			string slabIronConn = "";
 			switch (conn)
 			{
-				case BEAM_AND_IRON_SHEET_CONNECTION.FIX_EVERY_STIFFENER:
+				case BEAM_AND_IRON_SHEET_CONNECTION.ON_EACH_STIFFENER:
 					slabIronConn = publicRcManager.GetString("NAME_EVERY_STIFFENER");
 					break;                
 				default:
@@ -1427,7 +1438,7 @@ namespace EC4_Slab.ReportTool
 			string sheetCon = "";
 			switch (cont)
 			{
-				case IRON_SHEET_CONTINUITY.SSOCOTO:
+				case IRON_SHEET_CONTINUITY.SIMPLY_SUPPORTED_OR_CONTINUOUS_OVER_TWO_OPENINGS:
 					sheetCon = publicRcManager.GetString("NAME_SSOCOTO");
 					break;                
 				default:
@@ -1648,13 +1659,13 @@ namespace EC4_Slab.ReportTool
 				case LOAD_TYPE.S:
 					type = publicRcManager.GetString("NAME_LOAD_TYPE_S");
 					break;
-				case LOAD_TYPE.QSER:
+				case LOAD_TYPE.Qser:
 					type = publicRcManager.GetString("NAME_LOAD_TYPE_QSER");
 					break;
 				case LOAD_TYPE.W:
 					type = publicRcManager.GetString("NAME_LOAD_TYPE_W");
 					break;
-				case LOAD_TYPE.SN:
+				case LOAD_TYPE.Sn:
 					type = publicRcManager.GetString("NAME_LOAD_TYPE_SN");
 					break;
 				case LOAD_TYPE.T:
@@ -1673,7 +1684,7 @@ namespace EC4_Slab.ReportTool
 			string phase;
 			switch (lp)
 			{
-				case LOAD_APPLICATION_PHASE.BEFORE_CONCRETE_FINISHED:
+				case LOAD_APPLICATION_PHASE.BEFORE_CONCRETE_APPLICATION:
 					phase = publicRcManager.GetString("NAME_BEFORE_CONCRETE_APPLICATION");
 					break;               
 				default:
@@ -1851,7 +1862,7 @@ namespace EC4_Slab.ReportTool
 
                     // The coordinate is converted by U_E2I for distance and then divided by 1000,
                     // which is the same scaling used for positions elsewhere in this report.
-                    values[0] = CCS_UNITS.U_E2I(Global_Classes.DERIVATIVE_PHYSICAL_UNITS.DPU_DISTANCE, (double)m_tblLonShear.Rows[i]["Coordinate"]) / 1000;
+                    values[0] = CCS_UNITS.U_E2I(Global_Classes.DERIVATIVE_PHYSICAL_UNITS.ULENGTH, (double)m_tblLonShear.Rows[i]["Coordinate"]) / 1000;
                     values[1] = m_tblLonShear.Rows[i]["Ratio"];
                     values[2] = GetCombinationName(comb);
                     data.Tables["Data"].Rows.Add(values);
@@ -1923,7 +1934,7 @@ namespace EC4_Slab.ReportTool
                             break;
                         }
                     }
-                    values[0] = CCS_UNITS.U_E2I(Global_Classes.DERIVATIVE_PHYSICAL_UNITS.DPU_DISTANCE, (double)m_tblRFy.Rows[i]["Coordinate"]) / 1000;
+                    values[0] = CCS_UNITS.U_E2I(Global_Classes.DERIVATIVE_PHYSICAL_UNITS.ULENGTH, (double)m_tblRFy.Rows[i]["Coordinate"]) / 1000;
                     values[1] = m_tblRFy.Rows[i]["Ratio"];
                     values[2] = GetCombinationName(comb);
                     data.Tables["Data"].Rows.Add(values);
@@ -1966,7 +1977,7 @@ namespace EC4_Slab.ReportTool
                         }
                     }
 
-                    values[0] = CCS_UNITS.U_E2I(Global_Classes.DERIVATIVE_PHYSICAL_UNITS.DPU_DISTANCE, (double)m_tblInterRFyM.Rows[i]["Coordinate"]) / 1000;
+                    values[0] = CCS_UNITS.U_E2I(Global_Classes.DERIVATIVE_PHYSICAL_UNITS.ULENGTH, (double)m_tblInterRFyM.Rows[i]["Coordinate"]) / 1000;
                     values[1] = m_tblInterRFyM.Rows[i]["Ratio"];
                     values[2] = GetCombinationName(comb);
                     data.Tables["Data"].Rows.Add(values);
