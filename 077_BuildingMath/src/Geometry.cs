@@ -84,6 +84,29 @@ namespace BuildingMath
 		}
 
 		/// <summary>
+		/// Signed distance of the point (px,py) from the line through (x1,y1)-(x2,y2); positive
+		/// when the point lies left of the direction 1→2.
+		/// </summary>
+		public static double E_LenPntSgm(double px, double py, double x1, double y1, double x2, double y2)
+		{
+			return ((x2 - x1) * (py - y1) - (y2 - y1) * (px - x1)) / System.Math.Sqrt((x2 - x1) * (x2 - x1) + (y2 - y1) * (y2 - y1));
+		}
+
+		/// <summary>
+		/// Perpendicular to the segment (x1,y1)-(x2,y2): it starts at (xa,ya), dist along the
+		/// segment from its start, and ends at (xb,yb), len to the left of the segment.
+		/// </summary>
+		public static void E_SgmVerSgm(double x1, double y1, double x2, double y2, double dist, ref double xa, ref double ya, ref double xb, ref double yb, double len)
+		{
+			double l = System.Math.Sqrt((x2 - x1) * (x2 - x1) + (y2 - y1) * (y2 - y1));
+			double ux = (x2 - x1) / l, uy = (y2 - y1) / l;
+			xa = x1 + dist * ux;
+			ya = y1 + dist * uy;
+			xb = xa - len * uy;
+			yb = ya + len * ux;
+		}
+
+		/// <summary>
 		/// Cross product a×b of two 3-component arrays.
 		/// </summary>
 		public static double[] calcNormal(double[] a, double[] b)

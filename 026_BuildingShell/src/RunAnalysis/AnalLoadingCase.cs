@@ -9,7 +9,7 @@ namespace BuildingShell.RunAnalysis
     /// <summary>
     /// A list of analysis loads that all belong to one load type.
     /// </summary>
-    class AnalLoadingCase : IContainer<AnalLoad>, IEnumerable
+    class AnalLoadingCase : IEnumerable
     {
         private LOAD_TYPE lcType;
         public LOAD_TYPE LcType
