@@ -40,7 +40,7 @@ namespace BuildingShell
         public PlaneFilterManager(Construction con, string gridname)
         {
             m_inConstr = con;
-            m_planeType = PLANE_TYPE.XY;
+            m_planeType = PLANE_TYPE.planZ;
             m_level = 0;
             m_gridName = gridname;
 
@@ -51,7 +51,7 @@ namespace BuildingShell
         public PlaneFilterManager(Construction con)
         {
             m_inConstr = con;
-            m_planeType = PLANE_TYPE.XY;
+            m_planeType = PLANE_TYPE.planZ;
             m_level = 0;
             m_gridName = "";
 
@@ -165,7 +165,7 @@ namespace BuildingShell
                             iscoplanar = true;
                         }
                         TYPE_OF_INTERSECTION notk = TYPE_OF_INTERSECTION.Online;
-                        IPoint pnt = workPlane.IntersectsLine(haveToAdd.Line, out notk);
+                        IPoint pnt = workPlane.IntersectsLine(haveToAdd.Line, ref notk);
                         if (pnt != null)
                             iscoplanar = true;
 
@@ -189,7 +189,7 @@ namespace BuildingShell
                             iscoplanar = true;
                         }
                         TYPE_OF_INTERSECTION notk = TYPE_OF_INTERSECTION.Online;
-                        IPoint pnt = workPlane.IntersectsLine(haveToAdd.Line, out notk);
+                        IPoint pnt = workPlane.IntersectsLine(haveToAdd.Line, ref notk);
                         if (pnt != null)
                             iscoplanar = true;
 
@@ -214,7 +214,7 @@ namespace BuildingShell
                             iscoplanar = true;
                         }
                         TYPE_OF_INTERSECTION notk = TYPE_OF_INTERSECTION.Online;
-                        IPoint pnt = workPlane.IntersectsLine(haveToAdd.Line, out notk);
+                        IPoint pnt = workPlane.IntersectsLine(haveToAdd.Line, ref notk);
                         if (pnt != null)
                             iscoplanar = true;
 
@@ -249,7 +249,7 @@ namespace BuildingShell
                                 break;
                             }
                             TYPE_OF_INTERSECTION ts = TYPE_OF_INTERSECTION.Online;
-                            IPoint pnt = workPlane.IntersectsLine(be.Line, out ts);
+                            IPoint pnt = workPlane.IntersectsLine(be.Line, ref ts);
                             // Unlike beams, a returned point whose type is FalseIntersection does
                             // not count.
                             if (pnt != null && ts != TYPE_OF_INTERSECTION.FalseIntersection)
@@ -281,7 +281,7 @@ namespace BuildingShell
                         bool iscoplanar = false;
 
                         TYPE_OF_INTERSECTION ts = TYPE_OF_INTERSECTION.Online;
-                        IPoint pnt = workPlane.IntersectsLine(haveToAdd.Line, out ts);
+                        IPoint pnt = workPlane.IntersectsLine(haveToAdd.Line, ref ts);
                         if (pnt != null && ts != TYPE_OF_INTERSECTION.FalseIntersection)
                         {
                             iscoplanar = true;
@@ -333,7 +333,7 @@ namespace BuildingShell
                         bool iscoplanar = false;
 
                         TYPE_OF_INTERSECTION ts = TYPE_OF_INTERSECTION.Online;
-                        bool pnt = workPlane.IntersectsArea(haveToAdd.Area, out ts);
+                        bool pnt = workPlane.IntersectsArea(haveToAdd.Area, ref ts);
                         // Slabs are kept when their area meets the plane, of any intersection
                         // type, or lies in it.
                         if (pnt || workPlane.IsCooPlanarWith(haveToAdd.Area))
@@ -358,7 +358,7 @@ namespace BuildingShell
                         bool iscoplanar = false;
 
                         TYPE_OF_INTERSECTION ts = TYPE_OF_INTERSECTION.Online;
-                        bool pnt = workPlane.IntersectsArea(haveToAdd.Area, out ts);
+                        bool pnt = workPlane.IntersectsArea(haveToAdd.Area, ref ts);
                         // Walls need a true area intersection; a wall that only lies in the plane
                         // is kept only if that test also succeeds.
                         if (pnt && ts != TYPE_OF_INTERSECTION.FalseIntersection)

@@ -33,7 +33,7 @@ namespace BuildingShell
 		/// <param name="etype">polje u koje se smesta eror ako je doslo do nekog</param>
 		public static Beam CreatePrimaryBeam(IXtraSectionInfoProvider sprov, IXtraMaterialInfoProvider mprov, Construction con, Vector v1, Vector v2, ref ERROR_TYPE etype)
 		{
-			return CreateBeam(sprov, mprov, LinearElementType.primary, con, v1, v2, ref etype);
+			return CreateBeam(sprov, mprov, LinearElementType.PRIMARYBEAM, con, v1, v2, ref etype);
 		}
 
 		/// <summary>
@@ -46,7 +46,7 @@ namespace BuildingShell
 		/// <param name="etype">polje u koje se smesta eror ako je doslo do nekog</param>
 		public static Beam CreateSecondaryBeam(IXtraSectionInfoProvider sprov, IXtraMaterialInfoProvider mprov, Construction con, Vector v1, Vector v2, ref ERROR_TYPE etype)
 		{
-			return CreateBeam(sprov, mprov, LinearElementType.secondary, con, v1, v2, ref etype);
+			return CreateBeam(sprov, mprov, LinearElementType.SECONDARYBEAM, con, v1, v2, ref etype);
 		}
 
 		/// <summary>
@@ -59,7 +59,7 @@ namespace BuildingShell
 		/// <param name="etype">polje u koje se smesta eror ako je doslo do nekog</param>
 		public static Beam CreatePrimaryBeam(Construction con, Vector v1, Vector v2, ref ERROR_TYPE etype)
 		{
-			return CreateBeam(null, null, LinearElementType.primary, con, v1, v2, ref etype);
+			return CreateBeam(null, null, LinearElementType.PRIMARYBEAM, con, v1, v2, ref etype);
 		}
 
 		/// <summary>
@@ -72,7 +72,7 @@ namespace BuildingShell
 		/// <param name="etype">polje u koje se smesta eror ako je doslo do nekog</param>
 		public static Beam CreateSecondaryBeam(Construction con, Vector v1, Vector v2, ref ERROR_TYPE etype)
 		{
-			return CreateBeam(null, null, LinearElementType.secondary, con, v1, v2, ref etype);
+			return CreateBeam(null, null, LinearElementType.SECONDARYBEAM, con, v1, v2, ref etype);
 		}
 
 		/// <summary>
@@ -85,7 +85,7 @@ namespace BuildingShell
 		/// <param name="etype">polje u koje se smesta eror ako je doslo do nekog</param>
 		public static Beam CreateCompositePrimaryBeam(IXtraSectionInfoProvider sprov, IXtraMaterialInfoProvider mprov, Construction con, Vector v1, Vector v2, ref ERROR_TYPE etype)
 		{
-			return CreateCompositeBeam(sprov, mprov, LinearElementType.composite_primary, con, v1, v2, ref etype);
+			return CreateCompositeBeam(sprov, mprov, LinearElementType.COMPOSITE_PRIMARYBEAM, con, v1, v2, ref etype);
 		}
 
 		/// <summary>
@@ -98,7 +98,7 @@ namespace BuildingShell
 		/// <param name="etype">polje u koje se smesta eror ako je doslo do nekog</param>
 		public static Beam CreateCompositeSecondaryBeam(IXtraSectionInfoProvider sprov, IXtraMaterialInfoProvider mprov, Construction con, Vector v1, Vector v2, ref ERROR_TYPE etype)
 		{
-			return CreateCompositeBeam(sprov, mprov, LinearElementType.composite_secondary, con, v1, v2, ref etype);
+			return CreateCompositeBeam(sprov, mprov, LinearElementType.COMPOSITE_SECONDARYBEAM, con, v1, v2, ref etype);
 		}
 
 		/// <summary>
@@ -111,7 +111,7 @@ namespace BuildingShell
 		/// <param name="etype">polje u koje se smesta eror ako je doslo do nekog</param>
 		public static Beam CreateCompositePrimaryBeam(Construction con, Vector v1, Vector v2, ref ERROR_TYPE etype)
 		{
-			return CreateCompositeBeam(null, null, LinearElementType.composite_primary, con, v1, v2, ref etype);
+			return CreateCompositeBeam(null, null, LinearElementType.COMPOSITE_PRIMARYBEAM, con, v1, v2, ref etype);
 		}
 
 		/// <summary>
@@ -124,7 +124,7 @@ namespace BuildingShell
 		/// <param name="etype">polje u koje se smesta eror ako je doslo do nekog</param>
 		public static Beam CreateCompositeSecondaryBeam(Construction con, Vector v1, Vector v2, ref ERROR_TYPE etype)
 		{
-			return CreateCompositeBeam(null, null, LinearElementType.composite_secondary, con, v1, v2, ref etype);
+			return CreateCompositeBeam(null, null, LinearElementType.COMPOSITE_SECONDARYBEAM, con, v1, v2, ref etype);
 		}
 
 		/// <summary>
@@ -274,7 +274,7 @@ namespace BuildingShell
 			// A column that can stand on a base is marked as base placement. Otherwise the type
 			// set by the constructor is kept.
 			if (cc.CanBeBase)
-				cc.ConcreteColumn_type = PLACEMENT_TYPE.base_type;
+				cc.ConcreteColumn_type = PLACEMENT_TYPE.BASE;
 			return cc;
 		}
 
@@ -369,7 +369,7 @@ namespace BuildingShell
 				new Node(GeomTransformations.Transformer.Vector_2_Node(newv1)), new Node(GeomTransformations.Transformer.Vector_2_Node(newv2)),
 				newProposed, 0, con.Mediator);
 			if (cc.CanBeBase)
-				cc.ConcreteColumn_type = PLACEMENT_TYPE.base_type;
+				cc.ConcreteColumn_type = PLACEMENT_TYPE.BASE;
 			return cc;
 		}
 
@@ -869,7 +869,7 @@ namespace BuildingShell
 
 			// GetGridPlaneDistance gives the gap between two adjacent grid levels, for example 3.2
 			// between planes 0 and 1 when they lie at 0.0 and 3.2.
-			dist = con.Informer.GetGridPlaneDistance(grid, PLANE_TYPE.GRIDLEVEL, level, level + 1);
+			dist = con.Informer.GetGridPlaneDistance(grid, PLANE_TYPE.planZ, level, level + 1);
 
 			return true;
 		}
@@ -890,7 +890,7 @@ namespace BuildingShell
 			// assumes the level indices rise with height.
 			for (int i = 0; i < nlevels; i++)
 			{
-				Plane spec = con.Informer.GetGridSpecialPlane(grid, PLANE_TYPE.GRIDLEVEL, i);
+				Plane spec = con.Informer.GetGridSpecialPlane(grid, PLANE_TYPE.planZ, i);
 				vec = new Vector(spec.DistanceFromZero);
 				double dif = vec.Z - z;
 				// dif must be strictly positive. A point at or above the highest level yields
@@ -1032,7 +1032,7 @@ namespace BuildingShell
 		private static ShearWall _createShearWall(IXtraSectionInfoProvider sprov, IXtraMaterialInfoProvider mprov, BuildingApplication app, Vector v1, Vector v2, string grid, int level, bool reversed, ref ERROR_TYPE etype)
 		{
 			// Walls are always created with axis placement.
-			PLACEMENT_TYPE type = PLACEMENT_TYPE.axis_type;
+			PLACEMENT_TYPE type = PLACEMENT_TYPE.NORMAL;
 			double dist = 0;
 			bool success = true;
 			Construction con = app.Document.Construction as Construction;
@@ -1275,7 +1275,7 @@ namespace BuildingShell
 			}
 
 			Vector newv1, newv2, newv3, newv4;
-			if (type == BasicEnums.BRACING_TYPE.SINGLE_TYPE_BRACING)  // za spregu ne smemo zavrsavati van stuba:
+			if (type == BasicEnums.BRACING_TYPE.X)  // za spregu ne smemo zavrsavati van stuba:
 			{
 				newv1 = new Vector(v1);
 				// Single bracing uses the full panel: the opposite ends are joined at the top, v1
@@ -1291,7 +1291,7 @@ namespace BuildingShell
 				// reductDist 2 gives points at 2 and 4 along the line. With reductDist 0 (any type
 				// other than XTYPE and SINGLE) both top points fall on the midpoint at 3.
 				double reductDist = 0;
-				if (type == BasicEnums.BRACING_TYPE.XTYPE_BRACING)  // tek onda su XTYPE SPREGE
+				if (type == BasicEnums.BRACING_TYPE.Vx)  // tek onda su XTYPE SPREGE
 				{
 					reductDist = distance;
 				}

@@ -91,7 +91,7 @@ namespace BuildingShell.Classes
         }
 
         /// <summary>
-        /// Returns the side of the line that p lies on, or SIDE.na when p is null or lies on the
+        /// Returns the side of the line that p lies on, or SIDE.UNDEFINED when p is null or lies on the
         /// line.
         /// </summary>
         public static SIDE GetPointSide(
@@ -104,7 +104,7 @@ namespace BuildingShell.Classes
 
         /// <summary>
         /// The sign of the distance from E_LenPntSgm decides the side: positive is left and
-        /// negative is right. An exact zero gives SIDE.na. dist receives the signed value so that
+        /// negative is right. An exact zero gives SIDE.UNDEFINED. dist receives the signed value so that
         /// callers can take its absolute value as the offset from the line.
         /// </summary>
         private static SIDE GetPointSide(
@@ -114,22 +114,22 @@ namespace BuildingShell.Classes
         {
             if (p == null)
             {
-                return SIDE.na;
+                return SIDE.UNDEFINED;
             }
 
             dist = BuildingMath.Geometry.E_LenPntSgm(p.X, p.Y, line.SNode.X, line.SNode.Y, line.ENode.X, line.ENode.Y);
 
             if (dist == 0.0)
             {
-                return SIDE.na;
+                return SIDE.UNDEFINED;
             }
 
             if (dist > 0.0)
             {
-                return SIDE.left;
+                return SIDE.LEFTSIDE;
             }
 
-            return SIDE.right;
+            return SIDE.RIGHTSIDE;
         }
 
         /*
@@ -582,7 +582,7 @@ namespace BuildingShell.Classes
             {
                 object localSlab = null;
 
-                if (side == SIDE.left)
+                if (side == SIDE.LEFTSIDE)
                 {
                     localSlab = informer.GetConstructionItem(item.slabLeft);
                 }
@@ -690,7 +690,7 @@ namespace BuildingShell.Classes
 
             Slab currentSlab = null;
 
-            if (side == SIDE.left)
+            if (side == SIDE.LEFTSIDE)
             {
                 if (slabRegion.hasLeft)
                 {
@@ -744,7 +744,7 @@ namespace BuildingShell.Classes
                     return new IntersectionInfo(grLeft, currentSlab.Name, point3, System.Math.Abs(distBeam));
                 }
 
-                if (side3 != SIDE.na)
+                if (side3 != SIDE.UNDEFINED)
                 {
                     continue;
                 }
@@ -761,7 +761,7 @@ namespace BuildingShell.Classes
 
                 // if the extension point is on the required side 
                 // then current edge is the one to count
-                if (side2 == side || side2 == SIDE.na)
+                if (side2 == side || side2 == SIDE.UNDEFINED)
                 {
                     slab_done = true;
 
@@ -815,7 +815,7 @@ namespace BuildingShell.Classes
                 double distBeam = 0;
                 SIDE sideOfPoint = GetPointSide(m_beam.Line, point3, ref distBeam);
 
-                if (sideOfPoint != inSide && sideOfPoint != SIDE.na)
+                if (sideOfPoint != inSide && sideOfPoint != SIDE.UNDEFINED)
                 {
                     continue;
                 }
@@ -829,7 +829,7 @@ namespace BuildingShell.Classes
 
                 // A crossing on the beam axis still counts if either end of the other beam lies on
                 // inSide. This keeps beams that meet m_beam and run away to that side.
-                if (sideOfPoint == SIDE.na)
+                if (sideOfPoint == SIDE.UNDEFINED)
                 {
                     var sn = GetPointSide(m_beam.Line, newBeam.Line.SNode);
                     var en = GetPointSide(m_beam.Line, newBeam.Line.ENode);
@@ -987,7 +987,7 @@ namespace BuildingShell.Classes
                             string slabName = currSlab.slabLeft;
                             //  определяем ребро
 
-                            if (side == SIDE.right)
+                            if (side == SIDE.RIGHTSIDE)
                                 slabName = currSlab.slabRight;
 
                             IPoint currPointBegin =

@@ -7,6 +7,7 @@ using BuildingStruct;
 using BuildingGeometry;
 using static BuildingMath.Geometry;
 using BuildingMath.Math;
+using BuildingMath.Math.Geometry3D;
 using BuildingKernel.Database_Access;
 
 namespace BuildingShell.Classes
@@ -288,12 +289,12 @@ namespace BuildingShell.Classes
                     else
                     {
                         SIDE side = calculateSide(beam, Sr1.name);
-                        if (side == SIDE.LEFT)
+                        if (side == SIDE.LEFTSIDE)
                         {
                             hasL = true;
                             slabL = Sr1.name;
                         }
-                        if (side == SIDE.RIGHT)
+                        if (side == SIDE.RIGHTSIDE)
                         {
                             hasR = true;
                             slabR = Sr1.name;
@@ -307,12 +308,12 @@ namespace BuildingShell.Classes
                     // The first matched slab sets the side and the second gets the other. If the
                     // side comes out ON, both names stay empty even though both flags are true.
                     SIDE side = calculateSide(beam, Sr1.name);
-                    if (side == SIDE.LEFT)
+                    if (side == SIDE.LEFTSIDE)
                     {
                         slabL = Sr1.name;
                         slabR = Sr2.name;
                     }
-                    if (side == SIDE.RIGHT)
+                    if (side == SIDE.RIGHTSIDE)
                     {
                         slabR = Sr1.name;
                         slabL = Sr2.name;
@@ -331,12 +332,12 @@ namespace BuildingShell.Classes
             foreach (IPoint p in cs.Area)
             {
                 SIDE foundside = BeamGeometry2D.GetPointSide(beam.Line, p);
-                if (foundside != SIDE.ON)
+                if (foundside != SIDE.UNDEFINED)
                 {
                     return foundside;
                 }
             }
-            return SIDE.ON;
+            return SIDE.UNDEFINED;
         }
 
         /// <summary>
@@ -441,7 +442,7 @@ namespace BuildingShell.Classes
             {
                 ShearWall sw = mc as ShearWall;
                 TYPE_OF_INTERSECTION ti = 0;
-                IPoint p = sw.Area.TrulyIntersectsLine(beam.Line, out ti);
+                IPoint p = sw.Area.TrulyIntersectsLine(beam.Line, ref ti);
                 // A wall hit that falls on the wall's bottom line is dropped, so walls standing on
                 // the beam are not counted.
                 if (sw.GetBottomLine().ContainsPointClose(p))
@@ -497,9 +498,9 @@ namespace BuildingShell.Classes
                     Beam b = mc as Beam;
                     if (b.BeamType != BasicEnums.BEAM_TYPE.PRIMARY)
                     {
-                        Vector3D v1, v2, v3;
+                        Vector3D v1 = null, v2 = null, v3 = null;
                         v1 = v2 = v3 = new Vector3D();
-                        b.Line.LocalAxis(out v1, out v2, out v3, b.RotationAngle);
+                        b.Line.LocalAxis(ref v1, ref v2, ref v3, b.RotationAngle);
                         // Only non-primary beams whose local axis 2 is parallel to the given
                         // normal are taken. The side comes from the start node, or from the end
                         // node when the start lies on the beam.
@@ -509,7 +510,7 @@ namespace BuildingShell.Classes
                             if (p != null)
                             {
                                 SIDE side = BeamGeometry2D.GetPointSide(beam.Line, b.Line.SNode);
-                                if (side == SIDE.ON)
+                                if (side == SIDE.UNDEFINED)
                                 {
                                     side = BeamGeometry2D.GetPointSide(beam.Line, b.Line.ENode);
                                 }

@@ -583,7 +583,7 @@ namespace BuildingShell.Elements
 				CompositeSlab cs = (CompositeSlab)m_con.Informer.GetConstructionItem(name);
 				CompositeSlabSectionType st =
 				(CompositeSlabSectionType)m_con.Informer.GetSection(cs.Section_ID);
-				if (st.ConcreteConstructionMethod == CONSTRUCTION_METHOD.PROFILED_SHEET_WITH_CONCRETE)
+				if (st.ConcreteConstructionMethod == CONSTRUCTION_METHOD.IRON_SHEET)
 				{
 					// The angle is folded into the range 0 to 90. Profiled sheet slabs at strictly
 					// between 30 and 60 degrees are rejected.
@@ -694,7 +694,7 @@ namespace BuildingShell.Elements
 
 		private SLAB_TYPE MinType()
 		{
-			return SLAB_TYPE.ISOGEIA;
+			return SLAB_TYPE.A1;
 		}
 
 		private bool first_worse_than_second(SLAB_TYPE type1, SLAB_TYPE type2)
@@ -709,59 +709,59 @@ namespace BuildingShell.Elements
 		/// </summary>
 		private int typeWeight(SLAB_TYPE type)
 		{
-			if (type == SLAB_TYPE.ISOGEIA)
+			if (type == SLAB_TYPE.A1)
 			{
 				return 1;
 			}
-			else if (type == SLAB_TYPE.SHALLOW_FOUNDATION)
+			else if (type == SLAB_TYPE.A2)
 			{
 				return 2;
 			}
-			else if (type == SLAB_TYPE.STALETFORMA)
+			else if (type == SLAB_TYPE.A3)
 			{
 				return 3;
 			}
-			else if (type == SLAB_TYPE.HLIWTO_KATASKEUI)
+			else if (type == SLAB_TYPE.B)
 			{
 				return 4;
 			}
-			else if (type == SLAB_TYPE.DABADOMATA)
+			else if (type == SLAB_TYPE.C1)
 			{
 				return 5;
 			}
-			else if (type == SLAB_TYPE.ORIZONTIA_ELEMENTA)
+			else if (type == SLAB_TYPE.C2)
 			{
 				return 6;
 			}
-			else if (type == SLAB_TYPE.PRODVLAFO)
+			else if (type == SLAB_TYPE.C3)
 			{
 				return 7;
 			}
-			else if (type == SLAB_TYPE.WRIMATIERA)
+			else if (type == SLAB_TYPE.C4)
 			{
 				return 8;
 			}
-			else if (type == SLAB_TYPE.WRIMATIERA_PARKING)
+			else if (type == SLAB_TYPE.C5)
 			{
 				return 9;
 			}
-			else if (type == SLAB_TYPE.KAMINI_OROFIS)
+			else if (type == SLAB_TYPE.D1)
 			{
 				return 10;
 			}
-			else if (type == SLAB_TYPE.ARMATIERES)
+			else if (type == SLAB_TYPE.D2)
 			{
 				return 11;
 			}
-			else if (type == SLAB_TYPE.KRIKOS_SOMA_NAU)
+			else if (type == SLAB_TYPE.E)
 			{
 				return 12;
 			}
-			else if (type == SLAB_TYPE.SPORTS_HALL)
+			else if (type == SLAB_TYPE.F)
 			{
 				return 13;
 			}
-			else if (type == SLAB_TYPE.ROOF_420)
+			else if (type == SLAB_TYPE.G)
 			{
 				return 14;
 			}
@@ -817,11 +817,11 @@ namespace BuildingShell.Elements
 
 			left_list = BeamGeometry2D.GetIntersectionList
 				(
-					m_beam, SIDE.LEFT, full_slabregion_list, list, m_con.Informer
+					m_beam, SIDE.LEFTSIDE, full_slabregion_list, list, m_con.Informer
 				);
 			right_list = BeamGeometry2D.GetIntersectionList
 				(
-					m_beam, SIDE.RIGHT, full_slabregion_list, list, m_con.Informer
+					m_beam, SIDE.RIGHTSIDE, full_slabregion_list, list, m_con.Informer
 				);
 		}
 
@@ -887,14 +887,14 @@ namespace BuildingShell.Elements
 			det_left = BeamGeometry2D.BreakListBySlabs(
 						m_beam,
 						left_list,
-						SIDE.LEFT,
+						SIDE.LEFTSIDE,
 						m_con.Informer,
 						region_list
 					);
 			det_right = BeamGeometry2D.BreakListBySlabs(
 						m_beam,
 						right_list,
-						SIDE.RIGHT,
+						SIDE.RIGHTSIDE,
 						m_con.Informer,
 						region_list
 					);
@@ -1098,22 +1098,22 @@ namespace BuildingShell.Elements
 			}
 
 			//Κατασκευαστικός Κενός Χώρος αντ'αυτώ έχω
-			if (ret.ConcreteConstructionMethod == CONSTRUCTION_METHOD.VOID)
+			if (ret.ConcreteConstructionMethod == CONSTRUCTION_METHOD.TRADITIONAL)
 			{
 				return ret;
 			}
 
 			//Κατασκευαστικός Κενός Χώρος με Προκατασκευασμένα Στοιχεία έχω
-			if (ret.ConcreteConstructionMethod == CONSTRUCTION_METHOD.VOID_WITH_PREFABRICATED_ELEMENTS)
+			if (ret.ConcreteConstructionMethod == CONSTRUCTION_METHOD.PREFAB_CONCRETE_BASE)
 			{
 				int count = 0;
 				double size_of_void = 0.0;
-				if (sectionL.ConcreteConstructionMethod == CONSTRUCTION_METHOD.VOID_WITH_PREFABRICATED_ELEMENTS)
+				if (sectionL.ConcreteConstructionMethod == CONSTRUCTION_METHOD.PREFAB_CONCRETE_BASE)
 				{
 					size_of_void += sectionL.hpredalle;
 					count++;
 				}
-				if (sectionR.ConcreteConstructionMethod == CONSTRUCTION_METHOD.VOID_WITH_PREFABRICATED_ELEMENTS)
+				if (sectionR.ConcreteConstructionMethod == CONSTRUCTION_METHOD.PREFAB_CONCRETE_BASE)
 				{
 					size_of_void += sectionR.hpredalle;
 					count++;
@@ -1146,21 +1146,21 @@ namespace BuildingShell.Elements
 		private CONSTRUCTION_METHOD desideConstructionMethod(
 				CONSTRUCTION_METHOD cm1, CONSTRUCTION_METHOD cm2)
 		{
-			if (cm1 == CONSTRUCTION_METHOD.VOID
-				|| cm2 == CONSTRUCTION_METHOD.VOID
+			if (cm1 == CONSTRUCTION_METHOD.TRADITIONAL
+				|| cm2 == CONSTRUCTION_METHOD.TRADITIONAL
 				)
 			{
-				return CONSTRUCTION_METHOD.VOID;
+				return CONSTRUCTION_METHOD.TRADITIONAL;
 			}
 
-			if (cm1 == CONSTRUCTION_METHOD.VOID_WITH_PREFABRICATED_ELEMENTS
-				|| cm2 == CONSTRUCTION_METHOD.VOID_WITH_PREFABRICATED_ELEMENTS
+			if (cm1 == CONSTRUCTION_METHOD.PREFAB_CONCRETE_BASE
+				|| cm2 == CONSTRUCTION_METHOD.PREFAB_CONCRETE_BASE
 				)
 			{
-				return CONSTRUCTION_METHOD.VOID_WITH_PREFABRICATED_ELEMENTS;
+				return CONSTRUCTION_METHOD.PREFAB_CONCRETE_BASE;
 			}
 
-			return CONSTRUCTION_METHOD.PROFILED_SHEET_WITH_CONCRETE;
+			return CONSTRUCTION_METHOD.IRON_SHEET;
 		}
 
 		/// <summary>
@@ -1269,7 +1269,7 @@ namespace BuildingShell.Elements
 			double dist_from_end = 0;
 			if (info.component is Beam)
 			{
-				if (side == SIDE.LEFT)
+				if (side == SIDE.LEFTSIDE)
 				{
 					dist_from_end = info.distance__1 / 2;
 				}
@@ -1280,7 +1280,7 @@ namespace BuildingShell.Elements
 			}
 			else
 			{
-				if (side == SIDE.LEFT)
+				if (side == SIDE.LEFTSIDE)
 				{
 					dist_from_end = info.distance__1;
 				}
@@ -1358,7 +1358,7 @@ namespace BuildingShell.Elements
 
 		private ROOF_TYPE MinRoofType()
 		{
-			return ROOF_TYPE.LAJOSKALIPSI;
+			return ROOF_TYPE.H;
 		}
 
 		private bool first_worse_than_second(ROOF_TYPE type1, ROOF_TYPE type2)
@@ -1370,11 +1370,11 @@ namespace BuildingShell.Elements
 
 		private int typeWeight(ROOF_TYPE type)
 		{
-			if (type == ROOF_TYPE.LAJOSKALIPSI)
+			if (type == ROOF_TYPE.H)
 			{
 				return 1;
 			}
-			if(type == ROOF_TYPE.SKEPI)
+			if(type == ROOF_TYPE.I)
 			{
 				return 2;
 			}

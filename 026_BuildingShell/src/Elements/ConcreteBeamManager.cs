@@ -131,8 +131,8 @@ namespace BuildingShell.Elements
             
             if (slabIDsCount == 0)
                 return;
-            left_list = BeamGeometry2D.GetIntersectionList(m_beam, SIDE.SIDE_LEFT, slabList, residingList, m_con.Informer);
-            right_list = BeamGeometry2D.GetIntersectionList(m_beam, SIDE.SIDE_RIGHT, slabList, residingList, m_con.Informer);
+            left_list = BeamGeometry2D.GetIntersectionList(m_beam, SIDE.LEFTSIDE, slabList, residingList, m_con.Informer);
+            right_list = BeamGeometry2D.GetIntersectionList(m_beam, SIDE.RIGHTSIDE, slabList, residingList, m_con.Informer);
         }
 
         public void GetDetailedIntersectionLists_Total(ref IList<Detailed_IntersectionInfo> det_left, ref IList<Detailed_IntersectionInfo> det_right,
@@ -162,8 +162,8 @@ namespace BuildingShell.Elements
             else
                 regions = this.slabList;
 
-            det_left = BeamGeometry2D.BreakListBySlabs(m_beam, left, SIDE.SIDE_LEFT, m_con.Informer, regions);
-            det_right = BeamGeometry2D.BreakListBySlabs(m_beam, right, SIDE.SIDE_RIGHT, m_con.Informer, regions);
+            det_left = BeamGeometry2D.BreakListBySlabs(m_beam, left, SIDE.LEFTSIDE, m_con.Informer, regions);
+            det_right = BeamGeometry2D.BreakListBySlabs(m_beam, right, SIDE.RIGHTSIDE, m_con.Informer, regions);
         }
 
         /// <summary>
@@ -221,14 +221,14 @@ namespace BuildingShell.Elements
             // distance__1 is used for the left side and distance__2 for the right.
             if (info.component is Beam)
             {
-                if (side == SIDE.SIDE_LEFT)
+                if (side == SIDE.LEFTSIDE)
                     w = info.distance__1 / 2;
                 else
                     w = info.distance__2 / 2;
             }
             else
             {
-                if (side == SIDE.SIDE_LEFT)
+                if (side == SIDE.LEFTSIDE)
                     w = info.distance__1;
                 else
                     w = info.distance__2;

@@ -40,33 +40,33 @@ namespace BuildingShell.Operations
             string message = "";
             // Each error code maps to a resource string; a code not listed here leaves the message
             // empty, but it is still reported as an error.
-            if (res == BASE_DESIGN_ERROR.KMAX_WRONG)
+            if (res == BASE_DESIGN_ERROR.ERROR_KMAX)
             {
                 message = rcr.GetResourceString("MSG_BaseChecking_ERROR_KMAX");
             }
-            else if (res == BASE_DESIGN_ERROR.LY_MIN_WRONG)
+            else if (res == BASE_DESIGN_ERROR.ERROR_LY_MIN)
             {
                 message = rcr.GetResourceString("MSG_BaseChecking_ERROR_LY_MIN");
             }
-            else if (res == BASE_DESIGN_ERROR.LZ_MIN_WRONG)
+            else if (res == BASE_DESIGN_ERROR.ERROR_LZ_MIN)
             {
                 message = rcr.GetResourceString("MSG_BaseChecking_ERROR_LZ_MIN");
             }
-            else if (res == BASE_DESIGN_ERROR.LY_LZ)
+            else if (res == BASE_DESIGN_ERROR.ERROR_LY_LZ)
             {
                 message = rcr.GetResourceString("MSG_BaseChecking_ERROR_LY_LZ");
             }
-            else if (res == BASE_DESIGN_ERROR.hMIN)
+            else if (res == BASE_DESIGN_ERROR.ERROR_hMIN)
             {
                 message = rcr.GetResourceString("MSG_BaseChecking_ERROR_hMIN");
             }
-            else if (res == BASE_DESIGN_ERROR.hfMIN)
+            else if (res == BASE_DESIGN_ERROR.ERROR_hfMIN)
             {
                 message = rcr.GetResourceString("MSG_BaseChecking_ERROR_hfMIN");
             }
 
             // Only failures are broadcast here; a passing footing produces no message.
-            if (res != BASE_DESIGN_ERROR.NO)
+            if (res != BASE_DESIGN_ERROR.NONE)
             {
                 MessageBroadcaster.AddMessage(elem.Name + " : " + message, MESSAGE_TYPE.ERROR);
                 return false;
@@ -90,38 +90,38 @@ namespace BuildingShell.Operations
 
 
             string message = "";
-            if (res == BASE_DESIGN_ERROR.KMAX_WRONG)
+            if (res == BASE_DESIGN_ERROR.ERROR_KMAX)
             {
                 message = rcr.GetResourceString("MSG_BaseChecking_ERROR_KMAX");
             }
-            else if (res == BASE_DESIGN_ERROR.LY_MIN_WRONG)
+            else if (res == BASE_DESIGN_ERROR.ERROR_LY_MIN)
             {
                 message = rcr.GetResourceString("MSG_BaseChecking_ERROR_LY_MIN");
             }
-            else if (res == BASE_DESIGN_ERROR.LZ_MIN_WRONG)
+            else if (res == BASE_DESIGN_ERROR.ERROR_LZ_MIN)
             {
                 message = rcr.GetResourceString("MSG_BaseChecking_ERROR_LZ_MIN");
             }
-            else if (res == BASE_DESIGN_ERROR.LY_LZ)
+            else if (res == BASE_DESIGN_ERROR.ERROR_LY_LZ)
             {
                 message = rcr.GetResourceString("MSG_BaseChecking_ERROR_LY_LZ");
             }
-              else if (res == BASE_DESIGN_ERROR.hMIN)
+              else if (res == BASE_DESIGN_ERROR.ERROR_hMIN)
             {
                 message = rcr.GetResourceString("MSG_BaseChecking_ERROR_hMIN");
             }
-              else if (res == BASE_DESIGN_ERROR.hfMIN)
+              else if (res == BASE_DESIGN_ERROR.ERROR_hfMIN)
             {
                 message = rcr.GetResourceString("MSG_BaseChecking_ERROR_hfMIN");
             }
 
             // The success comment is sent before the result is returned, so callers see it even
             // when they ignore the return value.
-            if (res == BASE_DESIGN_ERROR.NO)
+            if (res == BASE_DESIGN_ERROR.NONE)
             {
-                MessageBroadcaster.AddMessage(rcr.GetResourceString("MSG_BaseChecking_OK"), MESSAGE_TYPE.COMMENT);
+                MessageBroadcaster.AddMessage(rcr.GetResourceString("MSG_BaseChecking_OK"), MESSAGE_TYPE.INFORMATION);
             } 
-            bool success = (res == BASE_DESIGN_ERROR.NO);
+            bool success = (res == BASE_DESIGN_ERROR.NONE);
             if (!success)
             {
                 MessageBroadcaster.AddMessage(elem.Name + " : " + message, MESSAGE_TYPE.ERROR);
@@ -149,7 +149,7 @@ namespace BuildingShell.Operations
                 BuildingApp.BuildingStruct.Section.BaseFoundation.Profiles3D.Profile3D_Tau tau = profile as BuildingApp.BuildingStruct.Section.BaseFoundation.Profiles3D.Profile3D_Tau;
                 // A positive pyramid height makes the footing trapezoidal; zero or a negative
                 // value is treated as rectangular.
-                data.section_type = tau.HPyramid > 0 ? BASE_SECTION.BASE_TRAPEZOIDAL : BASE_SECTION.BASE_RECTANGULAR;
+                data.section_type = tau.HPyramid > 0 ? BASE_SECTION.SECTION_PYRAMID : BASE_SECTION.SECTION_ORTHO;
 
                 data.ly = tau.Ly;
                 data.lz = tau.Lz;
@@ -167,20 +167,20 @@ namespace BuildingShell.Operations
                 data.H = tau.Htotal;
                 data.hf = tau.Hf;
                 // Only the EC2 norm selects the FRENCH rule set; every other norm uses OTHER.
-                BaseDesignPreproc preproc = new BaseDesignPreproc(data, m_data.CDD_Norm == CDD_Norm.CDD_EC2 ? DESIGN_RULE.FRENCH : DESIGN_RULE.OTHER);
+                BaseDesignPreproc preproc = new BaseDesignPreproc(data, m_data.CDD_Norm == CDD_Norm.EC ? DESIGN_RULE.EC : DESIGN_RULE.EKOS);
                 BASE_DESIGN_ERROR result = preproc.CheckBase();
                 // The geometric check comes first; the environment check runs only when it passes
                 // and is_solo_check is false.
-                if (result != BASE_DESIGN_ERROR.NO) return result;
+                if (result != BASE_DESIGN_ERROR.NONE) return result;
 
                 if (!is_solo_check)
                 {
                 BASE_DESIGN_ERROR result2 = preproc.CheckBaseTowardsEnvironment();
-                if (result2 != BASE_DESIGN_ERROR.NO) return result2;
+                if (result2 != BASE_DESIGN_ERROR.NONE) return result2;
             }
             }
 
-            return BASE_DESIGN_ERROR.NO;
+            return BASE_DESIGN_ERROR.NONE;
 
         }
 

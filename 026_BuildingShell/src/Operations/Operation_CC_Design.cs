@@ -47,7 +47,7 @@ namespace BuildingShell.Operations
             foreach (LinearElement le in m_informer.Construction.ActiveBuilding.Beams.GetChildren())
             {
                 var beamline = le.Line as Line;
-                var intpoint = beamline.IntersectsLine(line, Type_of_Intersection.Cross_Section) as Point3;
+                var intpoint = beamline.IntersectsLine(line, Type_of_Intersection.Cross_Section) as Point;
                 if (intpoint != null && !level_Zs.Contains(intpoint.Z))
                 {
                     level_Zs.Add(intpoint.Z);
@@ -56,7 +56,7 @@ namespace BuildingShell.Operations
             foreach (Slab slab in m_informer.Construction.ActiveBuilding.Slabs.GetChildren())
             {
                 TYPE_OF_INTERSECTION t = TYPE_OF_INTERSECTION.NULL;
-                var intpoint = slab.Area.TrulyIntersectsLine(line, ref t) as Point3;
+                var intpoint = slab.Area.TrulyIntersectsLine(line, ref t) as Point;
                 // A slab crossing at a height already found from a beam is not added twice, so
                 // each floor level appears once.
                 if (intpoint != null && !level_Zs.Contains(intpoint.Z))
@@ -97,9 +97,9 @@ namespace BuildingShell.Operations
             CC_DESIGN_ERROR res = checkCC(elem, false);
             Resourcer resa = elem.Mediator.ResourcesAccess;
             string prefix = "";
-            if (res != CC_DESIGN_ERROR.OK)
+            if (res != CC_DESIGN_ERROR.NONE)
             {
-                if (res == CC_DESIGN_ERROR.BH)
+                if (res == CC_DESIGN_ERROR.ERROR_BH)
                 {
                     prefix = resa.GetResourceString("MSG_CCChecking_ERROR_BH");
                 }
@@ -117,15 +117,15 @@ namespace BuildingShell.Operations
 
             CC_DESIGN_ERROR res = checkCC(elem, true);
             Resourcer resa = elem.Mediator.ResourcesAccess;
-            if (res == CC_DESIGN_ERROR.BH)
+            if (res == CC_DESIGN_ERROR.ERROR_BH)
             {
                 MessageBroadcaster.AddMessage(resa.GetResourceString("MSG_CCChecking_ERROR_BH"), MESSAGE_TYPE.WARNING);
             }
-            else if (res == CC_DESIGN_ERROR.OK)
+            else if (res == CC_DESIGN_ERROR.NONE)
             {
-                MessageBroadcaster.AddMessage(resa.GetResourceString("MSG_CC_Checking_OK"), MESSAGE_TYPE.OK);
+                MessageBroadcaster.AddMessage(resa.GetResourceString("MSG_CC_Checking_OK"), MESSAGE_TYPE.INFORMATION);
             }
-            return res == CC_DESIGN_ERROR.OK;
+            return res == CC_DESIGN_ERROR.NONE;
         }
         private CC_DESIGN_ERROR checkCC(ConcreteColumn elem, bool is_solo_check)
         {
@@ -133,13 +133,13 @@ namespace BuildingShell.Operations
             bool useQuake = m_informer.Construction.QuakeInfo.UseQuake;
             // Only the EC2_C30_37 norm selects European rules; any other norm falls back to
             // Turkish rules.
-            CC_DesignPreproc designer = new CC_DesignPreproc(data, m_data.CDD_Norm == CDD_Norm.EC2_C30_37 ? DESIGN_RULE.EC : DESIGN_RULE.TURK, useQuake);
+            CC_DesignPreproc designer = new CC_DesignPreproc(data, m_data.CDD_Norm == CDD_Norm.EC ? DESIGN_RULE.EC : DESIGN_RULE.EKOS, useQuake);
             var result = designer.CheckCC();
-            if (result != CC_DESIGN_ERROR.OK)
+            if (result != CC_DESIGN_ERROR.NONE)
             {
                 return result;
             }
-            return CC_DESIGN_ERROR.OK;
+            return CC_DESIGN_ERROR.NONE;
         }
 
         internal bool CheckCC_Input(ConcreteColumn cc)
@@ -165,7 +165,7 @@ namespace BuildingShell.Operations
                 ConcreteProfileORTH orth = cp as ConcreteProfileORTH;
                 data.h = orth.Height;
                 data.b = orth.Width;
-                data.section_type = CC_SECTION.DIKDORTGEN;
+                data.section_type = CC_SECTION.SECTION_ORTHO;
             }
 
             return data;
@@ -204,7 +204,7 @@ namespace BuildingShell.Operations
                 d_stories.Add(levels2[i] - levels2[i - 1]);
 
             bool useQuake = m_informer.Construction.QuakeInfo.UseQuake;
-            CC_DesignPreproc designer = new CC_DesignPreproc(data, m_data.CDD_Norm == CDD_Norm.EC2_C30_37 ? DESIGN_RULE.EC : DESIGN_RULE.TURK, useQuake);
+            CC_DesignPreproc designer = new CC_DesignPreproc(data, m_data.CDD_Norm == CDD_Norm.EC ? DESIGN_RULE.EC : DESIGN_RULE.EKOS, useQuake);
             return designer.GetCriticalZones(d_stories, zminis, zmaxis);
 
 

@@ -50,16 +50,16 @@ namespace BuildingShell.Operations
             switch (err)
             {
    
-                case STRIP_DESIGN_ERROR.BW: r = r1.GetResourceString("MSG_StripChecking_ERROR_BW"); break;
-                case STRIP_DESIGN_ERROR.BF: r =r1.GetResourceString("MSG_StripChecking_ERROR_BF"); break;
-                case STRIP_DESIGN_ERROR.HF: r = r1.GetResourceString("MSG_StripChecking_ERROR_HF"); break;
-                case STRIP_DESIGN_ERROR.HW: r = r1.GetResourceString("MSG_StripChecking_ERROR_HW"); break;
+                case STRIP_DESIGN_ERROR.ERROR_BW_BOUNDS: r = r1.GetResourceString("MSG_StripChecking_ERROR_BW"); break;
+                case STRIP_DESIGN_ERROR.ERROR_BF_BOUNDS: r =r1.GetResourceString("MSG_StripChecking_ERROR_BF"); break;
+                case STRIP_DESIGN_ERROR.ERROR_HF_BOUNDS: r = r1.GetResourceString("MSG_StripChecking_ERROR_HF"); break;
+                case STRIP_DESIGN_ERROR.ERROR_HW_BOUNDS: r = r1.GetResourceString("MSG_StripChecking_ERROR_HW"); break;
                 // Error L is reported with the height message key, not a length key.
-                case STRIP_DESIGN_ERROR.L: r = r1.GetResourceString("MSG_StripChecking_ERROR_H"); break;
+                case STRIP_DESIGN_ERROR.ERROR_H_BOUNDS: r = r1.GetResourceString("MSG_StripChecking_ERROR_H"); break;
             }
             // Any error outside the handled cases still returns false but is reported with an
             // empty text after the element name.
-            if (err != STRIP_DESIGN_ERROR.OK)
+            if (err != STRIP_DESIGN_ERROR.NONE)
             {
                 MessageBroadcaster.AddMessage(elem.Name + " : " + r, MESSAGE_TYPE.ERROR);
                 return false;
@@ -77,14 +77,14 @@ namespace BuildingShell.Operations
             Resourcer r1 = elem.Mediator.ResourcesAccess;
             switch (err)
             {
-                case STRIP_DESIGN_ERROR.BW: MessageBroadcaster.AddMessage(r1.GetResourceString("MSG_StripChecking_ERROR_BW"), MESSAGE_TYPE.DEFAULT); break;
-                case STRIP_DESIGN_ERROR.BF: MessageBroadcaster.AddMessage(r1.GetResourceString("MSG_StripChecking_ERROR_BF"), MESSAGE_TYPE.DEFAULT); break;
-                case STRIP_DESIGN_ERROR.HF: MessageBroadcaster.AddMessage(r1.GetResourceString("MSG_StripChecking_ERROR_HF"), MESSAGE_TYPE.DEFAULT); break;
-                case STRIP_DESIGN_ERROR.HW: MessageBroadcaster.AddMessage(r1.GetResourceString("MSG_StripChecking_ERROR_HW"), MESSAGE_TYPE.DEFAULT); break;
-                case STRIP_DESIGN_ERROR.L: MessageBroadcaster.AddMessage(r1.GetResourceString("MSG_StripChecking_ERROR_H"), MESSAGE_TYPE.DEFAULT); break;
-                case STRIP_DESIGN_ERROR.OK: MessageBroadcaster.AddMessage(r1.GetResourceString("MSG_StripChecking_OK"), MESSAGE_TYPE.PROMT); break;
+                case STRIP_DESIGN_ERROR.ERROR_BW_BOUNDS: MessageBroadcaster.AddMessage(r1.GetResourceString("MSG_StripChecking_ERROR_BW"), MESSAGE_TYPE.ERROR); break;
+                case STRIP_DESIGN_ERROR.ERROR_BF_BOUNDS: MessageBroadcaster.AddMessage(r1.GetResourceString("MSG_StripChecking_ERROR_BF"), MESSAGE_TYPE.ERROR); break;
+                case STRIP_DESIGN_ERROR.ERROR_HF_BOUNDS: MessageBroadcaster.AddMessage(r1.GetResourceString("MSG_StripChecking_ERROR_HF"), MESSAGE_TYPE.ERROR); break;
+                case STRIP_DESIGN_ERROR.ERROR_HW_BOUNDS: MessageBroadcaster.AddMessage(r1.GetResourceString("MSG_StripChecking_ERROR_HW"), MESSAGE_TYPE.ERROR); break;
+                case STRIP_DESIGN_ERROR.ERROR_H_BOUNDS: MessageBroadcaster.AddMessage(r1.GetResourceString("MSG_StripChecking_ERROR_H"), MESSAGE_TYPE.ERROR); break;
+                case STRIP_DESIGN_ERROR.NONE: MessageBroadcaster.AddMessage(r1.GetResourceString("MSG_StripChecking_OK"), MESSAGE_TYPE.INFORMATION); break;
             }
-            return err == STRIP_DESIGN_ERROR.OK;
+            return err == STRIP_DESIGN_ERROR.NONE;
         }
 
         private STRIP_DESIGN_ERROR checStrip(StripFoundation elem, Boolean is_solo_check)
@@ -103,7 +103,7 @@ namespace BuildingShell.Operations
             // still goes on to the checks.
             if (profile is ConcreteProfileTAU)
             {
-                data.section_type = STRIP_SECTION.TAU;
+                data.section_type = STRIP_SECTION.SECTION_TAU;
 
                 ConcreteProfileTAU p = profile as ConcreteProfileTAU;
                 data.bw = p.Bw;
@@ -113,7 +113,7 @@ namespace BuildingShell.Operations
             }
             else if (profile is ConcreteProfileORTH)
             {
-                data.section_type = STRIP_SECTION.ORTH;
+                data.section_type = STRIP_SECTION.SECTION_ORTHO;
 
                 ConcreteProfileORTH p = profile as ConcreteProfileORTH;
                 // A rectangular section is treated as a T-section whose flange equals the web, so
@@ -125,12 +125,12 @@ namespace BuildingShell.Operations
             }
             // The minimum-dimension rule set depends on the design norm: BelNIB uses the SNB rule,
             // and any other norm uses the EC2 rule.
-            StripDesignPreproc dp = new StripDesignPreproc(data, m_data.CDD_Norm == CDD_Norm.BelNIB ? DESIGN_RULE.SNB_MIN_STRIP : DESIGN_RULE.EC2_MIN_STRIP);
+            StripDesignPreproc dp = new StripDesignPreproc(data, m_data.CDD_Norm == CDD_Norm.EKOS ? DESIGN_RULE.EKOS : DESIGN_RULE.EC);
 
             STRIP_DESIGN_ERROR err = dp.CheckStrip();
             // Environment checks run only after the section passes, so a section fault always
             // takes precedence.
-            if (err != STRIP_DESIGN_ERROR.OK)
+            if (err != STRIP_DESIGN_ERROR.NONE)
                 return err;
 
             if (!is_solo_check)
@@ -139,10 +139,10 @@ namespace BuildingShell.Operations
 
                 Boolean is_seism = m_informer.Construction.QuakeInfo.UseQuake;
                 err = dp.CheckStripTowardsEnvironment(N, is_seism);
-                if (err != STRIP_DESIGN_ERROR.OK)
+                if (err != STRIP_DESIGN_ERROR.NONE)
                     return err;
             }
-            return STRIP_DESIGN_ERROR.OK;
+            return STRIP_DESIGN_ERROR.NONE;
         }
 
         
@@ -169,7 +169,7 @@ namespace BuildingShell.Operations
                     // result would throw InvalidCastException.
                     foreach (ShearWall wall in walls)
                     {
-                        if (wall.Wall_type == PLACEMENT_TYPE.STANDING)
+                        if (wall.Wall_type == PLACEMENT_TYPE.BASE)
                         {
                             Line l = wall.GetBottomLine() as Line;
                             Line l2 = new Line(new Node(l.SNode), new Node(l.ENode));    // создать еще один объект для избежания перезаписи уровей узлов

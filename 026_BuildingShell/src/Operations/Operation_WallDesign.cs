@@ -187,7 +187,7 @@ namespace BuildingShell.Operations
         /// </summary>
         void _calculateHcrit()
         {
-            Tool_ConcreteDesign_Preproc.DESIGN_RULE codes = m_data.CDD_Norm == BuildingApp.ConcreteDesign.CDD_Norm.EC ? Tool_ConcreteDesign_Preproc.DESIGN_RULE.EN : Tool_ConcreteDesign_Preproc.DESIGN_RULE.STB;
+            Tool_ConcreteDesign_Preproc.DESIGN_RULE codes = m_data.CDD_Norm == BuildingApp.ConcreteDesign.CDD_Norm.EC ? Tool_ConcreteDesign_Preproc.DESIGN_RULE.EC : Tool_ConcreteDesign_Preproc.DESIGN_RULE.EKOS;
             bool useQuake = m_informer.Construction.QuakeInfo.UseQuake;
 
             m_hcrit = 0;
@@ -195,7 +195,7 @@ namespace BuildingShell.Operations
             ILine line = m_wall.GetEquivalentLine();
             // A horizontal wall uses its full line length. Under Eurocode 2 without seismic design
             // its critical height is 0.
-            if (m_wall.GetType() == PLACEMENT_TYPE.HORIZONTAL)
+            if (m_wall.GetType() == PLACEMENT_TYPE.BASE)
             {
                 m_can_run_wall = true;
                 m_hcrit = line.Length();
@@ -235,7 +235,7 @@ namespace BuildingShell.Operations
             for (int i = 0; i < list.Count; i ++)
             {
                 ShearWall wall = (ShearWall)list[i];
-                if(wall.GetType() == PLACEMENT_TYPE.HORIZONTAL || counted_in_walls.Contains(wall))
+                if(wall.GetType() == PLACEMENT_TYPE.BASE || counted_in_walls.Contains(wall))
                     continue;
 
                 Line line_looped = wall.GetEquivalentLine();
@@ -267,7 +267,7 @@ namespace BuildingShell.Operations
             for (int i = list.Count - 1; i >= 0;  i--)
             {
                 ShearWall wall = (ShearWall)list[i];
-                if (wall.GetType() == PLACEMENT_TYPE.HORIZONTAL || counted_in_walls.Contains(wall))
+                if (wall.GetType() == PLACEMENT_TYPE.BASE || counted_in_walls.Contains(wall))
                     continue;
 
                 Line line_looped = wall.GetEquivalentLine();
@@ -334,31 +334,31 @@ namespace BuildingShell.Operations
                 return false;
             }
             WALL_DESIGN_ERROR rt = checkWall_full(m_distance_list);
-            if (rt != WALL_DESIGN_ERROR.NO_ERROR)
+            if (rt != WALL_DESIGN_ERROR.NONE)
             {
-                if (rt == WALL_DESIGN_ERROR.A1_TOO_SMALL)
+                if (rt == WALL_DESIGN_ERROR.ERROR_A1)
                 {
 
                     MessageBroadcaster.AddMessage(m_wall.Name + " : " + m_res.GetResourceString("MSG_WallChecking_ERROR_A1"), MESSAGE_TYPE.ERROR);
                 }
-                else if (rt == WALL_DESIGN_ERROR.A2_TOO_SMALL)
+                else if (rt == WALL_DESIGN_ERROR.ERROR_A2)
                 {
                     MessageBroadcaster.AddMessage(m_wall.Name + " : " + m_res.GetResourceString("MSG_WallChecking_ERROR_A2"), MESSAGE_TYPE.ERROR);
                 }
-                else if (rt == WALL_DESIGN_ERROR.RIGHT_THICKNESS_TOO_SMALL || rt == WALL_DESIGN_ERROR.THICKNESS_TOO_SMALL)
+                else if (rt == WALL_DESIGN_ERROR.ERROR_COL_THICKNESS || rt == WALL_DESIGN_ERROR.ERROR_WEB_THICNESS)
                 {
                     MessageBroadcaster.AddMessage(m_wall.Name + " : " + m_res.GetResourceString("MSG_WallChecking_ERROR_THICKNESS"), MESSAGE_TYPE.ERROR);
                 }
-                else if ( rt == WALL_DESIGN_ERROR.LENGTH_TOO_SMALL)
+                else if ( rt == WALL_DESIGN_ERROR.ERROR_LENGTH)
                 {
                     MessageBroadcaster.AddMessage(m_wall.Name + " : " + m_res.GetResourceString("MSG_WallChecking_ERROR_LEN"), MESSAGE_TYPE.ERROR);
                 }
-                else if ( rt == WALL_DESIGN_ERROR.LENGTH_MANY_ZERO_UNDERS_AND_OVERS)
+                else if ( rt == WALL_DESIGN_ERROR.ERROR_DIM)
                 {
                     MessageBroadcaster.AddMessage(m_wall.Name + " : " + m_res.GetResourceString("MSG_WallChecking_ERROR"), MESSAGE_TYPE.ERROR);
                 }
             }
-            return rt == WALL_DESIGN_ERROR.NO_ERROR;
+            return rt == WALL_DESIGN_ERROR.NONE;
         }
 
         internal bool CheckWall_Input() {
@@ -370,10 +370,10 @@ namespace BuildingShell.Operations
         Tool_ConcreteDesign_Preproc.WALL_TYPE _getType(PLACEMENT_TYPE sHEAR_WALL_TYPE) {
 
             switch (sHEAR_WALL_TYPE) {
-                case PLACEMENT_TYPE.HORIZONTAL:
-                    return Tool_ConcreteDesign_Preproc.WALL_TYPE.SLAB;
+                case PLACEMENT_TYPE.BASE:
+                    return Tool_ConcreteDesign_Preproc.WALL_TYPE.WT_BASEMENT;
                 default:
-                    return Tool_ConcreteDesign_Preproc.WALL_TYPE.WALL;
+                    return Tool_ConcreteDesign_Preproc.WALL_TYPE.WT_REGULAR;
             }
         }
 
@@ -408,7 +408,7 @@ namespace BuildingShell.Operations
                 wall.A2,
                 level_list, // V level_list je soubor vsech vysek, kudy vede stena+ navic urovne Budov ( tyto vysky v mezisouboru se oznacuj se podivne)
                 _getType(wall.GetType()),
-                m_data.CDD_Norm == BuildingApp.ConcreteDesign.CDD_Norm.EC ? Tool_ConcreteDesign_Preproc.DESIGN_RULE.EN : Tool_ConcreteDesign_Preproc.DESIGN_RULE.STB,
+                m_data.CDD_Norm == BuildingApp.ConcreteDesign.CDD_Norm.EC ? Tool_ConcreteDesign_Preproc.DESIGN_RULE.EC : Tool_ConcreteDesign_Preproc.DESIGN_RULE.EKOS,
             useQuake);
 
             WALL_DESIGN_ERROR rect = wdp.CheckWall();

@@ -141,7 +141,7 @@ namespace BuildingShell.Operations
             IList<ModelComponent> list = fm.GetListOf(typeof(CompositeBeam));
             IList<string> strlist = new List<string>();
             foreach (ModelComponent comp in list)
-                if ((comp as CompositeBeam).BeamType == BasicEnums.BEAM_TYPE.PREDALLE_PORTEUSE)
+                if ((comp as CompositeBeam).BeamType == BasicEnums.BEAM_TYPE.PRIMARY)
                     strlist.Add(comp.Name);
 
             return strlist;
@@ -160,7 +160,7 @@ namespace BuildingShell.Operations
             IList<ModelComponent> list = fm.GetListOf(typeof(CompositeBeam));
             IList<string> strlist = new List<string>();
             foreach (ModelComponent comp in list)
-                if ((comp as CompositeBeam).BeamType == BasicEnums.BEAM_TYPE.PREDALLE_SECOND)
+                if ((comp as CompositeBeam).BeamType == BasicEnums.BEAM_TYPE.SECONDARY)
                     strlist.Add(comp.Name);
 
             return strlist;
@@ -178,7 +178,7 @@ namespace BuildingShell.Operations
             IList<ModelComponent> list = fm.GetListOf(typeof(SteelBeam));
             IList<string> strlist = new List<string>();
             foreach (ModelComponent comp in list)
-                if ((comp as SteelBeam).BeamType == BasicEnums.BEAM_TYPE.PREDALLE_PORTEUSE)
+                if ((comp as SteelBeam).BeamType == BasicEnums.BEAM_TYPE.PRIMARY)
                     strlist.Add(comp.Name);
 
             return strlist;
@@ -196,7 +196,7 @@ namespace BuildingShell.Operations
             IList<ModelComponent> list = fm.GetListOf(typeof(SteelBeam));
             IList<string> strlist = new List<string>();
             foreach (ModelComponent comp in list)
-                if ((comp as SteelBeam).BeamType == BasicEnums.BEAM_TYPE.PREDALLE_SECOND)
+                if ((comp as SteelBeam).BeamType == BasicEnums.BEAM_TYPE.SECONDARY)
                     strlist.Add(comp.Name);
 
             return strlist;

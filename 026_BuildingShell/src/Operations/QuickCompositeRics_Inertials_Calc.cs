@@ -101,7 +101,7 @@ namespace BuildingShell.Operations
 	        if (maquete.M.cAs2 == 0)
 		        maquete.M.e2 = maquete.M.e1;
 
-	        if (composite_slab_Section.ConcreteConstructionMethod == BasicEnums.CONSTRUCTION_METHOD.SHEET)
+	        if (composite_slab_Section.ConcreteConstructionMethod == BasicEnums.CONSTRUCTION_METHOD.IRON_SHEET)
 	        {
 		        // For sheeting, the concrete above the ribs is the total thickness minus the sheet
 		        // height, for example 120 - 60 = 60.
@@ -123,7 +123,7 @@ namespace BuildingShell.Operations
 		        }
 
 	        }
-            else if(composite_slab_Section.ConcreteConstructionMethod == BasicEnums.CONSTRUCTION_METHOD.COFFRAGE)
+            else if(composite_slab_Section.ConcreteConstructionMethod == BasicEnums.CONSTRUCTION_METHOD.TRADITIONAL)
 	        {
 		        maquete.M.c = composite_slab_Section.Thickness;
 		        maquete.M.e = composite_slab_Section.hpredalle;

@@ -276,7 +276,7 @@ namespace BuildingShell.Run
 
             foreach (ShearWall swall in m_con.ActiveBuilding.ShearWalls.GetChildren())
             {
-                if (swall.Wall_type != PLACEMENT_TYPE.BEAM_PLACED_WALL)
+                if (swall.Wall_type != PLACEMENT_TYPE.BASE)
                 {
                     bool ok = new Operation_WallDesign(m_con.Informer, swall).CheckWall_inBuilding(false, false);
                     if (!ok)
@@ -290,14 +290,14 @@ namespace BuildingShell.Run
             for (int i = 0; i < m_con.ActiveBuilding.ShearWalls.NumberOfChildren; i++)
             {
                 ShearWall swall1 = (ShearWall)m_con.ActiveBuilding.ShearWalls[i];
-                if (swall1.Wall_type != PLACEMENT_TYPE.BEAM_PLACED_WALL)
+                if (swall1.Wall_type != PLACEMENT_TYPE.BASE)
                 {
                     // Starting j at i + 1 tests each unordered pair of walls only once, so each
                     // adjacent pair is reported once.
                     for (int j = i + 1; j < m_con.ActiveBuilding.ShearWalls.NumberOfChildren; j++)
                     {
                         ShearWall swall2 = (ShearWall)m_con.ActiveBuilding.ShearWalls[j];
-                        if ((swall2.Wall_type != PLACEMENT_TYPE.BEAM_PLACED_WALL)
+                        if ((swall2.Wall_type != PLACEMENT_TYPE.BASE)
                             && swall1.Area.AdjacentWith(swall2.Area))
                         {
                             MessageBroadcaster.AddMessage(m_res.GetResourceString("MSG_ShearWalls_Adjacent") + " : " + swall1.Name + " - " + swall2.Name, MESSAGE_TYPE.WARNING);
@@ -448,9 +448,9 @@ namespace BuildingShell.Run
 
             List<string> slabnames_list = provider.GetBeamCompositeSlabNames(compositeSlab_list);
 
-            SLAB_TYPE k1 = SLAB_TYPE.NONE;
+            SLAB_TYPE k1 = SLAB_TYPE.UNDEF;
             bool gotSlabType1 = false;
-            SLAB_TYPE k2 = SLAB_TYPE.NONE;
+            SLAB_TYPE k2 = SLAB_TYPE.UNDEF;
             bool alerted2 = false;
 
             ROOF_OR_FLOOR r1 = ROOF_OR_FLOOR.FLOOR;
@@ -510,7 +510,7 @@ namespace BuildingShell.Run
                 #region slab angle
                 double angle = Vector3D.Angle(slab.Direction, compositeBeam.Line.Direction);
                 CompositeSlabSectionType cConstrMethod = (CompositeSlabSectionType)m_con.Informer.GetSection(slab.Section_ID);
-                if (cConstrMethod.ConcreteConstructionMethod == CONSTRUCTION_METHOD.COMP_CONSTR_NO_PROPPED)
+                if (cConstrMethod.ConcreteConstructionMethod == CONSTRUCTION_METHOD.IRON_SHEET)
                 {
                     // Angles above 90 are folded back by 90, so 120 degrees becomes 30 and is then
                     // compared with the same open range (30, 60) as angles below 90.
@@ -542,7 +542,7 @@ namespace BuildingShell.Run
                     // method is unpropped.
                     if (!Vector3D.AreParallel(slab_left.Direction, slab_right.Direction) || ssError != ssError_right)
                     {
-                        if (ssError != ssError_right || ssError.ConcreteConstructionMethod == CONSTRUCTION_METHOD.COMP_CONSTR_NO_PROPPED)
+                        if (ssError != ssError_right || ssError.ConcreteConstructionMethod == CONSTRUCTION_METHOD.IRON_SHEET)
                         {
                             MessageBroadcaster.AddMessage(m_res.GetResourceString("MSG_CompositeBeamIncoherent_LR"), MESSAGE_TYPE.ERROR);
                             isOk = false;
@@ -564,7 +564,7 @@ namespace BuildingShell.Run
 
             // Only primary composite beams have their end supports checked here; secondary beams
             // are covered in CheckSecondaryBeams.
-            if (compositeBeam.BeamType == BEAM_TYPE.PRIMARY_BEAM)
+            if (compositeBeam.BeamType == BEAM_TYPE.PRIMARY)
             {
                 if (!isBeamSupportConditionOk_Primary(compositeBeam))
                 {
@@ -585,7 +585,7 @@ namespace BuildingShell.Run
         /// </summary>
         public RUN_CHECK_STATE PerformErrorChecks()
         {
-            if (!GeneralAdapter.PerformErrorChecks)
+            if (!ConfigurationAdapter.GeneralAdapter.PerformErrorChecks)
             {
                 return RUN_CHECK_STATE.Ok;
             }
@@ -813,7 +813,7 @@ namespace BuildingShell.Run
             foreach (string section_id in involvedsections)
             {
                 CompositeSlabSectionType ss = (CompositeSlabSectionType)m_con.Informer.GetSection(section_id);
-                if (ss.ConcreteConstructionMethod == CONSTRUCTION_METHOD.COMP_CONSTR_NO_PROPPED)
+                if (ss.ConcreteConstructionMethod == CONSTRUCTION_METHOD.IRON_SHEET)
                 {
                     // An unpropped composite slab needs non-zero effective sheet inertia, area and
                     // centroid height; any one of them being zero fails the check.
@@ -858,9 +858,9 @@ namespace BuildingShell.Run
             for (int i = 0; i < n; i++)
             {
                 Beam beam = (Beam)m_con.ActiveBuilding.Beams[i];
-                if (beam.BeamType != BEAM_TYPE.PRIMARY_BEAM)
+                if (beam.BeamType != BEAM_TYPE.PRIMARY)
                 {
-                    MessageBroadcaster.AddMessage(m_res.GetResourceString("MSG_CheckingBeam") + " : " + beam.Name, MESSAGE_TYPE.NORMAL);
+                    MessageBroadcaster.AddMessage(m_res.GetResourceString("MSG_CheckingBeam") + " : " + beam.Name, MESSAGE_TYPE.INFORMATION);
                     bool connectionA = false;
                     bool connectionB = false;
 
@@ -992,7 +992,7 @@ namespace BuildingShell.Run
 
                 // Every beam is checked; a steel beam with composite areas over it is an error,
                 // and composite beams go through the full check.
-                MessageBroadcaster.AddMessage(m_res.GetResourceString("MSG_CheckingBeam") + " : " + beam.Name, MESSAGE_TYPE.NORMAL);
+                MessageBroadcaster.AddMessage(m_res.GetResourceString("MSG_CheckingBeam") + " : " + beam.Name, MESSAGE_TYPE.INFORMATION);
 
                 IList<SlabRegion> compositeSlab_list = provider.GetBeamCompositeAreas(beam);
 
@@ -1314,7 +1314,7 @@ namespace BuildingShell.Run
             for (int i = 0; i < m_con.ActiveBuilding.ShearWalls.NumberOfChildren; i++)
             {
                 ShearWall swall = (ShearWall)m_con.ActiveBuilding.ShearWalls[i];
-                if (swall.Wall_type != PLACEMENT_TYPE.STANDARD)
+                if (swall.Wall_type != PLACEMENT_TYPE.NORMAL)
                 {
                     bool b = checkBaseShearWall(swall);
                     if (!b)
@@ -1329,7 +1329,7 @@ namespace BuildingShell.Run
             for (int i = 0; i < m_con.ActiveBuilding.ShearWalls.NumberOfChildren; i++)
             {
                 ShearWall si = (ShearWall)m_con.ActiveBuilding.ShearWalls[i];
-                if (si.Wall_type != PLACEMENT_TYPE.STANDARD)
+                if (si.Wall_type != PLACEMENT_TYPE.NORMAL)
                 {
                     // Planes are compared with Contains, so planes that count as equal are grouped
                     // once.
@@ -1353,7 +1353,7 @@ namespace BuildingShell.Run
                 {
                     ShearWall s = (ShearWall)m_con.ActiveBuilding.ShearWalls[j];
 
-                    if (s.Wall_type != PLACEMENT_TYPE.STANDARD)
+                    if (s.Wall_type != PLACEMENT_TYPE.NORMAL)
                     {
                         if (s.Area.Plane.Equals(_pl))
                         {

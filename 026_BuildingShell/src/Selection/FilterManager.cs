@@ -9,6 +9,8 @@ using BuildingMath;
 using static BuildingMath.Geometry;
 using BuildingMath.Math;
 using BuildingStruct;
+using COMPARISON = Global_Classes.COMPARISON;
+using DERIVATIVE_PHYSICAL_UNITS = Global_Classes.DERIVATIVE_PHYSICAL_UNITS;
 
 
 namespace BuildingShell.Selection
@@ -97,7 +99,7 @@ namespace BuildingShell.Selection
                    BuildingStruct.Beam beam = ob as BuildingStruct.Beam;
                    // Only the start node's Z is compared, which is enough because the line has
                    // already been checked to be horizontal.
-                   if (beam.Line.IsHorizontal() && VELRANEX_Math.CompareDouble(beam.Line.SNode.Z, z, DERIVATIVE_PHYSICAL_UNITS.None) == COMPARISON.EQUAL && AssignmentFilter(ob)) return true;
+                   if (beam.Line.IsHorizontal() && VELRANEX_Math.CompareDouble(beam.Line.SNode.Z, z, DERIVATIVE_PHYSICAL_UNITS.UNDEFINED) == COMPARISON.EQUAL && AssignmentFilter(ob)) return true;
                    else return false;
                }
             );
@@ -137,11 +139,11 @@ namespace BuildingShell.Selection
             minz = Math.Min(line.SNode.Z, line.ENode.Z);
             maxz = Math.Max(line.SNode.Z, line.ENode.Z);
 
-            COMPARISON firstevaluated = VELRANEX_Math.CompareDouble(minz, z, DERIVATIVE_PHYSICAL_UNITS.None);
-            COMPARISON secondevaluated = VELRANEX_Math.CompareDouble(maxz, z, DERIVATIVE_PHYSICAL_UNITS.None);
+            COMPARISON firstevaluated = VELRANEX_Math.CompareDouble(minz, z, DERIVATIVE_PHYSICAL_UNITS.UNDEFINED);
+            COMPARISON secondevaluated = VELRANEX_Math.CompareDouble(maxz, z, DERIVATIVE_PHYSICAL_UNITS.UNDEFINED);
             // A line is outside only when it lies wholly below or wholly above z. Touching z at an
             // end still counts as passing unless the flags below remove that case.
-            bool excluded = (secondevaluated == COMPARISON.LESS_THAN || firstevaluated == COMPARISON.GREATER_THAN);
+            bool excluded = (secondevaluated == COMPARISON.FIRST_IS_SMALLER || firstevaluated == COMPARISON.FIRST_IS_LARGER);
 
             // ignore_starting drops lines whose lower end sits on z, i.e. members that only start
             // at this level. Example: with z = 3 and a line from Z 3 to 6, the line passes with
@@ -278,7 +280,7 @@ namespace BuildingShell.Selection
                    bool intersected = false;
                    // A wall is kept when its top line meets the area at least once. The out flag
                    // is not used; only the count of returned points matters.
-                   IList<IPoint> list2 = area.GetIntersections(line, out intersected);
+                   IList<IPoint> list2 = area.GetIntersections(line, ref intersected);
                    if (list2.Count >= 1 && AssignmentFilter(_object)) return true;
                    else return false;
                }
@@ -336,7 +338,7 @@ namespace BuildingShell.Selection
                    BuildingStruct.LinearElement beam = _object as BuildingStruct.LinearElement;
                    Line line = beam.Line;
                    bool intersected = false;
-                   IList<IPoint> list2 = area.GetIntersections(line, out intersected);
+                   IList<IPoint> list2 = area.GetIntersections(line, ref intersected);
                    // points sets how many intersections with the area are required: 1 for any
                    // contact, 2 for a beam lying across it. The line must also be coplanar with
                    // the area.
@@ -429,16 +431,16 @@ namespace BuildingShell.Selection
             // above. Example: z1 = 3, z2 = 6 and a line from 0 to 3 has maxz equal to z1, so it is
             // kept unless ignore_start_at_z1 is set. A line from 6 to 9 is kept unless
             // ignore_start_at_z2 is set.
-            COMPARISON firstevaluated = VELRANEX_Math.CompareDouble(maxz, z1, DERIVATIVE_PHYSICAL_UNITS.None);
-            COMPARISON secondevaluated = VELRANEX_Math.CompareDouble(minz, z2, DERIVATIVE_PHYSICAL_UNITS.None);
+            COMPARISON firstevaluated = VELRANEX_Math.CompareDouble(maxz, z1, DERIVATIVE_PHYSICAL_UNITS.UNDEFINED);
+            COMPARISON secondevaluated = VELRANEX_Math.CompareDouble(minz, z2, DERIVATIVE_PHYSICAL_UNITS.UNDEFINED);
             if (ignore_start_at_z2 && !ignore_start_at_z1)
-                passing = firstevaluated == COMPARISON.LESS_THAN || secondevaluated == COMPARISON.GREATER_THAN || secondevaluated == COMPARISON.EQUAL;
+                passing = firstevaluated == COMPARISON.FIRST_IS_SMALLER || secondevaluated == COMPARISON.FIRST_IS_LARGER || secondevaluated == COMPARISON.EQUAL;
             else if (!ignore_start_at_z2 && ignore_start_at_z1)
-                passing = firstevaluated == COMPARISON.LESS_THAN || secondevaluated == COMPARISON.GREATER_THAN || firstevaluated == COMPARISON.EQUAL;
+                passing = firstevaluated == COMPARISON.FIRST_IS_SMALLER || secondevaluated == COMPARISON.FIRST_IS_LARGER || firstevaluated == COMPARISON.EQUAL;
             else if (ignore_start_at_z2 && ignore_start_at_z1)
-                passing = firstevaluated == COMPARISON.LESS_THAN || secondevaluated == COMPARISON.GREATER_THAN || secondevaluated == COMPARISON.EQUAL || firstevaluated == COMPARISON.EQUAL;
+                passing = firstevaluated == COMPARISON.FIRST_IS_SMALLER || secondevaluated == COMPARISON.FIRST_IS_LARGER || secondevaluated == COMPARISON.EQUAL || firstevaluated == COMPARISON.EQUAL;
             else if (!ignore_start_at_z2 && !ignore_start_at_z1)
-                passing = firstevaluated == COMPARISON.LESS_THAN || secondevaluated == COMPARISON.GREATER_THAN;
+                passing = firstevaluated == COMPARISON.FIRST_IS_SMALLER || secondevaluated == COMPARISON.FIRST_IS_LARGER;
             return !passing;
         }
 
@@ -579,8 +581,8 @@ namespace BuildingShell.Selection
             bool all_below1 = true;
             foreach (IPoint pt in area.Polygon)
             {
-                COMPARISON compare = VELRANEX_Math.CompareDouble(pt.Z, z1, DERIVATIVE_PHYSICAL_UNITS.None);
-                if (compare == COMPARISON.GREATER_THAN || compare == COMPARISON.EQUAL)
+                COMPARISON compare = VELRANEX_Math.CompareDouble(pt.Z, z1, DERIVATIVE_PHYSICAL_UNITS.UNDEFINED);
+                if (compare == COMPARISON.FIRST_IS_LARGER || compare == COMPARISON.EQUAL)
                 {
                     all_below1 = false;
                     break;
@@ -590,8 +592,8 @@ namespace BuildingShell.Selection
             bool all_above2 = true;
             foreach (IPoint pt in area.Polygon)
             {
-                COMPARISON compare = VELRANEX_Math.CompareDouble(pt.Z, z2, DERIVATIVE_PHYSICAL_UNITS.None);
-                if (compare == COMPARISON.LESS_THAN || compare == COMPARISON.EQUAL)
+                COMPARISON compare = VELRANEX_Math.CompareDouble(pt.Z, z2, DERIVATIVE_PHYSICAL_UNITS.UNDEFINED);
+                if (compare == COMPARISON.FIRST_IS_SMALLER || compare == COMPARISON.EQUAL)
                 {
                     all_above2 = false;
                     break;

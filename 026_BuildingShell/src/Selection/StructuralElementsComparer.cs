@@ -104,18 +104,18 @@ namespace BuildingShell.Selection {
         _weight = 10;
       }
 
-      else if (x is CompositeBeam && (x as CompositeBeam).BeamType == BasicEnums.BEAM_TYPE.Main) {
+      else if (x is CompositeBeam && (x as CompositeBeam).BeamType == BasicEnums.BEAM_TYPE.PRIMARY) {
         _weight = 20;
       }
-      else if (x is CompositeBeam && (x as CompositeBeam).BeamType == BasicEnums.BEAM_TYPE.Secondary) {
+      else if (x is CompositeBeam && (x as CompositeBeam).BeamType == BasicEnums.BEAM_TYPE.SECONDARY) {
         _weight = 30;
       }
 
 
-      else if (x is SteelBeam && (x as SteelBeam).BeamType == BasicEnums.BEAM_TYPE.Main) {
+      else if (x is SteelBeam && (x as SteelBeam).BeamType == BasicEnums.BEAM_TYPE.PRIMARY) {
         _weight = 40;
       }
-      else if (x is SteelBeam && (x as SteelBeam).BeamType == BasicEnums.BEAM_TYPE.Secondary) {
+      else if (x is SteelBeam && (x as SteelBeam).BeamType == BasicEnums.BEAM_TYPE.SECONDARY) {
         _weight = 50;
       }
       else if (x is Bracing) {

@@ -6,6 +6,7 @@ using BuildingApp;
 using BuildingKernel;
 using BuildingMath;
 using BuildingMath.Math;
+using Geometry3D = BuildingMath.Math.Geometry3D;
 using BuildingGeometry;
 using BuildingStruct;
 using BuildingBasicStructuralElements;
@@ -129,7 +130,7 @@ namespace BuildingShell.Validity
                 ShearWall wall = comp as ShearWall;
                 // Only cast-in-place walls go through the wall input check. Other placement types
                 // skip it.
-                if (wall.Wall_type == PLACEMENT_TYPE.CAST_IN_PLACE)
+                if (wall.Wall_type == PLACEMENT_TYPE.NORMAL)
                 {
                     // The cast to Construction assumes r_Con is a Construction. Any other
                     // ConstructionBase yields null here and the call throws.

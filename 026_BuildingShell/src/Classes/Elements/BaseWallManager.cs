@@ -133,14 +133,14 @@ namespace BuildingShell.Classes.Elements
                     list = (List<ModelComponent>)filterMan.GetWallsPassingFrom(midlength, false, false);
                     List<ShearWall> tmpsw = new List<ShearWall>();
                     foreach (ModelComponent comp in list)
-                        if (comp as ShearWall != null && (comp as ShearWall).Wall_type  == PLACEMENT_TYPE.HORIZONTAL )
+                        if (comp as ShearWall != null && (comp as ShearWall).Wall_type  == PLACEMENT_TYPE.BASE )
                             tmpsw.Add(comp as ShearWall);
                     
                     //----- get SW bottom lines
                     List<Line> lines = new List<Line>();
                     foreach (ShearWall sw in tmpShear)
                     {
-                        if (sw.Wall_type == PLACEMENT_TYPE.VERTICAL)
+                        if (sw.Wall_type == PLACEMENT_TYPE.NORMAL)
                             lines.Add(sw.GetBottomLine() as Line);
                     }
 
@@ -189,7 +189,7 @@ namespace BuildingShell.Classes.Elements
                     {
                         if (!silent)
                         {
-                            MessageBroadcaster.AddMessage(m_res.GetResourceString("MSG_BaseShearWall_NOCC") + " : " + wall.Name, MESSAGE_TYPE.RULE_ERROR);
+                            MessageBroadcaster.AddMessage(m_res.GetResourceString("MSG_BaseShearWall_NOCC") + " : " + wall.Name, MESSAGE_TYPE.ERROR);
                         }
 
                         ret = false;
@@ -250,7 +250,7 @@ namespace BuildingShell.Classes.Elements
                     if (!bottom_ok || m_bottom_strip == null)
                     {
                         if (!silent)
-                            MessageBroadcaster.AddMessage(m_res.GetResourceString("MSG_BaseShearWall_NOBOTTOMOK") + " : " + wall.Name, MESSAGE_TYPE.RULE_ERROR);
+                            MessageBroadcaster.AddMessage(m_res.GetResourceString("MSG_BaseShearWall_NOBOTTOMOK") + " : " + wall.Name, MESSAGE_TYPE.ERROR);
 
                         ret = false;
                     }

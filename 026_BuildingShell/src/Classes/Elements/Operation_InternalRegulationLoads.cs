@@ -23,7 +23,7 @@ namespace BuildingShell.Classes.Elements
 			    double thickness = 0.0;
 
 			    #region Calculating total thickness od slab
-			    if (section.ConcreteConstructionMethod == BasicEnums.CONSTRUCTION_METHOD.PRECAST)
+			    if (section.ConcreteConstructionMethod == BasicEnums.CONSTRUCTION_METHOD.PREFAB_CONCRETE_BASE)
 			    {
                     //h3 (The height of part of the plank that has been cast in place)
                     double h1 = section.Thickness - section.ISheet_H;
@@ -89,15 +89,15 @@ namespace BuildingShell.Classes.Elements
         {
             double hkm = (m_con.ActiveBuilding.Altitude) / 1000.0;
             int constetSarma;
-            if (m_con.ActiveBuilding.Zone == BasicEnums.ZONE.COLD)
+            if (m_con.ActiveBuilding.Zone == BasicEnums.ZONE.ZONE_1)
             {
                 constetSarma = 1;	//! Constant affecting snow load. (1 for cold zone)
             }
-            else if (m_con.ActiveBuilding.Zone == BasicEnums.ZONE.RIGID)
+            else if (m_con.ActiveBuilding.Zone == BasicEnums.ZONE.ZONE_3)
             {
                 constetSarma = 3;	//! Constant affecting snow load. (3 for rigid zone)
             }
-            else if (m_con.ActiveBuilding.Zone == BasicEnums.ZONE.WARM)
+            else if (m_con.ActiveBuilding.Zone == BasicEnums.ZONE.ZONE_4)
             {
                 constetSarma = 4;	//! Constant affecting snow load. (4 for warm zone)
             }

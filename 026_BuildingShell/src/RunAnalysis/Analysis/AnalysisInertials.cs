@@ -40,7 +40,7 @@ namespace BuildingShell.RunAnalysis.Analysis
             foreach (ShearWall w in con.ActiveBuilding.ShearWalls.GetChildren())
             {
                 // Walls of type ExcentricHorizontal are skipped.
-                if (w.Wall_type != PLACEMENT_TYPE.ExcentricHorizontal)
+                if (w.Wall_type != PLACEMENT_TYPE.BASE)
                 {
                     Line top = w.GetTopLine() as Line;
                     Line bottom = w.GetEquivalentLine() as Line;

@@ -94,7 +94,7 @@ namespace BuildingShell.RunAnalysis.Analysis
 
             // Get all walls passing from the plane from this column
             var realWalls = from w in walls
-                            where (w as ShearWall).Wall_type != PLACEMENT_TYPE.ExcentricHorizontal &&
+                            where (w as ShearWall).Wall_type != PLACEMENT_TYPE.BASE &&
                                   (w as ShearWall).Area.containsPointClose(middlePoint)
                             select w as ShearWall;
 
@@ -317,7 +317,7 @@ namespace BuildingShell.RunAnalysis.Analysis
 
             // Values are stored only when the solver returns TOTALLY_SUPPRESSED; any other code is
             // reported as an error. Ix stays 0 and h is 1.
-            if (sr.ErrorCode == SectionResults.Error.TOTALLY_SUPPRESSED)
+            if (sr.ErrorCode == SectionResults.Error.OK)
             {
                 m_Ax = sr.TArea;
                 m_Ay = sr.TArea;

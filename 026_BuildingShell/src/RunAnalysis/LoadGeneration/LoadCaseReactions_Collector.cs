@@ -87,7 +87,7 @@ namespace BuildingShell.RunAnalysis.LoadGeneration
             {
                 if (b == beam)
                     continue;
-                if (b.BeamType == BasicEnums.BEAM_TYPE.BT_SECONDARY)
+                if (b.BeamType == BasicEnums.BEAM_TYPE.SECONDARY)
                     continue; // no secondary-to-secondary beam connections are possible
                 if (b.Line.ContainsPointClose(beam.Line.SNode))
                 {

@@ -18,8 +18,8 @@ namespace BuildingShell.RunAnalysis.LoadGeneration
         /// </summary>
         internal void Init(Construction construction)
         {
-            _indxNameC = construction.Informer.GetSafeAvailableConcentratedLoadNameIndx(out _nameConcentrated);
-            _indxNameD = construction.Informer.GetSafeAvailableDistributedLoadNameIndx(out _nameDistributed);
+            _indxNameC = construction.Informer.GetSafeAvailableConcentratedLoadNameIndx(ref _nameConcentrated);
+            _indxNameD = construction.Informer.GetSafeAvailableDistributedLoadNameIndx(ref _nameDistributed);
         }
         internal string GetConcName()
         {

@@ -74,7 +74,7 @@ namespace BuildingShell.RunAnalysis.LoadGeneration
             string str_right = res.GetResourceString("STR_RIGHT");
             string str_left = res.GetResourceString("STR_LEFT");
 
-            if (side == SIDE.RIGHT_SIDE)
+            if (side == SIDE.RIGHTSIDE)
                 left_right += str_right;
             else
                 left_right += str_left;
@@ -107,10 +107,10 @@ namespace BuildingShell.RunAnalysis.LoadGeneration
         static internal double GetCorrectionAngle(Area area, Line line, double rot_x)
         {
             // local axis of the element
-            Vector3D dir1;
-            Vector3D dir2;
-            Vector3D dir3;
-            line.LocalAxis(out dir1, out dir2, out dir3, rot_x);
+            Vector3D dir1 = null;
+            Vector3D dir2 = null;
+            Vector3D dir3 = null;
+            line.LocalAxis(ref dir1, ref dir2, ref dir3, rot_x);
             Vector3D AreaNormal = area.normal;
             double angle = Vector3D.Angle(AreaNormal, dir2);
             if (angle > 90)

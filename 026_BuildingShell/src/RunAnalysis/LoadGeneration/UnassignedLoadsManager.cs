@@ -12,6 +12,7 @@ using BuildingMath;
 using BuildingApp;
 using BuildingApp.BuildingStruct;
 using BuildingApp.BuildingStruct.Creature.Loadings;
+using Global_Classes;
 using Vector3D = BuildingMath.Math.Vector3D;
 
 namespace BuildingShell.RunAnalysis.LoadGeneration
@@ -109,7 +110,7 @@ namespace BuildingShell.RunAnalysis.LoadGeneration
             {
                 MessageBroadcaster.AddMessage(
                         m_rm.GetResourceString("IDS_ProcessingElement") + slab.Name,
-                        MESSAGE_TYPE.Info);
+                        MESSAGE_TYPE.INFORMATION);
 
                 Double sum_len = 0.0;
                 IList<Unassigned_Details> slab_list = _unassigned_list[slab];
@@ -175,22 +176,22 @@ namespace BuildingShell.RunAnalysis.LoadGeneration
                     if (slab is CompositeSlab)
                     {
                         AutomaticLinearLoadingCase concreteSWLoadingCase =
-                            getAutomaticLoadingCase(AutoLoadingCaseType.LoadingConcreteSW, det.beam);
+                            getAutomaticLoadingCase(AutoLoadingCaseType.ConcreteSelfWeight, det.beam);
                         _makeCorrectUnassignedDistributed(concreteSWLoadingCase, det,
                             det.percentage * concrete_SW, description, slab.Area);
                     }
 
                     AutomaticLinearLoadingCase otherLoadingCaseG =
-                        getAutomaticLoadingCase(AutoLoadingCaseType.LoadingOtherG, det.beam);
+                        getAutomaticLoadingCase(AutoLoadingCaseType.Permanent, det.beam);
                     AutomaticLinearLoadingCase otherLoadingCaseQ =
-                        getAutomaticLoadingCase(AutoLoadingCaseType.LoadingOtherQ, det.beam);
+                        getAutomaticLoadingCase(AutoLoadingCaseType.Live, det.beam);
                     AutomaticLinearLoadingCase otherLoadingCaseSnow = null;
 
                     // Snow is added only when a beam manager exists and reports snow. Beam types
                     // other than composite, steel and concrete never get snow.
                     Boolean hasSn = manager != null && manager.HasSnowLoad();
                     if (hasSn)
-                        otherLoadingCaseSnow = getAutomaticLoadingCase(AutoLoadingCaseType.LoadingSnow, det.beam);
+                        otherLoadingCaseSnow = getAutomaticLoadingCase(AutoLoadingCaseType.Snow, det.beam);
 
                     _makeCorrectUnassignedDistributed(otherLoadingCaseG, det, det.percentage * other_g, description, slab.Area);
                     _makeCorrectUnassignedDistributed(otherLoadingCaseQ, det, det.percentage * other_q, description, slab.Area);
@@ -220,7 +221,7 @@ namespace BuildingShell.RunAnalysis.LoadGeneration
             Vector3D vec = Line.TransformToLocalCoordinateSystem(new Vector3D(0.0, force, 0.0),
                 det.beam.Line, det.beam.RotationAngle, Line.XAXISLINE, 0.0, false);
 
-            if (CCS_Math.CompareDouble(vec.X, 0.0, DERIVATIVE_PHYSICAL_UNITS.LINEAR_LOAD) != COMPARISON.EQUAL)
+            if (CCS_Math.CompareDouble(vec.X, 0.0, DERIVATIVE_PHYSICAL_UNITS.UFORLEN) != COMPARISON.EQUAL)
             {
                 dist_load_x.Name = _getDistName();
                 addComponent(dist_load_x, load_case);
@@ -228,14 +229,14 @@ namespace BuildingShell.RunAnalysis.LoadGeneration
                 _fillUnassignedLoadData(dist_load_x, det, vec.X);
             }
 
-            if (CCS_Math.CompareDouble(vec.Y, 0.0, DERIVATIVE_PHYSICAL_UNITS.LINEAR_LOAD) != COMPARISON.EQUAL)
+            if (CCS_Math.CompareDouble(vec.Y, 0.0, DERIVATIVE_PHYSICAL_UNITS.UFORLEN) != COMPARISON.EQUAL)
             {
                 dist_load_y.Name = _getDistName();
                 addComponent(dist_load_y, load_case);
                 dist_load_y.Description = description;
                 _fillUnassignedLoadData(dist_load_y, det, vec.Y);
             }
-            if (CCS_Math.CompareDouble(vec.Z, 0.0, DERIVATIVE_PHYSICAL_UNITS.LINEAR_LOAD) != COMPARISON.EQUAL)
+            if (CCS_Math.CompareDouble(vec.Z, 0.0, DERIVATIVE_PHYSICAL_UNITS.UFORLEN) != COMPARISON.EQUAL)
             {
                 dist_load_z.Name = _getDistName();
                 addComponent(dist_load_z, load_case);

@@ -92,7 +92,7 @@ namespace BuildingShell.RunAnalysis.MD
                             return false;
                     }
                 }
-                else if (sectionType == MD_SECTION_TYPE.User)
+                else if (sectionType == MD_SECTION_TYPE.C)
                 {
                     MD_DataSet.tblSection_CRow sec_1_ToComp = toCompare.tblSection_C.FindByid(memToCompRow.sectionId);
                     if (sec_1_ToComp == null)
@@ -108,7 +108,7 @@ namespace BuildingShell.RunAnalysis.MD
                             return false;
                     }
                 }
-                else if (sectionType == MD_SECTION_TYPE.Rectangle)
+                else if (sectionType == MD_SECTION_TYPE.R)
                 {
                     MD_DataSet.tblSection_RRow sec_1_ToComp = toCompare.tblSection_R.FindByid(memToCompRow.sectionId);
                     if (sec_1_ToComp == null)
@@ -125,7 +125,7 @@ namespace BuildingShell.RunAnalysis.MD
                             return false;
                     }
                 }
-                else if (sectionType == MD_SECTION_TYPE.Simple)
+                else if (sectionType == MD_SECTION_TYPE.S)
                 {
                     MD_DataSet.tblSection_SRow sec_1_ToComp = toCompare.tblSection_S.FindByid(memToCompRow.sectionId);
                     if (sec_1_ToComp == null)
