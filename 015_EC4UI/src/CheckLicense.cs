@@ -14,7 +14,7 @@ namespace EC4_UI
         /// On return, true means at least one module is enabled, or the protection passed. The
         /// flags are reset to false at the start and set only by the checks below.
         /// </summary>
-        public static bool Run(EC4.BaseTypes.Resourcer m_RM, ref bool isCorrectEC4BeamVersion, ref bool isCorrectEC4SlabVersion, ref bool isCorrectEC4ColumnVersion, ref bool isCorrectEC4BeamFireVersion, ref Global_Classes.Protection.PROTECTION_RESULTS prot_res)
+        public static bool Run(EC4.BaseTypes.Resourcer m_RM, ref bool isCorrectEC4BeamVersion, ref bool isCorrectEC4SlabVersion, ref bool isCorrectEC4ColumnVersion, ref bool isCorrectEC4BeamFireVersion, ref ProtectionNmspc.PROTECTION_RESULTS prot_res)
         {
             //************Protection Module*******************
             Global_Classes.Protection.Protection prot = new Global_Classes.Protection.Protection();
@@ -24,11 +24,11 @@ namespace EC4_UI
             isCorrectEC4SlabVersion = false;
             isCorrectEC4ColumnVersion = false;
             isCorrectEC4BeamFireVersion = false;
-            prot_res = Global_Classes.Protection.PROTECTION_RESULTS.PT_NOLIC;
-            prot_res = prot.RunOrNot(true, ref isCorrectEC4BeamVersion, ref isCorrectEC4SlabVersion, ref isCorrectEC4ColumnVersion, ref  isCorrectEC4BeamFireVersion);
-            // When the protection answers PT_RUN, the method returns at once. The module flags are
+            prot_res = ProtectionNmspc.PROTECTION_RESULTS.KEY_NOT_FOUND;
+            prot_res = prot.RunOrNot(true, out isCorrectEC4BeamVersion, out isCorrectEC4SlabVersion, out isCorrectEC4ColumnVersion, out  isCorrectEC4BeamFireVersion);
+            // When the protection answers OK, the method returns at once. The module flags are
             // then whatever RunOrNot set, and the licence is not read.
-            if (prot_res != Global_Classes.Protection.PROTECTION_RESULTS.PT_RUN)
+            if (prot_res != ProtectionNmspc.PROTECTION_RESULTS.OK)
             {
                 ProtectionResult = false;
             }
@@ -48,24 +48,24 @@ namespace EC4_UI
             string UId = EC4License.GetUserID();
             LicenseLibrary.License.LICENSE_ERROR result = EC4License.ReqLicense(UId, names);
             // A module is enabled only when CheckLicense returns
-            // LIC_ERR_NO_ERROR_BUT_LESSER_THAN_EXPIRING_DATE. Any other code leaves that module's
+            // LICENSE_GRANTED. Any other code leaves that module's
             // flag false.
-            if (result == LicenseLibrary.License.LICENSE_ERROR.LIC_ERR_NO_ERROR)
+            if (result == LicenseLibrary.License.LICENSE_ERROR.LICENSE_CREATED)
             {
                 result = EC4License.CheckLicense(UId, "EC4_Beam", 12);
-                if (result == License.LICENSE_ERROR.LIC_ERR_NO_ERROR_BUT_LESSER_THAN_EXPIRING_DATE)
+                if (result == License.LICENSE_ERROR.LICENSE_GRANTED)
                 {
                     isCorrectEC4BeamVersion = true;
                     ProtectionResult = true;
                 }
                 result = EC4License.CheckLicense(UId, "EC4_Slab", 13);
-                if (result == License.LICENSE_ERROR.LIC_ERR_NO_ERROR_BUT_LESSER_THAN_EXPIRING_DATE)
+                if (result == License.LICENSE_ERROR.LICENSE_GRANTED)
                 {
                     isCorrectEC4SlabVersion = true;
                     ProtectionResult = true;
                 }
                 result = EC4License.CheckLicense(UId, "EC4_Column", 14);
-                if (result == License.LICENSE_ERROR.LIC_ERR_NO_ERROR_BUT_LESSER_THAN_EXPIRING_DATE)
+                if (result == License.LICENSE_ERROR.LICENSE_GRANTED)
                 {
                     isCorrectEC4ColumnVersion = true;
                     ProtectionResult = true;
@@ -78,7 +78,7 @@ namespace EC4_UI
                     isCorrectEC4BeamFireVersion = true;
                 }
             }
-            else if (result == License.LICENSE_ERROR.LIC_ERR_CORRUPTED_LIC)
+            else if (result == License.LICENSE_ERROR.UPDATE_REQUIRED)
             {
                 if (System.Windows.Forms.DialogResult.OK == System.Windows.Forms.MessageBox.Show(m_RM.GetString(EC4License.GetErrorMessage(result)), m_RM.GetString("UPDATE_TITLE"), System.Windows.Forms.MessageBoxButtons.OKCancel))
                 {
@@ -118,26 +118,26 @@ namespace EC4_UI
                 // This runs only when the request itself reported an expired licence. All flags
                 // are cleared, and then each module is checked again on its own, so modules still
                 // within their dates can run.
-                if (result == License.LICENSE_ERROR.LIC_ERR_EXPIRED_LIC)
+                if (result == License.LICENSE_ERROR.LICENSE_EXPIRED)
                 {
                     isCorrectEC4BeamVersion = false;
                     isCorrectEC4SlabVersion = false;
                     isCorrectEC4ColumnVersion = false;
                     isCorrectEC4BeamFireVersion = false;
                     result = EC4License.CheckLicense(UId, "EC4_Column", 14);
-                    if (result == License.LICENSE_ERROR.LIC_ERR_NO_ERROR_BUT_LESSER_THAN_EXPIRING_DATE)
+                    if (result == License.LICENSE_ERROR.LICENSE_GRANTED)
                     {
                         isCorrectEC4ColumnVersion = true;
                         ProtectionResult = true;
                     }
                     result = EC4License.CheckLicense(UId, "EC4_Beam", 12);
-                    if (result == License.LICENSE_ERROR.LIC_ERR_NO_ERROR_BUT_LESSER_THAN_EXPIRING_DATE)
+                    if (result == License.LICENSE_ERROR.LICENSE_GRANTED)
                     {
                         isCorrectEC4BeamVersion = true;
                         ProtectionResult = true;
                     }
                     result = EC4License.CheckLicense(UId, "EC4_Slab", 13);
-                    if (result == License.LICENSE_ERROR.LIC_ERR_NO_ERROR_BUT_LESSER_THAN_EXPIRING_DATE)
+                    if (result == License.LICENSE_ERROR.LICENSE_GRANTED)
                     {
                         isCorrectEC4SlabVersion = true;
                         ProtectionResult = true;
@@ -160,19 +160,19 @@ namespace EC4_UI
                     // whatever ID the library now reports.
                     UId = EC4License.GetUserID();
                     result = EC4License.CheckLicense(UId, "EC4_Beam", 12);
-                    if (result == License.LICENSE_ERROR.LIC_ERR_NO_ERROR_BUT_LESSER_THAN_EXPIRING_DATE)
+                    if (result == License.LICENSE_ERROR.LICENSE_GRANTED)
                     {
                         isCorrectEC4BeamVersion = true;
                         ProtectionResult = true;
                     }
                     result = EC4License.CheckLicense(UId, "EC4_Slab", 13);
-                    if (result == License.LICENSE_ERROR.LIC_ERR_NO_ERROR_BUT_LESSER_THAN_EXPIRING_DATE)
+                    if (result == License.LICENSE_ERROR.LICENSE_GRANTED)
                     {
                         isCorrectEC4SlabVersion = true;
                         ProtectionResult = true;
                     }
                     result = EC4License.CheckLicense(UId, "EC4_Column", 14);
-                    if (result == License.LICENSE_ERROR.LIC_ERR_NO_ERROR_BUT_LESSER_THAN_EXPIRING_DATE)
+                    if (result == License.LICENSE_ERROR.LICENSE_GRANTED)
                     {
                         isCorrectEC4ColumnVersion = true;
                         ProtectionResult = true;

@@ -5,8 +5,8 @@ using System.Drawing;
 using Global_Classes;  // VELRANEX_UNITS
 
 using PriveVex.Framework.ApplicationSystem;
+using ApplicationManager = PriveVex.Framework.ApplicationSystem.ApplicationManager;
 using PriveVex.UIToolkit.UIProcess;
-using PriveVex.UIToolkit.UIFactories;
 
 using PriveVex.Windows.Forms;
 

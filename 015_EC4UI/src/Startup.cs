@@ -9,7 +9,6 @@ namespace EC4_UI
     using System.Windows.Forms;
     using System.Threading;
     using System.Configuration;
-    using EC4_UI.Common;
     using EC4.BaseTypes;
     using Global_Classes.Protection;
 
@@ -71,7 +70,7 @@ namespace EC4_UI
             bool isCorrectEC4SlabVersion = true;
             bool isCorrectEC4BeamFireVersion = true;
             bool isCorrectEC4BeamCrackingVersion = true;
-            PROTECTION_RESULTS checkLicenseResult = PROTECTION_RESULTS.USERID_NOT_FOUND;
+            ProtectionNmspc.PROTECTION_RESULTS checkLicenseResult = ProtectionNmspc.PROTECTION_RESULTS.KEY_NOT_FOUND;
 
             isCorrectEC4BeamVersion = true; // for free licenses
 
@@ -96,11 +95,11 @@ namespace EC4_UI
                 }
             }
 
-            if (checkLicenseResult == PROTECTION_RESULTS.USERID_NOT_FOUND)
+            if (checkLicenseResult == ProtectionNmspc.PROTECTION_RESULTS.KEY_NOT_FOUND)
             {
                 MessageBox.Show(m_RM.GetString("MSG_KEY_MESSAGE"), m_RM.GetString("MSG_KEY_HEADER"));
             }
-            else if (checkLicenseResult == PROTECTION_RESULTS.LICENSE_EXPIRED)
+            else if (checkLicenseResult == ProtectionNmspc.PROTECTION_RESULTS.CC32_IS_NOT_PROTECTED)
             {
                 MessageBox.Show(m_RM.GetString("MSG_LICENSE_MESSAGE"), m_RM.GetString("MSG_LICENSE_MESSAGE"));
             }

@@ -6,11 +6,11 @@ using System.Text;
 
 using PriveVex;
 using PriveVex.Framework;
-using PriveVex.Management;
 using PriveVex.Windows.Forms;
 using PriveVex.UIToolkit.UICommon;
 using PriveVex.Framework.ViewProcess;
 using PriveVex.Framework.ApplicationSystem;
+using ApplicationManager = PriveVex.Framework.ApplicationSystem.ApplicationManager;
 
 using EC4;
 using EC4.BaseTypes;
@@ -538,7 +538,7 @@ namespace EC4_UI
             m_RoofTypesList = new DataTable();
             m_ZonesList = new DataTable();
 
-            m_Altitude = new Global_Classes.CCS_Number(Global_Classes.DERIVATIVE_PHYSICAL_UNITS.ABSOLUTE);
+            m_Altitude = new Global_Classes.CCS_Number(Global_Classes.DERIVATIVE_PHYSICAL_UNITS.ULENGTH);
 
             // The image file must exist under the startup directory, or the Bitmap constructor
             // throws and the view cannot be built.
@@ -704,15 +704,15 @@ namespace EC4_UI
 
         private void GetZone()
         {
-            if (BeamConstruction.Zone == ZONE._1)
+            if (BeamConstruction.Zone == ZONE.ZONE_1)
             {
                 m_Selected_Zone = NAME_ZONE_1;
             }
-            else if (BeamConstruction.Zone == ZONE._3)
+            else if (BeamConstruction.Zone == ZONE.ZONE_3)
             {
                 m_Selected_Zone = NAME_ZONE_3;
             }
-            else if (BeamConstruction.Zone == ZONE._4)
+            else if (BeamConstruction.Zone == ZONE.ZONE_4)
             {
                 m_Selected_Zone = NAME_ZONE_4;
             }
@@ -816,15 +816,15 @@ namespace EC4_UI
 
             if (m_Selected_Zone == NAME_ZONE_1)
             {
-                zone = ZONE._1;
+                zone = ZONE.ZONE_1;
             }
             else if (m_Selected_Zone == NAME_ZONE_3)
             {
-                zone = ZONE._3;
+                zone = ZONE.ZONE_3;
             }
             else if (m_Selected_Zone == NAME_ZONE_4)
             {
-                zone = ZONE._4;
+                zone = ZONE.ZONE_4;
             }
 
             BeamConstruction.SetZone(zone);

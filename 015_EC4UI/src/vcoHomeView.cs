@@ -3,6 +3,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using PriveVex.Framework.ApplicationSystem;
+using ApplicationManager = PriveVex.Framework.ApplicationSystem.ApplicationManager;
 using PriveVex.Framework.ViewProcess;
 using PriveVex.UIToolkit.UICommon;
 

@@ -6,6 +6,7 @@ using Global_Classes;
 using EC4_UI;
 using EC4_App;
 using PriveVex.Framework.ApplicationSystem;
+using ApplicationManager = PriveVex.Framework.ApplicationSystem.ApplicationManager;
 
 namespace EC4_UI
 {

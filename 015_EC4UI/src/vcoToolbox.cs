@@ -2,26 +2,12 @@ namespace EC4_UI {
 	using System;
 	using System.Windows.Forms;
 	using System.ComponentModel;
-	using PriveVex.Framework.UIManager;
-	using PriveVex.Framework.ItemManager;
 	using PriveVex.Framework.ApplicationSystem;
-	using PriveVex.Framework.UIProcess;
+	using ApplicationManager = PriveVex.Framework.ApplicationSystem.ApplicationManager;
 	using PriveVex.Framework.ViewProcess;
-	using PriveVex.Framework.ViewManager;
-	using PriveVex.Framework.ServiceManager;
-	using PriveVex.Framework.CollaborationManager;
-	using PriveVex.Framework.UIFactoryManager;
-	using PriveVex.Framework.UIFactories;
-	using PriveVex.Framework.Workspace;
-	using PriveVex.Framework.Collab;
-	using PriveVex.Framework.ViewProcess.ViewStack;
-	using PriveVex.Framework.UtilityManagers;
-	using PriveVex.Framework.UIProcess.Observer;
-	using PriveVex.Framework.UIManager.ToolbarManager;
 	using PriveVex.Windows.Forms;
 	using Global_Classes;
 	using System.Linq;
-	using QP3_App;
 	using EC4_UI_Common;
 	
 	
@@ -433,7 +419,7 @@ namespace EC4_UI {
                     // The selection is set again after LinkTo, so UpdateOGL runs with this element
                     // selected whatever the linked view did to the selection.
                     this.r_App.BeamApp.Document.Construction.Select(@"Construction\" + subrootname, true);
-                    r_workspace.UpdateOGL(APP.BEAMAPP);
+                    r_workspace.UpdateOGL(APP.BEAM);
                 }
                 else
                 {
@@ -459,7 +445,7 @@ namespace EC4_UI {
                     this.ViewManager().LinkTo("tskSlabGlobalData");
 
                     this.r_App.SlabApp.Document.Construction.Select(@"Construction\" + subrootname, true);
-                    r_workspace.UpdateOGL(APP.SLABAPP);
+                    r_workspace.UpdateOGL(APP.SLAB);
                 }
                 else {
                     this.HasNoSlab();
@@ -487,7 +473,7 @@ namespace EC4_UI {
                     this.ViewManager().LinkTo("tskColumnGlobalData");
 
                     this.r_App.ColumnApp.Document.Construction.Select(@"Construction\" + subrootname, true);
-                    r_workspace.UpdateOGL(APP.COLUMNAPP);
+                    r_workspace.UpdateOGL(APP.COLUMN);
                 }
                 else {
                     this.HasNoColumn();

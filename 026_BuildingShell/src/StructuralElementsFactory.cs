@@ -1486,7 +1486,7 @@ namespace BuildingShell
 		{
 			StructuralInfoProvider provider = new StructuralInfoProvider(construction.ActiveBuilding);
 			IList<ILine> lines = provider.GetAllBorderLinesAt(vector.Z);
-			BuildingGeometry.Polygon p = BeamGeometry2D.GetPolygonAroundPoint(lines, new BuildingGeometry.Point(vector));
+			BuildingGeometry.Polygon p = BeamGeometry2D.GetPolygonAroundPoint(lines, (BuildingGeometry.Point)vector);
 			return p;
 		}
 

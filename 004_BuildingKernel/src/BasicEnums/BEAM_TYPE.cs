@@ -15,5 +15,6 @@ namespace BasicEnums
         GIRDER = 5,
         SUBSPAR = 6,
         CONCRETE_BEAM = 7,
+        ISLAND = 8,
     }
 }

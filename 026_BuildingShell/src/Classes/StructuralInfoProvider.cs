@@ -476,7 +476,7 @@ namespace BuildingShell.Classes
             foreach (ModelComponent scom in slabList)
             {
                 Slab slab = scom as Slab;
-                PolyLine<Line> outb = (slab.Area.Polygon as PolyLine<Line>);
+                PolyLine<Line> outb = ((PolyLine<Line>)slab.Area.Polygon);
                 foreach (Line l in outb)
                 {
                     retList.Add(new Line(new Point(l.SNode), new Point(l.ENode)));

@@ -60,7 +60,7 @@ namespace CyteRen
 
     public bool RemoveMaterial(string id)
     {
-      MaterialBase mat = theApp.Document.Construction.Informer.GetMaterial (id);
+      MaterialBase mat = (theApp.Document.Construction as Construction).Informer.GetMaterial (id);
       // An unknown ID is reported as failure instead of being passed on to the application.
       if (mat == null) return false;
       bool ok = theApp.RemoveMaterial(mat);
@@ -73,7 +73,7 @@ namespace CyteRen
 
     public bool RenameMaterial(string oldVal, string newVal)
     {
-      MaterialBase mat = theApp.Document.Construction.Informer.GetMaterial(oldVal);
+      MaterialBase mat = (theApp.Document.Construction as Construction).Informer.GetMaterial(oldVal);
       bool ok = false;
       // Renaming fails quietly when no material has the old ID.
       if (mat != null)
@@ -86,7 +86,7 @@ namespace CyteRen
     public MaterialBase GetMaterial(string id)
     {
       // Returns whatever the lookup gives, which is null for an ID that does not exist.
-      return theApp.Document.Construction.Informer.GetMaterial(id);
+      return (theApp.Document.Construction as Construction).Informer.GetMaterial(id);
     }
 
     public bool NotifyMaterialChanged(MaterialBase mat)

@@ -112,7 +112,7 @@ namespace BuildingShell.Operations
             foreach (Beam beam in m_informer.Construction.ActiveBuilding.Beams.GetChildren())
             {
                 TYPE_OF_INTERSECTION type = TYPE_OF_INTERSECTION.NO_INTERSECTION;
-                IPoint pnt = beam.Line.IntersectsLine(line);
+                IPoint pnt = beam.Line.IntersectsLine(line, Geometry.Type_of_Intersection.CloseBoth);
                 if (pnt != null)
                     if (!rt.Contains(pnt.Z))
                         rt.Add(pnt.Z);

@@ -508,7 +508,7 @@ namespace BuildingShell.Run
                 }
                 #endregion
                 #region slab angle
-                double angle = Vector3D.Angle(slab.Direction, compositeBeam.Line.Direction);
+                double angle = Vector3D.Angle((Vector3D)slab.Direction, compositeBeam.Line.Direction);
                 CompositeSlabSectionType cConstrMethod = (CompositeSlabSectionType)m_con.Informer.GetSection(slab.Section_ID);
                 if (cConstrMethod.ConcreteConstructionMethod == CONSTRUCTION_METHOD.IRON_SHEET)
                 {
@@ -540,7 +540,7 @@ namespace BuildingShell.Run
                     // A region with slabs on both sides fails when the two sections differ; when
                     // the sections match it fails only if the directions are not parallel and the
                     // method is unpropped.
-                    if (!Vector3D.AreParallel(slab_left.Direction, slab_right.Direction) || ssError != ssError_right)
+                    if (!Vector3D.AreParallel((Vector3D)slab_left.Direction, (Vector3D)slab_right.Direction) || ssError != ssError_right)
                     {
                         if (ssError != ssError_right || ssError.ConcreteConstructionMethod == CONSTRUCTION_METHOD.IRON_SHEET)
                         {

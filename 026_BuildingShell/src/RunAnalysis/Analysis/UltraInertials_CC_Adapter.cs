@@ -9,6 +9,7 @@ using BuildingShell.Selection;
 using BuildingKernel;
 using BasicOperations;
 using System;
+using ClipperLib;
 using BuildingMath.Math;
 using BuildingApp.BuildingStruct.Section.ConcreteBeams.ConcreteProfiles;
 using BuildingStruct.Section;
