@@ -1,0 +1,15 @@
+// Stand-in for the maker's ConcreteDesigner program: the verification results of one base element
+// design, as its info provider hands them on. Only the number of checks read is kept.
+namespace ConcreteDesigner.BaseElements
+{
+    public class BEMD_VerificationResults
+    {
+        public BEMD_VerificationResults(int count)
+        {
+            Count = count;
+        }
+
+        /// <summary>Number of checks the output held (0: no results).</summary>
+        public int Count { get; private set; }
+    }
+}

@@ -1,0 +1,15 @@
+// Stand-in for the maker's ConcreteDesigner program: the part of its typed DataSet dsBaseElementsDesignInput that is
+// written by hand (the rest is generated from dsBaseElementsDesignInput.xsd).
+namespace ConcreteDesigner.BaseElements
+{
+    public partial class dsBaseElementsDesignInput
+    {
+        /// <summary>The element the input was made for: Identifier of the general row, "" when there is none.</summary>
+        public string GetDataSetIdentifier()
+        {
+            if (tblGeneralInformation.Count == 0 || tblGeneralInformation[0].IsIdentifierNull())
+                return "";
+            return tblGeneralInformation[0].Identifier;
+        }
+    }
+}
