@@ -12,7 +12,7 @@ namespace Tests.EC4UI
         public void WithoutKeyOrLicenceNoModuleIsEnabled()
         {
             bool beam = true, slab = true, column = true, fire = true;
-            ProtectionNmspc.PROTECTION_RESULTS protection = ProtectionNmspc.PROTECTION_RESULTS.OK;
+            global::ProtectionNmspc.PROTECTION_RESULTS protection = global::ProtectionNmspc.PROTECTION_RESULTS.OK;
 
             // The refusal ends in the dialog offering to load a licence file; it is closed unanswered.
             Timer closer = new Timer();
@@ -24,7 +24,7 @@ namespace Tests.EC4UI
 
             Assert.False(run);
             Assert.False(beam || slab || column || fire);
-            Assert.NotEqual(ProtectionNmspc.PROTECTION_RESULTS.OK, protection);
+            Assert.NotEqual(global::ProtectionNmspc.PROTECTION_RESULTS.OK, protection);
         }
     }
 }
