@@ -11,5 +11,10 @@ namespace EC4CompositeProc
         {
             return false;
         }
+
+        public static bool ProcessBeamCollection(EC4CompositeProc.BeamProc.dsBeamCollectionEC4 input, bool createReports)
+        {
+            return false;
+        }
     }
 }

@@ -16,5 +16,6 @@ namespace BasicEnums
         SUBSPAR = 6,
         CONCRETE_BEAM = 7,
         ISLAND = 8,
+        CRANE = 9,
     }
 }

@@ -26,6 +26,32 @@ namespace BuildingShell.Operations
     /// </summary>
     public static class Operations
     {
+        /// <summary>
+        /// The category whose combination factors apply to the whole construction: over the floor
+        /// slabs of the active building, the category (A..G) with the largest psi2, the
+        /// quasi-permanent share of the imposed load. With no floor slab the roof row applies.
+        /// </summary>
+        public static BasicEnums.PSI_SOURCE_SELECTOR _get_construction_type(Construction con)
+        {
+            BasicEnums.PSI_SOURCE_SELECTOR res = BasicEnums.PSI_SOURCE_SELECTOR.Roof;
+            double psi2 = -1;
+            for (int i = 0; i < con.ActiveBuilding.Slabs.NumberOfChildren; i++)
+            {
+                Slab slab = (Slab)con.ActiveBuilding.Slabs[i];
+                if (slab.Roof_Or_Floor == BasicEnums.ROOF_OR_FLOOR.ROOF || slab.SlabType == BasicEnums.SLAB_TYPE.UNDEF)
+                    continue;
+                string letter = slab.SlabType.ToString().Substring(0, 1);
+                BasicEnums.PSI_SOURCE_SELECTOR cat = (BasicEnums.PSI_SOURCE_SELECTOR)Enum.Parse(typeof(BasicEnums.PSI_SOURCE_SELECTOR), letter);
+                double p = BuildingKernel.Database_Access.DatabaseFacade.Instance.Get_Psi_Value(cat, BasicEnums.PSI_SELECTOR.Psi2);
+                if (p > psi2)
+                {
+                    psi2 = p;
+                    res = cat;
+                }
+            }
+            return res;
+        }
+
 
         /// <summary>
         /// Récupère la liste des modelComponent à partir de la liste d'objets

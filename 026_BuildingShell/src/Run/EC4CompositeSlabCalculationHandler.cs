@@ -58,7 +58,7 @@ namespace BuildingShell.Run
         public bool Run()
         {
             if (!CheckValidity()) return false;
-            MessageBroadcaster.AddMessage(m_con.Mediator.ResourcesAccess.GetResourceString("MSG_STARTINGRUN"), MESSAGE_TYPE.MESSAGE);
+            MessageBroadcaster.AddMessage(m_con.Mediator.ResourcesAccess.GetResourceString("MSG_STARTINGRUN"), MESSAGE_TYPE.INFORMATION);
   
             ArrayList ds_list = new ArrayList();
             Directory.SetCurrentDirectory(DirectoriesManager.Instance.BasicDir);
@@ -74,7 +74,7 @@ namespace BuildingShell.Run
             bool keepallold = true;
             if (keepallold)
             {
-                MessageBroadcaster.AddMessage(m_con.Mediator.ResourcesAccess.GetResourceString("MSG_PERFORMING_PRECHECK"), MESSAGE_TYPE.DETAIL);
+                MessageBroadcaster.AddMessage(m_con.Mediator.ResourcesAccess.GetResourceString("MSG_PERFORMING_PRECHECK"), MESSAGE_TYPE.INFORMATION);
 
                 for (int ii = 0; ii < no_member; ii++)
                 {
@@ -126,13 +126,13 @@ namespace BuildingShell.Run
                     CompositeSlabSectionType st_this = (CompositeSlabSectionType)m_con.Sections[cs.Section_ID];
                     // Only sections built with the composite construction method are sent to the
                     // solver.
-                    if (st_this.ConcreteConstructionMethod == CONSTRUCTION_METHOD.COMPOSITE)
+                    if (st_this.ConcreteConstructionMethod == CONSTRUCTION_METHOD.IRON_SHEET)
                     {
                         // Slabs whose results were kept are not run again.
                         if (!sl.Contains(slab.Name))
                         { 
 
-                            MessageBroadcaster.AddMessage(m_con.Mediator.ResourcesAccess.GetResourceString("MSG_RUNNING_ITEM") + " : " + slab.Name, MESSAGE_TYPE.MESSAGE);
+                            MessageBroadcaster.AddMessage(m_con.Mediator.ResourcesAccess.GetResourceString("MSG_RUNNING_ITEM") + " : " + slab.Name, MESSAGE_TYPE.INFORMATION);
                             m_rm.RequestSelection(slab.Name);
                             EC4CompositeProc.SlabProc.dsSlabCollectionEC4 dsSlab = PrepareSlabData(cs);
                             // check redundancy
@@ -190,7 +190,7 @@ namespace BuildingShell.Run
 
             _generateFullJob(false);
 
-            MessageBroadcaster.AddMessage(m_con.Mediator.ResourcesAccess.GetResourceString("MSG_CALCULATIONFINISHED"), MESSAGE_TYPE.MESSAGE);
+            MessageBroadcaster.AddMessage(m_con.Mediator.ResourcesAccess.GetResourceString("MSG_CALCULATIONFINISHED"), MESSAGE_TYPE.INFORMATION);
             return true;
         }
 
@@ -389,7 +389,7 @@ namespace BuildingShell.Run
                 {
                     ShearWall w1 = comp as ShearWall;
                     w = m_con.Informer.GetWallWidth(w1);
-                    Geometry3D.TYPE_OF_INTERSECTION isec_type_int = Geometry3D.TYPE_OF_INTERSECTION.Inside;                             
+                    BuildingMath.Math.Geometry3D.TYPE_OF_INTERSECTION isec_type_int = BuildingMath.Math.Geometry3D.TYPE_OF_INTERSECTION.Inside;                             
                     ipnt = w1.Area.TrulyIntersectsLine(aline,ref isec_type_int);
 
                     // A wall that meets the slab only along its bottom line does not carry the

@@ -28,7 +28,7 @@ namespace BuildingShell.RunAnalysis
         private Construction construction;
         private FilterManager filterman;
 
-        List<ModelComponent> column_list, bracing_list, shearWall_list, supports_list, bases_list;
+        IList<ModelComponent> column_list, bracing_list, shearWall_list, supports_list, bases_list;
 
         private BasicOperations.Resourcer m_res;
 
@@ -69,7 +69,7 @@ namespace BuildingShell.RunAnalysis
             if (element is Beam)
             {
                 Beam b = element as Beam;
-                if (b.BeamType == BasicEnums.BEAM_TYPE.Secondary)
+                if (b.BeamType == BasicEnums.BEAM_TYPE.SECONDARY)
                     return false;
             }
             return true;
@@ -86,7 +86,7 @@ namespace BuildingShell.RunAnalysis
             }
             else if (beam is CompositeBeam)
             {
-                if ((beam as CompositeBeam).BeamType == BasicEnums.BEAM_TYPE.Secondary)
+                if ((beam as CompositeBeam).BeamType == BasicEnums.BEAM_TYPE.SECONDARY)
                 {
                     _answer = true;
                 }
@@ -207,7 +207,7 @@ namespace BuildingShell.RunAnalysis
             if (_Ok_to_execute)
             {
                 string _mesaage = m_res.GetResourceString("IDS_NODE_DIST_DIAGNOSTICS_FAILURE");
-                MessageBroadcaster.AddMessage(_mesaage, MESSAGE_TYPE.INFORM);
+                MessageBroadcaster.AddMessage(_mesaage, MESSAGE_TYPE.INFORMATION);
             }
 
             // The result is always true, so callers cannot tell from it whether close nodes were

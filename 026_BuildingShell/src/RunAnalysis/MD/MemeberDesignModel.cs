@@ -15,6 +15,7 @@ using BuildingShell.Run;
 using BuildingShell.Elements;
 
 using BuildingShell.RunAnalysis.Analysis;
+using ELEMENTARY_PHYSICAL_UNITS = Global_Classes.ELEMENTARY_PHYSICAL_UNITS;
 
 namespace BuildingShell.RunAnalysis.MD
 {
@@ -50,7 +51,7 @@ namespace BuildingShell.RunAnalysis.MD
             // export.
             if (!new InstantResultsFacade(m_con.InstantSuccessfullyRun).Results_are_current)
             {
-                MessageBroadcaster.AddMessage(m_con.Mediator.ResourcesAccess.GetResourceString("MSG_NO_CUR_INSTANT_RES"), MESSAGE_TYPE.INFO);
+                MessageBroadcaster.AddMessage(m_con.Mediator.ResourcesAccess.GetResourceString("MSG_NO_CUR_INSTANT_RES"), MESSAGE_TYPE.INFORMATION);
                 return false;
             }
             // The output and report paths are built from the working file, so an unsaved job can't
@@ -89,20 +90,20 @@ namespace BuildingShell.RunAnalysis.MD
         /// </summary>
         void _popCurrUnits()
         {
-            CCS_UNITS.SetCurrUnit(ELEMENTARY_PHYSICAL_UNITS.MASS, m_u_mass);
-            CCS_UNITS.SetCurrUnit(ELEMENTARY_PHYSICAL_UNITS.LENGTH, m_u_len);
-            CCS_UNITS.SetCurrUnit(ELEMENTARY_PHYSICAL_UNITS.FORCE, m_u_force);
-            CCS_UNITS.SetCurrUnit(ELEMENTARY_PHYSICAL_UNITS.ANGLE, m_u_angle);
-            CCS_UNITS.SetCurrUnit(ELEMENTARY_PHYSICAL_UNITS.TIME, m_u_time);
+            CCS_UNITS.SetCurrUnit(ELEMENTARY_PHYSICAL_UNITS.PQMASS, m_u_mass);
+            CCS_UNITS.SetCurrUnit(ELEMENTARY_PHYSICAL_UNITS.PQLENGTH, m_u_len);
+            CCS_UNITS.SetCurrUnit(ELEMENTARY_PHYSICAL_UNITS.PQFORCE, m_u_force);
+            CCS_UNITS.SetCurrUnit(ELEMENTARY_PHYSICAL_UNITS.PQANGLE, m_u_angle);
+            CCS_UNITS.SetCurrUnit(ELEMENTARY_PHYSICAL_UNITS.PQTIME, m_u_time);
 
         }
         void _pushCurrUnits()
         {
-            m_u_angle = CCS_UNITS.GetCurrUnit(ELEMENTARY_PHYSICAL_UNITS.ANGLE);
-            m_u_force = CCS_UNITS.GetCurrUnit(ELEMENTARY_PHYSICAL_UNITS.FORCE);
-            m_u_len = CCS_UNITS.GetCurrUnit(ELEMENTARY_PHYSICAL_UNITS.LENGTH);
-            m_u_mass = CCS_UNITS.GetCurrUnit(ELEMENTARY_PHYSICAL_UNITS.MASS);
-            m_u_time = CCS_UNITS.GetCurrUnit(ELEMENTARY_PHYSICAL_UNITS.TIME);
+            m_u_angle = CCS_UNITS.GetCurrUnit(ELEMENTARY_PHYSICAL_UNITS.PQANGLE);
+            m_u_force = CCS_UNITS.GetCurrUnit(ELEMENTARY_PHYSICAL_UNITS.PQFORCE);
+            m_u_len = CCS_UNITS.GetCurrUnit(ELEMENTARY_PHYSICAL_UNITS.PQLENGTH);
+            m_u_mass = CCS_UNITS.GetCurrUnit(ELEMENTARY_PHYSICAL_UNITS.PQMASS);
+            m_u_time = CCS_UNITS.GetCurrUnit(ELEMENTARY_PHYSICAL_UNITS.PQTIME);
         }
 
         Resourcer ResourceManager { get { return m_con.Mediator.ResourcesAccess; } }
@@ -133,7 +134,7 @@ namespace BuildingShell.RunAnalysis.MD
                     res = addCompositeBeam(b as BuildingStruct.CompositeBeam, m_dataSet);
                     if (!res)
                     {
-                        MessageBroadcaster.AddMessage(ResourceManager.GetResourceString("IDS_UNABLETODIM_ELEMENT") + b.Name, MESSAGE_TYPE.INFO);
+                        MessageBroadcaster.AddMessage(ResourceManager.GetResourceString("IDS_UNABLETODIM_ELEMENT") + b.Name, MESSAGE_TYPE.INFORMATION);
                     }
                     
                     // This runs after the add call, so m_indx_parent holds the parent id just
@@ -147,7 +148,7 @@ namespace BuildingShell.RunAnalysis.MD
                     res = addSteelBeam(b as BuildingStruct.SteelBeam, m_dataSet);
                     if (!res)
                     {
-                        MessageBroadcaster.AddMessage(ResourceManager.GetResourceString("IDS_UNABLETODIM_ELEMENT") + b.Name, MESSAGE_TYPE.INFO);
+                        MessageBroadcaster.AddMessage(ResourceManager.GetResourceString("IDS_UNABLETODIM_ELEMENT") + b.Name, MESSAGE_TYPE.INFORMATION);
                     }
                     
                     info = InformRunData(res);
@@ -163,7 +164,7 @@ namespace BuildingShell.RunAnalysis.MD
                     res = addSteelColumn(s as BuildingApp.BuildingStruct.Creature.Linear.SteelColumn, m_dataSet);
                     if (!res)
                     {
-                        MessageBroadcaster.AddMessage(ResourceManager.GetResourceString("IDS_UNABLETODIM_ELEMENT") + s.Name, MESSAGE_TYPE.INFO);
+                        MessageBroadcaster.AddMessage(ResourceManager.GetResourceString("IDS_UNABLETODIM_ELEMENT") + s.Name, MESSAGE_TYPE.INFORMATION);
                     }
                     
                     info = InformRunData(res);
@@ -177,7 +178,7 @@ namespace BuildingShell.RunAnalysis.MD
                 res = addBracing(br, m_dataSet);
                 if (!res)
                 {
-                    MessageBroadcaster.AddMessage(ResourceManager.GetResourceString("IDS_UNABLETODIM_ELEMENT") + br.Name, MESSAGE_TYPE.INFO);
+                    MessageBroadcaster.AddMessage(ResourceManager.GetResourceString("IDS_UNABLETODIM_ELEMENT") + br.Name, MESSAGE_TYPE.INFORMATION);
                 }
                 
                 info = InformRunData(res);
@@ -381,7 +382,7 @@ namespace BuildingShell.RunAnalysis.MD
                 catalog, name, BuildingApp.BuildingStruct.Section.ProfileAttribute.BUCKLING_FACTOR_Z);
 
             MD_SECTION_TYPE sectionType = _profile_to_type(profile);
-            if (sectionType == MD_SECTION_TYPE.I_SECTION)
+            if (sectionType == MD_SECTION_TYPE.I)
             {
                 BuildingApp.BuildingStruct.Section.SteelProfiles.SteelProfileIRolled iSect = profile as BuildingApp.BuildingStruct.Section.SteelProfiles.SteelProfileIRolled;
                 ds.tblSection_I.AddtblSection_IRow(Convert.ToString(++m_indx_section_I),
@@ -389,7 +390,7 @@ namespace BuildingShell.RunAnalysis.MD
                     A, Avz, Avy, Iy, Iz, Wply, Wy, Wz, ay, az, It);
                 return m_indx_section_I;
             }
-            else if (sectionType == MD_SECTION_TYPE.CHS_SECTION)
+            else if (sectionType == MD_SECTION_TYPE.C)
             {
                 BuildingApp.BuildingStruct.Section.SteelProfiles.SteelProfileCHS cSect = profile as BuildingApp.BuildingStruct.Section.SteelProfiles.SteelProfileCHS;
                 ds.tblSection_C.AddtblSection_CRow(Convert.ToString(++m_indx_section_C),
@@ -397,7 +398,7 @@ namespace BuildingShell.RunAnalysis.MD
                     A, Avz, Avy, Iy, Iz, Wply, Wy, Wz, ay, az, It);
                 return m_indx_section_C;
             }
-            else if (sectionType == MD_SECTION_TYPE.RHS_SECTION)
+            else if (sectionType == MD_SECTION_TYPE.R)
             {
                 BuildingApp.BuildingStruct.Section.SteelProfiles.SteelProfileRHS rSect = profile as BuildingApp.BuildingStruct.Section.SteelProfiles.SteelProfileRHS;
                 ds.tblSection_R.AddtblSection_RRow(Convert.ToString(++m_indx_section_R),
@@ -405,7 +406,7 @@ namespace BuildingShell.RunAnalysis.MD
                     A, Avz, Avy, Iy, Iz, Wply, Wy, Wz, ay, az, It);
                 return m_indx_section_R;
             }
-            else if (sectionType == MD_SECTION_TYPE.SHS_SECTION)
+            else if (sectionType == MD_SECTION_TYPE.S)
             {
                 BuildingApp.BuildingStruct.Section.SteelProfiles.SteelProfileSHS sSect = profile as BuildingApp.BuildingStruct.Section.SteelProfiles.SteelProfileSHS;
                 ds.tblSection_S.AddtblSection_SRow(Convert.ToString(++m_indx_section_S),
@@ -424,10 +425,10 @@ namespace BuildingShell.RunAnalysis.MD
         /// </summary>
         MD_SECTION_TYPE _profile_to_type(BuildingApp.BuildingStruct.Section.SteelProfiles.SteelProfileRolled profile)
         {
-            if (profile is BuildingApp.BuildingStruct.Section.SteelProfiles.SteelProfileCHS) return MD_SECTION_TYPE.CHS_SECTION;
-            else if (profile is BuildingApp.BuildingStruct.Section.SteelProfiles.SteelProfileSHS) return MD_SECTION_TYPE.SHS_SECTION;
-            else if (profile is BuildingApp.BuildingStruct.Section.SteelProfiles.SteelProfileRHS) return MD_SECTION_TYPE.RHS_SECTION;
-            else if (profile is BuildingApp.BuildingStruct.Section.SteelProfiles.SteelProfileIRolled) return MD_SECTION_TYPE.I_SECTION;
+            if (profile is BuildingApp.BuildingStruct.Section.SteelProfiles.SteelProfileCHS) return MD_SECTION_TYPE.C;
+            else if (profile is BuildingApp.BuildingStruct.Section.SteelProfiles.SteelProfileSHS) return MD_SECTION_TYPE.S;
+            else if (profile is BuildingApp.BuildingStruct.Section.SteelProfiles.SteelProfileRHS) return MD_SECTION_TYPE.R;
+            else if (profile is BuildingApp.BuildingStruct.Section.SteelProfiles.SteelProfileIRolled) return MD_SECTION_TYPE.I;
 
             else throw new Exception("not supported profile type " + profile.GetType());
         }
@@ -435,7 +436,7 @@ namespace BuildingShell.RunAnalysis.MD
         /// <summary>
         /// Ids that can't be resolved, and components that give no restraint, are left out.
         /// </summary>
-        List<ModelComponent> _generateMCList(List<string> list)
+        List<ModelComponent> _generateMCList(IList<string> list)
         {
             List<ModelComponent> mcs = new List<ModelComponent>();
             ModelComponent mc;
@@ -480,31 +481,31 @@ namespace BuildingShell.RunAnalysis.MD
             ref MD_CONSTRAINT_TYPE xy_constraint, ref MD_CONSTRAINT_TYPE xz_constraint, ref MD_CONSTRAINT_TYPE ltb_constraint)
         {
             // by default everything is fixed
-            xy_constraint = MD_CONSTRAINT_TYPE.FIXED;
-            ltb_constraint = MD_CONSTRAINT_TYPE.FIXED;
-            xz_constraint = MD_CONSTRAINT_TYPE.FIXED;
+            xy_constraint = MD_CONSTRAINT_TYPE.MDFIXED;
+            ltb_constraint = MD_CONSTRAINT_TYPE.MDFIXED;
+            xz_constraint = MD_CONSTRAINT_TYPE.MDFIXED;
 
             if (steelElement is BuildingApp.BuildingStruct.Creature.Linear.SteelColumn)
             {
                 BuildingApp.BuildingStruct.Creature.Linear.SteelColumn col = steelElement as BuildingApp.BuildingStruct.Creature.Linear.SteelColumn;
                 
-                xy_constraint = (col.IsSWAY_XY ? MD_CONSTRAINT_TYPE.SWAY : MD_CONSTRAINT_TYPE.NO_SWAY);
-                xz_constraint = (col.IsSWAY_XZ ? MD_CONSTRAINT_TYPE.SWAY : MD_CONSTRAINT_TYPE.NO_SWAY);
-                ltb_constraint = (col.IsSWAY_LTB ? MD_CONSTRAINT_TYPE.SWAY : MD_CONSTRAINT_TYPE.NO_SWAY);
+                xy_constraint = (col.IsSWAY_XY ? MD_CONSTRAINT_TYPE.NONE : MD_CONSTRAINT_TYPE.MDPINNED);
+                xz_constraint = (col.IsSWAY_XZ ? MD_CONSTRAINT_TYPE.NONE : MD_CONSTRAINT_TYPE.MDPINNED);
+                ltb_constraint = (col.IsSWAY_LTB ? MD_CONSTRAINT_TYPE.NONE : MD_CONSTRAINT_TYPE.MDPINNED);
             }
             else if (steelElement is BuildingStruct.SteelBeam || steelElement is BuildingStruct.CompositeBeam)
             {
                 if (constraint.Ry)
                 {
-                    xy_constraint = MD_CONSTRAINT_TYPE.NO_SWAY;
-                    ltb_constraint = MD_CONSTRAINT_TYPE.NO_SWAY;                    
+                    xy_constraint = MD_CONSTRAINT_TYPE.MDPINNED;
+                    ltb_constraint = MD_CONSTRAINT_TYPE.MDPINNED;                    
                 }
                 else
                 {
-                    xy_constraint = MD_CONSTRAINT_TYPE.SWAY;
-                    ltb_constraint = MD_CONSTRAINT_TYPE.SWAY;
+                    xy_constraint = MD_CONSTRAINT_TYPE.NONE;
+                    ltb_constraint = MD_CONSTRAINT_TYPE.NONE;
                 }
-                xz_constraint = MD_CONSTRAINT_TYPE.SWAY;
+                xz_constraint = MD_CONSTRAINT_TYPE.NONE;
             }
             else if (steelElement is BuildingStruct.BracingElement)
             {
@@ -518,20 +519,20 @@ namespace BuildingShell.RunAnalysis.MD
                     {
                         // Chevron bracing is held in both planes at its start but free for
                         // lateral-torsional buckling. At its end it is held only in the xy plane.
-                        xy_constraint = xz_constraint = MD_CONSTRAINT_TYPE.NO_SWAY;
-                        ltb_constraint = MD_CONSTRAINT_TYPE.SWAY;
+                        xy_constraint = xz_constraint = MD_CONSTRAINT_TYPE.MDPINNED;
+                        ltb_constraint = MD_CONSTRAINT_TYPE.NONE;
                     }
                     else if (placement == PLACEMENT.END_NODE)
                     {
-                        xy_constraint = MD_CONSTRAINT_TYPE.NO_SWAY;
-                        xz_constraint = ltb_constraint = MD_CONSTRAINT_TYPE.SWAY;
+                        xy_constraint = MD_CONSTRAINT_TYPE.MDPINNED;
+                        xz_constraint = ltb_constraint = MD_CONSTRAINT_TYPE.NONE;
                     }
                 }
                 else
                 {
                     if (brType == BasicEnums.BRACING_TYPE.DIAGONAL || brType == BasicEnums.BRACING_TYPE.KNEE_SINGLE)
                     {
-                        xy_constraint = xz_constraint = ltb_constraint = MD_CONSTRAINT_TYPE.SWAY;
+                        xy_constraint = xz_constraint = ltb_constraint = MD_CONSTRAINT_TYPE.NONE;
                     }
                 }
             }
@@ -545,11 +546,11 @@ namespace BuildingShell.RunAnalysis.MD
             ref MD_CONSTRAINT_TYPE xy_constraint, ref MD_CONSTRAINT_TYPE xz_constraint, ref MD_CONSTRAINT_TYPE ltb_constraint)
         {
             // by default everything fixed
-            ltb_constraint = MD_CONSTRAINT_TYPE.FIXED;
-            xy_constraint = MD_CONSTRAINT_TYPE.FIXED;
-            xz_constraint = MD_CONSTRAINT_TYPE.FIXED;
+            ltb_constraint = MD_CONSTRAINT_TYPE.MDFIXED;
+            xy_constraint = MD_CONSTRAINT_TYPE.MDFIXED;
+            xz_constraint = MD_CONSTRAINT_TYPE.MDFIXED;
             
-            List<string> nodeParentIds = node.Parents;
+            IList<string> nodeParentIds = node.Parents;
             // The member itself is taken out of the parents, so it doesn't count as its own
             // restraint.
             nodeParentIds.Remove(steelElement.Name);
@@ -561,10 +562,10 @@ namespace BuildingShell.RunAnalysis.MD
             {
                 // At a column's inner node, lateral-torsional buckling always counts as restrained
                 // once any other component meets it.
-                ltb_constraint = MD_CONSTRAINT_TYPE.NO_SWAY;
+                ltb_constraint = MD_CONSTRAINT_TYPE.MDPINNED;
                 // by default all constraintanable by parents
-                BuildingMath.Math.Vector3D col_LocalX, col_LocalY, col_LocalZ;
-                steelElement.Line.LocalAxis(out col_LocalX, out col_LocalY, out col_LocalZ, steelElement.RotationAngle);
+                BuildingMath.Math.Vector3D col_LocalX = null, col_LocalY = null, col_LocalZ = null;
+                steelElement.Line.LocalAxis(ref col_LocalX, ref col_LocalY, ref col_LocalZ, steelElement.RotationAngle);
 
                 foreach (ModelComponent mc in mcParents)
                 {
@@ -576,24 +577,24 @@ namespace BuildingShell.RunAnalysis.MD
                         // both.
                         if (le.Line.ParallelTo(col_LocalY))
                         {
-                            xy_constraint = MD_CONSTRAINT_TYPE.NO_SWAY;
+                            xy_constraint = MD_CONSTRAINT_TYPE.MDPINNED;
                         }
                         else if (le.Line.ParallelTo(col_LocalZ))
                         {
-                            xz_constraint = MD_CONSTRAINT_TYPE.NO_SWAY;
+                            xz_constraint = MD_CONSTRAINT_TYPE.MDPINNED;
                         }
                         else
                         {
-                            xy_constraint = xz_constraint = MD_CONSTRAINT_TYPE.NO_SWAY;
+                            xy_constraint = xz_constraint = MD_CONSTRAINT_TYPE.MDPINNED;
                         }
                     }
                     else if (mc is BuildingStruct.Support || mc is BuildingStruct.BaseElement)
                     {
-                        xy_constraint = xz_constraint = MD_CONSTRAINT_TYPE.NO_SWAY;
+                        xy_constraint = xz_constraint = MD_CONSTRAINT_TYPE.MDPINNED;
                     }
                     // The loop stops once both planes are held, because no other parent can change
                     // the result after that.
-                    if (xy_constraint == xz_constraint && xz_constraint == MD_CONSTRAINT_TYPE.NO_SWAY) break;
+                    if (xy_constraint == xz_constraint && xz_constraint == MD_CONSTRAINT_TYPE.MDPINNED) break;
                 }
             }
             else if (steelElement is BuildingStruct.SteelBeam || steelElement is BuildingStruct.CompositeBeam)
@@ -602,32 +603,32 @@ namespace BuildingShell.RunAnalysis.MD
                 {
                     if (mc is BuildingStruct.BracingElement || mc is BuildingStruct.Column)
                     {
-                        xy_constraint = MD_CONSTRAINT_TYPE.NO_SWAY;
+                        xy_constraint = MD_CONSTRAINT_TYPE.MDPINNED;
                     }
                     else if (mc is BuildingStruct.Beam)
                     {
                         // A crossing beam restrains lateral-torsional buckling and the xz plane of
                         // the designed beam.
-                        ltb_constraint = xz_constraint = MD_CONSTRAINT_TYPE.NO_SWAY;
+                        ltb_constraint = xz_constraint = MD_CONSTRAINT_TYPE.MDPINNED;
                     }
                     else if (mc is BuildingStruct.Support || mc is BuildingStruct.BaseElement)
                     {
-                        xy_constraint = xz_constraint = ltb_constraint = MD_CONSTRAINT_TYPE.NO_SWAY;
+                        xy_constraint = xz_constraint = ltb_constraint = MD_CONSTRAINT_TYPE.MDPINNED;
                     }
                     else if (mc is BuildingStruct.ShearWall)
                     {
-                        xz_constraint = MD_CONSTRAINT_TYPE.NO_SWAY;
+                        xz_constraint = MD_CONSTRAINT_TYPE.MDPINNED;
                     }
 
                     // The loop stops at the same point as for columns. It can stop while ltb is
                     // still FIXED, even though a later beam parent would have set ltb to NO_SWAY.
-                    if (xy_constraint == xz_constraint && xz_constraint == MD_CONSTRAINT_TYPE.NO_SWAY) break;
+                    if (xy_constraint == xz_constraint && xz_constraint == MD_CONSTRAINT_TYPE.MDPINNED) break;
                 }
             }
             else if (steelElement is BuildingStruct.BracingElement)
             {
                 // Inner nodes of a bracing element are always FIXED, whatever meets them.
-                xy_constraint = xz_constraint = ltb_constraint = MD_CONSTRAINT_TYPE.FIXED;
+                xy_constraint = xz_constraint = ltb_constraint = MD_CONSTRAINT_TYPE.MDFIXED;
             }
         }
 
@@ -666,8 +667,8 @@ namespace BuildingShell.RunAnalysis.MD
             BuildingApp.BuildingStruct.Section.SteelProfiles.SteelProfileRolled profile = _getElementsProfile(steelElement);
             string parentId = Convert.ToString(++m_indx_parent);
             string outputName = DirectoriesManager.Instance.GetMemeberDesign_OutputFileName(steelElement.Name);
-            MD_DESIGN_TYPE design_type = MD_DESIGN_TYPE.DESIGN_FULL;
-            if (!all) design_type = MD_DESIGN_TYPE.DESIGN_MEMBER_FORCES_ONLY;
+            MD_DESIGN_TYPE design_type = MD_DESIGN_TYPE.FULL;
+            if (!all) design_type = MD_DESIGN_TYPE.QUAKE;
             MD_DataSet.tblParentMemberRow parentRow = ds.tblParentMember.NewtblParentMemberRow();
             parentRow.id = parentId;
             parentRow.materialName = matName;
@@ -722,9 +723,9 @@ namespace BuildingShell.RunAnalysis.MD
             consRow = ds.tblConstraint.NewtblConstraintRow();
             consRow.id = consId;
             BuildingBasicStructuralElements.Constraint constraint = steelElement.GetConstraintOnStartNode();
-            MD_CONSTRAINT_TYPE xy_constraint = MD_CONSTRAINT_TYPE.FIXED;
-            MD_CONSTRAINT_TYPE ltb_constraint = MD_CONSTRAINT_TYPE.FIXED;
-            MD_CONSTRAINT_TYPE xz_constraint = MD_CONSTRAINT_TYPE.FIXED;
+            MD_CONSTRAINT_TYPE xy_constraint = MD_CONSTRAINT_TYPE.MDFIXED;
+            MD_CONSTRAINT_TYPE ltb_constraint = MD_CONSTRAINT_TYPE.MDFIXED;
+            MD_CONSTRAINT_TYPE xz_constraint = MD_CONSTRAINT_TYPE.MDFIXED;
             _getMDConstraints(PLACEMENT.START_NODE, steelElement, constraint, ref xy_constraint, ref xz_constraint, ref ltb_constraint);
             consRow.xy_enum = (int)xy_constraint;
             consRow.xz_enum = (int)xz_constraint;
@@ -741,9 +742,9 @@ namespace BuildingShell.RunAnalysis.MD
             consRow = ds.tblConstraint.NewtblConstraintRow();
             consRow.id = consId;
             constraint = steelElement.GetConstraintOnEndNode();
-            xy_constraint = MD_CONSTRAINT_TYPE.FIXED;
-            ltb_constraint = MD_CONSTRAINT_TYPE.FIXED;
-            xz_constraint = MD_CONSTRAINT_TYPE.FIXED;
+            xy_constraint = MD_CONSTRAINT_TYPE.MDFIXED;
+            ltb_constraint = MD_CONSTRAINT_TYPE.MDFIXED;
+            xz_constraint = MD_CONSTRAINT_TYPE.MDFIXED;
             _getMDConstraints(PLACEMENT.END_NODE, steelElement, constraint, ref xy_constraint, ref xz_constraint, ref ltb_constraint);
             consRow.xy_enum = (int)xy_constraint;
             consRow.xz_enum = (int)xz_constraint;
@@ -767,9 +768,9 @@ namespace BuildingShell.RunAnalysis.MD
 
                 ds.tblNode.AddtblNodeRow(nodeRow);
                 
-                xy_constraint = MD_CONSTRAINT_TYPE.FIXED;
-                ltb_constraint = MD_CONSTRAINT_TYPE.FIXED;
-                xz_constraint = MD_CONSTRAINT_TYPE.FIXED;
+                xy_constraint = MD_CONSTRAINT_TYPE.MDFIXED;
+                ltb_constraint = MD_CONSTRAINT_TYPE.MDFIXED;
+                xz_constraint = MD_CONSTRAINT_TYPE.MDFIXED;
                 _getIntermediateMDConstraints(steelElement, intNode, ref xy_constraint, ref xz_constraint, ref ltb_constraint);
                     
                 consRow.id = consId;
@@ -856,7 +857,7 @@ namespace BuildingShell.RunAnalysis.MD
 
             string parentId = Convert.ToString(++m_indx_parent);
             string outputName = DirectoriesManager.Instance.GetMemeberDesign_OutputFileName(bracing.Name);
-            MD_DESIGN_TYPE design_type = MD_DESIGN_TYPE.DESIGN_FULL;
+            MD_DESIGN_TYPE design_type = MD_DESIGN_TYPE.FULL;
             MD_DataSet.tblParentMemberRow parentRow = ds.tblParentMember.NewtblParentMemberRow();
             parentRow.id = parentId;
             parentRow.materialName = matName;
@@ -939,9 +940,9 @@ namespace BuildingShell.RunAnalysis.MD
             
             consRow = ds.tblConstraint.NewtblConstraintRow();
             consRow.id = consId;
-            MD_CONSTRAINT_TYPE xy_constraint = MD_CONSTRAINT_TYPE.FIXED;
-            MD_CONSTRAINT_TYPE ltb_constraint = MD_CONSTRAINT_TYPE.FIXED;
-            MD_CONSTRAINT_TYPE xz_constraint = MD_CONSTRAINT_TYPE.FIXED;
+            MD_CONSTRAINT_TYPE xy_constraint = MD_CONSTRAINT_TYPE.MDFIXED;
+            MD_CONSTRAINT_TYPE ltb_constraint = MD_CONSTRAINT_TYPE.MDFIXED;
+            MD_CONSTRAINT_TYPE xz_constraint = MD_CONSTRAINT_TYPE.MDFIXED;
             _getMDConstraints_ForQuake(PLACEMENT.START_NODE, out xy_constraint, out xz_constraint, out ltb_constraint);
             consRow.xy_enum = (int)xy_constraint;
             consRow.xz_enum = (int)xz_constraint;
@@ -958,9 +959,9 @@ namespace BuildingShell.RunAnalysis.MD
             
             consRow = ds.tblConstraint.NewtblConstraintRow();
             consRow.id = consId;
-            xy_constraint = MD_CONSTRAINT_TYPE.FIXED;
-            ltb_constraint = MD_CONSTRAINT_TYPE.FIXED;
-            xz_constraint = MD_CONSTRAINT_TYPE.FIXED;
+            xy_constraint = MD_CONSTRAINT_TYPE.MDFIXED;
+            ltb_constraint = MD_CONSTRAINT_TYPE.MDFIXED;
+            xz_constraint = MD_CONSTRAINT_TYPE.MDFIXED;
             _getMDConstraints_ForQuake(PLACEMENT.END_NODE, out xy_constraint, out xz_constraint, out ltb_constraint);
             consRow.xy_enum = (int)xy_constraint;
             consRow.xz_enum = (int)xz_constraint;
@@ -980,9 +981,9 @@ namespace BuildingShell.RunAnalysis.MD
                 nodeRow.name = intNode.Id.ToString();
                 ds.tblNode.AddtblNodeRow(nodeRow);
 
-                xy_constraint = MD_CONSTRAINT_TYPE.FIXED;
-                ltb_constraint = MD_CONSTRAINT_TYPE.FIXED;
-                xz_constraint = MD_CONSTRAINT_TYPE.FIXED;
+                xy_constraint = MD_CONSTRAINT_TYPE.MDFIXED;
+                ltb_constraint = MD_CONSTRAINT_TYPE.MDFIXED;
+                xz_constraint = MD_CONSTRAINT_TYPE.MDFIXED;
                 _getIntermediateMDConstraints(cbeam, intNode, ref xy_constraint, ref xz_constraint, ref ltb_constraint);
 
                 consRow = ds.tblConstraint.NewtblConstraintRow();
@@ -1001,20 +1002,20 @@ namespace BuildingShell.RunAnalysis.MD
         void _getMDConstraints_ForQuake(PLACEMENT placement, out MD_CONSTRAINT_TYPE xy_constraint, out MD_CONSTRAINT_TYPE xz_constraint, out MD_CONSTRAINT_TYPE ltb_constraint)
         {
             // by default everything is fixed
-            xy_constraint = MD_CONSTRAINT_TYPE.FIXED;
-            ltb_constraint = MD_CONSTRAINT_TYPE.FIXED;
-            xz_constraint = MD_CONSTRAINT_TYPE.FIXED;
+            xy_constraint = MD_CONSTRAINT_TYPE.MDFIXED;
+            ltb_constraint = MD_CONSTRAINT_TYPE.MDFIXED;
+            xz_constraint = MD_CONSTRAINT_TYPE.MDFIXED;
             if (placement == PLACEMENT.START_NODE)
             {
-                xy_constraint = MD_CONSTRAINT_TYPE.NO_SWAY;
-                ltb_constraint = MD_CONSTRAINT_TYPE.NO_SWAY;
-                xz_constraint = MD_CONSTRAINT_TYPE.SWAY;
+                xy_constraint = MD_CONSTRAINT_TYPE.MDPINNED;
+                ltb_constraint = MD_CONSTRAINT_TYPE.MDPINNED;
+                xz_constraint = MD_CONSTRAINT_TYPE.NONE;
             }
             else if (placement == PLACEMENT.END_NODE)
             {
-                xy_constraint = MD_CONSTRAINT_TYPE.SWAY;
-                ltb_constraint = MD_CONSTRAINT_TYPE.SWAY;
-                xz_constraint = MD_CONSTRAINT_TYPE.SWAY;
+                xy_constraint = MD_CONSTRAINT_TYPE.NONE;
+                ltb_constraint = MD_CONSTRAINT_TYPE.NONE;
+                xz_constraint = MD_CONSTRAINT_TYPE.NONE;
             }
         }
 
@@ -1099,7 +1100,7 @@ namespace BuildingShell.RunAnalysis.MD
 
             string parentId = Convert.ToString(++m_indx_parent);
             string outputName = DirectoriesManager.Instance.GetMemeberDesign_OutputFileName(compositeBeam.Name);
-            MD_DESIGN_TYPE design_type = MD_DESIGN_TYPE.DESIGN_MEMBER_FORCES_ONLY;
+            MD_DESIGN_TYPE design_type = MD_DESIGN_TYPE.QUAKE;
             MD_DataSet.tblParentMemberRow parentRow = ds.tblParentMember.NewtblParentMemberRow();
             parentRow.id = parentId;
             parentRow.materialName = matName;
@@ -1129,7 +1130,7 @@ namespace BuildingShell.RunAnalysis.MD
             IList<string> listOfNonSupported = MD_Proc.GetListOfNonSupportedMaterials();
             if (listOfNonSupported.Contains(materialName))
             {
-                MessageBroadcaster.AddMessage(ResourceManager.GetResourceString("MSG_MD_NOTSUPPORT_S420_S460"), MESSAGE_TYPE.INFO);
+                MessageBroadcaster.AddMessage(ResourceManager.GetResourceString("MSG_MD_NOTSUPPORT_S420_S460"), MESSAGE_TYPE.INFORMATION);
                 return true;
             }
             return false;

@@ -65,12 +65,12 @@ namespace BuildingShell.RunAnalysis.ConcreteDesign.BaseElements
             // every footing keep this order.
             if (m_fac.Results_are_current)
             {
-                load_list = m_fac.GetRunLoadingCaseList();
+                load_list = (List<Instant_LoadingCase>)m_fac.GetRunLoadingCaseList();
 
-                combin_list = m_fac.GetRunCombinationList(INSTANT_LIMIT_STATE.ULS);
-                List<Instant_Combination> list2 = m_fac.GetRunCombinationList(INSTANT_LIMIT_STATE.SLS);
+                combin_list = (List<Instant_Combination>)m_fac.GetRunCombinationList(INSTANT_LIMIT_STATE.ULS);
+                List<Instant_Combination> list2 = (List<Instant_Combination>)m_fac.GetRunCombinationList(INSTANT_LIMIT_STATE.SLS);
                 combin_list.AddRange(list2);
-                List<Instant_Combination> list3 = m_fac.GetRunCombinationList(INSTANT_LIMIT_STATE.Seismic);
+                List<Instant_Combination> list3 = (List<Instant_Combination>)m_fac.GetRunCombinationList(INSTANT_LIMIT_STATE.ULA);
                 combin_list.AddRange(list3);
             }
         }
@@ -168,7 +168,7 @@ namespace BuildingShell.RunAnalysis.ConcreteDesign.BaseElements
             string mIdentifier = _base.Name;
 
             double k1 = m_con.ConcreteDesignData.Be_k1;
-            double psi = DatabaseFacade.Instance.Get_Psi_Value(_get_construction_type(), BasicEnums.PSI_SELECTOR.PSI_2);
+            double psi = DatabaseFacade.Instance.Get_Psi_Value(_get_construction_type(), BasicEnums.PSI_SELECTOR.Psi2);
             bool has_quake = m_con.QuakeInfo.UseQuake;
             
             dsBaseElementsDesignInput.tblGeneralInformationRow row = ds.tblGeneralInformation.NewtblGeneralInformationRow();
@@ -282,7 +282,7 @@ namespace BuildingShell.RunAnalysis.ConcreteDesign.BaseElements
             {
                 if (lc.LcType == INSTANT_LOAD_TYPE.G)
                 {
-                    List<Point2D> resAx = m_fac.GetMeshedModelResults(meshed, lc.Name, RESULT_TYPE.Forces_Z);
+                    List<Point2D> resAx = m_fac.GetMeshedModelResults(meshed, lc.Name, RESULT_TYPE.Fz);
                     if (resAx.Count != 1)
                     {
                         return false;
@@ -296,7 +296,7 @@ namespace BuildingShell.RunAnalysis.ConcreteDesign.BaseElements
 
                 if (lc.LcType == INSTANT_LOAD_TYPE.Q)
                 {
-                    List<Point2D> resAx = m_fac.GetMeshedModelResults(meshed, lc.Name, RESULT_TYPE.Forces_Z);
+                    List<Point2D> resAx = m_fac.GetMeshedModelResults(meshed, lc.Name, RESULT_TYPE.Fz);
                     if (resAx.Count != 1)
                     {
                         return false;
@@ -346,13 +346,13 @@ namespace BuildingShell.RunAnalysis.ConcreteDesign.BaseElements
                     rowLoad.coeff_G = _findCoeffG(combin);
                     rowLoad.coeff_Q = _findCoeffQ(combin);
 
-                    List<Point2D> resForceX = m_fac.GetMeshedModelResults(meshed, combin.Name, RESULT_TYPE.Forces_X);
-                    List<Point2D> resForceY = m_fac.GetMeshedModelResults(meshed, combin.Name, RESULT_TYPE.Forces_Y);
-                    List<Point2D> resForceZ = m_fac.GetMeshedModelResults(meshed, combin.Name, RESULT_TYPE.Forces_Z);
+                    List<Point2D> resForceX = m_fac.GetMeshedModelResults(meshed, combin.Name, RESULT_TYPE.Fx);
+                    List<Point2D> resForceY = m_fac.GetMeshedModelResults(meshed, combin.Name, RESULT_TYPE.Fy);
+                    List<Point2D> resForceZ = m_fac.GetMeshedModelResults(meshed, combin.Name, RESULT_TYPE.Fz);
 
-                    List<Point2D> resMomentX = m_fac.GetMeshedModelResults(meshed, combin.Name, RESULT_TYPE.Moments_X);
-                    List<Point2D> resMomentY = m_fac.GetMeshedModelResults(meshed, combin.Name, RESULT_TYPE.Moments_Y);
-                    List<Point2D> resMomentZ = m_fac.GetMeshedModelResults(meshed, combin.Name, RESULT_TYPE.Moments_Z);
+                    List<Point2D> resMomentX = m_fac.GetMeshedModelResults(meshed, combin.Name, RESULT_TYPE.Mx);
+                    List<Point2D> resMomentY = m_fac.GetMeshedModelResults(meshed, combin.Name, RESULT_TYPE.My);
+                    List<Point2D> resMomentZ = m_fac.GetMeshedModelResults(meshed, combin.Name, RESULT_TYPE.Mz);
 
                     if (resForceX.Count != 1)
                     {
@@ -390,7 +390,7 @@ namespace BuildingShell.RunAnalysis.ConcreteDesign.BaseElements
 
         private BasicEnums.PSI_SOURCE_SELECTOR _get_construction_type()
         {
-            return Operations._get_construction_type(m_con);
+            return Operations.Operations._get_construction_type(m_con);
         }
 
         /// <summary>
@@ -440,7 +440,7 @@ namespace BuildingShell.RunAnalysis.ConcreteDesign.BaseElements
             {
                 if (!silent)
                 {
-                    MessageBroadcaster.AddMessage(m_con.Mediator.ResourcesAccess.GetResourceString("MSG_BASEELEMENTNOTRUN") + " : " + comp.Name, BasicOperations.MESSAGE_TYPE.Error);
+                    MessageBroadcaster.AddMessage(m_con.Mediator.ResourcesAccess.GetResourceString("MSG_BASEELEMENTNOTRUN") + " : " + comp.Name, BasicOperations.MESSAGE_TYPE.ERROR);
                 }
                 return false;
             }
@@ -452,7 +452,7 @@ namespace BuildingShell.RunAnalysis.ConcreteDesign.BaseElements
             {
                 if (!silent)
                 {
-                    MessageBroadcaster.AddMessage(m_con.Mediator.ResourcesAccess.GetResourceString("MSG_BASEELEMENTNOTRUN") + " : " + comp.Name, BasicOperations.MESSAGE_TYPE.Error);
+                    MessageBroadcaster.AddMessage(m_con.Mediator.ResourcesAccess.GetResourceString("MSG_BASEELEMENTNOTRUN") + " : " + comp.Name, BasicOperations.MESSAGE_TYPE.ERROR);
                 }
                 return false;
             }
@@ -464,7 +464,7 @@ namespace BuildingShell.RunAnalysis.ConcreteDesign.BaseElements
             
             if (!export_file_check && !silent)
             {
-                MessageBroadcaster.AddMessage(m_con.Mediator.ResourcesAccess.GetResourceString("MSG_BASEELEMENTNOTRUN") + " : " + comp.Name, BasicOperations.MESSAGE_TYPE.Error);
+                MessageBroadcaster.AddMessage(m_con.Mediator.ResourcesAccess.GetResourceString("MSG_BASEELEMENTNOTRUN") + " : " + comp.Name, BasicOperations.MESSAGE_TYPE.ERROR);
             }
 
             return export_file_check;
@@ -558,11 +558,11 @@ namespace BuildingShell.RunAnalysis.ConcreteDesign.BaseElements
             // first, perform the check whether the results are current
             if (!m_fac.Results_are_current)
             {
-                MessageBroadcaster.AddMessage(m_con.Mediator.ResourcesAccess.GetResourceString("MSG_NO_CUR_INSTANT_RES"), BasicOperations.MESSAGE_TYPE.Error);
+                MessageBroadcaster.AddMessage(m_con.Mediator.ResourcesAccess.GetResourceString("MSG_NO_CUR_INSTANT_RES"), BasicOperations.MESSAGE_TYPE.ERROR);
                 return false;
             }
             
-            MessageBroadcaster.AddMessage(m_con.Mediator.ResourcesAccess.GetResourceString("MSG_STARTINGRUN"),BasicOperations.MESSAGE_TYPE.Running_Message);
+            MessageBroadcaster.AddMessage(m_con.Mediator.ResourcesAccess.GetResourceString("MSG_STARTINGRUN"),BasicOperations.MESSAGE_TYPE.INFORMATION);
 
             ArrayList arFilled = new ArrayList();
             // The working directory is set to the base directory before any file work, which
@@ -572,7 +572,7 @@ namespace BuildingShell.RunAnalysis.ConcreteDesign.BaseElements
             // An unsaved job has no name under which to store the design files, so the run stops.
             if (DirectoriesManager.Instance.WorkingFileName == "")
             {
-                MessageBroadcaster.AddMessage(m_con.Mediator.ResourcesAccess.GetResourceString("MSG_JOBNOTSAVED"), BasicOperations.MESSAGE_TYPE.Warning);
+                MessageBroadcaster.AddMessage(m_con.Mediator.ResourcesAccess.GetResourceString("MSG_JOBNOTSAVED"), BasicOperations.MESSAGE_TYPE.WARNING);
                 return false;
             }
 
@@ -583,7 +583,7 @@ namespace BuildingShell.RunAnalysis.ConcreteDesign.BaseElements
             
             if (keepRelative)
             {
-                MessageBroadcaster.AddMessage(m_con.Mediator.ResourcesAccess.GetResourceString("MSG_PERFORMING_PRECHECK"), BasicOperations.MESSAGE_TYPE.Message);
+                MessageBroadcaster.AddMessage(m_con.Mediator.ResourcesAccess.GetResourceString("MSG_PERFORMING_PRECHECK"), BasicOperations.MESSAGE_TYPE.INFORMATION);
 
                 for (int i = 0; i < baseCount; i++)
                 {
@@ -595,7 +595,7 @@ namespace BuildingShell.RunAnalysis.ConcreteDesign.BaseElements
                         dsBaseElementsDesignInput ds = null;
                         if (checkResultsAreCurrent(_base, out ds))
                         {
-                            MessageBroadcaster.AddMessage(m_con.Mediator.ResourcesAccess.GetResourceString("MSG_RUNNING_ITEM") + " : " + _base.Name, BasicOperations.MESSAGE_TYPE.Running_Message);
+                            MessageBroadcaster.AddMessage(m_con.Mediator.ResourcesAccess.GetResourceString("MSG_RUNNING_ITEM") + " : " + _base.Name, BasicOperations.MESSAGE_TYPE.INFORMATION);
                             // Names of footings skipped in the second loop. Their datasets go into
                             // arFilled so later identical footings can link to them.
                             arRelative.Add(_base.Name);
@@ -623,14 +623,14 @@ namespace BuildingShell.RunAnalysis.ConcreteDesign.BaseElements
                 BaseElement _base = (BaseElement)m_con.ActiveBuilding.BaseElements[i];
                 if (!arRelative.Contains(_base.Name))
                 {
-                    MessageBroadcaster.AddMessage(m_con.Mediator.ResourcesAccess.GetResourceString("MSG_RUNNING_ITEM") + " : " + _base.Name, BasicOperations.MESSAGE_TYPE.Running_Message);
+                    MessageBroadcaster.AddMessage(m_con.Mediator.ResourcesAccess.GetResourceString("MSG_RUNNING_ITEM") + " : " + _base.Name, BasicOperations.MESSAGE_TYPE.INFORMATION);
                     m_rm.RequestSelection(_base.Name);
 
                     dsBaseElementsDesignInput ds = PrepareData(_base);
                     
                     if (ds == null)
                     {
-                        MessageBroadcaster.AddMessage(m_con.Mediator.ResourcesAccess.GetResourceString("MSG_UNABLETORUNELEM") + ":" + _base.Name, BasicOperations.MESSAGE_TYPE.Error);
+                        MessageBroadcaster.AddMessage(m_con.Mediator.ResourcesAccess.GetResourceString("MSG_UNABLETORUNELEM") + ":" + _base.Name, BasicOperations.MESSAGE_TYPE.ERROR);
                         // A footing that cannot be prepared is marked self and not run, so its
                         // results are not considered current.
                         _base.BaseRunData.MakeSelf(false);
@@ -675,7 +675,7 @@ namespace BuildingShell.RunAnalysis.ConcreteDesign.BaseElements
                 }
             }
 
-            MessageBroadcaster.AddMessage(m_con.Mediator.ResourcesAccess.GetResourceString("MSG_CALCULATIONFINISHED"), BasicOperations.MESSAGE_TYPE.Running_Message);
+            MessageBroadcaster.AddMessage(m_con.Mediator.ResourcesAccess.GetResourceString("MSG_CALCULATIONFINISHED"), BasicOperations.MESSAGE_TYPE.INFORMATION);
             
             return true;
         }
@@ -691,10 +691,10 @@ namespace BuildingShell.RunAnalysis.ConcreteDesign.BaseElements
                 return;
             }
 
-            MessageBroadcaster.AddMessage(m_con.Mediator.ResourcesAccess.GetResourceString("MSG_UNABLETORUNELEM") + ":" + name, BasicOperations.MESSAGE_TYPE.Error);
+            MessageBroadcaster.AddMessage(m_con.Mediator.ResourcesAccess.GetResourceString("MSG_UNABLETORUNELEM") + ":" + name, BasicOperations.MESSAGE_TYPE.ERROR);
             string s1 = "\t" + _get_error_str(runRes);
-            MessageBroadcaster.AddMessage(m_con.Mediator.ResourcesAccess.GetResourceString("MSG_Details"), BasicOperations.MESSAGE_TYPE.Running_Message);
-            MessageBroadcaster.AddMessage(s1, BasicOperations.MESSAGE_TYPE.Running_Message);
+            MessageBroadcaster.AddMessage(m_con.Mediator.ResourcesAccess.GetResourceString("MSG_Details"), BasicOperations.MESSAGE_TYPE.INFORMATION);
+            MessageBroadcaster.AddMessage(s1, BasicOperations.MESSAGE_TYPE.INFORMATION);
         }
 
 
@@ -937,7 +937,7 @@ namespace BuildingShell.RunAnalysis.ConcreteDesign.BaseElements
             }
             catch
             {
-                MessageBroadcaster.AddMessage(m_con.Mediator.ResourcesAccess.GetResourceString("MSG_ERROR_STOCKING_CURRENT_JOBS"), BasicOperations.MESSAGE_TYPE.Warning);
+                MessageBroadcaster.AddMessage(m_con.Mediator.ResourcesAccess.GetResourceString("MSG_ERROR_STOCKING_CURRENT_JOBS"), BasicOperations.MESSAGE_TYPE.WARNING);
                 return false;
             }
             return true;

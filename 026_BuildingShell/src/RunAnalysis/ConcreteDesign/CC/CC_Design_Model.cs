@@ -7,7 +7,6 @@ using BuildingShell.RunAnalysis.Analysis;
 using BuildingShell.RunAnalysis.ConcreteDesign.CC;
 
 using BuildingApp;
-using BuildingStruct = BuildingApp.BuildingStruct;
 using BuildingApp.BuildingStruct.Creature.RunInfo;
 
 using BuildingGeometry;
@@ -86,7 +85,7 @@ namespace BuildingShell.RunAnalysis.ConcreteDesign.CC
                 // ULS combinations come first and FLS combinations are appended after them; load
                 // rows are later written in this order.
                 combin_list = m_fac.GetRunCombinationList(INSTANT_LIMIT_STATE.ULS) as List<Instant_Combination>;
-                List<Instant_Combination> ul_accidetntal = m_fac.GetRunCombinationList(INSTANT_LIMIT_STATE.FLS) as List<Instant_Combination>;
+                List<Instant_Combination> ul_accidetntal = m_fac.GetRunCombinationList(INSTANT_LIMIT_STATE.ULA) as List<Instant_Combination>;
                 combin_list.AddRange(ul_accidetntal);
                 // The flag is true only when at least one FLS combination exists. With quake
                 // enabled and no such combination, PrepareData returns null for every column.
@@ -145,7 +144,7 @@ namespace BuildingShell.RunAnalysis.ConcreteDesign.CC
 			string strIdentifier = _c.Name;
 			
             //Design Code Type ( 0 = ELOT_EN1992_1_1_2005 | 1 = EYSMIC_EC8_2005)
-            int nDesignCode = (  m_con.ConcreteDesignData.CDD_Norm == BuildingApp.ConcreteDesign.CDD_Norm.EYSMIC_EC8_2005 ) ? 0 : 1;
+            int nDesignCode = (  m_con.ConcreteDesignData.CDD_Norm == BuildingApp.ConcreteDesign.CDD_Norm.EC ) ? 0 : 1;
 			bool bLoadsOperationMode = m_con.ConcreteDesignData.CDD_CalculateFullOperationLoads;
 
 			ArrayList sstrConcStrengthClassValues = DatabaseFacade.Instance.GetConcreteStrengthClassValueList();
@@ -241,7 +240,7 @@ namespace BuildingShell.RunAnalysis.ConcreteDesign.CC
             bool hasSoilSelected = false;
             if (hasSoilSelected) // there is soil 
             {
-                BuildingStruct.MaterialSoil soil = (BuildingStruct.MaterialSoil)con.Informer.GetMaterial(soil_id);
+                BuildingApp.BuildingStruct.MaterialSoil soil = (BuildingApp.BuildingStruct.MaterialSoil)con.Informer.GetMaterial(soil_id);
                 int enum_id = (int)soil.Soil_type;
                 return enum_id + 1; // index 
             }
@@ -297,7 +296,7 @@ namespace BuildingShell.RunAnalysis.ConcreteDesign.CC
 
 			raw_column.id = _c.Name;
             // A column counts as a base column only when its placement type is BASE_COLUMN.
-            raw_column.is_base = (_c.ConcreteColumn_type == BuildingApp.PLACEMENT_TYPE.BASE_COLUMN);
+            raw_column.is_base = (_c.ConcreteColumn_type == BuildingApp.PLACEMENT_TYPE.BASE);
 			raw_column.cover = profile_orth.ProfileCover();
 			raw_column.length = _c.Length();
 			raw_column.b = profile_orth.Width;
@@ -349,12 +348,12 @@ namespace BuildingShell.RunAnalysis.ConcreteDesign.CC
 				ds.tblLoad.AddtblLoadRow(raw_load) ;
 
 				//load values...
-				List<Point2D> fx = m_fac.GetMeshedModelResults(mesh, combi.Name, RESULT_TYPE.N_x_y) as List<Point2D>;
-				List<Point2D> vy = m_fac.GetMeshedModelResults(mesh, combi.Name, RESULT_TYPE.Q_y_x) as List<Point2D>;
-				List<Point2D>vz = m_fac.GetMeshedModelResults(mesh, combi.Name, RESULT_TYPE.Q_z_x) as List<Point2D>;
-				List<Point2D>mx = m_fac.GetMeshedModelResults(mesh, combi.Name, RESULT_TYPE.T_x_y) as List<Point2D>;
-				List<Point2D>my = m_fac.GetMeshedModelResults(mesh, combi.Name, RESULT_TYPE.M_y_x) as List<Point2D>;
-				List<Point2D>mz = m_fac.GetMeshedModelResults(mesh, combi.Name, RESULT_TYPE.M_z_x) as List<Point2D>;
+				List<Point2D> fx = m_fac.GetMeshedModelResults(mesh, combi.Name, RESULT_TYPE.Fx) as List<Point2D>;
+				List<Point2D> vy = m_fac.GetMeshedModelResults(mesh, combi.Name, RESULT_TYPE.Fy) as List<Point2D>;
+				List<Point2D>vz = m_fac.GetMeshedModelResults(mesh, combi.Name, RESULT_TYPE.Fz) as List<Point2D>;
+				List<Point2D>mx = m_fac.GetMeshedModelResults(mesh, combi.Name, RESULT_TYPE.Mx) as List<Point2D>;
+				List<Point2D>my = m_fac.GetMeshedModelResults(mesh, combi.Name, RESULT_TYPE.My) as List<Point2D>;
+				List<Point2D>mz = m_fac.GetMeshedModelResults(mesh, combi.Name, RESULT_TYPE.Mz) as List<Point2D>;
 
 				//	ADD THEM TO THE ACCUMULATED DATASET
 				int jmax = fx.Count ;
@@ -552,7 +551,7 @@ namespace BuildingShell.RunAnalysis.ConcreteDesign.CC
 			}
 			MessageBroadcaster.AddMessage(
                         m_con.Mediator.ResourcesAccess.GetResourceString("MSG_STARTINGRUN"), 
-                        MESSAGE_TYPE.IMPORTANT);
+                        MESSAGE_TYPE.INFORMATION);
 			ArrayList avrsCds = new ArrayList() ;
 			// The current directory is set to the basic directory before any relative file work in
 			// the run.
@@ -578,7 +577,7 @@ namespace BuildingShell.RunAnalysis.ConcreteDesign.CC
             if (need_reruns_check)
 			{
 				MessageBroadcaster.AddMessage(	m_con.Mediator.ResourcesAccess.GetResourceString("MSG_PERFORMING_PRECHECK") ,
-												MESSAGE_TYPE.INFO ) ;
+												MESSAGE_TYPE.INFORMATION ) ;
 				// Pre-check: only self-run columns whose stored input still matches are kept.
 				// Their names are listed so they are not recalculated, and their datasets become
 				// candidates for matching the other columns.
@@ -597,7 +596,7 @@ namespace BuildingShell.RunAnalysis.ConcreteDesign.CC
 								bool bUso = this.checkResultsAreCurrent( cc, ref cds );
                                 if (bUso)
 								{
-									MessageBroadcaster.AddMessage(m_con.Mediator.ResourcesAccess.GetResourceString("MSG_RUNNING_ITEM") + " : " + cc.Name, MESSAGE_TYPE.IMPORTANT);
+									MessageBroadcaster.AddMessage(m_con.Mediator.ResourcesAccess.GetResourceString("MSG_RUNNING_ITEM") + " : " + cc.Name, MESSAGE_TYPE.INFORMATION);
 									alMaintain.Add( cc.Name ) ;
 									avrsCds.Add( cds );
 								}
@@ -630,7 +629,7 @@ namespace BuildingShell.RunAnalysis.ConcreteDesign.CC
 					// Kept columns are skipped entirely; their run data is left as it was.
 					if (!alMaintain.Contains(cc.Name))
 					{
-						MessageBroadcaster.AddMessage(m_con.Mediator.ResourcesAccess.GetResourceString("MSG_RUNNING_ITEM") + " : " + cc.Name, MESSAGE_TYPE.IMPORTANT);
+						MessageBroadcaster.AddMessage(m_con.Mediator.ResourcesAccess.GetResourceString("MSG_RUNNING_ITEM") + " : " + cc.Name, MESSAGE_TYPE.INFORMATION);
 						// The column is selected in the user interface before it is prepared.
 						m_rm.RequestSelection(cc.Name);
 
@@ -684,7 +683,7 @@ namespace BuildingShell.RunAnalysis.ConcreteDesign.CC
 				}	
 			}
 
-			MessageBroadcaster.AddMessage( m_con.Mediator.ResourcesAccess.GetResourceString("MSG_CALCULATIONFINISHED") , MESSAGE_TYPE.IMPORTANT ) ;
+			MessageBroadcaster.AddMessage( m_con.Mediator.ResourcesAccess.GetResourceString("MSG_CALCULATIONFINISHED") , MESSAGE_TYPE.INFORMATION ) ;
 			return true ;
 		}
 
@@ -704,8 +703,8 @@ namespace BuildingShell.RunAnalysis.ConcreteDesign.CC
             // Publish bar_error...
             string errorAdditional = "\t" + _get_error_str(runRes);
 
-            MessageBroadcaster.AddMessage(m_con.Mediator.ResourcesAccess.GetResourceString("MSG_Details"), MESSAGE_TYPE.IMPORTANT);
-            MessageBroadcaster.AddMessage(errorAdditional, MESSAGE_TYPE.IMPORTANT);
+            MessageBroadcaster.AddMessage(m_con.Mediator.ResourcesAccess.GetResourceString("MSG_Details"), MESSAGE_TYPE.INFORMATION);
+            MessageBroadcaster.AddMessage(errorAdditional, MESSAGE_TYPE.INFORMATION);
         }
 
         private string _get_error_str( ConcreteDesigner.ConcreteColumn.RES_SHELL_CC_PROCESS runRes )

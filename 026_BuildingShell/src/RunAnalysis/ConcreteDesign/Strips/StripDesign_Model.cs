@@ -65,11 +65,11 @@ namespace BuildingShell.RunAnalysis.ConcreteDesign.Strips
 			// When analysis results are not current, both lists stay empty.
 			if (m_fac.Results_are_current == true)
 			{
-				load_list = m_fac.GetRunLoadingCaseList();
-				combin_list = m_fac.GetRunCombinationList(INSTANT_LIMIT_STATE.SLS_CHARACTERISTIC);
-				List<Instant_Combination> srs = m_fac.GetRunCombinationList(INSTANT_LIMIT_STATE.SLS_PERMANENT);
+				load_list = (List<Instant_LoadingCase>)m_fac.GetRunLoadingCaseList();
+				combin_list = (List<Instant_Combination>)m_fac.GetRunCombinationList(INSTANT_LIMIT_STATE.SLS);
+				List<Instant_Combination> srs = (List<Instant_Combination>)m_fac.GetRunCombinationList(INSTANT_LIMIT_STATE.SLS);
 				combin_list.AddRange(srs);
-				List<Instant_Combination> ulas = m_fac.GetRunCombinationList(INSTANT_LIMIT_STATE.ULS);
+				List<Instant_Combination> ulas = (List<Instant_Combination>)m_fac.GetRunCombinationList(INSTANT_LIMIT_STATE.ULS);
 				combin_list.AddRange(ulas);
 
 				// Seismic design needs ULS combinations. Without them an error is reported here,
@@ -78,7 +78,7 @@ namespace BuildingShell.RunAnalysis.ConcreteDesign.Strips
 
 				if (m_has_ula_combins == false && construction.QuakeInfo.UseQuake == true)
 				{
-					MessageBroadcaster.AddMessage(m_con.Mediator.ResourcesAccess.GetResourceString("MSG_NO_ULACOMBINATIONS_STRIP"), MESSAGE_TYPE.TYPE_ERROR);
+					MessageBroadcaster.AddMessage(m_con.Mediator.ResourcesAccess.GetResourceString("MSG_NO_ULACOMBINATIONS_STRIP"), MESSAGE_TYPE.ERROR);
 				}
 			}
 
@@ -154,7 +154,7 @@ namespace BuildingShell.RunAnalysis.ConcreteDesign.Strips
 			// Example: fctk005 = 1.8 and gamma_c = 1.5 give trd = 0.25 * 1.8 / 1.5 = 0.3.
 			double trd = 0.25 * fctk005 / gamma_c;
 			// The design code is passed as 0 for EC2 and 1 for any other code.
-			int code = m_con.ConcreteDesignData.CDD_Norm == CDD_Norm.EC2 ? 0 : 1;
+			int code = m_con.ConcreteDesignData.CDD_Norm == CDD_Norm.EC ? 0 : 1;
 			// The diagram rule is 0 for the parabola diagram and 1 for any other.
 			int ecDiagram = m_con.ConcreteDesignData.CDD_EC_Diagram == CDD_EC_Diagram.PARABOLA ? 0 : 1;
 			double ec_k = m_con.ConcreteDesignData.CDD_ec_k;
@@ -163,7 +163,7 @@ namespace BuildingShell.RunAnalysis.ConcreteDesign.Strips
 			double ks = _strip.Ky;
 			bool has_quake = m_con.QuakeInfo.UseQuake;
 
-			double psi2 = DatabaseFacade.Instance.Get_Psi_Value(_get_construction_type(), PSI_SELECTOR.PSI_2);
+			double psi2 = DatabaseFacade.Instance.Get_Psi_Value(_get_construction_type(), PSI_SELECTOR.Psi2);
 
 			dsStripDesignInput.tblGeneralInformationRow row = ds.tblGeneralInformation.NewtblGeneralInformationRow();
 			row.workingDirectory = workingDirectory;
@@ -273,7 +273,7 @@ namespace BuildingShell.RunAnalysis.ConcreteDesign.Strips
 			{
 				if (lc.LcType == INSTANT_LOAD_TYPE.G)
 				{
-					List<Point2D> moment_y = m_fac.GetMeshedModelResults(meshes, lc.Name, RESULT_TYPE.MESHED_BASIC_MOMENT_Y) as List<Point2D>;
+					List<Point2D> moment_y = m_fac.GetMeshedModelResults(meshes, lc.Name, RESULT_TYPE.My) as List<Point2D>;
 					if (moment_y != null && moment_y.Count > 0)
 					{
 						foreach (Point2D pos_mom in moment_y)
@@ -283,7 +283,7 @@ namespace BuildingShell.RunAnalysis.ConcreteDesign.Strips
 				}
 				if (lc.LcType == INSTANT_LOAD_TYPE.Q)
 				{
-					List<Point2D> moment_y = m_fac.GetMeshedModelResults(meshes, lc.Name, RESULT_TYPE.MESHED_BASIC_MOMENT_Y) as List<Point2D>;
+					List<Point2D> moment_y = m_fac.GetMeshedModelResults(meshes, lc.Name, RESULT_TYPE.My) as List<Point2D>;
 					if (moment_y != null && moment_y.Count > 0)
 					{
 						foreach (Point2D pos_mom in moment_y)
@@ -323,13 +323,13 @@ namespace BuildingShell.RunAnalysis.ConcreteDesign.Strips
 				ds.tblLoad.AddtblLoadRow(row1);
 
 
-				List<Point2D> list_y_displ = m_fac.GetMeshedModelResults(meshes, combin.Name, RESULT_TYPE.MESHED_BASIC_DISPLACEMENT_Y) as List<Point2D>;
+				List<Point2D> list_y_displ = m_fac.GetMeshedModelResults(meshes, combin.Name, RESULT_TYPE.Dy) as List<Point2D>;
 
-				List<Point2D> list_n = m_fac.GetMeshedModelResults(meshes, combin.Name, RESULT_TYPE.MESHED_BASIC_AXIAL_FORCE) as List<Point2D>;
-				List<Point2D> list_ty = m_fac.GetMeshedModelResults(meshes, combin.Name, RESULT_TYPE.MESHED_BASIC_SHEAR_FORCE_Y) as List<Point2D>;
-				List<Point2D> list_tz = m_fac.GetMeshedModelResults(meshes, combin.Name, RESULT_TYPE.MESHED_BASIC_SHEAR_FORCE_Z) as List<Point2D>;
-				List<Point2D> list_my = m_fac.GetMeshedModelResults(meshes, combin.Name, RESULT_TYPE.MESHED_BASIC_MOMENT_Y) as List<Point2D>;
-				List<Point2D> list_mz = m_fac.GetMeshedModelResults(meshes, combin.Name, RESULT_TYPE.MESHED_BASIC_MOMENT_Z) as List<Point2D>;
+				List<Point2D> list_n = m_fac.GetMeshedModelResults(meshes, combin.Name, RESULT_TYPE.Fx) as List<Point2D>;
+				List<Point2D> list_ty = m_fac.GetMeshedModelResults(meshes, combin.Name, RESULT_TYPE.Fy) as List<Point2D>;
+				List<Point2D> list_tz = m_fac.GetMeshedModelResults(meshes, combin.Name, RESULT_TYPE.Fz) as List<Point2D>;
+				List<Point2D> list_my = m_fac.GetMeshedModelResults(meshes, combin.Name, RESULT_TYPE.My) as List<Point2D>;
+				List<Point2D> list_mz = m_fac.GetMeshedModelResults(meshes, combin.Name, RESULT_TYPE.Mz) as List<Point2D>;
 
 				// The loop runs over list_n only. The shear, moment and displacement lists must
 				// hold the same stations in the same order.
@@ -422,7 +422,7 @@ namespace BuildingShell.RunAnalysis.ConcreteDesign.Strips
 			{
 				if (silent == false)
 				{
-					MessageBroadcaster.AddMessage(m_con.Mediator.ResourcesAccess.GetResourceString("MSG_STRIPNOTRUN") + " : " + comp.Name, MESSAGE_TYPE.TYPE_ERROR);
+					MessageBroadcaster.AddMessage(m_con.Mediator.ResourcesAccess.GetResourceString("MSG_STRIPNOTRUN") + " : " + comp.Name, MESSAGE_TYPE.ERROR);
 				}
 				return false;
 			}
@@ -435,7 +435,7 @@ namespace BuildingShell.RunAnalysis.ConcreteDesign.Strips
 			{
 				if (silent == false)
 				{
-					MessageBroadcaster.AddMessage(m_con.Mediator.ResourcesAccess.GetResourceString("MSG_STRIPNOTRUN") + " : " + comp.Name, MESSAGE_TYPE.TYPE_ERROR);
+					MessageBroadcaster.AddMessage(m_con.Mediator.ResourcesAccess.GetResourceString("MSG_STRIPNOTRUN") + " : " + comp.Name, MESSAGE_TYPE.ERROR);
 				}
 				return false;
 			}
@@ -445,7 +445,7 @@ namespace BuildingShell.RunAnalysis.ConcreteDesign.Strips
 			bool ret = checkResultsAreCurrent(_strip, ref stripDs);
 			if (ret == false && silent == false)
 			{
-				MessageBroadcaster.AddMessage(m_con.Mediator.ResourcesAccess.GetResourceString("MSG_STRIPNOTRUN") + " : " + comp.Name, MESSAGE_TYPE.TYPE_ERROR);
+				MessageBroadcaster.AddMessage(m_con.Mediator.ResourcesAccess.GetResourceString("MSG_STRIPNOTRUN") + " : " + comp.Name, MESSAGE_TYPE.ERROR);
 			}
 
 			return ret;
@@ -549,11 +549,11 @@ namespace BuildingShell.RunAnalysis.ConcreteDesign.Strips
 
 			if (m_fac.Results_are_current == false || (m_has_ula_combins == false && m_con.QuakeInfo.UseQuake == true))
 			{
-				MessageBroadcaster.AddMessage(m_con.Mediator.ResourcesAccess.GetResourceString("MSG_NO_CUR_INSTANT_RES"), MESSAGE_TYPE.TYPE_ERROR);
+				MessageBroadcaster.AddMessage(m_con.Mediator.ResourcesAccess.GetResourceString("MSG_NO_CUR_INSTANT_RES"), MESSAGE_TYPE.ERROR);
 				return false;
 			}
 
-			MessageBroadcaster.AddMessage(m_con.Mediator.ResourcesAccess.GetResourceString("MSG_STARTINGRUN"), MESSAGE_TYPE.TYPE_NORMAL);
+			MessageBroadcaster.AddMessage(m_con.Mediator.ResourcesAccess.GetResourceString("MSG_STARTINGRUN"), MESSAGE_TYPE.INFORMATION);
 
 
 			ArrayList lst_dsInput = new ArrayList();
@@ -565,7 +565,7 @@ namespace BuildingShell.RunAnalysis.ConcreteDesign.Strips
 			// here.
 			if (DirectoriesManager.Instance.WorkingFileName == "")
 			{
-				MessageBroadcaster.AddMessage(m_con.Mediator.ResourcesAccess.GetResourceString("MSG_JOBNOTSAVED"), MESSAGE_TYPE.TYPE_WARNING);
+				MessageBroadcaster.AddMessage(m_con.Mediator.ResourcesAccess.GetResourceString("MSG_JOBNOTSAVED"), MESSAGE_TYPE.WARNING);
 				return false;
 			}
 
@@ -575,7 +575,7 @@ namespace BuildingShell.RunAnalysis.ConcreteDesign.Strips
 
 			#region PRE - CHECK
 
-			MessageBroadcaster.AddMessage(m_con.Mediator.ResourcesAccess.GetResourceString("MSG_PERFORMING_PRECHECK"), MESSAGE_TYPE.TYPE_INFO);
+			MessageBroadcaster.AddMessage(m_con.Mediator.ResourcesAccess.GetResourceString("MSG_PERFORMING_PRECHECK"), MESSAGE_TYPE.INFORMATION);
 
 			for (int i = 0; i < stripsCount; i++)
 			{
@@ -591,7 +591,7 @@ namespace BuildingShell.RunAnalysis.ConcreteDesign.Strips
 
 				if (ok1)
 				{
-					MessageBroadcaster.AddMessage(m_con.Mediator.ResourcesAccess.GetResourceString("MSG_RUNNING_ITEM") + " : " + strip.Name, MESSAGE_TYPE.TYPE_NORMAL);
+					MessageBroadcaster.AddMessage(m_con.Mediator.ResourcesAccess.GetResourceString("MSG_RUNNING_ITEM") + " : " + strip.Name, MESSAGE_TYPE.INFORMATION);
 					arUnchangedWallsNames.Add(strip.Name);
 					lst_dsInput.Add(stripDs);
 				}
@@ -615,14 +615,14 @@ namespace BuildingShell.RunAnalysis.ConcreteDesign.Strips
 
 				if (arUnchangedWallsNames.Contains(_strip.Name) == false)
 				{
-					MessageBroadcaster.AddMessage(m_con.Mediator.ResourcesAccess.GetResourceString("MSG_RUNNING_ITEM") + " : " + _strip.Name, MESSAGE_TYPE.TYPE_NORMAL);
+					MessageBroadcaster.AddMessage(m_con.Mediator.ResourcesAccess.GetResourceString("MSG_RUNNING_ITEM") + " : " + _strip.Name, MESSAGE_TYPE.INFORMATION);
 
 					m_rm.RequestSelection(_strip.Name);
 
 					dsStripDesignInput stripDs = PrepareData(_strip);
 					if (stripDs == null)
 					{
-						MessageBroadcaster.AddMessage(m_con.Mediator.ResourcesAccess.GetResourceString("MSG_UNABLETORUNELEM") + ":" + _strip.Name, MESSAGE_TYPE.TYPE_ERROR);
+						MessageBroadcaster.AddMessage(m_con.Mediator.ResourcesAccess.GetResourceString("MSG_UNABLETORUNELEM") + ":" + _strip.Name, MESSAGE_TYPE.ERROR);
 						// A strip whose data could not be prepared is marked as its own, not run.
 						_strip.StripRunData.MakeSelf(false, false);
 					}
@@ -667,7 +667,7 @@ namespace BuildingShell.RunAnalysis.ConcreteDesign.Strips
 				}
 			}
 
-			MessageBroadcaster.AddMessage(m_con.Mediator.ResourcesAccess.GetResourceString("MSG_CALCULATIONFINISHED"), MESSAGE_TYPE.TYPE_NORMAL);
+			MessageBroadcaster.AddMessage(m_con.Mediator.ResourcesAccess.GetResourceString("MSG_CALCULATIONFINISHED"), MESSAGE_TYPE.INFORMATION);
 
 			return true;
 		}
@@ -680,10 +680,10 @@ namespace BuildingShell.RunAnalysis.ConcreteDesign.Strips
 			if (runRes == RES_SHELL_STRIP_PROCESS.RES_SHELL_STRIP_PROCESS_OK)
 				return;
 
-			MessageBroadcaster.AddMessage(m_con.Mediator.ResourcesAccess.GetResourceString("MSG_UNABLETORUNELEM") + ":" + name, MESSAGE_TYPE.TYPE_ERROR);
+			MessageBroadcaster.AddMessage(m_con.Mediator.ResourcesAccess.GetResourceString("MSG_UNABLETORUNELEM") + ":" + name, MESSAGE_TYPE.ERROR);
 			string error_string = "\t" + _get_error_str(runRes);
-			MessageBroadcaster.AddMessage(m_con.Mediator.ResourcesAccess.GetResourceString("MSG_Details"), MESSAGE_TYPE.TYPE_NORMAL);
-			MessageBroadcaster.AddMessage(error_string, MESSAGE_TYPE.TYPE_NORMAL);
+			MessageBroadcaster.AddMessage(m_con.Mediator.ResourcesAccess.GetResourceString("MSG_Details"), MESSAGE_TYPE.INFORMATION);
+			MessageBroadcaster.AddMessage(error_string, MESSAGE_TYPE.INFORMATION);
 		}
 
 		private string _get_error_str(RES_SHELL_STRIP_PROCESS runRes)
@@ -841,7 +841,7 @@ namespace BuildingShell.RunAnalysis.ConcreteDesign.Strips
 			}
 			catch
 			{
-				MessageBroadcaster.AddMessage(m_con.Mediator.ResourcesAccess.GetResourceString("MSG_ERROR_STOCKING_CURRENT_JOBS"), MESSAGE_TYPE.TYPE_WARNING);
+				MessageBroadcaster.AddMessage(m_con.Mediator.ResourcesAccess.GetResourceString("MSG_ERROR_STOCKING_CURRENT_JOBS"), MESSAGE_TYPE.WARNING);
 				return false;
 			}
 

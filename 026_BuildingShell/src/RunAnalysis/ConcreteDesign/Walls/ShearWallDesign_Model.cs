@@ -81,7 +81,7 @@ namespace BuildingShell.RunAnalysis.ConcreteDesign.Walls
                 {
                     MessageBroadcaster.AddMessage(
                         m_con.Mediator.ResourcesAccess.GetResourceString("MSG_NO_ULACOMBINATIONS_WALL"),
-                        MESSAGE_TYPE.Errors);
+                        MESSAGE_TYPE.ERROR);
                 }
             }
         }
@@ -232,7 +232,7 @@ namespace BuildingShell.RunAnalysis.ConcreteDesign.Walls
                 zoneRow.isCritical = crit_zone;
                 // Every zone gets the same base flag, taken from the wall type and not from its
                 // position.
-                zoneRow.isBase = _wall.Wall_type == PLACEMENT_TYPE.FOUNDATION;
+                zoneRow.isBase = _wall.Wall_type == PLACEMENT_TYPE.BASE;
                 zoneRow.ord = (ushort)(zone_ord + 1);
                 ds.tblZone.AddtblZoneRow(zoneRow);
                 lhcrit += distance_list[zone_ord];
@@ -308,7 +308,7 @@ namespace BuildingShell.RunAnalysis.ConcreteDesign.Walls
             // instant results are not available
             if (!m_fac.Results_are_current) 
             {
-                if (!silent) MessageBroadcaster.AddMessage(m_con.Mediator.ResourcesAccess.GetResourceString("MSG_SHEARWALLNOTRUN") + " : " + comp.Name, MESSAGE_TYPE.Errors);
+                if (!silent) MessageBroadcaster.AddMessage(m_con.Mediator.ResourcesAccess.GetResourceString("MSG_SHEARWALLNOTRUN") + " : " + comp.Name, MESSAGE_TYPE.ERROR);
                 return false;
             }
 
@@ -319,7 +319,7 @@ namespace BuildingShell.RunAnalysis.ConcreteDesign.Walls
             string output_name = GetOutputFileName(_wall);
             if (!File.Exists(output_name))
             {
-                if (!silent) MessageBroadcaster.AddMessage(m_con.Mediator.ResourcesAccess.GetResourceString("MSG_SHEARWALLNOTRUN") + " : " + comp.Name, MESSAGE_TYPE.Errors);
+                if (!silent) MessageBroadcaster.AddMessage(m_con.Mediator.ResourcesAccess.GetResourceString("MSG_SHEARWALLNOTRUN") + " : " + comp.Name, MESSAGE_TYPE.ERROR);
                 return false;
             }
 
@@ -331,7 +331,7 @@ namespace BuildingShell.RunAnalysis.ConcreteDesign.Walls
 
             dsShearWallDesignInput wallDs = null;
             bool ret = checkResultsAreCurrent(_wall, ref wallDs);
-            if (!ret && !silent) MessageBroadcaster.AddMessage(m_con.Mediator.ResourcesAccess.GetResourceString("MSG_SHEARWALLNOTRUN") + " : " + comp.Name, MESSAGE_TYPE.Errors);
+            if (!ret && !silent) MessageBroadcaster.AddMessage(m_con.Mediator.ResourcesAccess.GetResourceString("MSG_SHEARWALLNOTRUN") + " : " + comp.Name, MESSAGE_TYPE.ERROR);
             return ret;
         }
 
@@ -429,13 +429,13 @@ namespace BuildingShell.RunAnalysis.ConcreteDesign.Walls
             if (!m_fac.Results_are_current || (
                 !m_has_ula_combins && m_con.QuakeInfo.UseQuake))
             {
-                MessageBroadcaster.AddMessage(m_con.Mediator.ResourcesAccess.GetResourceString("MSG_NO_CUR_INSTANT_RES"), MESSAGE_TYPE.Errors);
+                MessageBroadcaster.AddMessage(m_con.Mediator.ResourcesAccess.GetResourceString("MSG_NO_CUR_INSTANT_RES"), MESSAGE_TYPE.ERROR);
                 return false;    
             }
 
             MessageBroadcaster.AddMessage(
                 m_con.Mediator.ResourcesAccess.GetResourceString("MSG_STARTINGRUN"),
-                MESSAGE_TYPE.Normal);
+                MESSAGE_TYPE.INFORMATION);
 
             ArrayList arInputDS = new ArrayList();
 
@@ -447,7 +447,7 @@ namespace BuildingShell.RunAnalysis.ConcreteDesign.Walls
             {
                 MessageBroadcaster.AddMessage(
                     m_con.Mediator.ResourcesAccess.GetResourceString("MSG_JOBNOTSAVED"),
-                    MESSAGE_TYPE.Warnings);
+                    MESSAGE_TYPE.WARNING);
                 return false;
             }
 
@@ -456,14 +456,14 @@ namespace BuildingShell.RunAnalysis.ConcreteDesign.Walls
             ArrayList arCurrentJobsNames = new ArrayList();
             MessageBroadcaster.AddMessage(
                 m_con.Mediator.ResourcesAccess.GetResourceString("MSG_PERFORMING_PRECHECK"),
-                MESSAGE_TYPE.Info);
+                MESSAGE_TYPE.INFORMATION);
 
             #region check for current results and ...
             for (int i = 0; i < wallCount; i++)
             {
                 ShearWall _con_WALL = (ShearWall)m_con.ActiveBuilding.ShearWalls[i];
                 if (_con_WALL.Wall_type == 
-                    BuildingApp.PLACEMENT_TYPE.FOUNDATION) continue;
+                    BuildingApp.PLACEMENT_TYPE.BASE) continue;
 
                 // Only self-run walls can keep their results. Related walls are always
                 // re-evaluated in the second loop, where they may link to a current wall's input
@@ -474,7 +474,7 @@ namespace BuildingShell.RunAnalysis.ConcreteDesign.Walls
                 bool ret = checkResultsAreCurrent(_con_WALL, ref wallDs);
                 if (ret)
                 {
-                    MessageBroadcaster.AddMessage(m_con.Mediator.ResourcesAccess.GetResourceString("MSG_RUNNING_ITEM") + " : " + _con_WALL.Name, MESSAGE_TYPE.Normal);
+                    MessageBroadcaster.AddMessage(m_con.Mediator.ResourcesAccess.GetResourceString("MSG_RUNNING_ITEM") + " : " + _con_WALL.Name, MESSAGE_TYPE.INFORMATION);
                     arCurrentJobsNames.Add(_con_WALL.Name);
                     arInputDS.Add(wallDs);
                 }
@@ -494,7 +494,7 @@ namespace BuildingShell.RunAnalysis.ConcreteDesign.Walls
             for (int i = 0; i < wallCount; i++)
             {
                 ShearWall _con_WALL = (ShearWall)m_con.ActiveBuilding.ShearWalls[i];
-                if (_con_WALL.Wall_type == BuildingApp.PLACEMENT_TYPE.FOUNDATION) continue;
+                if (_con_WALL.Wall_type == BuildingApp.PLACEMENT_TYPE.BASE) continue;
 
                 // Walls kept in the first loop are skipped here. They are still in arInputDS, so
                 // later identical walls can link to them.
@@ -503,7 +503,7 @@ namespace BuildingShell.RunAnalysis.ConcreteDesign.Walls
 
                 MessageBroadcaster.AddMessage(
                     m_con.Mediator.ResourcesAccess.GetResourceString("MSG_RUNNING_ITEM") + " : " + _con_WALL.Name,
-                    MESSAGE_TYPE.Normal);
+                    MESSAGE_TYPE.INFORMATION);
                 
                 m_rm.RequestSelection(_con_WALL.Name);
 
@@ -512,7 +512,7 @@ namespace BuildingShell.RunAnalysis.ConcreteDesign.Walls
                 {
                     MessageBroadcaster.AddMessage(
                         m_con.Mediator.ResourcesAccess.GetResourceString("MSG_UNABLETORUNELEM") + ":" + _con_WALL.Name,
-                        MESSAGE_TYPE.Errors);
+                        MESSAGE_TYPE.ERROR);
 
                     // A wall that could not be prepared is still marked as a self run that did not
                     // run. GetRunName then returns an empty name for it, and ResultsAreCurrent
@@ -556,7 +556,7 @@ namespace BuildingShell.RunAnalysis.ConcreteDesign.Walls
 
             MessageBroadcaster.AddMessage(
                 m_con.Mediator.ResourcesAccess.GetResourceString("MSG_CALCULATIONFINISHED"),
-                MESSAGE_TYPE.Normal);
+                MESSAGE_TYPE.INFORMATION);
 
             return true;
         }
@@ -573,11 +573,11 @@ namespace BuildingShell.RunAnalysis.ConcreteDesign.Walls
                 return;
             }
 
-            MessageBroadcaster.AddMessage(m_con.Mediator.ResourcesAccess.GetResourceString("MSG_UNABLETORUNELEM") + ":" + name, MESSAGE_TYPE.Errors);
+            MessageBroadcaster.AddMessage(m_con.Mediator.ResourcesAccess.GetResourceString("MSG_UNABLETORUNELEM") + ":" + name, MESSAGE_TYPE.ERROR);
 
             string mssg = "\t" + _get_error_str(runRes);
-            MessageBroadcaster.AddMessage(m_con.Mediator.ResourcesAccess.GetResourceString("MSG_Details"), MESSAGE_TYPE.Normal);
-            MessageBroadcaster.AddMessage(mssg, MESSAGE_TYPE.Normal);
+            MessageBroadcaster.AddMessage(m_con.Mediator.ResourcesAccess.GetResourceString("MSG_Details"), MESSAGE_TYPE.INFORMATION);
+            MessageBroadcaster.AddMessage(mssg, MESSAGE_TYPE.INFORMATION);
         }
 
         private string _get_error_str(RES_SHELL_WALL_PROCESS runRes)
@@ -790,7 +790,7 @@ namespace BuildingShell.RunAnalysis.ConcreteDesign.Walls
             {
                 MessageBroadcaster.AddMessage(
                     m_con.Mediator.ResourcesAccess.GetResourceString("MSG_ERROR_STOCKING_CURRENT_JOBS"),
-                    MESSAGE_TYPE.Warnings);
+                    MESSAGE_TYPE.WARNING);
 
                 return false;
             }

@@ -12,6 +12,7 @@ using System.Collections;
 using BuildingApp.BuildingStruct.Creature.RunInfo;
 using BuildingApp.BuildingStruct.Section.SteelProfiles;
 using BuildingKernel;
+using ELEMENTARY_PHYSICAL_UNITS = Global_Classes.ELEMENTARY_PHYSICAL_UNITS;
 
 namespace BuildingShell.RunAnalysis.MD.StandAlone
 {
@@ -114,7 +115,7 @@ namespace BuildingShell.RunAnalysis.MD.StandAlone
 			// The material is matched by its designation against the processor's list.
 			if (StandAloneMemberDesign.StandAloneMemberDesignProcessor.GetListOfNonSupportedMaterials().Contains(materialName))
 			{
-				MessageBroadcaster.AddMessage(m_con.Mediator.ResourcesAccess.GetResourceString("MSG_MD_NOTSUPPORT_S420_S460"), MESSAGE_TYPE.Error);
+				MessageBroadcaster.AddMessage(m_con.Mediator.ResourcesAccess.GetResourceString("MSG_MD_NOTSUPPORT_S420_S460"), MESSAGE_TYPE.ERROR);
 				return true;
 			}
 			return false;
@@ -683,7 +684,7 @@ namespace BuildingShell.RunAnalysis.MD.StandAlone
 			// In silent mode, a failed check is reported only through the return value.
 			if (!results_are_current && !silent)
 			{
-				MessageBroadcaster.AddMessage(m_con.Mediator.ResourcesAccess.GetResourceString("MSG_BEAMNOTRUN") + " : " + comp.Name, MESSAGE_TYPE.Error);
+				MessageBroadcaster.AddMessage(m_con.Mediator.ResourcesAccess.GetResourceString("MSG_BEAMNOTRUN") + " : " + comp.Name, MESSAGE_TYPE.ERROR);
 			}
 			return results_are_current;
 		}
@@ -774,7 +775,7 @@ namespace BuildingShell.RunAnalysis.MD.StandAlone
 			}
 			catch (IOException)
 			{
-				MessageBroadcaster.AddMessage( m_con.Mediator.ResourcesAccess.GetResourceString("MSG_ERROR_STOCKING_CURRENT_JOBS"), MESSAGE_TYPE.Critical );
+				MessageBroadcaster.AddMessage( m_con.Mediator.ResourcesAccess.GetResourceString("MSG_ERROR_STOCKING_CURRENT_JOBS"), MESSAGE_TYPE.ERROR );
 				return false;
 			}
 
@@ -783,20 +784,20 @@ namespace BuildingShell.RunAnalysis.MD.StandAlone
 
 		private void _popCurrUnits()
 		{
-			CCS_UNITS.SetCurrUnit( ELEMENTARY_PHYSICAL_UNITS.MASS, m_u_mass );
-			CCS_UNITS.SetCurrUnit( ELEMENTARY_PHYSICAL_UNITS.LENGTH, m_u_len);
-			CCS_UNITS.SetCurrUnit( ELEMENTARY_PHYSICAL_UNITS.FORCE, m_u_force);
-			CCS_UNITS.SetCurrUnit( ELEMENTARY_PHYSICAL_UNITS.ANGLE, m_u_angle);
-			CCS_UNITS.SetCurrUnit( ELEMENTARY_PHYSICAL_UNITS.TIME, m_u_time);
+			CCS_UNITS.SetCurrUnit( ELEMENTARY_PHYSICAL_UNITS.PQMASS, m_u_mass );
+			CCS_UNITS.SetCurrUnit( ELEMENTARY_PHYSICAL_UNITS.PQLENGTH, m_u_len);
+			CCS_UNITS.SetCurrUnit( ELEMENTARY_PHYSICAL_UNITS.PQFORCE, m_u_force);
+			CCS_UNITS.SetCurrUnit( ELEMENTARY_PHYSICAL_UNITS.PQANGLE, m_u_angle);
+			CCS_UNITS.SetCurrUnit( ELEMENTARY_PHYSICAL_UNITS.PQTIME, m_u_time);
 		}
 
 		private void _pushCurrUnits()
 		{
-			m_u_angle = CCS_UNITS.GetCurrUnit( ELEMENTARY_PHYSICAL_UNITS.ANGLE );
-			m_u_force = CCS_UNITS.GetCurrUnit( ELEMENTARY_PHYSICAL_UNITS.FORCE );
-			m_u_len   = CCS_UNITS.GetCurrUnit ( ELEMENTARY_PHYSICAL_UNITS.LENGTH );
-			m_u_mass  = CCS_UNITS.GetCurrUnit ( ELEMENTARY_PHYSICAL_UNITS.MASS );
-			m_u_time  = CCS_UNITS.GetCurrUnit ( ELEMENTARY_PHYSICAL_UNITS.TIME );
+			m_u_angle = CCS_UNITS.GetCurrUnit( ELEMENTARY_PHYSICAL_UNITS.PQANGLE );
+			m_u_force = CCS_UNITS.GetCurrUnit( ELEMENTARY_PHYSICAL_UNITS.PQFORCE );
+			m_u_len   = CCS_UNITS.GetCurrUnit ( ELEMENTARY_PHYSICAL_UNITS.PQLENGTH );
+			m_u_mass  = CCS_UNITS.GetCurrUnit ( ELEMENTARY_PHYSICAL_UNITS.PQMASS );
+			m_u_time  = CCS_UNITS.GetCurrUnit ( ELEMENTARY_PHYSICAL_UNITS.PQTIME );
 		}
 
 		public bool RunLimited(IList<string> run_list)
@@ -804,13 +805,13 @@ namespace BuildingShell.RunAnalysis.MD.StandAlone
 			// Saves the current units; they are restored at the end of a completed run.
 			_pushCurrUnits();
 
-			MessageBroadcaster.AddMessage( m_con.Mediator.ResourcesAccess.GetResourceString("MSG_STARTINGRUN"), MESSAGE_TYPE.Status );
+			MessageBroadcaster.AddMessage( m_con.Mediator.ResourcesAccess.GetResourceString("MSG_STARTINGRUN"), MESSAGE_TYPE.INFORMATION );
 
 			// An unsaved job has no working file name, and all output paths are built from the
 			// job's directories.
 			if (DirectoriesManager.Instance.WorkingFileName == "") 
 			{
-				MessageBroadcaster.AddMessage(m_con.Mediator.ResourcesAccess.GetResourceString("MSG_JOBNOTSAVED"), MESSAGE_TYPE.Critical );
+				MessageBroadcaster.AddMessage(m_con.Mediator.ResourcesAccess.GetResourceString("MSG_JOBNOTSAVED"), MESSAGE_TYPE.ERROR );
 				return false;
 			}
 
@@ -822,7 +823,7 @@ namespace BuildingShell.RunAnalysis.MD.StandAlone
 			// when those are outdated.
 			if (!new Analysis.InstantResultsFacade(m_con.InstantSuccessfullyRun).Results_are_current )
 			{
-				MessageBroadcaster.AddMessage(m_con.Mediator.ResourcesAccess.GetResourceString("MSG_NO_CUR_INSTANT_RES"), MESSAGE_TYPE.Error);
+				MessageBroadcaster.AddMessage(m_con.Mediator.ResourcesAccess.GetResourceString("MSG_NO_CUR_INSTANT_RES"), MESSAGE_TYPE.ERROR);
 				return false;
 			}
 
@@ -831,7 +832,7 @@ namespace BuildingShell.RunAnalysis.MD.StandAlone
 			// File paths used by the processor may be relative to the basic directory.
 			Directory.SetCurrentDirectory(DirectoriesManager.Instance.BasicDir);
 
-			MessageBroadcaster.AddMessage( m_con.Mediator.ResourcesAccess.GetResourceString("MSG_PERFORMING_PRECHECK"), MESSAGE_TYPE.Success );
+			MessageBroadcaster.AddMessage( m_con.Mediator.ResourcesAccess.GetResourceString("MSG_PERFORMING_PRECHECK"), MESSAGE_TYPE.INFORMATION );
 
 			ArrayList arNames = new System.Collections.ArrayList();
 			for (int i = 0; i < m_runable_list.Count; i++) 
@@ -867,7 +868,7 @@ namespace BuildingShell.RunAnalysis.MD.StandAlone
 				Beam beam = (Beam)m_con.Informer.GetConstructionItem(run_list[i]);
 				arRunnabble.Add(beam);
 				
-				MessageBroadcaster.AddMessage( m_con.Mediator.ResourcesAccess.GetResourceString("MSG_RUNNING_ITEM") + " : " + beam.Name , MESSAGE_TYPE.Success);
+				MessageBroadcaster.AddMessage( m_con.Mediator.ResourcesAccess.GetResourceString("MSG_RUNNING_ITEM") + " : " + beam.Name , MESSAGE_TYPE.INFORMATION);
 				m_rm.RequestSelection( beam.Name );
 
 				// Beams whose earlier results were kept are not rebuilt or rerun.
@@ -876,7 +877,7 @@ namespace BuildingShell.RunAnalysis.MD.StandAlone
 					StandAloneMemberDesign.STD_MD_DataSet beamDS = PrepareBeamData(beam);
 					if (beamDS == null) 
 					{
-						MessageBroadcaster.AddMessage( m_con.Mediator.ResourcesAccess.GetResourceString("MSG_UNABLETORUNELEM") + ":" + beam.Name, MESSAGE_TYPE.Error );
+						MessageBroadcaster.AddMessage( m_con.Mediator.ResourcesAccess.GetResourceString("MSG_UNABLETORUNELEM") + ":" + beam.Name, MESSAGE_TYPE.ERROR );
 						Instant_MD_InfoBase beamData = _getInstantRunData(beam);
 						beamData.MakeSelf(false);
 					}
@@ -908,7 +909,7 @@ namespace BuildingShell.RunAnalysis.MD.StandAlone
 							beamDS.WriteXml(beamXmlName);
 							if (!StandAloneMemberDesign.StandAloneMemberDesignProcessor.Run(beamDS))
 							{
-								MessageBroadcaster.AddMessage( m_con.Mediator.ResourcesAccess.GetResourceString("MSG_UNABLETORUNELEM") + ":" + beam.Name, MESSAGE_TYPE.Error );
+								MessageBroadcaster.AddMessage( m_con.Mediator.ResourcesAccess.GetResourceString("MSG_UNABLETORUNELEM") + ":" + beam.Name, MESSAGE_TYPE.ERROR );
 							}
 							Instant_MD_InfoBase data = _getInstantRunData(beam);
 							data.MakeSelf(true);
@@ -922,7 +923,7 @@ namespace BuildingShell.RunAnalysis.MD.StandAlone
 
 			_generateFullJob(false, arRunnabble);
 
-			MessageBroadcaster.AddMessage( m_con.Mediator.ResourcesAccess.GetResourceString("MSG_CALCULATIONFINISHED"), MESSAGE_TYPE.Status );
+			MessageBroadcaster.AddMessage( m_con.Mediator.ResourcesAccess.GetResourceString("MSG_CALCULATIONFINISHED"), MESSAGE_TYPE.INFORMATION );
 			_popCurrUnits();
 
 			return true;

@@ -14,7 +14,7 @@ namespace BuildingShell.RunAnalysis.Run.CompSlab
         ICalculationHandler handler;
         CompositeSlab slab;
 
-        SlabProc.dsSlabCollectionEC4 inDataSet;
+        EC4CompositeProc.SlabProc.dsSlabCollectionEC4 inDataSet;
 
         private bool m_curr;
 
@@ -32,7 +32,7 @@ namespace BuildingShell.RunAnalysis.Run.CompSlab
                 string outFileName = BuildingKernel.DirectoriesManager.Instance.GetEC4SlabOutputFileName(handler.GetRunName(slab));
                 provider = new DsSlabResultsInfoProvider(outFileName);
 
-                inDataSet = new SlabProc.dsSlabCollectionEC4();
+                inDataSet = new EC4CompositeProc.SlabProc.dsSlabCollectionEC4();
                 string inFileName = BuildingKernel.DirectoriesManager.Instance.GetEC4SlabXmlDataFileName(handler.GetRunName(slab), false);
                 inDataSet.ReadXml(inFileName);
             }
@@ -147,7 +147,7 @@ namespace BuildingShell.RunAnalysis.Run.CompSlab
 
             double[] list = new double[rcount];
             int j = 0;
-            foreach (SlabProc.dsSlabCollectionEC4.tblSlabSupportsRow row in inDataSet.tblSlabSupports.Rows)
+            foreach (EC4CompositeProc.SlabProc.dsSlabCollectionEC4.tblSlabSupportsRow row in inDataSet.tblSlabSupports.Rows)
                 list[j++] = row.xpos;
 
             return list;
