@@ -12,5 +12,7 @@ namespace BasicEnums
         Vx = 2,
         X = 3,
         UNKNOWN = 4,
+        DIAGONAL = 5,
+        KNEE_SINGLE = 6,
     };
 }

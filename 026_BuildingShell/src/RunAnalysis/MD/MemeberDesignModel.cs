@@ -128,7 +128,7 @@ namespace BuildingShell.RunAnalysis.MD
             {
                 // Crane beams are never designed here. They get no run info at all, not even a
                 // failed one.
-                if (b.BeamType == BasicEnums.BEAM_TYPE.Crane) continue;
+                if (b.BeamType == BasicEnums.BEAM_TYPE.CRANE) continue;
                 if (b is BuildingStruct.CompositeBeam)
                 {
                     res = addCompositeBeam(b as BuildingStruct.CompositeBeam, m_dataSet);
@@ -244,7 +244,7 @@ namespace BuildingShell.RunAnalysis.MD
             if (mc is BuildingStruct.Beam)
             {
                 Beam mcBeam = mc as BuildingStruct.Beam;
-                if (mcBeam.BeamType == BasicEnums.BEAM_TYPE.Crane) return false;
+                if (mcBeam.BeamType == BasicEnums.BEAM_TYPE.CRANE) return false;
 
                 if (mcBeam is BuildingStruct.CompositeBeam)
                 {
@@ -513,7 +513,7 @@ namespace BuildingShell.RunAnalysis.MD
                 // that layout doesn't hold.
                 BuildingStruct.Bracing br_parent = (BuildingStruct.Bracing)(steelElement.Parent.Parent);
                 BasicEnums.BRACING_TYPE brType = br_parent.Type;
-                if (brType == BasicEnums.BRACING_TYPE.CHEVRON)
+                if (brType == BasicEnums.BRACING_TYPE.V)
                 {
                     if (placement == PLACEMENT.START_NODE)
                     {
@@ -1033,7 +1033,7 @@ namespace BuildingShell.RunAnalysis.MD
             if (component is CompositeBeam)
             {
                 CompositeBeam mcBeam = component as CompositeBeam;
-                if (mcBeam.BeamType == BasicEnums.BEAM_TYPE.Crane) return false;
+                if (mcBeam.BeamType == BasicEnums.BEAM_TYPE.CRANE) return false;
                 
                 CompositeBeamManager manager = new CompositeBeamManager(m_con, mcBeam);
                 bool res = manager.CanRunBeam_WithUserXtras(true);

@@ -44,5 +44,64 @@ namespace BuildingStaticAnalysis.T3L
 					res.Add(row.node);
 			return res;
 		}
+
+		/// <summary>
+		/// All the nodes of the model (Node table), in table order; a missing coordinate is 0.
+		/// </summary>
+		public List<Node> GetNodes()
+		{
+			List<Node> res = new List<Node>();
+			foreach (ConstructionDataSet.NodeRow row in cds.Node.Rows)
+				res.Add(new Node(row.IsXNull() ? 0 : row.X, row.IsYNull() ? 0 : row.Y, row.IsZNull() ? 0 : row.Z, row.Id));
+			return res;
+		}
+
+		/// <summary>
+		/// The number of beams (tblBeam rows).
+		/// </summary>
+		public int BeamsCount
+		{
+			get { return cds.tblBeam.Rows.Count; }
+		}
+
+		/// <summary>
+		/// The start node id of the i-th beam.
+		/// </summary>
+		public string GetBeamSNode(int i)
+		{
+			return cds.tblBeam[i].startNode;
+		}
+
+		/// <summary>
+		/// The end node id of the i-th beam.
+		/// </summary>
+		public string GetBeamENode(int i)
+		{
+			return cds.tblBeam[i].endNode;
+		}
+
+		/// <summary>
+		/// The number of wall beams (tblWallBeam rows).
+		/// </summary>
+		public int WallBeamsCount
+		{
+			get { return cds.tblWallBeam.Rows.Count; }
+		}
+
+		/// <summary>
+		/// The start node id of the i-th wall beam.
+		/// </summary>
+		public string GetWBeamSNode(int i)
+		{
+			return cds.tblWallBeam[i].startNode;
+		}
+
+		/// <summary>
+		/// The end node id of the i-th wall beam.
+		/// </summary>
+		public string GetWBeamENode(int i)
+		{
+			return cds.tblWallBeam[i].endNode;
+		}
 	}
 }

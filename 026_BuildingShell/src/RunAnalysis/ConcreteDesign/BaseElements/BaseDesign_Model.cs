@@ -139,8 +139,8 @@ namespace BuildingShell.RunAnalysis.ConcreteDesign.BaseElements
             double trd = (0.25 * fctk005) / gamma_c;
 
             // calculation preferences
-            int Design_Code = (m_con.ConcreteDesignData.CDD_Norm == BuildingApp.ConcreteDesign.CDD_Norm.CDD_STANDING_337 ? 0 : 1);
-            int ec_Diagram_Rule = (int)(m_con.ConcreteDesignData.CDD_EC_Diagram == BuildingApp.ConcreteDesign.CDD_EC_Diagram.CDD_SHORT_TERM_DIAGRAM_BIRNEAR ? 0 : 1);
+            int Design_Code = (m_con.ConcreteDesignData.CDD_Norm == BuildingApp.ConcreteDesign.CDD_Norm.EC ? 0 : 1);
+            int ec_Diagram_Rule = (int)(m_con.ConcreteDesignData.CDD_EC_Diagram == BuildingApp.ConcreteDesign.CDD_EC_Diagram.WithoutKrat ? 0 : 1);
             double ec_k = m_con.ConcreteDesignData.CDD_ec_k;
             double ec_euk = m_con.ConcreteDesignData.CDD_ec_euk;
             bool bLoadsOperationMode = m_con.ConcreteDesignData.CDD_CalculateFullOperationLoads;

@@ -177,7 +177,7 @@ namespace BuildingShell.RunAnalysis.ConcreteDesign.CC
 
 			double euk = m_con.ConcreteDesignData.CDD_ec_euk;
 
-			int nStressDiagram = ( m_con.ConcreteDesignData.CDD_EC_Diagram == BuildingApp.ConcreteDesign.CDD_EC_Diagram.IDEALLY_ELLASTIC ) ? 0 : 1;
+			int nStressDiagram = ( m_con.ConcreteDesignData.CDD_EC_Diagram == BuildingApp.ConcreteDesign.CDD_EC_Diagram.WithoutKrat ) ? 0 : 1;
 
 			int linear_to_nodal_transformation_enum = (int)m_con.ConcreteDesignData.CDD_SW_LinearToNodal_Transformation_Type ;
 

@@ -155,8 +155,8 @@ namespace BuildingShell.RunAnalysis.ConcreteDesign.Strips
 			double trd = 0.25 * fctk005 / gamma_c;
 			// The design code is passed as 0 for EC2 and 1 for any other code.
 			int code = m_con.ConcreteDesignData.CDD_Norm == CDD_Norm.EC ? 0 : 1;
-			// The diagram rule is 0 for the parabola diagram and 1 for any other.
-			int ecDiagram = m_con.ConcreteDesignData.CDD_EC_Diagram == CDD_EC_Diagram.PARABOLA ? 0 : 1;
+			// The diagram rule is 0 for the diagram without hardening and 1 for any other.
+			int ecDiagram = m_con.ConcreteDesignData.CDD_EC_Diagram == CDD_EC_Diagram.WithoutKrat ? 0 : 1;
 			double ec_k = m_con.ConcreteDesignData.CDD_ec_k;
 			double ec_euk = m_con.ConcreteDesignData.CDD_ec_euk;
 			bool mode_calcFullOperation = m_con.ConcreteDesignData.CDD_CalculateFullOperationLoads;

@@ -118,7 +118,7 @@ namespace BuildingShell.RunAnalysis.ConcreteDesign.Walls
             double n = DatabaseFacade.Instance.GetConcreteStrengthClassCoefficients(concStrengthClass.IndexOf(matConcrete.StrengthClass), "N");
             double ac = DatabaseFacade.Instance.GetConcreteStrengthClassCoefficients(concStrengthClass.IndexOf(matConcrete.StrengthClass), "Ac");
             int designCode = m_con.ConcreteDesignData.CDD_Norm == BuildingApp.ConcreteDesign.CDD_Norm.EC ? 0 : 1;
-            int ecDiagramRule = m_con.ConcreteDesignData.CDD_EC_Diagram == BuildingApp.ConcreteDesign.CDD_EC_Diagram.RECTANGULAR ? 0 : 1;
+            int ecDiagramRule = m_con.ConcreteDesignData.CDD_EC_Diagram == BuildingApp.ConcreteDesign.CDD_EC_Diagram.WithoutKrat ? 0 : 1;
             double ec_k = m_con.ConcreteDesignData.CDD_ec_k;
             double ec_euk = m_con.ConcreteDesignData.CDD_ec_euk;
             bool CalculateFullOperationLoads = m_con.ConcreteDesignData.CDD_CalculateFullOperationLoads;

@@ -941,11 +941,11 @@ namespace BuildingShell.RunAnalysis.MD.StandAlone
 			m_runable_list = new List<string>();
 			m_non_runable_list = new List<string>();
 			AnalysisModelHelper amh = new AnalysisModelHelper(m_con);
-			// Only members of beam type Beam are considered; other beam types never appear in
+			// Only secondary beams are considered; other beam types never appear in
 			// either list.
 			foreach ( Beam beam in m_con.ActiveBuilding.Beams.GetChildren() )
 			{
-				if(beam.BeamType == BasicEnums.BEAM_TYPE.Beam)
+				if(beam.BeamType == BasicEnums.BEAM_TYPE.SECONDARY)
 				{
 					if(beam is SteelBeam)
 					{

@@ -17,6 +17,10 @@ namespace BuildingApp.BuildingStruct.Section
     Welz,
     Wply,
     Wplz,
-    Iw
+    Iw,
+    BUCKLING_FACTOR_Y,
+    BUCKLING_FACTOR_Z,
+    Iyp,
+    z
   }
 }
