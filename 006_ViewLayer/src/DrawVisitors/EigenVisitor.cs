@@ -1,5 +1,5 @@
 using AnalysisManagement;
-using BasicOperations.ConfigurationAdapter;
+using static BasicOperations.ConfigurationAdapter;
 using BuildingBasicStructuralElements;
 using BuildingGeometry;
 using BuildingKernel;

@@ -1,7 +1,7 @@
 using System;
 using MVP_Ogl;
 using System.Drawing;
-using BasicOperations.ConfigurationAdapter;
+using static BasicOperations.ConfigurationAdapter;
 using devDept.Eyeshot;
 using devDept.Eyeshot.Standard;
 using devDept.Eyeshot.Labels;

@@ -1,5 +1,5 @@
 using AnalysisManagement;
-using BasicOperations.ConfigurationAdapter;
+using static BasicOperations.ConfigurationAdapter;
 using BuildingBasicStructuralElements;
 using BuildingGeometry;
 using BuildingKernel;
@@ -127,16 +127,16 @@ namespace ViewLayer.Visitor
             ConstructionDataSetAdaptor adaptor = new ConstructionDataSetAdaptor(analModel.DataSet);
             List<Node> nodeCollection = MessedConstructionHelper.TransformToBuildingNodes(adaptor.GetNodes());
 
-            DrawMessedData(analModel, adaptor, nodeCollection, m_ColorStandard,"Input", ANIMATION_VISIBILITY_STATE.ONLY_BEFORE);
+            DrawMessedData(analModel, adaptor, nodeCollection, m_ColorStandard,"Input", ANIMATION_VISIBILITY_STATE.IN_FIXED);
             // Must run before MakeDisplacedList: the animated lines take the original coordinates
             // as their base and fetch displacements separately.
-            DrawMessedData(analModel, adaptor, nodeCollection, m_ColorDispAnim, "dummy", ANIMATION_VISIBILITY_STATE.AFTER_DURING_BEFORE);
+            DrawMessedData(analModel, adaptor, nodeCollection, m_ColorDispAnim, "dummy", ANIMATION_VISIBILITY_STATE.ALLWAYS);
 
             // Replaces nodes in place with displaced copies, so only the "Output" call after it
             // draws the deformed shape.
             MakeDisplacedList(analModel, nodeCollection);           
   
-            DrawMessedData(analModel, adaptor, nodeCollection, m_ColorDisp,"Output",ANIMATION_VISIBILITY_STATE.ONLY_AFTER);           
+            DrawMessedData(analModel, adaptor, nodeCollection, m_ColorDisp,"Output",ANIMATION_VISIBILITY_STATE.IN_FIXED);           
            
         }
 
@@ -179,7 +179,7 @@ namespace ViewLayer.Visitor
             Block block = new Block(name);
             // Animated lines are added to the viewer one by one with their own state, not through
             // a block; the "dummy" name is then never registered.
-            bool isXtra = (animationState == ANIMATION_VISIBILITY_STATE.AFTER_DURING_BEFORE);
+            bool isXtra = (animationState == ANIMATION_VISIBILITY_STATE.ALLWAYS);
             
              
             for (int i = 0; i < adaptor.BeamsCount; i++)

@@ -6,7 +6,7 @@ using ViewLayer.Visitor;
 using devDept.Eyeshot;
 using devDept.Eyeshot.Geometry;
 using devDept.Eyeshot.Standard;
-using BasicOperations.ConfigurationAdapter;
+using static BasicOperations.ConfigurationAdapter;
 
 namespace ViewLayer.drawVisitor
 {

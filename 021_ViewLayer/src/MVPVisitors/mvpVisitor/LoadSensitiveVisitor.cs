@@ -4,10 +4,8 @@ using System.Drawing;
 
 using PassiveView.Workplane;
 
-using BuildingApp.BuildingStruct.Creature.Node;
 using BuildingApp.BuildingStruct.Creature.Loadings;
 
-using BasicOperations.ConfigurationAdapter;
 
 #endregion
 
@@ -18,11 +16,8 @@ using System.Windows.Forms;
 using devDept.Eyeshot;
 
 using BuildingApp;
-using BuildingApp.BuildingStruct.Loads; 
-using BuildingApp.BuildingStruct.Properties;
 using BuildingApp.BuildingStruct.Creature.Loadings;
 
-using BasicOperations.ConfigurationAdapter;
 
 using PassiveView.Workplane;
 using ViewLayer.Visitor;

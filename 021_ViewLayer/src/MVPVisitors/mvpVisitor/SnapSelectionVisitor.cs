@@ -507,21 +507,21 @@ namespace MVPVisitors.mvpVisitor
             if (bracing != null)
             {
                 ISnapContainer snap = bracing as ISnapContainer;
-                BuildingMath.Vector ii = l2.MoveToLocal(snap.SnapPoint, coordinateSystem.RotationX);
+                BuildingMath.Vector ii = (BuildingMath.Vector)l2.MoveToLocal((BuildingMath.Math.Vector3D)snap.SnapPoint, coordinateSystem.RotationX);
                 // The element's own snap point is added already selected. Every other candidate is
                 // unselected and skipped when it coincides, so the snap point appears only once.
                 this.AddPossibleSnap(ii, snap.SnapPoint, true);
                 for (int i = 0; i < count; i++)
                 {
                     BracingElement lEl = (BracingElement)bracing.BracingElements[i];
-                    if (lEl.Line.SNode.V != snap.SnapPoint)
+                    if ((BuildingMath.Vector)lEl.Line.SNode.V != snap.SnapPoint)
                     {
-                        ii = l2.MoveToLocal(lEl.Line.SNode.V, coordinateSystem.RotationX);
+                        ii = (BuildingMath.Vector)l2.MoveToLocal(lEl.Line.SNode.V, coordinateSystem.RotationX);
                         this.AddPossibleSnap(ii, Transformer.IPoint_2_Vector(lEl.Line.SNode), false);
                     }
-                    if (lEl.Line.ENode.V != snap.SnapPoint)
+                    if ((BuildingMath.Vector)lEl.Line.ENode.V != snap.SnapPoint)
                     {
-                        ii = l2.MoveToLocal(lEl.Line.ENode.V, coordinateSystem.RotationX);
+                        ii = (BuildingMath.Vector)l2.MoveToLocal(lEl.Line.ENode.V, coordinateSystem.RotationX);
                         this.AddPossibleSnap(ii, Transformer.IPoint_2_Vector(lEl.Line.ENode), false);
                     }
                 }
@@ -538,8 +538,8 @@ namespace MVPVisitors.mvpVisitor
                             // The cluster point is element-local (along, Y, cross). It is mapped
                             // to global using the element's roll angle, and only then into the
                             // coordinate-system frame.
-                            BuildingMath.Vector mv = lEl.Line.MoveToGlobal(ld, lEl.RotationAngle);
-                            ii = l2.MoveToLocal(mv, coordinateSystem.RotationX);
+                            BuildingMath.Vector mv = (BuildingMath.Vector)lEl.Line.MoveToGlobal(ld, lEl.RotationAngle);
+                            ii = (BuildingMath.Vector)l2.MoveToLocal((BuildingMath.Math.Vector3D)mv, coordinateSystem.RotationX);
                             if (mv != snap.SnapPoint)
                             {
                                 this.AddPossibleSnap(ii, mv, false);
@@ -650,20 +650,20 @@ namespace MVPVisitors.mvpVisitor
                 this.AddPossibleSnap(vFirst, vFirst, true);
                 for (int i = 0; i < n; i++)
                 {
-                    vFirst = new BuildingMath.Vector(area.Polygon[i].V);
+                    vFirst = new BuildingMath.Vector(area.Polygon[i].V.XYZ);
                     if (vFirst != slab.SnapPoint)
                     {
                         this.AddPossibleSnap(vFirst, vFirst,false);
                     }
                     if (m_add_extra_points)
                     {
-                        vFirst = new BuildingMath.Vector(area.Polygon[i].V);
+                        vFirst = new BuildingMath.Vector(area.Polygon[i].V.XYZ);
                         BuildingMath.Vector cc = vFirst - vBase;
                         if (cc != slab.SnapPoint)
                         {
                             this.AddPossibleSnap(cc, cc,false);
                         }
-                        vFirst = new BuildingMath.Vector(area.Polygon[i].V);
+                        vFirst = new BuildingMath.Vector(area.Polygon[i].V.XYZ);
                         cc = vFirst + vBase;
                         if (cc != slab.SnapPoint)
                         {
@@ -699,10 +699,10 @@ namespace MVPVisitors.mvpVisitor
             System.Drawing.PointF[] p = new System.Drawing.PointF[n + 1];
             BuildingMath.Math.Vector3D[] points3D = new BuildingMath.Math.Vector3D[n];
             BuildingMath.Math.Vector3D firstPoint = new BuildingMath.Math.Vector3D();
-            Plane plane = area.Plane;
+            BuildingMath.Math.Geometry3D.Plane plane = area.Plane;
             BuildingMath.Math.Vector3D normalVector = plane.Normal;
             double normalVectorInXY = normalVector.AngleInXY();
-            double normalVectorFromXY = area.Plane.Normal.AngleFromXY();
+            double normalVectorFromXY = ((BuildingMath.Math.Vector3D)area.Plane.Normal).AngleFromXY();
 
             // Both angles are taken relative to 90 degrees. Undoing them turns the wall plane onto
             // XY, so X and Y of the rotated points give the 2D outline.
@@ -757,7 +757,7 @@ namespace MVPVisitors.mvpVisitor
             this.AddPossibleSnap(wall.SnapPoint, wall.SnapPoint, true);
             for (int i = 0; i < n; i++)
             {
-                BuildingMath.Vector v = new BuildingMath.Vector(area.Polygon[i].V);
+                BuildingMath.Vector v = new BuildingMath.Vector(area.Polygon[i].V.XYZ);
                 if (v != wall.SnapPoint)
                 {
                     this.AddPossibleSnap(v, v,false);
@@ -766,7 +766,7 @@ namespace MVPVisitors.mvpVisitor
                 {
                     // The extra snaps are offset by half the thickness across the wall in plan, on
                     // each face. Only the plan rotation is undone here, not the tilt.
-                    BuildingMath.Math.Vector3D v2 = new BuildingMath.Math.Vector3D(v.XYZ);
+                    BuildingMath.Math.Vector3D v2 = (BuildingMath.Math.Vector3D)v;
                     v2 -= firstPoint;
                     v2.RotateZ(-normalVectorInXY_norm);
 
@@ -775,18 +775,18 @@ namespace MVPVisitors.mvpVisitor
                     component.Y += thick / 2;
                     component.RotateZ(normalVectorInXY_norm);
                     component += firstPoint;
-                    if (component != wall.SnapPoint)
+                    if ((BuildingMath.Vector)component != wall.SnapPoint)
                     {
-                        this.AddPossibleSnap(component, component,false);
+                        this.AddPossibleSnap((BuildingMath.Vector)component, (BuildingMath.Vector)component,false);
                     }
 
                     component = new BuildingMath.Math.Vector3D(v2);
                     component.Y -= thick / 2;
                     component.RotateZ(normalVectorInXY_norm);
                     component += firstPoint;
-                    if (component != wall.SnapPoint)
+                    if ((BuildingMath.Vector)component != wall.SnapPoint)
                     {
-                        this.AddPossibleSnap(component, component,false);
+                        this.AddPossibleSnap((BuildingMath.Vector)component, (BuildingMath.Vector)component,false);
                     }
                 }
             }
@@ -976,17 +976,17 @@ namespace MVPVisitors.mvpVisitor
             if (elem is ISnapContainer)
             {
                 ISnapContainer snap = elem as ISnapContainer;
-                BuildingMath.Math.Vector3D ii = l2.MoveToLocal(snap.SnapPoint, coordinateSystem.RotationX);
-                this.AddPossibleSnap(ii, snap.SnapPoint, true);
+                BuildingMath.Math.Vector3D ii = l2.MoveToLocal((BuildingMath.Math.Vector3D)snap.SnapPoint, coordinateSystem.RotationX);
+                this.AddPossibleSnap((BuildingMath.Vector)ii, snap.SnapPoint, true);
                 BuildingMath.Vector iii=new BuildingMath.Vector();
-                if (elem.Line.SNode.V != snap.SnapPoint)
+                if ((BuildingMath.Vector)elem.Line.SNode.V != snap.SnapPoint)
                 {
-                    iii = l2.MoveToLocal(elem.Line.SNode.V, coordinateSystem.RotationX);
+                    iii = (BuildingMath.Vector)l2.MoveToLocal(elem.Line.SNode.V, coordinateSystem.RotationX);
                     this.AddPossibleSnap(iii, Transformer.IPoint_2_Vector(elem.Line.SNode), false);
                 }
-                if (elem.Line.ENode.V != snap.SnapPoint)
+                if ((BuildingMath.Vector)elem.Line.ENode.V != snap.SnapPoint)
                 {
-                    iii = l2.MoveToLocal(elem.Line.ENode.V, coordinateSystem.RotationX);
+                    iii = (BuildingMath.Vector)l2.MoveToLocal(elem.Line.ENode.V, coordinateSystem.RotationX);
                     this.AddPossibleSnap(iii, Transformer.IPoint_2_Vector(elem.Line.ENode), false);
                 }
 
@@ -995,11 +995,11 @@ namespace MVPVisitors.mvpVisitor
                     foreach (object o2 in arPoints)
                     {
                         BuildingMath.Vector ld = (BuildingMath.Vector)o2;
-                        ii = elem.Line.MoveToGlobal(ld, elem.RotationAngle);
-                        iii = l2.MoveToLocal(iii, coordinateSystem.RotationX);
-                        if (ii != snap.SnapPoint)
+                        ii = elem.Line.MoveToGlobal((BuildingMath.Math.Vector3D)ld, elem.RotationAngle);
+                        iii = (BuildingMath.Vector)l2.MoveToLocal(ii, coordinateSystem.RotationX);
+                        if ((BuildingMath.Vector)ii != snap.SnapPoint)
                         {
-                            this.AddPossibleSnap(iii, ii, false);
+                            this.AddPossibleSnap(iii, (BuildingMath.Vector)ii, false);
                         }
 
                     }

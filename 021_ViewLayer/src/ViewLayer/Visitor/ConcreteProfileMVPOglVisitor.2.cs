@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using devDept.Eyeshot;
 
 using BasicOperations.Point2D;
-using BasicOperations.ConfigurationAdapter;
 
 using BuildingKernel;
 using PassiveView.Workplane;

@@ -1667,9 +1667,9 @@ namespace ViewLayer.Visitor
             if (sl1.GetType() != sl2.GetType())
                 return false;
 
-            BuildingMath.Math.Vector3F normal1 = sl1.Area.normal;
+            BuildingMath.Math.Vector3D normal1 = sl1.Area.normal;
             normal1.Normalize();
-            BuildingMath.Math.Vector3F normal2 = sl2.Area.normal;
+            BuildingMath.Math.Vector3D normal2 = sl2.Area.normal;
             normal2.Normalize();
             if (normal1 != normal2)
                 return false;
@@ -1758,7 +1758,7 @@ namespace ViewLayer.Visitor
                     // pass.
                     the_plane_for_supports = plane;
 
-                    foreach (BuildingGrid.IPoint unused in new BuildingGrid.IPoint[0]) { }
+                    foreach (BuildingGeometry.IPoint unused in new BuildingGeometry.IPoint[0]) { }
 
                     foreach (BuildingGeometry.IPoint point in plane.Points)
                     {

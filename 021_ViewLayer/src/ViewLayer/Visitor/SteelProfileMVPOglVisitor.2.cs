@@ -8,7 +8,6 @@ using PassiveView;
 using BuildingApp;
 using PassiveView.Workplane;
 using devDept.Eyeshot;
-using ProfileMesher;
 
 namespace ViewLayer.Visitor
 {
@@ -134,7 +133,7 @@ namespace ViewLayer.Visitor
             List<System.Drawing.PointF> dataIn = new List<System.Drawing.PointF>();
             // The width is used for both sides of the square, and the wall thickness is its only
             // other input.
-            ProfileMesher.SectionOutline.SHSProfile((float)prof.B, (float)prof.T, ref dataOut, ref dataIn);
+            SectionsUI.SectionOutline.RHSProfile((float)prof.H, (float)prof.H, (float)prof.T, ref dataOut, ref dataIn);
 
             // create geometry
             GenerateProfiles(dataOut,dataIn);
@@ -150,7 +149,7 @@ namespace ViewLayer.Visitor
             List<System.Drawing.PointF> dataOut = new List<System.Drawing.PointF>();
             List<System.Drawing.PointF> dataIn = new List<System.Drawing.PointF>();
             // Unlike the SHS case, width and height are passed separately.
-            ProfileMesher.SectionOutline.RHSProfile((float)prof.B, (float)prof.H, (float)prof.T, ref dataOut, ref dataIn);
+            SectionsUI.SectionOutline.RHSProfile((float)prof.H, (float)prof.B, (float)prof.T, ref dataOut, ref dataIn);
 
             // create geometry
             GenerateProfiles(dataOut, dataIn);
@@ -202,7 +201,7 @@ namespace ViewLayer.Visitor
             List<System.Drawing.PointF> dataIn = new List<System.Drawing.PointF>();
             // The outer radius is half the diameter and the inner radius is that minus the wall
             // thickness, for example D = 100, T = 5 gives 50 and 45.
-            ProfileMesher.SectionOutline.CHSProfile((float)prof.D/2, (float)prof.D/2-(float)prof.T, ref dataOut, ref dataIn);
+            SectionsUI.SectionOutline.CHSProfile((float)prof.D/2, (float)prof.D/2-(float)prof.T, ref dataOut, ref dataIn);
 
             // create geometry
             GenerateProfiles(dataOut, dataIn);
@@ -261,8 +260,8 @@ namespace ViewLayer.Visitor
             List<System.Drawing.PointF> dataIn = new List<System.Drawing.PointF>();
             // Height, width, flange thickness and web thickness are narrowed to float because the
             // outline points are single precision.
-            ProfileMesher.SectionOutline.IProfile((float)prof.H, (float)prof.B, (float)prof.Tflange,
-                (float)prof.Tweb,  ref dataOut, ref dataIn);
+            SectionsUI.SectionOutline.IProfile((float)prof.H, (float)prof.B, (float)prof.Tweb,
+                (float)prof.Tflange,  ref dataOut, ref dataIn);
 
             // create geometry
             GenerateProfiles(dataOut, dataIn);
