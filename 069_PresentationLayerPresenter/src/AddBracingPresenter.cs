@@ -4,6 +4,8 @@ using SupervisingController.ApplicationManagement.Structural;
 using PassiveView.StructuralForms;
 using BasicOperations;
 using BasicEnums;
+using CCS_Number = Global_Classes.CCS_Number;
+using DERIVATIVE_PHYSICAL_UNITS = Global_Classes.DERIVATIVE_PHYSICAL_UNITS;
 
 namespace PresentationLayer.Presenter
 {
@@ -16,7 +18,7 @@ namespace PresentationLayer.Presenter
         IAddBracingVco m_view; //if bracing lmode, no other than distance and type are required...
         double m_dist;
         BRACING_TYPE m_btype;
-        private UnitNumber distance;
+        private CCS_Number distance;
 
         public IAddBracingVco View
         {
@@ -64,7 +66,7 @@ namespace PresentationLayer.Presenter
 
         private void InitUnits()
         {
-            distance = new UnitNumber(DERIVATIVE_PHYSICAL_UNITS.Length);
+            distance = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.ULENGTH);
         }
 
 

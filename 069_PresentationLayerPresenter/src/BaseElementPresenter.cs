@@ -8,6 +8,8 @@ using SupervisingController;
 using SupervisingController.ApplicationManagement.Structural;
 using PassiveView;
 using BuildingShell.Operations;
+using CCS_Number = Global_Classes.CCS_Number;
+using DERIVATIVE_PHYSICAL_UNITS = Global_Classes.DERIVATIVE_PHYSICAL_UNITS;
 
 namespace PresentationLayer.Presenter
 {
@@ -22,19 +24,19 @@ namespace PresentationLayer.Presenter
 
         private BuildingApp.ISectionInfoProvider m_sectionInfoProvider;
         private BuildingApp.IMaterialInfoProvider m_materialInfoProvider;
-        private UnitNumber rsd;
-        private UnitNumber rpdy;
-        private UnitNumber rpdz;
-        private UnitNumber kdx;
-        private UnitNumber kdy;
-        private UnitNumber kdz;
-        private UnitNumber krx;
-        private UnitNumber kry;
-        private UnitNumber krz;
-        private UnitNumber x1;
-        private UnitNumber y1;
-        private UnitNumber z1;
-        private UnitNumber angle;
+        private CCS_Number rsd;
+        private CCS_Number rpdy;
+        private CCS_Number rpdz;
+        private CCS_Number kdx;
+        private CCS_Number kdy;
+        private CCS_Number kdz;
+        private CCS_Number krx;
+        private CCS_Number kry;
+        private CCS_Number krz;
+        private CCS_Number x1;
+        private CCS_Number y1;
+        private CCS_Number z1;
+        private CCS_Number angle;
         private bool i_am_responsible;
         private Informer m_informer;
 
@@ -356,19 +358,19 @@ namespace PresentationLayer.Presenter
         // initial binding of CCS
         private void InitUnits()
         {
-            rsd = new UnitNumber(DERIVATIVE_PHYSICAL_UNITS.SPRING_MODULE);
-            rpdy = new UnitNumber(DERIVATIVE_PHYSICAL_UNITS.SPRING_MODULE);
-            rpdz = new UnitNumber(DERIVATIVE_PHYSICAL_UNITS.SPRING_MODULE);
-            x1 = new UnitNumber(DERIVATIVE_PHYSICAL_UNITS.LENGTH);
-            y1 = new UnitNumber(DERIVATIVE_PHYSICAL_UNITS.LENGTH);
-            z1 = new UnitNumber(DERIVATIVE_PHYSICAL_UNITS.LENGTH);
-            angle = new UnitNumber(DERIVATIVE_PHYSICAL_UNITS.ANGLE);
-            kdx = new UnitNumber(DERIVATIVE_PHYSICAL_UNITS.SPRING_UNITARY_MODULE);
-            kdy = new UnitNumber(DERIVATIVE_PHYSICAL_UNITS.SPRING_UNITARY_MODULE);
-            kdz = new UnitNumber(DERIVATIVE_PHYSICAL_UNITS.SPRING_UNITARY_MODULE);
-            krx = new UnitNumber(DERIVATIVE_PHYSICAL_UNITS.MOMENT_MODULE);
-            kry = new UnitNumber(DERIVATIVE_PHYSICAL_UNITS.MOMENT_MODULE);
-            krz = new UnitNumber(DERIVATIVE_PHYSICAL_UNITS.MOMENT_MODULE);
+            rsd = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.UFORCE);
+            rpdy = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.UFORCE);
+            rpdz = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.UFORCE);
+            x1 = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.ULENGTH);
+            y1 = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.ULENGTH);
+            z1 = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.ULENGTH);
+            angle = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.UANGLE);
+            kdx = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.UFORLEN);
+            kdy = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.UFORLEN);
+            kdz = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.UFORLEN);
+            krx = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.UMOMANG);
+            kry = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.UMOMANG);
+            krz = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.UMOMANG);
 
         }
 
@@ -468,7 +470,7 @@ namespace PresentationLayer.Presenter
         #region IStructuralPresenter Members
 
         /// <summary>
-        /// Pushes every model value to the view through the UnitNumber fields, converting from
+        /// Pushes every model value to the view through the CCS_Number fields, converting from
         /// internal to the user's current units. This is why it is re-run after a unit change.
         /// </summary>
         private void ShowModel()
@@ -482,7 +484,7 @@ namespace PresentationLayer.Presenter
             this.krx.InternalValue = this.m_elem.KRx;
             this.kry.InternalValue = this.m_elem.KRy;
             this.krz.InternalValue = this.m_elem.KRz;
-            // The model stores degrees, while the UnitNumber works in radians internally, which
+            // The model stores degrees, while the CCS_Number works in radians internally, which
             // mirrors RequestChangeAngle.
             angle.InternalValue = BuildingMath.Geometry.DegToRad(m_elem.RotationAngle);
             rpdy.InternalValue = m_elem.SlidingData.Rpdy;

@@ -1,11 +1,13 @@
-using PresentationLayer.PassiveView.ApplicationManagement.Section;
+using PassiveView.ApplicationManagement.Section;
 using SupervisingController.ApplicationManagement.Section;
 using BasicOperations;
 using BuildingApp.BuildingStruct.Section.BaseFoundation.Profiles3D;
 using BuildingApp.BuildingStruct.Section.BaseFoundation;
-using PresentationLayer.PassiveView.ApplicationManagement;
+using PassiveView.ApplicationManagement;
 using BuildingStruct;
 using BuildingStruct.Section;
+using CCS_Number = Global_Classes.CCS_Number;
+using DERIVATIVE_PHYSICAL_UNITS = Global_Classes.DERIVATIVE_PHYSICAL_UNITS;
 
 namespace PresentationLayer.Presenter
 {
@@ -19,17 +21,17 @@ namespace PresentationLayer.Presenter
         /// Each field converts one profile value between the internal unit and the unit shown in
         /// the view; all are created in InitUnits.
         /// </summary>
-        private UnitNumber lz;
-        private UnitNumber ly;
-        private UnitNumber kz;
-        private UnitNumber ky;
-        private UnitNumber lcz;
-        private UnitNumber lcy;
-        private UnitNumber hpyramid;
-        private UnitNumber hf;
-        private UnitNumber H;
-        private UnitNumber angle;
-        private UnitNumber cover;
+        private CCS_Number lz;
+        private CCS_Number ly;
+        private CCS_Number kz;
+        private CCS_Number ky;
+        private CCS_Number lcz;
+        private CCS_Number lcy;
+        private CCS_Number hpyramid;
+        private CCS_Number hf;
+        private CCS_Number H;
+        private CCS_Number angle;
+        private CCS_Number cover;
 		
         public BaseSectionPresenter(IBaseSectionVco inView, BaseElementSection inData) : base(inView, inData)
         {
@@ -214,19 +216,19 @@ namespace PresentationLayer.Presenter
         protected override void InitUnits()
         {
             base.InitUnits();
-            lz = new UnitNumber(DERIVATIVE_PHYSICAL_UNITS.DIST_MM);
-            ly = new UnitNumber(DERIVATIVE_PHYSICAL_UNITS.DIST_MM);
-            kz = new UnitNumber(DERIVATIVE_PHYSICAL_UNITS.DIST_MM);
-            ky = new UnitNumber(DERIVATIVE_PHYSICAL_UNITS.DIST_MM);
-            lcz = new UnitNumber(DERIVATIVE_PHYSICAL_UNITS.DIST_MM);
-            lcy = new UnitNumber(DERIVATIVE_PHYSICAL_UNITS.DIST_MM);
-            hpyramid = new UnitNumber(DERIVATIVE_PHYSICAL_UNITS.DIST_MM);
-            hf = new UnitNumber(DERIVATIVE_PHYSICAL_UNITS.DIST_MM);
-            H = new UnitNumber(DERIVATIVE_PHYSICAL_UNITS.DIST_MM);
-            cover = new UnitNumber(BasicOperations.DERIVATIVE_PHYSICAL_UNITS.DIST_MM);
+            lz = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.ULENGTH);
+            ly = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.ULENGTH);
+            kz = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.ULENGTH);
+            ky = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.ULENGTH);
+            lcz = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.ULENGTH);
+            lcy = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.ULENGTH);
+            hpyramid = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.ULENGTH);
+            hf = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.ULENGTH);
+            H = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.ULENGTH);
+            cover = new CCS_Number(Global_Classes.DERIVATIVE_PHYSICAL_UNITS.ULENGTH);
             // The angle is kept in radians internally, unlike the other fields, which are
             // distances in millimetres.
-            angle = new UnitNumber(DERIVATIVE_PHYSICAL_UNITS.ANGLE_RAD);
+            angle = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.UANGLE);
         }
 
     }

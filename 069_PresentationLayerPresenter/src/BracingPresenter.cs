@@ -11,6 +11,8 @@ using BuildingStruct.Section;
 using SupervisingController.ApplicationManagement.Structural;
 using SupervisingController;
 using BuildingShell;
+using CCS_Number = Global_Classes.CCS_Number;
+using DERIVATIVE_PHYSICAL_UNITS = Global_Classes.DERIVATIVE_PHYSICAL_UNITS;
 
 namespace PresentationLayer.Presenter
 {
@@ -116,11 +118,11 @@ namespace PresentationLayer.Presenter
             RequestChangeAngle(m_view.Angle);
         }
 
-        private UnitNumber angle;
+        private CCS_Number angle;
 
         private void InitUnits()
         {
-            angle = new UnitNumber(DERIVATIVE_PHYSICAL_UNITS.Angle);
+            angle = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.UANGLE);
         }
 
 

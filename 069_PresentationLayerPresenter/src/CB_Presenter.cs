@@ -15,6 +15,8 @@ using PassiveView;
 using PassiveView.ApplicationManagement.Structural;
 using PassiveView.StructuralForms;
 using SupervisingController.ApplicationManagement.Structural;
+using CCS_Number = Global_Classes.CCS_Number;
+using DERIVATIVE_PHYSICAL_UNITS = Global_Classes.DERIVATIVE_PHYSICAL_UNITS;
 using CCS_Units = BasicOperations.CCS_UNITS;
 using Geometry = BuildingMath.Geometry;
 
@@ -28,7 +30,7 @@ namespace PresentationLayer.Presenter
         ISectionInfoProvider 	m_sectionInfoProvider;
         IMaterialInfoProvider 	m_materialInfoProvider;
 
-        UnitNumber x1, y1, z1, x2, y2, z2, angle, longDist, transDist;
+        CCS_Number x1, y1, z1, x2, y2, z2, angle, longDist, transDist;
         Unit_Table tableStud;
 
         public object Source { get { return m_elem; } }
@@ -134,7 +136,7 @@ namespace PresentationLayer.Presenter
 
             // The grid works in display units. The model keeps the support position as an internal
             // length along the local X axis, so Y and Z are always set to zero.
-            double val = CCS_Units.U_E2I(DERIVATIVE_PHYSICAL_UNITS.LENGHT, args.Val);
+            double val = CCS_Units.U_E2I(DERIVATIVE_PHYSICAL_UNITS.ULENGTH, args.Val);
             int index = args.Index;
             (m_elem.TemporarySupports[index] as TemporarySupport).Position = new Vector(val, 0, 0);
             // The model is told by hand because the position is set directly on the support. The
@@ -264,31 +266,31 @@ namespace PresentationLayer.Presenter
         /// </summary>
         void InitUnits()
         {
-            x1 = new UnitNumber(DERIVATIVE_PHYSICAL_UNITS.LENGHT);
-            y1 = new UnitNumber(DERIVATIVE_PHYSICAL_UNITS.LENGHT);
-            z1 = new UnitNumber(DERIVATIVE_PHYSICAL_UNITS.LENGHT);
-            x2 = new UnitNumber(DERIVATIVE_PHYSICAL_UNITS.LENGHT);
-            y2 = new UnitNumber(DERIVATIVE_PHYSICAL_UNITS.LENGHT);
-            z2 = new UnitNumber(DERIVATIVE_PHYSICAL_UNITS.LENGHT);
-            longDist = new UnitNumber(DERIVATIVE_PHYSICAL_UNITS.LENGHT);
-            transDist = new UnitNumber(DERIVATIVE_PHYSICAL_UNITS.LENGHT);
-            angle = new UnitNumber(DERIVATIVE_PHYSICAL_UNITS.ANGLE);
+            x1 = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.ULENGTH);
+            y1 = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.ULENGTH);
+            z1 = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.ULENGTH);
+            x2 = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.ULENGTH);
+            y2 = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.ULENGTH);
+            z2 = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.ULENGTH);
+            longDist = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.ULENGTH);
+            transDist = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.ULENGTH);
+            angle = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.UANGLE);
 
             tableStud = new Unit_Table();
-            tableStud.AddColumn("ID", typeof(string), DERIVATIVE_PHYSICAL_UNITS.NONE);
-            tableStud.AddColumn("a1", typeof(Double), DERIVATIVE_PHYSICAL_UNITS.LENGHT);
-            tableStud.AddColumn("a2", typeof(Double), DERIVATIVE_PHYSICAL_UNITS.LENGHT);
-            tableStud.AddColumn("a3", typeof(Double), DERIVATIVE_PHYSICAL_UNITS.LENGHT);
-            tableStud.AddColumn("a4", typeof(Double), DERIVATIVE_PHYSICAL_UNITS.LENGHT);
-            tableStud.AddColumn("a5", typeof(Double), DERIVATIVE_PHYSICAL_UNITS.LENGHT);
-            tableStud.AddColumn("a6", typeof(Double), DERIVATIVE_PHYSICAL_UNITS.LENGHT);
+            tableStud.AddColumn("ID", typeof(string), DERIVATIVE_PHYSICAL_UNITS.UNDEFINED);
+            tableStud.AddColumn("a1", typeof(Double), DERIVATIVE_PHYSICAL_UNITS.ULENGTH);
+            tableStud.AddColumn("a2", typeof(Double), DERIVATIVE_PHYSICAL_UNITS.ULENGTH);
+            tableStud.AddColumn("a3", typeof(Double), DERIVATIVE_PHYSICAL_UNITS.ULENGTH);
+            tableStud.AddColumn("a4", typeof(Double), DERIVATIVE_PHYSICAL_UNITS.ULENGTH);
+            tableStud.AddColumn("a5", typeof(Double), DERIVATIVE_PHYSICAL_UNITS.ULENGTH);
+            tableStud.AddColumn("a6", typeof(Double), DERIVATIVE_PHYSICAL_UNITS.ULENGTH);
             // The ID column is the primary key, so a connector table holding a duplicate ID would
             // make AddRow fail.
             tableStud.PrimaryKey = new DataColumn[] { tableStud.Table.Columns[0] };
         }
 
         /// <summary>
-        /// A redraw is enough, because every value passes through a UnitNumber or U_I2E with the
+        /// A redraw is enough, because every value passes through a CCS_Number or U_I2E with the
         /// current units.
         /// </summary>
         public void OnUnitsChanged(object anObj, EventArgs args)
@@ -429,7 +431,7 @@ namespace PresentationLayer.Presenter
             i_am_responsible = true;
 
             angle.ExternalValue = val;
-            // The UnitNumber holds radians internally, but the beam stores its rotation in
+            // The CCS_Number holds radians internally, but the beam stores its rotation in
             // degrees. For example, 90 entered in degree units becomes about 1.5708 rad internally
             // and is stored as 90. ShowModel does the reverse with DegToRad.
             m_elem.RotationAngle = Geometry.RadToDeg(angle.InternalValue);
@@ -535,7 +537,7 @@ namespace PresentationLayer.Presenter
             y2.InternalValue = m_elem.Line.ENode.Y;
             z2.InternalValue = m_elem.Line.ENode.Z;
             // This is the inverse of RequestChangeAngle. The degrees stored on the beam become the
-            // radians the UnitNumber expects, and the UnitNumber then converts them to the current
+            // radians the CCS_Number expects, and the CCS_Number then converts them to the current
             // display unit.
             angle.InternalValue = Geometry.DegToRad(m_elem.RotationAngle);
             longDist.InternalValue = m_elem.ConnectorDistanceAlongBeam;
@@ -589,7 +591,7 @@ namespace PresentationLayer.Presenter
             {
                 TemporarySupport ts = (TemporarySupport)m_elem.TemporarySupports[i];
                 // Only the X position along the beam is shown, converted to display units.
-                double pos = CCS_Units.U_I2E(DERIVATIVE_PHYSICAL_UNITS.LENGHT, ts.Position.X);
+                double pos = CCS_Units.U_I2E(DERIVATIVE_PHYSICAL_UNITS.ULENGTH, ts.Position.X);
                 list.Add(ts.Name, pos);
             }
             m_view.TempSupportsList = list;

@@ -8,41 +8,43 @@ using BuildingStruct;
 using BuildingStruct.Section;
 using SupervisingController.ApplicationManagement.Section;
 using PassiveView.ApplicationManagement.Section;
+using CCS_Number = Global_Classes.CCS_Number;
+using DERIVATIVE_PHYSICAL_UNITS = Global_Classes.DERIVATIVE_PHYSICAL_UNITS;
 
 namespace PresentationLayer.Presenter
 {
     /// <summary>
-    /// Presenter for a composite slab section. Each edit from the view goes through a UnitNumber,
+    /// Presenter for a composite slab section. Each edit from the view goes through a CCS_Number,
     /// which converts between display (External) and model (Internal) units, and the converted
     /// value is written into the CompositeSlabSectionType. Calculations and database lookups write
     /// to the model and push the result back to the view.
     /// </summary>
     public class CompositeSlabSectionPresenter : SectionPresenterBase, ICompositeSlabSectionPresenter
     {
-        private UnitNumber thickness;
-        private UnitNumber Hf;
-        private UnitNumber Hpredalle;
-        private UnitNumber H;
-        private UnitNumber tw;
-        private UnitNumber bwc;
-        private UnitNumber bwe;
-        private UnitNumber t;
-        private UnitNumber A;
-        private UnitNumber Iy;
-        private UnitNumber zG;
-        private UnitNumber m;
-        private UnitNumber k;
-        private UnitNumber Mpos;
-        private UnitNumber Mneg;
-        private UnitNumber As1;
-        private UnitNumber As1Pos;
-        private UnitNumber As2;
-        private UnitNumber As2Pos;
-        private UnitNumber As3;
-        private UnitNumber As3Pos;
-        private UnitNumber As1phi;
-        private UnitNumber As2phi;
-        private UnitNumber As3phi;
+        private CCS_Number thickness;
+        private CCS_Number Hf;
+        private CCS_Number Hpredalle;
+        private CCS_Number H;
+        private CCS_Number tw;
+        private CCS_Number bwc;
+        private CCS_Number bwe;
+        private CCS_Number t;
+        private CCS_Number A;
+        private CCS_Number Iy;
+        private CCS_Number zG;
+        private CCS_Number m;
+        private CCS_Number k;
+        private CCS_Number Mpos;
+        private CCS_Number Mneg;
+        private CCS_Number As1;
+        private CCS_Number As1Pos;
+        private CCS_Number As2;
+        private CCS_Number As2Pos;
+        private CCS_Number As3;
+        private CCS_Number As3Pos;
+        private CCS_Number As1phi;
+        private CCS_Number As2phi;
+        private CCS_Number As3phi;
         private Unit_Table tableSheet;
         #region constructor
 
@@ -84,52 +86,52 @@ namespace PresentationLayer.Presenter
         #endregion propertes
 
         /// <summary>
-        /// Creates one UnitNumber per editable quantity with its physical dimension, and builds the
+        /// Creates one CCS_Number per editable quantity with its physical dimension, and builds the
         /// keyed sheet table used for database lookups.
         /// </summary>
         protected override void InitUnits()
         {
             base.InitUnits();
 
-            thickness = new UnitNumber(DERIVATIVE_PHYSICAL_UNITS.LENGTH);
-            Hf = new UnitNumber(DERIVATIVE_PHYSICAL_UNITS.LENGTH);
-            Hpredalle = new UnitNumber(DERIVATIVE_PHYSICAL_UNITS.LENGTH);
-            H = new UnitNumber(DERIVATIVE_PHYSICAL_UNITS.LENGTH);
-            tw = new UnitNumber(DERIVATIVE_PHYSICAL_UNITS.LENGTH);
-            bwc = new UnitNumber(DERIVATIVE_PHYSICAL_UNITS.LENGTH);
-            bwe = new UnitNumber(DERIVATIVE_PHYSICAL_UNITS.LENGTH);
-            t = new UnitNumber(DERIVATIVE_PHYSICAL_UNITS.LENGTH);
-            A = new UnitNumber(DERIVATIVE_PHYSICAL_UNITS.AREA);
-            Iy = new UnitNumber(DERIVATIVE_PHYSICAL_UNITS.INERTIA);
-            zG = new UnitNumber(DERIVATIVE_PHYSICAL_UNITS.LENGTH);
-            m = new UnitNumber(DERIVATIVE_PHYSICAL_UNITS.NIHILDIM);
-            k = new UnitNumber(DERIVATIVE_PHYSICAL_UNITS.NIHILDIM);
-            Mpos = new UnitNumber(DERIVATIVE_PHYSICAL_UNITS.MOMENT);
-            Mneg = new UnitNumber(DERIVATIVE_PHYSICAL_UNITS.MOMENT);
-            As1 = new UnitNumber(DERIVATIVE_PHYSICAL_UNITS.LENGTH);
-            As1Pos = new UnitNumber(DERIVATIVE_PHYSICAL_UNITS.LENGTH);
-            As2 = new UnitNumber(DERIVATIVE_PHYSICAL_UNITS.LENGTH);
-            As2Pos = new UnitNumber(DERIVATIVE_PHYSICAL_UNITS.LENGTH);
-            As3 = new UnitNumber(DERIVATIVE_PHYSICAL_UNITS.LENGTH);
-            As3Pos = new UnitNumber(DERIVATIVE_PHYSICAL_UNITS.LENGTH);
-            As1phi = new UnitNumber(DERIVATIVE_PHYSICAL_UNITS.LENGTH);
-            As2phi = new UnitNumber(DERIVATIVE_PHYSICAL_UNITS.LENGTH);
+            thickness = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.ULENGTH);
+            Hf = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.ULENGTH);
+            Hpredalle = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.ULENGTH);
+            H = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.ULENGTH);
+            tw = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.ULENGTH);
+            bwc = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.ULENGTH);
+            bwe = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.ULENGTH);
+            t = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.ULENGTH);
+            A = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.USURFACE);
+            Iy = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.UINERTIA);
+            zG = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.ULENGTH);
+            m = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.UNDEFINED);
+            k = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.UNDEFINED);
+            Mpos = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.UMOMENT);
+            Mneg = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.UMOMENT);
+            As1 = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.ULENGTH);
+            As1Pos = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.ULENGTH);
+            As2 = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.ULENGTH);
+            As2Pos = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.ULENGTH);
+            As3 = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.ULENGTH);
+            As3Pos = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.ULENGTH);
+            As1phi = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.ULENGTH);
+            As2phi = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.ULENGTH);
 
             // The spacings start at zero, so an area calculation before any spacing is entered
             // yields 0.
             As1phi.InternalValue = As2phi.InternalValue = 0;
 
             this.tableSheet = new Unit_Table();
-            this.tableSheet.AddColumn("ID", typeof(String), DERIVATIVE_PHYSICAL_UNITS.NIHILDIM);
-            this.tableSheet.AddColumn("a1", typeof(double), DERIVATIVE_PHYSICAL_UNITS.LENGTH);
-            this.tableSheet.AddColumn("a2", typeof(double), DERIVATIVE_PHYSICAL_UNITS.LENGTH);
-            this.tableSheet.AddColumn("a3", typeof(double), DERIVATIVE_PHYSICAL_UNITS.LENGTH);
-            this.tableSheet.AddColumn("a4", typeof(double), DERIVATIVE_PHYSICAL_UNITS.LENGTH);
-            this.tableSheet.AddColumn("a5", typeof(double), DERIVATIVE_PHYSICAL_UNITS.LENGTH);
-            this.tableSheet.AddColumn("a6", typeof(double), DERIVATIVE_PHYSICAL_UNITS.NIHILDIM);
-            this.tableSheet.AddColumn("a7", typeof(double), DERIVATIVE_PHYSICAL_UNITS.NIHILDIM);
-            this.tableSheet.AddColumn("a8", typeof(double), DERIVATIVE_PHYSICAL_UNITS.MOMENT);
-            this.tableSheet.AddColumn("a9", typeof(double), DERIVATIVE_PHYSICAL_UNITS.MOMENT);
+            this.tableSheet.AddColumn("ID", typeof(String), DERIVATIVE_PHYSICAL_UNITS.UNDEFINED);
+            this.tableSheet.AddColumn("a1", typeof(double), DERIVATIVE_PHYSICAL_UNITS.ULENGTH);
+            this.tableSheet.AddColumn("a2", typeof(double), DERIVATIVE_PHYSICAL_UNITS.ULENGTH);
+            this.tableSheet.AddColumn("a3", typeof(double), DERIVATIVE_PHYSICAL_UNITS.ULENGTH);
+            this.tableSheet.AddColumn("a4", typeof(double), DERIVATIVE_PHYSICAL_UNITS.ULENGTH);
+            this.tableSheet.AddColumn("a5", typeof(double), DERIVATIVE_PHYSICAL_UNITS.ULENGTH);
+            this.tableSheet.AddColumn("a6", typeof(double), DERIVATIVE_PHYSICAL_UNITS.UNDEFINED);
+            this.tableSheet.AddColumn("a7", typeof(double), DERIVATIVE_PHYSICAL_UNITS.UNDEFINED);
+            this.tableSheet.AddColumn("a8", typeof(double), DERIVATIVE_PHYSICAL_UNITS.UMOMENT);
+            this.tableSheet.AddColumn("a9", typeof(double), DERIVATIVE_PHYSICAL_UNITS.UMOMENT);
             // This key is what SheetDimensionsFromDB looks rows up by. Duplicate IDs in the sheet
             // data would break it.
             this.tableSheet.PrimaryKey = new DataColumn[] { this.tableSheet.Table.Columns["ID"] };
@@ -768,7 +770,7 @@ namespace PresentationLayer.Presenter
             // A zero spacing returns 0 instead of dividing by zero. Otherwise the result is bar
             // area divided by spacing, e.g. a 113 bar area at 0.2 spacing gives 565 per unit
             // width.
-            if (CCS_Math.CompareDouble(philValue, 0.0, DERIVATIVE_PHYSICAL_UNITS.LENGTH) != COMPARISON.EQUAL)
+            if (CCS_Math.CompareDouble(philValue, 0.0, DERIVATIVE_PHYSICAL_UNITS.ULENGTH) != COMPARISON.EQUAL)
             {
                 // (mm2/m1)
                 double bar_cross = DatabaseFacade.Instance.GetReinforcementArea(diam);        // (mm2)

@@ -13,6 +13,9 @@ using PassiveView.StructuralForms;
 using BuildingGeometry;
 using BuildingApp;
 using SupervisingController.ApplicationManagement.Structural;
+using CCS_Number = Global_Classes.CCS_Number;
+using DERIVATIVE_PHYSICAL_UNITS = Global_Classes.DERIVATIVE_PHYSICAL_UNITS;
+using UnitStringHelper = Global_Classes.UnitStringHelper;
 
 
 namespace PresentationLayer.Presenter
@@ -39,7 +42,7 @@ namespace PresentationLayer.Presenter
         /// Beam end coordinates: each holds the model value and gives it back in the current
         /// display length unit.
         /// </summary>
-        private UnitNumber x1,y1,z1,
+        private CCS_Number x1,y1,z1,
             x2,y2,z2;
         #endregion
 
@@ -201,12 +204,12 @@ namespace PresentationLayer.Presenter
         #region handling unit stuff
         private void InitUnits()
         {
-            x1 = new UnitNumber(DERIVATIVE_PHYSICAL_UNITS.LENGTH);
-            y1 = new UnitNumber(DERIVATIVE_PHYSICAL_UNITS.LENGTH);
-            z1 = new UnitNumber(DERIVATIVE_PHYSICAL_UNITS.LENGTH);
-            x2 = new UnitNumber(DERIVATIVE_PHYSICAL_UNITS.LENGTH);
-            y2 = new UnitNumber(DERIVATIVE_PHYSICAL_UNITS.LENGTH);
-            z2 = new UnitNumber(DERIVATIVE_PHYSICAL_UNITS.LENGTH);
+            x1 = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.ULENGTH);
+            y1 = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.ULENGTH);
+            z1 = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.ULENGTH);
+            x2 = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.ULENGTH);
+            y2 = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.ULENGTH);
+            z2 = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.ULENGTH);
         }
 
         private void unit_helper_LengthPostfixChanged(object sender, EventArgs e)

@@ -9,6 +9,8 @@ using System.Collections.Generic;
 using BuildingStruct.Section;
 using PassiveView;
 using Orchestrator;
+using CCS_Number = Global_Classes.CCS_Number;
+using DERIVATIVE_PHYSICAL_UNITS = Global_Classes.DERIVATIVE_PHYSICAL_UNITS;
 
 
 namespace PresentationLayer.Presenter
@@ -20,20 +22,20 @@ namespace PresentationLayer.Presenter
     public class ConcreteBeamSectionPresenter:SectionPresenterBase, IConcreteBeamSectionPresenter
     {
         /// <summary>
-        /// One UnitNumber per editable dimension; each converts between the model's internal length
+        /// One CCS_Number per editable dimension; each converts between the model's internal length
         /// and the value shown in the view. They are created in InitUnits, not here.
         /// </summary>
-        private UnitNumber tau_bm;
-        private UnitNumber tau_b1;
-        private UnitNumber tau_bw;
-        private UnitNumber tau_h;
-        private UnitNumber tau_hf;
-        private UnitNumber tau_cover;
-        private UnitNumber ortho_w; 
-        private UnitNumber ortho_h;
-        private UnitNumber ortho_cover;
-        private UnitNumber circ_r;
-        private UnitNumber circ_cover;
+        private CCS_Number tau_bm;
+        private CCS_Number tau_b1;
+        private CCS_Number tau_bw;
+        private CCS_Number tau_h;
+        private CCS_Number tau_hf;
+        private CCS_Number tau_cover;
+        private CCS_Number ortho_w; 
+        private CCS_Number ortho_h;
+        private CCS_Number ortho_cover;
+        private CCS_Number circ_r;
+        private CCS_Number circ_cover;
         /// <summary>
         /// Maps each ConcreteSectionType to its localized display string; TypeFromStr reverses this
         /// lookup, so the strings must stay distinct for the reverse match to be unambiguous.
@@ -100,17 +102,17 @@ namespace PresentationLayer.Presenter
         protected override void InitUnits()
         {
             base.InitUnits();
-            tau_b1 = new UnitNumber(DERIVATIVE_PHYSICAL_UNITS.LENGTH);
-            tau_bm = new UnitNumber(DERIVATIVE_PHYSICAL_UNITS.LENGTH);
-            tau_bw = new UnitNumber(DERIVATIVE_PHYSICAL_UNITS.LENGTH);
-            tau_h = new UnitNumber(DERIVATIVE_PHYSICAL_UNITS.LENGTH);
-            tau_hf = new UnitNumber(DERIVATIVE_PHYSICAL_UNITS.LENGTH);
-            tau_cover = new UnitNumber(DERIVATIVE_PHYSICAL_UNITS.LENGTH);
-            ortho_h = new UnitNumber(DERIVATIVE_PHYSICAL_UNITS.LENGTH);
-            ortho_w = new UnitNumber(DERIVATIVE_PHYSICAL_UNITS.LENGTH);
-            ortho_cover = new UnitNumber(DERIVATIVE_PHYSICAL_UNITS.LENGTH);
-            circ_cover = new UnitNumber(DERIVATIVE_PHYSICAL_UNITS.LENGTH);
-            circ_r = new UnitNumber(DERIVATIVE_PHYSICAL_UNITS.LENGTH);
+            tau_b1 = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.ULENGTH);
+            tau_bm = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.ULENGTH);
+            tau_bw = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.ULENGTH);
+            tau_h = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.ULENGTH);
+            tau_hf = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.ULENGTH);
+            tau_cover = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.ULENGTH);
+            ortho_h = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.ULENGTH);
+            ortho_w = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.ULENGTH);
+            ortho_cover = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.ULENGTH);
+            circ_cover = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.ULENGTH);
+            circ_r = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.ULENGTH);
         }
 
         /// <summary>
@@ -349,7 +351,7 @@ namespace PresentationLayer.Presenter
         }
 
         /// <summary>
-        /// Each dimension handler follows one pattern: view value into the UnitNumber as external,
+        /// Each dimension handler follows one pattern: view value into the CCS_Number as external,
         /// internal value into the profile, then ShowModelData to refresh every field and the
         /// drawing. Writing to the view during the refresh may raise the change event again,
         /// depending on the view.

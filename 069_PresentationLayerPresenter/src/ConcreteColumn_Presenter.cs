@@ -15,6 +15,8 @@ namespace PresentationLayer.Presenter
     using BuildingShell;
     using BuildingShell.Operations;
     using BuildingBasicStructuralElements;
+using CCS_Number = Global_Classes.CCS_Number;
+using DERIVATIVE_PHYSICAL_UNITS = Global_Classes.DERIVATIVE_PHYSICAL_UNITS;
 
     /// <summary>
     /// Propósito: Clase de presentación para la vista de propiedades de pilares de hormigón.
@@ -49,7 +51,7 @@ namespace PresentationLayer.Presenter
 
         private Informer m_informer;
 
-        private UnitNumber x1, y1, z1, x2, y2, z2, angle;
+        private CCS_Number x1, y1, z1, x2, y2, z2, angle;
 
         private event EventHandler onLoadsViewRequested;
 
@@ -261,15 +263,15 @@ namespace PresentationLayer.Presenter
         /// </summary>
         private void InitUnits()
         {
-            x1 = new UnitNumber(DERIVATIVE_PHYSICAL_UNITS.LENGTH);
-            y1 = new UnitNumber(DERIVATIVE_PHYSICAL_UNITS.LENGTH);
-            z1 = new UnitNumber(DERIVATIVE_PHYSICAL_UNITS.LENGTH);
+            x1 = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.ULENGTH);
+            y1 = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.ULENGTH);
+            z1 = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.ULENGTH);
 
-            x2 = new UnitNumber(DERIVATIVE_PHYSICAL_UNITS.LENGTH);
-            y2 = new UnitNumber(DERIVATIVE_PHYSICAL_UNITS.LENGTH);
-            z2 = new UnitNumber(DERIVATIVE_PHYSICAL_UNITS.LENGTH);
+            x2 = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.ULENGTH);
+            y2 = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.ULENGTH);
+            z2 = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.ULENGTH);
 
-            angle = new UnitNumber(DERIVATIVE_PHYSICAL_UNITS.ANGLE);
+            angle = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.UANGLE);
         }
 
         /// <summary>

@@ -12,6 +12,8 @@ using BuildingApp.BuildingStruct.Creature.Loadings;
 using PassiveView.ApplicationManagement.Structural;
 using PassiveView.StructuralForms;
 using BuildingStruct;
+using PassiveView;
+using DERIVATIVE_PHYSICAL_UNITS = Global_Classes.DERIVATIVE_PHYSICAL_UNITS;
 
 namespace PresentationLayer.Presenter
 {
@@ -26,7 +28,7 @@ namespace PresentationLayer.Presenter
         private Resourcer m_RM;
         private LinearLoadingCase selected_loading_case;
         private int m_digits = Geometry._Decimals_Gen_Output_Tolerance;
-        private int m_xdigits = (int)CCS_UNITS.U_Format(DERIVATIVE_PHYSICAL_UNITS.Length);
+        private int m_xdigits = (int)CCS_UNITS.U_Format(DERIVATIVE_PHYSICAL_UNITS.ULENGTH);
 
         public LoadingCasesPresenter(ILoadingCaseContainer inData, ILoadsVco view, IRequestManager man, Resourcer ResourcesAccess)
         {
@@ -226,9 +228,9 @@ namespace PresentationLayer.Presenter
         private IEnumerable<string> getDirsList(bool addx, bool addy, bool addz)
         {
             string[] list = new string[3];
-            list[0] = (String)hashDirs[DIRECTION.DIRECTION_X];
-            list[1] = (String)hashDirs[DIRECTION.DIRECTION_Y];
-            list[2] = (String)hashDirs[DIRECTION.DIRECTION_Z];
+            list[0] = (String)hashDirs[DIRECTION.X];
+            list[1] = (String)hashDirs[DIRECTION.Y];
+            list[2] = (String)hashDirs[DIRECTION.Z];
             IList<string> ret = new List<string>();
             for (int i = 0; i < list.Length; i++)
             {
@@ -248,19 +250,19 @@ namespace PresentationLayer.Presenter
         private void FillHashData(bool wind)
         {
             hashTypes = new Hashtable();
-            hashTypes.Add(LOAD_TYPE.LT_G, m_RM.GetResourceString("NAME_LOAD_TYPE_G"));
-            hashTypes.Add(LOAD_TYPE.LT_Q, m_RM.GetResourceString("NAME_LOAD_TYPE_Q"));
-            hashTypes.Add(LOAD_TYPE.LT_SN, m_RM.GetResourceString("NAME_LOAD_TYPE_SN"));
-            hashTypes.Add(LOAD_TYPE.LT_T, m_RM.GetResourceString("NAME_LOAD_TYPE_T"));
+            hashTypes.Add(LOAD_TYPE.G, m_RM.GetResourceString("NAME_LOAD_TYPE_G"));
+            hashTypes.Add(LOAD_TYPE.Q, m_RM.GetResourceString("NAME_LOAD_TYPE_Q"));
+            hashTypes.Add(LOAD_TYPE.Sn, m_RM.GetResourceString("NAME_LOAD_TYPE_SN"));
+            hashTypes.Add(LOAD_TYPE.T, m_RM.GetResourceString("NAME_LOAD_TYPE_T"));
             if (wind)
             {
-                hashTypes.Add(LOAD_TYPE.LT_WX, m_RM.GetResourceString("NAME_LOAD_TYPE_Wx"));
-                hashTypes.Add(LOAD_TYPE.LT_WY, m_RM.GetResourceString("NAME_LOAD_TYPE_Wy"));
+                hashTypes.Add(LOAD_TYPE.Wx, m_RM.GetResourceString("NAME_LOAD_TYPE_Wx"));
+                hashTypes.Add(LOAD_TYPE.Wy, m_RM.GetResourceString("NAME_LOAD_TYPE_Wy"));
             }
             hashDirs = new Hashtable();
-            hashDirs.Add(DIRECTION.DIRECTION_X, "X");
-            hashDirs.Add(DIRECTION.DIRECTION_Y, "Y");
-            hashDirs.Add(DIRECTION.DIRECTION_Z, "Z");
+            hashDirs.Add(DIRECTION.X, "X");
+            hashDirs.Add(DIRECTION.Y, "Y");
+            hashDirs.Add(DIRECTION.Z, "Z");
         }
 
         private void InitUnits()
@@ -274,7 +276,7 @@ namespace PresentationLayer.Presenter
         /// </summary>
         public void OnUnitsChanged(object anObj, EventArgs args)
         {
-            m_xdigits = (int)CCS_UNITS.U_Format(DERIVATIVE_PHYSICAL_UNITS.Length);
+            m_xdigits = (int)CCS_UNITS.U_Format(DERIVATIVE_PHYSICAL_UNITS.ULENGTH);
             ShowModel();
         }
 
@@ -323,17 +325,17 @@ namespace PresentationLayer.Presenter
                 // The position is rounded to the length format digits in internal units before
                 // conversion, while force and moment values are rounded after conversion to the
                 // general output digits.
-                double pos = CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.Length, Math.Round(tmp.Position.X, m_xdigits));
+                double pos = CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.ULENGTH, Math.Round(tmp.Position.X, m_xdigits));
                 if (tmp is ConcentratedForce)
                 {
-                    double val = Math.Round(CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.Force, tmp.Intensity), m_digits);
+                    double val = Math.Round(CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.UFORCE, tmp.Intensity), m_digits);
                     ds.tblConcentratedForce.Rows.Add(tmp.Name, pos, val, lc.Name, hashDirs[tmp.Direction],
                         (tmp as ConcentratedForce).Description);
 
                 }
                 else
                 {
-                    double val = Math.Round(CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.Moment, tmp.Intensity), m_digits);
+                    double val = Math.Round(CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.UMOMENT, tmp.Intensity), m_digits);
                     ds.tblConcentratedMoment.Rows.Add(tmp.Name, pos, val, lc.Name, hashDirs[tmp.Direction],
                         (tmp as ConcentratedMoment).Description);
                 }
@@ -342,10 +344,10 @@ namespace PresentationLayer.Presenter
             for (int k = 0; k < cant; k++)
             {
                 DistributedLoad tmp = (DistributedLoad)lc.Distributed[k];
-                double pos = CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.Length, Math.Round(tmp.Position.X, m_xdigits));
-                double pos2 = CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.Length, Math.Round(tmp.Position.X + tmp.Length, m_xdigits));
-                double height1 = Math.Round(CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.Pressure, tmp.Height1), m_digits);
-                double height2 = Math.Round(CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.Pressure, tmp.Height2), m_digits);
+                double pos = CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.ULENGTH, Math.Round(tmp.Position.X, m_xdigits));
+                double pos2 = CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.ULENGTH, Math.Round(tmp.Position.X + tmp.Length, m_xdigits));
+                double height1 = Math.Round(CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.UPRESSURE, tmp.Height1), m_digits);
+                double height2 = Math.Round(CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.UPRESSURE, tmp.Height2), m_digits);
 
                 ds.tblDistributed.Rows.Add(tmp.Name, pos, pos2, height1, height2, lc.Name, hashDirs[tmp.Direction],
                     tmp.Description);
@@ -356,8 +358,8 @@ namespace PresentationLayer.Presenter
                 TemperatureLoad tmp = (TemperatureLoad)lc.Temperature[k];
                 // The span is worked out, but the temperature row stores only name, value and
                 // case, so the positions are not shown.
-                double pos = CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.Length, Math.Round(tmp.Position.X, m_xdigits));
-                double pos2 = CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.Length, Math.Round(tmp.Position.X + tmp.Length, m_xdigits));
+                double pos = CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.ULENGTH, Math.Round(tmp.Position.X, m_xdigits));
+                double pos2 = CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.ULENGTH, Math.Round(tmp.Position.X + tmp.Length, m_xdigits));
 
                 ds.tblTemperature.Rows.Add(tmp.Name, tmp.TemperatureValue, lc.Name);
             }
@@ -442,7 +444,7 @@ namespace PresentationLayer.Presenter
                     return (LOAD_TYPE)key;
                 }
             }
-            return LOAD_TYPE.LT_G;
+            return LOAD_TYPE.G;
         }
 
         /// <summary>
@@ -510,10 +512,10 @@ namespace PresentationLayer.Presenter
             LinearLoadingCase comp = (LinearLoadingCase)m_elem.LoadingCases.FindChild(name);
             // New point forces act along Y, except on columns and shear walls, where they act
             // along X.
-            DIRECTION dir = DIRECTION.DIRECTION_Y;
+            DIRECTION dir = DIRECTION.Y;
             if (m_elem is Column || m_elem is ShearWall)
             {
-                dir = DIRECTION.DIRECTION_X;
+                dir = DIRECTION.X;
             }
             bool ret = m_Man.RequestConcentratedForceAddition(comp, dir);
             if (!ret)
@@ -523,8 +525,8 @@ namespace PresentationLayer.Presenter
             }
             int cant = comp.Concentrated.NumberOfChildren;
             ConcentratedLoadBase cfrc = (ConcentratedLoadBase)comp.Concentrated[cant - 1];
-            ds.tblConcentratedForce.Rows.Add(cfrc.Name, CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.Length, cfrc.Position.X),
-                CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.Force, cfrc.Intensity), name, dir, cfrc.Description);
+            ds.tblConcentratedForce.Rows.Add(cfrc.Name, CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.ULENGTH, cfrc.Position.X),
+                CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.UFORCE, cfrc.Intensity), name, dir, cfrc.Description);
             i_am_responsible = false;
             return true;
         }
@@ -533,7 +535,7 @@ namespace PresentationLayer.Presenter
         {
             i_am_responsible = true;
             LinearLoadingCase comp = (LinearLoadingCase)m_elem.LoadingCases.FindChild(name);
-            DIRECTION dir = DIRECTION.DIRECTION_Z;
+            DIRECTION dir = DIRECTION.Z;
             bool ret = m_Man.RequestConcentratedMomentAddition(comp, dir);
             if (!ret)
             {
@@ -542,8 +544,8 @@ namespace PresentationLayer.Presenter
             }
             int cant = comp.Concentrated.NumberOfChildren;
             ConcentratedLoadBase cfrc = (ConcentratedLoadBase)comp.Concentrated[cant - 1];
-            ds.tblConcentratedMoment.Rows.Add(cfrc.Name, CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.Length, cfrc.Position.X),
-                CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.Moment, cfrc.Intensity), name, dir, cfrc.Description);
+            ds.tblConcentratedMoment.Rows.Add(cfrc.Name, CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.ULENGTH, cfrc.Position.X),
+                CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.UMOMENT, cfrc.Intensity), name, dir, cfrc.Description);
             i_am_responsible = false;
             return true;
         }
@@ -552,16 +554,16 @@ namespace PresentationLayer.Presenter
         {
             i_am_responsible = true;
             LinearLoadingCase comp = (LinearLoadingCase)m_elem.LoadingCases.FindChild(name);
-            DIRECTION dir = DIRECTION.DIRECTION_Y;
+            DIRECTION dir = DIRECTION.Y;
             // The default direction is Y. Only an LT_WX case turns it to X, so the LT_WY branch
             // leaves it unchanged.
-            if (comp.LoadType == LOAD_TYPE.LT_WX)
+            if (comp.LoadType == LOAD_TYPE.Wx)
             {
-                dir = DIRECTION.DIRECTION_X;
+                dir = DIRECTION.X;
             }
-            if (comp.LoadType == LOAD_TYPE.LT_WY)
+            if (comp.LoadType == LOAD_TYPE.Wy)
             {
-                dir = DIRECTION.DIRECTION_Y;
+                dir = DIRECTION.Y;
             }
             bool ret = m_Man.RequestDistributedLoadAddition(comp, dir);
             if (!ret)
@@ -575,10 +577,10 @@ namespace PresentationLayer.Presenter
             // length.
             tmp.Position.X = 0;
             tmp.Length = m_elem.LoadApplicationLine.Length();
-            ds.tblDistributed.Rows.Add(tmp.Name, CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.Length, tmp.Position.X),
-                CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.Length, tmp.Position.X + tmp.Length),
-                CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.Pressure, tmp.Height1),
-                CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.Pressure, tmp.Height2), name, dir, tmp.Description);
+            ds.tblDistributed.Rows.Add(tmp.Name, CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.ULENGTH, tmp.Position.X),
+                CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.ULENGTH, tmp.Position.X + tmp.Length),
+                CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.UPRESSURE, tmp.Height1),
+                CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.UPRESSURE, tmp.Height2), name, dir, tmp.Description);
             i_am_responsible = false;
             return true;
         }
@@ -707,7 +709,7 @@ namespace PresentationLayer.Presenter
                     return (DIRECTION)key;
                 }
             }
-            return DIRECTION.DIRECTION_Z;
+            return DIRECTION.Z;
         }
 
         #region Distr. Change
@@ -725,17 +727,17 @@ namespace PresentationLayer.Presenter
                 double oldpos = load.Position.X;
                 // Wind cases keep their span fixed, so edits to the start or end are refused and
                 // the cell is put back to the model value.
-                if (selected_loading_case.LoadType == LOAD_TYPE.LT_WX ||
-                    selected_loading_case.LoadType == LOAD_TYPE.LT_WY)
+                if (selected_loading_case.LoadType == LOAD_TYPE.Wx ||
+                    selected_loading_case.LoadType == LOAD_TYPE.Wy)
                 {
                     load.Position.X = oldpos;
-                    dr[1] = CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.Length, oldpos);
+                    dr[1] = CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.ULENGTH, oldpos);
                     i_am_responsible = false;
                     return false;
                 }
                 // The span is changed before it is checked, because assertValid reads the load
                 // itself. That is why the old values are restored when the check fails.
-                double differenceStart = CCS_UNITS.U_E2I(DERIVATIVE_PHYSICAL_UNITS.Length, (Double)value);
+                double differenceStart = CCS_UNITS.U_E2I(DERIVATIVE_PHYSICAL_UNITS.ULENGTH, (Double)value);
                 load.Position.X = differenceStart;
                 load.Length += oldpos - differenceStart;
                 bool ret = assertValid(load);
@@ -743,7 +745,7 @@ namespace PresentationLayer.Presenter
                 {
                     load.Position.X = oldpos;
                     load.Length -= oldpos - differenceStart;
-                    dr[1] = CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.Length, oldpos);
+                    dr[1] = CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.ULENGTH, oldpos);
                 }
                 i_am_responsible = false;
                 return ret;
@@ -751,23 +753,23 @@ namespace PresentationLayer.Presenter
             if (column == 2)
             {
                 double oldlen = load.Length;
-                if (selected_loading_case.LoadType == LOAD_TYPE.LT_WX ||
-                    selected_loading_case.LoadType == LOAD_TYPE.LT_WY)
+                if (selected_loading_case.LoadType == LOAD_TYPE.Wx ||
+                    selected_loading_case.LoadType == LOAD_TYPE.Wy)
                 {
                     load.Length = oldlen;
-                    dr[2] = CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.Length, oldlen + load.Position.X);
+                    dr[2] = CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.ULENGTH, oldlen + load.Position.X);
                     i_am_responsible = false;
                     return false;
                 }
                 // The cell holds the end position, so the start is taken off to get the new
                 // length. The end-of-span cell is shown as start plus length.
-                double differenceEnd = CCS_UNITS.U_E2I(DERIVATIVE_PHYSICAL_UNITS.Length, (Double)value - load.Position.X);
+                double differenceEnd = CCS_UNITS.U_E2I(DERIVATIVE_PHYSICAL_UNITS.ULENGTH, (Double)value - load.Position.X);
                 load.Length = differenceEnd;
                 bool ret = assertValid(load);
                 if (!ret)
                 {
                     load.Length = oldlen;
-                    dr[2] = CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.Length, oldlen + load.Position.X);
+                    dr[2] = CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.ULENGTH, oldlen + load.Position.X);
                 }
                 i_am_responsible = false;
                 return ret;
@@ -777,8 +779,8 @@ namespace PresentationLayer.Presenter
             // always return true.
             if (column == 3)
             {
-                load.Height1 = CCS_UNITS.U_E2I(DERIVATIVE_PHYSICAL_UNITS.Pressure, (Double)value);
-                if (selected_loading_case.LoadType == LOAD_TYPE.LT_WX || selected_loading_case.LoadType == LOAD_TYPE.LT_WY)
+                load.Height1 = CCS_UNITS.U_E2I(DERIVATIVE_PHYSICAL_UNITS.UPRESSURE, (Double)value);
+                if (selected_loading_case.LoadType == LOAD_TYPE.Wx || selected_loading_case.LoadType == LOAD_TYPE.Wy)
                 {
                     load.Height2 = load.Height1;
                     dr[4] = dr[3];
@@ -786,8 +788,8 @@ namespace PresentationLayer.Presenter
             }
             else if (column == 4)
             {
-                load.Height2 = CCS_UNITS.U_E2I(DERIVATIVE_PHYSICAL_UNITS.Pressure, (Double)value);
-                if (selected_loading_case.LoadType == LOAD_TYPE.LT_WX || selected_loading_case.LoadType == LOAD_TYPE.LT_WY)
+                load.Height2 = CCS_UNITS.U_E2I(DERIVATIVE_PHYSICAL_UNITS.UPRESSURE, (Double)value);
+                if (selected_loading_case.LoadType == LOAD_TYPE.Wx || selected_loading_case.LoadType == LOAD_TYPE.Wy)
                 {
                     load.Height1 = load.Height2;
                     dr[3] = dr[4];
@@ -881,7 +883,7 @@ namespace PresentationLayer.Presenter
             // the limits are compared in the model's own units.
             if (column == 1)
             {
-                double newpos = CCS_UNITS.U_E2I(DERIVATIVE_PHYSICAL_UNITS.Length, (Double)value);
+                double newpos = CCS_UNITS.U_E2I(DERIVATIVE_PHYSICAL_UNITS.ULENGTH, (Double)value);
 
                 double old_position = load.Position.X;
                 load.Position.X = newpos;
@@ -889,14 +891,14 @@ namespace PresentationLayer.Presenter
                 if (!ret)
                 {
                     load.Position.X = old_position;
-                    dr[1] = CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.Length, old_position);
+                    dr[1] = CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.ULENGTH, old_position);
                 }
                 i_am_responsible = false;
                 return ret;
             }
             if (column == 2)
             {
-                load.Intensity = CCS_UNITS.U_E2I(DERIVATIVE_PHYSICAL_UNITS.Force, (Double)value);
+                load.Intensity = CCS_UNITS.U_E2I(DERIVATIVE_PHYSICAL_UNITS.UFORCE, (Double)value);
             }
             else if (column == 3)
             {
@@ -917,7 +919,7 @@ namespace PresentationLayer.Presenter
             DataRow dr = ds.tblConcentratedMoment.Rows.Find(name);
             if (column == 1)
             {
-                double newpos = CCS_UNITS.U_E2I(DERIVATIVE_PHYSICAL_UNITS.Length, (Double)value);
+                double newpos = CCS_UNITS.U_E2I(DERIVATIVE_PHYSICAL_UNITS.ULENGTH, (Double)value);
 
                 double old_position = load.Position.X;
                 load.Position.X = newpos;
@@ -925,14 +927,14 @@ namespace PresentationLayer.Presenter
                 if (!ret)
                 {
                     load.Position.X = old_position;
-                    dr[1] = CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.Length, old_position);
+                    dr[1] = CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.ULENGTH, old_position);
                 }
                 i_am_responsible = false;
                 return ret;
             }
             if (column == 2)
             {
-                load.Intensity = CCS_UNITS.U_E2I(DERIVATIVE_PHYSICAL_UNITS.Moment, (Double)value);
+                load.Intensity = CCS_UNITS.U_E2I(DERIVATIVE_PHYSICAL_UNITS.UMOMENT, (Double)value);
             }
             else if (column == 3)
             {
@@ -1038,8 +1040,8 @@ namespace PresentationLayer.Presenter
         private void arrangeAvailableActions(LinearLoadingCase lc)
         {
             bool auto = lc is AutomaticLinearLoadingCase;
-            bool isWind = (lc.LoadType == LOAD_TYPE.LT_WY) || (lc.LoadType == LOAD_TYPE.LT_WX);
-            bool isTemp = lc.LoadType == LOAD_TYPE.LT_T;
+            bool isWind = (lc.LoadType == LOAD_TYPE.Wy) || (lc.LoadType == LOAD_TYPE.Wx);
+            bool isTemp = lc.LoadType == LOAD_TYPE.T;
             m_view.CanAddConcentratedForce = !isWind && !auto;
             m_view.CanAddTemperature = isTemp && !auto;
             m_view.CanAddConcentratedMoment = !isWind && !auto;

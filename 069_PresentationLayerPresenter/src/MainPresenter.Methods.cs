@@ -5,18 +5,16 @@ using BasicOperations;
 using BuildingGrid;
 using BuildingApp;
 using PassiveView.Workplane;
-using PassiveView.DataGridView;
 using BuildingStaticAnalysis;
 using BuildingKernel;
 
-using PL_IMainView= SupervisingController.MainView.IMainView;
 using PL_IMainPresenter= SupervisingController.MainView.IMainPresenter;
 using PL_ISectionListView= SupervisingController.MainView.ISectionListPresenter;
-using PL_ESectionType = SupervisingController.MainView.SECTION_TYPE;
 using PL_ESelectedSection = SupervisingController.MainView.SELECTED_SECTION;
 using BuildingShell;
 using BuildingBasicStructuralElements;
 using BuildingStruct;
+using DERIVATIVE_PHYSICAL_UNITS = Global_Classes.DERIVATIVE_PHYSICAL_UNITS;
 using BuildingCreature = BuildingApp.BuildingStruct.Creature;
 
 namespace PresentationLayer.Presenter
@@ -41,7 +39,7 @@ namespace PresentationLayer.Presenter
         bool m_showGrids = true;
         bool m_showBase = true;
         bool m_showStrip = true;
-        PassiveView.Workplane.ACTION_TYPE currentAction = ACTION_TYPE.NONE;
+        PassiveView.Workplane.ACTION_TYPE currentAction = ACTION_TYPE.ACTION_NONE;
         bool m_showGround = false;
         bool m_showSectionLabels = false;
 
@@ -58,7 +56,7 @@ namespace PresentationLayer.Presenter
   
         PassiveView.Workplane.IMainVco m_view; 
 
-        ACTION_TYPE previous_action = ACTION_TYPE.NONE;
+        ACTION_TYPE previous_action = ACTION_TYPE.ACTION_NONE;
          
         bool isMirrored; 
         public MainPresenter(PassiveView.Workplane.IMainVco view, PassiveView.Workplane.ISectionListVco sview, IRequestManager rman, 
@@ -69,7 +67,7 @@ namespace PresentationLayer.Presenter
             m_worker.WorkerSupportsCancellation = true;
             InitUnits();
             m_operator = oper; 
-            currentAction = PassiveView.Workplane.ACTION_TYPE.NONE;
+            currentAction = PassiveView.Workplane.ACTION_TYPE.ACTION_NONE;
             
             m_gridInfoProvider = griprov;
 
@@ -331,7 +329,7 @@ namespace PresentationLayer.Presenter
 	    void m_view_Redraw_Requested(object sender, EventArgs e)
 	    {
             m_view.WorkPlane.DoLeaveActions();
-            bool clearPrevRes = currentAction == PassiveView.Workplane.ACTION_TYPE.DRAW_CUBE;
+            bool clearPrevRes = currentAction == PassiveView.Workplane.ACTION_TYPE.ACTION_BOX;
             m_requestManager.RequestResetAllDrawings(clearPrevRes);
             m_operator._BeginLoud(SupervisingController.WorkSpace.LOUD_CHECK.LC_SET_OPTIONS);
             setViewOptions();
@@ -465,48 +463,48 @@ namespace PresentationLayer.Presenter
         {
             PL_ESelectedSection selSect = args.section;
 
-            PassiveView.Workplane.ELEMENT_TYPE elm_type = PassiveView.Workplane.ELEMENT_TYPE.ELEMENT_NONE;
+            PassiveView.Workplane.ELEMENT_TYPE elm_type = PassiveView.Workplane.ELEMENT_TYPE.None;
             
             switch (selSect)
             {
-                case PL_ESelectedSection.BEAM_COMPOSITE_PROFILE:
-                    elm_type = ELEMENT_TYPE.BEAM_COMP_ANCCHORED;
+                case PL_ESelectedSection.CompositeBeam:
+                    elm_type = ELEMENT_TYPE.PrimaryCompositeBeam;
                     break;
-                case PL_ESelectedSection.BEAM_CONCRETE_PROFILE:
-                    elm_type = ELEMENT_TYPE.BEAM_CONC_ANCCHORED;
+                case PL_ESelectedSection.ConcreteBeam:
+                    elm_type = ELEMENT_TYPE.ConcreteBeam;
                     break;
-                case PL_ESelectedSection.COLUMN_CONCRETE_PROFILE:
-                    elm_type = ELEMENT_TYPE.COLUMN_CONC_ANCCHORED;
+                case PL_ESelectedSection.ConcreteColumn:
+                    elm_type = ELEMENT_TYPE.ConcreteColumn;
                     break;
-                case PL_ESelectedSection.COLUMN_STEEL_PROFILE:
-                    elm_type = ELEMENT_TYPE.COLUMN_ANCCHORED;
+                case PL_ESelectedSection.SteelColumn:
+                    elm_type = ELEMENT_TYPE.SteelColumn;
                     break;
-                case PL_ESelectedSection.COMPOSITE_SLAB:
-                    elm_type = ELEMENT_TYPE.COMPOSITE_SLAB_GENERIC;
+                case PL_ESelectedSection.CompositeSlab:
+                    elm_type = ELEMENT_TYPE.CompositeSlab;
                     break;
-                case PL_ESelectedSection.SLAB:
-                    elm_type = ELEMENT_TYPE.SLAB_ANCCHORED_BY_GENERICS;
+                case PL_ESelectedSection.Plate:
+                    elm_type = ELEMENT_TYPE.Slab;
                     break;
-                case PL_ESelectedSection.STRIP_FOUNDATION:
-                    elm_type = ELEMENT_TYPE.STRIP_FOUNDATION_ANCCHORED;
+                case PL_ESelectedSection.ConcreteStripFoundation:
+                    elm_type = ELEMENT_TYPE.StripFoundation;
                   break;
-                case PL_ESelectedSection.SHEAR_WALL:
-                    elm_type = ELEMENT_TYPE.SHEAR_WALL_ANCCHORED;
+                case PL_ESelectedSection.ShearWall:
+                    elm_type = ELEMENT_TYPE.ShearWall;
                     break;
-                case PL_ESelectedSection.BRACING_PROFILE:
-                    elm_type = ELEMENT_TYPE.BRACING_ANCCHORED;
+                case PL_ESelectedSection.Bracing:
+                    elm_type = ELEMENT_TYPE.Bracing;
                     break;
-                case PL_ESelectedSection.BEAM_STEEL_PROFILE:
-                    elm_type = ELEMENT_TYPE.BEAM_ANCCHORED;
+                case PL_ESelectedSection.Beam:
+                    elm_type = ELEMENT_TYPE.PrimarySteelBeam;
                     break;
-                case PL_ESelectedSection.SUPPORT_PROFILE:
-                    elm_type = ELEMENT_TYPE.COLUMN_BASE_GENERIC;
+                case PL_ESelectedSection.BaseElement:
+                    elm_type = ELEMENT_TYPE.Base;
                     break;
               default:
                     break;
             }
 
-            if (elm_type != ELEMENT_TYPE.ELEMENT_NONE)
+            if (elm_type != ELEMENT_TYPE.None)
             {
                 m_view.SelectedElementToAdd = elm_type;
                 SetCorrectPendingAction(currentAction, elm_type);
@@ -521,140 +519,140 @@ namespace PresentationLayer.Presenter
         /// </summary>
         PassiveView.Workplane.MVP_MODE ActionToMode(PassiveView.Workplane.ACTION_TYPE type,ELEMENT_TYPE etd)
         {
-            if (type == ACTION_TYPE.ADD_ELEMENT)
+            if (type == ACTION_TYPE.ACTION_DRAWELEM)
             {
                 switch(etd)
                 {
-                    case ELEMENT_TYPE.SUPPORT_ANCCHORED:
-                    case ELEMENT_TYPE.COLUMN_ANCCHORED:
-                    case ELEMENT_TYPE.COLUMN_CONC_ANCCHORED:
-                    case ELEMENT_TYPE.COLUMN_BASE_GENERIC:
-                        return PassiveView.Workplane.MVP_MODE.ADD_COLUMN_GEOM;
-                    case ELEMENT_TYPE.BEAM_ANCCHORED:
-                    case ELEMENT_TYPE.SLAB_ANCCHORED:
-                    case ELEMENT_TYPE.BEAM_COMP_ANCCHORED:
-                    case ELEMENT_TYPE.COMPOSITE_SLAB_ANCCHORED:
-                    case ELEMENT_TYPE.BEAM_CONC_ANCCHORED:
-                    case ELEMENT_TYPE.SHEAR_WALL_ANCCHORED:
-                    case ELEMENT_TYPE.BRACING_ANCCHORED:
-                    case ELEMENT_TYPE.STRIP_FOUNDATION_ANCCHORED:
-                        return PassiveView.Workplane.MVP_MODE.ADD_ANCHORED_LINE;      
-                    case ELEMENT_TYPE.SLAB_ANCCHORED_BY_GENERICS:
-                        return PassiveView.Workplane.MVP_MODE.ADD_ELEMENT;
-                    case ELEMENT_TYPE.COMPOSITE_SLAB_GENERIC:
-                        return PassiveView.Workplane.MVP_MODE.ADD_ELEMENT;
-                    case ELEMENT_TYPE.GROUND_PART:
-                        return PassiveView.Workplane.MVP_MODE.ADD_ELEMENT;      
+                    case ELEMENT_TYPE.Support:
+                    case ELEMENT_TYPE.SteelColumn:
+                    case ELEMENT_TYPE.ConcreteColumn:
+                    case ELEMENT_TYPE.Base:
+                        return PassiveView.Workplane.MVP_MODE.MODE_DRAWPOINT;
+                    case ELEMENT_TYPE.PrimarySteelBeam:
+                    case ELEMENT_TYPE.SecondarySteelBeam:
+                    case ELEMENT_TYPE.PrimaryCompositeBeam:
+                    case ELEMENT_TYPE.SecondaryCompositeBeam:
+                    case ELEMENT_TYPE.ConcreteBeam:
+                    case ELEMENT_TYPE.ShearWall:
+                    case ELEMENT_TYPE.Bracing:
+                    case ELEMENT_TYPE.StripFoundation:
+                        return PassiveView.Workplane.MVP_MODE.MODE_DRAWLINE_FORADDITION;      
+                    case ELEMENT_TYPE.Slab:
+                        return PassiveView.Workplane.MVP_MODE.MODE_DRAWPOLYGON;
+                    case ELEMENT_TYPE.CompositeSlab:
+                        return PassiveView.Workplane.MVP_MODE.MODE_DRAWPOLYGON;
+                    case ELEMENT_TYPE.GroundPart:
+                        return PassiveView.Workplane.MVP_MODE.MODE_DRAWPOLYGON;      
                   
                     default:
-                        return PassiveView.Workplane.MVP_MODE.NONE;
+                        return PassiveView.Workplane.MVP_MODE.MODE_NONE;
                 }
             }
-            else if (type == PassiveView.Workplane.ACTION_TYPE.EXTEND)
+            else if (type == PassiveView.Workplane.ACTION_TYPE.ACTION_EXTEND)
             {
-                return PassiveView.Workplane.MVP_MODE.EXTEND;
+                return PassiveView.Workplane.MVP_MODE.MODE_EXTEND;
             }
-            else if (type == PassiveView.Workplane.ACTION_TYPE.DRAW_CUBE)
+            else if (type == PassiveView.Workplane.ACTION_TYPE.ACTION_BOX)
             {
-                return PassiveView.Workplane.MVP_MODE.DRAW_CUBE;
+                return PassiveView.Workplane.MVP_MODE.MODE_CUBE;
             }
-            else if (type == PassiveView.Workplane.ACTION_TYPE.EXTENDED_MOVE)
+            else if (type == PassiveView.Workplane.ACTION_TYPE.ACTION_EXTENDEDMOVE)
             {
-                return PassiveView.Workplane.MVP_MODE.EXTENDED_MOVE;
+                return PassiveView.Workplane.MVP_MODE.MODE_EXTENDEDMOVE;
             }
             else
-            if (type == PassiveView.Workplane.ACTION_TYPE.CLICK_AND_SELECT)
+            if (type == PassiveView.Workplane.ACTION_TYPE.ACTION_CLICKANDSLAB)
             {
                 switch (etd)
                 {
-                    case ELEMENT_TYPE.SLAB_ANCCHORED_BY_GENERICS:
-                        return PassiveView.Workplane.MVP_MODE.CLICKNSELECT_SLAB;
-                    case ELEMENT_TYPE.COMPOSITE_SLAB_GENERIC:
-                        return PassiveView.Workplane.MVP_MODE.CLICKNSELECT_SLAB;
+                    case ELEMENT_TYPE.Slab:
+                        return PassiveView.Workplane.MVP_MODE.MODE_FREECLICK;
+                    case ELEMENT_TYPE.CompositeSlab:
+                        return PassiveView.Workplane.MVP_MODE.MODE_FREECLICK;
                     
                     default:
-                        return PassiveView.Workplane.MVP_MODE.NONE;
+                        return PassiveView.Workplane.MVP_MODE.MODE_NONE;
 
                 }
             }
             else
-            if (type == PassiveView.Workplane.ACTION_TYPE.ANCHOR_LINE)
+            if (type == PassiveView.Workplane.ACTION_TYPE.ACTION_ANCOR_LINE)
             {
-                return PassiveView.Workplane.MVP_MODE.ANCHOR_LINE;
+                return PassiveView.Workplane.MVP_MODE.MODE_DRAWLINE;
             }
                 else
-                if (type == PassiveView.Workplane.ACTION_TYPE.NONE)
+                if (type == PassiveView.Workplane.ACTION_TYPE.ACTION_NONE)
                 {
-                    return PassiveView.Workplane.MVP_MODE.NONE;
+                    return PassiveView.Workplane.MVP_MODE.MODE_NONE;
                 }
             else
-                if (type == PassiveView.Workplane.ACTION_TYPE.SELECT)
+                if (type == PassiveView.Workplane.ACTION_TYPE.ACTION_SELECT)
                 {
-                    return PassiveView.Workplane.MVP_MODE.SELECT;
+                    return PassiveView.Workplane.MVP_MODE.MODE_SELECT;
                 }
                 else
-                if (type == PassiveView.Workplane.ACTION_TYPE.FREE_LINE)
+                if (type == PassiveView.Workplane.ACTION_TYPE.ACTION_FREE_LINE)
                 {
-                    return PassiveView.Workplane.MVP_MODE.FREE_LINE;
+                    return PassiveView.Workplane.MVP_MODE.MODE_DRAWFREELINE;
                 }
                 else
-                if (type == PassiveView.Workplane.ACTION_TYPE.MULTIPLE_SELECT)
+                if (type == PassiveView.Workplane.ACTION_TYPE.ACTION_MULTISEL)
                 {
-                    return PassiveView.Workplane.MVP_MODE.MULTIPLE_SELECT;
+                    return PassiveView.Workplane.MVP_MODE.MODE_MULTISEL;
                 }
                 else
-                if (type == PassiveView.Workplane.ACTION_TYPE.MOVE)
+                if (type == PassiveView.Workplane.ACTION_TYPE.ACTION_MOVE)
                 {
-                    return PassiveView.Workplane.MVP_MODE.MOVE;
+                    return PassiveView.Workplane.MVP_MODE.MODE_MOVE;
                 }
                 else
-                if (type == PassiveView.Workplane.ACTION_TYPE.SNAP_MOVE)
+                if (type == PassiveView.Workplane.ACTION_TYPE.ACTION_SNAPMOVE)
                 {
-                    return PassiveView.Workplane.MVP_MODE.SNAP_MOVE;
+                    return PassiveView.Workplane.MVP_MODE.MODE_SNAPMOVE;
                 }
                 else
-                if (type == PassiveView.Workplane.ACTION_TYPE.ERASE)
+                if (type == PassiveView.Workplane.ACTION_TYPE.ACTION_REMOVE)
                 {
-                    return PassiveView.Workplane.MVP_MODE.ERASE;
+                    return PassiveView.Workplane.MVP_MODE.MODE_REMOVE;
                 }
             else
-                return PassiveView.Workplane.MVP_MODE.NONE;
+                return PassiveView.Workplane.MVP_MODE.MODE_NONE;
         }
 
         BasicOperations.PENDING_ACTION_TYPE ElementToPendingElement(PassiveView.Workplane.ELEMENT_TYPE etd)
         {
             switch (etd)
             {
-                case ELEMENT_TYPE.BEAM_CONC_ANCCHORED:
-                    return PENDING_ACTION_TYPE.CONCRETE_BEAM;
-                case ELEMENT_TYPE.COMPOSITE_SLAB_ANCCHORED:
+                case ELEMENT_TYPE.ConcreteBeam:
+                    return PENDING_ACTION_TYPE.BEAM_CONCRETE;
+                case ELEMENT_TYPE.SecondaryCompositeBeam:
+                    return PENDING_ACTION_TYPE.COMPOSITEBEAM_SECONDARY;
+                case ELEMENT_TYPE.SecondarySteelBeam:
+                    return PENDING_ACTION_TYPE.BEAM_SECONDARY;
+                case ELEMENT_TYPE.Bracing:
+                    return PENDING_ACTION_TYPE.BRACING;
+                case ELEMENT_TYPE.Support:
+                    return PENDING_ACTION_TYPE.SUPPORT;
+                case ELEMENT_TYPE.PrimaryCompositeBeam:
+                    return PENDING_ACTION_TYPE.COMPOSITEBEAM_PRIMARY;
+                case ELEMENT_TYPE.PrimarySteelBeam:
+                    return PENDING_ACTION_TYPE.BEAM_PRIMARY;
+                case ELEMENT_TYPE.ConcreteColumn:
+                    return PENDING_ACTION_TYPE.COLUMN_CONCRETE;
+                case ELEMENT_TYPE.SteelColumn:
+                    return PENDING_ACTION_TYPE.COLUMN_STEEL;
+                case ELEMENT_TYPE.ShearWall:
+                    return PENDING_ACTION_TYPE.SHEAR_WALL;
+                case ELEMENT_TYPE.StripFoundation:
+                    return PENDING_ACTION_TYPE.STRIPFOUNDATION;
+                case ELEMENT_TYPE.Base:
+                    return PENDING_ACTION_TYPE.SINGLEFOUNDATION;
+                case ELEMENT_TYPE.CompositeSlab:
                     return PENDING_ACTION_TYPE.COMPOSITE_SLAB;
-                case ELEMENT_TYPE.SLAB_ANCCHORED:
-                    return PENDING_ACTION_TYPE.SLAB;
-                case ELEMENT_TYPE.BRACING_ANCCHORED:
-                    return PENDING_ACTION_TYPE.STEEL_BRACING;
-                case ELEMENT_TYPE.SUPPORT_ANCCHORED:
-                    return PENDING_ACTION_TYPE.STEEL_SUPPORT;
-                case ELEMENT_TYPE.BEAM_COMP_ANCCHORED:
-                    return PENDING_ACTION_TYPE.COMPOSITE_BEAM;
-                case ELEMENT_TYPE.BEAM_ANCCHORED:
-                    return PENDING_ACTION_TYPE.STEEL_BEAM;
-                case ELEMENT_TYPE.COLUMN_CONC_ANCCHORED:
-                    return PENDING_ACTION_TYPE.CONCRETE_COLUMN;
-                case ELEMENT_TYPE.COLUMN_ANCCHORED:
-                    return PENDING_ACTION_TYPE.STEEL_COLUMN;
-                case ELEMENT_TYPE.SHEAR_WALL_ANCCHORED:
-                    return PENDING_ACTION_TYPE.REINFORCED_WALL;
-                case ELEMENT_TYPE.STRIP_FOUNDATION_ANCCHORED:
-                    return PENDING_ACTION_TYPE.STRIP_FOUNDATION;
-                case ELEMENT_TYPE.COLUMN_BASE_GENERIC:
-                    return PENDING_ACTION_TYPE.COLUMN_BASE_SHELL;
-                case ELEMENT_TYPE.COMPOSITE_SLAB_GENERIC:
-                    return PENDING_ACTION_TYPE.COMPOSITE_SLAB_SHELL;
-                case ELEMENT_TYPE.SLAB_ANCCHORED_BY_GENERICS:
-                    return PENDING_ACTION_TYPE.SLAB_SHELL;
-                case ELEMENT_TYPE.GROUND_PART:
-                    return PENDING_ACTION_TYPE.GROUND_PART;
+                case ELEMENT_TYPE.Slab:
+                    return PENDING_ACTION_TYPE.DECK;
+                case ELEMENT_TYPE.GroundPart:
+                    return PENDING_ACTION_TYPE.GROUNDPART;
                 default:
                     return PENDING_ACTION_TYPE.NONE;
             }
@@ -677,8 +675,8 @@ namespace PresentationLayer.Presenter
 
             PENDING_ACTION_TYPE applicableType = PENDING_ACTION_TYPE.NONE;
 
-            if (type == PassiveView.Workplane.ACTION_TYPE.ADD_ELEMENT 
-                || type == PassiveView.Workplane.ACTION_TYPE.CLICK_AND_SELECT)
+            if (type == PassiveView.Workplane.ACTION_TYPE.ACTION_DRAWELEM 
+                || type == PassiveView.Workplane.ACTION_TYPE.ACTION_CLICKANDSLAB)
             {
                 applicableType = ElementToPendingElement(etd);
                
@@ -742,18 +740,18 @@ namespace PresentationLayer.Presenter
 			{
 				BuildingMath.Vector len = end - start;
 
-				int DigitsDesired = CCS_UNITS.U_Format(BasicOperations.DERIVATIVE_PHYSICAL_UNITS.DPU_LENGTH) + 2;
+				int DigitsDesired = CCS_UNITS.U_Format(Global_Classes.DERIVATIVE_PHYSICAL_UNITS.ULENGTH) + 2;
 
-				double valX1 = System.Math.Round(CCS_UNITS.U_I2E(BasicOperations.DERIVATIVE_PHYSICAL_UNITS.DPU_LENGTH, start.X),DigitsDesired);
-				double valX2 = System.Math.Round(CCS_UNITS.U_I2E(BasicOperations.DERIVATIVE_PHYSICAL_UNITS.DPU_LENGTH, end.X), DigitsDesired);
+				double valX1 = System.Math.Round(CCS_UNITS.U_I2E(Global_Classes.DERIVATIVE_PHYSICAL_UNITS.ULENGTH, start.X),DigitsDesired);
+				double valX2 = System.Math.Round(CCS_UNITS.U_I2E(Global_Classes.DERIVATIVE_PHYSICAL_UNITS.ULENGTH, end.X), DigitsDesired);
 
-                double valY1 = System.Math.Round(CCS_UNITS.U_I2E(BasicOperations.DERIVATIVE_PHYSICAL_UNITS.DPU_LENGTH, start.Y), DigitsDesired);
-                double valY2 = System.Math.Round(CCS_UNITS.U_I2E(BasicOperations.DERIVATIVE_PHYSICAL_UNITS.DPU_LENGTH, end.Y), DigitsDesired);
+                double valY1 = System.Math.Round(CCS_UNITS.U_I2E(Global_Classes.DERIVATIVE_PHYSICAL_UNITS.ULENGTH, start.Y), DigitsDesired);
+                double valY2 = System.Math.Round(CCS_UNITS.U_I2E(Global_Classes.DERIVATIVE_PHYSICAL_UNITS.ULENGTH, end.Y), DigitsDesired);
 
-                double valZ1 = System.Math.Round(CCS_UNITS.U_I2E(BasicOperations.DERIVATIVE_PHYSICAL_UNITS.DPU_LENGTH, start.Z), DigitsDesired);
-                double valZ2 = System.Math.Round(CCS_UNITS.U_I2E(BasicOperations.DERIVATIVE_PHYSICAL_UNITS.DPU_LENGTH, end.Z), DigitsDesired);
+                double valZ1 = System.Math.Round(CCS_UNITS.U_I2E(Global_Classes.DERIVATIVE_PHYSICAL_UNITS.ULENGTH, start.Z), DigitsDesired);
+                double valZ2 = System.Math.Round(CCS_UNITS.U_I2E(Global_Classes.DERIVATIVE_PHYSICAL_UNITS.ULENGTH, end.Z), DigitsDesired);
 
-                double valLeng = System.Math.Round(CCS_UNITS.U_I2E(BasicOperations.DERIVATIVE_PHYSICAL_UNITS.DPU_LENGTH, len.Length()), DigitsDesired);
+                double valLeng = System.Math.Round(CCS_UNITS.U_I2E(Global_Classes.DERIVATIVE_PHYSICAL_UNITS.ULENGTH, len.Length()), DigitsDesired);
 
                 m_view.InfoText = " (x1 = " + valX1 + " , y1 = " + valY1 + " , z1 = " + valZ1 + ") (x2 = " + valX2 + " , y2 = " + valY2 + " , z2 = " + valZ2 + ")             " + valLeng.ToString();
 			}
@@ -766,12 +764,12 @@ namespace PresentationLayer.Presenter
         void Workplane_OnDrawNodeChanged(object obj, MVP_DrawNodeChangedEventArgs args)
         {
             BuildingMath.Vector p = args.point;
-            int DigitsDesired = CCS_UNITS.U_Format(BasicOperations.DERIVATIVE_PHYSICAL_UNITS.DPU_LENGTH) + 2;
+            int DigitsDesired = CCS_UNITS.U_Format(Global_Classes.DERIVATIVE_PHYSICAL_UNITS.ULENGTH) + 2;
             if (p != null)
             {
-                double valX = System.Math.Round(CCS_UNITS.U_I2E(BasicOperations.DERIVATIVE_PHYSICAL_UNITS.DPU_LENGTH, p.X), DigitsDesired);
-                double valY = System.Math.Round(CCS_UNITS.U_I2E(BasicOperations.DERIVATIVE_PHYSICAL_UNITS.DPU_LENGTH, p.Y), DigitsDesired);
-                double valZ = System.Math.Round(CCS_UNITS.U_I2E(BasicOperations.DERIVATIVE_PHYSICAL_UNITS.DPU_LENGTH, p.Z), DigitsDesired);
+                double valX = System.Math.Round(CCS_UNITS.U_I2E(Global_Classes.DERIVATIVE_PHYSICAL_UNITS.ULENGTH, p.X), DigitsDesired);
+                double valY = System.Math.Round(CCS_UNITS.U_I2E(Global_Classes.DERIVATIVE_PHYSICAL_UNITS.ULENGTH, p.Y), DigitsDesired);
+                double valZ = System.Math.Round(CCS_UNITS.U_I2E(Global_Classes.DERIVATIVE_PHYSICAL_UNITS.ULENGTH, p.Z), DigitsDesired);
 
                 m_view.InfoText = "x = " + valX + " , y = " + valY + " , z = " + valZ;
             }
@@ -922,10 +920,10 @@ namespace PresentationLayer.Presenter
                     return key;
                 }
             }
-            currentAction = PassiveView.Workplane.ACTION_TYPE.NONE;
+            currentAction = PassiveView.Workplane.ACTION_TYPE.ACTION_NONE;
             m_view.SelectedAction = getAction(currentAction);
             ChangeActiveAction(getAction(currentAction));
-            return getAction(PassiveView.Workplane.ACTION_TYPE.NONE); 
+            return getAction(PassiveView.Workplane.ACTION_TYPE.ACTION_NONE); 
         }
 
 
@@ -959,36 +957,36 @@ namespace PresentationLayer.Presenter
 				m_RM.GetResourceString("MVP_MODE_MODE_EXTENDEDMOVE")
                 };
 
-				hashMVPModes.Add(actions[0],PassiveView.Workplane.ACTION_TYPE.NONE);
-                hashMVPModes.Add(actions[1],PassiveView.Workplane.ACTION_TYPE.SELECT);
+				hashMVPModes.Add(actions[0],PassiveView.Workplane.ACTION_TYPE.ACTION_NONE);
+                hashMVPModes.Add(actions[1],PassiveView.Workplane.ACTION_TYPE.ACTION_SELECT);
 
-                hashMVPModes.Add(actions[2], PassiveView.Workplane.ACTION_TYPE.ANCHOR_LINE);
+                hashMVPModes.Add(actions[2], PassiveView.Workplane.ACTION_TYPE.ACTION_ANCOR_LINE);
 
-                hashMVPModes.Add(actions[3],PassiveView.Workplane.ACTION_TYPE.FREE_LINE);
-                hashMVPModes.Add(actions[4], PassiveView.Workplane.ACTION_TYPE.MULTIPLE_SELECT);
-				hashMVPModes.Add(actions[5],PassiveView.Workplane.ACTION_TYPE.MOVE);
-                hashMVPModes.Add(actions[6], PassiveView.Workplane.ACTION_TYPE.SNAP_MOVE);
+                hashMVPModes.Add(actions[3],PassiveView.Workplane.ACTION_TYPE.ACTION_FREE_LINE);
+                hashMVPModes.Add(actions[4], PassiveView.Workplane.ACTION_TYPE.ACTION_MULTISEL);
+				hashMVPModes.Add(actions[5],PassiveView.Workplane.ACTION_TYPE.ACTION_MOVE);
+                hashMVPModes.Add(actions[6], PassiveView.Workplane.ACTION_TYPE.ACTION_SNAPMOVE);
 
-                hashMVPModes.Add(actions[7],PassiveView.Workplane.ACTION_TYPE.ERASE);
-                hashMVPModes.Add(actions[8], PassiveView.Workplane.ACTION_TYPE.ADD_ELEMENT);
-                hashMVPModes.Add(actions[9], PassiveView.Workplane.ACTION_TYPE.CLICK_AND_SELECT);
-                hashMVPModes.Add(actions[10], PassiveView.Workplane.ACTION_TYPE.EXTEND);
-                hashMVPModes.Add(actions[11], PassiveView.Workplane.ACTION_TYPE.DRAW_CUBE);
-				hashMVPModes.Add(actions[12],PassiveView.Workplane.ACTION_TYPE.EXTENDED_MOVE);
+                hashMVPModes.Add(actions[7],PassiveView.Workplane.ACTION_TYPE.ACTION_REMOVE);
+                hashMVPModes.Add(actions[8], PassiveView.Workplane.ACTION_TYPE.ACTION_DRAWELEM);
+                hashMVPModes.Add(actions[9], PassiveView.Workplane.ACTION_TYPE.ACTION_CLICKANDSLAB);
+                hashMVPModes.Add(actions[10], PassiveView.Workplane.ACTION_TYPE.ACTION_EXTEND);
+                hashMVPModes.Add(actions[11], PassiveView.Workplane.ACTION_TYPE.ACTION_BOX);
+				hashMVPModes.Add(actions[12],PassiveView.Workplane.ACTION_TYPE.ACTION_EXTENDEDMOVE);
             
-				m_view.AddAction(actions[0], PassiveView.Workplane.ACTION_TYPE.NONE);
-				m_view.AddAction(actions[1], PassiveView.Workplane.ACTION_TYPE.SELECT);
-                m_view.AddAction(actions[2], PassiveView.Workplane.ACTION_TYPE.ANCHOR_LINE);
-				m_view.AddAction(actions[3], PassiveView.Workplane.ACTION_TYPE.FREE_LINE);
-                m_view.AddAction(actions[4], PassiveView.Workplane.ACTION_TYPE.MULTIPLE_SELECT);
-                m_view.AddAction(actions[6], PassiveView.Workplane.ACTION_TYPE.SNAP_MOVE);
-                m_view.AddAction(actions[7], PassiveView.Workplane.ACTION_TYPE.ERASE);
+				m_view.AddAction(actions[0], PassiveView.Workplane.ACTION_TYPE.ACTION_NONE);
+				m_view.AddAction(actions[1], PassiveView.Workplane.ACTION_TYPE.ACTION_SELECT);
+                m_view.AddAction(actions[2], PassiveView.Workplane.ACTION_TYPE.ACTION_ANCOR_LINE);
+				m_view.AddAction(actions[3], PassiveView.Workplane.ACTION_TYPE.ACTION_FREE_LINE);
+                m_view.AddAction(actions[4], PassiveView.Workplane.ACTION_TYPE.ACTION_MULTISEL);
+                m_view.AddAction(actions[6], PassiveView.Workplane.ACTION_TYPE.ACTION_SNAPMOVE);
+                m_view.AddAction(actions[7], PassiveView.Workplane.ACTION_TYPE.ACTION_REMOVE);
         
-                m_view.AddAction(actions[8], PassiveView.Workplane.ACTION_TYPE.ADD_ELEMENT);
-                m_view.AddAction(actions[9], PassiveView.Workplane.ACTION_TYPE.CLICK_AND_SELECT);
-                m_view.AddAction(actions[10], PassiveView.Workplane.ACTION_TYPE.EXTEND);
-                m_view.AddAction(actions[11], PassiveView.Workplane.ACTION_TYPE.DRAW_CUBE);
-				m_view.AddAction(actions[12], PassiveView.Workplane.ACTION_TYPE.EXTENDED_MOVE);
+                m_view.AddAction(actions[8], PassiveView.Workplane.ACTION_TYPE.ACTION_DRAWELEM);
+                m_view.AddAction(actions[9], PassiveView.Workplane.ACTION_TYPE.ACTION_CLICKANDSLAB);
+                m_view.AddAction(actions[10], PassiveView.Workplane.ACTION_TYPE.ACTION_EXTEND);
+                m_view.AddAction(actions[11], PassiveView.Workplane.ACTION_TYPE.ACTION_BOX);
+				m_view.AddAction(actions[12], PassiveView.Workplane.ACTION_TYPE.ACTION_EXTENDEDMOVE);
             
 				// Selecting NONE here resets currentAction. MakeActionsList then restores the
 				// previous action only if it exists in the new list.
@@ -1008,24 +1006,24 @@ namespace PresentationLayer.Presenter
                 m_RM.GetResourceString("MVP_MODE_MODE_SNAPMOVE")
                 };
 
-                hashMVPModes.Add(filactions[0],PassiveView.Workplane.ACTION_TYPE.NONE);
-                hashMVPModes.Add(filactions[1],PassiveView.Workplane.ACTION_TYPE.SELECT);
-                hashMVPModes.Add(filactions[2],PassiveView.Workplane.ACTION_TYPE.MULTIPLE_SELECT);
-                hashMVPModes.Add(filactions[3],PassiveView.Workplane.ACTION_TYPE.ERASE);
-                hashMVPModes.Add(filactions[4], PassiveView.Workplane.ACTION_TYPE.ANCHOR_LINE);
-                hashMVPModes.Add(filactions[5], PassiveView.Workplane.ACTION_TYPE.DRAW_CUBE);
-                hashMVPModes.Add(filactions[6], PassiveView.Workplane.ACTION_TYPE.ADD_ELEMENT);
-                hashMVPModes.Add(filactions[7],PassiveView.Workplane.ACTION_TYPE.EXTENDED_MOVE);
-                hashMVPModes.Add(filactions[8],PassiveView.Workplane.ACTION_TYPE.SNAP_MOVE);
+                hashMVPModes.Add(filactions[0],PassiveView.Workplane.ACTION_TYPE.ACTION_NONE);
+                hashMVPModes.Add(filactions[1],PassiveView.Workplane.ACTION_TYPE.ACTION_SELECT);
+                hashMVPModes.Add(filactions[2],PassiveView.Workplane.ACTION_TYPE.ACTION_MULTISEL);
+                hashMVPModes.Add(filactions[3],PassiveView.Workplane.ACTION_TYPE.ACTION_REMOVE);
+                hashMVPModes.Add(filactions[4], PassiveView.Workplane.ACTION_TYPE.ACTION_ANCOR_LINE);
+                hashMVPModes.Add(filactions[5], PassiveView.Workplane.ACTION_TYPE.ACTION_BOX);
+                hashMVPModes.Add(filactions[6], PassiveView.Workplane.ACTION_TYPE.ACTION_DRAWELEM);
+                hashMVPModes.Add(filactions[7],PassiveView.Workplane.ACTION_TYPE.ACTION_EXTENDEDMOVE);
+                hashMVPModes.Add(filactions[8],PassiveView.Workplane.ACTION_TYPE.ACTION_SNAPMOVE);
 
-				m_view.AddAction(filactions[0], PassiveView.Workplane.ACTION_TYPE.NONE);
-				m_view.AddAction(filactions[1], PassiveView.Workplane.ACTION_TYPE.SELECT);
-				m_view.AddAction(filactions[2], PassiveView.Workplane.ACTION_TYPE.MULTIPLE_SELECT);
-                m_view.AddAction(filactions[3], PassiveView.Workplane.ACTION_TYPE.ERASE);
-                m_view.AddAction(filactions[4], PassiveView.Workplane.ACTION_TYPE.ANCHOR_LINE);
-                m_view.AddAction(filactions[5], PassiveView.Workplane.ACTION_TYPE.DRAW_CUBE);
-                m_view.AddAction(filactions[7], PassiveView.Workplane.ACTION_TYPE.EXTENDED_MOVE);
-                m_view.AddAction(filactions[8], PassiveView.Workplane.ACTION_TYPE.SNAP_MOVE);
+				m_view.AddAction(filactions[0], PassiveView.Workplane.ACTION_TYPE.ACTION_NONE);
+				m_view.AddAction(filactions[1], PassiveView.Workplane.ACTION_TYPE.ACTION_SELECT);
+				m_view.AddAction(filactions[2], PassiveView.Workplane.ACTION_TYPE.ACTION_MULTISEL);
+                m_view.AddAction(filactions[3], PassiveView.Workplane.ACTION_TYPE.ACTION_REMOVE);
+                m_view.AddAction(filactions[4], PassiveView.Workplane.ACTION_TYPE.ACTION_ANCOR_LINE);
+                m_view.AddAction(filactions[5], PassiveView.Workplane.ACTION_TYPE.ACTION_BOX);
+                m_view.AddAction(filactions[7], PassiveView.Workplane.ACTION_TYPE.ACTION_EXTENDEDMOVE);
+                m_view.AddAction(filactions[8], PassiveView.Workplane.ACTION_TYPE.ACTION_SNAPMOVE);
                 ChangeActiveAction(filactions[0]);
 			}
 		}
@@ -1052,7 +1050,7 @@ namespace PresentationLayer.Presenter
                 m_gridName = null;
                 Reset(View.WorkPlane);
 
-                currentAction = PassiveView.Workplane.ACTION_TYPE.NONE;
+                currentAction = PassiveView.Workplane.ACTION_TYPE.ACTION_NONE;
                 m_view.SelectedAction = getAction(currentAction);
                 ChangeActiveAction(getAction(currentAction));
 
@@ -1231,7 +1229,7 @@ namespace PresentationLayer.Presenter
                 {
 					for (int i = 0; i < nc; i++)
 					{
-                        double val = CCS_UNITS.U_I2E(BasicOperations.DERIVATIVE_PHYSICAL_UNITS.DPU_LENGTH, m_gridInfoProvider.GetZLevelPosition(m_gridName, i));
+                        double val = CCS_UNITS.U_I2E(Global_Classes.DERIVATIVE_PHYSICAL_UNITS.ULENGTH, m_gridInfoProvider.GetZLevelPosition(m_gridName, i));
 
 						names.Add(val.ToString());
 					}
@@ -1301,7 +1299,7 @@ namespace PresentationLayer.Presenter
 		{
 			if (m_gridPlaneProjection == BasicOperations.GRIDPLANE_PROJECTION.I2J)
 			{
-                double nextPos = CCS_UNITS.U_E2I(DERIVATIVE_PHYSICAL_UNITS.DPU_LENGTH, System.Convert.ToDouble(pos));
+                double nextPos = CCS_UNITS.U_E2I(DERIVATIVE_PHYSICAL_UNITS.ULENGTH, System.Convert.ToDouble(pos));
                 m_level = m_gridInfoProvider.GetZLevelIndex(m_gridName, nextPos);
 				ShowAppropriateProjection(true);
 			}
@@ -1315,7 +1313,7 @@ namespace PresentationLayer.Presenter
 
         private void ShowHideActionBars(PassiveView.Workplane.ACTION_TYPE type)
         {
-            if (type == PassiveView.Workplane.ACTION_TYPE.SELECT || type == PassiveView.Workplane.ACTION_TYPE.MULTIPLE_SELECT)
+            if (type == PassiveView.Workplane.ACTION_TYPE.ACTION_SELECT || type == PassiveView.Workplane.ACTION_TYPE.ACTION_MULTISEL)
             {
                 m_view.ActionsCollectionVisible = true;
                 m_view.CopyActionsCollectionVisible = true;
@@ -1339,23 +1337,23 @@ namespace PresentationLayer.Presenter
 			currentAction = (PassiveView.Workplane.ACTION_TYPE)hashMVPModes[str];
             // Switching between regular and load-sensitivity display is allowed only while no
             // editing action is active.
-            m_view.Switch_Between_Regular_and_Loads_Enabled = currentAction == PassiveView.Workplane.ACTION_TYPE.NONE;
-			if (currentAction == PassiveView.Workplane.ACTION_TYPE.ADD_ELEMENT)
+            m_view.Switch_Between_Regular_and_Loads_Enabled = currentAction == PassiveView.Workplane.ACTION_TYPE.ACTION_NONE;
+			if (currentAction == PassiveView.Workplane.ACTION_TYPE.ACTION_DRAWELEM)
 			{
 				m_view.SectionListViewVisible = true;
 				m_view.ElementToAddVisible = true;
                 // Entering ADD_ELEMENT always starts with a steel column, and CLICK_AND_SELECT
                 // always starts with a composite slab. This keeps the element and the pending
                 // action consistent with the new mode.
-                m_view.SelectedElementToAdd = ELEMENT_TYPE.COLUMN_ANCCHORED;       
-                ChangeActiveElementForAddition(ELEMENT_TYPE.COLUMN_ANCCHORED);
+                m_view.SelectedElementToAdd = ELEMENT_TYPE.SteelColumn;       
+                ChangeActiveElementForAddition(ELEMENT_TYPE.SteelColumn);
 			}
-            else if (currentAction == PassiveView.Workplane.ACTION_TYPE.CLICK_AND_SELECT)
+            else if (currentAction == PassiveView.Workplane.ACTION_TYPE.ACTION_CLICKANDSLAB)
             {
                 m_view.SectionListViewVisible = true;
                 m_view.ElementToAddVisible = true;
-                m_view.SelectedElementToAdd = ELEMENT_TYPE.COMPOSITE_SLAB_GENERIC;
-                ChangeActiveElementForAddition(ELEMENT_TYPE.COMPOSITE_SLAB_GENERIC);
+                m_view.SelectedElementToAdd = ELEMENT_TYPE.CompositeSlab;
+                ChangeActiveElementForAddition(ELEMENT_TYPE.CompositeSlab);
             }
             else
 			{
@@ -1364,7 +1362,7 @@ namespace PresentationLayer.Presenter
                 // Any other action clears the pending element type, because
                 // SetCorrectPendingAction gives NONE for actions other than ADD_ELEMENT and
                 // CLICK_AND_SELECT.
-                SetCorrectPendingAction(currentAction, ELEMENT_TYPE.ELEMENT_NONE);
+                SetCorrectPendingAction(currentAction, ELEMENT_TYPE.None);
 			}
 
             ShowHideActionBars(currentAction);
@@ -1451,7 +1449,7 @@ namespace PresentationLayer.Presenter
             // being handed to the request manager.
             for (int i = 0; i < destVec.Length; i++)
             {
-                destVec[i] = CCS_UNITS.U_E2I(BasicOperations.DERIVATIVE_PHYSICAL_UNITS.DPU_LENGTH, destVec[i]);
+                destVec[i] = CCS_UNITS.U_E2I(Global_Classes.DERIVATIVE_PHYSICAL_UNITS.ULENGTH, destVec[i]);
             }
 
             m_requestManager.RequestCopies(arSelected, destVec);
@@ -1538,63 +1536,63 @@ namespace PresentationLayer.Presenter
 			Type tstr = null;
 			switch(etd)
 			{
-				case PassiveView.Workplane.ELEMENT_TYPE.SUPPORT_ANCCHORED:
+				case PassiveView.Workplane.ELEMENT_TYPE.Support:
                     tstr = typeof(BuildingStruct.Support);
 					m_showSupports = show;
 					break;
-				case PassiveView.Workplane.ELEMENT_TYPE.COLUMN_ANCCHORED:
+				case PassiveView.Workplane.ELEMENT_TYPE.SteelColumn:
                     tstr = typeof(BuildingApp.BuildingStruct.Creature.Linear.SteelColumn);
 					m_showSteelColumns = show;
 					break;
-				case PassiveView.Workplane.ELEMENT_TYPE.COLUMN_CONC_ANCCHORED:
+				case PassiveView.Workplane.ELEMENT_TYPE.ConcreteColumn:
                     tstr = typeof(ConcreteColumn);
 					m_showConcreteColumns = show;
 					break;
-                case PassiveView.Workplane.ELEMENT_TYPE.COLUMN_BASE_GENERIC:
+                case PassiveView.Workplane.ELEMENT_TYPE.Base:
                     tstr = typeof(BaseElement);
 					m_showBase = show;
 					break;
-				case PassiveView.Workplane.ELEMENT_TYPE.BRACING_ANCCHORED:
+				case PassiveView.Workplane.ELEMENT_TYPE.Bracing:
 					tstr = typeof(Bracing);
 					m_showBracings = show;
 					break;
-				case PassiveView.Workplane.ELEMENT_TYPE.BEAM_COMP_ANCCHORED:
+				case PassiveView.Workplane.ELEMENT_TYPE.PrimaryCompositeBeam:
 					tstr = typeof(CompositeBeam);
 					m_showCompositeBeams = show;
 					break;
-				case PassiveView.Workplane.ELEMENT_TYPE.BEAM_ANCCHORED:
+				case PassiveView.Workplane.ELEMENT_TYPE.PrimarySteelBeam:
 					tstr = typeof(SteelBeam);
 					m_showSteelBeams = show;
 					break;
-                case PassiveView.Workplane.ELEMENT_TYPE.COMPOSITE_SLAB_ANCCHORED:
+                case PassiveView.Workplane.ELEMENT_TYPE.SecondaryCompositeBeam:
 					tstr = typeof(CompositeBeam);
 					m_showCompositeBeams = show;
 					break;
-                case PassiveView.Workplane.ELEMENT_TYPE.SLAB_ANCCHORED:
+                case PassiveView.Workplane.ELEMENT_TYPE.SecondarySteelBeam:
                     tstr = typeof(SteelBeam);
 					m_showSteelBeams = show;
 					break;
-				case PassiveView.Workplane.ELEMENT_TYPE.BEAM_CONC_ANCCHORED:
+				case PassiveView.Workplane.ELEMENT_TYPE.ConcreteBeam:
 					tstr = typeof(ConcreteBeam);
 					m_showConcreteBeams = show;
 					break;
-				case PassiveView.Workplane.ELEMENT_TYPE.STRIP_FOUNDATION_ANCCHORED:
+				case PassiveView.Workplane.ELEMENT_TYPE.StripFoundation:
 					tstr = typeof(StripFoundation);
 					m_showStrip = show;
 					break;
-				case PassiveView.Workplane.ELEMENT_TYPE.SHEAR_WALL_ANCCHORED:
+				case PassiveView.Workplane.ELEMENT_TYPE.ShearWall:
 					tstr = typeof(ShearWall);
 					m_showShearWalls = show;
 					break;
-				case PassiveView.Workplane.ELEMENT_TYPE.SLAB_ANCCHORED_BY_GENERICS:
+				case PassiveView.Workplane.ELEMENT_TYPE.Slab:
 					tstr = typeof(Slab);
 					m_showSlabs = show;
 					break;
-                case PassiveView.Workplane.ELEMENT_TYPE.COMPOSITE_SLAB_GENERIC:
+                case PassiveView.Workplane.ELEMENT_TYPE.CompositeSlab:
                     tstr = typeof(CompositeSlab);
 					m_showCompositeSlabs = show;
 					break;
-                case PassiveView.Workplane.ELEMENT_TYPE.GROUND_PART:
+                case PassiveView.Workplane.ELEMENT_TYPE.GroundPart:
                     tstr = typeof(BuildingApp.BuildingStruct.Creature.Foundation.GroundPart);
                     m_showGround = show;
                     break;
@@ -1650,17 +1648,17 @@ namespace PresentationLayer.Presenter
         void ChangeActiveElementForAddition(ELEMENT_TYPE etd)
 		{
             bool result = true;
-            if ((currentAction == ACTION_TYPE.CLICK_AND_SELECT)
+            if ((currentAction == ACTION_TYPE.ACTION_CLICKANDSLAB)
                 &&
-                (etd != ELEMENT_TYPE.COMPOSITE_SLAB_GENERIC && etd != ELEMENT_TYPE.SLAB_ANCCHORED_BY_GENERICS))
+                (etd != ELEMENT_TYPE.CompositeSlab && etd != ELEMENT_TYPE.Slab))
             {
                 result = false;
             }
 
             if (!result)
             {
-                m_view.SelectedElementToAdd = ELEMENT_TYPE.COMPOSITE_SLAB_GENERIC;
-                SetCorrectPendingAction(currentAction, ELEMENT_TYPE.COMPOSITE_SLAB_GENERIC);
+                m_view.SelectedElementToAdd = ELEMENT_TYPE.CompositeSlab;
+                SetCorrectPendingAction(currentAction, ELEMENT_TYPE.CompositeSlab);
             }
             else
             {
@@ -1705,7 +1703,7 @@ namespace PresentationLayer.Presenter
         void Disable()
         {
             previous_action = currentAction;
-            currentAction = PassiveView.Workplane.ACTION_TYPE.NONE;
+            currentAction = PassiveView.Workplane.ACTION_TYPE.ACTION_NONE;
             ChangeActiveAction(getAction(currentAction));
             m_view.SelectedAction = getAction(currentAction); 
         }

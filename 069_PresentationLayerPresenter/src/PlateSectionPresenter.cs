@@ -1,9 +1,10 @@
 using System;
 using PassiveView.ApplicationManagement.Section;
-using SupervisingController.Constructors;
 using SupervisingController.ApplicationManagement.Section;
 using BuildingStruct.Section;
 using BasicOperations;
+using CCS_Number = Global_Classes.CCS_Number;
+using DERIVATIVE_PHYSICAL_UNITS = Global_Classes.DERIVATIVE_PHYSICAL_UNITS;
 
 namespace PresentationLayer.Presenter
 {
@@ -13,7 +14,7 @@ namespace PresentationLayer.Presenter
 	/// </summary>
 	public class PlateSectionPresenter: SectionPresenterBase, IPlateSectionPresenter
 	{
-		UnitNumber thickness;
+		CCS_Number thickness;
 
 		public PlateSectionPresenter(IPlateSectionVco inView, PlateSectionType inData)
 			:
@@ -52,7 +53,7 @@ namespace PresentationLayer.Presenter
 		{
 			base.InitUnits();
 			// Thickness is a length, so it follows the current length unit.
-			this.thickness = new UnitNumber(DERIVATIVE_PHYSICAL_UNITS.LENGTH);
+			this.thickness = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.ULENGTH);
 		}
 
 		protected override void ShowModel()

@@ -93,42 +93,42 @@ namespace PresentationLayer.Presenter
 			PassiveView.MainView.TreeDataSet.tblTreeNodeRow found_parent = GetParentRow (name);
 
 			if (found_parent == null)
-				return SupervisingController.MainView.SELECTED_SECTION.SELECTED_SECTION_UNDEFINED;
+				return SupervisingController.MainView.SELECTED_SECTION.Undefined;
 
 			if (found_parent == BeamRootNode)
-				return SupervisingController.MainView.SELECTED_SECTION.SELECTED_BEAM_SECTION;
+				return SupervisingController.MainView.SELECTED_SECTION.Beam;
 
 			if (found_parent == CompositeBeamRootNode)
-				return SupervisingController.MainView.SELECTED_SECTION.SELECTED_COMPOSITE_BEAM_SECTION;
+				return SupervisingController.MainView.SELECTED_SECTION.CompositeBeam;
 
 			if (found_parent == SteelColumnRootNode)
-				return SupervisingController.MainView.SELECTED_SECTION.SELECTED_COLUMN_SECTION;
+				return SupervisingController.MainView.SELECTED_SECTION.SteelColumn;
 
 			if (found_parent == ConcreteColumnRootNode)
-				return SupervisingController.MainView.SELECTED_SECTION.SELECTED_CONCRETE_COLUMN_SECTION;
+				return SupervisingController.MainView.SELECTED_SECTION.ConcreteColumn;
 
 			if (found_parent == BracingsRootNode)
-				return SupervisingController.MainView.SELECTED_SECTION.SELECTED_BRACING_SECTION;
+				return SupervisingController.MainView.SELECTED_SECTION.Bracing;
 
 			if (found_parent == PlateRootNode)
-				return SupervisingController.MainView.SELECTED_SECTION.SELECTED_PLATE_SECTION;
+				return SupervisingController.MainView.SELECTED_SECTION.Plate;
 
 			if (found_parent == CompositeSlabRootNode)
-				return SupervisingController.MainView.SELECTED_SECTION.SELECTED_COMPOSITE_SLAB_SECTION;
+				return SupervisingController.MainView.SELECTED_SECTION.CompositeSlab;
 
 			if (found_parent == ShearWallSlabRootNode)
-				return SupervisingController.MainView.SELECTED_SECTION.SELECTED_SHEAR_WALL_SECTION;
+				return SupervisingController.MainView.SELECTED_SECTION.ShearWall;
 
 			if (found_parent == ConcreteBeamRootNode)
-				return SupervisingController.MainView.SELECTED_SECTION.SELECTED_CONCRETE_BEAM_SECTION;
+				return SupervisingController.MainView.SELECTED_SECTION.ConcreteBeam;
 
 			if (found_parent == ConcreteStripFoundationRootNode)
-				return SupervisingController.MainView.SELECTED_SECTION.SELECTED_CONCRETE_STRIP_FOUNDATION_SECTION;
+				return SupervisingController.MainView.SELECTED_SECTION.ConcreteStripFoundation;
 
 			if (found_parent == BaseRootNode)
-				return SupervisingController.MainView.SELECTED_SECTION.SELECTED_BASE_SECTION;
+				return SupervisingController.MainView.SELECTED_SECTION.BaseElement;
 
-			return SupervisingController.MainView.SELECTED_SECTION.SELECTED_SECTION_UNDEFINED;
+			return SupervisingController.MainView.SELECTED_SECTION.Undefined;
 		}
 
 		/// <summary>

@@ -8,7 +8,7 @@ namespace PresentationLayer.Presenter
     public class ShearWallSectionPresenter : SectionPresenterBase, SupervisingController.ApplicationManagement.Section.IShearWallSectionPresenter
     {
         //Μεταβλητές μονάδων για την εμφάνιση τιμών.
-        private BasicOperations.UnitNumber thickness;   
+        private Global_Classes.CCS_Number thickness;   
 
         /// <summary>
         /// Constructor
@@ -192,7 +192,7 @@ namespace PresentationLayer.Presenter
             base.InitUnits();
             // thickness stays null until this runs, and both ShowModel and the thickness handler
             // dereference it, so units must be initialised before either is used.
-            thickness = new BasicOperations.UnitNumber(BasicOperations.DERIVATIVE_PHYSICAL_UNITS.SURFACE);
+            thickness = new Global_Classes.CCS_Number(Global_Classes.DERIVATIVE_PHYSICAL_UNITS.USURFACE);
         }
 
         protected override void  ShowModel()

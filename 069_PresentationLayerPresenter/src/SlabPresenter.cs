@@ -18,9 +18,10 @@ using SupervisingController.ApplicationManagement.Structural;
 using PassiveView;
 using PassiveView.StructuralForms;
 using PassiveView.ApplicationManagement.Structural;
-using PassiveView.ApplicationManagement.Structural.SurfaceDataSet;
+using static PassiveView.ApplicationManagement.Structural.SurfaceDataSet;
 
 using BuildingShell.Classes.Elements;
+using DERIVATIVE_PHYSICAL_UNITS = Global_Classes.DERIVATIVE_PHYSICAL_UNITS;
 
 namespace PresentationLayer.Presenter
 {
@@ -86,23 +87,23 @@ namespace PresentationLayer.Presenter
 
         private Unit_Table table;
 
-        private BasicOperations.UnitNumber or_x;
-        private BasicOperations.UnitNumber or_y;
-        private BasicOperations.UnitNumber or_z;
-        private BasicOperations.UnitNumber dir;
+        private Global_Classes.CCS_Number or_x;
+        private Global_Classes.CCS_Number or_y;
+        private Global_Classes.CCS_Number or_z;
+        private Global_Classes.CCS_Number dir;
 
 
-        private BasicOperations.UnitNumber load_g;
-        private BasicOperations.UnitNumber load_q;
-        private BasicOperations.UnitNumber load_sn;
-        private BasicOperations.UnitNumber lx;
-        private BasicOperations.UnitNumber ly;
-        private BasicOperations.UnitNumber massRot;
+        private Global_Classes.CCS_Number load_g;
+        private Global_Classes.CCS_Number load_q;
+        private Global_Classes.CCS_Number load_sn;
+        private Global_Classes.CCS_Number lx;
+        private Global_Classes.CCS_Number ly;
+        private Global_Classes.CCS_Number massRot;
 
 
-        private BasicOperations.UnitNumber reg_g;
-        private BasicOperations.UnitNumber reg_q;
-        private BasicOperations.UnitNumber reg_sn;
+        private Global_Classes.CCS_Number reg_g;
+        private Global_Classes.CCS_Number reg_q;
+        private Global_Classes.CCS_Number reg_sn;
 
         #endregion
 
@@ -249,7 +250,7 @@ namespace PresentationLayer.Presenter
         void m_view_RequestChangeValue(object obj, TempSuppRowChangeEventArgs args)
         {
             responsible = true;
-            double val = CCS_UNITS.U_E2I(DERIVATIVE_PHYSICAL_UNITS.LENGTHUNIT, args.Val);
+            double val = CCS_UNITS.U_E2I(DERIVATIVE_PHYSICAL_UNITS.ULENGTH, args.Val);
             int row_index = args.Index;
             CompositeSlab s = m_elem as CompositeSlab;
             (s.TemporarySupports[row_index] as TemporarySupport).Position = new BuildingMath.Vector(val, 0, 0);
@@ -412,25 +413,25 @@ namespace PresentationLayer.Presenter
         private void InitUnits()
         {
             this.table = new Unit_Table();
-            this.table.AddColumn("x", typeof(double), DERIVATIVE_PHYSICAL_UNITS.LENGTHUNIT);
-            this.table.AddColumn("y", typeof(double), DERIVATIVE_PHYSICAL_UNITS.LENGTHUNIT);
-            this.table.AddColumn("z", typeof(double), DERIVATIVE_PHYSICAL_UNITS.LENGTHUNIT);
-            this.table.AddColumn("ID", typeof(string), DERIVATIVE_PHYSICAL_UNITS.NONE);
+            this.table.AddColumn("x", typeof(double), DERIVATIVE_PHYSICAL_UNITS.ULENGTH);
+            this.table.AddColumn("y", typeof(double), DERIVATIVE_PHYSICAL_UNITS.ULENGTH);
+            this.table.AddColumn("z", typeof(double), DERIVATIVE_PHYSICAL_UNITS.ULENGTH);
+            this.table.AddColumn("ID", typeof(string), DERIVATIVE_PHYSICAL_UNITS.UNDEFINED);
             this.table.PrimaryKey = new DataColumn[] { table.Table.Columns[3] };
 
-            or_x = new BasicOperations.UnitNumber(DERIVATIVE_PHYSICAL_UNITS.LENGTHUNIT);
-            or_y = new BasicOperations.UnitNumber(DERIVATIVE_PHYSICAL_UNITS.LENGTHUNIT);
-            or_z = new BasicOperations.UnitNumber(DERIVATIVE_PHYSICAL_UNITS.LENGTHUNIT);
-            dir = new BasicOperations.UnitNumber(DERIVATIVE_PHYSICAL_UNITS.ANGLEUNIT); dir.InternalValue = 0;
-            load_g = new BasicOperations.UnitNumber(DERIVATIVE_PHYSICAL_UNITS.PRESSUREUNIT);
-            load_q = new BasicOperations.UnitNumber(DERIVATIVE_PHYSICAL_UNITS.PRESSUREUNIT);
-            load_sn = new BasicOperations.UnitNumber(DERIVATIVE_PHYSICAL_UNITS.PRESSUREUNIT);
-            reg_g = new BasicOperations.UnitNumber(DERIVATIVE_PHYSICAL_UNITS.PRESSUREUNIT);
-            reg_q = new BasicOperations.UnitNumber(DERIVATIVE_PHYSICAL_UNITS.PRESSUREUNIT);
-            reg_sn = new BasicOperations.UnitNumber(DERIVATIVE_PHYSICAL_UNITS.PRESSUREUNIT);
-            lx = new BasicOperations.UnitNumber(DERIVATIVE_PHYSICAL_UNITS.LENGTHUNIT);
-            ly = new BasicOperations.UnitNumber(DERIVATIVE_PHYSICAL_UNITS.LENGTHUNIT);
-            massRot=new BasicOperations.UnitNumber(DERIVATIVE_PHYSICAL_UNITS.TORSIONUNIT);
+            or_x = new Global_Classes.CCS_Number(DERIVATIVE_PHYSICAL_UNITS.ULENGTH);
+            or_y = new Global_Classes.CCS_Number(DERIVATIVE_PHYSICAL_UNITS.ULENGTH);
+            or_z = new Global_Classes.CCS_Number(DERIVATIVE_PHYSICAL_UNITS.ULENGTH);
+            dir = new Global_Classes.CCS_Number(DERIVATIVE_PHYSICAL_UNITS.UANGLE); dir.InternalValue = 0;
+            load_g = new Global_Classes.CCS_Number(DERIVATIVE_PHYSICAL_UNITS.UPRESSURE);
+            load_q = new Global_Classes.CCS_Number(DERIVATIVE_PHYSICAL_UNITS.UPRESSURE);
+            load_sn = new Global_Classes.CCS_Number(DERIVATIVE_PHYSICAL_UNITS.UPRESSURE);
+            reg_g = new Global_Classes.CCS_Number(DERIVATIVE_PHYSICAL_UNITS.UPRESSURE);
+            reg_q = new Global_Classes.CCS_Number(DERIVATIVE_PHYSICAL_UNITS.UPRESSURE);
+            reg_sn = new Global_Classes.CCS_Number(DERIVATIVE_PHYSICAL_UNITS.UPRESSURE);
+            lx = new Global_Classes.CCS_Number(DERIVATIVE_PHYSICAL_UNITS.ULENGTH);
+            ly = new Global_Classes.CCS_Number(DERIVATIVE_PHYSICAL_UNITS.ULENGTH);
+            massRot=new Global_Classes.CCS_Number(DERIVATIVE_PHYSICAL_UNITS.UMOMENT);
         }
 
         /// <summary>
@@ -789,7 +790,7 @@ namespace PresentationLayer.Presenter
                 {
                     TemporarySupport temp = (TemporarySupport)s.TemporarySupports[i];
                     double distUtil = BasicOperations.CCS_UNITS.U_I2E(
-                            DERIVATIVE_PHYSICAL_UNITS.LENGTHUNIT, temp.Position.X);
+                            DERIVATIVE_PHYSICAL_UNITS.ULENGTH, temp.Position.X);
                     temps.Add(temp.Name, distUtil);
                 }
                 m_view.TempSupportsList = temps;
@@ -896,7 +897,7 @@ namespace PresentationLayer.Presenter
             BasicOperations.Resourcer r = m_elem.Mediator.ResourcesAccess;
             BasicOperations.MessageBroadcaster.AddMessage(
                 r.GetResourceString("IDS_SLABLOADSCHANGE_ISTRICKY"), 
-                MESSAGE_TYPE.INFORMATIVE);
+                MESSAGE_TYPE.INFORMATION);
         }
 
         private bool RequestSnChange(double val)

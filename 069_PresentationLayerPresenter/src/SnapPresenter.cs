@@ -21,6 +21,8 @@ using BuildingMath.Math;
 using PassiveView.Workplane;
 
 using BuildingBasicStructuralElements;
+using CCS_Number = Global_Classes.CCS_Number;
+using DERIVATIVE_PHYSICAL_UNITS = Global_Classes.DERIVATIVE_PHYSICAL_UNITS;
 
 #endregion
 
@@ -52,14 +54,14 @@ namespace PresentationLayer.Presenter
 		#region private members
 
 		#region units
-		UnitNumber xg, yg, zg;
-		UnitNumber xl, yl, zl;
-		UnitNumber xu, yu, zu;
-		UnitNumber xug, yug, zug;
+		CCS_Number xg, yg, zg;
+		CCS_Number xl, yl, zl;
+		CCS_Number xu, yu, zu;
+		CCS_Number xug, yug, zug;
 
-		UnitNumber x1, y1, z1;
-		UnitNumber x2, y2, z2;
-		UnitNumber angleX;
+		CCS_Number x1, y1, z1;
+		CCS_Number x2, y2, z2;
+		CCS_Number angleX;
 
 		#endregion
 
@@ -222,25 +224,25 @@ namespace PresentationLayer.Presenter
 		/// </summary>
 		void InitUnits()
 		{
-			xg = new UnitNumber(DERIVATIVE_PHYSICAL_UNITS.ANGLE);
-			yg = new UnitNumber(DERIVATIVE_PHYSICAL_UNITS.ANGLE);
-			zg = new UnitNumber(DERIVATIVE_PHYSICAL_UNITS.ANGLE);
-			xu = new UnitNumber(DERIVATIVE_PHYSICAL_UNITS.ANGLE);
-			yu = new UnitNumber(DERIVATIVE_PHYSICAL_UNITS.ANGLE);
-			zu = new UnitNumber(DERIVATIVE_PHYSICAL_UNITS.ANGLE);
-			xug = new UnitNumber(DERIVATIVE_PHYSICAL_UNITS.ANGLE);
-			yug = new UnitNumber(DERIVATIVE_PHYSICAL_UNITS.ANGLE);
-			zug = new UnitNumber(DERIVATIVE_PHYSICAL_UNITS.ANGLE);
-			xl = new UnitNumber(DERIVATIVE_PHYSICAL_UNITS.ANGLE);
-			yl = new UnitNumber(DERIVATIVE_PHYSICAL_UNITS.ANGLE);
-			zl = new UnitNumber(DERIVATIVE_PHYSICAL_UNITS.ANGLE);
-			x1 = new UnitNumber(DERIVATIVE_PHYSICAL_UNITS.ANGLE);
-			y1 = new UnitNumber(DERIVATIVE_PHYSICAL_UNITS.ANGLE);
-			z1 = new UnitNumber(DERIVATIVE_PHYSICAL_UNITS.ANGLE);
-			x2 = new UnitNumber(DERIVATIVE_PHYSICAL_UNITS.ANGLE);
-			y2 = new UnitNumber(DERIVATIVE_PHYSICAL_UNITS.ANGLE);
-			z2 = new UnitNumber(DERIVATIVE_PHYSICAL_UNITS.ANGLE);
-			angleX = new UnitNumber(DERIVATIVE_PHYSICAL_UNITS.ROTATIONANGLE);
+			xg = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.UANGLE);
+			yg = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.UANGLE);
+			zg = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.UANGLE);
+			xu = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.UANGLE);
+			yu = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.UANGLE);
+			zu = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.UANGLE);
+			xug = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.UANGLE);
+			yug = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.UANGLE);
+			zug = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.UANGLE);
+			xl = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.UANGLE);
+			yl = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.UANGLE);
+			zl = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.UANGLE);
+			x1 = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.UANGLE);
+			y1 = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.UANGLE);
+			z1 = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.UANGLE);
+			x2 = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.UANGLE);
+			y2 = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.UANGLE);
+			z2 = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.UANGLE);
+			angleX = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.UANGLE);
 		}
 
 		public void OnUnitsChanged(object anObj, EventArgs args)
@@ -412,7 +414,7 @@ namespace PresentationLayer.Presenter
 
 				// The coordinates are rounded to the number of digits configured for the ANGLE
 				// unit.
-				int digits = CCS_UNITS.U_Format (DERIVATIVE_PHYSICAL_UNITS.ANGLE);
+				int digits = CCS_UNITS.U_Format (DERIVATIVE_PHYSICAL_UNITS.UANGLE);
 
 				m_view.globalSnap = new Vector(Math.Round(xg.ExternalValue, digits), Math.Round(yg.ExternalValue, digits), Math.Round(zg.ExternalValue, digits));
 				// The local snap is only updated for linear elements and otherwise keeps its

@@ -19,13 +19,15 @@ using SupervisingController;
 using SupervisingController.ApplicationManagement.Structural;
 using BuildingApp;
 using BuildingKernel;
+using CCS_Number = Global_Classes.CCS_Number;
+using DERIVATIVE_PHYSICAL_UNITS = Global_Classes.DERIVATIVE_PHYSICAL_UNITS;
 using Line = BuildingGeometry.Line;
 
 namespace PresentationLayer.Presenter
 {
     /// <summary>
     /// Presenter for one LinearElement (beam or column) shown in one ISteelBeamVco panel. It
-    /// converts between the model's internal units and the panel's display units through UnitNumber
+    /// converts between the model's internal units and the panel's display units through CCS_Number
     /// fields, and it observes the model so the panel follows outside edits.
     /// </summary>
     public class SteelBeam_Presenter : ISteelBeamPresenter, IObserver
@@ -199,13 +201,13 @@ namespace PresentationLayer.Presenter
 
         private void InitUnits()
         {
-            x1 = new UnitNumber(DERIVATIVE_PHYSICAL_UNITS.LENGTH);
-            y1 = new UnitNumber(DERIVATIVE_PHYSICAL_UNITS.LENGTH);
-            z1 = new UnitNumber(DERIVATIVE_PHYSICAL_UNITS.LENGTH);
-            x2 = new UnitNumber(DERIVATIVE_PHYSICAL_UNITS.LENGTH);
-            y2 = new UnitNumber(DERIVATIVE_PHYSICAL_UNITS.LENGTH);
-            z2 = new UnitNumber(DERIVATIVE_PHYSICAL_UNITS.LENGTH);
-            angle = new UnitNumber(DERIVATIVE_PHYSICAL_UNITS.ANGLE);
+            x1 = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.ULENGTH);
+            y1 = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.ULENGTH);
+            z1 = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.ULENGTH);
+            x2 = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.ULENGTH);
+            y2 = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.ULENGTH);
+            z2 = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.ULENGTH);
+            angle = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.UANGLE);
         }
 
         public void OnUnitsChanged(object anObj, EventArgs args)
@@ -345,7 +347,7 @@ namespace PresentationLayer.Presenter
             i_am_responsible = true;
             angle.ExternalValue = val;
 
-            // UnitNumber holds the angle internally in radians, while the element stores degrees.
+            // CCS_Number holds the angle internally in radians, while the element stores degrees.
             // ShowModel applies the reverse DegToRad.
             m_elem.RotationAngle = BuildingMath.Geometry.RadToDeg(angle.InternalValue);
             m_elem.Mediator.NotifyModification(m_elem);
@@ -486,13 +488,13 @@ namespace PresentationLayer.Presenter
         private ISectionInfoProvider		    m_sectionInfoProvider;
         private IMaterialInfoProvider			m_materialInfoProvider;
 
-        private UnitNumber x1;
-        private UnitNumber y1;
-        private UnitNumber z1;
-        private UnitNumber x2;
-        private UnitNumber y2;
-        private UnitNumber z2;
-        private UnitNumber angle;
+        private CCS_Number x1;
+        private CCS_Number y1;
+        private CCS_Number z1;
+        private CCS_Number x2;
+        private CCS_Number y2;
+        private CCS_Number z2;
+        private CCS_Number angle;
 
         #endregion
 

@@ -4,9 +4,6 @@ using System;
 
 using SupervisingController;
 using SupervisingController.ApplicationManagement.Structural;
-using SupervisingController.ApplicationManagement.Structural.SLS;
-using SupervisingController.ApplicationManagement.Structural.ULS_Design.Column;
-using SLS_Verification.SteelMember;
 
 using BasicOperations;
 
@@ -24,10 +21,10 @@ using BuildingMath;
 using BuildingApp.BuildingStruct.Creature.Linear;
 using BuildingStruct.Section;
 using BuildingBasicStructuralElements;
+using CCS_Number = Global_Classes.CCS_Number;
+using DERIVATIVE_PHYSICAL_UNITS = Global_Classes.DERIVATIVE_PHYSICAL_UNITS;
 
 
-using AnalysisManagement.Model.Load;
-using StandAloneMemberDesign.SteelMember;
 #endregion
 
 namespace PresentationLayer.Presenter
@@ -45,13 +42,13 @@ namespace PresentationLayer.Presenter
         ISectionInfoProvider m_sectionInfoProvider;
         IMaterialInfoProvider m_materialInfoProvider;
 
-        UnitNumber x1;
-        UnitNumber y1;
-        UnitNumber z1;
-        UnitNumber x2;
-        UnitNumber y2;
-        UnitNumber z2;
-        UnitNumber angle;
+        CCS_Number x1;
+        CCS_Number y1;
+        CCS_Number z1;
+        CCS_Number x2;
+        CCS_Number y2;
+        CCS_Number z2;
+        CCS_Number angle;
 
         #endregion
 
@@ -343,15 +340,15 @@ namespace PresentationLayer.Presenter
 
         void InitUnits()
         {
-            x1 = new UnitNumber(DERIVATIVE_PHYSICAL_UNITS.POSITION_UNIT);
-            y1 = new UnitNumber(DERIVATIVE_PHYSICAL_UNITS.POSITION_UNIT);
-            z1 = new UnitNumber(DERIVATIVE_PHYSICAL_UNITS.POSITION_UNIT);
+            x1 = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.ULENGTH);
+            y1 = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.ULENGTH);
+            z1 = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.ULENGTH);
 
-            x2 = new UnitNumber(DERIVATIVE_PHYSICAL_UNITS.POSITION_UNIT);
-            y2 = new UnitNumber(DERIVATIVE_PHYSICAL_UNITS.POSITION_UNIT);
-            z2 = new UnitNumber(DERIVATIVE_PHYSICAL_UNITS.POSITION_UNIT);
+            x2 = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.ULENGTH);
+            y2 = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.ULENGTH);
+            z2 = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.ULENGTH);
 
-            angle = new UnitNumber(DERIVATIVE_PHYSICAL_UNITS.ANGLE_UNIT);
+            angle = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.UANGLE);
         }
 
         public void OnUnitsChanged(object anObj, EventArgs args)

@@ -9,17 +9,17 @@ using SupervisingController;
 using SupervisingController.ApplicationManagement.Structural;
 using SupervisingController.Results;
 using PassiveView;
-using PassiveView.ApplicationManagement.Results;
 using BuildingGrid;
 using Orchestrator;
 using AnalysisManagement;
 using AnalysisManagementKernel;
 using BuildingKernel;
-using BuildingKernel.Database;
 using BasicOperations;
 using BuildingApp;
 using BuildingGeometry;
 using BuildingShell.Operations;
+using CCS_Number = Global_Classes.CCS_Number;
+using DERIVATIVE_PHYSICAL_UNITS = Global_Classes.DERIVATIVE_PHYSICAL_UNITS;
 
 namespace PresentationLayer.Presenter
 {
@@ -37,7 +37,7 @@ namespace PresentationLayer.Presenter
 		IMaterialInfoProvider m_materialInfoProvider;
 		Informer m_informer;
 
-		UnitNumber x1, y1, z1, x2, y2, z2, ky, kz;
+		CCS_Number x1, y1, z1, x2, y2, z2, ky, kz;
 
 		/// <summary>
 		/// True only while this presenter is writing to the element, so NotifyModified and
@@ -119,7 +119,7 @@ namespace PresentationLayer.Presenter
 		{
 			this.i_am_responsible = true;
 
-			// The view value is in display units; the UnitNumber converts it to the internal value
+			// The view value is in display units; the CCS_Number converts it to the internal value
 			// stored on the element.
 			kz.ExternalValue = m_view.Kz;
 
@@ -245,14 +245,14 @@ namespace PresentationLayer.Presenter
 		#region Units Handling
 		private void InitUnits()
 		{
-			x1 = new UnitNumber(DERIVATIVE_PHYSICAL_UNITS.LENGTH);
-			y1 = new UnitNumber(DERIVATIVE_PHYSICAL_UNITS.LENGTH);
-			z1 = new UnitNumber(DERIVATIVE_PHYSICAL_UNITS.LENGTH);
-			x2 = new UnitNumber(DERIVATIVE_PHYSICAL_UNITS.LENGTH);
-			y2 = new UnitNumber(DERIVATIVE_PHYSICAL_UNITS.LENGTH);
-			z2 = new UnitNumber(DERIVATIVE_PHYSICAL_UNITS.LENGTH);
-			ky = new UnitNumber(DERIVATIVE_PHYSICAL_UNITS.FORCE_TO_LENGTH);
-			kz = new UnitNumber(DERIVATIVE_PHYSICAL_UNITS.FORCE_TO_LENGTH);
+			x1 = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.ULENGTH);
+			y1 = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.ULENGTH);
+			z1 = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.ULENGTH);
+			x2 = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.ULENGTH);
+			y2 = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.ULENGTH);
+			z2 = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.ULENGTH);
+			ky = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.UFORLEN);
+			kz = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.UFORLEN);
 		}
 
 		public void OnUnitsChanged(object anObj, EventArgs args)

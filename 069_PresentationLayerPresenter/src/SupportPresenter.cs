@@ -5,6 +5,8 @@ using BuildingKernel;
 using BuildingStruct;
 using SupervisingController.ApplicationManagement.Structural;
 using PassiveView.StructuralForms;
+using CCS_Number = Global_Classes.CCS_Number;
+using DERIVATIVE_PHYSICAL_UNITS = Global_Classes.DERIVATIVE_PHYSICAL_UNITS;
 
 namespace PresentationLayer.Presenter
 {
@@ -23,12 +25,12 @@ namespace PresentationLayer.Presenter
         /// Position fields in LENGTH units. Like the stiffness fields, they live as long as the
         /// presenter so that a units change can redisplay through them.
         /// </summary>
-        private UnitNumber x1, y1, z1;
+        private CCS_Number x1, y1, z1;
         /// <summary>
         /// Translational spring stiffnesses are tracked with the ACCELERATION unit kind and
         /// rotational ones with ANGULAR_ACCELERATION. Those kinds decide the display conversion.
         /// </summary>
-        private UnitNumber kdx, kdy, kdz, krx, kry, krz;
+        private CCS_Number kdx, kdy, kdz, krx, kry, krz;
         #endregion
 
         #region IModelPresenter Members
@@ -204,7 +206,7 @@ namespace PresentationLayer.Presenter
         /// </summary>
         private double _LenVal_Internal(double p)
         {
-            UnitNumber CurrentNumber = new UnitNumber(DERIVATIVE_PHYSICAL_UNITS.LENGTH);
+            CCS_Number CurrentNumber = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.ULENGTH);
             CurrentNumber.ExternalValue = p;
             return CurrentNumber.InternalValue;
         }
@@ -215,15 +217,15 @@ namespace PresentationLayer.Presenter
         /// </summary>
         private void InitUnits()
         {
-            x1 = new UnitNumber(DERIVATIVE_PHYSICAL_UNITS.LENGTH);
-            y1 = new UnitNumber(DERIVATIVE_PHYSICAL_UNITS.LENGTH);
-            z1 = new UnitNumber(DERIVATIVE_PHYSICAL_UNITS.LENGTH);
-            kdx = new UnitNumber(DERIVATIVE_PHYSICAL_UNITS.ACCELERATION);
-            kdy = new UnitNumber(DERIVATIVE_PHYSICAL_UNITS.ACCELERATION);
-            kdz = new UnitNumber(DERIVATIVE_PHYSICAL_UNITS.ACCELERATION);
-            krx = new UnitNumber(DERIVATIVE_PHYSICAL_UNITS.ANGULAR_ACCELERATION);
-            kry = new UnitNumber(DERIVATIVE_PHYSICAL_UNITS.ANGULAR_ACCELERATION);
-            krz = new UnitNumber(DERIVATIVE_PHYSICAL_UNITS.ANGULAR_ACCELERATION );
+            x1 = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.ULENGTH);
+            y1 = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.ULENGTH);
+            z1 = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.ULENGTH);
+            kdx = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.UACCELAR);
+            kdy = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.UACCELAR);
+            kdz = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.UACCELAR);
+            krx = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.UANGACC);
+            kry = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.UANGACC);
+            krz = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.UANGACC );
             
         }
         /// <summary>

@@ -2,8 +2,6 @@ using System;
 
 namespace PresentationLayer.Presenter
 {
-    delegate void callbackDelegate();
-    delegate void runDelegate(callbackDelegate callback);
     /// <summary>
     /// Runs a callback on a thread-pool thread through the delegate BeginInvoke, then raises
     /// OnFinished on that same worker thread.

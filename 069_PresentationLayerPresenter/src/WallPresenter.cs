@@ -13,6 +13,8 @@ using PassiveView;
 using PassiveView.StructuralForms;
 using PassiveView.ApplicationManagement.Structural;
 using BuildingStruct;
+using CCS_Number = Global_Classes.CCS_Number;
+using DERIVATIVE_PHYSICAL_UNITS = Global_Classes.DERIVATIVE_PHYSICAL_UNITS;
 
 namespace PresentationLayer.Presenter
 {
@@ -136,7 +138,7 @@ namespace PresentationLayer.Presenter
         /// </summary>
         double _LenVal_Internal(double p)
         {
-            UnitNumber un = new UnitNumber(DERIVATIVE_PHYSICAL_UNITS.Length);
+            CCS_Number un = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.ULENGTH);
             un.ExternalValue = p;
             return un.InternalValue;
         }
@@ -243,18 +245,18 @@ namespace PresentationLayer.Presenter
             RequestRename(m_view.ElementName);
         }
 
-        private UnitNumber a1, a2;
+        private CCS_Number a1, a2;
         private Unit_Table table;
 
         private void InitUnits()
         {
-            a1 = new UnitNumber(DERIVATIVE_PHYSICAL_UNITS.Length);
-            a2 = new UnitNumber(DERIVATIVE_PHYSICAL_UNITS.Length);
+            a1 = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.ULENGTH);
+            a2 = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.ULENGTH);
 
             table = new Unit_Table();
-            table.AddColumn("x", typeof(double), DERIVATIVE_PHYSICAL_UNITS.Length);
-            table.AddColumn("y", typeof(double), DERIVATIVE_PHYSICAL_UNITS.Length);
-            table.AddColumn("z", typeof(double), DERIVATIVE_PHYSICAL_UNITS.Length);
+            table.AddColumn("x", typeof(double), DERIVATIVE_PHYSICAL_UNITS.ULENGTH);
+            table.AddColumn("y", typeof(double), DERIVATIVE_PHYSICAL_UNITS.ULENGTH);
+            table.AddColumn("z", typeof(double), DERIVATIVE_PHYSICAL_UNITS.ULENGTH);
             table.AddColumn("ID", typeof(string), DERIVATIVE_PHYSICAL_UNITS.UNDEFINED);
             table.PrimaryKey = new DataColumn[] { table.Table.Columns[3] };
         }
@@ -352,7 +354,7 @@ namespace PresentationLayer.Presenter
 
         double _LenVal_External(double p)
         {
-            UnitNumber un = new UnitNumber(DERIVATIVE_PHYSICAL_UNITS.Length);
+            CCS_Number un = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.ULENGTH);
             un.InternalValue = p;
             return un.ExternalValue;
         }

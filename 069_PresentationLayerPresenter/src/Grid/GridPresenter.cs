@@ -11,6 +11,8 @@ using Orchestrator;
 using PassiveView;
 using BuildingKernel;
 using PassiveView.Workplane;
+using CCS_Number = Global_Classes.CCS_Number;
+using DERIVATIVE_PHYSICAL_UNITS = Global_Classes.DERIVATIVE_PHYSICAL_UNITS;
 
 namespace PresentationLayer.Presenter.Grid
 {
@@ -33,7 +35,7 @@ namespace PresentationLayer.Presenter.Grid
         Unit_Table tblZ;
 
         // rotation angle
-        UnitNumber rotation;
+        CCS_Number rotation;
 
         IGridInfoProvider m_gridInfoProvider;
         IRequestManager m_requestManager;
@@ -106,11 +108,11 @@ namespace PresentationLayer.Presenter.Grid
         {
             double ox = 0;
             double oy = 0;
-            double oz = CCS_UNITS.U_E2I(DERIVATIVE_PHYSICAL_UNITS.UNITS_DISTANCE, m_view.util2_minZ);
-            double stepx = CCS_UNITS.U_E2I(DERIVATIVE_PHYSICAL_UNITS.UNITS_DISTANCE, m_view.util2_stepX);
-            double stepy = CCS_UNITS.U_E2I(DERIVATIVE_PHYSICAL_UNITS.UNITS_DISTANCE, m_view.util2_stepY);
-            double stepz = CCS_UNITS.U_E2I(DERIVATIVE_PHYSICAL_UNITS.UNITS_DISTANCE, m_view.util2_stepZ);
-            double minz = CCS_UNITS.U_E2I(DERIVATIVE_PHYSICAL_UNITS.UNITS_DISTANCE, m_view.util2_ground);
+            double oz = CCS_UNITS.U_E2I(DERIVATIVE_PHYSICAL_UNITS.ULENGTH, m_view.util2_minZ);
+            double stepx = CCS_UNITS.U_E2I(DERIVATIVE_PHYSICAL_UNITS.ULENGTH, m_view.util2_stepX);
+            double stepy = CCS_UNITS.U_E2I(DERIVATIVE_PHYSICAL_UNITS.ULENGTH, m_view.util2_stepY);
+            double stepz = CCS_UNITS.U_E2I(DERIVATIVE_PHYSICAL_UNITS.ULENGTH, m_view.util2_stepZ);
+            double minz = CCS_UNITS.U_E2I(DERIVATIVE_PHYSICAL_UNITS.ULENGTH, m_view.util2_ground);
 
             int cx = m_view.util2_countX;
             int cy = m_view.util2_countY;
@@ -271,7 +273,7 @@ namespace PresentationLayer.Presenter.Grid
 
             if (ok)
             {
-                MessageBroadcaster.AddMessage(m_RM.GetResourceString("MSG_GRIDCHANGE_SUCCEEDED"), MESSAGE_TYPE.INFORM);
+                MessageBroadcaster.AddMessage(m_RM.GetResourceString("MSG_GRIDCHANGE_SUCCEEDED"), MESSAGE_TYPE.INFORMATION);
             }
             m_iam_responsible = false;
 
@@ -292,7 +294,7 @@ namespace PresentationLayer.Presenter.Grid
             bool ok = m_requestManager.RequestRemove(m_grid.Name);
             if (ok)
             {
-                MessageBroadcaster.AddMessage(m_RM.GetResourceString("MSG_GRIDREMOVAL_SUCCEEDED"), MESSAGE_TYPE.INFORM);
+                MessageBroadcaster.AddMessage(m_RM.GetResourceString("MSG_GRIDREMOVAL_SUCCEEDED"), MESSAGE_TYPE.INFORMATION);
                 m_view.GridList = m_gridInfoProvider.GetGridNameList();
                 _activateDefaultItem(false);
             }
@@ -355,12 +357,12 @@ namespace PresentationLayer.Presenter.Grid
             int cy = 0;
             int cz = 0;
 
-            ox = CCS_UNITS.U_E2I(DERIVATIVE_PHYSICAL_UNITS.UNITS_DISTANCE, m_view.util1_originX);
-            oy = CCS_UNITS.U_E2I(DERIVATIVE_PHYSICAL_UNITS.UNITS_DISTANCE, m_view.util1_originY);
-            oz = CCS_UNITS.U_E2I(DERIVATIVE_PHYSICAL_UNITS.UNITS_DISTANCE, m_view.util1_originZ);
-            stepx = CCS_UNITS.U_E2I(DERIVATIVE_PHYSICAL_UNITS.UNITS_DISTANCE, m_view.util1_stepX);
-            stepy = CCS_UNITS.U_E2I(DERIVATIVE_PHYSICAL_UNITS.UNITS_DISTANCE, m_view.util1_stepY);
-            stepz = CCS_UNITS.U_E2I(DERIVATIVE_PHYSICAL_UNITS.UNITS_DISTANCE, m_view.util1_stepZ);
+            ox = CCS_UNITS.U_E2I(DERIVATIVE_PHYSICAL_UNITS.ULENGTH, m_view.util1_originX);
+            oy = CCS_UNITS.U_E2I(DERIVATIVE_PHYSICAL_UNITS.ULENGTH, m_view.util1_originY);
+            oz = CCS_UNITS.U_E2I(DERIVATIVE_PHYSICAL_UNITS.ULENGTH, m_view.util1_originZ);
+            stepx = CCS_UNITS.U_E2I(DERIVATIVE_PHYSICAL_UNITS.ULENGTH, m_view.util1_stepX);
+            stepy = CCS_UNITS.U_E2I(DERIVATIVE_PHYSICAL_UNITS.ULENGTH, m_view.util1_stepY);
+            stepz = CCS_UNITS.U_E2I(DERIVATIVE_PHYSICAL_UNITS.ULENGTH, m_view.util1_stepZ);
             cx = m_view.util1_countX;
             cy = m_view.util1_countY;
             cz = m_view.util1_countZ;
@@ -496,7 +498,7 @@ namespace PresentationLayer.Presenter.Grid
             }
             if (ok)
             {
-                MessageBroadcaster.AddMessage(m_RM.GetResourceString("MSG_GRIDADDITION_SUCCEEDED"), MESSAGE_TYPE.INFORM);
+                MessageBroadcaster.AddMessage(m_RM.GetResourceString("MSG_GRIDADDITION_SUCCEEDED"), MESSAGE_TYPE.INFORMATION);
             }
             else
             {
@@ -560,7 +562,7 @@ namespace PresentationLayer.Presenter.Grid
             {
                 m_view.GridList = m_gridInfoProvider.GetGridNameList();
                 ActivateItem(m_grid.Name);
-                MessageBroadcaster.AddMessage(m_RM.GetResourceString("IDS_MSG_FirstGridAdded"), MESSAGE_TYPE.INFORM);
+                MessageBroadcaster.AddMessage(m_RM.GetResourceString("IDS_MSG_FirstGridAdded"), MESSAGE_TYPE.INFORMATION);
             }
         }
 
@@ -610,20 +612,20 @@ namespace PresentationLayer.Presenter.Grid
 
         void InitUnits()
         {
-            rotation = new UnitNumber(DERIVATIVE_PHYSICAL_UNITS.UNITS_ANGLE);
+            rotation = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.UANGLE);
             tblX = new Unit_Table();
-            tblX.AddColumn("Coordinate", typeof(double), DERIVATIVE_PHYSICAL_UNITS.UNITS_DISTANCE);
-            tblX.AddColumn("ID", typeof(string), DERIVATIVE_PHYSICAL_UNITS.UNITS_DIMENSIONLESS);
+            tblX.AddColumn("Coordinate", typeof(double), DERIVATIVE_PHYSICAL_UNITS.ULENGTH);
+            tblX.AddColumn("ID", typeof(string), DERIVATIVE_PHYSICAL_UNITS.UNDEFINED);
             tblX.PrimaryKey = new DataColumn[] { this.tblX.Table.Columns[1] };
 
             tblY = new Unit_Table();
-            tblY.AddColumn("Coordinate", typeof(double), DERIVATIVE_PHYSICAL_UNITS.UNITS_DISTANCE);
-            tblY.AddColumn("ID", typeof(string), DERIVATIVE_PHYSICAL_UNITS.UNITS_DIMENSIONLESS);
+            tblY.AddColumn("Coordinate", typeof(double), DERIVATIVE_PHYSICAL_UNITS.ULENGTH);
+            tblY.AddColumn("ID", typeof(string), DERIVATIVE_PHYSICAL_UNITS.UNDEFINED);
             tblY.PrimaryKey = new DataColumn[] { this.tblY.Table.Columns[1] };
 
             tblZ = new Unit_Table();
-            tblZ.AddColumn("Coordinate", typeof(double), DERIVATIVE_PHYSICAL_UNITS.UNITS_DISTANCE);
-            tblZ.AddColumn("ID", typeof(string), DERIVATIVE_PHYSICAL_UNITS.UNITS_DIMENSIONLESS);
+            tblZ.AddColumn("Coordinate", typeof(double), DERIVATIVE_PHYSICAL_UNITS.ULENGTH);
+            tblZ.AddColumn("ID", typeof(string), DERIVATIVE_PHYSICAL_UNITS.UNDEFINED);
             tblZ.PrimaryKey = new DataColumn[] { this.tblZ.Table.Columns[1] };
         }
 
@@ -725,7 +727,7 @@ namespace PresentationLayer.Presenter.Grid
         {
             // Rounds to two more decimals than the display format uses. This trims float noise
             // from the accumulated distance sums without losing digits the user can see.
-            int n = BasicOperations.CCS_UNITS.U_Format(DERIVATIVE_PHYSICAL_UNITS.UNITS_DISTANCE) + 2;
+            int n = BasicOperations.CCS_UNITS.U_Format(DERIVATIVE_PHYSICAL_UNITS.ULENGTH) + 2;
             double rd = System.Math.Round(d, n);
             return rd;
         }
@@ -918,7 +920,7 @@ namespace PresentationLayer.Presenter.Grid
             for (int i = 0; i < rows; i++)
             {
                 double t = (double)dt.Rows[i][0];
-                dt.Rows[i][0] = BasicOperations.CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.UNITS_DISTANCE, t);
+                dt.Rows[i][0] = BasicOperations.CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.ULENGTH, t);
             }
         }
 

@@ -7,6 +7,8 @@ using System;
 using BuildingStruct.Material;
 using PassiveView.ApplicationManagement.Material;
 using BuildingKernel.Database_Access;
+using CCS_Number = Global_Classes.CCS_Number;
+using DERIVATIVE_PHYSICAL_UNITS = Global_Classes.DERIVATIVE_PHYSICAL_UNITS;
 
 namespace PresentationLayer.Presenter.Materials
 {
@@ -27,9 +29,9 @@ namespace PresentationLayer.Presenter.Materials
         /// Created in InitUnits. This relies on the base constructor calling InitUnits before any
         /// ShowModel or change handler uses them.
         /// </summary>
-        UnitNumber vcC;
-        UnitNumber vcE;
-        UnitNumber aTl;
+        CCS_Number vcC;
+        CCS_Number vcE;
+        CCS_Number aTl;
     
         protected override void InitViewBindings()
 		{
@@ -123,9 +125,9 @@ namespace PresentationLayer.Presenter.Materials
 		{
 			base.InitUnits();
 
-            aTl = new UnitNumber(DERIVATIVE_PHYSICAL_UNITS.DIMENSIONLESS);
-            vcC = new UnitNumber(DERIVATIVE_PHYSICAL_UNITS.DIMENSIONLESS);
-            vcE = new UnitNumber(DERIVATIVE_PHYSICAL_UNITS.DIMENSIONLESS);
+            aTl = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.UNDEFINED);
+            vcC = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.UNDEFINED);
+            vcE = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.UNDEFINED);
 		}
 	}
 }

@@ -10,6 +10,8 @@ using BuildingKernel;
 using BasicOperations;
 
 using BuildingStruct.Material;
+using CCS_Number = Global_Classes.CCS_Number;
+using DERIVATIVE_PHYSICAL_UNITS = Global_Classes.DERIVATIVE_PHYSICAL_UNITS;
 namespace PresentationLayer.Presenter.Materials
 {
     /// <summary>
@@ -20,10 +22,10 @@ namespace PresentationLayer.Presenter.Materials
     {
         protected IMaterialVCO m_view;
 		
-		private UnitNumber N;
-		private UnitNumber E;
-		private UnitNumber aT;
-		private UnitNumber ro;
+		private CCS_Number N;
+		private CCS_Number E;
+		private CCS_Number aT;
+		private CCS_Number ro;
 		
 		protected BuildingStruct.Material.Material m_mat;
  		private BuildingStruct.Material.Material m_InitMat;
@@ -45,7 +47,7 @@ namespace PresentationLayer.Presenter.Materials
 		
 		protected virtual void InitViewBindings()
 		{
-			// Each view edit goes through its UnitNumber: the display value is set as
+			// Each view edit goes through its CCS_Number: the display value is set as
 			// ExternalValue and read back as InternalValue for the model.
 			m_view.aT_Changed += new EventHandler(m_view_RequestChange_aT);
 			m_view.E_Changed += new EventHandler(m_view_RequestChange_E);
@@ -101,10 +103,10 @@ namespace PresentationLayer.Presenter.Materials
 		}
 		protected virtual void InitUnits()
 		{
-			N = new UnitNumber(DERIVATIVE_PHYSICAL_UNITS.stress);
-			E = new UnitNumber(DERIVATIVE_PHYSICAL_UNITS.compression);
-			aT = new UnitNumber(DERIVATIVE_PHYSICAL_UNITS.stress);
-			ro = new UnitNumber(DERIVATIVE_PHYSICAL_UNITS.pressure);
+			N = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.UPRESSURE);
+			E = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.UPRESSURE);
+			aT = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.UPRESSURE);
+			ro = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.UPRESSURE);
 		}
 
         

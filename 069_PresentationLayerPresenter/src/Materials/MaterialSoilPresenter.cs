@@ -8,6 +8,8 @@ using BuildingApp.BuildingStruct;
 using SupervisingController;
 using SupervisingController.ApplicationManagement.Material;
 using PassiveView.ApplicationManagement.Material;
+using CCS_Number = Global_Classes.CCS_Number;
+using DERIVATIVE_PHYSICAL_UNITS = Global_Classes.DERIVATIVE_PHYSICAL_UNITS;
 
 namespace PresentationLayer.Presenter.Materials
 {
@@ -32,7 +34,7 @@ namespace PresentationLayer.Presenter.Materials
         /// ExternalValue from these fields again after a units change, so they must not be
         /// recreated per call.
         /// </summary>
-        private UnitNumber  testVal, phi, esoil, maxstress, density, c;
+        private CCS_Number  testVal, phi, esoil, maxstress, density, c;
         protected MaterialSoil m_mat;
         private MaterialSoil m_InitMat;
         #endregion
@@ -42,7 +44,7 @@ namespace PresentationLayer.Presenter.Materials
         public MaterialSoilPresenter(IMaterialSoilVCO inView, MaterialSoil inData,Resourcer resourcer)
         {
             // Units are created before the bindings are attached, so no handler can run against a
-            // null UnitNumber.
+            // null CCS_Number.
             InitUnits();
             m_view = inView;
             m_mat = inData;
@@ -196,12 +198,12 @@ namespace PresentationLayer.Presenter.Materials
 
         protected void InitUnits()
         {
-            testVal = new UnitNumber(DERIVATIVE_PHYSICAL_UNITS.FORCE);
-            maxstress = new UnitNumber(DERIVATIVE_PHYSICAL_UNITS.FORCE);
-            phi = new UnitNumber(DERIVATIVE_PHYSICAL_UNITS.ANGLE);
-            density = new UnitNumber(DERIVATIVE_PHYSICAL_UNITS.DENSITY);
-            c = new UnitNumber(DERIVATIVE_PHYSICAL_UNITS.FORCE);
-            esoil = new UnitNumber(DERIVATIVE_PHYSICAL_UNITS.FORCE);
+            testVal = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.UFORCE);
+            maxstress = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.UFORCE);
+            phi = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.UANGLE);
+            density = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.UDENSITY);
+            c = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.UFORCE);
+            esoil = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.UFORCE);
         }
 
         private void OnUnitsChanged(object anObj, EventArgs args)

@@ -8,6 +8,8 @@ using BuildingKernel.Database_Access;
 using BasicOperations;
 
 using BuildingStruct.Material;
+using CCS_Number = Global_Classes.CCS_Number;
+using DERIVATIVE_PHYSICAL_UNITS = Global_Classes.DERIVATIVE_PHYSICAL_UNITS;
 namespace PresentationLayer.Presenter.Materials
 {
 	/// <summary>
@@ -15,7 +17,7 @@ namespace PresentationLayer.Presenter.Materials
 	/// </summary>
 	public class MaterialSteelPresenter : MaterialPresenterBase, IMaterialSteelPresenter
     {
-        private UnitNumber G;
+        private CCS_Number G;
 		
 		public MaterialSteelPresenter(IMaterialVCO inView, MaterialSteel inData)
 			: base(inView, inData)
@@ -75,7 +77,7 @@ namespace PresentationLayer.Presenter.Materials
 			base.InitUnits();
 			// Created in InitUnits rather than the constructor, because the base constructor may
 			// need G before this class's constructor body runs.
-			G = new UnitNumber(DERIVATIVE_PHYSICAL_UNITS.compression);
+			G = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.UPRESSURE);
 		}
     }
 }

@@ -9,17 +9,16 @@ using Orchestrator;
 using PassiveView.Sections;
 using PassiveView.Workplane;
 using BuildingMath;
-using BuildingApp.V3D.Tools;
 using PassiveView;
 using BuildingShell;
 using BuildingShell.RunAnalysis.Analysis;
 using BuildingShell.RunAnalysis.ConcreteDesign.BaseElements;
-using BuildingShell.RunAnalysis.Design;
 using ConcreteDesigner;
-using ConcreteDesigner.List;
 using BuildingStruct;
 using BuildingStruct.Section;
 using ConcreteDesigner.BaseElements;
+using CCS_Number = Global_Classes.CCS_Number;
+using DERIVATIVE_PHYSICAL_UNITS = Global_Classes.DERIVATIVE_PHYSICAL_UNITS;
 
 namespace PresentationLayer.Presenter.Results
 {
@@ -194,9 +193,9 @@ namespace PresentationLayer.Presenter.Results
                 // Coordinates are converted from internal to the user's length unit and always
                 // rounded to 2 decimals here, unlike the table rows, which use the decimals
                 // configured for the unit.
-                double x = Math.Round(CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.LENGTH, p.X), decimals);
-                double y = Math.Round(CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.LENGTH, p.Y), decimals);
-                double z = Math.Round(CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.LENGTH, p.Z), decimals);
+                double x = Math.Round(CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.ULENGTH, p.X), decimals);
+                double y = Math.Round(CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.ULENGTH, p.Y), decimals);
+                double z = Math.Round(CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.ULENGTH, p.Z), decimals);
 
                 string str1 = "x = " + x + " , y = " + y + " , z = " + z;
                 string configstring = m_RM.GetResourceString("INFO_SELECT_END_POINT");
@@ -228,15 +227,15 @@ namespace PresentationLayer.Presenter.Results
                 Vector p3 = p2 - p1;
 
                 int decimals = 2;
-                double distance = Math.Round(CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.LENGTH, p3.Length()), decimals);
+                double distance = Math.Round(CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.ULENGTH, p3.Length()), decimals);
 
-                double sx = Math.Round(CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.LENGTH, p1.X), decimals);
-                double sy = Math.Round(CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.LENGTH, p1.Y), decimals);
-                double sz = Math.Round(CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.LENGTH, p1.Z), decimals);
+                double sx = Math.Round(CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.ULENGTH, p1.X), decimals);
+                double sy = Math.Round(CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.ULENGTH, p1.Y), decimals);
+                double sz = Math.Round(CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.ULENGTH, p1.Z), decimals);
 
-                double ex = Math.Round(CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.LENGTH, p2.X), decimals);
-                double ey = Math.Round(CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.LENGTH, p2.Y), decimals);
-                double ez = Math.Round(CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.LENGTH, p2.Z), decimals);
+                double ex = Math.Round(CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.ULENGTH, p2.X), decimals);
+                double ey = Math.Round(CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.ULENGTH, p2.Y), decimals);
+                double ez = Math.Round(CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.ULENGTH, p2.Z), decimals);
 
 
                 // Unlike the node handler, these format strings have no fallback, so they must
@@ -322,7 +321,7 @@ namespace PresentationLayer.Presenter.Results
             // Add.
             foreach (string id in m_elem_list)
             {
-                MessageBroadcaster.AddMessage(m_RM.GetResourceString("MSG_PROCESSING")+id, MESSAGE_TYPE.Notification);
+                MessageBroadcaster.AddMessage(m_RM.GetResourceString("MSG_PROCESSING")+id, MESSAGE_TYPE.INFORMATION);
                 // If the id does not resolve to a BaseElement, elem is null and is passed on as
                 // null.
                 elem = Info.GetConstructionItem(id) as BaseElement;
@@ -333,7 +332,7 @@ namespace PresentationLayer.Presenter.Results
 
             regenerateDataSet();
 
-            MessageBroadcaster.AddMessage(m_RM.GetResourceString("MSG_RUN_FINISHED"), MESSAGE_TYPE.Notification);
+            MessageBroadcaster.AddMessage(m_RM.GetResourceString("MSG_RUN_FINISHED"), MESSAGE_TYPE.INFORMATION);
 
         }
 
@@ -355,7 +354,7 @@ namespace PresentationLayer.Presenter.Results
             // the data set gets a unique id that counts up from 1 in build order. For example,
             // three rows for the first footing and two for the second give ids 1 to 5.
             int RESULT_ID = 0;
-            UnitNumber u_length = new UnitNumber(DERIVATIVE_PHYSICAL_UNITS.LENGTH);
+            CCS_Number u_length = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.ULENGTH);
             m_dataSet = new DataSetConcrete_BE_Results();
             DataSetConcrete_BE_Results.tbl_BE_TargetItemRow runrow;
 
@@ -731,8 +730,8 @@ namespace PresentationLayer.Presenter.Results
         /// </summary>
         DataSetConcrete_BE_Results.tbl_BE_ResultRow _addResRowDouble_Len(ref int res_id, double val, string description, string b_id)
         {
-            UnitNumber u_length = new UnitNumber(DERIVATIVE_PHYSICAL_UNITS.LENGTH);
-            int decimals = CCS_UNITS.U_Format(DERIVATIVE_PHYSICAL_UNITS.LENGTH);
+            CCS_Number u_length = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.ULENGTH);
+            int decimals = CCS_UNITS.U_Format(DERIVATIVE_PHYSICAL_UNITS.ULENGTH);
             u_length.InternalValue = val;
             double rounded = Math.Round(u_length.ExternalValue, decimals);
 
@@ -752,8 +751,8 @@ namespace PresentationLayer.Presenter.Results
         /// </summary>
         DataSetConcrete_BE_Results.tbl_BE_ResultRow _addResRowDouble_Surface(ref int res_id, double val, string description, string b_id)
         {
-            UnitNumber u_length = new UnitNumber(DERIVATIVE_PHYSICAL_UNITS.SURFACE);
-            int decimals = CCS_UNITS.U_Format(DERIVATIVE_PHYSICAL_UNITS.SURFACE);
+            CCS_Number u_length = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.USURFACE);
+            int decimals = CCS_UNITS.U_Format(DERIVATIVE_PHYSICAL_UNITS.USURFACE);
             u_length.InternalValue = val;
             double rounded = Math.Round(u_length.ExternalValue, decimals);
 
@@ -773,8 +772,8 @@ namespace PresentationLayer.Presenter.Results
         /// </summary>
         DataSetConcrete_BE_Results.tbl_BE_ResultRow _addResRowDouble_Volume(ref int res_id, double val, string description, string b_id)
         {
-            UnitNumber u_length = new UnitNumber(DERIVATIVE_PHYSICAL_UNITS.VOLUME);
-            int decimals = CCS_UNITS.U_Format(DERIVATIVE_PHYSICAL_UNITS.VOLUME);
+            CCS_Number u_length = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.UVOLUME);
+            int decimals = CCS_UNITS.U_Format(DERIVATIVE_PHYSICAL_UNITS.UVOLUME);
             u_length.InternalValue = val;
             double rounded = Math.Round(u_length.ExternalValue, decimals);
 
@@ -790,8 +789,8 @@ namespace PresentationLayer.Presenter.Results
 
         DataSetConcrete_BE_Results.tbl_BE_ResultRow _addResRowDouble_Angle(ref int res_id, double val, string description, string b_id)
         {
-            UnitNumber u_angle = new UnitNumber(DERIVATIVE_PHYSICAL_UNITS.ANGLE);
-            int decimals = CCS_UNITS.U_Format(DERIVATIVE_PHYSICAL_UNITS.ANGLE);
+            CCS_Number u_angle = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.UANGLE);
+            int decimals = CCS_UNITS.U_Format(DERIVATIVE_PHYSICAL_UNITS.UANGLE);
             u_angle.InternalValue = val;
             double rounded = Math.Round(u_angle.ExternalValue, decimals);
 

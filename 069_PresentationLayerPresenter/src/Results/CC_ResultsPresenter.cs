@@ -5,9 +5,7 @@ using System.Windows.Forms;
 using BasicOperations;
 using BuildingMath;
 using BuildingKernel;
-using BuildingEvents;
 using BuildingApp;
-using BuildingCrossSection;
 using BuildingStruct;
 using BuildingGrid;
 
@@ -23,7 +21,6 @@ using BuildingShell.RunAnalysis;
 using BuildingShell.RunAnalysis.Analysis;
 using BuildingShell;
 using SupervisingController.Results;
-using BuildingShell.RunAnalysis.CrossSectionDesign;
 using BuildingShell.RunAnalysis.ConcreteDesign.CC;
 
 using ConcreteDesigner;
@@ -31,9 +28,8 @@ using ConcreteDesigner.ConcreteColumn;
 
 
 using Orchestrator;
-using OrchestratorGlue;
-using Orchestrator.Results;
-using OrchestratorGlue.Results;
+using CCS_Number = Global_Classes.CCS_Number;
+using DERIVATIVE_PHYSICAL_UNITS = Global_Classes.DERIVATIVE_PHYSICAL_UNITS;
 
 namespace PresentationLayer.Presenter.Results
 {
@@ -196,9 +192,9 @@ namespace PresentationLayer.Presenter.Results
 
             if (point != null)
             {
-                double xx = Math.Round(CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.LENGTH, point.X), Pdecimals);
-                double yy = Math.Round(CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.LENGTH, point.Y), Pdecimals);
-                double zz = Math.Round(CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.LENGTH, point.Z), Pdecimals);
+                double xx = Math.Round(CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.ULENGTH, point.X), Pdecimals);
+                double yy = Math.Round(CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.ULENGTH, point.Y), Pdecimals);
+                double zz = Math.Round(CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.ULENGTH, point.Z), Pdecimals);
 
                 string Pstring = "x = " + xx + " , y = " + yy + " , z = " + zz;
                 s = this.m_RM.GetResourceString("INFO_SELECT_END_POINT");
@@ -230,14 +226,14 @@ namespace PresentationLayer.Presenter.Results
             {
                 Vector Pdistance = end - start;
                 int decimals = 2;
-                double Plen = Math.Round(CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.LENGTH, Pdistance.Length()), decimals);
+                double Plen = Math.Round(CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.ULENGTH, Pdistance.Length()), decimals);
 
-                double Sxx = Math.Round(CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.LENGTH, start.X), decimals);
-                double Syy = Math.Round(CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.LENGTH, start.Y), decimals);
-                double Szz = Math.Round(CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.LENGTH, start.Z), decimals);
-                double Exx = Math.Round(CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.LENGTH, end.X), decimals);
-                double Eyy = Math.Round(CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.LENGTH, end.Y), decimals);
-                double Ezz = Math.Round(CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.LENGTH, end.Z), decimals);
+                double Sxx = Math.Round(CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.ULENGTH, start.X), decimals);
+                double Syy = Math.Round(CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.ULENGTH, start.Y), decimals);
+                double Szz = Math.Round(CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.ULENGTH, start.Z), decimals);
+                double Exx = Math.Round(CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.ULENGTH, end.X), decimals);
+                double Eyy = Math.Round(CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.ULENGTH, end.Y), decimals);
+                double Ezz = Math.Round(CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.ULENGTH, end.Z), decimals);
 
                 string Sstring = this.m_RM.GetResourceString("INFO_START_POINT");
                 string Estring = this.m_RM.GetResourceString("INFO_END_POINT");
@@ -348,7 +344,7 @@ namespace PresentationLayer.Presenter.Results
             CC_Res_Facade ccres;
             foreach (string s in m_elem_list) {
 
-                MessageBroadcaster.AddMessage(m_RM.GetResourceString("MSG_PROCESSING") + s, MESSAGE_TYPE.INFO);
+                MessageBroadcaster.AddMessage(m_RM.GetResourceString("MSG_PROCESSING") + s, MESSAGE_TYPE.INFORMATION);
 
                 cc = Info.GetConstructionItem(s) as ConcreteColumn;
 
@@ -363,7 +359,7 @@ namespace PresentationLayer.Presenter.Results
             // reads both dictionaries for each name.
             regenerateDataSet();
 
-            MessageBroadcaster.AddMessage(m_RM.GetResourceString("MSG_RUN_FINISHED"), MESSAGE_TYPE.INFO);
+            MessageBroadcaster.AddMessage(m_RM.GetResourceString("MSG_RUN_FINISHED"), MESSAGE_TYPE.INFORMATION);
         }
 
         public void OnUnitsChanged( Object anObj, EventArgs args)
@@ -400,7 +396,7 @@ namespace PresentationLayer.Presenter.Results
             int block_id = 0;
             int res_id = 0;
 
-            UnitNumber uShear = new UnitNumber(DERIVATIVE_PHYSICAL_UNITS.FORCE);
+            CCS_Number uShear = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.UFORCE);
 
 
             m_dataSet = new DataSetConcrete_CC_Results();
@@ -845,8 +841,8 @@ namespace PresentationLayer.Presenter.Results
         /// </summary>
         private DataSetConcrete_CC_Results.tbl_CC_ResultRow _addResRowDouble_Len(ref int res_id, double val, string description, string b_id)
         {
-            UnitNumber uu = new UnitNumber(DERIVATIVE_PHYSICAL_UNITS.LENGTH);
-            int decimals = CCS_UNITS.U_Format(DERIVATIVE_PHYSICAL_UNITS.LENGTH);
+            CCS_Number uu = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.ULENGTH);
+            int decimals = CCS_UNITS.U_Format(DERIVATIVE_PHYSICAL_UNITS.ULENGTH);
             uu.InternalValue = val;
             double tVal = Math.Round(uu.ExternalValue, decimals);
 
@@ -861,8 +857,8 @@ namespace PresentationLayer.Presenter.Results
         }
         private DataSetConcrete_CC_Results.tbl_CC_ResultRow _addResRowDouble_Surface(ref int res_id, double val, string description, string b_id)
         {
-            UnitNumber uu = new UnitNumber(DERIVATIVE_PHYSICAL_UNITS.SURFACE);
-            int decimals = CCS_UNITS.U_Format(DERIVATIVE_PHYSICAL_UNITS.SURFACE);
+            CCS_Number uu = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.USURFACE);
+            int decimals = CCS_UNITS.U_Format(DERIVATIVE_PHYSICAL_UNITS.USURFACE);
             uu.InternalValue = val;
             double tVal = Math.Round(uu.ExternalValue, decimals);
 
@@ -876,8 +872,8 @@ namespace PresentationLayer.Presenter.Results
         }
         private DataSetConcrete_CC_Results.tbl_CC_ResultRow _addResRowDouble_Angle(ref int res_id, double val, string description, string b_id)
         {
-            UnitNumber uu = new UnitNumber(DERIVATIVE_PHYSICAL_UNITS.ANGLE);
-            int decimals = CCS_UNITS.U_Format(DERIVATIVE_PHYSICAL_UNITS.ANGLE);
+            CCS_Number uu = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.UANGLE);
+            int decimals = CCS_UNITS.U_Format(DERIVATIVE_PHYSICAL_UNITS.UANGLE);
             uu.InternalValue = val;
             double tVal = Math.Round(uu.ExternalValue, decimals);
 

@@ -35,6 +35,8 @@ using SupervisingController.Results;
 using EC4CompositeProc;
 using PassiveView;
 using PassiveView.Results;
+using DERIVATIVE_PHYSICAL_UNITS = Global_Classes.DERIVATIVE_PHYSICAL_UNITS;
+using UnitStringHelper = Global_Classes.UnitStringHelper;
 
 namespace PresentationLayer.Presenter.Results
 {
@@ -398,7 +400,7 @@ namespace PresentationLayer.Presenter.Results
             ModelComponent pCItem = informer.GetConstructionItem(str);
             // The description column holds the element's level, converted from internal to user
             // geometry units.
-            return CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.GEOMETRY,informer.GetLevelOf(pCItem));
+            return CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.ULENGTH,informer.GetLevelOf(pCItem));
         }
 
         private void InitUnits()
@@ -968,8 +970,8 @@ namespace PresentationLayer.Presenter.Results
                 // as passing and do not affect allOk.
                 b = true;
                 // Forces are converted from internal to user units before display.
-                dataTable.Rows.Add(new Object[] { strMD_member_check_N, CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.FORCE, res.N), b });
-                dataTable.Rows.Add(new Object[] { strMD_member_check_Q, CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.FORCE, res.Q), b });
+                dataTable.Rows.Add(new Object[] { strMD_member_check_N, CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.UFORCE, res.N), b });
+                dataTable.Rows.Add(new Object[] { strMD_member_check_Q, CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.UFORCE, res.Q), b });
                 dataTable.Rows.Add(new Object[] { strMD_Combination, res.Combination.Name, b });
             }
 
@@ -1025,13 +1027,13 @@ namespace PresentationLayer.Presenter.Results
             dataTable.Rows.Add(new Object[] { strMD_member_check_ltb_bending_tension, res.Ltb_check_bending_tension, b });
 
             b = true;
-            dataTable.Rows.Add(new Object[] { strMD_member_check_Nsd, CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.FORCE, res.Nsd), b });
-            dataTable.Rows.Add(new Object[] { strMD_member_check_Vysd, CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.FORCE, res.Vysd), b });
-            dataTable.Rows.Add(new Object[] { strMD_member_check_Vzsd, CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.FORCE, res.Vzsd), b });
+            dataTable.Rows.Add(new Object[] { strMD_member_check_Nsd, CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.UFORCE, res.Nsd), b });
+            dataTable.Rows.Add(new Object[] { strMD_member_check_Vysd, CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.UFORCE, res.Vysd), b });
+            dataTable.Rows.Add(new Object[] { strMD_member_check_Vzsd, CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.UFORCE, res.Vzsd), b });
             // Moments use the moment unit conversion, not the force conversion used for the rows
             // above.
-            dataTable.Rows.Add(new Object[] { strMD_member_check_Mysd, CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.MOMENT, res.Mysd), b });
-            dataTable.Rows.Add(new Object[] { strMD_member_check_Mzsd, CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.MOMENT, res.Mzsd), b });
+            dataTable.Rows.Add(new Object[] { strMD_member_check_Mysd, CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.UMOMENT, res.Mysd), b });
+            dataTable.Rows.Add(new Object[] { strMD_member_check_Mzsd, CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.UMOMENT, res.Mzsd), b });
             dataTable.Rows.Add(new Object[] { strMD_Combination, res.Combination.DisplayName, b });
 
             return allOk;
@@ -1451,14 +1453,14 @@ namespace PresentationLayer.Presenter.Results
             // table would make Hashtable.Add throw.
             foreach (ShearWall wall in m_construction.ActiveBuilding.ShearWalls.GetChildren())
             {
-                MessageBroadcaster.AddMessage(m_RM.GetResourceString("MSG_PROCESSING") + wall.Name, MESSAGE_TYPE.PROCESS);
+                MessageBroadcaster.AddMessage(m_RM.GetResourceString("MSG_PROCESSING") + wall.Name, MESSAGE_TYPE.LIGHT);
                 ShearWallDesignRes_Facade fac = new ShearWallDesignRes_Facade(wall, swh);
                 hash_SWD_Facades.Add(wall.Name, fac);
             }
 
             foreach (StripFoundation strip in m_construction.ActiveBuilding.StripFoundations.GetChildren())
             {
-                MessageBroadcaster.AddMessage(m_RM.GetResourceString("MSG_PROCESSING") + strip.Name, MESSAGE_TYPE.PROCESS);
+                MessageBroadcaster.AddMessage(m_RM.GetResourceString("MSG_PROCESSING") + strip.Name, MESSAGE_TYPE.LIGHT);
                 StripDesignRes_Facade fac = new StripDesignRes_Facade(strip, sfh);
                 hash_SFD_Facades.Add(strip.Name, fac);
             }
@@ -1470,7 +1472,7 @@ namespace PresentationLayer.Presenter.Results
                 if (column is ConcreteColumn)
                 {
                     ConcreteColumn cc = column as ConcreteColumn;
-                    MessageBroadcaster.AddMessage(m_RM.GetResourceString("MSG_PROCESSING") + column.Name, MESSAGE_TYPE.PROCESS);
+                    MessageBroadcaster.AddMessage(m_RM.GetResourceString("MSG_PROCESSING") + column.Name, MESSAGE_TYPE.LIGHT);
                     CC_Res_Facade fac = new CC_Res_Facade(cc, cch);
                     hash_CCD_Facades.Add(cc.Name, fac);
                 }
@@ -1478,7 +1480,7 @@ namespace PresentationLayer.Presenter.Results
 
             foreach (BaseElement elem in m_construction.ActiveBuilding.BaseElements.GetChildren())
             {
-                MessageBroadcaster.AddMessage(m_RM.GetResourceString("MSG_PROCESSING") + elem.Name, MESSAGE_TYPE.PROCESS);
+                MessageBroadcaster.AddMessage(m_RM.GetResourceString("MSG_PROCESSING") + elem.Name, MESSAGE_TYPE.LIGHT);
                 BaseElementsDesignRes_Facade fac = new BaseElementsDesignRes_Facade(elem, bedh);
                 hash_BED_Facades.Add(elem.Name, fac);
             }
@@ -1487,7 +1489,7 @@ namespace PresentationLayer.Presenter.Results
             {
                 if (slab is CompositeSlab)
                 {
-                    MessageBroadcaster.AddMessage(m_RM.GetResourceString("MSG_PROCESSING") + slab.Name, MESSAGE_TYPE.PROCESS);
+                    MessageBroadcaster.AddMessage(m_RM.GetResourceString("MSG_PROCESSING") + slab.Name, MESSAGE_TYPE.LIGHT);
                     CompositeSlabResFacade fac = new CompositeSlabResFacade(slab as CompositeSlab, comb_slabhandler);
                     hashCompositeFacades.Add(slab.Name, fac);
                 }
@@ -1497,7 +1499,7 @@ namespace PresentationLayer.Presenter.Results
             {
                 if (column is SteelColumn)
                 {
-                    MessageBroadcaster.AddMessage(m_RM.GetResourceString("MSG_PROCESSING") + column.Name, MESSAGE_TYPE.PROCESS);
+                    MessageBroadcaster.AddMessage(m_RM.GetResourceString("MSG_PROCESSING") + column.Name, MESSAGE_TYPE.LIGHT);
                     InstantMDResFacade fac = new InstantMDResFacade(column, mdmodel, ifac);
                     hash_LINKED_MD_Facades.Add(column.Name, fac);
                 }
@@ -1505,7 +1507,7 @@ namespace PresentationLayer.Presenter.Results
 
             foreach (Bracing bracing in m_construction.ActiveBuilding.Bracings.GetChildren())
             {
-                MessageBroadcaster.AddMessage(m_RM.GetResourceString("MSG_PROCESSING") + bracing.Name, MESSAGE_TYPE.PROCESS);
+                MessageBroadcaster.AddMessage(m_RM.GetResourceString("MSG_PROCESSING") + bracing.Name, MESSAGE_TYPE.LIGHT);
                 InstantMDResFacade fac = new InstantMDResFacade(bracing, mdmodel, ifac);
                 hash_LINKED_MD_Facades.Add(bracing.Name, fac);
             }
@@ -1516,7 +1518,7 @@ namespace PresentationLayer.Presenter.Results
             {
                 if (beam is SteelBeam && beam.BeamType == BEAM_TYPE.PRIMARY)
                 {
-                    MessageBroadcaster.AddMessage(m_RM.GetResourceString("MSG_PROCESSING") + beam.Name, MESSAGE_TYPE.PROCESS);
+                    MessageBroadcaster.AddMessage(m_RM.GetResourceString("MSG_PROCESSING") + beam.Name, MESSAGE_TYPE.LIGHT);
                     InstantMDResFacade fac = new InstantMDResFacade(beam, mdmodel, ifac);
                     hash_LINKED_MD_Facades.Add(beam.Name, fac);
                 }
@@ -1526,7 +1528,7 @@ namespace PresentationLayer.Presenter.Results
             {
                 if (beam is SteelBeam && beam.BeamType == BEAM_TYPE.SECONDARY)
                 {
-                    MessageBroadcaster.AddMessage(m_RM.GetResourceString("MSG_PROCESSING") + beam.Name, MESSAGE_TYPE.PROCESS);
+                    MessageBroadcaster.AddMessage(m_RM.GetResourceString("MSG_PROCESSING") + beam.Name, MESSAGE_TYPE.LIGHT);
                     StandAloneMDResFacade fac = new StandAloneMDResFacade(beam, smdh);
                     hash_STD_MD_Facades.Add(beam.Name, fac);
                 }
@@ -1536,7 +1538,7 @@ namespace PresentationLayer.Presenter.Results
             {
                 if (beam is CompositeBeam)
                 {
-                    MessageBroadcaster.AddMessage(m_RM.GetResourceString("MSG_PROCESSING") + beam.Name, MESSAGE_TYPE.PROCESS);
+                    MessageBroadcaster.AddMessage(m_RM.GetResourceString("MSG_PROCESSING") + beam.Name, MESSAGE_TYPE.LIGHT);
 
                     CompositeBeamManager manager = new CompositeBeamManager(m_construction, beam as CompositeBeam);
 
@@ -1570,7 +1572,7 @@ namespace PresentationLayer.Presenter.Results
                     }
                 }
             }
-            MessageBroadcaster.AddMessage(m_RM.GetResourceString("MSG_RUN_FINISHED"),MESSAGE_TYPE.PROCESS);
+            MessageBroadcaster.AddMessage(m_RM.GetResourceString("MSG_RUN_FINISHED"),MESSAGE_TYPE.LIGHT);
         }
 
         /// <summary>

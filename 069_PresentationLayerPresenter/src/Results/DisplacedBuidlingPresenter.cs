@@ -9,8 +9,6 @@ using SupervisingController.Results;
 using System.Collections.Generic;
 using BuildingKernel;
 using Orchestrator;
-using BuildingKernel.Database;
-using BuildingSection;
 
 namespace PresentationLayer.Presenter.Results
 {
@@ -93,20 +91,20 @@ namespace PresentationLayer.Presenter.Results
 			elsLoadingTypes.Add(m_RM.GetResourceString("IDS_LoadingCases"));
 			elsLoadingTypes.Add(m_RM.GetResourceString("IDS_CominationsSLS"));
 			elsLoadingTypes.Add(m_RM.GetResourceString("IDS_CominationsULS"));
-			int n_els = m_anal.GetLoadList(RESLOAD_TYPE.LOAD_COMP_ULA).Count;
+			int n_els = m_anal.GetLoadList(RESLOAD_TYPE.CombinationULA).Count;
 			if (n_els > 0)
 				elsLoadingTypes.Add(m_RM.GetResourceString("IDS_CominationsULA"));
 			// The lookup key is the localized text, so two resources with the same text would make
 			// Add throw.
-			this.hash_loadTypes.Add(elsLoadingTypes[0], RESLOAD_TYPE.LOAD_CASE);
-			this.hash_loadTypes.Add(elsLoadingTypes[1], RESLOAD_TYPE.LOAD_COMP_SLS);
-			this.hash_loadTypes.Add(elsLoadingTypes[2], RESLOAD_TYPE.LOAD_COMP_ULS);
+			this.hash_loadTypes.Add(elsLoadingTypes[0], RESLOAD_TYPE.LoadingCase);
+			this.hash_loadTypes.Add(elsLoadingTypes[1], RESLOAD_TYPE.CombinationSLS);
+			this.hash_loadTypes.Add(elsLoadingTypes[2], RESLOAD_TYPE.CombinationULS);
 			if (n_els > 0)
-				this.hash_loadTypes.Add(elsLoadingTypes[3], RESLOAD_TYPE.LOAD_COMP_ULA);
+				this.hash_loadTypes.Add(elsLoadingTypes[3], RESLOAD_TYPE.CombinationULA);
 			m_view.LoadTypeList = elsLoadingTypes;
 			// Starts on load cases, and loads that list at once.
 			m_view.ActiveLoadType = elsLoadingTypes[0];
-			this.InitLoadList(RESLOAD_TYPE.LOAD_CASE);
+			this.InitLoadList(RESLOAD_TYPE.LoadingCase);
 		}
 		#region IDispbuildingPresenter Members
 

@@ -6,20 +6,16 @@ using PassiveView;
 using BasicEnums;
 using BasicOperations;
 using BuildingMath;
-using BasicMemberDesign;
-using GenericSteelMemberDesign;
 using BuildingGeometry;
 using BuildingBasicStructuralElements;
 using BuildingApp;
 using BuildingStruct;
 using AnalysisManagement;
 using BuildingStaticAnalysis;
-using BuildingStruct.Relationships;
-using BuildingStructAnal.Manager;
 using AnalysisManagementKernel;
-using BuildingStat;
 using PassiveView.Results;
 using PresentationLayer;
+using DERIVATIVE_PHYSICAL_UNITS = Global_Classes.DERIVATIVE_PHYSICAL_UNITS;
 
 namespace PresentationLayer.Presenter.Results
 {
@@ -106,7 +102,7 @@ namespace PresentationLayer.Presenter.Results
             double acumPY = 0.0;
             double acumPZ = 0.0;
             double acumPRZ = 0.0;
-            int Decimals_Time = CCS_UNITS.U_Format(DERIVATIVE_PHYSICAL_UNITS.TIME);
+            int Decimals_Time = CCS_UNITS.U_Format(DERIVATIVE_PHYSICAL_UNITS.UTIME);
             int Decimals_Percent = BuildingMath.Geometry._Decimals_Percentage_Tolerance;
             DataSetEigen.tblEigenRow row;
             foreach (Instant_EigenResult res in m_anal.GetEigenRes())
@@ -116,7 +112,7 @@ namespace PresentationLayer.Presenter.Results
                 row.Mode = res.Eigen_mode.ToString();
                 // The period is converted to display time units and rounded to that unit's decimal
                 // count.
-                row.T = Math.Round(CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.TIME, res.T), Decimals_Time);
+                row.T = Math.Round(CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.UTIME, res.T), Decimals_Time);
                 // Rounding to the given decimals comes before the scaling to percent. Example:
                 // with 2 decimals, 0.4567 becomes 0.46 and shows as 46.
                 row.Mx = 100 * Math.Round(res.PercentageX, Decimals_Percent);

@@ -7,17 +7,18 @@ using System.Data;
 using BasicOperations;
 using PassiveView;
 using PassiveView.Controls;
-using PassiveView.Controls.ResDataSet;
+using static PassiveView.Controls.ResDataSet;
 using AnalysisManagement;
 using AnalysisManagementKernel;
 using BuildingKernel;
 using BuildingMath;
 using BuildingShell.Selection;
-using BuildingStaticAnalysis.StaticAnalysis.ResReader;
-using BuildingStaticAnalysis.StaticAnalysis;
+using BuildingStaticAnalysis.Static_Analysis;
+using Point2D = BasicOperations.Point2D;
 using BuildingApp;
 using BuildingApp.BuildingStruct;
 using BuildingStruct;
+using DERIVATIVE_PHYSICAL_UNITS = Global_Classes.DERIVATIVE_PHYSICAL_UNITS;
 
 namespace PresentationLayer.Presenter.Results
 {
@@ -141,7 +142,7 @@ namespace PresentationLayer.Presenter.Results
             if (!m_provider.Results_are_current)
             {
                 MessageBroadcaster.AddMessage(m_RM.GetResourceString("MSG_NORES"),
-                    MESSAGE_TYPE.MT_WARNING);
+                    MESSAGE_TYPE.WARNING);
             }
 
             if (m_model != null && m_model is ModelComponent)
@@ -212,7 +213,7 @@ namespace PresentationLayer.Presenter.Results
             {
                 double value = (double) level;
               
-                levelStr = CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.DPU_LEN, value).ToString();
+                levelStr = CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.ULENGTH, value).ToString();
                 // The key is the displayed level text. Two levels that format to the same text
                 // would make Add throw.
                 E2I_Level.Add(levelStr, value);
@@ -385,7 +386,7 @@ namespace PresentationLayer.Presenter.Results
                 {
                     string leveloldKey = row.name;
                     double level = E2I_Level[leveloldKey];
-                    string newkey = CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.DPU_LEN,level).ToString();
+                    string newkey = CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.ULENGTH,level).ToString();
                     row.name = newkey;
                     E2I_Level.Remove(leveloldKey);
                     E2I_Level.Add(newkey, level);
@@ -420,17 +421,17 @@ namespace PresentationLayer.Presenter.Results
             // The accidental combination entry is offered only when the provider has at least one
             // accidental load description. That is why index 3 is used only under the same
             // condition.
-            int k = m_provider.GetLoadDescriptionList(RESLOAD_TYPE.RESLOAD_ACCIDENTAL).Count;
+            int k = m_provider.GetLoadDescriptionList(RESLOAD_TYPE.CombinationULA).Count;
             if (k > 0)
             {
                 result_name_list.Add(m_RM.GetResourceString("IDS_CominationsULA"));
             }
 
-            hash_loadTypes.Add(result_name_list[0], RESLOAD_TYPE.RESLOAD_LOADINGCASE);
-            hash_loadTypes.Add(result_name_list[1], RESLOAD_TYPE.RESLOAD_SLS);
-            hash_loadTypes.Add(result_name_list[2], RESLOAD_TYPE.RESLOAD_ULS);
+            hash_loadTypes.Add(result_name_list[0], RESLOAD_TYPE.LoadingCase);
+            hash_loadTypes.Add(result_name_list[1], RESLOAD_TYPE.CombinationSLS);
+            hash_loadTypes.Add(result_name_list[2], RESLOAD_TYPE.CombinationULS);
             if(k > 0)
-            hash_loadTypes.Add(result_name_list[3], RESLOAD_TYPE.RESLOAD_ACCIDENTAL);
+            hash_loadTypes.Add(result_name_list[3], RESLOAD_TYPE.CombinationULA);
               
             
             /*Show load types list in the view*/
@@ -438,7 +439,7 @@ namespace PresentationLayer.Presenter.Results
             /*By default active load type is the first one*/
             m_view.ActiveLoadType = result_name_list[0];
             /*Show load list depending on the active*/
-            InitLoadList(RESLOAD_TYPE.RESLOAD_LOADINGCASE);
+            InitLoadList(RESLOAD_TYPE.LoadingCase);
             
             /* RESULT TYPE LIST */
             IList<string> result_tipe_list = new List<string>();
@@ -512,12 +513,12 @@ namespace PresentationLayer.Presenter.Results
                     list.Add(m_RM.GetResourceString("IDS_Ry"));
                     list.Add(m_RM.GetResourceString("IDS_Rz"));
                     //Hash
-                    hash_res.Add(list[0], RESULT_TYPE.RESULT_TYPE_DX);
-                    hash_res.Add(list[1], RESULT_TYPE.RESULT_TYPE_DY);
-                    hash_res.Add(list[2], RESULT_TYPE.RESULT_TYPE_DZ);
-                    hash_res.Add(list[3], RESULT_TYPE.RESULT_TYPE_RX);
-                    hash_res.Add(list[4], RESULT_TYPE.RESULT_TYPE_RY);
-                    hash_res.Add(list[5], RESULT_TYPE.RESULT_TYPE_RZ);
+                    hash_res.Add(list[0], RESULT_TYPE.Dx);
+                    hash_res.Add(list[1], RESULT_TYPE.Dy);
+                    hash_res.Add(list[2], RESULT_TYPE.Dz);
+                    hash_res.Add(list[3], RESULT_TYPE.Rx);
+                    hash_res.Add(list[4], RESULT_TYPE.Ry);
+                    hash_res.Add(list[5], RESULT_TYPE.Rz);
                     break;
 
                 case ResultsType.REACTION:
@@ -529,12 +530,12 @@ namespace PresentationLayer.Presenter.Results
                     list.Add(m_RM.GetResourceString("IDS_RMy"));
                     list.Add(m_RM.GetResourceString("IDS_RMz"));
                     //Hash
-                    hash_res.Add(list[0], RESULT_TYPE.RESULT_TYPE_REACTION_FX);
-                    hash_res.Add(list[1], RESULT_TYPE.RESULT_TYPE_REACTION_FY);
-                    hash_res.Add(list[2], RESULT_TYPE.RESULT_TYPE_REACTION_FZ);
-                    hash_res.Add(list[3], RESULT_TYPE.RESULT_TYPE_REACTION_MX);
-                    hash_res.Add(list[4], RESULT_TYPE.RESULT_TYPE_REACTION_MY);
-                    hash_res.Add(list[5], RESULT_TYPE.RESULT_TYPE_REACTION_MZ);
+                    hash_res.Add(list[0], RESULT_TYPE.RFx);
+                    hash_res.Add(list[1], RESULT_TYPE.RFy);
+                    hash_res.Add(list[2], RESULT_TYPE.RFz);
+                    hash_res.Add(list[3], RESULT_TYPE.RMx);
+                    hash_res.Add(list[4], RESULT_TYPE.RMy);
+                    hash_res.Add(list[5], RESULT_TYPE.RMz);
                     break;
 
                 case ResultsType.FORCE:
@@ -546,12 +547,12 @@ namespace PresentationLayer.Presenter.Results
                     list.Add(m_RM.GetResourceString("IDS_My"));
                     list.Add(m_RM.GetResourceString("IDS_Mz"));
                     //Hash
-                    hash_res.Add(list[0], RESULT_TYPE.RESULT_TYPE_FX);
-                    hash_res.Add(list[1], RESULT_TYPE.RESULT_TYPE_FY);
-                    hash_res.Add(list[2], RESULT_TYPE.RESULT_TYPE_FZ);
-                    hash_res.Add(list[3], RESULT_TYPE.RESULT_TYPE_MX);
-                    hash_res.Add(list[4], RESULT_TYPE.RESULT_TYPE_MY);
-                    hash_res.Add(list[5], RESULT_TYPE.RESULT_TYPE_MZ);
+                    hash_res.Add(list[0], RESULT_TYPE.Fx);
+                    hash_res.Add(list[1], RESULT_TYPE.Fy);
+                    hash_res.Add(list[2], RESULT_TYPE.Fz);
+                    hash_res.Add(list[3], RESULT_TYPE.Mx);
+                    hash_res.Add(list[4], RESULT_TYPE.My);
+                    hash_res.Add(list[5], RESULT_TYPE.Mz);
                     break;
 
    
@@ -599,7 +600,7 @@ namespace PresentationLayer.Presenter.Results
                 CreateUnitResults(ref ar_nodes, ref ar_supports, ref ar_res);
 
                 m_ctrl.DoBeforeDrawing(str, ar_nodes, ar_supports, node_str, supp_str);
-		        m_ctrl.Draw(ar_res, Color.Blue, ResTypeToStr(m_res),PLOT_TYPE.FUNCTION_CONTINUOUS);
+		        m_ctrl.Draw(ar_res, Color.Blue, ResTypeToStr(m_res),PLOT_TYPE.NORMAL);
                 m_ctrl.DoAfterDrawing();
                 
                 SetResultsTable(ar_res);
@@ -616,23 +617,23 @@ namespace PresentationLayer.Presenter.Results
             //Coord
             for (int i = 0; i < ar_nodes.Length; i++)
             {
-                ar_nodes[i] = CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.DPU_LEN, ar_result_nodes[i]);
+                ar_nodes[i] = CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.ULENGTH, ar_result_nodes[i]);
             }
 
             if (ar_supports != null)
             {
                 for (int i = 0; i < ar_supports.Length; i++)
                 {
-                    ar_supports[i] = CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.DPU_LEN, ar_result_supports[i]);
+                    ar_supports[i] = CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.ULENGTH, ar_result_supports[i]);
                 }
             }
 
-            DERIVATIVE_PHYSICAL_UNITS unit = DERIVATIVE_PHYSICAL_UNITS.DPU_NONE;
+            DERIVATIVE_PHYSICAL_UNITS unit = DERIVATIVE_PHYSICAL_UNITS.UNDEFINED;
 
             unit = getResUnit();
             for (int i = 0; i < ar_res.Length; i++)
             {
-                ar_res[i].X = (float)CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.DPU_LEN, ar_results[i].X);
+                ar_res[i].X = (float)CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.ULENGTH, ar_results[i].X);
                 ar_res[i].Y = (float)CCS_UNITS.U_I2E(unit, ar_results[i].Y);
             }
         }
@@ -644,30 +645,30 @@ namespace PresentationLayer.Presenter.Results
         {
             switch (m_res)
             {
-                case RESULT_TYPE.RESULT_TYPE_DX:
-                case RESULT_TYPE.RESULT_TYPE_DY:
-                case RESULT_TYPE.RESULT_TYPE_DZ:
-                    return DERIVATIVE_PHYSICAL_UNITS.DPU_LEN;
-                case RESULT_TYPE.RESULT_TYPE_RX:
-                case RESULT_TYPE.RESULT_TYPE_RY:
-                case RESULT_TYPE.RESULT_TYPE_RZ:
-                    return DERIVATIVE_PHYSICAL_UNITS.DPU_ANG;
-                case RESULT_TYPE.RESULT_TYPE_REACTION_FX:
-                case RESULT_TYPE.RESULT_TYPE_REACTION_FY:
-                case RESULT_TYPE.RESULT_TYPE_REACTION_FZ:
-                case RESULT_TYPE.RESULT_TYPE_FX:
-                case RESULT_TYPE.RESULT_TYPE_FY:
-                case RESULT_TYPE.RESULT_TYPE_FZ:
-                    return DERIVATIVE_PHYSICAL_UNITS.DPU_FOR;
-                case RESULT_TYPE.RESULT_TYPE_REACTION_MX:
-                case RESULT_TYPE.RESULT_TYPE_REACTION_MY:
-                case RESULT_TYPE.RESULT_TYPE_REACTION_MZ:
-                case RESULT_TYPE.RESULT_TYPE_MX:
-                case RESULT_TYPE.RESULT_TYPE_MY:
-                case RESULT_TYPE.RESULT_TYPE_MZ:
-                    return DERIVATIVE_PHYSICAL_UNITS.DPU_ENE;
+                case RESULT_TYPE.Dx:
+                case RESULT_TYPE.Dy:
+                case RESULT_TYPE.Dz:
+                    return DERIVATIVE_PHYSICAL_UNITS.ULENGTH;
+                case RESULT_TYPE.Rx:
+                case RESULT_TYPE.Ry:
+                case RESULT_TYPE.Rz:
+                    return DERIVATIVE_PHYSICAL_UNITS.UANGLE;
+                case RESULT_TYPE.RFx:
+                case RESULT_TYPE.RFy:
+                case RESULT_TYPE.RFz:
+                case RESULT_TYPE.Fx:
+                case RESULT_TYPE.Fy:
+                case RESULT_TYPE.Fz:
+                    return DERIVATIVE_PHYSICAL_UNITS.UFORCE;
+                case RESULT_TYPE.RMx:
+                case RESULT_TYPE.RMy:
+                case RESULT_TYPE.RMz:
+                case RESULT_TYPE.Mx:
+                case RESULT_TYPE.My:
+                case RESULT_TYPE.Mz:
+                    return DERIVATIVE_PHYSICAL_UNITS.UMOMENT;
                 default:
-                    return DERIVATIVE_PHYSICAL_UNITS.DPU_NONE;
+                    return DERIVATIVE_PHYSICAL_UNITS.UNDEFINED;
             }
         }
 
@@ -681,7 +682,7 @@ namespace PresentationLayer.Presenter.Results
         {
             if (!m_provider.Results_are_current)
             {
-                MessageBroadcaster.AddMessage(m_RM.GetResourceString("MSG_NORES"), MESSAGE_TYPE.MT_WARNING);
+                MessageBroadcaster.AddMessage(m_RM.GetResourceString("MSG_NORES"), MESSAGE_TYPE.WARNING);
             }
             else
             {  
@@ -711,17 +712,17 @@ namespace PresentationLayer.Presenter.Results
                             }
                             else
                             {
-                                MessageBroadcaster.AddMessage(m_RM.GetResourceString("MSG_NOSUCHRES_FOR_ELEMENT") + m_beam, MESSAGE_TYPE.MT_INSTALL);
+                                MessageBroadcaster.AddMessage(m_RM.GetResourceString("MSG_NOSUCHRES_FOR_ELEMENT") + m_beam, MESSAGE_TYPE.INFORMATION);
                             }
                         }
                         else 
                         {
-                            MessageBroadcaster.AddMessage(m_RM.GetResourceString("MSG_NOTININSTANT") + m_beam, MESSAGE_TYPE.MT_INSTALL);
+                            MessageBroadcaster.AddMessage(m_RM.GetResourceString("MSG_NOTININSTANT") + m_beam, MESSAGE_TYPE.INFORMATION);
                         }
                     }
                     else
                     {
-                        MessageBroadcaster.AddMessage(m_RM.GetResourceString("MSG_NOTININSTANT") + m_beam,  MESSAGE_TYPE.MT_INSTALL);
+                        MessageBroadcaster.AddMessage(m_RM.GetResourceString("MSG_NOTININSTANT") + m_beam,  MESSAGE_TYPE.INFORMATION);
                     }
                 }
             }
@@ -768,7 +769,7 @@ namespace PresentationLayer.Presenter.Results
 
             ResultsType type = getResType();
             
-            int di = CCS_UNITS.U_Format(DERIVATIVE_PHYSICAL_UNITS.DPU_LEN);
+            int di = CCS_UNITS.U_Format(DERIVATIVE_PHYSICAL_UNITS.ULENGTH);
             int ti = Geometry._Decimals_Gen_Output_Tolerance;
 
             switch (type)
@@ -812,28 +813,28 @@ namespace PresentationLayer.Presenter.Results
         {
             switch (m_res)
             {
-                case RESULT_TYPE.RESULT_TYPE_DX:
-                case RESULT_TYPE.RESULT_TYPE_DY:
-                case RESULT_TYPE.RESULT_TYPE_DZ:
-                case RESULT_TYPE.RESULT_TYPE_RX:
-                case RESULT_TYPE.RESULT_TYPE_RY:
-                case RESULT_TYPE.RESULT_TYPE_RZ:
+                case RESULT_TYPE.Dx:
+                case RESULT_TYPE.Dy:
+                case RESULT_TYPE.Dz:
+                case RESULT_TYPE.Rx:
+                case RESULT_TYPE.Ry:
+                case RESULT_TYPE.Rz:
                     return ResultsType.DISPLACEMENT;
 
-                case RESULT_TYPE.RESULT_TYPE_FX:
-                case RESULT_TYPE.RESULT_TYPE_FY:
-                case RESULT_TYPE.RESULT_TYPE_FZ:
-                case RESULT_TYPE.RESULT_TYPE_MX:
-                case RESULT_TYPE.RESULT_TYPE_MY:
-                case RESULT_TYPE.RESULT_TYPE_MZ:
+                case RESULT_TYPE.Fx:
+                case RESULT_TYPE.Fy:
+                case RESULT_TYPE.Fz:
+                case RESULT_TYPE.Mx:
+                case RESULT_TYPE.My:
+                case RESULT_TYPE.Mz:
                     return ResultsType.FORCE;
 
-                case RESULT_TYPE.RESULT_TYPE_REACTION_FX:
-                case RESULT_TYPE.RESULT_TYPE_REACTION_FY:
-                case RESULT_TYPE.RESULT_TYPE_REACTION_FZ:
-                case RESULT_TYPE.RESULT_TYPE_REACTION_MX:
-                case RESULT_TYPE.RESULT_TYPE_REACTION_MY:
-                case RESULT_TYPE.RESULT_TYPE_REACTION_MZ:
+                case RESULT_TYPE.RFx:
+                case RESULT_TYPE.RFy:
+                case RESULT_TYPE.RFz:
+                case RESULT_TYPE.RMx:
+                case RESULT_TYPE.RMy:
+                case RESULT_TYPE.RMz:
                     return ResultsType.REACTION;
                 default:
                     return ResultsType.REACTION;

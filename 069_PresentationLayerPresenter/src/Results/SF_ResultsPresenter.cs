@@ -3,34 +3,24 @@
 using System;
 using System.Collections.Generic;
 using BasicOperations;
-using BasicOperations.Report_Generation;
 using BuildingApp;
 using BuildingApp.BuildingStruct.Section.ConcreteBeams.ConcreteProfiles;
 using BuildingApp.BuildingStruct.Section.ConcreteBeams.ConcreteProfiles.CPAdapter;
 using BuildingKernel;
-using BuildingKernel.Math;
 using BuildingMath;
-using BuildingResults;
 using BuildingShell.RunAnalysis;
 using BuildingShell.RunAnalysis.Analysis;
-using BuildingShell.RunAnalysis.ConcreteDesign.Beams;
-using BuildingShell.RunAnalysis.ConcreteDesign.StandAloneMembers;
 using BuildingShell.RunAnalysis.ConcreteDesign.Strips;
 using BuildingStruct;
 using BuildingStruct.Section;
-using ConcreteDesigner.Beams.Design;
-using ConcreteDesigner.StandAloneMembers.ColumnDesign;
-using ConcreteDesigner.StandAloneMembers.FieldColumnDesign;
-using ConcreteDesigner.StandAloneMembers.WallDesign;
 using ConcreteDesigner.StripFoundations;
-using Orchestrator.Design;
 using PassiveView;
 using PassiveView.Results;
 using PassiveView.Sections;
 using PassiveView.Workplane;
-using PresentationLayer.UserHelper;
-using PresentationLayer.UserHelper.ProjectHelper;
 using SupervisingController.Results;
+using CCS_Number = Global_Classes.CCS_Number;
+using DERIVATIVE_PHYSICAL_UNITS = Global_Classes.DERIVATIVE_PHYSICAL_UNITS;
 
 #endregion
 
@@ -239,9 +229,9 @@ namespace PresentationLayer.Presenter.Results
 
             if (point != null)
             {
-                double x = System.Math.Round(CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.LENGTH, point.X), format);
-                double y = System.Math.Round(CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.LENGTH, point.Y), format);
-                double z = System.Math.Round(CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.LENGTH, point.Z), format);
+                double x = System.Math.Round(CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.ULENGTH, point.X), format);
+                double y = System.Math.Round(CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.ULENGTH, point.Y), format);
+                double z = System.Math.Round(CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.ULENGTH, point.Z), format);
 
                 string point_string = "x = " + x + " , y = " + y + " , z = " + z;
 
@@ -275,15 +265,15 @@ namespace PresentationLayer.Presenter.Results
             {
                 Vector diff = end - start;
                 int format = 2;
-                double length = System.Math.Round(CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.LENGTH, diff.Length()),
+                double length = System.Math.Round(CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.ULENGTH, diff.Length()),
                                                   format);
-                double x1 = System.Math.Round(CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.LENGTH, start.X), format);
-                double y1 = System.Math.Round(CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.LENGTH, start.Y), format);
-                double z1 = System.Math.Round(CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.LENGTH, start.Z), format);
+                double x1 = System.Math.Round(CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.ULENGTH, start.X), format);
+                double y1 = System.Math.Round(CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.ULENGTH, start.Y), format);
+                double z1 = System.Math.Round(CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.ULENGTH, start.Z), format);
 
-                double x2 = System.Math.Round(CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.LENGTH, end.X), format);
-                double y2 = System.Math.Round(CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.LENGTH, end.Y), format);
-                double z2 = System.Math.Round(CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.LENGTH, end.Z), format);
+                double x2 = System.Math.Round(CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.ULENGTH, end.X), format);
+                double y2 = System.Math.Round(CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.ULENGTH, end.Y), format);
+                double z2 = System.Math.Round(CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.ULENGTH, end.Z), format);
 
                 string format_str = m_RM.GetResourceString("INFO_START_POINT");
                 string format_str2 = m_RM.GetResourceString("INFO_END_POINT");
@@ -308,7 +298,7 @@ namespace PresentationLayer.Presenter.Results
         /// </summary>
         private void m_view_SelectedSensitiveItem_Changed(object obj, SelectionByDoubleEventArgs args)
         {
-            UnitNumber num_one = new UnitNumber(DERIVATIVE_PHYSICAL_UNITS.LENGTH);
+            CCS_Number num_one = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.ULENGTH);
 
             double double_val = args.data;
             num_one.ExternalValue = args.data;
@@ -459,7 +449,7 @@ namespace PresentationLayer.Presenter.Results
         private void regenerateDataSet()
         {
             int res_index = 0;
-            UnitNumber scalar_value = new UnitNumber(DERIVATIVE_PHYSICAL_UNITS.LENGTH);
+            CCS_Number scalar_value = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.ULENGTH);
 
             m_dataSet = new DataSetConcrete_SF_Results();
 
@@ -1503,8 +1493,8 @@ namespace PresentationLayer.Presenter.Results
         private DataSetConcrete_SF_Results.tbl_SF_ResultRow _addResRowDouble_Len
             (ref int res_id, double val, string description, string b_id, bool triggers)
         {
-            UnitNumber num_two = new UnitNumber(DERIVATIVE_PHYSICAL_UNITS.LENGTH);
-            int num_decimals = CCS_UNITS.U_Format(DERIVATIVE_PHYSICAL_UNITS.LENGTH);
+            CCS_Number num_two = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.ULENGTH);
+            int num_decimals = CCS_UNITS.U_Format(DERIVATIVE_PHYSICAL_UNITS.ULENGTH);
 
             num_two.InternalValue = val;
             double val_reduced = System.Math.Round(num_two.ExternalValue, num_decimals);
@@ -1522,8 +1512,8 @@ namespace PresentationLayer.Presenter.Results
         private DataSetConcrete_SF_Results.tbl_SF_ResultRow _addResRowDouble_Surface
             (ref int res_id, double val, string description, string b_id)
         {
-            UnitNumber num_two = new UnitNumber(DERIVATIVE_PHYSICAL_UNITS.SURFACE);
-            int num_decimals = CCS_UNITS.U_Format(DERIVATIVE_PHYSICAL_UNITS.SURFACE);
+            CCS_Number num_two = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.USURFACE);
+            int num_decimals = CCS_UNITS.U_Format(DERIVATIVE_PHYSICAL_UNITS.USURFACE);
 
             num_two.InternalValue = val;
             double val_reduced = System.Math.Round(num_two.ExternalValue, num_decimals);
@@ -1541,8 +1531,8 @@ namespace PresentationLayer.Presenter.Results
         private DataSetConcrete_SF_Results.tbl_SF_ResultRow _addResRowDouble_Volume
             (ref int res_id, double val, string description, string b_id)
         {
-            UnitNumber num_two = new UnitNumber(DERIVATIVE_PHYSICAL_UNITS.VOLUME);
-            int num_decimals = CCS_UNITS.U_Format(DERIVATIVE_PHYSICAL_UNITS.VOLUME);
+            CCS_Number num_two = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.UVOLUME);
+            int num_decimals = CCS_UNITS.U_Format(DERIVATIVE_PHYSICAL_UNITS.UVOLUME);
 
             num_two.InternalValue = val;
             double val_reduced = System.Math.Round(num_two.ExternalValue, num_decimals);
@@ -1560,8 +1550,8 @@ namespace PresentationLayer.Presenter.Results
         private DataSetConcrete_SF_Results.tbl_SF_ResultRow _addResRowDouble_Angle
             (ref int res_id, double val, string description, string b_id)
         {
-            UnitNumber num_two = new UnitNumber(DERIVATIVE_PHYSICAL_UNITS.ANGLE);
-            int num_decimals = CCS_UNITS.U_Format(DERIVATIVE_PHYSICAL_UNITS.ANGLE);
+            CCS_Number num_two = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.UANGLE);
+            int num_decimals = CCS_UNITS.U_Format(DERIVATIVE_PHYSICAL_UNITS.UANGLE);
 
             num_two.InternalValue = val;
             double val_reduced = System.Math.Round(num_two.ExternalValue, num_decimals);

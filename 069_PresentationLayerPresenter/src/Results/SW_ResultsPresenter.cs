@@ -15,6 +15,8 @@ using ConcreteDesigner;
 using ConcreteDesigner.ShearWalls;
 using PassiveView.Sections;
 using Orchestrator;
+using CCS_Number = Global_Classes.CCS_Number;
+using DERIVATIVE_PHYSICAL_UNITS = Global_Classes.DERIVATIVE_PHYSICAL_UNITS;
 
 
 namespace PresentationLayer.Presenter.Results
@@ -245,9 +247,9 @@ namespace PresentationLayer.Presenter.Results
 			{
 				// Converts internal coordinates to the user's length unit, then rounds to two
 				// decimals. Example: 3.14159 becomes 3.14.
-				double x = Math.Round(CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.LENGTH, aPnt.X), iDecimals);
-				double y = Math.Round(CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.LENGTH, aPnt.Y), iDecimals);
-				double z = Math.Round(CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.LENGTH, aPnt.Z), iDecimals);
+				double x = Math.Round(CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.ULENGTH, aPnt.X), iDecimals);
+				double y = Math.Round(CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.ULENGTH, aPnt.Y), iDecimals);
+				double z = Math.Round(CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.ULENGTH, aPnt.Z), iDecimals);
 
 				String sPointInfo = "x = " + x + " , y = " + y + " , z = " + z;
 				// Falls back to built-in English text when the resource lookup returns null.
@@ -276,13 +278,13 @@ namespace PresentationLayer.Presenter.Results
 				int iDecimals = 2;
 				// The length is taken from the internal difference vector before conversion, so it
 				// is not built from the rounded coordinates.
-				double dLen = Math.Round(CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.LENGTH, aDiff.Length()), iDecimals);
-				double x0 = Math.Round(CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.LENGTH, aPntStart.X), iDecimals);
-				double y0 = Math.Round(CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.LENGTH, aPntStart.Y), iDecimals);
-				double z0 = Math.Round(CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.LENGTH, aPntStart.Z), iDecimals);
-				double xE = Math.Round(CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.LENGTH, aPntEnd.X), iDecimals);
-				double yE = Math.Round(CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.LENGTH, aPntEnd.Y), iDecimals);
-				double zE = Math.Round(CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.LENGTH, aPntEnd.Z), iDecimals);
+				double dLen = Math.Round(CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.ULENGTH, aDiff.Length()), iDecimals);
+				double x0 = Math.Round(CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.ULENGTH, aPntStart.X), iDecimals);
+				double y0 = Math.Round(CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.ULENGTH, aPntStart.Y), iDecimals);
+				double z0 = Math.Round(CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.ULENGTH, aPntStart.Z), iDecimals);
+				double xE = Math.Round(CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.ULENGTH, aPntEnd.X), iDecimals);
+				double yE = Math.Round(CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.ULENGTH, aPntEnd.Y), iDecimals);
+				double zE = Math.Round(CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.ULENGTH, aPntEnd.Z), iDecimals);
 
 				string strStart = m_RM.GetResourceString("INFO_START_POINT");
 				string strEnd = m_RM.GetResourceString("INFO_END_POINT");
@@ -382,7 +384,7 @@ namespace PresentationLayer.Presenter.Results
 			m_res_dic = new Dictionary<string, object>();
 			foreach (string _elem in m_elem_list)
 			{
-				MessageBroadcaster.AddMessage(m_RM.GetResourceString("MSG_PROCESSING") + _elem, MESSAGE_TYPE.GENERAL);
+				MessageBroadcaster.AddMessage(m_RM.GetResourceString("MSG_PROCESSING") + _elem, MESSAGE_TYPE.INFORMATION);
 				ShearWall _concrete_element = Info.GetConstructionItem(_elem) as ShearWall;
 				ShearWallDesignRes_Facade _shearWallRun = new ShearWallDesignRes_Facade(_concrete_element, design_manager);
 
@@ -392,7 +394,7 @@ namespace PresentationLayer.Presenter.Results
 
 			}
 			regenerateDataSet();
-			MessageBroadcaster.AddMessage(m_RM.GetResourceString("MSG_RUN_FINISHED"), MESSAGE_TYPE.GENERAL);
+			MessageBroadcaster.AddMessage(m_RM.GetResourceString("MSG_RUN_FINISHED"), MESSAGE_TYPE.INFORMATION);
 		}
 
 
@@ -423,7 +425,7 @@ namespace PresentationLayer.Presenter.Results
 			// Result rows point to their floor through that shared id.
 			int w_count = 0;
 			int r_count = 0;
-			UnitNumber uNum = new UnitNumber(DERIVATIVE_PHYSICAL_UNITS.LENGTH);
+			CCS_Number uNum = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.ULENGTH);
 
 			// A fresh data set is built each time and handed to the view whole, so rows from an
 			// earlier build never remain.
@@ -982,9 +984,9 @@ namespace PresentationLayer.Presenter.Results
 		/// </summary>
 		private DataSetConcrete_SW_Results.tbl_SW_ResultRow _addResRowDouble_Len(ref int res_id, double val, string description, string floor_id)
 		{
-			int iDefaultDecPlaces = CCS_UNITS.U_Format(DERIVATIVE_PHYSICAL_UNITS.LENGTH);
+			int iDefaultDecPlaces = CCS_UNITS.U_Format(DERIVATIVE_PHYSICAL_UNITS.ULENGTH);
 
-			UnitNumber aNum = new UnitNumber(DERIVATIVE_PHYSICAL_UNITS.LENGTH);
+			CCS_Number aNum = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.ULENGTH);
 			aNum.InternalValue = val;
 			double dRoundedValue = Math.Round(aNum.ExternalValue, iDefaultDecPlaces);
 
@@ -1004,9 +1006,9 @@ namespace PresentationLayer.Presenter.Results
 		/// </summary>
 		private DataSetConcrete_SW_Results.tbl_SW_ResultRow _addResRowDouble_Surface(ref int res_id, double val, string description, string floor_id)
 		{
-			int iDefaultDecPlaces = CCS_UNITS.U_Format(DERIVATIVE_PHYSICAL_UNITS.CONCENTRATED_AREA);
+			int iDefaultDecPlaces = CCS_UNITS.U_Format(DERIVATIVE_PHYSICAL_UNITS.USURFACE);
 
-			UnitNumber aNum = new UnitNumber(DERIVATIVE_PHYSICAL_UNITS.CONCENTRATED_AREA);
+			CCS_Number aNum = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.USURFACE);
 			aNum.InternalValue = val;
 			double dRoundedValue = Math.Round(aNum.ExternalValue, iDefaultDecPlaces);
 
@@ -1025,9 +1027,9 @@ namespace PresentationLayer.Presenter.Results
 		/// </summary>
 		private DataSetConcrete_SW_Results.tbl_SW_ResultRow _addResRowDouble_Angle(ref int res_id, double val, string description, string floor_id)
 		{
-			int iDefaultDecPlaces = CCS_UNITS.U_Format(DERIVATIVE_PHYSICAL_UNITS.ANGLE);
+			int iDefaultDecPlaces = CCS_UNITS.U_Format(DERIVATIVE_PHYSICAL_UNITS.UANGLE);
 
-			UnitNumber aNum = new UnitNumber(DERIVATIVE_PHYSICAL_UNITS.ANGLE);
+			CCS_Number aNum = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.UANGLE);
 			aNum.InternalValue = val;
 			double dRoundedValue = Math.Round(aNum.ExternalValue, iDefaultDecPlaces);
 

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using SupervisingController.Results;
 using PassiveView.Results;
-using PresentationLayer.Presenter.Overview;
 using BuildingApp;
 using BuildingKernel;
 using BuildingStruct;
@@ -14,6 +13,7 @@ using BuildingShell.RunAnalysis.Analysis;
 using BuildingMath;
 
 using PresentationLayer.Presenter.Results;
+using DERIVATIVE_PHYSICAL_UNITS = Global_Classes.DERIVATIVE_PHYSICAL_UNITS;
 
 namespace PresentationLayer.Presenter.Results
 {
@@ -386,7 +386,7 @@ namespace PresentationLayer.Presenter.Results
                         m_model as CompositeSlab, SlCalcHandler);
                 rals = c_facade.ResultsAreCurrent;
             }
-            else if (m_model is CompositeBeam && ((CompositeBeam)m_model).BeamType == BEAM_TYPE.PRIMARY_NEW)
+            else if (m_model is CompositeBeam && ((CompositeBeam)m_model).BeamType == BEAM_TYPE.PRIMARY)
             {
                 c_facade = new BuildingShell.RunAnalysis.Run.CompBeam.CompositeBeamResFacade(m_model as CompositeBeam, BmCalcHandler);
                 i_facade = new BuildingShell.RunAnalysis.MD.Linked.InstantMDResFacade(m_model, MD_Model, instant_res_facade);
@@ -421,12 +421,12 @@ namespace PresentationLayer.Presenter.Results
                     rals = false;
                 }
             }
-            else if (m_model is SteelBeam && ((SteelBeam)m_model).BeamType == BEAM_TYPE.PRIMARY_NEW)
+            else if (m_model is SteelBeam && ((SteelBeam)m_model).BeamType == BEAM_TYPE.PRIMARY)
             {
                 i_facade = new BuildingShell.RunAnalysis.MD.Linked.InstantMDResFacade(m_model, MD_Model, instant_res_facade);
                 rals = i_facade.ResultsAreCurrent;
             }
-            else if (m_model is CompositeBeam && ((CompositeBeam)m_model).BeamType == BEAM_TYPE.SECONDARY_NEW)
+            else if (m_model is CompositeBeam && ((CompositeBeam)m_model).BeamType == BEAM_TYPE.SECONDARY)
             {
                 c_facade = new BuildingShell.RunAnalysis.Run.CompBeam.CompositeBeamResFacade(m_model as CompositeBeam, BmCalcHandler);
                 if (c_facade != null)
@@ -464,7 +464,7 @@ namespace PresentationLayer.Presenter.Results
                     }
                 }
             }
-            else if (m_model is SteelBeam && ((SteelBeam)m_model).BeamType == BEAM_TYPE.SECONDARY_NEW)
+            else if (m_model is SteelBeam && ((SteelBeam)m_model).BeamType == BEAM_TYPE.SECONDARY)
             {
                 //instant member design results
                 STD_MD_Handler = new BuildingShell.RunAnalysis.MD.StandAlone.StandAloneMemberDesignCalculationHandler(m_construction, m_reqman);
@@ -580,19 +580,19 @@ namespace PresentationLayer.Presenter.Results
             {
                 ret = regenBaseElement(model as BaseElement, out res);
             }
-            else if (model is CompositeBeam && ((CompositeBeam)model).BeamType == BEAM_TYPE.PRIMARY_NEW)
+            else if (model is CompositeBeam && ((CompositeBeam)model).BeamType == BEAM_TYPE.PRIMARY)
             {
                 ret = regenPrimaryCompositeBeam(model as CompositeBeam, out res);
             }
-            else if (model is CompositeBeam && ((CompositeBeam)model).BeamType == BEAM_TYPE.SECONDARY_NEW)
+            else if (model is CompositeBeam && ((CompositeBeam)model).BeamType == BEAM_TYPE.SECONDARY)
             {
                 ret = regenSecondaryCompositeBeam(model as CompositeBeam, out res);
             }
-            else if (model is SteelBeam && ((SteelBeam)model).BeamType == BEAM_TYPE.PRIMARY_NEW)
+            else if (model is SteelBeam && ((SteelBeam)model).BeamType == BEAM_TYPE.PRIMARY)
             {
                 ret = regenPrimarySteelBeam(model as SteelBeam, out res);
             }
-            else if (model is SteelBeam && ((SteelBeam)model).BeamType == BEAM_TYPE.SECONDARY_NEW)
+            else if (model is SteelBeam && ((SteelBeam)model).BeamType == BEAM_TYPE.SECONDARY)
             {
                 ret = regenSecondarySteelBeam(model as SteelBeam, out res);
             }
@@ -1100,12 +1100,12 @@ namespace PresentationLayer.Presenter.Results
 
                 dataTable.Rows.Add(new object[] {
                     strMD_member_check_N,
-                    CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.FORCE_UNIT, res.N),
+                    CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.UFORCE, res.N),
                     ares});
 
                 dataTable.Rows.Add(new object[] {
                     strMD_member_check_Q,
-                    CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.FORCE_UNIT, res.Q),
+                    CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.UFORCE, res.Q),
                     ares});
 
                 dataTable.Rows.Add(new object[] {
@@ -1229,27 +1229,27 @@ namespace PresentationLayer.Presenter.Results
 
                 dataTable.Rows.Add(new object[] {
                     strMD_member_check_Nsd,
-                    CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.FORCE_UNIT, ares_mr.Nsd),
+                    CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.UFORCE, ares_mr.Nsd),
                     ares});
 
                 dataTable.Rows.Add(new object[] {
                     strMD_member_check_Vysd,
-                    CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.FORCE_UNIT, ares_mr.Vysd),
+                    CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.UFORCE, ares_mr.Vysd),
                     ares});
 
                 dataTable.Rows.Add(new object[] {
                     strMD_member_check_Vzsd,
-                    CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.FORCE_UNIT, ares_mr.Vzsd),
+                    CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.UFORCE, ares_mr.Vzsd),
                     ares});
 
                 dataTable.Rows.Add(new object[] {
                     strMD_member_check_Mysd,
-                    CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.MOMENT_UNIT, ares_mr.Mysd),
+                    CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.UMOMENT, ares_mr.Mysd),
                     ares});
 
                 dataTable.Rows.Add(new object[] {
                     strMD_member_check_Mzsd,
-                    CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.MOMENT_UNIT, ares_mr.Mzsd),
+                    CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.UMOMENT, ares_mr.Mzsd),
                     ares});
 
                 dataTable.Rows.Add(new object[] {

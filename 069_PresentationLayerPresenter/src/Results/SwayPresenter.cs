@@ -18,6 +18,7 @@ using BuildingMath;
 
 using AnalysisManagementKernel;
 using AnalysisManagement;
+using DERIVATIVE_PHYSICAL_UNITS = Global_Classes.DERIVATIVE_PHYSICAL_UNITS;
 
 namespace PresentationLayer.Presenter.Results
 {
@@ -125,7 +126,7 @@ namespace PresentationLayer.Presenter.Results
             DataSetSway dt = new DataSetSway();
             // Storey levels are rounded to the decimal count of the current length format, and the
             // sway ratio to the ratio tolerance decimals.
-            int uni = CCS_UNITS.U_Format(DERIVATIVE_PHYSICAL_UNITS.LENGTH);
+            int uni = CCS_UNITS.U_Format(DERIVATIVE_PHYSICAL_UNITS.ULENGTH);
             int dec = Geometry._Decimals_Ratios_Tolerance;
             double tol = Geometry._Comparison_General_Tolerance;
 
@@ -135,8 +136,8 @@ namespace PresentationLayer.Presenter.Results
                 
                 DataSetSway.tblSwayStoreyRow row = dt.tblSwayStorey.NewtblSwayStoreyRow();
                 row.id = (i+1).ToString();
-                row.zlow = Math.Round(CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.LENGTH, story.Start), uni);
-                row.zup = Math.Round(CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.LENGTH, story.End), uni);
+                row.zlow = Math.Round(CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.ULENGTH, story.Start), uni);
+                row.zup = Math.Round(CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.ULENGTH, story.End), uni);
                              
                 // Only the magnitude is shown; the sign becomes a direction suffix, e.g. 0.004
                 // gives "0.004 - x" and -0.004 gives "0.004 - y". Values within the tolerance get

@@ -6,6 +6,7 @@ using SupervisingController.Tools;
 
 using PassiveView;
 using PassiveView.Tools;
+using ELEMENTARY_PHYSICAL_UNITS = Global_Classes.ELEMENTARY_PHYSICAL_UNITS;
 
 
 
@@ -41,9 +42,9 @@ namespace PresentationLayer.Presenter.Tools
         {
             // All three units are set before a single change event, so listeners redisplay once
             // with a consistent set.
-            CCS_UNITS.SetCurrUnit(ELEMENTARY_PHYSICAL_UNITS.LENGTH,_tostring(this.unitLen));
-            CCS_UNITS.SetCurrUnit(ELEMENTARY_PHYSICAL_UNITS.ANGLE,_tostring(this.unitAngle));
-            CCS_UNITS.SetCurrUnit(ELEMENTARY_PHYSICAL_UNITS.FORCE,_tostring(this.unitForce));
+            CCS_UNITS.SetCurrUnit(ELEMENTARY_PHYSICAL_UNITS.PQLENGTH,_tostring(this.unitLen));
+            CCS_UNITS.SetCurrUnit(ELEMENTARY_PHYSICAL_UNITS.PQANGLE,_tostring(this.unitAngle));
+            CCS_UNITS.SetCurrUnit(ELEMENTARY_PHYSICAL_UNITS.PQFORCE,_tostring(this.unitForce));
             CCS_UNITS.RaiseUnitsChanged();
         }
 
@@ -98,9 +99,9 @@ namespace PresentationLayer.Presenter.Tools
 
         private void Present()
         {
-            string strUnitAngle = CCS_UNITS.GetCurrUnit(ELEMENTARY_PHYSICAL_UNITS.ANGLE);
-            string strUnitForce = CCS_UNITS.GetCurrUnit(ELEMENTARY_PHYSICAL_UNITS.FORCE);
-            string strUnitLengh = CCS_UNITS.GetCurrUnit(ELEMENTARY_PHYSICAL_UNITS.LENGTH);
+            string strUnitAngle = CCS_UNITS.GetCurrUnit(ELEMENTARY_PHYSICAL_UNITS.PQANGLE);
+            string strUnitForce = CCS_UNITS.GetCurrUnit(ELEMENTARY_PHYSICAL_UNITS.PQFORCE);
+            string strUnitLengh = CCS_UNITS.GetCurrUnit(ELEMENTARY_PHYSICAL_UNITS.PQLENGTH);
 
             // An unrecognised current unit string leaves the field at its previous value, which is
             // the enum default on first load.

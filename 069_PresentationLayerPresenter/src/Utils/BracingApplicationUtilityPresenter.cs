@@ -19,6 +19,9 @@ using System.Data;
 using BuildingApp;
 using BuildingApp.Command;
 using SupervisingController.Utilities;
+using CCS_Number = Global_Classes.CCS_Number;
+using DERIVATIVE_PHYSICAL_UNITS = Global_Classes.DERIVATIVE_PHYSICAL_UNITS;
+using UnitStringHelper = Global_Classes.UnitStringHelper;
 
 
 namespace PresentationLayer.Presenter.Utils
@@ -41,7 +44,7 @@ namespace PresentationLayer.Presenter.Utils
 
         #region notification system
 
-        private BasicOperations.UnitStringHelper unit_helper;
+        private Global_Classes.UnitStringHelper unit_helper;
 
         #endregion
 
@@ -158,7 +161,7 @@ namespace PresentationLayer.Presenter.Utils
 
         void m_view_Height_Changed(object sender, EventArgs e)
         {
-            // The view value is in the current external unit; UnitNumber keeps the internal value
+            // The view value is in the current external unit; CCS_Number keeps the internal value
             // used for creation.
             height.ExternalValue = m_view.Height;
         }
@@ -279,18 +282,18 @@ namespace PresentationLayer.Presenter.Utils
             ModelComponent mc = informer.GetConstructionItem(str);
             // The level is converted to the current external length unit, which is why the table
             // is rebuilt on unit changes.
-            double value = CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.LENGTH, informer.GetLevelOf(mc));
+            double value = CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.ULENGTH, informer.GetLevelOf(mc));
 
             return value;
         }
 
         #region units management
 
-        UnitNumber height;
+        CCS_Number height;
 
         private void InitUnits()
         {
-            height = new UnitNumber(DERIVATIVE_PHYSICAL_UNITS.LENGTH);
+            height = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.ULENGTH);
         }
 
 
@@ -424,7 +427,7 @@ namespace PresentationLayer.Presenter.Utils
                     if (bracing!=null && ValidityChecker.Instance.CheckPositioning(m_construction, bracing))
                     {
                         string message = key + "-->" + bracing.Name;
-                        BasicOperations.MessageBroadcaster.AddMessage(message, BasicOperations.MESSAGE_TYPE.GENERIC_INFO);
+                        BasicOperations.MessageBroadcaster.AddMessage(message, BasicOperations.MESSAGE_TYPE.INFORMATION);
 
                         AddCommand addCommand = new AddCommand(m_construction, bracing, true);
                         addCommand.Execute();

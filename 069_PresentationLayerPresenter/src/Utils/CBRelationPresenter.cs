@@ -8,6 +8,7 @@ using BuildingApp;
 using BuildingKernel;
 using BasicOperations;
 using BuildingShell.Operations;
+using DERIVATIVE_PHYSICAL_UNITS = Global_Classes.DERIVATIVE_PHYSICAL_UNITS;
 namespace PresentationLayer.Presenter.Utils
 {
     /// <summary>
@@ -108,7 +109,7 @@ namespace PresentationLayer.Presenter.Utils
         private double getItemDescription(string str)
         {
             ModelComponent element = m_informer.GetConstructionItem(str);
-            double result = CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.LENGTH, m_informer.GetLevelOf(element));
+            double result = CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.ULENGTH, m_informer.GetLevelOf(element));
             return result;
         }
         private double getItemLength(string str)
@@ -117,7 +118,7 @@ namespace PresentationLayer.Presenter.Utils
             // Rounds the length in internal units before the unit conversion. The cast assumes
             // every element is a LinearElement; for any other type the cast gives null and
             // Length() throws.
-            double result = CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.LENGTH, Math.Round((element as BuildingStruct.LinearElement).Length()));
+            double result = CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.ULENGTH, Math.Round((element as BuildingStruct.LinearElement).Length()));
             return result;
         }
 

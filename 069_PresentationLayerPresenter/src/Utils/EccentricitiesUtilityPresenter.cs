@@ -7,20 +7,18 @@ using PassiveView.Utilities;
 using BasicEnums;
 using BasicOperations;
 using BuildingMath;
-using BasicMemberDesign;
-using GenericSteelMemberDesign;
 using BuildingGeometry;
 using BuildingBasicStructuralElements;
 using BuildingApp;
 using BuildingStruct;
 using AnalysisManagement;
 using BuildingStaticAnalysis;
-using BuildingStruct.Relationships;
-using BuildingStructAnal.Manager;
 using AnalysisManagementKernel;
-using BuildingStat;
 using PresentationLayer;
 using BuildingShell.Selection;
+using CCS_Number = Global_Classes.CCS_Number;
+using DERIVATIVE_PHYSICAL_UNITS = Global_Classes.DERIVATIVE_PHYSICAL_UNITS;
+using UnitStringHelper = Global_Classes.UnitStringHelper;
 
 namespace PresentationLayer.Presenter.Utils
 {
@@ -42,14 +40,14 @@ namespace PresentationLayer.Presenter.Utils
         /// lx, ly and massRot hold the last entered values. The common_* fields hold the value
         /// shared by the selection, and the *_Exists flags say whether such a shared value exists.
         /// </summary>
-        UnitNumber lx;
-        UnitNumber ly;
+        CCS_Number lx;
+        CCS_Number ly;
 
-        UnitNumber common_lx;
-        UnitNumber common_ly;
+        CCS_Number common_lx;
+        CCS_Number common_ly;
 
-        UnitNumber massRot;
-        UnitNumber common_massRot;
+        CCS_Number massRot;
+        CCS_Number common_massRot;
 
         bool common_lx_Exists;
         bool common_ly_Exists;
@@ -196,19 +194,19 @@ namespace PresentationLayer.Presenter.Utils
         private double getItemDescription(string str)
         {
             Slab s = (Slab)informer.GetConstructionItem(str);
-            double levelVal = CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.LENGTH, informer.GetLevelOf(s));
+            double levelVal = CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.ULENGTH, informer.GetLevelOf(s));
             return levelVal;
         }
 
         private void InitUnits()
         {
-            lx = new UnitNumber(DERIVATIVE_PHYSICAL_UNITS.LENGTH);
-            ly = new UnitNumber(DERIVATIVE_PHYSICAL_UNITS.LENGTH);
-            massRot = new UnitNumber(DERIVATIVE_PHYSICAL_UNITS.ANGLE);
+            lx = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.ULENGTH);
+            ly = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.ULENGTH);
+            massRot = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.UANGLE);
 
-            common_lx = new UnitNumber(DERIVATIVE_PHYSICAL_UNITS.LENGTH);
-            common_ly = new UnitNumber(DERIVATIVE_PHYSICAL_UNITS.LENGTH);
-            common_massRot = new UnitNumber(DERIVATIVE_PHYSICAL_UNITS.ANGLE);
+            common_lx = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.ULENGTH);
+            common_ly = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.ULENGTH);
+            common_massRot = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.UANGLE);
         }
 
         /// <summary>

@@ -11,6 +11,8 @@ using BuildingShell.Selection;
 using PassiveView;
 using BasicEnums;
 using SupervisingController.Utilities;
+using DERIVATIVE_PHYSICAL_UNITS = Global_Classes.DERIVATIVE_PHYSICAL_UNITS;
+using UnitStringHelper = Global_Classes.UnitStringHelper;
 using tblTargetItemDataTable = PassiveView.Utilities.DataSetConnectorUtility.tblTargetItemDataTable;
 
 namespace PresentationLayer.Presenter.Utils
@@ -219,20 +221,20 @@ namespace PresentationLayer.Presenter.Utils
         string getTypeString(string str)
         {
             ModelComponent member = informer.GetConstructionItem(str);
-            if (member is CompositeBeam && (member as CompositeBeam).BeamType == BEAM_TYPE.Primary)
+            if (member is CompositeBeam && (member as CompositeBeam).BeamType == BEAM_TYPE.PRIMARY)
             {
                 return strCompositeBeamRootPrimary;
             }
             else if (member is CompositeBeam 
-                && (member as CompositeBeam).BeamType == BEAM_TYPE.Secondary)
+                && (member as CompositeBeam).BeamType == BEAM_TYPE.SECONDARY)
             {
                 return strCompositeBeamRootSecondary;
             }
-            else if (member is SteelBeam && (member as SteelBeam).BeamType == BEAM_TYPE.Primary)
+            else if (member is SteelBeam && (member as SteelBeam).BeamType == BEAM_TYPE.PRIMARY)
             {
                 return strBeamRootPrimary;
             }
-            else if (member is SteelBeam && (member as SteelBeam).BeamType == BEAM_TYPE.Secondary)
+            else if (member is SteelBeam && (member as SteelBeam).BeamType == BEAM_TYPE.SECONDARY)
             {
                 return strBeamRootSecondary;
             }
@@ -246,7 +248,7 @@ namespace PresentationLayer.Presenter.Utils
         double getItemDescription(string str)
         {
             ModelComponent anObj = informer.GetConstructionItem(str);
-            double z = CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.LENGTH, informer.GetLevelOf(anObj));
+            double z = CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.ULENGTH, informer.GetLevelOf(anObj));
             return z;
         }
         private void InitUnits()

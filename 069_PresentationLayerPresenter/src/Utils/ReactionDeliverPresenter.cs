@@ -8,7 +8,6 @@ using BuildingShell.RunAnalysis.LoadGeneration;
 using BuildingStruct;
 using PassiveView;
 using PassiveView.Utilities;
-using SupervisingController.Controller.SecondaryBeamsLinkHandler.Common.GUIControls;
 using SupervisingController.Utilities;
 
 #endregion

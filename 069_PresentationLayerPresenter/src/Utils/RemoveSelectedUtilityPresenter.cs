@@ -11,6 +11,8 @@ using BuildingShell.Selection;
 using BuildingStruct;
 using BuildingApp.Command;
 using BuildingApp.BuildingStruct.Creature.Linear;
+using DERIVATIVE_PHYSICAL_UNITS = Global_Classes.DERIVATIVE_PHYSICAL_UNITS;
+using UnitStringHelper = Global_Classes.UnitStringHelper;
 
 namespace PresentationLayer.Presenter.Utils
 {
@@ -278,7 +280,7 @@ namespace PresentationLayer.Presenter.Utils
 
             // The level is stored in internal units and turned into the display elevation unit, so
             // the grid has to be rebuilt when units change.
-            double val = CCS_UNITS.U_I2E( DERIVATIVE_PHYSICAL_UNITS.ELEVATION, informer.GetLevelOf(node));
+            double val = CCS_UNITS.U_I2E( DERIVATIVE_PHYSICAL_UNITS.ULENGTH, informer.GetLevelOf(node));
             return val;
         }
 

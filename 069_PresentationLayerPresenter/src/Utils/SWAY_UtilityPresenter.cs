@@ -8,29 +8,21 @@ using SupervisingController.Utilities;
 using PassiveView;
 using PassiveView.Utilities;
 
-using DataSetConnectorUtilityNameSpace;
 
 using BasicOperations;
 
 using BuildingKernel;
-using BuildingKernel.Model;
-using BuildingKernel.Geometry;
-using BuildingKernel.Model.Edges;
 using BuildingApp;
 using BuildingApp.BuildingStruct;
 using BuildingApp.BuildingStruct.Creature.Linear;
 using BuildingApp.BuildingStruct.Section;
-using BuildingApp.BuildingStruct.Section.Linear;
-using BuildingApp.BuildingStruct.Model;
-using BuildingStruct.Profiles;
 
 using BuildingGrid;
 
 using BuildingMath;
-using BuildingApp.BuildingStruct.Section.Linear.Simple;
-using BuildingApp.BuildingStruct.Model.Linear.Surface;
 using BuildingShell.Selection;
 using AnalysisManagement;
+using DERIVATIVE_PHYSICAL_UNITS = Global_Classes.DERIVATIVE_PHYSICAL_UNITS;
 
 
 namespace PresentationLayer.Presenter.Utils
@@ -301,7 +293,7 @@ namespace PresentationLayer.Presenter.Utils
             double val = informer.GetLevelOf(sc);
             // Converted to external length units on each call, which is why a units change
             // rebuilds the table.
-            double invariant = CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.LENGTH, val);
+            double invariant = CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.ULENGTH, val);
             return invariant;
         }
 

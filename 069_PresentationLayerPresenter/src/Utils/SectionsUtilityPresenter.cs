@@ -10,9 +10,12 @@ using BuildingShell;
 using BuildingShell.Operations;
 using PassiveView;
 using PassiveView.Utilities;
-using PassiveView.Utilities.DataSetConnectorUtility;
+using static PassiveView.Utilities.DataSetConnectorUtility;
 using BuildingMath;
 using BasicEnums;
+using CCS_Number = Global_Classes.CCS_Number;
+using DERIVATIVE_PHYSICAL_UNITS = Global_Classes.DERIVATIVE_PHYSICAL_UNITS;
+using UnitStringHelper = Global_Classes.UnitStringHelper;
 
 namespace PresentationLayer.Presenter.Utils
 {
@@ -24,7 +27,7 @@ namespace PresentationLayer.Presenter.Utils
 		private BuildingShell.Selection.StructuralElementsComparer m_comparer;
 
 		#region Angle internal members
-		private UnitNumber uangle;
+		private CCS_Number uangle;
 		#endregion
 
 		private IList<string> total_name_list;
@@ -373,13 +376,13 @@ namespace PresentationLayer.Presenter.Utils
 		private double getItemDescription(string str)
 		{
 			ModelComponent comp = this.informer.GetConstructionItem(str);
-			double dGeoHeight = CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.GEOMETRY_SIZE, this.informer.GetLevelOf(comp));
+			double dGeoHeight = CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.ULENGTH, this.informer.GetLevelOf(comp));
 			return dGeoHeight;
 		}
 		#region Managers of units
 		private void InitUnits()
 		{
-			this.uangle = new UnitNumber(DERIVATIVE_PHYSICAL_UNITS.ANGLE);
+			this.uangle = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.UANGLE);
 		}
 		/// <summary>
 		/// A units change re-shows the stored angle in the new unit. Regen refreshes the level
@@ -483,7 +486,7 @@ namespace PresentationLayer.Presenter.Utils
 				}
 			}
 		
-			UnitNumber temp = new UnitNumber( DERIVATIVE_PHYSICAL_UNITS.ANGLE);
+			CCS_Number temp = new CCS_Number( DERIVATIVE_PHYSICAL_UNITS.UANGLE);
 			// Angles are stored on elements in degrees. They go back to radians as the internal
 			// value, then to the user's external unit. For example, a stored 90 becomes about
 			// 1.5708 internal and shows as 90 when the display unit is degrees.

@@ -13,8 +13,9 @@ using BuildingStruct;
 using PassiveView.Utilities;
 using SupervisingController.Utilities;
 using DataSetConnectorUtility = PassiveView.Utilities.DataSetConnectorUtility;
-using BasicEnums.Infrastructure;
 using BuildingGrid;
+using CCS_Number = Global_Classes.CCS_Number;
+using DERIVATIVE_PHYSICAL_UNITS = Global_Classes.DERIVATIVE_PHYSICAL_UNITS;
 
 namespace PresentationLayer.Presenter.Utils
 {
@@ -30,7 +31,7 @@ namespace PresentationLayer.Presenter.Utils
         //should not be changed when the slab changes, since different slabs could have a regulations associated. 
         //Values should change ONLY when the xtraG, xtra Q, SnowOverRide or whatever change and the value is with respect to the slab under change
 
-        BasicOperations.UnitStringHelper unit_helper;
+        Global_Classes.UnitStringHelper unit_helper;
 
         /// <summary>
         /// Usage category names offered when every selected slab is a floor.
@@ -75,20 +76,20 @@ namespace PresentationLayer.Presenter.Utils
         /// Pending extra loads typed in the view. They are held as unit numbers so they can be
         /// shown again in whatever units are current.
         /// </summary>
-        private BasicOperations.UnitNumber xtra_g;
-        private BasicOperations.UnitNumber xtra_q;
-        private BasicOperations.UnitNumber xtra_snow;
+        private Global_Classes.CCS_Number xtra_g;
+        private Global_Classes.CCS_Number xtra_q;
+        private Global_Classes.CCS_Number xtra_snow;
 
         /// <summary>
         /// Shared stored and code-prescribed loads of the selection, in internal units. They are
         /// kept so a units change can re-show them without another Regen.
         /// </summary>
-        private BasicOperations.UnitNumber common_g;
-        private BasicOperations.UnitNumber common_q;
-        private BasicOperations.UnitNumber common_snow;
-        private BasicOperations.UnitNumber common_g_reg;
-        private BasicOperations.UnitNumber common_sn_reg;
-        private BasicOperations.UnitNumber common_q_reg;
+        private Global_Classes.CCS_Number common_g;
+        private Global_Classes.CCS_Number common_q;
+        private Global_Classes.CCS_Number common_snow;
+        private Global_Classes.CCS_Number common_g_reg;
+        private Global_Classes.CCS_Number common_sn_reg;
+        private Global_Classes.CCS_Number common_q_reg;
 
         /// <summary>
         /// Each flag is true while every selected slab has agreed on that value so far. Regen
@@ -114,7 +115,7 @@ namespace PresentationLayer.Presenter.Utils
 
             // The unit numbers must exist before any view event can write to them.
             this.InitUnits();
-            this.unit_helper = new BasicOperations.UnitStringHelper();
+            this.unit_helper = new Global_Classes.UnitStringHelper();
 
             this.m_view = view;
             requestManager = rm;
@@ -380,7 +381,7 @@ namespace PresentationLayer.Presenter.Utils
             Slab slab = (Slab)mc;
             int depth = informer.GetLevelOf(slab);
 
-            double d = CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.LENGTH, depth);
+            double d = CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.ULENGTH, depth);
              
             return d;
         }
@@ -390,15 +391,15 @@ namespace PresentationLayer.Presenter.Utils
         /// </summary>
         private void InitUnits()
         {
-            this.xtra_g = new BasicOperations.UnitNumber(DERIVATIVE_PHYSICAL_UNITS.FORCE_OVER_AREA);
-            this.xtra_q = new BasicOperations.UnitNumber(DERIVATIVE_PHYSICAL_UNITS.FORCE_OVER_AREA);
-            this.xtra_snow = new UnitNumber(DERIVATIVE_PHYSICAL_UNITS.FORCE_OVER_AREA);
-            this.common_g = new UnitNumber(DERIVATIVE_PHYSICAL_UNITS.FORCE_OVER_AREA);
-            this.common_q = new UnitNumber(DERIVATIVE_PHYSICAL_UNITS.FORCE_OVER_AREA);
-            this.common_snow = new UnitNumber(DERIVATIVE_PHYSICAL_UNITS.FORCE_OVER_AREA);
-            this.common_g_reg = new UnitNumber(DERIVATIVE_PHYSICAL_UNITS.FORCE_OVER_AREA);
-            this.common_sn_reg = new UnitNumber(DERIVATIVE_PHYSICAL_UNITS.FORCE_OVER_AREA);
-            this.common_q_reg = new UnitNumber(DERIVATIVE_PHYSICAL_UNITS.FORCE_OVER_AREA);
+            this.xtra_g = new Global_Classes.CCS_Number(DERIVATIVE_PHYSICAL_UNITS.UPRESSURE);
+            this.xtra_q = new Global_Classes.CCS_Number(DERIVATIVE_PHYSICAL_UNITS.UPRESSURE);
+            this.xtra_snow = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.UPRESSURE);
+            this.common_g = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.UPRESSURE);
+            this.common_q = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.UPRESSURE);
+            this.common_snow = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.UPRESSURE);
+            this.common_g_reg = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.UPRESSURE);
+            this.common_sn_reg = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.UPRESSURE);
+            this.common_q_reg = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.UPRESSURE);
 
         }
 

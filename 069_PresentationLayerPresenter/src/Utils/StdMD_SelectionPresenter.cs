@@ -1,7 +1,7 @@
 using System.Collections.Generic;
-using PresentationLayer.PassiveView;
-using PresentationLayer.PassiveView.Utilities;
-using PresentationLayer.PassiveView.Utilities.DataSetConnectorUtility;
+using PassiveView;
+using PassiveView.Utilities;
+using static PassiveView.Utilities.DataSetConnectorUtility;
 using SupervisingController.Utilities;
 using SupervisingController;
 using BasicOperations;
@@ -10,6 +10,8 @@ using BuildingKernel;
 using BasicEnums;
 using BuildingStruct;
 using BuildingShell.Selection;
+using DERIVATIVE_PHYSICAL_UNITS = Global_Classes.DERIVATIVE_PHYSICAL_UNITS;
+using UnitStringHelper = Global_Classes.UnitStringHelper;
 
 
 namespace PresentationLayer.Presenter.Utils
@@ -102,7 +104,7 @@ namespace PresentationLayer.Presenter.Utils
             CCS_UNITS.OnUnitsChanged -= new UnitsChangedEventHandler(OnUnitsChanged);
             // Saves the checked set on close when runnable beams are on show; with the
             // non-runnable list shown it was already saved on switching.
-            if (m_view.StdElementType == STDMD_ELEMENT_TYPE.PROPOSED_ELEMENTS)
+            if (m_view.StdElementType == STDMD_ELEMENT_TYPE.RUNABLE)
             {
                 m_proposed_list = copy_of(selected_name_list);
             }
@@ -118,8 +120,8 @@ namespace PresentationLayer.Presenter.Utils
             CCS_UNITS.OnUnitsChanged += new UnitsChangedEventHandler(OnUnitsChanged);
             // Starts on the runnable list, which must run before any check edit, since
             // selected_name_list is null until _generate sets it.
-            m_view.StdElementType = STDMD_ELEMENT_TYPE.PROPOSED_ELEMENTS;
-            this._generate(STDMD_ELEMENT_TYPE.PROPOSED_ELEMENTS);
+            m_view.StdElementType = STDMD_ELEMENT_TYPE.RUNABLE;
+            this._generate(STDMD_ELEMENT_TYPE.RUNABLE);
         }
 
         void m_view_CheckElementChange_Requested(object obj, SelectionOfElementEventArgs args)
@@ -134,7 +136,7 @@ namespace PresentationLayer.Presenter.Utils
 
         private void GenerateViewDataSource(IList<string> inlist, IList<string> insellist)
         {
-            PresentationLayer.PassiveView.Utilities.DataSetConnectorUtility.tblTargetItemDataTable data = null;
+            PassiveView.Utilities.DataSetConnectorUtility.tblTargetItemDataTable data = null;
             if (m_view.TargetList != null)
             {
                 data = m_view.TargetList;
@@ -162,10 +164,10 @@ namespace PresentationLayer.Presenter.Utils
             ModelComponent elm = informer.GetConstructionItem(str);
             
             if (elm is BuildingStruct.CompositeBeam &&
-                ((elm as BuildingStruct.CompositeBeam).BeamType == BEAM_TYPE.SECONDARY_TYPE))
+                ((elm as BuildingStruct.CompositeBeam).BeamType == BEAM_TYPE.SECONDARY))
                 return strCompositeBeamRootSecondary;
             else if (elm is BuildingStruct.SteelBeam &&
-                ((elm as BuildingStruct.SteelBeam).BeamType == BEAM_TYPE.SECONDARY_TYPE))
+                ((elm as BuildingStruct.SteelBeam).BeamType == BEAM_TYPE.SECONDARY))
                 return strBeamRootSecondary;
 
             return "";
@@ -174,7 +176,7 @@ namespace PresentationLayer.Presenter.Utils
         private double getItemDescription(string str)
         {
             ModelComponent elm = this.informer.GetConstructionItem(str);
-            double level_double = CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.DIST_MM, informer.GetLevelOf(elm)); 
+            double level_double = CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.ULENGTH, informer.GetLevelOf(elm)); 
             return level_double;
         }
 
@@ -237,7 +239,7 @@ namespace PresentationLayer.Presenter.Utils
         {
             switch (etype)
             {
-                case STDMD_ELEMENT_TYPE.PROPOSED_ELEMENTS:
+                case STDMD_ELEMENT_TYPE.RUNABLE:
                     // A copy is taken so unchecking on screen does not change the saved set until
                     // it is saved again.
                     this.selected_name_list = copy_of(m_proposed_list);
@@ -245,7 +247,7 @@ namespace PresentationLayer.Presenter.Utils
                     m_view.EnableShowSelChanges = true;
                     m_view.EnableChecking = true;
                     break;
-                case STDMD_ELEMENT_TYPE.NON_RUNNABLE:
+                case STDMD_ELEMENT_TYPE.NONRUNABLE:
                     // The checked set is saved before clearing, so switching back to runnable
                     // beams restores it.
                     m_proposed_list = copy_of(selected_name_list);

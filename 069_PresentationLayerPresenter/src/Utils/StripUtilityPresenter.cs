@@ -10,6 +10,9 @@ using BuildingStruct;
 using BuildingShell.Selection;
 using PassiveView;
 using SupervisingController.Utilities;
+using CCS_Number = Global_Classes.CCS_Number;
+using DERIVATIVE_PHYSICAL_UNITS = Global_Classes.DERIVATIVE_PHYSICAL_UNITS;
+using UnitStringHelper = Global_Classes.UnitStringHelper;
 using tblTargetItemDataTable = PassiveView.Utilities.DataSetConnectorUtility.tblTargetItemDataTable;
 
 namespace PresentationLayer.Presenter.Utils
@@ -24,8 +27,8 @@ namespace PresentationLayer.Presenter.Utils
         private IList<string> total_name_list;
         private IList<string> selectedStripNamesList;
         private Resourcer m_RM;
-        UnitNumber ky, kz;
-        UnitNumber common_ky, common_kz;
+        CCS_Number ky, kz;
+        CCS_Number common_ky, common_kz;
         bool common_ky_Exists, common_kz_Exists;
         IRequestManager requestManager;
         Informer informer;
@@ -68,7 +71,7 @@ namespace PresentationLayer.Presenter.Utils
         }
 
         /// <summary>
-        /// Stores the typed value in display units. The UnitNumber keeps the internal value, so a
+        /// Stores the typed value in display units. The CCS_Number keeps the internal value, so a
         /// later units change can re-show it in the new unit.
         /// </summary>
         void m_view_Kz_Val_Changed(object sender, EventArgs e)
@@ -154,15 +157,15 @@ namespace PresentationLayer.Presenter.Utils
         double getItemDescription(string str)
         {
             StripFoundation anObj = (StripFoundation)informer.GetConstructionItem(str);
-            double z = CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.LENGTH, informer.GetLevelOf(anObj));
+            double z = CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.ULENGTH, informer.GetLevelOf(anObj));
             return z;
         }
         private void InitUnits()
         {
-            ky = new UnitNumber(DERIVATIVE_PHYSICAL_UNITS.WinklersCoefficient);
-            kz = new UnitNumber(DERIVATIVE_PHYSICAL_UNITS.WinklersCoefficient);
-            common_ky = new UnitNumber(DERIVATIVE_PHYSICAL_UNITS.WinklersCoefficient);
-            common_kz = new UnitNumber(DERIVATIVE_PHYSICAL_UNITS.WinklersCoefficient);
+            ky = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.WinklersCoefficient);
+            kz = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.WinklersCoefficient);
+            common_ky = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.WinklersCoefficient);
+            common_kz = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.WinklersCoefficient);
         }
         /// <summary>
         /// Common values are re-shown only when they were shared at the last Regen. Otherwise the

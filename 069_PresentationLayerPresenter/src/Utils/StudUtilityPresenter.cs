@@ -1,16 +1,19 @@
 using System.Collections.Generic;
-using PresentationLayer.PassiveView;
-using PresentationLayer.PassiveView.Utilities;
-using PresentationLayer.PassiveView.ApplicationManagement.Structural;
+using PassiveView;
+using PassiveView.Utilities;
+using PassiveView.ApplicationManagement.Structural;
 using SupervisingController.Utilities;
 using BasicOperations;
 using System.Data;
-using PresentationLayer.PassiveView.Utilities.DataSetConnectorUtility;
+using static PassiveView.Utilities.DataSetConnectorUtility;
 using BuildingKernel;
 using BuildingApp;
 using BasicEnums;
 using BuildingStruct;
 using BuildingShell.Selection;
+using CCS_Number = Global_Classes.CCS_Number;
+using DERIVATIVE_PHYSICAL_UNITS = Global_Classes.DERIVATIVE_PHYSICAL_UNITS;
+using UnitStringHelper = Global_Classes.UnitStringHelper;
 
 namespace PresentationLayer.Presenter.Utils
 {
@@ -27,10 +30,10 @@ namespace PresentationLayer.Presenter.Utils
 
         IList<string> total_name_list;
         IList<string> selectedBeamNamesList;
-		UnitNumber longDist;
-		UnitNumber transDist;
-		UnitNumber common_longDist;
-		UnitNumber common_transDist;
+		CCS_Number longDist;
+		CCS_Number transDist;
+		CCS_Number common_longDist;
+		CCS_Number common_transDist;
         Unit_Table tableStud;
 		/// <summary>
 		/// These flags record whether every checked composite beam has the same value; Regen sets
@@ -51,7 +54,7 @@ namespace PresentationLayer.Presenter.Utils
             m_RM = res;
             InitTypeStrings();
 			// Units are built before the view is bound so that no handler can reach a null
-			// UnitNumber.
+			// CCS_Number.
 			InitUnits();
             
 			unit_helper = new UnitStringHelper();
@@ -165,7 +168,7 @@ namespace PresentationLayer.Presenter.Utils
         /// </summary>
         private void GenerateViewDataSource(IList<string> inlist, IList<string> insellist)
         {
-            PresentationLayer.PassiveView.Utilities.DataSetConnectorUtility.tblTargetItemDataTable data = null;
+            PassiveView.Utilities.DataSetConnectorUtility.tblTargetItemDataTable data = null;
             if (m_view.TargetList != null)
             {
                 data = m_view.TargetList;
@@ -196,10 +199,10 @@ namespace PresentationLayer.Presenter.Utils
             ModelComponent elm = informer.GetConstructionItem(str);
 			
             if (elm is BuildingStruct.CompositeBeam &&
-                ((elm as BuildingStruct.CompositeBeam).BeamType == BEAM_TYPE.PRIMARY_TYPE))
+                ((elm as BuildingStruct.CompositeBeam).BeamType == BEAM_TYPE.PRIMARY))
                 return strCompositeBeamRootPrimary;
             else if (elm is BuildingStruct.CompositeBeam &&
-                ((elm as BuildingStruct.CompositeBeam).BeamType == BEAM_TYPE.SECONDARY_TYPE))
+                ((elm as BuildingStruct.CompositeBeam).BeamType == BEAM_TYPE.SECONDARY))
                 return strCompositeBeamRootSecondary;
 
 			return "";
@@ -212,28 +215,28 @@ namespace PresentationLayer.Presenter.Utils
             double level_double = this.informer.GetLevelOf(elm);
             // The beam level is turned from internal millimetres into the current display unit for
             // the description column.
-            double result = CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.DIST_MM, level_double); 
+            double result = CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.ULENGTH, level_double); 
             return result;
         }
 
 		private void InitUnits()
 		{
-			this.longDist = new UnitNumber(DERIVATIVE_PHYSICAL_UNITS.DIST_MM);
-            this.transDist = new UnitNumber(DERIVATIVE_PHYSICAL_UNITS.DIST_MM);
+			this.longDist = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.ULENGTH);
+            this.transDist = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.ULENGTH);
 
-            this.common_longDist = new UnitNumber(DERIVATIVE_PHYSICAL_UNITS.DIST_MM);
-            this.common_transDist = new UnitNumber(DERIVATIVE_PHYSICAL_UNITS.DIST_MM);
+            this.common_longDist = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.ULENGTH);
+            this.common_transDist = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.ULENGTH);
 
             // Local copy of the connector catalogue, with a1 to a6 as distance columns so they
             // follow the unit setting; ID is the primary key.
             tableStud = new Unit_Table();
-            tableStud.AddColumn("ID", typeof(string), DERIVATIVE_PHYSICAL_UNITS.NO_UNITS);
-            tableStud.AddColumn("a1", typeof(double), DERIVATIVE_PHYSICAL_UNITS.DIST_MM);
-            tableStud.AddColumn("a2", typeof(double), DERIVATIVE_PHYSICAL_UNITS.DIST_MM);
-            tableStud.AddColumn("a3", typeof(double), DERIVATIVE_PHYSICAL_UNITS.DIST_MM);
-            tableStud.AddColumn("a4", typeof(double), DERIVATIVE_PHYSICAL_UNITS.DIST_MM);
-            tableStud.AddColumn("a5", typeof(double), DERIVATIVE_PHYSICAL_UNITS.DIST_MM);
-            tableStud.AddColumn("a6", typeof(double), DERIVATIVE_PHYSICAL_UNITS.DIST_MM);
+            tableStud.AddColumn("ID", typeof(string), DERIVATIVE_PHYSICAL_UNITS.UNDEFINED);
+            tableStud.AddColumn("a1", typeof(double), DERIVATIVE_PHYSICAL_UNITS.ULENGTH);
+            tableStud.AddColumn("a2", typeof(double), DERIVATIVE_PHYSICAL_UNITS.ULENGTH);
+            tableStud.AddColumn("a3", typeof(double), DERIVATIVE_PHYSICAL_UNITS.ULENGTH);
+            tableStud.AddColumn("a4", typeof(double), DERIVATIVE_PHYSICAL_UNITS.ULENGTH);
+            tableStud.AddColumn("a5", typeof(double), DERIVATIVE_PHYSICAL_UNITS.ULENGTH);
+            tableStud.AddColumn("a6", typeof(double), DERIVATIVE_PHYSICAL_UNITS.ULENGTH);
             tableStud.PrimaryKey = new DataColumn[] { tableStud.Table.Columns[0] };
         }
 
@@ -275,7 +278,7 @@ namespace PresentationLayer.Presenter.Utils
             }
 
             PassiveView.ApplicationManagement.Structural.ConnectorComDataSet.tblStudDataTable data_1
-              = new PresentationLayer.PassiveView.ApplicationManagement.Structural.ConnectorComDataSet.tblStudDataTable();
+              = new PassiveView.ApplicationManagement.Structural.ConnectorComDataSet.tblStudDataTable();
             foreach (DataRow row in tableStud.Table.Rows)
             {
                 data_1.Rows.Add((object[])row.ItemArray.Clone());
@@ -459,7 +462,7 @@ namespace PresentationLayer.Presenter.Utils
                     continue;
                 }
                 beam.ConnectorID = type;
-                // Spacings go through the UnitNumber fields so beams get internal millimetres
+                // Spacings go through the CCS_Number fields so beams get internal millimetres
                 // whatever unit is displayed.
                 beam.ConnectorDistanceAlongBeam = longDist.InternalValue;
                 beam.ConnectorDistanceTransversal = transDist.InternalValue;

@@ -7,6 +7,9 @@ using BuildingKernel;
 using BasicOperations;
 using PassiveView;
 using BuildingStruct;
+using CCS_Number = Global_Classes.CCS_Number;
+using DERIVATIVE_PHYSICAL_UNITS = Global_Classes.DERIVATIVE_PHYSICAL_UNITS;
+using UnitStringHelper = Global_Classes.UnitStringHelper;
 
 namespace PresentationLayer.Presenter.Utils
 {
@@ -20,7 +23,7 @@ namespace PresentationLayer.Presenter.Utils
         private string strSupport = "";
         private string strBaseElements = "";
 
-        private UnitNumber kdx, kdy, kdz, krx, kry, krz,
+        private CCS_Number kdx, kdy, kdz, krx, kry, krz,
                            common_kdx, common_kdy, common_kdz,
                            common_krx, common_kry, common_krz;
         private bool common_constraint_Exists_Dx;
@@ -111,7 +114,7 @@ namespace PresentationLayer.Presenter.Utils
         }
 
         /// <summary>
-        /// These handlers only keep the UnitNumber fields in step with the text boxes; nothing is
+        /// These handlers only keep the CCS_Number fields in step with the text boxes; nothing is
         /// applied to the model until Constraint_Changed.
         /// </summary>
         private void m_view_Constraint_KRz_Val_Changed(object sender, EventArgs e)
@@ -313,7 +316,7 @@ namespace PresentationLayer.Presenter.Utils
         private double getItemDescription(string str)
         {
             ModelComponent mc = informer.GetConstructionItem(str);
-            double ret = CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.LENGTH, informer.GetLevelOf(mc));
+            double ret = CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.ULENGTH, informer.GetLevelOf(mc));
             return ret;
         }
 
@@ -322,18 +325,18 @@ namespace PresentationLayer.Presenter.Utils
         #region Units
         void InitUnits()
         {
-            kdx = new UnitNumber(DERIVATIVE_PHYSICAL_UNITS.STIFFNESS);
-            kdy = new UnitNumber(DERIVATIVE_PHYSICAL_UNITS.STIFFNESS);
-            kdz = new UnitNumber(DERIVATIVE_PHYSICAL_UNITS.STIFFNESS);
-            krx = new UnitNumber(DERIVATIVE_PHYSICAL_UNITS.ROTATIONAL_RIGIDITY);
-            kry = new UnitNumber(DERIVATIVE_PHYSICAL_UNITS.ROTATIONAL_RIGIDITY);
-            krz = new UnitNumber(DERIVATIVE_PHYSICAL_UNITS.ROTATIONAL_RIGIDITY);
-            common_kdx = new UnitNumber(DERIVATIVE_PHYSICAL_UNITS.STIFFNESS);
-            common_kdy = new UnitNumber(DERIVATIVE_PHYSICAL_UNITS.STIFFNESS);
-            common_kdz = new UnitNumber(DERIVATIVE_PHYSICAL_UNITS.STIFFNESS);
-            common_krx = new UnitNumber(DERIVATIVE_PHYSICAL_UNITS.ROTATIONAL_RIGIDITY);
-            common_kry = new UnitNumber(DERIVATIVE_PHYSICAL_UNITS.ROTATIONAL_RIGIDITY);
-            common_krz = new UnitNumber(DERIVATIVE_PHYSICAL_UNITS.ROTATIONAL_RIGIDITY);
+            kdx = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.UFORLEN);
+            kdy = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.UFORLEN);
+            kdz = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.UFORLEN);
+            krx = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.UMOMANG);
+            kry = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.UMOMANG);
+            krz = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.UMOMANG);
+            common_kdx = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.UFORLEN);
+            common_kdy = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.UFORLEN);
+            common_kdz = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.UFORLEN);
+            common_krx = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.UMOMANG);
+            common_kry = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.UMOMANG);
+            common_krz = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.UMOMANG);
 
         }
 
@@ -649,7 +652,7 @@ namespace PresentationLayer.Presenter.Utils
                     m_view.CommonConstraintRz = "";
                 }
 
-                // Internal values are stored in UnitNumber fields so that a later units change can
+                // Internal values are stored in CCS_Number fields so that a later units change can
                 // redisplay them through OnUnitsChanged without reading the model again.
                 common_kdx.InternalValue = m_kdx;
                 common_kdy.InternalValue = m_kdy;

@@ -18,6 +18,9 @@ using SupervisingController;
 
 using BuildingApp.BuildingStruct.Creature.Loadings;
 using BuildingApp.Command;
+using CCS_Number = Global_Classes.CCS_Number;
+using DERIVATIVE_PHYSICAL_UNITS = Global_Classes.DERIVATIVE_PHYSICAL_UNITS;
+using UnitStringHelper = Global_Classes.UnitStringHelper;
 
 namespace PresentationLayer.Presenter.Utils
 {
@@ -51,11 +54,11 @@ namespace PresentationLayer.Presenter.Utils
         /// wx/wy hold the value typed for each direction; common_wx/common_wy hold the value found
         /// on the selection.
         /// </summary>
-        private UnitNumber wx=null;
-        private UnitNumber wy=null;
+        private CCS_Number wx=null;
+        private CCS_Number wy=null;
 
-        private UnitNumber common_wx;
-        private UnitNumber common_wy;
+        private CCS_Number common_wx;
+        private CCS_Number common_wy;
         private bool common_wx_Exists;
         private bool common_wy_Exists;
       
@@ -226,7 +229,7 @@ namespace PresentationLayer.Presenter.Utils
         {
             Column col = (Column)informer.GetConstructionItem(str);
 
-            double tmp = CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.dROOTFORCE, informer.GetLevelOf(col));
+            double tmp = CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.ULENGTH, informer.GetLevelOf(col));
             return tmp;
         }
         #endregion
@@ -235,10 +238,10 @@ namespace PresentationLayer.Presenter.Utils
 
         private void InitUnits()
         {
-            wx = new UnitNumber(DERIVATIVE_PHYSICAL_UNITS.qL);
-            wy = new UnitNumber(DERIVATIVE_PHYSICAL_UNITS.qL);
-            common_wx = new UnitNumber(DERIVATIVE_PHYSICAL_UNITS.qL);
-            common_wy = new UnitNumber(DERIVATIVE_PHYSICAL_UNITS.qL);
+            wx = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.UFORLEN);
+            wy = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.UFORLEN);
+            common_wx = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.UFORLEN);
+            common_wy = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.UFORLEN);
         }
 
         public void OnUnitsChanged(object anObj, EventArgs args)
@@ -355,20 +358,20 @@ namespace PresentationLayer.Presenter.Utils
                     _command_list.Add(cc);
 
 
-                    lc.LoadType = direction == wind.x ? LOAD_TYPE.WIND_X : LOAD_TYPE.WIND_Y;
+                    lc.LoadType = direction == wind.x ? LOAD_TYPE.Wx : LOAD_TYPE.Wy;
                     
 
                     // The two checks below fully decide dir from LoadType; UPY is only the
                     // starting value.
-                    DIRECTION dir = DIRECTION.UPY;
+                    DIRECTION dir = DIRECTION.Y;
 
-                    if (lc.LoadType == LOAD_TYPE.WIND_X)
+                    if (lc.LoadType == LOAD_TYPE.Wx)
                     {
-                        dir = DIRECTION.UPX;
+                        dir = DIRECTION.X;
                     }
-                    if (lc.LoadType == LOAD_TYPE.WIND_Y)
+                    if (lc.LoadType == LOAD_TYPE.Wy)
                     {
-                        dir = DIRECTION.UPY;
+                        dir = DIRECTION.Y;
                     }
 
                     DistributedLoad windLoad = (DistributedLoad)StructuralElementsFactory.CreateDistributedLoad(m_construction, dir, lc);
@@ -404,12 +407,12 @@ namespace PresentationLayer.Presenter.Utils
         {
             if (direction == wind.x)
             {
-                if (lc.LoadType == LOAD_TYPE.WIND_X)
+                if (lc.LoadType == LOAD_TYPE.Wx)
                 { return true; }
             }
             else
             {
-                if (direction == wind.y && lc.LoadType == LOAD_TYPE.WIND_Y)
+                if (direction == wind.y && lc.LoadType == LOAD_TYPE.Wy)
                 { return true; }
             }
             return false;
@@ -441,8 +444,8 @@ namespace PresentationLayer.Presenter.Utils
                 Column col = (Column)informer.GetConstructionItem(s);
                 if (col != null)
                 {
-                    double curvalue_wx = Operation_LoadEnvelop.GetLoadSum(col, LOAD_TYPE.WIND_X);
-                    double curvalue_wy = Operation_LoadEnvelop.GetLoadSum(col, LOAD_TYPE.WIND_Y);
+                    double curvalue_wx = Operation_LoadEnvelop.GetLoadSum(col, LOAD_TYPE.Wx);
+                    double curvalue_wy = Operation_LoadEnvelop.GetLoadSum(col, LOAD_TYPE.Wy);
                     if (!presetvalues_exist)
                     {
                         presetvalues_exist = true;

@@ -2,7 +2,7 @@ using System;
 
 using PassiveView.WorkSpace;
 using BasicOperations;
-using BasicOperations.ConfigurationAdapter;
+using static BasicOperations.ConfigurationAdapter;
 using SupervisingController.WorkSpace;
 
 using BuildingStruct;

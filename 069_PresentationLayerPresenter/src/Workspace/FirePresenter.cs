@@ -10,6 +10,8 @@ using PassiveView;
 using PassiveView.Utilities;
 using PassiveView.WorkSpace;
 using SupervisingController.WorkSpace;
+using CCS_Number = Global_Classes.CCS_Number;
+using DERIVATIVE_PHYSICAL_UNITS = Global_Classes.DERIVATIVE_PHYSICAL_UNITS;
 
 namespace PresentationLayer.Presenter.Workspace
 {
@@ -20,11 +22,11 @@ namespace PresentationLayer.Presenter.Workspace
     {
         Resourcer m_RM;
         Construction m_construction; 
-        UnitNumber lp; //Profile Section perimeter
-        UnitNumber cp; //Protection part internal area
-        UnitNumber dp; //Fire protection material thickness
-        UnitNumber pp; //Fire protection material density
-        UnitNumber time;
+        CCS_Number lp; //Profile Section perimeter
+        CCS_Number cp; //Protection part internal area
+        CCS_Number dp; //Fire protection material thickness
+        CCS_Number pp; //Fire protection material density
+        CCS_Number time;
         Unit_Table dbTable;
         Hashtable m_hashTypes = new Hashtable();
         IFireDataVco m_view;
@@ -147,20 +149,20 @@ namespace PresentationLayer.Presenter.Workspace
 
         void InitUnits()
         {
-            lp = new UnitNumber(DERIVATIVE_PHYSICAL_UNITS.LENGTH);
-            dp = new UnitNumber(DERIVATIVE_PHYSICAL_UNITS.THICKNESS);
-            cp = new UnitNumber(DERIVATIVE_PHYSICAL_UNITS.AREA);
-            pp = new UnitNumber(DERIVATIVE_PHYSICAL_UNITS.DENSITY);
-            time = new UnitNumber(DERIVATIVE_PHYSICAL_UNITS.TIME);
+            lp = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.ULENGTH);
+            dp = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.ULENGTH);
+            cp = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.USURFACE);
+            pp = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.UDENSITY);
+            time = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.UTIME);
             dbTable = new Unit_Table();
-            dbTable.AddColumn("ID", typeof(String), DERIVATIVE_PHYSICAL_UNITS.NO_UNITS);
-            dbTable.AddColumn("Description", typeof(String), DERIVATIVE_PHYSICAL_UNITS.NO_UNITS);
-            dbTable.AddColumn("lp", typeof(double), DERIVATIVE_PHYSICAL_UNITS.LENGTH);
-            dbTable.AddColumn("dp", typeof(double), DERIVATIVE_PHYSICAL_UNITS.THICKNESS);
-            dbTable.AddColumn("cp", typeof(double), DERIVATIVE_PHYSICAL_UNITS.AREA);
-            dbTable.AddColumn("pp", typeof(double), DERIVATIVE_PHYSICAL_UNITS.DENSITY);
-            dbTable.AddColumn("PaintProtection", typeof(Boolean), DERIVATIVE_PHYSICAL_UNITS.NO_UNITS);
-            dbTable.AddColumn("FireResistant", typeof(Boolean), DERIVATIVE_PHYSICAL_UNITS.NO_UNITS);
+            dbTable.AddColumn("ID", typeof(String), DERIVATIVE_PHYSICAL_UNITS.UNDEFINED);
+            dbTable.AddColumn("Description", typeof(String), DERIVATIVE_PHYSICAL_UNITS.UNDEFINED);
+            dbTable.AddColumn("lp", typeof(double), DERIVATIVE_PHYSICAL_UNITS.ULENGTH);
+            dbTable.AddColumn("dp", typeof(double), DERIVATIVE_PHYSICAL_UNITS.ULENGTH);
+            dbTable.AddColumn("cp", typeof(double), DERIVATIVE_PHYSICAL_UNITS.USURFACE);
+            dbTable.AddColumn("pp", typeof(double), DERIVATIVE_PHYSICAL_UNITS.UDENSITY);
+            dbTable.AddColumn("PaintProtection", typeof(Boolean), DERIVATIVE_PHYSICAL_UNITS.UNDEFINED);
+            dbTable.AddColumn("FireResistant", typeof(Boolean), DERIVATIVE_PHYSICAL_UNITS.UNDEFINED);
             // The ID column is the primary key, so DataFromDB can look a row up by ID with
             // Rows.Find; duplicate IDs from the catalogue would fail on AddRow.
             dbTable.PrimaryKey = new System.Data.DataColumn[] { dbTable.Table.Columns[0] };

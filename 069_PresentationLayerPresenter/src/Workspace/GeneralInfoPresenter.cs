@@ -7,18 +7,15 @@ using PassiveView.WorkSpace;
 using BasicEnums;
 using BasicOperations;
 using BuildingMath;
-using BasicMemberDesign;
-using GenericSteelMemberDesign;
 using BuildingGeometry;
 using BuildingBasicStructuralElements;
 using BuildingApp;
 using BuildingStruct;
 using AnalysisManagement;
 using BuildingStaticAnalysis;
-using BuildingStruct.Relationships;
-using BuildingStructAnal.Manager;
 using AnalysisManagementKernel;
-using BuildingStat;
+using CCS_Number = Global_Classes.CCS_Number;
+using DERIVATIVE_PHYSICAL_UNITS = Global_Classes.DERIVATIVE_PHYSICAL_UNITS;
 
 namespace PresentationLayer.Presenter.Workspace
 {
@@ -48,7 +45,7 @@ namespace PresentationLayer.Presenter.Workspace
         private string NAME_BT_F;
         private string NAME_BT_G;
 
-        private UnitNumber altitude;
+        private CCS_Number altitude;
         private IGeneralInfoVco m_view;
         private BuildingDocument m_doc;
         #endregion
@@ -213,7 +210,7 @@ namespace PresentationLayer.Presenter.Workspace
 
         private void InitUnits()
         {
-            altitude = new UnitNumber(DERIVATIVE_PHYSICAL_UNITS.LENGTH);
+            altitude = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.ULENGTH);
         }
 
         public void OnUnitsChanged(Object anObj,EventArgs args)
@@ -402,7 +399,7 @@ namespace PresentationLayer.Presenter.Workspace
 
         /// <summary>
         /// The view sends altitude in display units. It is converted to the internal unit through
-        /// the UnitNumber before it is stored on the building.
+        /// the CCS_Number before it is stored on the building.
         /// </summary>
         private void ChangeAltitude(double val)
         {

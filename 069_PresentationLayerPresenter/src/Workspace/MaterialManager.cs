@@ -1,12 +1,11 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
-using PassiveView.MainView.TreeDataSet;
+using static PassiveView.MainView.TreeDataSet;
 using BuildingApp;
 using SupervisingController.WorkSpace;
 using SupervisingController.MainView;
 using PassiveView.WorkSpace;
-using BuildingApp.BuildingTool;
 
 using BasicOperations;
 using BuildingShell;

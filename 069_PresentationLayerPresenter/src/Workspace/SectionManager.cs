@@ -93,7 +93,7 @@ namespace PresentationLayer.Presenter.Workspace
 
         private void myView_AddConcreteBeamSection_Requested(object sender, EventArgs e)
         {
-            AddConcreteBeamSection(ConcreteSectionType.CONCRETE_RECTANGLE);
+            AddConcreteBeamSection(ConcreteSectionType.ORTHOGONIC);
         }
 
         private void myView_AddCompositeSlabSection_Requested(object sender, EventArgs e)
@@ -204,9 +204,9 @@ namespace PresentationLayer.Presenter.Workspace
         {
             // The circle with four rebars type is refused with a notification and nothing is
             // added. Every other type goes to the adapter.
-            if (type == ConcreteSectionType.CONCRETE_CIRCLE_WITH_4_REBARS)
+            if (type == ConcreteSectionType.CIRC)
             {
-                MessageBroadcaster.AddMessage(m_RM.GetResourceString("MSG_NEXT_VERSION"), MESSAGE_TYPE.NOTIFICATION);
+                MessageBroadcaster.AddMessage(m_RM.GetResourceString("MSG_NEXT_VERSION"), MESSAGE_TYPE.INFORMATION);
                 return;
             }
             myView.ActiveSection = m_sectionOperationsAdapter.AddConcreteColumnSection(type);

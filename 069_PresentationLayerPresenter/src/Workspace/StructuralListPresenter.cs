@@ -14,12 +14,11 @@ using PassiveView.Workplane;
 using SupervisingController;
 using SupervisingController.WorkSpace;
 using SupervisingController.MainView;
-using PresentationLayer.Presenter.MainView.TreeChildren;
-using PassiveView.MainView.TreeDataSet;
+using static PassiveView.MainView.TreeDataSet;
 using PassiveView.WorkSpace;
-using StructuralToolBox;
 using BasicEnums;
 using BuildingShell.Selection;
+using DERIVATIVE_PHYSICAL_UNITS = Global_Classes.DERIVATIVE_PHYSICAL_UNITS;
 
 namespace PresentationLayer.Presenter.Workspace
 {
@@ -170,7 +169,7 @@ namespace PresentationLayer.Presenter.Workspace
 		/// </summary>
 		private double getItemDescription(ModelComponent component)
 		{
-			double rsp =  CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.MOMENT, m_informer.GetLevelOf(component));
+			double rsp =  CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.ULENGTH, m_informer.GetLevelOf(component));
 			return rsp;
 		}
 
@@ -346,7 +345,7 @@ namespace PresentationLayer.Presenter.Workspace
             cList.Sort(lec);
             foreach (ModelComponent oM in cList)
 			{
-				MessageBroadcaster.AddMessage(this.m_RM.GetResourceString("MSG_PROCESSING") + oM.Name, MESSAGE_TYPE.PRG_MSG);
+				MessageBroadcaster.AddMessage(this.m_RM.GetResourceString("MSG_PROCESSING") + oM.Name, MESSAGE_TYPE.LIGHT);
 				sName = oM.Name;
 				// Vierendeel steel beams stay under the steel beam root but get their own element
 				// type.
@@ -364,7 +363,7 @@ namespace PresentationLayer.Presenter.Workspace
 								cont++, 
 								sName, 
 								BeamRootNode.id, 
-								ELEMENT_TYPE.STEEL_BEAM,getItemDescription(oM));	
+								ELEMENT_TYPE.PrimarySteelBeam,getItemDescription(oM));	
 				}
 			}
 
@@ -372,7 +371,7 @@ namespace PresentationLayer.Presenter.Workspace
             cList.Sort(lec);
             foreach (ModelComponent oN in cList)
 			{
-				MessageBroadcaster.AddMessage(this.m_RM.GetResourceString("MSG_PROCESSING") + oN.Name, MESSAGE_TYPE.PRG_MSG);
+				MessageBroadcaster.AddMessage(this.m_RM.GetResourceString("MSG_PROCESSING") + oN.Name, MESSAGE_TYPE.LIGHT);
 				sName = oN.Name;
 				if ((oN as CompositeBeam).BeamType == BEAM_TYPE.VIERENDEEL)	
 				{
@@ -388,7 +387,7 @@ namespace PresentationLayer.Presenter.Workspace
 						cont++,
 						sName,
 						this.CompositeBeamRootNode.id,
-						ELEMENT_TYPE.COMPOSITE_BEAM,getItemDescription(oN));
+						ELEMENT_TYPE.PrimaryCompositeBeam,getItemDescription(oN));
 				}
 			}
 
@@ -396,123 +395,123 @@ namespace PresentationLayer.Presenter.Workspace
             cList.Sort(lec);
             foreach (ModelComponent oW in cList)
 			{
-				MessageBroadcaster.AddMessage(this.m_RM.GetResourceString("MSG_PROCESSING") + oW.Name, MESSAGE_TYPE.PRG_MSG);
+				MessageBroadcaster.AddMessage(this.m_RM.GetResourceString("MSG_PROCESSING") + oW.Name, MESSAGE_TYPE.LIGHT);
 				sName = oW.Name;
 				this.tree.Rows.Add( // <<W>> Concrete Beam
 							cont++,
 							sName,
 							this.ConcreteBeamsRootNode.id,
-							ELEMENT_TYPE.CONCRETE_BEAM,getItemDescription(oW));
+							ELEMENT_TYPE.ConcreteBeam,getItemDescription(oW));
 			}
 
 			cList = filter.GetListOf(typeof(SteelColumn));
             cList.Sort(lec);
             foreach (ModelComponent oO in cList)
 			{
-				MessageBroadcaster.AddMessage(this.m_RM.GetResourceString("MSG_PROCESSING") + oO.Name, MESSAGE_TYPE.PRG_MSG);
+				MessageBroadcaster.AddMessage(this.m_RM.GetResourceString("MSG_PROCESSING") + oO.Name, MESSAGE_TYPE.LIGHT);
 				sName = oO.Name;
 				this.tree.Rows.Add( // <<O>> Steel Column
 							cont++,
 							sName,
 							this.SteelColumnRootNode.id,
-							ELEMENT_TYPE.STEEL_COLUMN,getItemDescription(oO));
+							ELEMENT_TYPE.SteelColumn,getItemDescription(oO));
 			}
 			
 			cList = filter.GetListOf(typeof(ConcreteColumn));
             cList.Sort(lec);
             foreach (ModelComponent oP in cList)
 			{
-				MessageBroadcaster.AddMessage(this.m_RM.GetResourceString("MSG_PROCESSING") + oP.Name, MESSAGE_TYPE.PRG_MSG);
+				MessageBroadcaster.AddMessage(this.m_RM.GetResourceString("MSG_PROCESSING") + oP.Name, MESSAGE_TYPE.LIGHT);
 				sName = oP.Name;
 				this.tree.Rows.Add( // <<P>> Concrete Column
 							cont++,
 							sName,
 							this.ConcreteColumnRootNode.id,
-							ELEMENT_TYPE.CONCRETE_COLUMN,getItemDescription(oP));
+							ELEMENT_TYPE.ConcreteColumn,getItemDescription(oP));
 			}
 
 			cList = filter.GetListOf(typeof(Bracing));
             foreach (ModelComponent oQ in cList)
 			{
-				MessageBroadcaster.AddMessage(this.m_RM.GetResourceString("MSG_PROCESSING") + oQ.Name, MESSAGE_TYPE.PRG_MSG);
+				MessageBroadcaster.AddMessage(this.m_RM.GetResourceString("MSG_PROCESSING") + oQ.Name, MESSAGE_TYPE.LIGHT);
 				sName = oQ.Name;
 				this.tree.Rows.Add( // <<Q>> Bracing
 							cont++,
 							sName,
 							this.BracingsRootNode.id,
-							ELEMENT_TYPE.BRACING,getItemDescription(oQ));
+							ELEMENT_TYPE.Bracing,getItemDescription(oQ));
 			}
 
 			cList = filter.GetListOf(typeof(Deck));
             foreach (ModelComponent oR in cList)
 			{
-				MessageBroadcaster.AddMessage(this.m_RM.GetResourceString("MSG_PROCESSING") + oR.Name, MESSAGE_TYPE.PRG_MSG);
+				MessageBroadcaster.AddMessage(this.m_RM.GetResourceString("MSG_PROCESSING") + oR.Name, MESSAGE_TYPE.LIGHT);
 				sName = oR.Name;
 				this.tree.Rows.Add( // <<R>> Plate
 							cont++,
 							sName,
 							this.PlateRootNode.id,
-							ELEMENT_TYPE.DECK,getItemDescription(oR));
+							ELEMENT_TYPE.Slab,getItemDescription(oR));
 			}
 
 			cList = filter.GetListOf(typeof(CompositeSlab));
             foreach (ModelComponent oS in cList)
 			{
-				MessageBroadcaster.AddMessage(this.m_RM.GetResourceString("MSG_PROCESSING") + oS.Name, MESSAGE_TYPE.PRG_MSG);
+				MessageBroadcaster.AddMessage(this.m_RM.GetResourceString("MSG_PROCESSING") + oS.Name, MESSAGE_TYPE.LIGHT);
 				sName = oS.Name;
 				this.tree.Rows.Add( // <<S>> Composite Slab
 					cont++,
 					sName,
 					this.CompositeSlabRootNode.id,
-					ELEMENT_TYPE.COMPOSITE_SLAB,getItemDescription(oS));
+					ELEMENT_TYPE.CompositeSlab,getItemDescription(oS));
 			}
 			
 			cList = filter.GetListOf(typeof(ShearWall));
             foreach (ModelComponent oU in cList)
 			{
-				MessageBroadcaster.AddMessage(this.m_RM.GetResourceString("MSG_PROCESSING") + oU.Name, MESSAGE_TYPE.PRG_MSG);
+				MessageBroadcaster.AddMessage(this.m_RM.GetResourceString("MSG_PROCESSING") + oU.Name, MESSAGE_TYPE.LIGHT);
 				sName = oU.Name;
 				this.tree.Rows.Add( // <<U>> Shear Wall
 							cont++,
 							sName,
 							this.ShearWallRootNode.id,
-							ELEMENT_TYPE.SHEAR_WALL,getItemDescription(oU));
+							ELEMENT_TYPE.ShearWall,getItemDescription(oU));
 			}
 			
 			cList = filter.GetListOf(typeof(Support));
             foreach (ModelComponent oV in cList)
 			{
-				MessageBroadcaster.AddMessage(this.m_RM.GetResourceString("MSG_PROCESSING") + oV.Name, MESSAGE_TYPE.PRG_MSG);
+				MessageBroadcaster.AddMessage(this.m_RM.GetResourceString("MSG_PROCESSING") + oV.Name, MESSAGE_TYPE.LIGHT);
 				sName = oV.Name;
 				this.tree.Rows.Add( // <<V>> Support
 							cont++,
 							sName,
 							this.SupportsRootNode.id,
-							ELEMENT_TYPE.SUPPORT,getItemDescription(oV));
+							ELEMENT_TYPE.Support,getItemDescription(oV));
 			}	    
 			
 			cList = filter.GetListOf(typeof(StripFoundation));
             foreach (ModelComponent oX in cList)
 			{
-				MessageBroadcaster.AddMessage(this.m_RM.GetResourceString("MSG_PROCESSING") + oX.Name, MESSAGE_TYPE.PRG_MSG);
+				MessageBroadcaster.AddMessage(this.m_RM.GetResourceString("MSG_PROCESSING") + oX.Name, MESSAGE_TYPE.LIGHT);
 				sName = oX.Name;
 				this.tree.Rows.Add( // <<X>> Foundation
 							cont++,
 							sName,
 							this.StripFoundationsRootNode.id,
-							ELEMENT_TYPE.SLAB_FOUNDATION,getItemDescription(oX));
+							ELEMENT_TYPE.StripFoundation,getItemDescription(oX));
 			}
 			
 			cList = filter.GetListOf(typeof(BaseElement));
             foreach (ModelComponent oY in cList)
 			{
-				MessageBroadcaster.AddMessage(this.m_RM.GetResourceString("MSG_PROCESSING") + oY.Name, MESSAGE_TYPE.PRG_MSG);
+				MessageBroadcaster.AddMessage(this.m_RM.GetResourceString("MSG_PROCESSING") + oY.Name, MESSAGE_TYPE.LIGHT);
 				sName = oY.Name;
 				this.tree.Rows.Add( // <<Y>> Foundationbase
 					cont++,
 					sName,
 					this.BaseRootNode.id,
-					ELEMENT_TYPE.BASE,getItemDescription(oY));
+					ELEMENT_TYPE.Base,getItemDescription(oY));
 			}			
 
 			m_view.TreeTable = tree;
@@ -545,7 +544,7 @@ namespace PresentationLayer.Presenter.Workspace
 		private void AddComponent(ModelComponent modelComponent)
 		{			
 			string sMessage = this.m_RM.GetResourceString("MSG_PROCESSING") + modelComponent.Name;
-			MessageBroadcaster.AddMessage(sMessage, MESSAGE_TYPE.PRG_MSG);
+			MessageBroadcaster.AddMessage(sMessage, MESSAGE_TYPE.LIGHT);
 			LinearElementComparer lec = new LinearElementComparer(m_informer);
 			// For linear members (beams and columns) the whole category is rebuilt and re-sorted,
 			// so a new item lands in sorted order. Other types are simply appended at the end.
@@ -578,7 +577,7 @@ namespace PresentationLayer.Presenter.Workspace
 							this.NextAvailableId++, 
 							sName,
 							BeamRootNode.id,
-							ELEMENT_TYPE.STEEL_BEAM,getItemDescription(omc)); 
+							ELEMENT_TYPE.PrimarySteelBeam,getItemDescription(omc)); 
 					}					
 				}	
 				// The view is given every child row of the category, found by parent id, and
@@ -615,7 +614,7 @@ namespace PresentationLayer.Presenter.Workspace
 							this.NextAvailableId++,
 							sName,
 							this.CompositeBeamRootNode.id,
-							ELEMENT_TYPE.COMPOSITE_BEAM,getItemDescription(omc));						
+							ELEMENT_TYPE.PrimaryCompositeBeam,getItemDescription(omc));						
 					}
 				}				
 				m_view.UpdateNodesOf(CompositeBeamRootNode.name, (tblTreeNodeElementRow[])tree.Select("parentid='" + this.CompositeBeamRootNode.id + "'"));				
@@ -636,7 +635,7 @@ namespace PresentationLayer.Presenter.Workspace
 						this.NextAvailableId++,
 						omc.Name,
 						this.ConcreteBeamsRootNode.id,
-						ELEMENT_TYPE.CONCRETE_BEAM,getItemDescription(omc));
+						ELEMENT_TYPE.ConcreteBeam,getItemDescription(omc));
 				}	
 				m_view.UpdateNodesOf(ConcreteBeamsRootNode.name, (tblTreeNodeElementRow[])tree.Select("parentid='" + this.ConcreteBeamsRootNode.id + "'"));				
 				return;
@@ -660,7 +659,7 @@ namespace PresentationLayer.Presenter.Workspace
 						this.NextAvailableId++,
 						sName,
 						this.SteelColumnRootNode.id,
-						ELEMENT_TYPE.STEEL_COLUMN,getItemDescription(omc));
+						ELEMENT_TYPE.SteelColumn,getItemDescription(omc));
 				}				
 				m_view.UpdateNodesOf(SteelColumnRootNode.name, (tblTreeNodeElementRow[])tree.Select("parentid='" + this.SteelColumnRootNode.id + "'"));				
 				return;
@@ -684,7 +683,7 @@ namespace PresentationLayer.Presenter.Workspace
 						this.NextAvailableId++,
 						sName,
 						this.ConcreteColumnRootNode.id,
-						ELEMENT_TYPE.CONCRETE_COLUMN,getItemDescription(omc));
+						ELEMENT_TYPE.ConcreteColumn,getItemDescription(omc));
 				}					
 				m_view.UpdateNodesOf(ConcreteColumnRootNode.name, (tblTreeNodeElementRow[])tree.Select("parentid='" + this.ConcreteColumnRootNode.id + "'"));				
 				return;
@@ -698,7 +697,7 @@ namespace PresentationLayer.Presenter.Workspace
 					this.NextAvailableId++,
 					modelComponent.Name,
 					this.BracingsRootNode.id,
-					ELEMENT_TYPE.BRACING,getItemDescription(modelComponent));
+					ELEMENT_TYPE.Bracing,getItemDescription(modelComponent));
 				// Only the new row is passed on, and the view appends it under the category named
 				// by the root's text.
 				m_view.AppendNodeAt(BracingsRootNode.name, (tblTreeNodeElementRow)rtree);				
@@ -713,7 +712,7 @@ namespace PresentationLayer.Presenter.Workspace
 					this.NextAvailableId++,
 					modelComponent.Name,
 					this.PlateRootNode.id,
-					ELEMENT_TYPE.DECK,getItemDescription(modelComponent));
+					ELEMENT_TYPE.Slab,getItemDescription(modelComponent));
 				m_view.AppendNodeAt(PlateRootNode.name, (tblTreeNodeElementRow)rtree);				
 				return;
 			}			
@@ -726,7 +725,7 @@ namespace PresentationLayer.Presenter.Workspace
 					this.NextAvailableId++,
 					modelComponent.Name,
 					this.CompositeSlabRootNode.id,
-					ELEMENT_TYPE.COMPOSITE_SLAB,getItemDescription(modelComponent));
+					ELEMENT_TYPE.CompositeSlab,getItemDescription(modelComponent));
 				m_view.AppendNodeAt(this.CompositeSlabRootNode.name, (tblTreeNodeElementRow)rtree);				
 				return;
 			}			
@@ -739,7 +738,7 @@ namespace PresentationLayer.Presenter.Workspace
 					this.NextAvailableId++,
 					modelComponent.Name,
 					this.ShearWallRootNode.id,
-					ELEMENT_TYPE.SHEAR_WALL,getItemDescription(modelComponent));
+					ELEMENT_TYPE.ShearWall,getItemDescription(modelComponent));
 				m_view.AppendNodeAt(this.ShearWallRootNode.name, (tblTreeNodeElementRow)rtree);				
 				return;
 			}			
@@ -752,7 +751,7 @@ namespace PresentationLayer.Presenter.Workspace
 					this.NextAvailableId++,
 					modelComponent.Name,
 					this.SupportsRootNode.id,
-					ELEMENT_TYPE.SUPPORT,getItemDescription(modelComponent));
+					ELEMENT_TYPE.Support,getItemDescription(modelComponent));
 				m_view.AppendNodeAt(this.SupportsRootNode.name, (tblTreeNodeElementRow)rtree);				
 				return;
 			}			
@@ -765,7 +764,7 @@ namespace PresentationLayer.Presenter.Workspace
 					this.NextAvailableId++,
 					modelComponent.Name,
 					this.BaseRootNode.id,
-					ELEMENT_TYPE.BASE,getItemDescription(modelComponent));
+					ELEMENT_TYPE.Base,getItemDescription(modelComponent));
 				m_view.AppendNodeAt(this.BaseRootNode.name, (tblTreeNodeElementRow)rtree);				
 				return;
 			}			   
@@ -780,7 +779,7 @@ namespace PresentationLayer.Presenter.Workspace
 					this.NextAvailableId++,
 					modelComponent.Name,
 					this.StripFoundationsRootNode.id,
-					ELEMENT_TYPE.SLAB_FOUNDATION,getItemDescription(modelComponent));
+					ELEMENT_TYPE.StripFoundation,getItemDescription(modelComponent));
 				m_view.AppendNodeAt(this.StripFoundationsRootNode.name, (tblTreeNodeElementRow)rtree);				
 				return;
 			}			

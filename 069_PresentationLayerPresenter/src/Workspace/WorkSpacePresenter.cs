@@ -13,6 +13,7 @@ using BuildingMath;
 using PassiveView.WorkSpace;
 
 using SupervisingController.WorkSpace;
+using ELEMENTARY_PHYSICAL_UNITS = Global_Classes.ELEMENTARY_PHYSICAL_UNITS;
 
 
 
@@ -88,15 +89,15 @@ namespace PresentationLayer.Presenter.Workspace
 				DirectoriesManager.Instance.DirUnitsFile);
 				
 			CCS_UNITS.SetCurrUnit(
-				ELEMENTARY_PHYSICAL_UNITS.Angle, "deg");
+				ELEMENTARY_PHYSICAL_UNITS.PQANGLE, "deg");
 			CCS_UNITS.SetCurrUnit(
-				ELEMENTARY_PHYSICAL_UNITS.Force, "kN");
+				ELEMENTARY_PHYSICAL_UNITS.PQFORCE, "kN");
 			CCS_UNITS.SetCurrUnit(
-				ELEMENTARY_PHYSICAL_UNITS.Length, "m");
+				ELEMENTARY_PHYSICAL_UNITS.PQLENGTH, "m");
 			CCS_UNITS.SetCurrUnit(
-				ELEMENTARY_PHYSICAL_UNITS.Mass, "Kg");
+				ELEMENTARY_PHYSICAL_UNITS.PQMASS, "Kg");
 			CCS_UNITS.SetCurrUnit(
-				ELEMENTARY_PHYSICAL_UNITS.Time, "sec");
+				ELEMENTARY_PHYSICAL_UNITS.PQTIME, "sec");
 			CCS_UNITS.OnUnitsChanged += 
             	new UnitsChangedEventHandler(OnUnitsChanged);
 			CCS_UNITS.OnUnitsDialogRequested += 
@@ -845,9 +846,9 @@ namespace PresentationLayer.Presenter.Workspace
             string msg = args.msg;
             MESSAGE_TYPE type = args.type;
 
-        	if (type == MESSAGE_TYPE.Error ||
-        		type == MESSAGE_TYPE.Warning ||
-        		type == MESSAGE_TYPE.Information)
+        	if (type == MESSAGE_TYPE.ERROR ||
+        		type == MESSAGE_TYPE.WARNING ||
+        		type == MESSAGE_TYPE.INFORMATION)
         	{
         		m_space.UpdateMessageBoard = true;
         	}

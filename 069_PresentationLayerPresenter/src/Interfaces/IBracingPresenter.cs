@@ -1,0 +1,9 @@
+namespace SupervisingController.ApplicationManagement.Structural
+{
+    /// <summary>
+    /// Presenter of a bracing's form.
+    /// </summary>
+    public interface IBracingPresenter : IStructuralPresenter
+    {
+    }
+}

@@ -1,0 +1,9 @@
+namespace SupervisingController.ApplicationManagement.Material
+{
+    /// <summary>
+    /// Presenter of the stud material form.
+    /// </summary>
+    public interface IMaterialStudPresenter : IMaterialPresenter
+    {
+    }
+}

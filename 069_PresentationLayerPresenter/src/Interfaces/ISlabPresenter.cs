@@ -1,0 +1,9 @@
+namespace SupervisingController.ApplicationManagement.Structural
+{
+    /// <summary>
+    /// Presenter of a slab's form.
+    /// </summary>
+    public interface ISlabPresenter : IStructuralPresenter
+    {
+    }
+}
