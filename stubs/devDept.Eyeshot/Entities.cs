@@ -61,6 +61,14 @@ namespace devDept.Eyeshot.Standard
             }
         }
 
+        /// <summary>A copy with its own vertices.</summary>
+        public object Clone()
+        {
+            Entity copy = (Entity)MemberwiseClone();
+            copy.vertices = Array.ConvertAll(vertices, p => p == null ? null : new Point3D(p));
+            return copy;
+        }
+
         /// <summary>Nothing is drawn by this stand-in.</summary>
         public virtual void Draw() { }
 
@@ -79,6 +87,31 @@ namespace devDept.Eyeshot.Standard
 
         public Point3D StartPoint { get { return Vertices[0]; } set { Vertices[0] = value; } }
         public Point3D EndPoint { get { return Vertices[1]; } set { Vertices[1] = value; } }
+
+        /// <summary>Scales both ends about the origin.</summary>
+        public void Scale(double factor)
+        {
+            foreach (Point3D p in Vertices)
+            {
+                p.X *= factor; p.Y *= factor; p.Z *= factor;
+            }
+        }
+    }
+
+    /// <summary>A bar from one point to another whose radius goes from r1 to r2: kept as its two ends, radii and slices.</summary>
+    public class ConicBar : Entity
+    {
+        public ConicBar(double x1, double y1, double z1, double x2, double y2, double z2, double r1, double r2, int slices, Color color) : base(color)
+        {
+            Vertices = new Point3D[] { new Point3D(x1, y1, z1), new Point3D(x2, y2, z2) };
+            Radius1 = r1;
+            Radius2 = r2;
+            Slices = slices;
+        }
+
+        public double Radius1 { get; private set; }
+        public double Radius2 { get; private set; }
+        public int Slices { get; private set; }
     }
 
     public class Point : Entity
@@ -87,6 +120,8 @@ namespace devDept.Eyeshot.Standard
         {
             Vertices = new Point3D[] { new Point3D(x, y, z) };
         }
+
+        public Vector3D Position { get { return Vertices[0]; } }
     }
 
     public class LinearPath : Entity
@@ -129,6 +164,20 @@ namespace devDept.Eyeshot.Standard
         public Mesh(Color color) : base(color) { }
 
         public void MakeFace(Point2D[] outer) { MakeFace(outer, (Point2D[][])null); }
+
+        public void MakeFace(PointF[] outer) { MakeFace(outer, (PointF[][])null); }
+
+        /// <summary>A face from outlines given in space; the points are kept as given and the normal is not used.</summary>
+        public void MakeFace(Point3D[] outer, Point3D[][] holes, Vector3D normal)
+        {
+            List<Point3D> points = new List<Point3D>();
+            foreach (Point3D p in outer) points.Add(new Point3D(p));
+            if (holes != null)
+                foreach (Point3D[] hole in holes)
+                    if (hole != null)
+                        foreach (Point3D p in hole) points.Add(new Point3D(p));
+            Vertices = points.ToArray();
+        }
 
         public void MakeFace(Point2D[] outer, Point2D[][] holes)
         {
@@ -192,6 +241,44 @@ namespace devDept.Eyeshot.Standard
             Extrude(height);
         }
 
+        /// <summary>
+        /// An arrow along X from the origin: a shaft of baseRadius and baseLength, then a cone of
+        /// headRadius and headLength; kept as the rims of slices points at x = 0, x = baseLength
+        /// (shaft and head base) and the tip.
+        /// </summary>
+        public void MakeArrow(double baseRadius, double baseLength, double headRadius, double headLength, int slices)
+        {
+            int n = Math.Max(3, slices);
+            List<Point3D> points = new List<Point3D>();
+            foreach (double[] ring in new double[][] { new double[] { 0, baseRadius }, new double[] { baseLength, baseRadius }, new double[] { baseLength, headRadius } })
+                for (int i = 0; i < n; i++)
+                {
+                    double a = 2 * Math.PI * i / n;
+                    points.Add(new Point3D(ring[0], ring[1] * Math.Cos(a), ring[1] * Math.Sin(a)));
+                }
+            points.Add(new Point3D(baseLength + headLength, 0, 0));
+            Vertices = points.ToArray();
+        }
+
+        /// <summary>A sphere centred on the origin, kept as its poles and stacks - 1 rings of slices points.</summary>
+        public void MakeSphere(double radius, int stacks, int slices)
+        {
+            int n = Math.Max(3, slices), m = Math.Max(2, stacks);
+            List<Point3D> points = new List<Point3D>();
+            points.Add(new Point3D(0, 0, -radius));
+            for (int j = 1; j < m; j++)
+            {
+                double phi = Math.PI * j / m - Math.PI / 2;
+                for (int i = 0; i < n; i++)
+                {
+                    double a = 2 * Math.PI * i / n;
+                    points.Add(new Point3D(radius * Math.Cos(phi) * Math.Cos(a), radius * Math.Cos(phi) * Math.Sin(a), radius * Math.Sin(phi)));
+                }
+            }
+            points.Add(new Point3D(0, 0, radius));
+            Vertices = points.ToArray();
+        }
+
         /// <summary>Turns the faces the other way; the vertex order is reversed.</summary>
         public void FlipNormal()
         {
@@ -199,7 +286,7 @@ namespace devDept.Eyeshot.Standard
             Array.Reverse(v);
         }
 
-        public void MergeWith(Mesh other)
+        public void MergeWith(Entity other)
         {
             Point3D[] merged = new Point3D[Vertices.Length + other.Vertices.Length];
             Vertices.CopyTo(merged, 0);

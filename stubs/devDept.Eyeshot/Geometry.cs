@@ -20,6 +20,12 @@ namespace devDept.Eyeshot.Geometry
         public static Vector3D yAxis { get { return new Vector3D(0, 1, 0); } }
         public static Vector3D zAxis { get { return new Vector3D(0, 0, 1); } }
 
+        /// <summary>The angle in degrees of the projection on the XY plane, measured from +X towards +Y.</summary>
+        public double AngleInXY() { return Math.Atan2(Y, X) * 180.0 / Math.PI; }
+
+        /// <summary>The angle in degrees between the vector and the XY plane, positive towards +Z.</summary>
+        public double AngleFromXY() { return Math.Atan2(Z, Math.Sqrt(X * X + Y * Y)) * 180.0 / Math.PI; }
+
         public void Normalize()
         {
             double length = Math.Sqrt(X * X + Y * Y + Z * Z);
@@ -76,6 +82,14 @@ namespace devDept.Eyeshot.Geometry
 
         public double this[int row, int column] { get { return m[row, column]; } }
 
+        /// <summary>Back to the identity.</summary>
+        public void Reset()
+        {
+            for (int i = 0; i < 4; i++)
+                for (int j = 0; j < 4; j++)
+                    m[i, j] = i == j ? 1 : 0;
+        }
+
         public void Translate(double dx, double dy, double dz)
         {
             Apply(new double[,] { { 1, 0, 0, dx }, { 0, 1, 0, dy }, { 0, 0, 1, dz }, { 0, 0, 0, 1 } });
@@ -121,5 +135,7 @@ namespace devDept.Eyeshot
 
         public double X { get; set; }
         public double Y { get; set; }
+
+        public static explicit operator Point2D(PointF p) { return new Point2D(p.X, p.Y); }
     }
 }

@@ -42,10 +42,12 @@ namespace devDept.Eyeshot
         public Block(string name)
         {
             Name = name;
+            Selectable = true;
             Entities = new EntityList();
         }
 
         public string Name { get; set; }
+        public bool Selectable { get; set; }
         public EntityList Entities { get; private set; }
     }
 

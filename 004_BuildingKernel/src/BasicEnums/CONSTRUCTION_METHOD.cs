@@ -14,5 +14,9 @@ namespace BasicEnums
         /// </summary>
         TRADITIONAL = 1,
         IRON_SHEET = 2,
+        /// <summary>
+        /// Concrete cast on temporary supports (props) that are taken away once it has hardened.
+        /// </summary>
+        PROPPED = 3,
     }
 }

@@ -5,5 +5,9 @@ namespace BasicOperations
 	/// </summary>
 	public enum GRIDPLANE_PROJECTION
 	{
+		NONE,
+		XY,
+		YZ,
+		XZ
 	}
 }
