@@ -1,5 +1,7 @@
 // Stand-in for the maker's ConcreteDesigner program: the verification results of one concrete column
-// design, as its info provider hands them on. Only the number of checks read is kept.
+// design, as its info provider hands them on. The number of checks and the result lists (empty: no results).
+using System.Collections.Generic;
+
 namespace ConcreteDesigner.ConcreteColumn
 {
     public class CCMD_VerificationResults
@@ -11,5 +13,10 @@ namespace ConcreteDesigner.ConcreteColumn
 
         /// <summary>Number of checks the output held (0: no results).</summary>
         public int Count { get; private set; }
+
+        /// <summary>The reinforcement of the critical zones and of the rest of the column.</summary>
+        public CCMD_Res criticalRes = new CCMD_Res();
+        public CCMD_Res non_criticalRes = new CCMD_Res();
+        public List<CCMD_Critical_Zone> zone_list = new List<CCMD_Critical_Zone>();
     }
 }

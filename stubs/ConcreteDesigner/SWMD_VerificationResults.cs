@@ -1,5 +1,7 @@
 // Stand-in for the maker's ConcreteDesigner program: the verification results of one shear wall
-// design, as its info provider hands them on. Only the number of checks read is kept.
+// design, as its info provider hands them on. The number of checks and the result lists (empty: no results).
+using System.Collections.Generic;
+
 namespace ConcreteDesigner.ShearWalls
 {
     public class SWMD_VerificationResults
@@ -11,5 +13,8 @@ namespace ConcreteDesigner.ShearWalls
 
         /// <summary>Number of checks the output held (0: no results).</summary>
         public int Count { get; private set; }
+
+        /// <summary>The results floor by floor (empty: no results).</summary>
+        public List<SWMD_Floor> floor_list = new List<SWMD_Floor>();
     }
 }

@@ -1,8 +1,10 @@
 // Stand-in for the maker's ConcreteDesigner program: which web reinforcement of a shear wall is
-// shown first. BuildingShell only stores it; no member is named there.
+// shown first: the grid or the stirrups.
 namespace ConcreteDesigner.ShearWalls
 {
     public enum SWMD_WebReinforcement_Priority
     {
+        Grid,
+        Stirrups
     }
 }

@@ -90,6 +90,8 @@ namespace devDept.Eyeshot.Geometry
                     m[i, j] = i == j ? 1 : 0;
         }
 
+        public void TranslateX(double dx) { Translate(dx, 0, 0); }
+
         public void Translate(double dx, double dy, double dz)
         {
             Apply(new double[,] { { 1, 0, 0, dx }, { 0, 1, 0, dy }, { 0, 0, 1, dz }, { 0, 0, 0, 1 } });

@@ -42,6 +42,14 @@ namespace BuildingBasicStructuralElements
         }
 
         /// <summary>
+        /// Constructor of a node in the plane z = 0
+        /// </summary>
+        public Node(double x, double y)
+            : this(x, y, 0)
+        {
+        }
+
+        /// <summary>
         /// Copy constructor
         /// </summary>
         /// <param name="point"></param>

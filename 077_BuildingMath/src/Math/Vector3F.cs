@@ -9,6 +9,10 @@ namespace BuildingMath.Math
 	[Serializable]
 	public class Vector3F
 	{
+		/// <summary>The angles of the vector as a Vector3D gives them.</summary>
+		public double AngleInXY() { return ((Vector3D)this).AngleInXY(); }
+		public double AngleFromXY() { return ((Vector3D)this).AngleFromXY(); }
+
 		float x;
 		float y;
 		float z;

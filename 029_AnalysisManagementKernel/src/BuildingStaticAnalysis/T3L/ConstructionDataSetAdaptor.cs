@@ -103,5 +103,23 @@ namespace BuildingStaticAnalysis.T3L
 		{
 			return cds.tblWallBeam[i].endNode;
 		}
+
+		public int WallBarsCount
+		{
+			get { return cds.tblWallBar.Rows.Count; }
+		}
+
+		/// <summary>
+		/// The node ids of the i-th wall bar, in table order.
+		/// </summary>
+		public List<string> GetWallbarNodes(int i)
+		{
+			List<string> res = new List<string>();
+			string wallBar = cds.tblWallBar[i].id;
+			foreach (ConstructionDataSet.tblWallBarNodeRow row in cds.tblWallBarNode.Rows)
+				if (!row.IswallBarNull() && !row.IsnodeNull() && row.wallBar == wallBar)
+					res.Add(row.node);
+			return res;
+		}
 	}
 }

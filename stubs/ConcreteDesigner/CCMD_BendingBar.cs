@@ -1,0 +1,13 @@
+// Stand-in for the maker's ConcreteDesigner program: one bending bar of a concrete column section (position y, z and diameter).
+// Plain data holder; the stand-in processor never fills it.
+using System.Collections.Generic;
+
+namespace ConcreteDesigner.ConcreteColumn
+{
+    public class CCMD_BendingBar
+    {
+        public double y;
+        public double z;
+        public double diameter;
+    }
+}
