@@ -44,7 +44,7 @@ namespace ApplicationForms
         /// </summary>
         private void FillDataset()
         {
-            var ds = new ApplicationForms.BeamsNeighboursDataSet();
+            var ds = new PassiveView.Utilities.BeamsNeighboursDataSet();
 
             double coeff;
             int counter = 0;
@@ -119,7 +119,7 @@ namespace ApplicationForms
         /// </summary>
         private bool CheckCoeff()
         {
-            var dt = (ApplicationForms.BeamsNeighboursDataSet.BeamsRelationsDataTable)treeList.DataSource;
+            var dt = (PassiveView.Utilities.BeamsNeighboursDataSet.BeamsRelationsDataTable)treeList.DataSource;
 
             string beamName = "";
             // Starting both sums at 1 lets the first root row pass the check, since nothing has
@@ -134,7 +134,7 @@ namespace ApplicationForms
             foreach (var item in dt.Rows)
             {
                 c++;
-                var row = (ApplicationForms.BeamsNeighboursDataSet.BeamsRelationsRow)item;
+                var row = (PassiveView.Utilities.BeamsNeighboursDataSet.BeamsRelationsRow)item;
                 if (!row.IsPositionNull())
                 {
                     if (row.Position == "R")
@@ -169,7 +169,7 @@ namespace ApplicationForms
         #endregion
         private void btnOk_Click(object sender, EventArgs e)
         {
-            var dt = (ApplicationForms.BeamsNeighboursDataSet.BeamsRelationsDataTable)treeList.DataSource;
+            var dt = (PassiveView.Utilities.BeamsNeighboursDataSet.BeamsRelationsDataTable)treeList.DataSource;
 
             int count = dt.Rows.Count;
 
@@ -179,10 +179,10 @@ namespace ApplicationForms
             if (CantClose)
                 return;
             //update deliverers data
-            ApplicationForms.BeamsNeighboursDataSet.BeamsRelationsRow row;
+            PassiveView.Utilities.BeamsNeighboursDataSet.BeamsRelationsRow row;
             foreach (var item in dt.Rows)
             {
-                row = (ApplicationForms.BeamsNeighboursDataSet.BeamsRelationsRow)item;
+                row = (PassiveView.Utilities.BeamsNeighboursDataSet.BeamsRelationsRow)item;
                 if (!row.IsParentNameNull())
                     foreach (var src in m_source)
                         if (src.beam.Name == row.ParentName)
@@ -252,7 +252,7 @@ namespace ApplicationForms
         {
             // Column 2 is Displ_Name, so the focused beam or deliverer is selected in the model.
             // The node Id is used as a row index into the table.
-            string name = (string)((ApplicationForms.BeamsNeighboursDataSet.BeamsRelationsDataTable)treeList.DataSource).Rows[e.Node.Id].ItemArray[2];
+            string name = (string)((PassiveView.Utilities.BeamsNeighboursDataSet.BeamsRelationsDataTable)treeList.DataSource).Rows[e.Node.Id].ItemArray[2];
             m_RequestManager.RequestSelection(name);
         }
 

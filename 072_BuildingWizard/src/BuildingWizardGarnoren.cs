@@ -9,9 +9,9 @@ namespace BuildingWizard
 			//
 			// Geometry
 			//
-			Geometry.Height		= CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.dpuLength, 4000);	// mm
-			Geometry.Width		= CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.dpuLength, 5000);	// mm
-			Geometry.Depth		= CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.dpuLength, 3000);	// mm
+			Geometry.Height		= CCS_UNITS.U_I2E(Global_Classes.DERIVATIVE_PHYSICAL_UNITS.ULENGTH, 4000);	// mm
+			Geometry.Width		= CCS_UNITS.U_I2E(Global_Classes.DERIVATIVE_PHYSICAL_UNITS.ULENGTH, 5000);	// mm
+			Geometry.Depth		= CCS_UNITS.U_I2E(Global_Classes.DERIVATIVE_PHYSICAL_UNITS.ULENGTH, 3000);	// mm
 
 			Geometry.SpansX		= 2;
 			Geometry.SpansY		= 3;
@@ -40,7 +40,7 @@ namespace BuildingWizard
 			//
 			// Slab
 			//
-			Slab.Thickness = CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.dpuLength, 150); // mm
+			Slab.Thickness = CCS_UNITS.U_I2E(Global_Classes.DERIVATIVE_PHYSICAL_UNITS.ULENGTH, 150); // mm
 		}
 	}
 }

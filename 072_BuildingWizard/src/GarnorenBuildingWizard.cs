@@ -58,9 +58,9 @@ namespace BuildingWizard
         /// </summary>
         private static void _apply_units(ref double x1, ref double y1, ref double z1)
         {
-            x1 = CCS_UNITS.U_E2I(DERIVATIVE_PHYSICAL_UNITS.DPU_LENGTH, x1);
-            y1 = CCS_UNITS.U_E2I(DERIVATIVE_PHYSICAL_UNITS.DPU_LENGTH, y1);
-            z1 = CCS_UNITS.U_E2I(DERIVATIVE_PHYSICAL_UNITS.DPU_LENGTH, z1);
+            x1 = CCS_UNITS.U_E2I(Global_Classes.DERIVATIVE_PHYSICAL_UNITS.ULENGTH, x1);
+            y1 = CCS_UNITS.U_E2I(Global_Classes.DERIVATIVE_PHYSICAL_UNITS.ULENGTH, y1);
+            z1 = CCS_UNITS.U_E2I(Global_Classes.DERIVATIVE_PHYSICAL_UNITS.ULENGTH, z1);
         }
 
         /// <summary>
@@ -72,9 +72,9 @@ namespace BuildingWizard
             _apply_units(ref x1, ref y1, ref z1);
             _apply_units(ref x2, ref y2, ref z2);
 
-            ERROR_TYPE CreationError = ERROR_TYPE.ET_OK;
+            ERROR_TYPE CreationError = ERROR_TYPE.NO_ERROR;
 
-            Beam b = (Beam)StructuralElementsFactory.CreatePrimaryBeam(Con, new BuildingBasicStructuralElements.Node(x1, y1, z1), new BuildingBasicStructuralElements.Node(x2, y2, z2), out CreationError);
+            Beam b = (Beam)StructuralElementsFactory.CreatePrimaryBeam(Con, new BuildingBasicStructuralElements.Node(x1, y1, z1), new BuildingBasicStructuralElements.Node(x2, y2, z2), ref CreationError);
 
             if (b != null)
             {
@@ -88,9 +88,9 @@ namespace BuildingWizard
             _apply_units(ref x1, ref y1, ref z1);
             _apply_units(ref x2, ref y2, ref z2);
 
-            ERROR_TYPE CreationError = ERROR_TYPE.ET_OK;
+            ERROR_TYPE CreationError = ERROR_TYPE.NO_ERROR;
 
-            Column c = (Column)StructuralElementsFactory.CreateSteelColumn(Con, new BuildingBasicStructuralElements.Node(x1, y1, z1), new BuildingBasicStructuralElements.Node(x2, y2, z2), out CreationError);
+            Column c = (Column)StructuralElementsFactory.CreateSteelColumn(Con, new BuildingBasicStructuralElements.Node(x1, y1, z1), new BuildingBasicStructuralElements.Node(x2, y2, z2), ref CreationError);
 
             if (c != null)
             {
@@ -145,7 +145,7 @@ namespace BuildingWizard
             BuildingStruct.Section.PlateSectionType MyPlateSectype = (BuildingStruct.Section.PlateSectionType)inapp.AddPlateSectionType();
             if (MyPlateSectype != null)
             {
-                MyPlateSectype.Thickness = CCS_UNITS.U_E2I(BasicOperations.DERIVATIVE_PHYSICAL_UNITS.DPU_LENGTH, wzData.Slab.Thickness);
+                MyPlateSectype.Thickness = CCS_UNITS.U_E2I(Global_Classes.DERIVATIVE_PHYSICAL_UNITS.ULENGTH, wzData.Slab.Thickness);
             }
 
             Construction Con = (Construction)inapp.Document.Construction;
@@ -164,15 +164,15 @@ namespace BuildingWizard
 
             for (int i = 0; i < coordsX.Length; i++)
             {
-                coordsX[i] = CCS_UNITS.U_E2I(BasicOperations.DERIVATIVE_PHYSICAL_UNITS.DPU_LENGTH, unitscoordsX[i]);
+                coordsX[i] = CCS_UNITS.U_E2I(Global_Classes.DERIVATIVE_PHYSICAL_UNITS.ULENGTH, unitscoordsX[i]);
             }
             for (int i = 0; i < coordsY.Length; i++)
             {
-                coordsY[i] = CCS_UNITS.U_E2I(BasicOperations.DERIVATIVE_PHYSICAL_UNITS.DPU_LENGTH, unitscoordsY[i]);
+                coordsY[i] = CCS_UNITS.U_E2I(Global_Classes.DERIVATIVE_PHYSICAL_UNITS.ULENGTH, unitscoordsY[i]);
             }
             for (int i = 0; i < coordsFloor.Length; i++)
             {
-                coordsFloor[i] = CCS_UNITS.U_E2I(BasicOperations.DERIVATIVE_PHYSICAL_UNITS.DPU_LENGTH, unitscoordsFloor[i]);
+                coordsFloor[i] = CCS_UNITS.U_E2I(Global_Classes.DERIVATIVE_PHYSICAL_UNITS.ULENGTH, unitscoordsFloor[i]);
             }
 
             // we create a grid
@@ -256,11 +256,11 @@ namespace BuildingWizard
                                 // but deck points are passed back in user units. This is unlike
                                 // the beam and column helpers, which take user units and convert
                                 // them themselves.
-                                double startX = CCS_UNITS.I2U_E(BasicOperations.DERIVATIVE_PHYSICAL_UNITS.DPU_LENGTH, x);
-                                double startY = CCS_UNITS.I2U_E(BasicOperations.DERIVATIVE_PHYSICAL_UNITS.DPU_LENGTH, y1);
-                                double level = CCS_UNITS.I2U_E(BasicOperations.DERIVATIVE_PHYSICAL_UNITS.DPU_LENGTH, z2);
-                                double endX = CCS_UNITS.I2U_E(BasicOperations.DERIVATIVE_PHYSICAL_UNITS.DPU_LENGTH, x1);
-                                double endY = CCS_UNITS.I2U_E(BasicOperations.DERIVATIVE_PHYSICAL_UNITS.DPU_LENGTH, y2);
+                                double startX = CCS_UNITS.U_I2E(Global_Classes.DERIVATIVE_PHYSICAL_UNITS.ULENGTH, x);
+                                double startY = CCS_UNITS.U_I2E(Global_Classes.DERIVATIVE_PHYSICAL_UNITS.ULENGTH, y1);
+                                double level = CCS_UNITS.U_I2E(Global_Classes.DERIVATIVE_PHYSICAL_UNITS.ULENGTH, z2);
+                                double endX = CCS_UNITS.U_I2E(Global_Classes.DERIVATIVE_PHYSICAL_UNITS.ULENGTH, x1);
+                                double endY = CCS_UNITS.U_I2E(Global_Classes.DERIVATIVE_PHYSICAL_UNITS.ULENGTH, y2);
 
                                 // The corners go counter-clockwise in plan, from (x, y1) to (x1,
                                 // y1) to (x1, y2) to (x, y2).
@@ -269,9 +269,9 @@ namespace BuildingWizard
                                 pntList.Add(new Vector(endX, startY, level));
                                 pntList.Add(new Vector(endX, endY, level));
                                 pntList.Add(new Vector(startX, endY, level));
-                                ERROR_TYPE cErrorType = ERROR_TYPE.ET_OK;
+                                ERROR_TYPE cErrorType = ERROR_TYPE.NO_ERROR;
 
-                                Deck deck = (Deck)StructuralElementsFactory.CreateDeck(inapp.Document.Construction as Construction, pntList, out cErrorType);
+                                Deck deck = (Deck)StructuralElementsFactory.CreateDeck(inapp.Document.Construction as Construction, pntList, ref cErrorType);
 
                                 if ((SurfaceElement)deck != null)
                                 {

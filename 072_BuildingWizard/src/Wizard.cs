@@ -266,8 +266,8 @@ namespace BuildingWizard
                 g.TranslateTransform((rc.Width - rcUsable.Width) / 2, (rc.Height - rcUsable.Height) / 2);
                 // Width and depth are converted to internal length units, and the span arrays
                 // below use the same conversion, so lines and outline share one scale.
-                double dX = BasicOperations.CCS_UNITS.U_E2I(BasicOperations.DERIVATIVE_PHYSICAL_UNITS.U_LENGTH, m_wz.Geometry.Width);
-                double dY = BasicOperations.CCS_UNITS.U_E2I(BasicOperations.DERIVATIVE_PHYSICAL_UNITS.U_LENGTH, m_wz.Geometry.Depth);
+                double dX = BasicOperations.CCS_UNITS.U_E2I(Global_Classes.DERIVATIVE_PHYSICAL_UNITS.ULENGTH, m_wz.Geometry.Width);
+                double dY = BasicOperations.CCS_UNITS.U_E2I(Global_Classes.DERIVATIVE_PHYSICAL_UNITS.ULENGTH, m_wz.Geometry.Depth);
 
                 // Any exception raised while drawing is swallowed, so the paint handler never
                 // throws and the panel is left partly drawn.
@@ -290,7 +290,7 @@ namespace BuildingWizard
                         int nSum = 0;
                         for (int i = 0; i < m_wz.Geometry.ArrayX.Count; i++)
                         {
-                            nSum += (int)BasicOperations.CCS_UNITS.U_E2I(BasicOperations.DERIVATIVE_PHYSICAL_UNITS.U_LENGTH, (double)m_wz.Geometry.ArrayX[i]);
+                            nSum += (int)BasicOperations.CCS_UNITS.U_E2I(Global_Classes.DERIVATIVE_PHYSICAL_UNITS.ULENGTH, (double)m_wz.Geometry.ArrayX[i]);
                             g.DrawLine(penGrid, new Point(nSum, 0), new Point(nSum, (int)dY));
                         }
 
@@ -299,7 +299,7 @@ namespace BuildingWizard
                         nSum = 0;
                         for (int i = 0; i < m_wz.Geometry.ArrayY.Count; i++)
                         {
-                            nSum += (int)BasicOperations.CCS_UNITS.U_E2I(BasicOperations.DERIVATIVE_PHYSICAL_UNITS.U_LENGTH, (double)m_wz.Geometry.ArrayY[i]);
+                            nSum += (int)BasicOperations.CCS_UNITS.U_E2I(Global_Classes.DERIVATIVE_PHYSICAL_UNITS.ULENGTH, (double)m_wz.Geometry.ArrayY[i]);
                             g.DrawLine(penGrid, new Point(0, nSum), new Point((int)dX, nSum));
                         }
                     }
