@@ -38,10 +38,10 @@ namespace ReportsGeneration
        this.m_bld = this.m_con.ActiveBuilding;
        BuildingShell.Selection.FilterManager filterManager = new BuildingShell.Selection.FilterManager(this.m_bld);
        this.m_rm = new Resourcer(RESOURCE_TYPE.CLIENT, rep_culture);
-       this.m_rm_software = new Resourcer(RESOURCE_TYPE.SOFTWARE);
+       this.m_rm_software = new Resourcer(RESOURCE_TYPE.SYSTEM);
        InitStrings();
 
-       MessageBroadcaster.AddMessage(m_rm_software.GetResourceString("IDS_REP_EXPOTING"), MESSAGE_TYPE.Analysis);
+       MessageBroadcaster.AddMessage(m_rm_software.GetResourceString("IDS_REP_EXPOTING"), MESSAGE_TYPE.INFORMATION);
 
        this.BmCalcHandler = new BuildingShell.Run.EC4CompositeBeamCalculationHandler(m_con, m_requestManager);
        this.SlCalcHandler = new BuildingShell.Run.EC4CompositeSlabCalculationHandler(m_con,m_requestManager);
@@ -53,7 +53,7 @@ namespace ReportsGeneration
        // Levels is sorted before ids are handed out, so level id 1 is the first value after
        // sorting. GetLevelId resolves the heights of supports, walls, slabs, columns and beams
        // against this list, so it has to be filled before any of them.
-       Levels = m_con.Informer.GetBuildingLevels();
+       Levels = new System.Collections.Generic.List<double>(m_con.Informer.GetBuildingLevels());
        Levels.Sort();
        for (int i = 0; i < Levels.Count; i++)
        {
@@ -117,7 +117,7 @@ namespace ReportsGeneration
 
 #region FILL SUPPORTS
 
-       MessageBroadcaster.AddMessage(m_rm_software.GetResourceString("IDS_REP_EXP_SUPP"), MESSAGE_TYPE.Analysis);
+       MessageBroadcaster.AddMessage(m_rm_software.GetResourceString("IDS_REP_EXP_SUPP"), MESSAGE_TYPE.INFORMATION);
        int supNo = this.m_bld.Supports.NumberOfChildren;
        for (int i = 0; i < supNo; i++)
        {
@@ -187,7 +187,7 @@ namespace ReportsGeneration
 
 #region FILL WALLS
 
-       MessageBroadcaster.AddMessage(m_rm_software.GetResourceString("IDS_REP_EXP_WALLS"), MESSAGE_TYPE.Analysis);
+       MessageBroadcaster.AddMessage(m_rm_software.GetResourceString("IDS_REP_EXP_WALLS"), MESSAGE_TYPE.INFORMATION);
        int wallNo = this.m_bld.ShearWalls.NumberOfChildren;
        for (int i = 0; i < wallNo; i++)
        {
@@ -236,7 +236,7 @@ namespace ReportsGeneration
 
 #region FILL BRACINGS
 
-       MessageBroadcaster.AddMessage(m_rm_software.GetResourceString("IDS_REP_EXP_BRC"), MESSAGE_TYPE.Analysis);
+       MessageBroadcaster.AddMessage(m_rm_software.GetResourceString("IDS_REP_EXP_BRC"), MESSAGE_TYPE.INFORMATION);
        int bracingNo = this.m_bld.Bracings.NumberOfChildren;
        for (int i = 0; i < bracingNo; i++)
        {
@@ -254,7 +254,7 @@ namespace ReportsGeneration
 
            this.dataSet.tblBracing.Rows.Add(bracingRow);
 
-           MessageBroadcaster.AddMessage(m_rm_software.GetResourceString("IDS_REP_EXP_SSECT"), MESSAGE_TYPE.Analysis);
+           MessageBroadcaster.AddMessage(m_rm_software.GetResourceString("IDS_REP_EXP_SSECT"), MESSAGE_TYPE.INFORMATION);
            // Bracings, columns and beams all write to tblSteelSections keyed by section id. The
            // element that first uses a section sets its MemberType (3 for bracings here), and
            // later users of the same section leave it unchanged.
@@ -274,20 +274,20 @@ namespace ReportsGeneration
                    string sProfileName = profile.Name;
                    string sCatalog = profile.Catalog;
 
-                   steelRow.Ax = steelAdapter.GetProfileAttribute(sCatalog, sProfileName, ProfileAttribute.AREA_A);
-                   steelRow.Ay = steelAdapter.GetProfileAttribute(sCatalog, sProfileName, ProfileAttribute.AREA_SHEAR_Y);
-                   steelRow.Az = steelAdapter.GetProfileAttribute(sCatalog, sProfileName, ProfileAttribute.AREA_SHEAR_Z);
-                   steelRow.h = steelAdapter.GetProfileAttribute(sCatalog, sProfileName, ProfileAttribute.HEIGHT);
+                   steelRow.Ax = steelAdapter.GetProfileAttribute(sCatalog, sProfileName, ProfileAttribute.Ax);
+                   steelRow.Ay = steelAdapter.GetProfileAttribute(sCatalog, sProfileName, ProfileAttribute.Ay);
+                   steelRow.Az = steelAdapter.GetProfileAttribute(sCatalog, sProfileName, ProfileAttribute.Az);
+                   steelRow.h = steelAdapter.GetProfileAttribute(sCatalog, sProfileName, ProfileAttribute.h);
 
-                   steelRow.Ix = steelAdapter.GetProfileAttribute(sCatalog, sProfileName, ProfileAttribute.INERTIA_MOMENT_YY);
-                   steelRow.Iy = steelAdapter.GetProfileAttribute(sCatalog, sProfileName, ProfileAttribute.INERTIA_MOMENT_ZZ);
-                   steelRow.Iz = steelAdapter.GetProfileAttribute(sCatalog, sProfileName, ProfileAttribute.TORSION);
-                   steelRow.Iw = steelAdapter.GetProfileAttribute(sCatalog, sProfileName, ProfileAttribute.SAINT_WENAN_INERTIA_MOMENT);
+                   steelRow.Ix = steelAdapter.GetProfileAttribute(sCatalog, sProfileName, ProfileAttribute.Iy);
+                   steelRow.Iy = steelAdapter.GetProfileAttribute(sCatalog, sProfileName, ProfileAttribute.Iz);
+                   steelRow.Iz = steelAdapter.GetProfileAttribute(sCatalog, sProfileName, ProfileAttribute.Ix);
+                   steelRow.Iw = steelAdapter.GetProfileAttribute(sCatalog, sProfileName, ProfileAttribute.Iw);
 
-                   steelRow.Wely = steelAdapter.GetProfileAttribute(sCatalog, sProfileName, ProfileAttribute.RESIDUAL_MODULE_YY);
-                   steelRow.Welz = steelAdapter.GetProfileAttribute(sCatalog, sProfileName, ProfileAttribute.RESIDUAL_MODULE_ZZ);
-                   steelRow.Wply = steelAdapter.GetProfileAttribute(sCatalog, sProfileName, ProfileAttribute.STATIC_MOMENT_YY);
-                   steelRow.Wplz = steelAdapter.GetProfileAttribute(sCatalog, sProfileName, ProfileAttribute.STATIC_MOMENT_ZZ);
+                   steelRow.Wely = steelAdapter.GetProfileAttribute(sCatalog, sProfileName, ProfileAttribute.Wely);
+                   steelRow.Welz = steelAdapter.GetProfileAttribute(sCatalog, sProfileName, ProfileAttribute.Welz);
+                   steelRow.Wply = steelAdapter.GetProfileAttribute(sCatalog, sProfileName, ProfileAttribute.Wply);
+                   steelRow.Wplz = steelAdapter.GetProfileAttribute(sCatalog, sProfileName, ProfileAttribute.Wplz);
 
                    steelRow.IsSteel = 1;
                }
@@ -323,23 +323,23 @@ namespace ReportsGeneration
        // Only the first material of each kind is reported at building level. Each lookup takes
        // element [0], so the model must hold at least one steel, stud, sheet, reinforcement and
        // concrete material.
-       string sSteelMatId = m_con.Informer.GetMaterialsSteel()[0];
+       string sSteelMatId = System.Linq.Enumerable.First(m_con.Informer.GetMaterialsSteel());
        BuildingStruct.Material.MaterialSteel matSteel = (BuildingStruct.Material.MaterialSteel)m_con.Informer.GetMaterial(sSteelMatId);
        buildingRow.materialSteel = matSteel.Designation;
 
-       string sSteelStudMatId = m_con.Informer.GetMaterialsSteelStud()[0];
+       string sSteelStudMatId = System.Linq.Enumerable.First(m_con.Informer.GetMaterialsSteelStud());
        BuildingStruct.Material.MaterialStud matStud = (BuildingStruct.Material.MaterialStud)m_con.Informer.GetMaterial(sSteelStudMatId);
        buildingRow.materialConnectors = matStud.Grade;
 
-       string sSteelSheetMatId = m_con.Informer.GetMaterialsSteelSheet()[0];
+       string sSteelSheetMatId = System.Linq.Enumerable.First(m_con.Informer.GetMaterialsSteelSheet());
        BuildingStruct.Material.MaterialSteelSheet matSheet = (BuildingStruct.Material.MaterialSteelSheet)m_con.Informer.GetMaterial(sSteelSheetMatId);
        buildingRow.materialSteelSheet = matSheet.Grade;
 
-       string sReinfMatId = m_con.Informer.GetMaterialsSteelReinf()[0];
+       string sReinfMatId = System.Linq.Enumerable.First(m_con.Informer.GetMaterialsSteelReinf());
        BuildingStruct.Material.MaterialReinforcement matReinf = (BuildingStruct.Material.MaterialReinforcement)m_con.Informer.GetMaterial(sReinfMatId);
        buildingRow.materialReinforcements = matReinf.Grade;
 
-       string sConcreteMatId = m_con.Informer.GetMaterialsConcrete()[0];
+       string sConcreteMatId = System.Linq.Enumerable.First(m_con.Informer.GetMaterialsConcrete());
        BuildingStruct.Material.MaterialConcrete matConcr = (BuildingStruct.Material.MaterialConcrete)m_con.Informer.GetMaterial(sConcreteMatId);
        buildingRow.materialConcrete = matConcr.StrengthClass;
 
@@ -355,7 +355,7 @@ namespace ReportsGeneration
        // With no fire protection, no fire data row is written and the building points to no row
        // through an empty id. Otherwise a single row with id "1" is created and the building row
        // is linked to it.
-       if (m_con.FireData.FireProtectionType == BuildingApp.Fire.FIRE_PROTECTION.NONE)
+       if (m_con.FireData.FireProtectionType == BuildingApp.Fire.FIRE_PROTECTION.UNPROTECTED)
        {
            buildingRow.fireProtectionId = "";
        }
@@ -364,7 +364,7 @@ namespace ReportsGeneration
            ReportsDataSet.tblFireDataRow firerow = (ReportsDataSet.tblFireDataRow)dataSet.tblFireData.NewRow();
            firerow.id = buildingRow.fireProtectionId = "1";
            firerow.buildingId = "1";
-           firerow.isPaintProtection = (m_con.FireData.FireProtectionType == BuildingApp.Fire.FIRE_PROTECTION.PAINT_PROTECTION);
+           firerow.isPaintProtection = (m_con.FireData.FireProtectionType == BuildingApp.Fire.FIRE_PROTECTION.CONTOUR);
            firerow.description = m_con.FireData.Description;
            dataSet.tblFireData.Rows.Add(firerow);
        }
@@ -372,11 +372,11 @@ namespace ReportsGeneration
        // The building row gets "0" for the Greek norm and "1" for Eurocode 2. The enumeration rows
        // above use "1" and "2", so these ids do not line up with them one to one. Any other norm
        // leaves concreteRegulationId unset.
-       if (m_con.ConcreteDesignData.CDD_Norm == BuildingApp.ConcreteDesign.CDD_Norm.GREEK)
+       if (m_con.ConcreteDesignData.CDD_Norm == BuildingApp.ConcreteDesign.CDD_Norm.EKOS)
        {
            buildingRow.concreteRegulationId = "0";
        }
-       else if (m_con.ConcreteDesignData.CDD_Norm == BuildingApp.ConcreteDesign.CDD_Norm.EUROCODE2)
+       else if (m_con.ConcreteDesignData.CDD_Norm == BuildingApp.ConcreteDesign.CDD_Norm.EC)
        {
            buildingRow.concreteRegulationId = "1";
        }
@@ -384,7 +384,7 @@ namespace ReportsGeneration
 #endregion
 
 #region FILL SLABS
-       MessageBroadcaster.AddMessage(m_rm_software.GetResourceString("IDS_REP_EXP_SLAB"), MESSAGE_TYPE.Analysis);
+       MessageBroadcaster.AddMessage(m_rm_software.GetResourceString("IDS_REP_EXP_SLAB"), MESSAGE_TYPE.INFORMATION);
        // hasCommonSlabType stays true only while each slab has the same SlabType as the one before
        // it. Because each slab matches its predecessor, all slabs then share one type.
        bool hasCommonSlabType = true;
@@ -412,11 +412,11 @@ namespace ReportsGeneration
            slabRow.id = Convert.ToString(i + 1);
            slabRow.name = slab.Name;
            slabRow.isRoof = slab.Roof_Or_Floor == EnumsSC.ROOF_OR_FLOOR.ROOF;
-           if (slab.RoofType == EnumsSC.ROOF_TYPE.ROOF_H)
+           if (slab.RoofType == EnumsSC.ROOF_TYPE.H)
            {
                slabRow.roof_type = NAME_ROOF_TYPE_H;
            }
-           else if (slab.RoofType == EnumsSC.ROOF_TYPE.ROOF_I)
+           else if (slab.RoofType == EnumsSC.ROOF_TYPE.I)
            {
                slabRow.roof_type = NAME_ROOF_TYPE_I;
            }
@@ -453,7 +453,7 @@ namespace ReportsGeneration
            {
                BuildingStruct.CompositeSlab cslab = (BuildingStruct.CompositeSlab)slab;
                BuildingStruct.Section.CompositeSlabSectionType section = (BuildingStruct.Section.CompositeSlabSectionType)this.m_con.Sections[cslab.Section_ID];
-               if (section.ConcreteConstructionMethod == EnumsSC.CONSTRUCTION_METHOD.STEEL_SHEET)
+               if (section.ConcreteConstructionMethod == EnumsSC.CONSTRUCTION_METHOD.IRON_SHEET)
                {
                    ReportsDataSet.tblSheetInfoRow sheetRow = (ReportsDataSet.tblSheetInfoRow)this.dataSet.tblSheetInfo.NewRow();
                    // The sheet id is pre-incremented, so sheet ids run 1, 2, 3 and so on across
@@ -582,7 +582,7 @@ namespace ReportsGeneration
 
 #region FILL COLUMNS & LOAD CASES #1-PART
 
-       MessageBroadcaster.AddMessage(m_rm_software.GetResourceString("IDS_REP_EXP_COL"), MESSAGE_TYPE.Analysis); 
+       MessageBroadcaster.AddMessage(m_rm_software.GetResourceString("IDS_REP_EXP_COL"), MESSAGE_TYPE.INFORMATION); 
        // loadNo numbers tblLC rows across columns and beams together. The beam loop below
        // continues from the last column value, so load case ids are unique over both element
        // kinds.
@@ -601,9 +601,9 @@ namespace ReportsGeneration
                LinearLoadingCase alc = (LinearLoadingCase)column.LoadingCases[j];
                // Per column, the DEAD, LIVE and TABLE load sums over all its load cases go into
                // wx, wy and DT respectively.
-               wx += SumLdcLoads(alc, EnumsSC.LOAD_TYPE.DEAD);
-               wy += SumLdcLoads(alc, EnumsSC.LOAD_TYPE.LIVE);
-               wz += SumLdcLoads(alc, EnumsSC.LOAD_TYPE.TABLE);
+               wx += SumLdcLoads(alc, EnumsSC.LOAD_TYPE.G);
+               wy += SumLdcLoads(alc, EnumsSC.LOAD_TYPE.Q);
+               wz += SumLdcLoads(alc, EnumsSC.LOAD_TYPE.T);
                ReportsDataSet.tblLCRow loadCaseRow = (ReportsDataSet.tblLCRow)this.dataSet.tblLC.NewRow();
                loadCaseRow.id = Convert.ToString(++loadNo);
                loadCaseRow.type = LoadType(alc.LoadType);
@@ -674,20 +674,20 @@ namespace ReportsGeneration
                string sProfileName = profile.Name;
                string sCatalog = profile.Catalog;
 
-               steelRow.Ax = steelAdapter.GetProfileAttribute(sCatalog, sProfileName, ProfileAttribute.AREA_A);
-               steelRow.Ay = steelAdapter.GetProfileAttribute(sCatalog, sProfileName, ProfileAttribute.AREA_SHEAR_Y);
-               steelRow.Az = steelAdapter.GetProfileAttribute(sCatalog, sProfileName, ProfileAttribute.AREA_SHEAR_Z);
-               steelRow.h = steelAdapter.GetProfileAttribute(sCatalog, sProfileName, ProfileAttribute.HEIGHT);
+               steelRow.Ax = steelAdapter.GetProfileAttribute(sCatalog, sProfileName, ProfileAttribute.Ax);
+               steelRow.Ay = steelAdapter.GetProfileAttribute(sCatalog, sProfileName, ProfileAttribute.Ay);
+               steelRow.Az = steelAdapter.GetProfileAttribute(sCatalog, sProfileName, ProfileAttribute.Az);
+               steelRow.h = steelAdapter.GetProfileAttribute(sCatalog, sProfileName, ProfileAttribute.h);
 
-               steelRow.Ix = steelAdapter.GetProfileAttribute(sCatalog, sProfileName, ProfileAttribute.INERTIA_MOMENT_YY);
-               steelRow.Iy = steelAdapter.GetProfileAttribute(sCatalog, sProfileName, ProfileAttribute.INERTIA_MOMENT_ZZ);
-               steelRow.Iz = steelAdapter.GetProfileAttribute(sCatalog, sProfileName, ProfileAttribute.TORSION);
-               steelRow.Iw = steelAdapter.GetProfileAttribute(sCatalog, sProfileName, ProfileAttribute.SAINT_WENAN_INERTIA_MOMENT);
+               steelRow.Ix = steelAdapter.GetProfileAttribute(sCatalog, sProfileName, ProfileAttribute.Iy);
+               steelRow.Iy = steelAdapter.GetProfileAttribute(sCatalog, sProfileName, ProfileAttribute.Iz);
+               steelRow.Iz = steelAdapter.GetProfileAttribute(sCatalog, sProfileName, ProfileAttribute.Ix);
+               steelRow.Iw = steelAdapter.GetProfileAttribute(sCatalog, sProfileName, ProfileAttribute.Iw);
 
-               steelRow.Wely = steelAdapter.GetProfileAttribute(sCatalog, sProfileName, ProfileAttribute.RESIDUAL_MODULE_YY);
-               steelRow.Welz = steelAdapter.GetProfileAttribute(sCatalog, sProfileName, ProfileAttribute.RESIDUAL_MODULE_ZZ);
-               steelRow.Wply = steelAdapter.GetProfileAttribute(sCatalog, sProfileName, ProfileAttribute.STATIC_MOMENT_YY);
-               steelRow.Wplz = steelAdapter.GetProfileAttribute(sCatalog, sProfileName, ProfileAttribute.STATIC_MOMENT_ZZ);
+               steelRow.Wely = steelAdapter.GetProfileAttribute(sCatalog, sProfileName, ProfileAttribute.Wely);
+               steelRow.Welz = steelAdapter.GetProfileAttribute(sCatalog, sProfileName, ProfileAttribute.Welz);
+               steelRow.Wply = steelAdapter.GetProfileAttribute(sCatalog, sProfileName, ProfileAttribute.Wply);
+               steelRow.Wplz = steelAdapter.GetProfileAttribute(sCatalog, sProfileName, ProfileAttribute.Wplz);
 
                steelRow.IsSteel = 1;
                this.dataSet.tblSteelSections.Rows.Add(steelRow);
@@ -697,7 +697,7 @@ namespace ReportsGeneration
       
 #region FILL BEAMS & LOAD CASES #2-PART
 
-       MessageBroadcaster.AddMessage(m_rm_software.GetResourceString("IDS_REP_EXP_BM"), MESSAGE_TYPE.Analysis);
+       MessageBroadcaster.AddMessage(m_rm_software.GetResourceString("IDS_REP_EXP_BM"), MESSAGE_TYPE.INFORMATION);
        int beamNo = this.m_bld.Beams.NumberOfChildren;
        int loadBeamNo = 0;
        for (int i = 0; i < beamNo; i++)
@@ -712,7 +712,7 @@ namespace ReportsGeneration
 
                // For beams only TABLE loads are summed into DT. Dead and live loads are not
                // totalled here.
-               wz += SumLdcLoads(alc, EnumsSC.LOAD_TYPE.TABLE);
+               wz += SumLdcLoads(alc, EnumsSC.LOAD_TYPE.T);
                ReportsDataSet.tblLCRow loadCaseRow = (ReportsDataSet.tblLCRow)this.dataSet.tblLC.NewRow();
                 
                loadCaseRow.id = Convert.ToString(++loadNo);
@@ -782,7 +782,7 @@ namespace ReportsGeneration
                    steelRow.Name = beamRow.sectionName;
                    steelRow.MemberType = 2;
 
-                   if (beam.BeamType == BEAM_TYPE.JOIST)
+                   if (beam.BeamType == BEAM_TYPE.SECONDARY)
                    {
                        steelRow.MemberType = 4;
                    }
@@ -791,20 +791,20 @@ namespace ReportsGeneration
                    string sProfileName = profile.Name;
                    string sCatalog = profile.Catalog;
 
-                   steelRow.Ax = steelAdapter.GetProfileAttribute(sCatalog, sProfileName, ProfileAttribute.AREA_A);
-                   steelRow.Ay = steelAdapter.GetProfileAttribute(sCatalog, sProfileName, ProfileAttribute.AREA_SHEAR_Y);
-                   steelRow.Az = steelAdapter.GetProfileAttribute(sCatalog, sProfileName, ProfileAttribute.AREA_SHEAR_Z);
-                   steelRow.h = steelAdapter.GetProfileAttribute(sCatalog, sProfileName, ProfileAttribute.HEIGHT);
+                   steelRow.Ax = steelAdapter.GetProfileAttribute(sCatalog, sProfileName, ProfileAttribute.Ax);
+                   steelRow.Ay = steelAdapter.GetProfileAttribute(sCatalog, sProfileName, ProfileAttribute.Ay);
+                   steelRow.Az = steelAdapter.GetProfileAttribute(sCatalog, sProfileName, ProfileAttribute.Az);
+                   steelRow.h = steelAdapter.GetProfileAttribute(sCatalog, sProfileName, ProfileAttribute.h);
 
-                   steelRow.Ix = steelAdapter.GetProfileAttribute(sCatalog, sProfileName, ProfileAttribute.INERTIA_MOMENT_YY);
-                   steelRow.Iy = steelAdapter.GetProfileAttribute(sCatalog, sProfileName, ProfileAttribute.INERTIA_MOMENT_ZZ);
-                   steelRow.Iz = steelAdapter.GetProfileAttribute(sCatalog, sProfileName, ProfileAttribute.TORSION);
-                   steelRow.Iw = steelAdapter.GetProfileAttribute(sCatalog, sProfileName, ProfileAttribute.SAINT_WENAN_INERTIA_MOMENT);
+                   steelRow.Ix = steelAdapter.GetProfileAttribute(sCatalog, sProfileName, ProfileAttribute.Iy);
+                   steelRow.Iy = steelAdapter.GetProfileAttribute(sCatalog, sProfileName, ProfileAttribute.Iz);
+                   steelRow.Iz = steelAdapter.GetProfileAttribute(sCatalog, sProfileName, ProfileAttribute.Ix);
+                   steelRow.Iw = steelAdapter.GetProfileAttribute(sCatalog, sProfileName, ProfileAttribute.Iw);
 
-                   steelRow.Wely = steelAdapter.GetProfileAttribute(sCatalog, sProfileName, ProfileAttribute.RESIDUAL_MODULE_YY);
-                   steelRow.Welz = steelAdapter.GetProfileAttribute(sCatalog, sProfileName, ProfileAttribute.RESIDUAL_MODULE_ZZ);
-                   steelRow.Wply = steelAdapter.GetProfileAttribute(sCatalog, sProfileName, ProfileAttribute.STATIC_MOMENT_YY);
-                   steelRow.Wplz = steelAdapter.GetProfileAttribute(sCatalog, sProfileName, ProfileAttribute.STATIC_MOMENT_ZZ);
+                   steelRow.Wely = steelAdapter.GetProfileAttribute(sCatalog, sProfileName, ProfileAttribute.Wely);
+                   steelRow.Welz = steelAdapter.GetProfileAttribute(sCatalog, sProfileName, ProfileAttribute.Welz);
+                   steelRow.Wply = steelAdapter.GetProfileAttribute(sCatalog, sProfileName, ProfileAttribute.Wply);
+                   steelRow.Wplz = steelAdapter.GetProfileAttribute(sCatalog, sProfileName, ProfileAttribute.Wplz);
 
 
                    if (beam is SteelBeam)
@@ -855,7 +855,7 @@ namespace ReportsGeneration
 
 #region FILL COMP SLABS
        
-       MessageBroadcaster.AddMessage(m_rm_software.GetResourceString("IDS_REP_EXP_SLAB"), MESSAGE_TYPE.Analysis);
+       MessageBroadcaster.AddMessage(m_rm_software.GetResourceString("IDS_REP_EXP_SLAB"), MESSAGE_TYPE.INFORMATION);
        int compslcId = 0;
        // This loop reuses the slab index, so slab i has row id i + 1 exactly as assigned in FILL
        // SLABS.
@@ -874,7 +874,7 @@ namespace ReportsGeneration
                                                                             "id='" + (i + 1) + "'");
            if (slabRows == null)
            {
-               MessageBroadcaster.AddMessage("No slab found with id=" + (i + 1), MESSAGE_TYPE.Error);
+               MessageBroadcaster.AddMessage("No slab found with id=" + (i + 1), MESSAGE_TYPE.ERROR);
                continue;
            }
 
@@ -884,13 +884,13 @@ namespace ReportsGeneration
            ReportsDataSet.tblSlabModelRow smr = (ReportsDataSet.tblSlabModelRow)slabRows[0].GetParentRow("tblSlabModel_tblSlab");
            if (smr == null)
            {
-               MessageBroadcaster.AddMessage("No slab model found with id=" + slabRows[0].modelId, MESSAGE_TYPE.Error); 
+               MessageBroadcaster.AddMessage("No slab model found with id=" + slabRows[0].modelId, MESSAGE_TYPE.ERROR); 
                continue;
            }
 
            ReportsDataSet.tblCompositeSlabChecksRow row = (ReportsDataSet.tblCompositeSlabChecksRow)this.dataSet.tblCompositeSlabChecks.NewRow();
 
-           MessageBroadcaster.AddMessage(m_rm_software.GetResourceString("IDS_REP_EXP_CMB"), MESSAGE_TYPE.Analysis);
+           MessageBroadcaster.AddMessage(m_rm_software.GetResourceString("IDS_REP_EXP_CMB"), MESSAGE_TYPE.INFORMATION);
 
            row.id = Convert.ToString(++compslcId);
            // The model row is linked to its checks row through checks_id. AcceptChanges marks the
@@ -964,7 +964,7 @@ namespace ReportsGeneration
 #endregion
 
 #region FILL COMP BEAMS
-       MessageBroadcaster.AddMessage(m_rm_software.GetResourceString("IDS_REP_EXP_COMPBM"), MESSAGE_TYPE.Analysis);
+       MessageBroadcaster.AddMessage(m_rm_software.GetResourceString("IDS_REP_EXP_COMPBM"), MESSAGE_TYPE.INFORMATION);
 
        // Composite beam model ids are numbered only over beams that pass the run check and have
        // current results. The checks row reuses the same id, as does checks_id.
@@ -1002,7 +1002,7 @@ namespace ReportsGeneration
            var checks = (ReportsDataSet.tblBeamRow[])this.dataSet.tblBeam.Select(bfilt);
            if (checks == null || checks.Length == 0)
            {
-               MessageBroadcaster.AddMessage("No beam found with id=" + (i + 1), MESSAGE_TYPE.Error);
+               MessageBroadcaster.AddMessage("No beam found with id=" + (i + 1), MESSAGE_TYPE.ERROR);
                continue;
            }
            checks[0].compositeBeamModelId = cbm.id;

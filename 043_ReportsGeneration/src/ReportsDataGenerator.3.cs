@@ -16,9 +16,8 @@ using BasicOperations;
 using EC4CompositeProc;
 using BasicEnums;
 using StandAloneMemberDesign;
-using BuildingMath.MemSect;
-using BuildingMath.MemSect.BoundedBy;
-using BuildingMath.MemSect.BoundedBy.SectionProperties;
+using Quake = BuildingApp.Quake;
+using Point2D = BasicOperations.Point2D;
 using MeshedModel = BuildingApp.BuildingStruct.MeshedModel;
 using Point = BuildingGeometry.Point;
 
@@ -75,8 +74,8 @@ namespace ReportsGeneration
         /// </summary>
         String _gen_frame(Quake.QUAKE_FRAMETYPE f)
         {
-            if (f == Quake.QUAKE_FRAMETYPE.MRF_ONLY) return "1";
-            if (f == Quake.QUAKE_FRAMETYPE.DUAL) return "2";
+            if (f == Quake.QUAKE_FRAMETYPE.Type1) return "1";
+            if (f == Quake.QUAKE_FRAMETYPE.Type2) return "2";
             return "";
         }
 
@@ -286,25 +285,25 @@ namespace ReportsGeneration
                     value = Cmb.LoadingCase_dictionary[key];
                     switch (key.LcType)
                     {
-                        case INSTANT_LOAD_TYPE.SELFWEIGHT :
+                        case INSTANT_LOAD_TYPE.G :
                             G2 = value;
                             break;
-                        case INSTANT_LOAD_TYPE.LIVE :
+                        case INSTANT_LOAD_TYPE.Q :
                             Q = value;
                             break;
-                        case INSTANT_LOAD_TYPE.SNOW :
+                        case INSTANT_LOAD_TYPE.Sn :
                             S = value;
                             break;
-                        case INSTANT_LOAD_TYPE.TEMPERATURE :
+                        case INSTANT_LOAD_TYPE.T :
                             T = value;
                             break;
-                        case INSTANT_LOAD_TYPE.WIND_X :
+                        case INSTANT_LOAD_TYPE.Wx :
                             Wind_x=value;
                             break;
-                        case INSTANT_LOAD_TYPE.WIND_Y :
+                        case INSTANT_LOAD_TYPE.Wy :
                             Wind_y = value;
                             break;
-                        case INSTANT_LOAD_TYPE.EARTHQUAKE :
+                        case INSTANT_LOAD_TYPE.E :
                             E = value;
                             break;
                         default:
@@ -437,25 +436,25 @@ namespace ReportsGeneration
                     value = Math.Round(value, 2);
                     switch (key.LcType)
                     {
-                        case INSTANT_LOAD_TYPE.SELFWEIGHT:
+                        case INSTANT_LOAD_TYPE.G:
                             G2 = value;
                             break;
-                        case INSTANT_LOAD_TYPE.LIVE:
+                        case INSTANT_LOAD_TYPE.Q:
                             Q = value;
                             break;
-                        case INSTANT_LOAD_TYPE.SNOW:
+                        case INSTANT_LOAD_TYPE.Sn:
                             S = value;
                             break;
-                        case INSTANT_LOAD_TYPE.TEMPERATURE:
+                        case INSTANT_LOAD_TYPE.T:
                             T = value;
                             break;
-                        case INSTANT_LOAD_TYPE.WIND_X:
+                        case INSTANT_LOAD_TYPE.Wx:
                             Wind_x = value;
                             break;
-                        case INSTANT_LOAD_TYPE.WIND_Y:
+                        case INSTANT_LOAD_TYPE.Wy:
                             Wind_y = value;
                             break;
-                        case INSTANT_LOAD_TYPE.EARTHQUAKE:
+                        case INSTANT_LOAD_TYPE.E:
                             E = value;
                             break;
                         default:
@@ -569,49 +568,49 @@ namespace ReportsGeneration
                     ReportsDataSet.tblBmDisplacementsRow r_dis = (ReportsDataSet.tblBmDisplacementsRow)dataSet.tblBmDisplacements.NewRow();
                     r_dis.BeamId = Convert.ToString(i + 1);
                     r_dis.CombinId = cmb_name;
-                    r_dis.sDx = fac.GetResult(beam_id, cmb_name, RESULT_TYPE.DISPX);
-                    r_dis.eDx = fac.GetResult(beam_end_id, cmb_name, RESULT_TYPE.DISPX);
-                    r_dis.sDy = fac.GetResult(beam_id, cmb_name, RESULT_TYPE.DISPY);
-                    r_dis.eDy = fac.GetResult(beam_end_id, cmb_name, RESULT_TYPE.DISPY);
-                    r_dis.sDz = fac.GetResult(beam_id, cmb_name, RESULT_TYPE.DISPZ);
-                    r_dis.eDz = fac.GetResult(beam_end_id, cmb_name, RESULT_TYPE.DISPZ);
-                    r_dis.sRx = fac.GetResult(beam_id, cmb_name, RESULT_TYPE.RX);
-                    r_dis.eRx = fac.GetResult(beam_end_id, cmb_name, RESULT_TYPE.RX);
-                    r_dis.sRy = fac.GetResult(beam_id, cmb_name, RESULT_TYPE.RY);
-                    r_dis.eRy = fac.GetResult(beam_end_id, cmb_name, RESULT_TYPE.RY);
-                    r_dis.sRz = fac.GetResult(beam_id, cmb_name, RESULT_TYPE.RZ);
-                    r_dis.eRz = fac.GetResult(beam_end_id, cmb_name, RESULT_TYPE.RZ);
+                    r_dis.sDx = fac.GetResult(beam_id, cmb_name, RESULT_TYPE.Dx);
+                    r_dis.eDx = fac.GetResult(beam_end_id, cmb_name, RESULT_TYPE.Dx);
+                    r_dis.sDy = fac.GetResult(beam_id, cmb_name, RESULT_TYPE.Dy);
+                    r_dis.eDy = fac.GetResult(beam_end_id, cmb_name, RESULT_TYPE.Dy);
+                    r_dis.sDz = fac.GetResult(beam_id, cmb_name, RESULT_TYPE.Dz);
+                    r_dis.eDz = fac.GetResult(beam_end_id, cmb_name, RESULT_TYPE.Dz);
+                    r_dis.sRx = fac.GetResult(beam_id, cmb_name, RESULT_TYPE.Rx);
+                    r_dis.eRx = fac.GetResult(beam_end_id, cmb_name, RESULT_TYPE.Rx);
+                    r_dis.sRy = fac.GetResult(beam_id, cmb_name, RESULT_TYPE.Ry);
+                    r_dis.eRy = fac.GetResult(beam_end_id, cmb_name, RESULT_TYPE.Ry);
+                    r_dis.sRz = fac.GetResult(beam_id, cmb_name, RESULT_TYPE.Rz);
+                    r_dis.eRz = fac.GetResult(beam_end_id, cmb_name, RESULT_TYPE.Rz);
                     dataSet.tblBmDisplacements.Rows.Add(r_dis);
 
                     ReportsDataSet.tblBmForcesDtlRow r_frc = (ReportsDataSet.tblBmForcesDtlRow)dataSet.tblBmForcesDtl.NewRow();
                     r_frc.BeamId = Convert.ToString(i + 1);
                     r_frc.CombinId = cmb_name;
-                    double[] extrem = GetExtremeResults(fac, (col).MeshedData, cmb_name, RESULT_TYPE.FX);
+                    double[] extrem = GetExtremeResults(fac, (col).MeshedData, cmb_name, RESULT_TYPE.Fx);
                     r_frc.sFx = extrem[0];
                     r_frc.eFx = extrem[1];
                     r_frc.FxMax = extrem[2];
                     r_frc.FxMin = extrem[3];
-                    extrem = GetExtremeResults(fac, (col).MeshedData, cmb_name, RESULT_TYPE.FY);
+                    extrem = GetExtremeResults(fac, (col).MeshedData, cmb_name, RESULT_TYPE.Fy);
                     r_frc.sFy = extrem[0];
                     r_frc.eFy = extrem[1];
                     r_frc.FyMax = extrem[2];
                     r_frc.FyMin = extrem[3];
-                    extrem = GetExtremeResults(fac, (col).MeshedData, cmb_name, RESULT_TYPE.FZ);
+                    extrem = GetExtremeResults(fac, (col).MeshedData, cmb_name, RESULT_TYPE.Fz);
                     r_frc.sFz = extrem[0];
                     r_frc.eFz = extrem[1];
                     r_frc.FzMax = extrem[2];
                     r_frc.FzMin = extrem[3];
-                    extrem = GetExtremeResults(fac, (col).MeshedData, cmb_name, RESULT_TYPE.MX);
+                    extrem = GetExtremeResults(fac, (col).MeshedData, cmb_name, RESULT_TYPE.Mx);
                     r_frc.sMx = extrem[0];
                     r_frc.eMx = extrem[1];
                     r_frc.MxMax = extrem[2];
                     r_frc.MxMin = extrem[3];
-                    extrem = GetExtremeResults(fac, (col).MeshedData, cmb_name, RESULT_TYPE.MY);
+                    extrem = GetExtremeResults(fac, (col).MeshedData, cmb_name, RESULT_TYPE.My);
                     r_frc.sMy = extrem[0];
                     r_frc.eMy = extrem[1];
                     r_frc.MyMax = extrem[2];
                     r_frc.MyMin = extrem[3];
-                    extrem = GetExtremeResults(fac, (col).MeshedData, cmb_name, RESULT_TYPE.MZ);
+                    extrem = GetExtremeResults(fac, (col).MeshedData, cmb_name, RESULT_TYPE.Mz);
                     r_frc.sMz = extrem[0];
                     r_frc.eMz = extrem[1];
                     r_frc.MzMax = extrem[2];
@@ -629,12 +628,12 @@ namespace ReportsGeneration
                     ReportsDataSet.tblSuppReactionsDtlRow row = (ReportsDataSet.tblSuppReactionsDtlRow)dataSet.tblSuppReactionsDtl.NewRow();
                     row.SuppId = Convert.ToString(i + 1);
                     row.CombinId = cmb_name;
-                    row.Fx = fac.GetResult(id, cmb_name, RESULT_TYPE.REACTION_FX);
-                    row.Fy = fac.GetResult(id, cmb_name, RESULT_TYPE.REACTION_FY);
-                    row.Fz = fac.GetResult(id, cmb_name, RESULT_TYPE.REACTION_FZ);
-                    row.Mx = fac.GetResult(id, cmb_name, RESULT_TYPE.REACTION_MX);
-                    row.My = fac.GetResult(id, cmb_name, RESULT_TYPE.REACTION_MY);
-                    row.Mz = fac.GetResult(id, cmb_name, RESULT_TYPE.REACTION_MZ);
+                    row.Fx = fac.GetResult(id, cmb_name, RESULT_TYPE.RFx);
+                    row.Fy = fac.GetResult(id, cmb_name, RESULT_TYPE.RFy);
+                    row.Fz = fac.GetResult(id, cmb_name, RESULT_TYPE.RFz);
+                    row.Mx = fac.GetResult(id, cmb_name, RESULT_TYPE.RMx);
+                    row.My = fac.GetResult(id, cmb_name, RESULT_TYPE.RMy);
+                    row.Mz = fac.GetResult(id, cmb_name, RESULT_TYPE.RMz);
                     dataSet.tblSuppReactionsDtl.Rows.Add(row);
                 }
                 for (int i = 0; i < nbe; i++)
@@ -647,12 +646,12 @@ namespace ReportsGeneration
                     // base element gets SuppId 4.
                     row.SuppId = Convert.ToString(nsup + i + 1);
                     row.CombinId = cmb_name;
-                    row.Fx = fac.GetResult(id, cmb_name, RESULT_TYPE.REACTION_FX);
-                    row.Fy = fac.GetResult(id, cmb_name, RESULT_TYPE.REACTION_FY);
-                    row.Fz = fac.GetResult(id, cmb_name, RESULT_TYPE.REACTION_FZ);
-                    row.Mx = fac.GetResult(id, cmb_name, RESULT_TYPE.REACTION_MX);
-                    row.My = fac.GetResult(id, cmb_name, RESULT_TYPE.REACTION_MY);
-                    row.Mz = fac.GetResult(id, cmb_name, RESULT_TYPE.REACTION_MZ);
+                    row.Fx = fac.GetResult(id, cmb_name, RESULT_TYPE.RFx);
+                    row.Fy = fac.GetResult(id, cmb_name, RESULT_TYPE.RFy);
+                    row.Fz = fac.GetResult(id, cmb_name, RESULT_TYPE.RFz);
+                    row.Mx = fac.GetResult(id, cmb_name, RESULT_TYPE.RMx);
+                    row.My = fac.GetResult(id, cmb_name, RESULT_TYPE.RMy);
+                    row.Mz = fac.GetResult(id, cmb_name, RESULT_TYPE.RMz);
                     dataSet.tblSuppReactionsDtl.Rows.Add(row);
                 }
 

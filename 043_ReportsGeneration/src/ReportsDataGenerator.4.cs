@@ -4,7 +4,6 @@ using System.Data;
 #region using for building
 using BasicOperations;
 using BuildingApp.BuildingStruct.Creature.Linear;
-using BuildingApp.BuildingStruct.Creature.Surface;
 using BuildingBasicStructuralElements;
 using BuildingGeometry;
 using BuildingMath;
@@ -57,7 +56,7 @@ namespace ReportsGeneration
             // first.
             AddCombinInstant(resFacade, INSTANT_LIMIT_STATE.SLS);
             AddCombinInstant(resFacade, INSTANT_LIMIT_STATE.ULS);
-            AddCombinInstant(resFacade, INSTANT_LIMIT_STATE.EXTREME);
+            AddCombinInstant(resFacade, INSTANT_LIMIT_STATE.ULA);
 
             #region for maximum values
             double max_res_x;
@@ -66,7 +65,7 @@ namespace ReportsGeneration
             MemeberDesignModel mdModel = new MemeberDesignModel(m_con);
             IStandAloneMDCalculationHandler stdCheck = new StandAlone.StandAloneMemberDesignCalculationHandler(m_con,m_requestManager);
             // This is a progress message for the user. It has no effect on the data.
-            MessageBroadcaster.AddMessage(m_rm_software.GetResourceString("IDS_REP_EXPOTING_RES"), MESSAGE_TYPE.INFO);
+            MessageBroadcaster.AddMessage(m_rm_software.GetResourceString("IDS_REP_EXPOTING_RES"), MESSAGE_TYPE.INFORMATION);
 
             #region columns results
             // The displacement id counter is shared by columns and beams. Ids therefore run 1, 2,
@@ -76,9 +75,9 @@ namespace ReportsGeneration
             for (int i = 0; i < nrCols; i++)
             {
                 Column colFinal = (Column)m_bld.Columns[i];
-                Instant_Result resMaxDispl = resFacade.GetMaxResult(colFinal.MeshedData, RESULT_TYPE.DISPLACEMENT_X, RES_FILTER.NO_FILTER);
-                Instant_Result resMaxDispl_y = resFacade.GetMaxResult(colFinal.MeshedData, RESULT_TYPE.DISPLACEMENT_Y, RES_FILTER.NO_FILTER);
-                Instant_Result resMaxDispl_z = resFacade.GetMaxResult(colFinal.MeshedData, RESULT_TYPE.DISPLACEMENT_Z, RES_FILTER.NO_FILTER);
+                Instant_Result resMaxDispl = resFacade.GetMaxResult(colFinal.MeshedData, RESULT_TYPE.Dx, RES_FILTER.RES_ALL);
+                Instant_Result resMaxDispl_y = resFacade.GetMaxResult(colFinal.MeshedData, RESULT_TYPE.Dy, RES_FILTER.RES_ALL);
+                Instant_Result resMaxDispl_z = resFacade.GetMaxResult(colFinal.MeshedData, RESULT_TYPE.Dz, RES_FILTER.RES_ALL);
 
                
                 max_res_x = System.Math.Abs(resMaxDispl.Result);
@@ -139,9 +138,9 @@ namespace ReportsGeneration
                 // GetMaxResult.
                 if(beamFinal.MeshedData.Count==0)
                     continue;
-                Instant_Result resMaxDispl = resFacade.GetMaxResult(beamFinal.MeshedData, RESULT_TYPE.DISPLACEMENT_X, RES_FILTER.NO_FILTER);
-                Instant_Result resMaxDispl_y = resFacade.GetMaxResult(beamFinal.MeshedData, RESULT_TYPE.DISPLACEMENT_Y, RES_FILTER.NO_FILTER);
-                Instant_Result resMaxDispl_z = resFacade.GetMaxResult(beamFinal.MeshedData, RESULT_TYPE.DISPLACEMENT_Z, RES_FILTER.NO_FILTER);
+                Instant_Result resMaxDispl = resFacade.GetMaxResult(beamFinal.MeshedData, RESULT_TYPE.Dx, RES_FILTER.RES_ALL);
+                Instant_Result resMaxDispl_y = resFacade.GetMaxResult(beamFinal.MeshedData, RESULT_TYPE.Dy, RES_FILTER.RES_ALL);
+                Instant_Result resMaxDispl_z = resFacade.GetMaxResult(beamFinal.MeshedData, RESULT_TYPE.Dz, RES_FILTER.RES_ALL);
 
 
                 max_res_x = System.Math.Abs(resMaxDispl.Result);
@@ -310,27 +309,27 @@ namespace ReportsGeneration
                 reacRow.Fx_max = 
                     (i == 0) ? 
                     maxVals[i].Result :
-                    GetMaxResult(resFacade, meshMod, maxVals[i].Combination.Name, RESULT_TYPE.REACTION_FORCE_X); 
+                    GetMaxResult(resFacade, meshMod, maxVals[i].Combination.Name, RESULT_TYPE.RFx); 
                 reacRow.Fy_max = 
                     (i == 1) ? 
                     maxVals[i].Result :
-                    GetMaxResult(resFacade, meshMod, maxVals[i].Combination.Name, RESULT_TYPE.REACTION_FORCE_Y);
+                    GetMaxResult(resFacade, meshMod, maxVals[i].Combination.Name, RESULT_TYPE.RFy);
                 reacRow.Fz_max =  
                     (i == 2) ? 
                     maxVals[i].Result :
-                    GetMaxResult(resFacade, meshMod, maxVals[i].Combination.Name, RESULT_TYPE.REACTION_FORCE_Z);
+                    GetMaxResult(resFacade, meshMod, maxVals[i].Combination.Name, RESULT_TYPE.RFz);
                 reacRow.Mx_max =
                     (i == 3) ? 
                     maxVals[i].Result :
-                    GetMaxResult(resFacade, meshMod, maxVals[i].Combination.Name, RESULT_TYPE.REACTION_MOMENT_X);
+                    GetMaxResult(resFacade, meshMod, maxVals[i].Combination.Name, RESULT_TYPE.RMx);
                 reacRow.My_max = 
                     (i == 4) ? 
                     maxVals[i].Result :
-                    GetMaxResult(resFacade, meshMod, maxVals[i].Combination.Name, RESULT_TYPE.REACTION_MOMENT_Y);
+                    GetMaxResult(resFacade, meshMod, maxVals[i].Combination.Name, RESULT_TYPE.RMy);
                 reacRow.Mz_max =
                     (i == 5) ? 
                     maxVals[i].Result :
-                    GetMaxResult(resFacade, meshMod, maxVals[i].Combination.Name, RESULT_TYPE.REACTION_MOMENT_Z);
+                    GetMaxResult(resFacade, meshMod, maxVals[i].Combination.Name, RESULT_TYPE.RMz);
 
                 dataSet.tblReactionsResults.Rows.Add(reacRow);
                 
@@ -374,27 +373,27 @@ namespace ReportsGeneration
                     reacRow.Fx_max =
                         (i == 0) ?
                         minVals[i].Result :
-                        GetMaxResult(resFacade, meshMod, minVals[i].Combination.Name, RESULT_TYPE.REACTION_FORCE_X);
+                        GetMaxResult(resFacade, meshMod, minVals[i].Combination.Name, RESULT_TYPE.RFx);
                     reacRow.Fy_max =
                         (i == 1) ?
                         minVals[i].Result :
-                        GetMaxResult(resFacade, meshMod, minVals[i].Combination.Name, RESULT_TYPE.REACTION_FORCE_Y);
+                        GetMaxResult(resFacade, meshMod, minVals[i].Combination.Name, RESULT_TYPE.RFy);
                     reacRow.Fz_max =
                         (i == 2) ?
                         minVals[i].Result :
-                        GetMaxResult(resFacade, meshMod, minVals[i].Combination.Name, RESULT_TYPE.REACTION_FORCE_Z);
+                        GetMaxResult(resFacade, meshMod, minVals[i].Combination.Name, RESULT_TYPE.RFz);
                     reacRow.Mx_max =
                         (i == 3) ?
                         minVals[i].Result :
-                        GetMaxResult(resFacade, meshMod, minVals[i].Combination.Name, RESULT_TYPE.REACTION_MOMENT_X);
+                        GetMaxResult(resFacade, meshMod, minVals[i].Combination.Name, RESULT_TYPE.RMx);
                     reacRow.My_max =
                         (i == 4) ?
                         minVals[i].Result :
-                        GetMaxResult(resFacade, meshMod, minVals[i].Combination.Name, RESULT_TYPE.REACTION_MOMENT_Y);
+                        GetMaxResult(resFacade, meshMod, minVals[i].Combination.Name, RESULT_TYPE.RMy);
                     reacRow.Mz_max =
                         (i == 5) ?
                         minVals[i].Result :
-                        GetMaxResult(resFacade, meshMod, minVals[i].Combination.Name, RESULT_TYPE.REACTION_MOMENT_Z);
+                        GetMaxResult(resFacade, meshMod, minVals[i].Combination.Name, RESULT_TYPE.RMz);
 
                     dataSet.tblReactionsResults.Rows.Add(reacRow);
 
@@ -437,7 +436,7 @@ namespace ReportsGeneration
                 Instant_Result[] extComblMin = new Instant_Result[6];
                 double[] extBestMin = new double[6];
                 Column[] extColMin = new Column[6];
-                int startMaxRes = (int)RESULT_TYPE.INTERNAL_FORCE_NX;
+                int startMaxRes = (int)RESULT_TYPE.Fx;
                 MD_Result maxMemberResult = new MD_Result();
                 // checkMaxMd counts the meshed columns of this section that have been scanned.
                 // While it is 0, the first result seeds all extreme slots.
@@ -558,17 +557,17 @@ namespace ReportsGeneration
                         // governing extreme occurred. Each row is then a single cut through one
                         // element under one combination.
                         forceRow.Fx_max = (i == 0) ? extComblMax[i].Result :
-                            GetResultAtX(resFacade, extColMax[i].MeshedData, extComblMax[i].Combination.Name, RESULT_TYPE.INTERNAL_FORCE_NX, extComblMax[i].Position);
+                            GetResultAtX(resFacade, extColMax[i].MeshedData, extComblMax[i].Combination.Name, RESULT_TYPE.Fx, extComblMax[i].Position);
                         forceRow.Fy_max = (i == 1) ? extComblMax[i].Result :
-                            GetResultAtX(resFacade, extColMax[i].MeshedData, extComblMax[i].Combination.Name, RESULT_TYPE.INTERNAL_FORCE_VY, extComblMax[i].Position);
+                            GetResultAtX(resFacade, extColMax[i].MeshedData, extComblMax[i].Combination.Name, RESULT_TYPE.Fy, extComblMax[i].Position);
                         forceRow.Fz_max = (i == 2) ? extComblMax[i].Result :
-                            GetResultAtX(resFacade, extColMax[i].MeshedData, extComblMax[i].Combination.Name, RESULT_TYPE.INTERNAL_FORCE_VZ, extComblMax[i].Position);
+                            GetResultAtX(resFacade, extColMax[i].MeshedData, extComblMax[i].Combination.Name, RESULT_TYPE.Fz, extComblMax[i].Position);
                         forceRow.Mx_max = (i == 3) ? extComblMax[i].Result :
-                            GetResultAtX(resFacade, extColMax[i].MeshedData, extComblMax[i].Combination.Name, RESULT_TYPE.INTERNAL_FORCE_MX, extComblMax[i].Position);
+                            GetResultAtX(resFacade, extColMax[i].MeshedData, extComblMax[i].Combination.Name, RESULT_TYPE.Mx, extComblMax[i].Position);
                         forceRow.My_max = (i == 4) ? extComblMax[i].Result :
-                            GetResultAtX(resFacade, extColMax[i].MeshedData, extComblMax[i].Combination.Name, RESULT_TYPE.INTERNAL_FORCE_MY, extComblMax[i].Position);
+                            GetResultAtX(resFacade, extColMax[i].MeshedData, extComblMax[i].Combination.Name, RESULT_TYPE.My, extComblMax[i].Position);
                         forceRow.Mz_max = (i == 5) ? extComblMax[i].Result :
-                            GetResultAtX(resFacade, extColMax[i].MeshedData, extComblMax[i].Combination.Name, RESULT_TYPE.INTERNAL_FORCE_MZ, extComblMax[i].Position);
+                            GetResultAtX(resFacade, extColMax[i].MeshedData, extComblMax[i].Combination.Name, RESULT_TYPE.Mz, extComblMax[i].Position);
                         dataSet.tblForcesResults.Rows.Add(forceRow);
 
                         // The min row and its link are written only when the max element is found
@@ -589,17 +588,17 @@ namespace ReportsGeneration
                             forceRow.combinationMaxId = Get_Instant_CombinID(extComblMin[i].Combination);
                             forceRow.is_combinationMax_sls = extComblMin[i].Combination.LimitState == INSTANT_LIMIT_STATE.SLS;
                             forceRow.Fx_max = (i == 0) ? extComblMin[i].Result :
-                                GetResultAtX(resFacade, extColMin[i].MeshedData, extComblMin[i].Combination.Name, RESULT_TYPE.INTERNAL_FORCE_NX, extComblMin[i].Position);
+                                GetResultAtX(resFacade, extColMin[i].MeshedData, extComblMin[i].Combination.Name, RESULT_TYPE.Fx, extComblMin[i].Position);
                             forceRow.Fy_max = (i == 1) ? extComblMin[i].Result :
-                                GetResultAtX(resFacade, extColMin[i].MeshedData, extComblMin[i].Combination.Name, RESULT_TYPE.INTERNAL_FORCE_VY, extComblMin[i].Position);
+                                GetResultAtX(resFacade, extColMin[i].MeshedData, extComblMin[i].Combination.Name, RESULT_TYPE.Fy, extComblMin[i].Position);
                             forceRow.Fz_max = (i == 2) ? extComblMin[i].Result :
-                                GetResultAtX(resFacade, extColMin[i].MeshedData, extComblMin[i].Combination.Name, RESULT_TYPE.INTERNAL_FORCE_VZ, extComblMin[i].Position);
+                                GetResultAtX(resFacade, extColMin[i].MeshedData, extComblMin[i].Combination.Name, RESULT_TYPE.Fz, extComblMin[i].Position);
                             forceRow.Mx_max = (i == 3) ? extComblMin[i].Result :
-                                GetResultAtX(resFacade, extColMin[i].MeshedData, extComblMin[i].Combination.Name, RESULT_TYPE.INTERNAL_FORCE_MX, extComblMin[i].Position);
+                                GetResultAtX(resFacade, extColMin[i].MeshedData, extComblMin[i].Combination.Name, RESULT_TYPE.Mx, extComblMin[i].Position);
                             forceRow.My_max = (i == 4) ? extComblMin[i].Result :
-                                GetResultAtX(resFacade, extColMin[i].MeshedData, extComblMin[i].Combination.Name, RESULT_TYPE.INTERNAL_FORCE_MY, extComblMin[i].Position);
+                                GetResultAtX(resFacade, extColMin[i].MeshedData, extComblMin[i].Combination.Name, RESULT_TYPE.My, extComblMin[i].Position);
                             forceRow.Mz_max = (i == 5) ? extComblMin[i].Result :
-                                GetResultAtX(resFacade, extColMin[i].MeshedData, extComblMin[i].Combination.Name, RESULT_TYPE.INTERNAL_FORCE_MZ, extComblMin[i].Position);
+                                GetResultAtX(resFacade, extColMin[i].MeshedData, extComblMin[i].Combination.Name, RESULT_TYPE.Mz, extComblMin[i].Position);
                             dataSet.tblForcesResults.Rows.Add(forceRow);
 
                             selectedRow = (ReportsData.ReportsDataSet.tblColumnRow[])DataSet.tblColumn.Select("Name='" + EscapeFilterValue(extColMin[i].Name) + "'");
@@ -632,7 +631,7 @@ namespace ReportsGeneration
                 Instant_Result[] extComblMin = new Instant_Result[6];
                 double[] extBestMin = new double[6];
                 Beam[] extColMin = new Beam[6];
-                int startMaxRes = (int)RESULT_TYPE.INTERNAL_FORCE_NX;
+                int startMaxRes = (int)RESULT_TYPE.Fx;
                 MD_Result maxMemberResult = new MD_Result();
                 int checkMaxMd = 0;
 
@@ -678,7 +677,7 @@ namespace ReportsGeneration
                     {
                         // ZONE beams use the linked instant design facade. All other steel or
                         // composite beams use the stand-alone check.
-                        if (beam.BeamType == BasicEnums.BEAM_TYPE.ZONE)
+                        if (beam.BeamType == BasicEnums.BEAM_TYPE.PRIMARY)
                         {
                             var mdModelResFacade = new BuildingShell.RunAnalysis.MD.Linked.InstantMDResFacade(beam, mdModel, resFacade);
                             // When the design results are stale, continue skips the design row for
@@ -698,7 +697,7 @@ namespace ReportsGeneration
                                 continue;
                             STD_MD_Result crtMemRes = stdModelResFacade.GetCheckResult();
                             
-                            if (ii == 0 || crtMemRes > maxMemberResult)
+                            if (ii == 0 || _greaterThan(crtMemRes, maxMemberResult))
                             {
                                 // The stand-alone result is rebuilt as an MD_Result. Both paths
                                 // then feed the same running maximum and the same row fields. The
@@ -778,17 +777,17 @@ namespace ReportsGeneration
                             forceRow.combinationMaxId = "";
                         forceRow.is_combinationMax_sls = extComblMax[i].Combination.LimitState == INSTANT_LIMIT_STATE.SLS;
                         forceRow.Fx_max = (i == 0) ? extComblMax[i].Result :
-                            GetResultAtX(resFacade, extColMax[i].MeshedData, extComblMax[i].Combination.Name, RESULT_TYPE.INTERNAL_FORCE_NX, extComblMax[i].Position);
+                            GetResultAtX(resFacade, extColMax[i].MeshedData, extComblMax[i].Combination.Name, RESULT_TYPE.Fx, extComblMax[i].Position);
                         forceRow.Fy_max = (i == 1) ? extComblMax[i].Result :
-                            GetResultAtX(resFacade, extColMax[i].MeshedData, extComblMax[i].Combination.Name, RESULT_TYPE.INTERNAL_FORCE_VY, extComblMax[i].Position);
+                            GetResultAtX(resFacade, extColMax[i].MeshedData, extComblMax[i].Combination.Name, RESULT_TYPE.Fy, extComblMax[i].Position);
                         forceRow.Fz_max = (i == 2) ? extComblMax[i].Result :
-                            GetResultAtX(resFacade, extColMax[i].MeshedData, extComblMax[i].Combination.Name, RESULT_TYPE.INTERNAL_FORCE_VZ, extComblMax[i].Position);
+                            GetResultAtX(resFacade, extColMax[i].MeshedData, extComblMax[i].Combination.Name, RESULT_TYPE.Fz, extComblMax[i].Position);
                         forceRow.Mx_max = (i == 3) ? extComblMax[i].Result :
-                            GetResultAtX(resFacade, extColMax[i].MeshedData, extComblMax[i].Combination.Name, RESULT_TYPE.INTERNAL_FORCE_MX, extComblMax[i].Position);
+                            GetResultAtX(resFacade, extColMax[i].MeshedData, extComblMax[i].Combination.Name, RESULT_TYPE.Mx, extComblMax[i].Position);
                         forceRow.My_max = (i == 4) ? extComblMax[i].Result :
-                            GetResultAtX(resFacade, extColMax[i].MeshedData, extComblMax[i].Combination.Name, RESULT_TYPE.INTERNAL_FORCE_MY, extComblMax[i].Position);
+                            GetResultAtX(resFacade, extColMax[i].MeshedData, extComblMax[i].Combination.Name, RESULT_TYPE.My, extComblMax[i].Position);
                         forceRow.Mz_max = (i == 5) ? extComblMax[i].Result :
-                            GetResultAtX(resFacade, extColMax[i].MeshedData, extComblMax[i].Combination.Name, RESULT_TYPE.INTERNAL_FORCE_MZ, extComblMax[i].Position);
+                            GetResultAtX(resFacade, extColMax[i].MeshedData, extComblMax[i].Combination.Name, RESULT_TYPE.Mz, extComblMax[i].Position);
                         
                         dataSet.tblForcesResults.Rows.Add(forceRow);
 
@@ -808,17 +807,17 @@ namespace ReportsGeneration
                             forceRow.combinationMaxId = Get_Instant_CombinID(extComblMin[i].Combination);
                             forceRow.is_combinationMax_sls = extComblMin[i].Combination.LimitState == INSTANT_LIMIT_STATE.SLS;
                             forceRow.Fx_max = (i == 0) ? extComblMin[i].Result :
-                                GetResultAtX(resFacade, extColMin[i].MeshedData, extComblMin[i].Combination.Name, RESULT_TYPE.INTERNAL_FORCE_NX, extComblMin[i].Position);
+                                GetResultAtX(resFacade, extColMin[i].MeshedData, extComblMin[i].Combination.Name, RESULT_TYPE.Fx, extComblMin[i].Position);
                             forceRow.Fy_max = (i == 1) ? extComblMin[i].Result :
-                                GetResultAtX(resFacade, extColMin[i].MeshedData, extComblMin[i].Combination.Name, RESULT_TYPE.INTERNAL_FORCE_VY, extComblMin[i].Position);
+                                GetResultAtX(resFacade, extColMin[i].MeshedData, extComblMin[i].Combination.Name, RESULT_TYPE.Fy, extComblMin[i].Position);
                             forceRow.Fz_max = (i == 2) ? extComblMin[i].Result :
-                                GetResultAtX(resFacade, extColMin[i].MeshedData, extComblMin[i].Combination.Name, RESULT_TYPE.INTERNAL_FORCE_VZ, extComblMin[i].Position);
+                                GetResultAtX(resFacade, extColMin[i].MeshedData, extComblMin[i].Combination.Name, RESULT_TYPE.Fz, extComblMin[i].Position);
                             forceRow.Mx_max = (i == 3) ? extComblMin[i].Result :
-                                GetResultAtX(resFacade, extColMin[i].MeshedData, extComblMin[i].Combination.Name, RESULT_TYPE.INTERNAL_FORCE_MX, extComblMin[i].Position);
+                                GetResultAtX(resFacade, extColMin[i].MeshedData, extComblMin[i].Combination.Name, RESULT_TYPE.Mx, extComblMin[i].Position);
                             forceRow.My_max = (i == 4) ? extComblMin[i].Result :
-                                GetResultAtX(resFacade, extColMin[i].MeshedData, extComblMin[i].Combination.Name, RESULT_TYPE.INTERNAL_FORCE_MY, extComblMin[i].Position);
+                                GetResultAtX(resFacade, extColMin[i].MeshedData, extComblMin[i].Combination.Name, RESULT_TYPE.My, extComblMin[i].Position);
                             forceRow.Mz_max = (i == 5) ? extComblMin[i].Result :
-                                GetResultAtX(resFacade, extColMin[i].MeshedData, extComblMin[i].Combination.Name, RESULT_TYPE.INTERNAL_FORCE_MZ, extComblMin[i].Position);
+                                GetResultAtX(resFacade, extColMin[i].MeshedData, extComblMin[i].Combination.Name, RESULT_TYPE.Mz, extComblMin[i].Position);
                             dataSet.tblForcesResults.Rows.Add(forceRow);
 
                             selectedRow = (ReportsData.ReportsDataSet.tblBeamRow[])DataSet.tblBeam.Select("Name='" + EscapeFilterValue(extColMin[i].Name) + "'");
@@ -857,7 +856,7 @@ namespace ReportsGeneration
                 string[] names_extColMax = new string[6];
                 string[] names_extColMin = new string[6];
 
-                int startMaxRes = (int)RESULT_TYPE.INTERNAL_FORCE_NX;
+                int startMaxRes = (int)RESULT_TYPE.Fx;
                 MD_Result maxMemberResult = new MD_Result();
                 int checkMaxMd = 0;
                 int nrBraces = m_bld.Bracings.NumberOfChildren;
@@ -974,17 +973,17 @@ namespace ReportsGeneration
                             forceRow.combinationMaxId = "";
                         forceRow.is_combinationMax_sls = extComblMax[i].Combination.LimitState == INSTANT_LIMIT_STATE.SLS;
                         forceRow.Fx_max = (i == 0) ? extComblMax[i].Result :
-                            GetResultAtX(resFacade, extColMax[i].MeshedData, extComblMax[i].Combination.Name, RESULT_TYPE.INTERNAL_FORCE_NX, extComblMax[i].Position);
+                            GetResultAtX(resFacade, extColMax[i].MeshedData, extComblMax[i].Combination.Name, RESULT_TYPE.Fx, extComblMax[i].Position);
                         forceRow.Fy_max = (i == 1) ? extComblMax[i].Result :
-                            GetResultAtX(resFacade, extColMax[i].MeshedData, extComblMax[i].Combination.Name, RESULT_TYPE.INTERNAL_FORCE_VY, extComblMax[i].Position);
+                            GetResultAtX(resFacade, extColMax[i].MeshedData, extComblMax[i].Combination.Name, RESULT_TYPE.Fy, extComblMax[i].Position);
                         forceRow.Fz_max = (i == 2) ? extComblMax[i].Result :
-                            GetResultAtX(resFacade, extColMax[i].MeshedData, extComblMax[i].Combination.Name, RESULT_TYPE.INTERNAL_FORCE_VZ, extComblMax[i].Position);
+                            GetResultAtX(resFacade, extColMax[i].MeshedData, extComblMax[i].Combination.Name, RESULT_TYPE.Fz, extComblMax[i].Position);
                         forceRow.Mx_max = (i == 3) ? extComblMax[i].Result :
-                            GetResultAtX(resFacade, extColMax[i].MeshedData, extComblMax[i].Combination.Name, RESULT_TYPE.INTERNAL_FORCE_MX, extComblMax[i].Position);
+                            GetResultAtX(resFacade, extColMax[i].MeshedData, extComblMax[i].Combination.Name, RESULT_TYPE.Mx, extComblMax[i].Position);
                         forceRow.My_max = (i == 4) ? extComblMax[i].Result :
-                            GetResultAtX(resFacade, extColMax[i].MeshedData, extComblMax[i].Combination.Name, RESULT_TYPE.INTERNAL_FORCE_MY, extComblMax[i].Position);
+                            GetResultAtX(resFacade, extColMax[i].MeshedData, extComblMax[i].Combination.Name, RESULT_TYPE.My, extComblMax[i].Position);
                         forceRow.Mz_max = (i == 5) ? extComblMax[i].Result :
-                            GetResultAtX(resFacade, extColMax[i].MeshedData, extComblMax[i].Combination.Name, RESULT_TYPE.INTERNAL_FORCE_MZ, extComblMax[i].Position);
+                            GetResultAtX(resFacade, extColMax[i].MeshedData, extComblMax[i].Combination.Name, RESULT_TYPE.Mz, extComblMax[i].Position);
                         dataSet.tblForcesResults.Rows.Add(forceRow);
 
                         // Max and min force rows for bracings link through the parent brace name
@@ -1005,17 +1004,17 @@ namespace ReportsGeneration
                             forceRow.combinationMaxId = Get_Instant_CombinID(extComblMin[i].Combination);
                             forceRow.is_combinationMax_sls = extComblMin[i].Combination.LimitState == INSTANT_LIMIT_STATE.SLS;
                             forceRow.Fx_max = (i == 0) ? extComblMin[i].Result :
-                                GetResultAtX(resFacade, extColMin[i].MeshedData, extComblMin[i].Combination.Name, RESULT_TYPE.INTERNAL_FORCE_NX, extComblMin[i].Position);
+                                GetResultAtX(resFacade, extColMin[i].MeshedData, extComblMin[i].Combination.Name, RESULT_TYPE.Fx, extComblMin[i].Position);
                             forceRow.Fy_max = (i == 1) ? extComblMin[i].Result :
-                                GetResultAtX(resFacade, extColMin[i].MeshedData, extComblMin[i].Combination.Name, RESULT_TYPE.INTERNAL_FORCE_VY, extComblMin[i].Position);
+                                GetResultAtX(resFacade, extColMin[i].MeshedData, extComblMin[i].Combination.Name, RESULT_TYPE.Fy, extComblMin[i].Position);
                             forceRow.Fz_max = (i == 2) ? extComblMin[i].Result :
-                                GetResultAtX(resFacade, extColMin[i].MeshedData, extComblMin[i].Combination.Name, RESULT_TYPE.INTERNAL_FORCE_VZ, extComblMin[i].Position);
+                                GetResultAtX(resFacade, extColMin[i].MeshedData, extComblMin[i].Combination.Name, RESULT_TYPE.Fz, extComblMin[i].Position);
                             forceRow.Mx_max = (i == 3) ? extComblMin[i].Result :
-                                GetResultAtX(resFacade, extColMin[i].MeshedData, extComblMin[i].Combination.Name, RESULT_TYPE.INTERNAL_FORCE_MX, extComblMin[i].Position);
+                                GetResultAtX(resFacade, extColMin[i].MeshedData, extComblMin[i].Combination.Name, RESULT_TYPE.Mx, extComblMin[i].Position);
                             forceRow.My_max = (i == 4) ? extComblMin[i].Result :
-                                GetResultAtX(resFacade, extColMin[i].MeshedData, extComblMin[i].Combination.Name, RESULT_TYPE.INTERNAL_FORCE_MY, extComblMin[i].Position);
+                                GetResultAtX(resFacade, extColMin[i].MeshedData, extComblMin[i].Combination.Name, RESULT_TYPE.My, extComblMin[i].Position);
                             forceRow.Mz_max = (i == 5) ? extComblMin[i].Result :
-                                GetResultAtX(resFacade, extColMin[i].MeshedData, extComblMin[i].Combination.Name, RESULT_TYPE.INTERNAL_FORCE_MZ, extComblMin[i].Position);
+                                GetResultAtX(resFacade, extColMin[i].MeshedData, extComblMin[i].Combination.Name, RESULT_TYPE.Mz, extComblMin[i].Position);
                             dataSet.tblForcesResults.Rows.Add(forceRow);
 
                             selectedRow = (ReportsData.ReportsDataSet.tblBracingRow[])DataSet.tblBracing.Select("Name='" + EscapeFilterValue(names_extColMin[i]) + "'");
@@ -1046,7 +1045,7 @@ namespace ReportsGeneration
                 double[] extBestMin = new double[6];
                 ShearWall[] extColMin = new ShearWall[6];
                 
-                int startMaxRes = (int)RESULT_TYPE.INTERNAL_FORCE_NX;
+                int startMaxRes = (int)RESULT_TYPE.Fx;
                 int nrWall = m_bld.ShearWalls.NumberOfChildren;
                 int checkMaxMd = 0;
                 for (int ii = 0; ii < nrWall; ii++)
@@ -1098,17 +1097,17 @@ namespace ReportsGeneration
                             forceRow.combinationMaxId = "";
                         forceRow.is_combinationMax_sls = extComblMax[i].Combination.LimitState == INSTANT_LIMIT_STATE.SLS;
                         forceRow.Fx_max = (i == 0) ? extComblMax[i].Result :
-                            GetResultAtX(resFacade, extColMax[i].MeshedData, extComblMax[i].Combination.Name, RESULT_TYPE.INTERNAL_FORCE_NX, extComblMax[i].Position);
+                            GetResultAtX(resFacade, extColMax[i].MeshedData, extComblMax[i].Combination.Name, RESULT_TYPE.Fx, extComblMax[i].Position);
                         forceRow.Fy_max = (i == 1) ? extComblMax[i].Result :
-                            GetResultAtX(resFacade, extColMax[i].MeshedData, extComblMax[i].Combination.Name, RESULT_TYPE.INTERNAL_FORCE_VY, extComblMax[i].Position);
+                            GetResultAtX(resFacade, extColMax[i].MeshedData, extComblMax[i].Combination.Name, RESULT_TYPE.Fy, extComblMax[i].Position);
                         forceRow.Fz_max = (i == 2) ? extComblMax[i].Result :
-                            GetResultAtX(resFacade, extColMax[i].MeshedData, extComblMax[i].Combination.Name, RESULT_TYPE.INTERNAL_FORCE_VZ, extComblMax[i].Position);
+                            GetResultAtX(resFacade, extColMax[i].MeshedData, extComblMax[i].Combination.Name, RESULT_TYPE.Fz, extComblMax[i].Position);
                         forceRow.Mx_max = (i == 3) ? extComblMax[i].Result :
-                            GetResultAtX(resFacade, extColMax[i].MeshedData, extComblMax[i].Combination.Name, RESULT_TYPE.INTERNAL_FORCE_MX, extComblMax[i].Position);
+                            GetResultAtX(resFacade, extColMax[i].MeshedData, extComblMax[i].Combination.Name, RESULT_TYPE.Mx, extComblMax[i].Position);
                         forceRow.My_max = (i == 4) ? extComblMax[i].Result :
-                            GetResultAtX(resFacade, extColMax[i].MeshedData, extComblMax[i].Combination.Name, RESULT_TYPE.INTERNAL_FORCE_MY, extComblMax[i].Position);
+                            GetResultAtX(resFacade, extColMax[i].MeshedData, extComblMax[i].Combination.Name, RESULT_TYPE.My, extComblMax[i].Position);
                         forceRow.Mz_max = (i == 5) ? extComblMax[i].Result :
-                            GetResultAtX(resFacade, extColMax[i].MeshedData, extComblMax[i].Combination.Name, RESULT_TYPE.INTERNAL_FORCE_MZ, extComblMax[i].Position);
+                            GetResultAtX(resFacade, extColMax[i].MeshedData, extComblMax[i].Combination.Name, RESULT_TYPE.Mz, extComblMax[i].Position);
                         dataSet.tblForcesResults.Rows.Add(forceRow);
 
                         // Wall force links go to tblWallForces by wall name. The min row is
@@ -1129,17 +1128,17 @@ namespace ReportsGeneration
                             forceRow.combinationMaxId = Get_Instant_CombinID(extComblMin[i].Combination);
                             forceRow.is_combinationMax_sls = extComblMin[i].Combination.LimitState == INSTANT_LIMIT_STATE.SLS;
                             forceRow.Fx_max = (i == 0) ? extComblMin[i].Result :
-                                GetResultAtX(resFacade, extColMin[i].MeshedData, extComblMin[i].Combination.Name, RESULT_TYPE.INTERNAL_FORCE_NX, extComblMin[i].Position);
+                                GetResultAtX(resFacade, extColMin[i].MeshedData, extComblMin[i].Combination.Name, RESULT_TYPE.Fx, extComblMin[i].Position);
                             forceRow.Fy_max = (i == 1) ? extComblMin[i].Result :
-                                GetResultAtX(resFacade, extColMin[i].MeshedData, extComblMin[i].Combination.Name, RESULT_TYPE.INTERNAL_FORCE_VY, extComblMin[i].Position);
+                                GetResultAtX(resFacade, extColMin[i].MeshedData, extComblMin[i].Combination.Name, RESULT_TYPE.Fy, extComblMin[i].Position);
                             forceRow.Fz_max = (i == 2) ? extComblMin[i].Result :
-                                GetResultAtX(resFacade, extColMin[i].MeshedData, extComblMin[i].Combination.Name, RESULT_TYPE.INTERNAL_FORCE_VZ, extComblMin[i].Position);
+                                GetResultAtX(resFacade, extColMin[i].MeshedData, extComblMin[i].Combination.Name, RESULT_TYPE.Fz, extComblMin[i].Position);
                             forceRow.Mx_max = (i == 3) ? extComblMin[i].Result :
-                                GetResultAtX(resFacade, extColMin[i].MeshedData, extComblMin[i].Combination.Name, RESULT_TYPE.INTERNAL_FORCE_MX, extComblMin[i].Position);
+                                GetResultAtX(resFacade, extColMin[i].MeshedData, extComblMin[i].Combination.Name, RESULT_TYPE.Mx, extComblMin[i].Position);
                             forceRow.My_max = (i == 4) ? extComblMin[i].Result :
-                                GetResultAtX(resFacade, extColMin[i].MeshedData, extComblMin[i].Combination.Name, RESULT_TYPE.INTERNAL_FORCE_MY, extComblMin[i].Position);
+                                GetResultAtX(resFacade, extColMin[i].MeshedData, extComblMin[i].Combination.Name, RESULT_TYPE.My, extComblMin[i].Position);
                             forceRow.Mz_max = (i == 5) ? extComblMin[i].Result :
-                                GetResultAtX(resFacade, extColMin[i].MeshedData, extComblMin[i].Combination.Name, RESULT_TYPE.INTERNAL_FORCE_MZ, extComblMin[i].Position);
+                                GetResultAtX(resFacade, extColMin[i].MeshedData, extComblMin[i].Combination.Name, RESULT_TYPE.Mz, extComblMin[i].Position);
                             dataSet.tblForcesResults.Rows.Add(forceRow);
 
                             selectedRow = (ReportsData.ReportsDataSet.tblWallRow[])DataSet.tblWall.Select("Name='" + EscapeFilterValue(extColMin[i].Name) + "'");

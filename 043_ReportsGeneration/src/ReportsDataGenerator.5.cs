@@ -11,7 +11,6 @@ using StandAloneMemberDesign;
 using InstantMemberDesign;
 using BuildingKernel;
 using BuildingShell.Run;
-using CompositeResults;
 using BuildingShell.Elements;
 using BuildingShell.RunAnalysis.Run.CompSlab;
 using BuildingShell.RunAnalysis.Run.CompBeam;
@@ -48,7 +47,7 @@ namespace ReportsGeneration
                         new BuildingShell.RunAnalysis.Run.CompSlab.CompositeSlabResFacade(cslab, SlCalcHandler);
                     if (fac.ResultsAreCurrent)
                     {
-                        List<EC4_Combination> Combins;
+                        IList<EC4_Combination> Combins;
                         if (SLS)
                             Combins = fac.GetEC4Combinations_SLS();
                         else
@@ -171,7 +170,7 @@ namespace ReportsGeneration
                         BuildingShell.RunAnalysis.Run.CompBeam.CompositeBeamResFacade fac = new BuildingShell.RunAnalysis.Run.CompBeam.CompositeBeamResFacade(cbeam, BmCalcHandler);
                         if (fac.ResultsAreCurrent)
                         {
-                            List<EC4_Combination> Combins;
+                            IList<EC4_Combination> Combins;
                             if (SLS)
                                 Combins = fac.GetEC4Combinations_SLS();
                             else
@@ -324,7 +323,7 @@ namespace ReportsGeneration
                             fac = new CompositeBeamResFacade(element as CompositeBeam, calcHandler);
                         if (fac.ResultsAreCurrent)
                         {
-                            List<EC4_Combination> Combins;
+                            IList<EC4_Combination> Combins;
                             if (SLS)
                                 Combins = fac.GetEC4Combinations_SLS();
                             else
@@ -571,12 +570,12 @@ namespace ReportsGeneration
         {
             switch (type)
             {
-                case LOAD_TYPE.PERMANENT: return "G";
-                case LOAD_TYPE.EXPLOATATION: return "Q";
-                case LOAD_TYPE.WIND_Y: return "Wy";
-                case LOAD_TYPE.WIND_X: return "Wx";
-                case LOAD_TYPE.SNOW: return "Sn";
-                case LOAD_TYPE.TEMPERATURE: return "T";
+                case LOAD_TYPE.G: return "G";
+                case LOAD_TYPE.Q: return "Q";
+                case LOAD_TYPE.Wy: return "Wy";
+                case LOAD_TYPE.Wx: return "Wx";
+                case LOAD_TYPE.Sn: return "Sn";
+                case LOAD_TYPE.T: return "T";
                 default: return "G";
             }
         }
@@ -588,8 +587,8 @@ namespace ReportsGeneration
         {
             switch (dir)
             {
-                case DIRECTION.DIR_X: return "X";
-                case DIRECTION.DIR_Y: return "Y";
+                case DIRECTION.X: return "X";
+                case DIRECTION.Y: return "Y";
                 default: return "Z";
             }
         }
@@ -626,33 +625,33 @@ namespace ReportsGeneration
         string StringFromType(SLAB_TYPE t)
         {
             string s = "";
-            if (t == SLAB_TYPE.FLOOR_TYPE_A1)
+            if (t == SLAB_TYPE.A1)
                 s = NAME_BUILDING_TYPE_A1;
-            else if (t == SLAB_TYPE.FLOOR_TYPE_A2)
+            else if (t == SLAB_TYPE.A2)
                 s = NAME_BUILDING_TYPE_A2;
-            else if (t == SLAB_TYPE.FLOOR_TYPE_A3)
+            else if (t == SLAB_TYPE.A3)
                 s = NAME_BUILDING_TYPE_A3;
-            else if (t == SLAB_TYPE.FLOOR_TYPE_B)
+            else if (t == SLAB_TYPE.B)
                 s = NAME_BUILDING_TYPE_B;
-            else if (t == SLAB_TYPE.FLOOR_TYPE_C1)
+            else if (t == SLAB_TYPE.C1)
                 s = NAME_BUILDING_TYPE_C1;
-            else if (t == SLAB_TYPE.FLOOR_TYPE_C2)
+            else if (t == SLAB_TYPE.C2)
                 s = NAME_BUILDING_TYPE_C2;
-            else if (t == SLAB_TYPE.FLOOR_TYPE_C3)
+            else if (t == SLAB_TYPE.C3)
                 s = NAME_BUILDING_TYPE_C3;
-            else if (t == SLAB_TYPE.FLOOR_TYPE_C4)
+            else if (t == SLAB_TYPE.C4)
                 s = NAME_BUILDING_TYPE_C4;
-            else if (t == SLAB_TYPE.FLOOR_TYPE_C5)
+            else if (t == SLAB_TYPE.C5)
                 s = NAME_BUILDING_TYPE_C5;
-            else if (t == SLAB_TYPE.FLOOR_TYPE_D1)
+            else if (t == SLAB_TYPE.D1)
                 s = NAME_BUILDING_TYPE_D1;
-            else if (t == SLAB_TYPE.FLOOR_TYPE_D2)
+            else if (t == SLAB_TYPE.D2)
                 s = NAME_BUILDING_TYPE_D2;
-            else if (t == SLAB_TYPE.FLOOR_TYPE_E)
+            else if (t == SLAB_TYPE.E)
                 s = NAME_BUILDING_TYPE_E;
-            else if (t == SLAB_TYPE.FLOOR_TYPE_F)
+            else if (t == SLAB_TYPE.F)
                 s = NAME_BUILDING_TYPE_F;
-            else if (t == SLAB_TYPE.FLOOR_TYPE_G)
+            else if (t == SLAB_TYPE.G)
                 s = NAME_BUILDING_TYPE_G;
 
             return s;

@@ -2,16 +2,9 @@ using System;
 using System.Collections.Generic;
 using BuildingGeometry;
 using BuildingStruct;
-using BuildingStruct.BuildingBasicStructuralElements;
 using System.Windows.Forms;
-using AnalysisMgm;
 using BasicOperations;
 using BuildingApp;
-using StandAloneMM.MemberResult;
-using StandAloneMM;
-using InstanthMM;
-using EC4Preproc;
-using BuildingStruct.AnalyticalModel.Serialization.ManualMember;
 using ReportsData;
 using BuildingShell.Run;
 
