@@ -729,7 +729,6 @@ namespace ConcreteDesignDataSet {
         /// <summary>
         ///Represents strongly named DataRow class.
         ///</summary>
-        [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "2.0.0.0")]
         public partial class tblShearingResultsRow : global::System.Data.DataRow {
             
             private tblShearingResultsDataTable tabletblShearingResults;

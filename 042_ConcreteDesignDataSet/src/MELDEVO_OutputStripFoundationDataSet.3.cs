@@ -569,7 +569,6 @@ namespace ConcreteDesignDataSet {
         /// <summary>
         ///Represents strongly named DataRow class.
         ///</summary>
-        [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "2.0.0.0")]
         [global::System.Reflection.DefaultMember("Item")]
         public partial class tblSoilFootingForcesMomentsRow : global::System.Data.DataRow {
             
