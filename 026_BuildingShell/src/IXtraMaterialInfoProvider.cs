@@ -2,8 +2,9 @@ namespace BuildingShell
 {
     /// <summary>
     /// The id of the material that each kind of new element takes by default; a set made without silent is announced to the default container's listeners.
+    /// The material lists are those of BuildingApp.IMaterialInfoProvider.
     /// </summary>
-    public interface IXtraMaterialInfoProvider
+    public interface IXtraMaterialInfoProvider : BuildingApp.IMaterialInfoProvider
     {
         string GetDefaultSteelMaterial();
 

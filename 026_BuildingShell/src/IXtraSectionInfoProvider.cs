@@ -2,8 +2,9 @@ namespace BuildingShell
 {
     /// <summary>
     /// The id of the section that each kind of new element takes by default; a set made without silent is announced to the default container's listeners.
+    /// The section lists are those of BuildingApp.ISectionInfoProvider.
     /// </summary>
-    public interface IXtraSectionInfoProvider
+    public interface IXtraSectionInfoProvider : BuildingApp.ISectionInfoProvider
     {
         string GetDefaultBaseSection();
 

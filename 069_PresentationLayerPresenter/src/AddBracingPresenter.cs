@@ -31,8 +31,8 @@ namespace PresentationLayer.Presenter
             m_view = view;
             InitViewBindings();
             m_dist = 0;
-            // The type starts as SIDE with a distance of 0, so the distance field starts disabled.
-            m_view.BracingType = m_btype = BRACING_TYPE.SIDE;
+            // The type starts as X with a distance of 0, so the distance field starts disabled.
+            m_view.BracingType = m_btype = BRACING_TYPE.X;
         }
 
         void InitViewBindings()
@@ -86,8 +86,8 @@ namespace PresentationLayer.Presenter
             distance.InternalValue = m_dist;
             m_view.Distance = distance.ExternalValue;
             m_view.BracingType = m_btype;
-            // A distance can be entered only for MIDDLE bracing.
-            m_view.EnableDistance = (m_btype == BRACING_TYPE.MIDDLE);
+            // A distance can be entered only for Vx bracing.
+            m_view.EnableDistance = (m_btype == BRACING_TYPE.Vx);
         }
 
         private bool RequestChangeDistance(double dist)
@@ -102,7 +102,7 @@ namespace PresentationLayer.Presenter
         private bool RequestChangeType(BRACING_TYPE type)
         {
             m_btype = type;
-            m_view.EnableDistance = (m_btype == BRACING_TYPE.MIDDLE);
+            m_view.EnableDistance = (m_btype == BRACING_TYPE.Vx);
             return true;
         }
 

@@ -210,7 +210,7 @@ namespace PresentationLayer.Presenter
             myView.cover = cover.ExternalValue;
             // Any positive pyramid height selects the pyramid picture; zero or a negative value
             // shows the simple one.
-            myView.BaseSection_Image_Type = profile.HPyramid > 0 ? BaseSection_Image_Type.ShowPyramideImg : BaseSection_Image_Type.ShowSimpleImg;
+            myView.BaseSection_Image_Type = profile.HPyramid > 0 ? BaseSection_Image_Type.Image_Pyramid : BaseSection_Image_Type.Image_No_Pyramid;
         }
 
         protected override void InitUnits()

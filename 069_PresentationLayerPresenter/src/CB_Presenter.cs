@@ -326,8 +326,8 @@ namespace PresentationLayer.Presenter
 
             // Both end nodes are copied so that only one coordinate changes. The request manager
             // always gets a complete start and end pair.
-            Vector start = new Vector(m_elem.Line.SNode.V);
-            Vector end = new Vector(m_elem.Line.ENode.V);
+            Vector start = new Vector(m_elem.Line.SNode.V.XYZ);
+            Vector end = new Vector(m_elem.Line.ENode.V.XYZ);
             
             x1.ExternalValue = val;
             start.X = x1.InternalValue;
@@ -345,8 +345,8 @@ namespace PresentationLayer.Presenter
         {
             i_am_responsible = true;
 
-            Vector start = new Vector(m_elem.Line.SNode.V);
-            Vector end = new Vector(m_elem.Line.ENode.V);
+            Vector start = new Vector(m_elem.Line.SNode.V.XYZ);
+            Vector end = new Vector(m_elem.Line.ENode.V.XYZ);
             
             x2.ExternalValue = val;
             end.X = x2.InternalValue;
@@ -362,8 +362,8 @@ namespace PresentationLayer.Presenter
         {
             i_am_responsible = true;
 
-            Vector start = new Vector(m_elem.Line.SNode.V);
-            Vector end = new Vector(m_elem.Line.ENode.V);
+            Vector start = new Vector(m_elem.Line.SNode.V.XYZ);
+            Vector end = new Vector(m_elem.Line.ENode.V.XYZ);
             
             y1.ExternalValue = val;
             start.Y = y1.InternalValue;
@@ -379,8 +379,8 @@ namespace PresentationLayer.Presenter
         {
             i_am_responsible = true;
 
-            Vector start = new Vector(m_elem.Line.SNode.V);
-            Vector end = new Vector(m_elem.Line.ENode.V);
+            Vector start = new Vector(m_elem.Line.SNode.V.XYZ);
+            Vector end = new Vector(m_elem.Line.ENode.V.XYZ);
             
             y2.ExternalValue = val;
             end.Y = y2.InternalValue;
@@ -396,8 +396,8 @@ namespace PresentationLayer.Presenter
         {
             i_am_responsible = true;
 
-            Vector start = new Vector(m_elem.Line.SNode.V);
-            Vector end = new Vector(m_elem.Line.ENode.V);
+            Vector start = new Vector(m_elem.Line.SNode.V.XYZ);
+            Vector end = new Vector(m_elem.Line.ENode.V.XYZ);
             
             z1.ExternalValue = val;
             start.Z = z1.InternalValue;
@@ -413,8 +413,8 @@ namespace PresentationLayer.Presenter
         {
             i_am_responsible = true;
 
-            Vector start = new Vector(m_elem.Line.SNode.V);
-            Vector end = new Vector(m_elem.Line.ENode.V);
+            Vector start = new Vector(m_elem.Line.SNode.V.XYZ);
+            Vector end = new Vector(m_elem.Line.ENode.V.XYZ);
             
             z2.ExternalValue = val;
             end.Z = z2.InternalValue;
@@ -488,7 +488,7 @@ namespace PresentationLayer.Presenter
         {
             i_am_responsible = true;
 
-            m_elem.SetConstraintOnEndNode(Constraint.GenerateConstraint(type));
+            m_elem.SetConstraintOnEndNode(BuildingBasicStructuralElements.Constraint.GenerateConstraint(type));
 
             i_am_responsible = false;
             return true;
@@ -498,7 +498,7 @@ namespace PresentationLayer.Presenter
         {
             i_am_responsible = true;
 
-            m_elem.SetConstraintOnStartNode(Constraint.GenerateConstraint(type));
+            m_elem.SetConstraintOnStartNode(BuildingBasicStructuralElements.Constraint.GenerateConstraint(type));
 
             i_am_responsible = false;
             return true;
@@ -556,8 +556,8 @@ namespace PresentationLayer.Presenter
             m_view.Section = m_elem.Section_ID;
             m_view.SectionDescription = m_sectionInfoProvider.GetSectionDescription(m_elem.Section_ID);
             // Only fixed or free can be shown. Any constraint that is not fixed appears as FREE.
-            m_view.StartConstraint = m_elem.GetConstraintOnStartNode().isFixed() ? CONSTRAINT_TYPE.FIXED : CONSTRAINT_TYPE.FREE;
-            m_view.EndConstraint = m_elem.GetConstraintOnEndNode().isFixed() ? CONSTRAINT_TYPE.FIXED : CONSTRAINT_TYPE.FREE;
+            m_view.StartConstraint = m_elem.GetConstraintOnStartNode().isFixed() ? CONSTRAINT_TYPE.FIXED : CONSTRAINT_TYPE.PINNED;
+            m_view.EndConstraint = m_elem.GetConstraintOnEndNode().isFixed() ? CONSTRAINT_TYPE.FIXED : CONSTRAINT_TYPE.PINNED;
             m_view.BeamType = m_elem.BeamType;
             m_view.ConnectorLongDist = longDist.ExternalValue;
             m_view.ConnectorTransDist = transDist.ExternalValue;
@@ -565,8 +565,8 @@ namespace PresentationLayer.Presenter
             m_view.ConnectorType = m_elem.ConnectorID;
             // End constraints can be edited only for a simple beam. For other types the fields are
             // disabled but still show the current state.
-            m_view.StartConstraintEnabled = m_elem.BeamType == BEAM_TYPE.SIMPLE_BEAM;
-            m_view.EndConstraintEnabled = m_elem.BeamType == BEAM_TYPE.SIMPLE_BEAM;
+            m_view.StartConstraintEnabled = m_elem.BeamType == BEAM_TYPE.PRIMARY;
+            m_view.EndConstraintEnabled = m_elem.BeamType == BEAM_TYPE.PRIMARY;
 
             // The stud table is cleared and refilled on every redraw, so connector data is read
             // again from the database each time. Cloning the item arrays keeps the rows from

@@ -10,6 +10,8 @@ using SupervisingController.ApplicationManagement.Section;
 using PassiveView.ApplicationManagement.Section;
 using CCS_Number = Global_Classes.CCS_Number;
 using DERIVATIVE_PHYSICAL_UNITS = Global_Classes.DERIVATIVE_PHYSICAL_UNITS;
+using CCS_Math = Global_Classes.CCS_Math;
+using COMPARISON = Global_Classes.COMPARISON;
 
 namespace PresentationLayer.Presenter
 {
@@ -222,7 +224,7 @@ namespace PresentationLayer.Presenter
 
             // Sheet fields, the inertia calculation and the database sheet lookup can be edited
             // only for the semi-prefabricated method.
-            bndEnabled = ((mySource).ConcreteConstructionMethod == CONSTRUCTION_METHOD.SEMI_PREFABRICATED);
+            bndEnabled = ((mySource).ConcreteConstructionMethod == CONSTRUCTION_METHOD.IRON_SHEET);
             myView.Sheet_H_Enabled = bndEnabled;
             myView.Sheet_tw_Enabled = bndEnabled;
             myView.Sheet_bwc_Enabled = bndEnabled;
@@ -240,7 +242,7 @@ namespace PresentationLayer.Presenter
 
             // Predalle thickness can be edited only for the prefabricated method. Any other method
             // disables both groups.
-            bndEnabled = ((mySource).ConcreteConstructionMethod == CONSTRUCTION_METHOD.PREFABRICATED);
+            bndEnabled = ((mySource).ConcreteConstructionMethod == CONSTRUCTION_METHOD.PREFAB_CONCRETE_BASE);
             myView.Predalle_Thickness_Enabled = bndEnabled;
         }
         #region IView_CompositeSlabSectionPresenter Members

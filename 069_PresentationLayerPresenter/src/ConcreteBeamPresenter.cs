@@ -284,7 +284,7 @@ namespace PresentationLayer.Presenter
 		private bool RequestEndConstraintChange( CONSTRAINT_TYPE type )
 		{
 			i_am_responsible = true ;
-			m_elem.SetConstraintOnEndNode( Constraint.GenerateConstraint( type ) ) ;
+			m_elem.SetConstraintOnEndNode( BuildingBasicStructuralElements.Constraint.GenerateConstraint( type ) ) ;
 			i_am_responsible = false ;
             return true;
         } // eof
@@ -292,7 +292,7 @@ namespace PresentationLayer.Presenter
 		private bool RequestStartConstraintChange( CONSTRAINT_TYPE type )
 		{
 			i_am_responsible = true ;
-            m_elem.SetConstraintOnStartNode(Constraint.GenerateConstraint(type));
+            m_elem.SetConstraintOnStartNode(BuildingBasicStructuralElements.Constraint.GenerateConstraint(type));
 			i_am_responsible = false ;
             return true;
 		} // eof
@@ -322,8 +322,8 @@ namespace PresentationLayer.Presenter
             m_view.Section = m_elem.Section_ID;
             // Only fixed and free are shown. Any constraint that is not fixed is displayed as
             // free.
-            m_view.StartConstraint = m_elem.GetConstraintOnStartNode().isFixed() ? CONSTRAINT_TYPE.FIXED : CONSTRAINT_TYPE.FREE;
-            m_view.EndConstraint = m_elem.GetConstraintOnEndNode().isFixed() ? CONSTRAINT_TYPE.FIXED : CONSTRAINT_TYPE.FREE;
+            m_view.StartConstraint = m_elem.GetConstraintOnStartNode().isFixed() ? CONSTRAINT_TYPE.FIXED : CONSTRAINT_TYPE.PINNED;
+            m_view.EndConstraint = m_elem.GetConstraintOnEndNode().isFixed() ? CONSTRAINT_TYPE.FIXED : CONSTRAINT_TYPE.PINNED;
         } // eof
 
         #region Events fired

@@ -206,49 +206,49 @@ namespace PresentationLayer.Presenter
         {
             if (shearWall_Stirrups_Type == ConcreteColumn_Stirrups_Type.Single)
                 {
-                    return CC_Stirrups_ViewSelector.Single;
+                    return CC_Stirrups_ViewSelector.Sel_Single;
                 }
                 if (shearWall_Stirrups_Type == ConcreteColumn_Stirrups_Type.Double)
                 {
-                    return CC_Stirrups_ViewSelector.Double;
+                    return CC_Stirrups_ViewSelector.Sel_Double;
                 }
-            return CC_Stirrups_ViewSelector.Single;
+            return CC_Stirrups_ViewSelector.Sel_Single;
         }
         /// <summary>
         /// Maps the model reinforcement layout to the view selector one for one; any unmatched
-        /// value falls back to Distribute.
+        /// value falls back to Sel_1 (CCRS_1).
         /// </summary>
         private CC_ReinforcementsType_ViewSelector _source_to_view(ConcreteColumn_Reinforcements_Selector shearWall_Reinforcements_Selector)
         {
-            if (shearWall_Reinforcements_Selector == ConcreteColumn_Reinforcements_Selector.Distribute)
+            if (shearWall_Reinforcements_Selector == ConcreteColumn_Reinforcements_Selector.CCRS_1)
                 {
-                    return CC_ReinforcementsType_ViewSelector.Distribute;
+                    return CC_ReinforcementsType_ViewSelector.Sel_1;
                 }
-                if (shearWall_Reinforcements_Selector == ConcreteColumn_Reinforcements_Selector.OnBothVerticals)
+                if (shearWall_Reinforcements_Selector == ConcreteColumn_Reinforcements_Selector.CCRS_2)
                 {
-                    return CC_ReinforcementsType_ViewSelector.OnBothVerticals;
+                    return CC_ReinforcementsType_ViewSelector.Sel_2;
                 }
-                if (shearWall_Reinforcements_Selector == ConcreteColumn_Reinforcements_Selector.OnCorners)
+                if (shearWall_Reinforcements_Selector == ConcreteColumn_Reinforcements_Selector.CCRS_3)
                 {
-                    return CC_ReinforcementsType_ViewSelector.OnCorners;
+                    return CC_ReinforcementsType_ViewSelector.Sel_3;
                 }
-                if (shearWall_Reinforcements_Selector == ConcreteColumn_Reinforcements_Selector.OnEdges)
+                if (shearWall_Reinforcements_Selector == ConcreteColumn_Reinforcements_Selector.CCRS_4)
                 {
-                    return CC_ReinforcementsType_ViewSelector.OnEdges;
+                    return CC_ReinforcementsType_ViewSelector.Sel_4;
                 }
-                if (shearWall_Reinforcements_Selector == ConcreteColumn_Reinforcements_Selector.OnFaces)
+                if (shearWall_Reinforcements_Selector == ConcreteColumn_Reinforcements_Selector.CCRS_5)
                 {
-                    return CC_ReinforcementsType_ViewSelector.OnFaces;
+                    return CC_ReinforcementsType_ViewSelector.Sel_5;
                 }
-                if (shearWall_Reinforcements_Selector == ConcreteColumn_Reinforcements_Selector.OnVerticals)
+                if (shearWall_Reinforcements_Selector == ConcreteColumn_Reinforcements_Selector.CCRS_6)
                 {
-                    return CC_ReinforcementsType_ViewSelector.OnVerticals;
+                    return CC_ReinforcementsType_ViewSelector.Sel_6;
                 }
-                if (shearWall_Reinforcements_Selector == ConcreteColumn_Reinforcements_Selector.OnBothHorizontals)
+                if (shearWall_Reinforcements_Selector == ConcreteColumn_Reinforcements_Selector.CCRS_7)
                 {
-                    return CC_ReinforcementsType_ViewSelector.OnBothHorizontals;
+                    return CC_ReinforcementsType_ViewSelector.Sel_7;
                 }
-            return CC_ReinforcementsType_ViewSelector.Distribute;
+            return CC_ReinforcementsType_ViewSelector.Sel_1;
 
         }
 
@@ -479,50 +479,50 @@ namespace PresentationLayer.Presenter
 
         /// <summary>
         /// Reverse of _source_to_view for reinforcement layouts; unmatched selectors become
-        /// Distribute.
+        /// CCRS_1.
         /// </summary>
         private ConcreteColumn_Reinforcements_Selector _view_to_source(CC_ReinforcementsType_ViewSelector shearWall_ReinforcementsType_ViewSelector)
         {
-            if (shearWall_ReinforcementsType_ViewSelector == CC_ReinforcementsType_ViewSelector.Distribute)
+            if (shearWall_ReinforcementsType_ViewSelector == CC_ReinforcementsType_ViewSelector.Sel_1)
             {
-                return ConcreteColumn_Reinforcements_Selector.Distribute;
+                return ConcreteColumn_Reinforcements_Selector.CCRS_1;
             }
-            if (shearWall_ReinforcementsType_ViewSelector == CC_ReinforcementsType_ViewSelector.OnBothVerticals)
+            if (shearWall_ReinforcementsType_ViewSelector == CC_ReinforcementsType_ViewSelector.Sel_2)
             {
-                return ConcreteColumn_Reinforcements_Selector.OnBothVerticals;
+                return ConcreteColumn_Reinforcements_Selector.CCRS_2;
             }
-            if (shearWall_ReinforcementsType_ViewSelector == CC_ReinforcementsType_ViewSelector.OnCorners)
+            if (shearWall_ReinforcementsType_ViewSelector == CC_ReinforcementsType_ViewSelector.Sel_3)
             {
-                return ConcreteColumn_Reinforcements_Selector.OnCorners;
+                return ConcreteColumn_Reinforcements_Selector.CCRS_3;
             }
-            if (shearWall_ReinforcementsType_ViewSelector == CC_ReinforcementsType_ViewSelector.OnEdges)
+            if (shearWall_ReinforcementsType_ViewSelector == CC_ReinforcementsType_ViewSelector.Sel_4)
             {
-                return ConcreteColumn_Reinforcements_Selector.OnEdges;
+                return ConcreteColumn_Reinforcements_Selector.CCRS_4;
             }
-            if (shearWall_ReinforcementsType_ViewSelector == CC_ReinforcementsType_ViewSelector.OnFaces)
+            if (shearWall_ReinforcementsType_ViewSelector == CC_ReinforcementsType_ViewSelector.Sel_5)
             {
-                return ConcreteColumn_Reinforcements_Selector.OnFaces;
+                return ConcreteColumn_Reinforcements_Selector.CCRS_5;
             }
-            if (shearWall_ReinforcementsType_ViewSelector == CC_ReinforcementsType_ViewSelector.OnVerticals)
+            if (shearWall_ReinforcementsType_ViewSelector == CC_ReinforcementsType_ViewSelector.Sel_6)
             {
-                return ConcreteColumn_Reinforcements_Selector.OnVerticals;
+                return ConcreteColumn_Reinforcements_Selector.CCRS_6;
             }
-            if (shearWall_ReinforcementsType_ViewSelector == CC_ReinforcementsType_ViewSelector.OnBothHorizontals)
+            if (shearWall_ReinforcementsType_ViewSelector == CC_ReinforcementsType_ViewSelector.Sel_7)
             {
-                return ConcreteColumn_Reinforcements_Selector.OnBothHorizontals;
+                return ConcreteColumn_Reinforcements_Selector.CCRS_7;
             }
-            return ConcreteColumn_Reinforcements_Selector.Distribute;
+            return ConcreteColumn_Reinforcements_Selector.CCRS_1;
         }
         /// <summary>
         /// Reverse of _source_to_view for stirrups; unmatched selectors become Single.
         /// </summary>
         private ConcreteColumn_Stirrups_Type _view_to_source(CC_Stirrups_ViewSelector shearWall_Stirrups_ViewSelector)
         {
-            if (shearWall_Stirrups_ViewSelector == CC_Stirrups_ViewSelector.Single)
+            if (shearWall_Stirrups_ViewSelector == CC_Stirrups_ViewSelector.Sel_Single)
             {
                 return ConcreteColumn_Stirrups_Type.Single;
             }
-            if (shearWall_Stirrups_ViewSelector == CC_Stirrups_ViewSelector.Double)
+            if (shearWall_Stirrups_ViewSelector == CC_Stirrups_ViewSelector.Sel_Double)
             {
                 return ConcreteColumn_Stirrups_Type.Double;
             }

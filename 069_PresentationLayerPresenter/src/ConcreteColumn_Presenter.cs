@@ -92,7 +92,7 @@ using DERIVATIVE_PHYSICAL_UNITS = Global_Classes.DERIVATIVE_PHYSICAL_UNITS;
         private void m_view_IsBase_Changed(object sender, EventArgs e)
         {
             this.i_am_responsible = true;
-            (this.m_elem as ConcreteColumn).ConcreteColumn_type = m_view.IsBase ? PLACEMENT_TYPE.BASE : PLACEMENT_TYPE.NON_BASE;
+            (this.m_elem as ConcreteColumn).ConcreteColumn_type = m_view.IsBase ? PLACEMENT_TYPE.BASE : PLACEMENT_TYPE.NORMAL;
             this.i_am_responsible = false;
         }
 
@@ -299,8 +299,8 @@ using DERIVATIVE_PHYSICAL_UNITS = Global_Classes.DERIVATIVE_PHYSICAL_UNITS;
             // Both ends are read from the current nodes and only one coordinate is replaced, so
             // the other five keep their model values. For example, editing X1 to 3 with nodes
             // (0,0,0) and (0,0,4) requests the line (3,0,0) to (0,0,4).
-            Vector v3d_i = new Vector(m_elem.Line.SNode.V);
-            Vector v3d_f = new Vector(m_elem.Line.ENode.V);
+            Vector v3d_i = new Vector(m_elem.Line.SNode.V.XYZ);
+            Vector v3d_f = new Vector(m_elem.Line.ENode.V.XYZ);
 
             // The view works in display units and the model in internal units. Writing
             // ExternalValue and reading InternalValue converts the typed number into model units.
@@ -321,8 +321,8 @@ using DERIVATIVE_PHYSICAL_UNITS = Global_Classes.DERIVATIVE_PHYSICAL_UNITS;
         private bool RequestChangeX2(double val)
         {
             i_am_responsible = true;
-            Vector v3d_i = new Vector(m_elem.Line.SNode.V);
-            Vector v3d_f = new Vector(m_elem.Line.ENode.V);
+            Vector v3d_i = new Vector(m_elem.Line.SNode.V.XYZ);
+            Vector v3d_f = new Vector(m_elem.Line.ENode.V.XYZ);
 
             x2.ExternalValue = val;
             v3d_f.X = x2.InternalValue;
@@ -339,8 +339,8 @@ using DERIVATIVE_PHYSICAL_UNITS = Global_Classes.DERIVATIVE_PHYSICAL_UNITS;
         private bool RequestChangeY1(double val)
         {
             i_am_responsible = true;
-            Vector v3d_i = new Vector(m_elem.Line.SNode.V);
-            Vector v3d_f = new Vector(m_elem.Line.ENode.V);
+            Vector v3d_i = new Vector(m_elem.Line.SNode.V.XYZ);
+            Vector v3d_f = new Vector(m_elem.Line.ENode.V.XYZ);
 
             y1.ExternalValue = val;
             v3d_i.Y = y1.InternalValue;
@@ -356,8 +356,8 @@ using DERIVATIVE_PHYSICAL_UNITS = Global_Classes.DERIVATIVE_PHYSICAL_UNITS;
         private bool RequestChangeY2(double val)
         {
             i_am_responsible = true;
-            Vector v3d_i = new Vector(m_elem.Line.SNode.V);
-            Vector v3d_f = new Vector(m_elem.Line.ENode.V);
+            Vector v3d_i = new Vector(m_elem.Line.SNode.V.XYZ);
+            Vector v3d_f = new Vector(m_elem.Line.ENode.V.XYZ);
             y2.ExternalValue = val;
             v3d_f.Y = y2.InternalValue;
             bool res = m_Man.RequestLinearChange(m_elem, v3d_i, v3d_f);
@@ -372,8 +372,8 @@ using DERIVATIVE_PHYSICAL_UNITS = Global_Classes.DERIVATIVE_PHYSICAL_UNITS;
         private bool RequestChangeZ1(double val)
         {
             i_am_responsible = true;
-            Vector v3d_i = new Vector(m_elem.Line.SNode.V);
-            Vector v3d_f = new Vector(m_elem.Line.ENode.V);
+            Vector v3d_i = new Vector(m_elem.Line.SNode.V.XYZ);
+            Vector v3d_f = new Vector(m_elem.Line.ENode.V.XYZ);
 
             z1.ExternalValue = val;
             v3d_i.Z = z1.InternalValue;
@@ -389,8 +389,8 @@ using DERIVATIVE_PHYSICAL_UNITS = Global_Classes.DERIVATIVE_PHYSICAL_UNITS;
         private bool RequestChangeZ2(double val)
         {
             i_am_responsible = true;
-            Vector v3d_i = new Vector(m_elem.Line.SNode.V);
-            Vector v3d_f = new Vector(m_elem.Line.ENode.V);
+            Vector v3d_i = new Vector(m_elem.Line.SNode.V.XYZ);
+            Vector v3d_f = new Vector(m_elem.Line.ENode.V.XYZ);
 
             z2.ExternalValue = val;
             v3d_f.Z = z2.InternalValue;

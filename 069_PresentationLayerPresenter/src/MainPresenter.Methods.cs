@@ -48,7 +48,7 @@ namespace PresentationLayer.Presenter
         System.Collections.Hashtable hashMVPModes;
         System.Collections.Hashtable hashDirections;
 
-        BasicOperations.GRIDPLANE_PROJECTION m_gridPlaneProjection = BasicOperations.GRIDPLANE_PROJECTION.FULL3D;
+        BasicOperations.GRIDPLANE_PROJECTION m_gridPlaneProjection = BasicOperations.GRIDPLANE_PROJECTION.NONE;
 
         int m_level = -1;
         
@@ -158,10 +158,10 @@ namespace PresentationLayer.Presenter
         /// </summary>
         void showReg_or_Load(bool load)
         {
-            SupervisingController.WorkSpace.LOUD_CHECK lc = SupervisingController.WorkSpace.LOUD_CHECK.LC_REGULAR;
+            SupervisingController.WorkSpace.LOUD_CHECK lc = SupervisingController.WorkSpace.LOUD_CHECK.NORMAL;
             if (load)
             {
-                lc = SupervisingController.WorkSpace.LOUD_CHECK.LC_LOAD_SENSITIVITY;
+                lc = SupervisingController.WorkSpace.LOUD_CHECK.LOADS;
             }
             m_operator._BeginLoud(lc);
             setViewOptions();
@@ -331,7 +331,7 @@ namespace PresentationLayer.Presenter
             m_view.WorkPlane.DoLeaveActions();
             bool clearPrevRes = currentAction == PassiveView.Workplane.ACTION_TYPE.ACTION_BOX;
             m_requestManager.RequestResetAllDrawings(clearPrevRes);
-            m_operator._BeginLoud(SupervisingController.WorkSpace.LOUD_CHECK.LC_SET_OPTIONS);
+            m_operator._BeginLoud(SupervisingController.WorkSpace.LOUD_CHECK.ALL);
             setViewOptions();
             Redraw();
             m_operator._EndLoud();
@@ -869,8 +869,8 @@ namespace PresentationLayer.Presenter
 
 		void InitializeHashDirs()
 		{
-            hashDirections.Add(m_RM.GetResourceString("NAME_FULLPROJECTION"), GRIDPLANE_PROJECTION.FULL3D);
-            hashDirections.Add(m_RM.GetResourceString("NAME_ELEVATION"), GRIDPLANE_PROJECTION.I2J);
+            hashDirections.Add(m_RM.GetResourceString("NAME_FULLPROJECTION"), GRIDPLANE_PROJECTION.NONE);
+            hashDirections.Add(m_RM.GetResourceString("NAME_ELEVATION"), GRIDPLANE_PROJECTION.XY);
 		}
 
 		public IMainVco View
@@ -898,7 +898,7 @@ namespace PresentationLayer.Presenter
 		/// </summary>
 		void MakeActionsList()
 		{
-			InitializeActionCombo(m_gridPlaneProjection != BasicOperations.GRIDPLANE_PROJECTION.I2J);
+			InitializeActionCombo(m_gridPlaneProjection != BasicOperations.GRIDPLANE_PROJECTION.XY);
             m_view.SelectedAction = getAction(currentAction);
             ChangeActiveAction(getAction(currentAction));
 		}
@@ -929,7 +929,7 @@ namespace PresentationLayer.Presenter
 
 		/// <summary>
 		/// Rebuilds both the label-to-action table and the view's action combo. The filtered list
-		/// is used outside the elevation (I2J) projection. The full list is used for I2J. In both
+		/// is used outside the elevation (XY) projection. The full list is used for XY. In both
 		/// branches the table holds one entry more than the combo: MOVE in the full list and
 		/// ADD_ELEMENT in the filtered one are mapped but never offered. Duplicate resource strings
 		/// would make Hashtable.Add throw.
@@ -1036,7 +1036,7 @@ namespace PresentationLayer.Presenter
 		/// </summary>
 		public void ShowModel()
 		{
-			m_gridPlaneProjection = BasicOperations.GRIDPLANE_PROJECTION.FULL3D;
+			m_gridPlaneProjection = BasicOperations.GRIDPLANE_PROJECTION.NONE;
             
             m_level = -1;
             
@@ -1086,14 +1086,14 @@ namespace PresentationLayer.Presenter
                 RaiseElevationChanged();
             }
   
-            m_view.WorkPlane.DenyMouseActivity =  (m_gridPlaneProjection != GRIDPLANE_PROJECTION.FULL3D);
+            m_view.WorkPlane.DenyMouseActivity =  (m_gridPlaneProjection != GRIDPLANE_PROJECTION.NONE);
             ShowCorrectModelProjection();
             Show(View.WorkPlane);
 
         }
 
         /// <summary>
-        /// For I2J the top view is turned by the negative grid angle about Z, and mirroring flips
+        /// For XY the top view is turned by the negative grid angle about Z, and mirroring flips
         /// it 180° about Y. For the other planes the view is turned about Y, using 180-angle when
         /// mirrored; for example, an angle of 30 becomes 150 when mirrored and -30 otherwise. Only
         /// the side view is zoomed to fit.
@@ -1102,13 +1102,13 @@ namespace PresentationLayer.Presenter
         {
 
 
-            if (m_gridPlaneProjection != GRIDPLANE_PROJECTION.FULL3D)
+            if (m_gridPlaneProjection != GRIDPLANE_PROJECTION.NONE)
             {
                 double angle = m_gridInfoProvider.GetGridAngle(m_gridName);
 
                 m_view.WorkPlane.MakeParallel();
 
-                if (m_gridPlaneProjection == GRIDPLANE_PROJECTION.I2J)
+                if (m_gridPlaneProjection == GRIDPLANE_PROJECTION.XY)
                 {
                     m_view.WorkPlane.TopView();
 
@@ -1119,7 +1119,7 @@ namespace PresentationLayer.Presenter
                         m_view.WorkPlane.Rotate(new BuildingMath.Math.Vector3D(0, 1, 0), 180);
                     }
                 }
-                else if (m_gridPlaneProjection == GRIDPLANE_PROJECTION.J2K)
+                else if (m_gridPlaneProjection == GRIDPLANE_PROJECTION.YZ)
                 {
                     m_view.WorkPlane.FrontView();
 
@@ -1191,7 +1191,7 @@ namespace PresentationLayer.Presenter
 
 
 		/// <summary>
-		/// Rebuilds the level labels for the active grid. I2J levels are labelled with their Z
+		/// Rebuilds the level labels for the active grid. XY levels are labelled with their Z
 		/// positions in display units. Other planes are labelled 1-based, so index 0 shows as "1".
 		/// The index passed in is not range-checked against the new list. The projection is always
 		/// re-pushed and redrawn, even in full 3D where the list is not rebuilt.
@@ -1212,20 +1212,20 @@ namespace PresentationLayer.Presenter
             // The three counts start at 0, so a grid the provider does not fill reports no levels.
             m_gridInfoProvider.GetBasicGridLevels(m_gridName, ref levsI, ref levsJ, ref levsK);
 
-			if (m_gridPlaneProjection != BasicOperations.GRIDPLANE_PROJECTION.FULL3D)
+			if (m_gridPlaneProjection != BasicOperations.GRIDPLANE_PROJECTION.NONE)
 			{
 				int nc = levsI;
 
-				if (m_gridPlaneProjection == BasicOperations.GRIDPLANE_PROJECTION.J2K)
+				if (m_gridPlaneProjection == BasicOperations.GRIDPLANE_PROJECTION.YZ)
 				{
 					nc = levsJ;
 				}
-				else if (m_gridPlaneProjection == BasicOperations.GRIDPLANE_PROJECTION.I2J)
+				else if (m_gridPlaneProjection == BasicOperations.GRIDPLANE_PROJECTION.XY)
 				{
 					nc = levsK;
 				}
 
-                if (m_gridPlaneProjection == BasicOperations.GRIDPLANE_PROJECTION.I2J)
+                if (m_gridPlaneProjection == BasicOperations.GRIDPLANE_PROJECTION.XY)
                 {
 					for (int i = 0; i < nc; i++)
 					{
@@ -1266,7 +1266,7 @@ namespace PresentationLayer.Presenter
 
 		void SetCorrectLevelListVisibility()
 		{
-			m_view.LevelsVisible = (m_gridPlaneProjection != BasicOperations.GRIDPLANE_PROJECTION.FULL3D);
+			m_view.LevelsVisible = (m_gridPlaneProjection != BasicOperations.GRIDPLANE_PROJECTION.NONE);
 		}
 
 
@@ -1283,21 +1283,21 @@ namespace PresentationLayer.Presenter
 
 			SetCorrectLevelListVisibility();
 
-			if (m_gridPlaneProjection == BasicOperations.GRIDPLANE_PROJECTION.FULL3D)
+			if (m_gridPlaneProjection == BasicOperations.GRIDPLANE_PROJECTION.NONE)
 			{
 					m_view.WorkPlane.FrontView();
 			}
 		}
 
 		/// <summary>
-		/// The label is parsed back according to the projection. For I2J it is a Z position
+		/// The label is parsed back according to the projection. For XY it is a Z position
 		/// converted to internal units and looked up to find its index. For other planes it is a
 		/// 1-based number, so "3" becomes index 2. Convert uses the current culture, matching how
 		/// the labels were produced.
 		/// </summary>
 		void ChangeActiveLevel(string pos)
 		{
-			if (m_gridPlaneProjection == BasicOperations.GRIDPLANE_PROJECTION.I2J)
+			if (m_gridPlaneProjection == BasicOperations.GRIDPLANE_PROJECTION.XY)
 			{
                 double nextPos = CCS_UNITS.U_E2I(DERIVATIVE_PHYSICAL_UNITS.ULENGTH, System.Convert.ToDouble(pos));
                 m_level = m_gridInfoProvider.GetZLevelIndex(m_gridName, nextPos);

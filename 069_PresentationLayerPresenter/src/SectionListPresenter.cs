@@ -199,7 +199,7 @@ namespace PresentationLayer.Presenter
 
 			string default_beam_name = provider.GetDefaultBeamSection ();
 			// fill beam section names
-			System.Collections.Generic.List<string> beam_sections = provider.GetBeamSections ();
+			System.Collections.Generic.List<string> beam_sections = (System.Collections.Generic.List<string>)provider.GetBeamSections ();
 
 			foreach (string name in beam_sections) {
 				tree.Rows.Add (id_count++, name, BeamRootNode.id, default_beam_name == name, true);
@@ -207,7 +207,7 @@ namespace PresentationLayer.Presenter
 
 			string default_base_name = provider.GetDefaultBaseSection ();
 			// fill base section names
-			System.Collections.Generic.List<string> base_sections = provider.GetBaseSections ();
+			System.Collections.Generic.List<string> base_sections = (System.Collections.Generic.List<string>)provider.GetBaseSections ();
 
 			foreach (string name in base_sections) {
 				tree.Rows.Add (id_count++, name, BaseRootNode.id, default_base_name == name, true);
@@ -216,7 +216,7 @@ namespace PresentationLayer.Presenter
 
 			string default_composite_beam_name = provider.GetDefaultCompositeBeamSection ();
 			// fill composite beam section names
-			System.Collections.Generic.List<string> composite_beam_sections = provider.GetCompositeBeamSections ();
+			System.Collections.Generic.List<string> composite_beam_sections = (System.Collections.Generic.List<string>)provider.GetCompositeBeamSections ();
 			foreach (string name in composite_beam_sections) {
 				tree.Rows.Add (id_count++, name, CompositeBeamRootNode.id, default_composite_beam_name == name, true);
 			}
@@ -224,21 +224,21 @@ namespace PresentationLayer.Presenter
 
 			string default_column_name = provider.GetDefaultColumnSection ();
 			// fill column section names
-			System.Collections.Generic.List<string> column_sections = provider.GetColumnSections ();
+			System.Collections.Generic.List<string> column_sections = (System.Collections.Generic.List<string>)provider.GetColumnSections ();
 			foreach (string name in column_sections) {
 				tree.Rows.Add (id_count++, name, SteelColumnRootNode.id, default_column_name == name, true);
 			}
 
 			string default_concreteColumnName = provider.GetDefaultConcreteColumnSection ();
 			// fill concrete column section names
-			System.Collections.Generic.List<string> concrete_column_sections = provider.GetConcreteColumnSections ();
+			System.Collections.Generic.List<string> concrete_column_sections = (System.Collections.Generic.List<string>)provider.GetConcreteColumnSections ();
 			foreach (string name in concrete_column_sections) {
 				tree.Rows.Add (id_count++, name, ConcreteColumnRootNode.id, default_concreteColumnName == name, true);
 			}
 
 			string default_concreteBeamName = provider.GetDefaultConcreteBeamSection ();
 			// fill concrete beam section names
-			System.Collections.Generic.List<string> concrete_beam_sections = provider.GetConcreteBeamSections ();
+			System.Collections.Generic.List<string> concrete_beam_sections = (System.Collections.Generic.List<string>)provider.GetConcreteBeamSections ();
 			foreach (string name in concrete_beam_sections) {
 				tree.Rows.Add (id_count++, name, ConcreteBeamRootNode.id, default_concreteBeamName == name, true);
 			}
@@ -246,21 +246,21 @@ namespace PresentationLayer.Presenter
 
 			string default_concreteStripFoundationName = provider.GetDefaultConcreteStripFoundationSection ();
 			// fill concrete strip foundation section names
-			System.Collections.Generic.List<string> concreteStripFoundation_sections = provider.GetConcreteStripFoundationSections ();
+			System.Collections.Generic.List<string> concreteStripFoundation_sections = (System.Collections.Generic.List<string>)provider.GetConcreteStripFoundationSections ();
 			foreach (string name in concreteStripFoundation_sections) {
 				tree.Rows.Add (id_count++, name, ConcreteStripFoundationRootNode.id, default_concreteStripFoundationName == name, true);
 			}
 
 			string default_bracing_name = provider.GetDefaultBracingSection ();
 			// fill tabulate bracing section names
-			System.Collections.Generic.List<string> bracing_sections = provider.GetBracingSections ();
+			System.Collections.Generic.List<string> bracing_sections = (System.Collections.Generic.List<string>)provider.GetBracingSections ();
 			foreach (string name in bracing_sections) {
 				tree.Rows.Add (id_count++, name, BracingsRootNode.id, default_bracing_name == name, true);
 			}
 			// fill plate section names
 			string default_slab_name = provider.GetDefaultSlabSection ();
 
-			System.Collections.Generic.List<string> slab_sections = provider.GetSlabSections ();
+			System.Collections.Generic.List<string> slab_sections = (System.Collections.Generic.List<string>)provider.GetSlabSections ();
 			foreach (string name in slab_sections) {
 				tree.Rows.Add (id_count++, name, PlateRootNode.id, default_slab_name == name, true);
 			}
@@ -268,14 +268,14 @@ namespace PresentationLayer.Presenter
 			// fill composite slab section names
 			string default_composite_slab_name = provider.GetDefaultCompositeSlabSection ();
 
-			System.Collections.Generic.List<string> composite_slab_sections = provider.GetCompositeSlabSections ();
+			System.Collections.Generic.List<string> composite_slab_sections = (System.Collections.Generic.List<string>)provider.GetCompositeSlabSections ();
 
 			foreach (string name in composite_slab_sections) {
 				tree.Rows.Add (id_count++, name, CompositeSlabRootNode.id, default_composite_slab_name == name, true);
 			}
 			string default_sw_name = provider.GetDefaultShearWallSection ();
 
-			System.Collections.Generic.List<string> sw_sections = provider.GetShearWallSections ();
+			System.Collections.Generic.List<string> sw_sections = (System.Collections.Generic.List<string>)provider.GetShearWallSections ();
 			foreach (string name in sw_sections) {
 				tree.Rows.Add (id_count++, name, ShearWallSlabRootNode.id, default_sw_name == name, true);
 			}

@@ -24,6 +24,16 @@ namespace PresentationLayer.Presenter
 	public abstract class SectionPresenterBase : ISectionPresenter, IModelPresenter
 	{
 		#region CONSTRUCTOR
+		public SectionPresenterBase(ISectionVco inView, SectionTypeBase inData)
+		{
+			// Units first, as the derived InitUnits overrides build the fields that the bindings
+			// and ShowModel read.
+			InitUnits();
+			m_view = inView;
+			m_sect = inData;
+			m_InitSect = (SectionTypeBase)m_sect.Clone();
+			InitializeBindings();
+		}
 		#endregion
 
 		#region destructor

@@ -67,25 +67,25 @@ namespace PresentationLayer.Presenter
         private BuildingStruct.Section.ShearWall_Reinforcements_Selector _view_to_source(
             PassiveView.ApplicationManagement.Section.ShearWall_ReinforcementsType_ViewSelector shearWall_ReinforcementsType_ViewSelector)
         {
-            // Maps each view layout to the model layout of the same name; any value not listed
-            // falls back to Cross_bars_Xii, so adding a layout to the view needs a matching branch
+            // Maps each view layout to the model layout of the same number; any value not listed
+            // falls back to Sel_1 (SWRS_1), so adding a layout to the view needs a matching branch
             // here.
-            if (PassiveView.ApplicationManagement.Section.ShearWall_ReinforcementsType_ViewSelector.Cross_bars_Xii == shearWall_ReinforcementsType_ViewSelector)
-                return BuildingStruct.Section.ShearWall_Reinforcements_Selector.Cross_bars_Xii;
-            else if (PassiveView.ApplicationManagement.Section.ShearWall_ReinforcementsType_ViewSelector.Limit_ELEMENT_14_8_2 == shearWall_ReinforcementsType_ViewSelector)
-                return BuildingStruct.Section.ShearWall_Reinforcements_Selector.Limit_ELEMENT_14_8_2;
-            else if (PassiveView.ApplicationManagement.Section.ShearWall_ReinforcementsType_ViewSelector.Normal_clisis == shearWall_ReinforcementsType_ViewSelector)
-                return BuildingStruct.Section.ShearWall_Reinforcements_Selector.Normal_clisis;
-            else if (PassiveView.ApplicationManagement.Section.ShearWall_ReinforcementsType_ViewSelector.With_diagonal_elements == shearWall_ReinforcementsType_ViewSelector)
-                return BuildingStruct.Section.ShearWall_Reinforcements_Selector.With_diagonal_elements;
-            else if (PassiveView.ApplicationManagement.Section.ShearWall_ReinforcementsType_ViewSelector.Flange == shearWall_ReinforcementsType_ViewSelector)
-                return BuildingStruct.Section.ShearWall_Reinforcements_Selector.Flange;
-            else if (PassiveView.ApplicationManagement.Section.ShearWall_ReinforcementsType_ViewSelector.Section_1_4 == shearWall_ReinforcementsType_ViewSelector)
-                return BuildingStruct.Section.ShearWall_Reinforcements_Selector.Section_1_4;
-            else if (PassiveView.ApplicationManagement.Section.ShearWall_ReinforcementsType_ViewSelector.Vowels == shearWall_ReinforcementsType_ViewSelector)
-                return BuildingStruct.Section.ShearWall_Reinforcements_Selector.Vowels;
+            if (PassiveView.ApplicationManagement.Section.ShearWall_ReinforcementsType_ViewSelector.Sel_1 == shearWall_ReinforcementsType_ViewSelector)
+                return BuildingStruct.Section.ShearWall_Reinforcements_Selector.SWRS_1;
+            else if (PassiveView.ApplicationManagement.Section.ShearWall_ReinforcementsType_ViewSelector.Sel_2 == shearWall_ReinforcementsType_ViewSelector)
+                return BuildingStruct.Section.ShearWall_Reinforcements_Selector.SWRS_2;
+            else if (PassiveView.ApplicationManagement.Section.ShearWall_ReinforcementsType_ViewSelector.Sel_3 == shearWall_ReinforcementsType_ViewSelector)
+                return BuildingStruct.Section.ShearWall_Reinforcements_Selector.SWRS_3;
+            else if (PassiveView.ApplicationManagement.Section.ShearWall_ReinforcementsType_ViewSelector.Sel_4 == shearWall_ReinforcementsType_ViewSelector)
+                return BuildingStruct.Section.ShearWall_Reinforcements_Selector.SWRS_4;
+            else if (PassiveView.ApplicationManagement.Section.ShearWall_ReinforcementsType_ViewSelector.Sel_5 == shearWall_ReinforcementsType_ViewSelector)
+                return BuildingStruct.Section.ShearWall_Reinforcements_Selector.SWRS_5;
+            else if (PassiveView.ApplicationManagement.Section.ShearWall_ReinforcementsType_ViewSelector.Sel_6 == shearWall_ReinforcementsType_ViewSelector)
+                return BuildingStruct.Section.ShearWall_Reinforcements_Selector.SWRS_6;
+            else if (PassiveView.ApplicationManagement.Section.ShearWall_ReinforcementsType_ViewSelector.Sel_7 == shearWall_ReinforcementsType_ViewSelector)
+                return BuildingStruct.Section.ShearWall_Reinforcements_Selector.SWRS_7;
             else
-                return BuildingStruct.Section.ShearWall_Reinforcements_Selector.Cross_bars_Xii;
+                return BuildingStruct.Section.ShearWall_Reinforcements_Selector.SWRS_1;
         }
 
         private void myView_StirrupsType_Changed(object sender, EventArgs e)
@@ -99,12 +99,12 @@ namespace PresentationLayer.Presenter
         {
             // Only Simple and Rectangular are mapped; any other view value becomes Simple in the
             // model.
-            if (PassiveView.ApplicationManagement.Section.ShearWall_Stirrups_ViewSelector.Simple == shearWall_ExtraReinforcements_Selector)
-                return BuildingStruct.Section.ShearWall_Stirrups_Type.Simple;
-            else if (PassiveView.ApplicationManagement.Section.ShearWall_Stirrups_ViewSelector.Rectangular == shearWall_ExtraReinforcements_Selector)
-                return BuildingStruct.Section.ShearWall_Stirrups_Type.Rectangular;
+            if (PassiveView.ApplicationManagement.Section.ShearWall_Stirrups_ViewSelector.Sel_Single == shearWall_ExtraReinforcements_Selector)
+                return BuildingStruct.Section.ShearWall_Stirrups_Type.Single;
+            else if (PassiveView.ApplicationManagement.Section.ShearWall_Stirrups_ViewSelector.Sel_Double == shearWall_ExtraReinforcements_Selector)
+                return BuildingStruct.Section.ShearWall_Stirrups_Type.Double;
             else
-                return BuildingStruct.Section.ShearWall_Stirrups_Type.Simple;   
+                return BuildingStruct.Section.ShearWall_Stirrups_Type.Single;   
         }
 
         private void myView_Lamda_c1_hor_Changed(object sender, EventArgs e)
@@ -210,7 +210,7 @@ namespace PresentationLayer.Presenter
             myView.Lamda_c2_hor = shearWallSection.Lamda_c2_hor;
             myView.Lamda_c2_ver = shearWallSection.Lamda_c2_ver;
 
-            // Model values outside the mapped cases are shown as Cross_bars_Xii and Simple, so the
+            // Model values outside the mapped cases are shown as Sel_1 and Sel_Single, so the
             // view can show a different choice from the one stored.
             myView.ReinforcementsType = this._source_to_view(shearWallSection.Reinforcements_type);
             myView.StirrupsType = this._source_to_view(shearWallSection.Stirrups_type);
@@ -223,34 +223,34 @@ namespace PresentationLayer.Presenter
         private PassiveView.ApplicationManagement.Section.ShearWall_Stirrups_ViewSelector _source_to_view(BuildingStruct.Section.ShearWall_Stirrups_Type shearWall_Stirrups_Type)
         {
             // Mirror of the view-to-model stirrup mapping, with the same fallback to Simple.
-            if (BuildingStruct.Section.ShearWall_Stirrups_Type.Simple == shearWall_Stirrups_Type)
-                return PassiveView.ApplicationManagement.Section.ShearWall_Stirrups_ViewSelector.Simple;
-            else if (BuildingStruct.Section.ShearWall_Stirrups_Type.Rectangular == shearWall_Stirrups_Type)
-                return PassiveView.ApplicationManagement.Section.ShearWall_Stirrups_ViewSelector.Rectangular;
+            if (BuildingStruct.Section.ShearWall_Stirrups_Type.Single == shearWall_Stirrups_Type)
+                return PassiveView.ApplicationManagement.Section.ShearWall_Stirrups_ViewSelector.Sel_Single;
+            else if (BuildingStruct.Section.ShearWall_Stirrups_Type.Double == shearWall_Stirrups_Type)
+                return PassiveView.ApplicationManagement.Section.ShearWall_Stirrups_ViewSelector.Sel_Double;
             else
-                return PassiveView.ApplicationManagement.Section.ShearWall_Stirrups_ViewSelector.Simple;            
+                return PassiveView.ApplicationManagement.Section.ShearWall_Stirrups_ViewSelector.Sel_Single;            
         }
 
         private PassiveView.ApplicationManagement.Section.ShearWall_ReinforcementsType_ViewSelector _source_to_view(BuildingStruct.Section.ShearWall_Reinforcements_Selector shearWall_Reinforcements_Selector)
         {
             // Mirror of the view-to-model layout mapping; both must list the same cases for a
             // value to survive a round trip unchanged.
-            if (BuildingStruct.Section.ShearWall_Reinforcements_Selector.Cross_bars_Xii == shearWall_Reinforcements_Selector)
-                return PassiveView.ApplicationManagement.Section.ShearWall_ReinforcementsType_ViewSelector.Cross_bars_Xii;
-            else if (BuildingStruct.Section.ShearWall_Reinforcements_Selector.Limit_ELEMENT_14_8_2 == shearWall_Reinforcements_Selector)
-                return PassiveView.ApplicationManagement.Section.ShearWall_ReinforcementsType_ViewSelector.Limit_ELEMENT_14_8_2;
-            else if (BuildingStruct.Section.ShearWall_Reinforcements_Selector.Normal_clisis == shearWall_Reinforcements_Selector)
-                return PassiveView.ApplicationManagement.Section.ShearWall_ReinforcementsType_ViewSelector.Normal_clisis;
-            else if (BuildingStruct.Section.ShearWall_Reinforcements_Selector.With_diagonal_elements == shearWall_Reinforcements_Selector)
-                return PassiveView.ApplicationManagement.Section.ShearWall_ReinforcementsType_ViewSelector.With_diagonal_elements;
-            else if (BuildingStruct.Section.ShearWall_Reinforcements_Selector.Flange == shearWall_Reinforcements_Selector)
-                return PassiveView.ApplicationManagement.Section.ShearWall_ReinforcementsType_ViewSelector.Flange;
-            else if (BuildingStruct.Section.ShearWall_Reinforcements_Selector.Section_1_4 == shearWall_Reinforcements_Selector)
-                return PassiveView.ApplicationManagement.Section.ShearWall_ReinforcementsType_ViewSelector.Section_1_4;
-            else if (BuildingStruct.Section.ShearWall_Reinforcements_Selector.Vowels == shearWall_Reinforcements_Selector)
-                return PassiveView.ApplicationManagement.Section.ShearWall_ReinforcementsType_ViewSelector.Vowels;
+            if (BuildingStruct.Section.ShearWall_Reinforcements_Selector.SWRS_1 == shearWall_Reinforcements_Selector)
+                return PassiveView.ApplicationManagement.Section.ShearWall_ReinforcementsType_ViewSelector.Sel_1;
+            else if (BuildingStruct.Section.ShearWall_Reinforcements_Selector.SWRS_2 == shearWall_Reinforcements_Selector)
+                return PassiveView.ApplicationManagement.Section.ShearWall_ReinforcementsType_ViewSelector.Sel_2;
+            else if (BuildingStruct.Section.ShearWall_Reinforcements_Selector.SWRS_3 == shearWall_Reinforcements_Selector)
+                return PassiveView.ApplicationManagement.Section.ShearWall_ReinforcementsType_ViewSelector.Sel_3;
+            else if (BuildingStruct.Section.ShearWall_Reinforcements_Selector.SWRS_4 == shearWall_Reinforcements_Selector)
+                return PassiveView.ApplicationManagement.Section.ShearWall_ReinforcementsType_ViewSelector.Sel_4;
+            else if (BuildingStruct.Section.ShearWall_Reinforcements_Selector.SWRS_5 == shearWall_Reinforcements_Selector)
+                return PassiveView.ApplicationManagement.Section.ShearWall_ReinforcementsType_ViewSelector.Sel_5;
+            else if (BuildingStruct.Section.ShearWall_Reinforcements_Selector.SWRS_6 == shearWall_Reinforcements_Selector)
+                return PassiveView.ApplicationManagement.Section.ShearWall_ReinforcementsType_ViewSelector.Sel_6;
+            else if (BuildingStruct.Section.ShearWall_Reinforcements_Selector.SWRS_7 == shearWall_Reinforcements_Selector)
+                return PassiveView.ApplicationManagement.Section.ShearWall_ReinforcementsType_ViewSelector.Sel_7;
             else
-                return PassiveView.ApplicationManagement.Section.ShearWall_ReinforcementsType_ViewSelector.Cross_bars_Xii;
+                return PassiveView.ApplicationManagement.Section.ShearWall_ReinforcementsType_ViewSelector.Sel_1;
         }
 
     }

@@ -359,7 +359,7 @@ namespace PresentationLayer.Presenter
             {
                 CompositeSlabSectionType section = (CompositeSlabSectionType)
                     (((Construction)m_elem.Mediator.ConstructionReference).Informer.GetComponentSection(m_elem));
-                if (section.ConcreteConstructionMethod == CONSTRUCTION_METHOD.IRON_SHEET_CONTAINER)
+                if (section.ConcreteConstructionMethod == CONSTRUCTION_METHOD.IRON_SHEET)
                 {
                     response = true;
                 }
@@ -827,8 +827,8 @@ namespace PresentationLayer.Presenter
             this.table.Table.Rows.Clear();            
             for (int i = 0; i < m_elem._area.Count; i++)
             {
-                table.AddRow(m_elem._area[i].X, m_elem._area[i].Y,
-                        m_elem._area[i].Z, (i + 1));
+                table.AddRow(new object[] { m_elem._area[i].X, m_elem._area[i].Y,
+                        m_elem._area[i].Z, (i + 1) });
             }
 
             XYZdataDataTable xyz_data_table = new XYZdataDataTable();

@@ -263,7 +263,7 @@ namespace PresentationLayer.Presenter
 			{
 				mvp.InitializeWorkplane(null, null, null);
 				mvp.MVP_DrawNames = false;
-				mvp.MVP_Mode = MVP_MODE.SNAP;
+				mvp.MVP_Mode = MVP_MODE.MODE_SELECT;
 				mvp.OnSelectionChanged += new OnSelectionChangedHandler(mvp_OnSelectionChanged);
 			}
 		}

@@ -225,8 +225,8 @@ namespace PresentationLayer.Presenter
             // Both end nodes are copied into new vectors and only one coordinate is replaced, so
             // the request always carries the full line. The unchanged end keeps its current model
             // value.
-            Vector nX0 = new Vector((((Line)m_elem.Line).SNode.V));
-            Vector nXf = new Vector((((Line)m_elem.Line).ENode.V));	
+            Vector nX0 = new Vector((((Line)m_elem.Line).SNode.V.XYZ));
+            Vector nXf = new Vector((((Line)m_elem.Line).ENode.V.XYZ));	
 						
             // The panel value is in display units. Passing it through x1 yields the internal
             // length that is written into the node vector.
@@ -251,8 +251,8 @@ namespace PresentationLayer.Presenter
         private bool RequestChangeX2(double val)
         {
             i_am_responsible = true;
-            Vector nX0 = new Vector((((Line)m_elem.Line).SNode.V));
-            Vector nXf = new Vector((((Line)m_elem.Line).ENode.V));			
+            Vector nX0 = new Vector((((Line)m_elem.Line).SNode.V.XYZ));
+            Vector nXf = new Vector((((Line)m_elem.Line).ENode.V.XYZ));			
 						
             x2.ExternalValue = val;
             nXf.X = x2.InternalValue;
@@ -269,8 +269,8 @@ namespace PresentationLayer.Presenter
         private bool RequestChangeY1(double val)
         {
             i_am_responsible = true;
-            Vector nX0 = new Vector((((Line)m_elem.Line).SNode.V));
-            Vector nXf = new Vector((((Line)m_elem.Line).ENode.V));	
+            Vector nX0 = new Vector((((Line)m_elem.Line).SNode.V.XYZ));
+            Vector nXf = new Vector((((Line)m_elem.Line).ENode.V.XYZ));	
 						
             y1.ExternalValue = val;
             nX0.Y = y1.InternalValue;
@@ -287,8 +287,8 @@ namespace PresentationLayer.Presenter
         private bool RequestChangeY2(double val)
         {
             i_am_responsible = true;
-            Vector nX0 = new Vector((((Line)m_elem.Line).SNode.V));
-            Vector nXf = new Vector((((Line)m_elem.Line).ENode.V));	
+            Vector nX0 = new Vector((((Line)m_elem.Line).SNode.V.XYZ));
+            Vector nXf = new Vector((((Line)m_elem.Line).ENode.V.XYZ));	
 						
             y2.ExternalValue = val;
             nXf.Y = y2.InternalValue;
@@ -305,8 +305,8 @@ namespace PresentationLayer.Presenter
         private bool RequestChangeZ1(double val)
         {
             i_am_responsible = true;
-            Vector nX0 = new Vector((((Line)m_elem.Line).SNode.V));
-            Vector nXf = new Vector((((Line)m_elem.Line).ENode.V));	
+            Vector nX0 = new Vector((((Line)m_elem.Line).SNode.V.XYZ));
+            Vector nXf = new Vector((((Line)m_elem.Line).ENode.V.XYZ));	
 						
             z1.ExternalValue = val;
             nX0.Z = z1.InternalValue;
@@ -323,8 +323,8 @@ namespace PresentationLayer.Presenter
         private bool RequestChangeZ2(double val)
         {
             i_am_responsible = true;
-            Vector nX0 = new Vector((((Line)m_elem.Line).SNode.V));
-            Vector nXf = new Vector((((Line)m_elem.Line).ENode.V));	
+            Vector nX0 = new Vector((((Line)m_elem.Line).SNode.V.XYZ));
+            Vector nXf = new Vector((((Line)m_elem.Line).ENode.V.XYZ));	
 						
             z2.ExternalValue = val;
             nXf.Z = z2.InternalValue;

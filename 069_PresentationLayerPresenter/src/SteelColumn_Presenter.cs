@@ -370,8 +370,8 @@ namespace PresentationLayer.Presenter
             // Both end vectors are copied from the current nodes, so only the one coordinate
             // edited here changes. The manager receives a full start and end pair for every
             // single-coordinate edit.
-            Vector S = new Vector(m_elem.Line.SNode.V);
-            Vector E = new Vector(m_elem.Line.ENode.V);
+            Vector S = new Vector(m_elem.Line.SNode.V.XYZ);
+            Vector E = new Vector(m_elem.Line.ENode.V.XYZ);
 
             // The form's value is in display units. Setting ExternalValue and reading
             // InternalValue converts it into model units before it reaches the geometry.
@@ -392,8 +392,8 @@ namespace PresentationLayer.Presenter
         bool RequestChangeX2(double val)
         {
             i_am_responsible = true;
-            Vector S = new Vector(m_elem.Line.SNode.V);
-            Vector E = new Vector(m_elem.Line.ENode.V);
+            Vector S = new Vector(m_elem.Line.SNode.V.XYZ);
+            Vector E = new Vector(m_elem.Line.ENode.V.XYZ);
 
             x2.ExternalValue = val;
             E.X = x2.InternalValue;
@@ -410,8 +410,8 @@ namespace PresentationLayer.Presenter
         bool RequestChangeY1(double val)
         {
             i_am_responsible = true;
-            Vector S = new Vector(m_elem.Line.SNode.V);
-            Vector E = new Vector(m_elem.Line.ENode.V);
+            Vector S = new Vector(m_elem.Line.SNode.V.XYZ);
+            Vector E = new Vector(m_elem.Line.ENode.V.XYZ);
 
             y1.ExternalValue = val;
             S.Y = y1.InternalValue;
@@ -428,8 +428,8 @@ namespace PresentationLayer.Presenter
         bool RequestChangeY2(double val)
         {
             i_am_responsible = true;
-            Vector S = new Vector(m_elem.Line.SNode.V);
-            Vector E = new Vector(m_elem.Line.ENode.V);
+            Vector S = new Vector(m_elem.Line.SNode.V.XYZ);
+            Vector E = new Vector(m_elem.Line.ENode.V.XYZ);
 
             y2.ExternalValue = val;
             E.Y = y2.InternalValue;
@@ -446,8 +446,8 @@ namespace PresentationLayer.Presenter
         bool RequestChangeZ1(double val)
         {
             i_am_responsible = true;
-            Vector S = new Vector(m_elem.Line.SNode.V);
-            Vector E = new Vector(m_elem.Line.ENode.V);
+            Vector S = new Vector(m_elem.Line.SNode.V.XYZ);
+            Vector E = new Vector(m_elem.Line.ENode.V.XYZ);
 
             z1.ExternalValue = val;
             S.Z = z1.InternalValue;
@@ -464,8 +464,8 @@ namespace PresentationLayer.Presenter
         bool RequestChangeZ2(double val)
         {
             i_am_responsible = true;
-            Vector S = new Vector(m_elem.Line.SNode.V);
-            Vector E = new Vector(m_elem.Line.ENode.V);
+            Vector S = new Vector(m_elem.Line.SNode.V.XYZ);
+            Vector E = new Vector(m_elem.Line.ENode.V.XYZ);
 
             z2.ExternalValue = val;
             E.Z = z2.InternalValue;

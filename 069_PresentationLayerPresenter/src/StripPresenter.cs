@@ -272,8 +272,8 @@ namespace PresentationLayer.Presenter
 			this.i_am_responsible = true;
 			// Copies are taken so the node vectors are not changed before the request manager
 			// decides.
-			Vector s_Node_v = new Vector(m_elem.Line.SNode.V);
-			Vector f_Node_v = new Vector(m_elem.Line.ENode.V);
+			Vector s_Node_v = new Vector(m_elem.Line.SNode.V.XYZ);
+			Vector f_Node_v = new Vector(m_elem.Line.ENode.V.XYZ);
 			x1.ExternalValue = val;
 			s_Node_v.X = x1.InternalValue;
 			bool b = m_Man.RequestLinearChange(m_elem, s_Node_v, f_Node_v);
@@ -285,8 +285,8 @@ namespace PresentationLayer.Presenter
 		private bool RequestChangeX2(double val)
 		{
 			this.i_am_responsible = true;
-			Vector s_Node_v = new Vector(m_elem.Line.SNode.V);
-			Vector f_Node_v = new Vector(m_elem.Line.ENode.V);
+			Vector s_Node_v = new Vector(m_elem.Line.SNode.V.XYZ);
+			Vector f_Node_v = new Vector(m_elem.Line.ENode.V.XYZ);
 			x2.ExternalValue = val;
 			f_Node_v.X = x2.InternalValue;
 			bool b = m_Man.RequestLinearChange(m_elem, s_Node_v, f_Node_v);
@@ -298,8 +298,8 @@ namespace PresentationLayer.Presenter
 		private bool RequestChangeY1(double val)
 		{
 			this.i_am_responsible = true;
-			Vector s_Node_v = new Vector(m_elem.Line.SNode.V);
-			Vector f_Node_v = new Vector(m_elem.Line.ENode.V);
+			Vector s_Node_v = new Vector(m_elem.Line.SNode.V.XYZ);
+			Vector f_Node_v = new Vector(m_elem.Line.ENode.V.XYZ);
 			y1.ExternalValue = val;
 			s_Node_v.Y = y1.InternalValue;
 			bool b = m_Man.RequestLinearChange(m_elem, s_Node_v, f_Node_v);
@@ -311,8 +311,8 @@ namespace PresentationLayer.Presenter
 		private bool RequestChangeY2(double val)
 		{
 			this.i_am_responsible = true;
-			Vector s_Node_v = new Vector(m_elem.Line.SNode.V);
-			Vector f_Node_v = new Vector(m_elem.Line.ENode.V);
+			Vector s_Node_v = new Vector(m_elem.Line.SNode.V.XYZ);
+			Vector f_Node_v = new Vector(m_elem.Line.ENode.V.XYZ);
 			y2.ExternalValue = val;
 			f_Node_v.Y = y2.InternalValue;
 			bool b = m_Man.RequestLinearChange(m_elem, s_Node_v, f_Node_v);
@@ -324,8 +324,8 @@ namespace PresentationLayer.Presenter
 		private bool RequestChangeZ1(double val)
 		{
 			this.i_am_responsible = true;
-			Vector s_Node_v = new Vector(m_elem.Line.SNode.V);
-			Vector f_Node_v = new Vector(m_elem.Line.ENode.V);
+			Vector s_Node_v = new Vector(m_elem.Line.SNode.V.XYZ);
+			Vector f_Node_v = new Vector(m_elem.Line.ENode.V.XYZ);
 			z1.ExternalValue = val;
 			s_Node_v.Z = z1.InternalValue;
 			bool b = m_Man.RequestLinearChange(m_elem, s_Node_v, f_Node_v);
@@ -337,8 +337,8 @@ namespace PresentationLayer.Presenter
 		private bool RequestChangeZ2(double val)
 		{
 			this.i_am_responsible = true;
-			Vector s_Node_v = new Vector(m_elem.Line.SNode.V);
-			Vector f_Node_v = new Vector(m_elem.Line.ENode.V);
+			Vector s_Node_v = new Vector(m_elem.Line.SNode.V.XYZ);
+			Vector f_Node_v = new Vector(m_elem.Line.ENode.V.XYZ);
 			z2.ExternalValue = val;
 			f_Node_v.Z = z2.InternalValue;
 			bool b = m_Man.RequestLinearChange(m_elem, s_Node_v, f_Node_v);
@@ -449,8 +449,8 @@ namespace PresentationLayer.Presenter
 			m_view.ElementName = m_elem.Name;
 			m_view.Section = m_elem.Section_ID;
 			// Any constraint that is not fixed is shown as SIMPLE.
-			m_view.StartConstraint = m_elem.GetConstraintOnStartNode().isFixed() ? CONSTRAINT_TYPE.FIXED : CONSTRAINT_TYPE.SIMPLE;
-			m_view.EndConstraint = m_elem.GetConstraintOnEndNode().isFixed() ? CONSTRAINT_TYPE.FIXED : CONSTRAINT_TYPE.SIMPLE;
+			m_view.StartConstraint = m_elem.GetConstraintOnStartNode().isFixed() ? CONSTRAINT_TYPE.FIXED : CONSTRAINT_TYPE.PINNED;
+			m_view.EndConstraint = m_elem.GetConstraintOnEndNode().isFixed() ? CONSTRAINT_TYPE.FIXED : CONSTRAINT_TYPE.PINNED;
 			m_view.Ky = ky.ExternalValue;
 			m_view.Kz = kz.ExternalValue;
 		}

@@ -111,7 +111,7 @@ namespace PresentationLayer.Presenter
             // The flag keeps NotifyModified from refreshing the view while this presenter is
             // changing the wall itself.
             i_am_responsible = true;
-            if (m_view.IsBase) m_elem.Wall_type = PLACEMENT_TYPE.BASIC; else m_elem.Wall_type = PLACEMENT_TYPE.DERIVED;
+            if (m_view.IsBase) m_elem.Wall_type = PLACEMENT_TYPE.BASE; else m_elem.Wall_type = PLACEMENT_TYPE.NORMAL;
             i_am_responsible = false;
             // Offsets and column cover are editable only for a derived wall, so the controls are
             // re-enabled from the new type.
@@ -328,7 +328,7 @@ namespace PresentationLayer.Presenter
             // ID, which is also the table's primary key.
             table.Table.Rows.Clear();
             for (int i = 0; i < m_elem._area.Count; i++)
-                table.AddRow(m_elem._area[i].X, m_elem._area[i].Y, m_elem._area[i].Z, i + 1);
+                table.AddRow(new object[] { m_elem._area[i].X, m_elem._area[i].Y, m_elem._area[i].Z, i + 1 });
 
             // The rows are copied into a fresh typed table that goes to the view, so the view
             // never holds the unit table itself.
@@ -337,7 +337,7 @@ namespace PresentationLayer.Presenter
                 table2.Rows.Add((object[])table.Table.Rows[i].ItemArray.Clone());
 
             m_view.WallDataTable = table2;
-            m_view.IsBase = (m_elem.Wall_type == PLACEMENT_TYPE.BASIC);
+            m_view.IsBase = (m_elem.Wall_type == PLACEMENT_TYPE.BASE);
             m_view.IsBase_Enabled = m_elem.CanChangeType;
         }
 
@@ -345,7 +345,7 @@ namespace PresentationLayer.Presenter
         {
             // Only derived walls allow editing of the offsets and column cover; loads are always
             // enabled.
-            bool b = (m_elem.Wall_type == PLACEMENT_TYPE.DERIVED);
+            bool b = (m_elem.Wall_type == PLACEMENT_TYPE.NORMAL);
             m_view.A1_Enabled = b;
             m_view.A2_Enabled = b;
             m_view.Cover_Col_Enabled = b;

@@ -1,8 +1,10 @@
 // Stand-in for the maker's ConcreteDesigner program: the zone of a concrete column whose
-// reinforcement is shown. BuildingShell only stores it; no member is named there.
+// reinforcement is shown, the critical zones or the rest of the column.
 namespace ConcreteDesigner.ConcreteColumn
 {
     public enum CCMD_Selected_Zone
     {
+        CRITICAL,
+        NON_CRITICAL
     }
 }

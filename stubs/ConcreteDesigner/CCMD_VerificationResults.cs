@@ -18,5 +18,9 @@ namespace ConcreteDesigner.ConcreteColumn
         public CCMD_Res criticalRes = new CCMD_Res();
         public CCMD_Res non_criticalRes = new CCMD_Res();
         public List<CCMD_Critical_Zone> zone_list = new List<CCMD_Critical_Zone>();
+
+        /// <summary>The design code the column was designed to, and whether seismic action was designed for.</summary>
+        public Design_code Norm;
+        public bool HasQuake;
     }
 }

@@ -16,5 +16,9 @@ namespace ConcreteDesigner.ShearWalls
 
         /// <summary>The results floor by floor (empty: no results).</summary>
         public List<SWMD_Floor> floor_list = new List<SWMD_Floor>();
+
+        /// <summary>The design code the wall was designed to, and whether seismic action was designed for.</summary>
+        public Design_code Norm;
+        public bool HasQuake;
     }
 }

@@ -35,7 +35,11 @@ namespace StandAloneMemberDesign
                     max = row;
             if (max == null)
                 return null;
-            return new STD_MD_Result(max.IscombinationNull() ? "" : max.combination, max.criterion);
+            string name = max.IscombinationNull() ? "" : max.combination;
+            foreach (STD_MD_Output_DataSet.tblCombinationRow row in m_ds.tblCombination.Rows)
+                if (!row.IsnameNull() && row.name == name && !row.Islimit_stateNull())
+                    return new STD_MD_Result(new STD_MD_Combination(name, LimitState(row.limit_state)), max.criterion);
+            return new STD_MD_Result(new STD_MD_Combination(name, STD_MD_LIMIT_STATE.ULS), max.criterion);
         }
 
         private IList<STD_MD_Combination> Combinations(string limitState)
@@ -43,8 +47,13 @@ namespace StandAloneMemberDesign
             List<STD_MD_Combination> list = new List<STD_MD_Combination>();
             foreach (STD_MD_Output_DataSet.tblCombinationRow row in m_ds.tblCombination.Rows)
                 if (!row.Islimit_stateNull() && row.limit_state == limitState)
-                    list.Add(new STD_MD_Combination(row.IsnameNull() ? "" : row.name));
+                    list.Add(new STD_MD_Combination(row.IsnameNull() ? "" : row.name, LimitState(limitState)));
             return list;
+        }
+
+        private static STD_MD_LIMIT_STATE LimitState(string limitState)
+        {
+            return (STD_MD_LIMIT_STATE)System.Enum.Parse(typeof(STD_MD_LIMIT_STATE), limitState);
         }
     }
 }

@@ -17,5 +17,6 @@ namespace BasicEnums
         CONCRETE_BEAM = 7,
         ISLAND = 8,
         CRANE = 9,
+        VIERENDEEL = 10,
     }
 }

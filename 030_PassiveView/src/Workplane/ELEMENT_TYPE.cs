@@ -8,6 +8,7 @@ namespace PassiveView.Workplane {
         ShearWall, Slab, CompositeSlab, Support,
         SteelColumn, ConcreteColumn, Bracing,
         StripFoundation, Base,
-        GroundPart, None
+        GroundPart, None,
+        STEEL_BEAM_VIERENDEEL, COMPOSITE_BEAM_VIERENDEEL
     }
 }

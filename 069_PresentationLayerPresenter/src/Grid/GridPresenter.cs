@@ -197,12 +197,12 @@ namespace PresentationLayer.Presenter.Grid
         void m_view_RequestedRowRemoval(object obj, GridRowRemovalEventArgs args)
         {
             Unit_Table tb = tblX;
-            if (args.Table == Tbl_Kind.TABLE_Y)
+            if (args.Table == Tbl_Kind.y)
             {
                 tb = tblY;
             }
             else
-                if (args.Table == Tbl_Kind.TABLE_Z)
+                if (args.Table == Tbl_Kind.z)
                 {
                     tb = tblZ;
                 }
@@ -229,18 +229,18 @@ namespace PresentationLayer.Presenter.Grid
         void m_view_RequestedRowAddition(object obj, GridRowAdditionEventArgs args)
         {
             Unit_Table tb = tblX;
-            if (args.Table == Tbl_Kind.TABLE_Y)
+            if (args.Table == Tbl_Kind.y)
             {
                 tb = tblY;
             }
             else
-                if (args.Table == Tbl_Kind.TABLE_Z)
+                if (args.Table == Tbl_Kind.z)
                 {
                     tb = tblZ;
                 }
             // A flat (non-basic) grid keeps a single Z level, so a Z row is only added when the
             // table is empty.
-            if( args.Table == Tbl_Kind.TABLE_Z && ! ( m_grid.IsBasicGrid) &&  ( tblZ.Table.Rows.Count > 0 )) 
+            if( args.Table == Tbl_Kind.z && ! ( m_grid.IsBasicGrid) &&  ( tblZ.Table.Rows.Count > 0 )) 
             {
                 return ;
             }
@@ -282,7 +282,7 @@ namespace PresentationLayer.Presenter.Grid
         void m_view_RequestedRemoval(object sender, EventArgs e)
         {
             // if there is only 1 grid left we are not allowed to delete it
-            IList<string> list = m_gridInfoProvider.GetGridNameList();
+            IList<string> list = (IList<string>)m_gridInfoProvider.GetGridNameList();
             // The last remaining grid may not be removed.
             if (list.Count == 1)
             {
@@ -307,7 +307,7 @@ namespace PresentationLayer.Presenter.Grid
         /// </summary>
         void _activateDefaultItem(bool create_new)
         {
-            IList<string> list = m_gridInfoProvider.GetGridNameList();
+            IList<string> list = (IList<string>)m_gridInfoProvider.GetGridNameList();
             if (list.Count > 0)
             {
                 string name = (string)list[0];
@@ -407,12 +407,12 @@ namespace PresentationLayer.Presenter.Grid
 
         void m_view_RequestChangeValue(object obj, GridRowChangeEventArgs args)
         {
-            if (args.Table == Tbl_Kind.TABLE_X)
+            if (args.Table == Tbl_Kind.x)
             {
                 tblX.Table.Rows[args.Index][0] = args.Val;
             }
             else
-                if (args.Table == Tbl_Kind.TABLE_Y)
+                if (args.Table == Tbl_Kind.y)
                 {
                     tblY.Table.Rows[args.Index][0] = args.Val;
                 }
@@ -650,7 +650,7 @@ namespace PresentationLayer.Presenter.Grid
             {
                 dc.InitializeWorkplane(null,null,null);
                 dc.MVP_DrawNames = false;
-                dc.MVP_Mode = MVP_MODE.MVP_3D_WITHOUT_ROTATION | MVP_MODE.MVP_2D_SOUTH;
+                dc.MVP_Mode = MVP_MODE.MODE_NONE;
             }
         }
 
@@ -1085,7 +1085,7 @@ namespace PresentationLayer.Presenter.Grid
             // Reacts only when the renamed type could be a CartesianGrid.
             if (typeOfObject.IsAssignableFrom(typeof(CartesianGrid)))
             {
-                IList<string> list = m_gridInfoProvider.GetGridNameList();
+                IList<string> list = (IList<string>)m_gridInfoProvider.GetGridNameList();
                 m_view.GridList = list;
                 _activateDefaultItem(false);
             }

@@ -67,11 +67,11 @@ namespace PresentationLayer.Presenter.Materials
              string C = m_resourcer.GetResourceString("Soil_Type_C");
              string D = m_resourcer.GetResourceString("Soil_Type_D");
              string X = m_resourcer.GetResourceString("Soil_Type_X");
-             m_hash_Types.Add(A ,Soil_Type.TIPOA);
-             m_hash_Types.Add(B ,Soil_Type.TIPOB);
-             m_hash_Types.Add(C, Soil_Type.TIPOC);
-             m_hash_Types.Add(D, Soil_Type.TIPOD);
-             m_hash_Types.Add(X, Soil_Type.TIPOX);
+             m_hash_Types.Add(A ,Soil_Type.A);
+             m_hash_Types.Add(B ,Soil_Type.B);
+             m_hash_Types.Add(C, Soil_Type.C);
+             m_hash_Types.Add(D, Soil_Type.D);
+             m_hash_Types.Add(X, Soil_Type.X);
              List<string> LT = new List<string>();
              // This list sets the order in the view's drop-down. The Hashtable cannot give that
              // order, because its key order is not defined.

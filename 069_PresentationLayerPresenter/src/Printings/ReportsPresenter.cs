@@ -180,7 +180,7 @@ namespace PresentationLayer.Presenter.Printings
 				_basicView (m_vco.WorkPlane_bld, m_building);
 				m_vco.WorkPlane_bld.RenderToImage (BuildingKernel.DirectoriesManager.Instance.GetReportsImageName ());
 			}
-			pfm.Build (ELEMENTS_SELECTOR.SUPPORTING_ELEMENTS);
+			pfm.Build (ELEMENTS_SELECTOR.Supports);
 			fb = pfm.GetFilteredBuilding ();
 			m_vco.WorkPlane_bld.SetNewGeometrySource (fb);
 			if (!fb.isEmpty (filter)) {
@@ -207,8 +207,8 @@ namespace PresentationLayer.Presenter.Printings
 
 				cartesianGridBuilder.BuildGrid (new Vector (0, 0, z));
 
-				Plane pln = cartesianGridBuilder.GetGrid ().GetPlane (PLANE_TYPE.SKETCHTYPE_XY, 0);
-				pfm.Build (pln, ELEMENTS_SELECTOR.CURTAIN_WALL_ELEMENTS);
+				Plane pln = cartesianGridBuilder.GetGrid ().GetPlane (PLANE_TYPE.planZ, 0);
+				pfm.Build (pln, ELEMENTS_SELECTOR.Beams);
 				fb = pfm.GetFilteredBuilding ();
 				m_vco.WorkPlane_bld.SetNewGeometrySource (fb);
 				if (!fb.isEmpty (filter)) {
@@ -218,7 +218,7 @@ namespace PresentationLayer.Presenter.Printings
 					m_vco.WorkPlane_bld.RenderToImage (BuildingKernel.DirectoriesManager.Instance.GetReportsImageName (z, true));
 				}
 
-				pfm.Build (pln, ELEMENTS_SELECTOR.LOADS_ELEMENTS);
+				pfm.Build (pln, ELEMENTS_SELECTOR.All);
 				fb = pfm.GetFilteredBuilding ();
 				m_vco.WorkPlane_bld.SetNewGeometrySource (fb);
 				if (!fb.isEmpty (filter)) {

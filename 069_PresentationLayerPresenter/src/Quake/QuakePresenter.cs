@@ -224,8 +224,8 @@ namespace PresentationLayer.Presenter.Quake {
             IList<string> oFrameTypes = new List<string>();
             string strFrameLow = m_RM.GetResourceString("IDS_FrameType1");
             string strFrameMedium = m_RM.GetResourceString("IDS_FrameType2");
-            m_hashFrameTypes.Add(QUAKE_FRAMETYPE.LOW, strFrameLow);
-            m_hashFrameTypes.Add(QUAKE_FRAMETYPE.MEDIUM, strFrameMedium);
+            m_hashFrameTypes.Add(QUAKE_FRAMETYPE.Type1, strFrameLow);
+            m_hashFrameTypes.Add(QUAKE_FRAMETYPE.Type2, strFrameMedium);
             oFrameTypes.Add(strFrameLow);
             oFrameTypes.Add(strFrameMedium);
 
@@ -264,12 +264,12 @@ namespace PresentationLayer.Presenter.Quake {
             string strConnK = m_RM.GetResourceString("IDS_StructType_ConnectorsK");
             // The list order (diagonal before V) differs from the order the map entries are added.
             // Only the text has to match for lookups, so the order of the two may differ.
-            m_hashStructureTypes.Add(QUAKE_STRUCTURAL_SYSTEM.SIMPLE_FRAME, strSimpleFrame);
-            m_hashStructureTypes.Add(QUAKE_STRUCTURAL_SYSTEM.CONNECTORS_WITHOUT_ECCENTRIC, strConnWithoutEcc);
-            m_hashStructureTypes.Add(QUAKE_STRUCTURAL_SYSTEM.WITH_ECCENTRIC_BRACING, strConnWithEcc);
-            m_hashStructureTypes.Add(QUAKE_STRUCTURAL_SYSTEM.CONCENTRIC_BRACING_V, strConnVL);
-            m_hashStructureTypes.Add(QUAKE_STRUCTURAL_SYSTEM.CONCENTRIC_BRACING_DIAGONALS, strConnDiag);
-            m_hashStructureTypes.Add(QUAKE_STRUCTURAL_SYSTEM.CONCENTRIC_BRACING_K, strConnK);
+            m_hashStructureTypes.Add(QUAKE_STRUCTURAL_SYSTEM.FRAME, strSimpleFrame);
+            m_hashStructureTypes.Add(QUAKE_STRUCTURAL_SYSTEM.GRID_CONNECTORS_WITHOUT_ECCENTRICITY, strConnWithoutEcc);
+            m_hashStructureTypes.Add(QUAKE_STRUCTURAL_SYSTEM.GRID_CONNECTORS_WITH_ECCENTRICITY, strConnWithEcc);
+            m_hashStructureTypes.Add(QUAKE_STRUCTURAL_SYSTEM.CONNECTORS_V_L, strConnVL);
+            m_hashStructureTypes.Add(QUAKE_STRUCTURAL_SYSTEM.DIAGONAL_CONNECTORS, strConnDiag);
+            m_hashStructureTypes.Add(QUAKE_STRUCTURAL_SYSTEM.CONNECTORS_K, strConnK);
             oStructureTypes.Add(strSimpleFrame);
             oStructureTypes.Add(strConnWithoutEcc);
             oStructureTypes.Add(strConnWithEcc);
@@ -488,7 +488,7 @@ namespace PresentationLayer.Presenter.Quake {
                 if ((string)m_hashStructureTypes[m] == str)
                     return m;
             }
-            return QUAKE_STRUCTURAL_SYSTEM.SIMPLE_FRAME; // default
+            return QUAKE_STRUCTURAL_SYSTEM.FRAME; // default
         }
 
         private bool EAK2003_ChangeGroundType(string val) {
@@ -569,7 +569,7 @@ namespace PresentationLayer.Presenter.Quake {
                 if ((string)m_hashFrameTypes[m] == str)
                     return m;
             }
-            return QUAKE_FRAMETYPE.LOW; // default
+            return QUAKE_FRAMETYPE.Type1; // default
         }
 
         private bool EC8_ChangeGroundType(string val) {

@@ -409,7 +409,7 @@ namespace PresentationLayer.Presenter.Results
                 ConcreteColumn cc = Info.GetConstructionItem(s) as ConcreteColumn;
 
                 // Marks base columns so the view can tell them apart in the target list.
-                r.isBase = (cc.ConcreteColumn_type == PLACEMENT_TYPE.BASE_COLUMN);
+                r.isBase = (cc.ConcreteColumn_type == PLACEMENT_TYPE.BASE);
                 
 
 
@@ -545,10 +545,10 @@ namespace PresentationLayer.Presenter.Results
                         _addResRowBool( ref res_id,ccmdres.shear_vrd2_z_pass, m_str_shear_vrd2_z_pass, blockrow.id, true, false);
                         _addResRowBool( ref res_id,ccmdres.shear_maxReinf_z_pass, m_str_shear_maxReinf_z_pass, blockrow.id, true, false);
 
-                        // The tightening checks apply only under the Belgian Eurocode, or the
-                        // standard Eurocode with a quake. Other codes skip these rows entirely.
-                        if (obj.VerificationResults.Norm == Design_code.EUROCODE_BELGIUM
-                            || (obj.VerificationResults.Norm == Design_code.EUROCODE_STANDARD_VERSION && obj.VerificationResults.HasQuake))
+                        // The tightening checks apply only under EC2, or under EKOS with a
+                        // quake; otherwise these rows are skipped entirely.
+                        if (obj.VerificationResults.Norm == Design_code.EC2
+                            || (obj.VerificationResults.Norm == Design_code.EKOS && obj.VerificationResults.HasQuake))
                         {
                             _addResRowBool( ref res_id,ccmdres.shear_tight_maxReinf_pass, m_str_shear_tight_maxReinf_pass, blockrow.id, true, false);
                             _addResRowBool( ref res_id,ccmdres.shear_tight_vd_pass, m_str_shear_tight_vd_pass, blockrow.id, true, false);
@@ -989,11 +989,11 @@ namespace PresentationLayer.Presenter.Results
         /// </summary>
         private CCMD_Selected_Zone _trans(CCMD_ReinfZone i)
         {
-            if (i == CCMD_ReinfZone.NON_CRITICAL)
+            if (i == CCMD_ReinfZone.Non_Critical)
             {
                 return CCMD_Selected_Zone.NON_CRITICAL;
             }
-            else if (i == CCMD_ReinfZone.CRITICAL)
+            else if (i == CCMD_ReinfZone.Critical)
             {
                 return CCMD_Selected_Zone.CRITICAL;
             }

@@ -313,8 +313,8 @@ namespace PresentationLayer.Presenter.Results
                 foreach (ModelComponent mc in list)
                 {
                     ShearWall sw = mc as ShearWall;
-                    // Horizontal walls are left out of the tree.
-                    if(sw.Wall_type != PLACEMENT_TYPE.PT_HORIZONTAL)
+                    // Base walls are left out of the tree.
+                    if(sw.Wall_type != PLACEMENT_TYPE.BASE)
                     tree.Rows.Add(++id, row2, mc.Name, true, hasResults(mc));
                 }
             }

@@ -331,18 +331,18 @@ namespace PresentationLayer.Presenter.Results
         /// </summary>
         private SFMD_WebShearDisplay _trans(SF_WebShear_Display m_display)
         {
-            if (m_display == SF_WebShear_Display.LocalizedReinforcement)
+            if (m_display == SF_WebShear_Display.REGULAR)
             {
-                return SFMD_WebShearDisplay.LocalizedReinforcement;
+                return SFMD_WebShearDisplay.Normal;
             }
-            if (m_display == SF_WebShear_Display.ConcomitantReinforcement)
+            if (m_display == SF_WebShear_Display.CONCOM)
             {
-                return SFMD_WebShearDisplay.ConcomitantReinforcement;
+                return SFMD_WebShearDisplay.CONCOM;
             }
 
             // The table builder treats every non-localized mode as concomitant, while this
             // fallback draws localized. A new mode would make the table and the drawing disagree.
-            return SFMD_WebShearDisplay.LocalizedReinforcement;
+            return SFMD_WebShearDisplay.Normal;
         }
 
         /// <summary>
@@ -571,7 +571,7 @@ namespace PresentationLayer.Presenter.Results
                             // plain fields; any other value falls to the _concom fields. The
                             // concomitant branch shows no stirrup load, stirrup angle or
                             // disdiagonal load rows.
-                            if (m_display == SF_WebShear_Display.LocalizedReinforcement)
+                            if (m_display == SF_WebShear_Display.REGULAR)
                             {
                                 _addResRowBool(ref (res_index), vr.shearing_web_pass, m_str_shearing_web_pass,
                                                item_key, true, false);

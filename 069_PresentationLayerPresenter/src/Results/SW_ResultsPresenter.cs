@@ -438,8 +438,8 @@ namespace PresentationLayer.Presenter.Results
 				tbl_elem_row.name = _elem_guid;
 				ShearWall _target = Info.GetConstructionItem(_elem_guid) as ShearWall;
 
-				// Marks the wall as base when its placement type is BASIC.
-				tbl_elem_row.isBase = (_target.GetType() == PLACEMENT_TYPE.BASIC);
+				// Marks the wall as base when its placement type is BASE.
+				tbl_elem_row.isBase = (_target.GetType() == PLACEMENT_TYPE.BASE);
 				ShearWallDesignRes_Facade _res = m_run_dic[_elem_guid];
 				// Whether the results are current decides the Error state of the wall row through
 				// _make_wall_error_state.
@@ -577,10 +577,10 @@ namespace PresentationLayer.Presenter.Results
 						}
 
 						_addResRowBool(ref r_count, _fl.shear_pass, m_str_shear, tbl_fl_row.id, true, false);
-						// The web Vd check is shown only under EC2, or under EC8 when the results
+						// The web Vd check is shown only under EC2, or under EKOS when the results
 						// include seismic action. The column shear blocks below use the same
 						// condition.
-						if (_obj.VerificationResults.Norm == Design_code.EC2 || (_obj.VerificationResults.Norm == Design_code.EC8 && _obj.VerificationResults.HasQuake))
+						if (_obj.VerificationResults.Norm == Design_code.EC2 || (_obj.VerificationResults.Norm == Design_code.EKOS && _obj.VerificationResults.HasQuake))
 						{
 							_addResRowBool(ref r_count, _fl.shear_pass_vd, m_str_shear_pass_vd, tbl_fl_row.id, true, false);
 
@@ -644,7 +644,7 @@ namespace PresentationLayer.Presenter.Results
 
 						if (_target.HasLeftColumn)
 						{
-							if (_obj.VerificationResults.Norm == Design_code.EC2 || (_obj.VerificationResults.Norm == Design_code.EC8 && _obj.VerificationResults.HasQuake))
+							if (_obj.VerificationResults.Norm == Design_code.EC2 || (_obj.VerificationResults.Norm == Design_code.EKOS && _obj.VerificationResults.HasQuake))
 							{
 								_addResRowBool(ref r_count, _fl.shear_pass_lc_maxReinf, m_str_shear_pass_lc_maxReinf, tbl_fl_row.id, true, false);
 								_addResRowBool(ref r_count, _fl.shear_pass_lc_vd, m_str_shear_pass_lc_vd, tbl_fl_row.id, true, false);
@@ -673,7 +673,7 @@ namespace PresentationLayer.Presenter.Results
 						}
 						if (_target.HasRightColumn)
 						{
-							if (_obj.VerificationResults.Norm == Design_code.EC2 || (_obj.VerificationResults.Norm == Design_code.EC8 && _obj.VerificationResults.HasQuake))
+							if (_obj.VerificationResults.Norm == Design_code.EC2 || (_obj.VerificationResults.Norm == Design_code.EKOS && _obj.VerificationResults.HasQuake))
 							{
 								_addResRowBool(ref r_count, _fl.shear_pass_rc_maxReinf, m_str_shear_pass_rc_maxReinf, tbl_fl_row.id, true, false);
 								_addResRowBool(ref r_count, _fl.shear_pass_rc_vd, m_str_shear_pass_rc_vd, tbl_fl_row.id, true, false);
@@ -1151,20 +1151,20 @@ namespace PresentationLayer.Presenter.Results
 
 
 		/// <summary>
-		/// Maps the display choice to the design priority. Grid_then_Stirrups maps to Grid, and
-		/// every other value maps to Stirrup.
+		/// Maps the display choice to the design priority. GRID_STIRRUPS maps to Grid, and
+		/// every other value maps to Stirrups.
 		/// </summary>
 		private SWMD_WebReinforcement_Priority _trans(SWMD_WebShearReinforcement_DisplayPriority i)
 		{
-			if (i == SWMD_WebShearReinforcement_DisplayPriority.Grid_then_Stirrups)
+			if (i == SWMD_WebShearReinforcement_DisplayPriority.GRID_STIRRUPS)
 				{
 					return SWMD_WebReinforcement_Priority.Grid;
 				}
-				else if (i == SWMD_WebShearReinforcement_DisplayPriority.Stirrups_then_Tsiggelakia)
+				else if (i == SWMD_WebShearReinforcement_DisplayPriority.STIRRUPS_GRID)
 			{
-					return SWMD_WebReinforcement_Priority.Stirrup;
+					return SWMD_WebReinforcement_Priority.Stirrups;
 				}
-			return SWMD_WebReinforcement_Priority.Stirrup;
+			return SWMD_WebReinforcement_Priority.Stirrups;
 		}
 
 		/// <summary>

@@ -50,10 +50,10 @@ namespace PresentationLayer.Presenter.Tools
 
         private string _tostring(Unit_Force unitForce)
         {
-            if (unitForce == Unit_Force.Tf) return "Tf";
+            if (unitForce == Unit_Force.tf) return "Tf";
             else if (unitForce == Unit_Force.N) return "N";
             else if (unitForce == Unit_Force.MN) return "MN";
-            else if (unitForce == Unit_Force.kN) return "kN";
+            else if (unitForce == Unit_Force.KN) return "kN";
             else if (unitForce == Unit_Force.kgf) return "kgf";
             else if (unitForce == Unit_Force.daN) return "daN";
             // A value not listed here gives an empty string, which is passed on to SetCurrUnit
@@ -63,17 +63,17 @@ namespace PresentationLayer.Presenter.Tools
 
         private string _tostring(Unit_Angle unitAngle)
         {
-            if (unitAngle == Unit_Angle.Deg) return "deg";
-            else if (unitAngle == Unit_Angle.Grad) return "grad";
-            else if (unitAngle == Unit_Angle.Rad) return "rad";
+            if (unitAngle == Unit_Angle.deg) return "deg";
+            else if (unitAngle == Unit_Angle.grad) return "grad";
+            else if (unitAngle == Unit_Angle.rad) return "rad";
             return "";
         }
 
         private string _tostring(Unit_Len unitLen)
         {
-            if (unitLen == Unit_Len.Cm) return "cm";
-            else if (unitLen == Unit_Len.M) return "m";
-            else if (unitLen == Unit_Len.Mm) return "mm";
+            if (unitLen == Unit_Len.cm) return "cm";
+            else if (unitLen == Unit_Len.m) return "m";
+            else if (unitLen == Unit_Len.mm) return "mm";
             return "";
         }
 
@@ -107,15 +107,15 @@ namespace PresentationLayer.Presenter.Tools
             // the enum default on first load.
             if (strUnitLengh == "mm")
             {
-                this.unitLen = Unit_Len.Mm;
+                this.unitLen = Unit_Len.mm;
             }
             else if (strUnitLengh == "cm")
             {
-                this.unitLen = Unit_Len.Cm;
+                this.unitLen = Unit_Len.cm;
             }
             else if (strUnitLengh == "m")
             {
-                this.unitLen = Unit_Len.M;
+                this.unitLen = Unit_Len.m;
             }
             if (strUnitForce == "daN")
             {
@@ -127,7 +127,7 @@ namespace PresentationLayer.Presenter.Tools
             }
             else if (strUnitForce == "kN")
             {
-                this.unitForce = Unit_Force.kN;
+                this.unitForce = Unit_Force.KN;
             }
             else if (strUnitForce == "MN")
             {
@@ -139,19 +139,19 @@ namespace PresentationLayer.Presenter.Tools
             }
             else if (strUnitForce == "Tf")
             {
-                this.unitForce = Unit_Force.Tf;
+                this.unitForce = Unit_Force.tf;
             }
             if (strUnitAngle == "deg")
             {
-                this.unitAngle = Unit_Angle.Deg;
+                this.unitAngle = Unit_Angle.deg;
             }
             else if (strUnitAngle == "grad")
             {
-                this.unitAngle = Unit_Angle.Grad;
+                this.unitAngle = Unit_Angle.grad;
             }
             else if (strUnitAngle == "rad")
             {
-                this.unitAngle = Unit_Angle.Rad;
+                this.unitAngle = Unit_Angle.rad;
             }
             this.m_view.unitLength = this.unitLen;
             this.m_view.unitAngle = this.unitAngle;

@@ -171,7 +171,7 @@ namespace PresentationLayer.Presenter.Utils
         {
             BRACING_TYPE bt = m_view.BracingType;
 
-            m_view.EnableDistance = bt == BRACING_TYPE.RADIUS;
+            m_view.EnableDistance = bt == BRACING_TYPE.Vx;
         }
 
 
@@ -201,8 +201,8 @@ namespace PresentationLayer.Presenter.Utils
 
             
             // Horizontal bracing is the default, and for it the distance field is disabled; only
-            // RADIUS enables it, as m_view_BracingType_Changed also enforces.
-            m_view.BracingType = BRACING_TYPE.HORIZONTAL_IPE;
+            // Vx enables it, as m_view_BracingType_Changed also enforces.
+            m_view.BracingType = BRACING_TYPE.V;
             m_view.Distance = 0;
             m_view.Height = 0;
             m_view.EnableDistance = false;
@@ -421,8 +421,8 @@ namespace PresentationLayer.Presenter.Utils
                     // LinearElement; any other component would give a null here.
                     double position = position_fractional * linear.Length();
 
-                    ERROR_TYPE error = ERROR_TYPE.UNKNOWN;
-                    ModelComponent bracing = StructuralElementsFactory.CreateBracing(m_sectionInfoProvider, m_materialInfoProvider, m_construction, linear.Line.SNode.V, linear.Line.ENode.V, height_value, bracing_type, position, ref error);
+                    ERROR_TYPE error = ERROR_TYPE.NO_ERROR;
+                    ModelComponent bracing = StructuralElementsFactory.CreateBracing(m_sectionInfoProvider, m_materialInfoProvider, m_construction, new BuildingMath.Vector(linear.Line.SNode.V.XYZ), new BuildingMath.Vector(linear.Line.ENode.V.XYZ), height_value, bracing_type, position, ref error);
 
                     if (bracing!=null && ValidityChecker.Instance.CheckPositioning(m_construction, bracing))
                     {

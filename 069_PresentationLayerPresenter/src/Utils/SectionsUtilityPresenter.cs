@@ -559,57 +559,57 @@ namespace PresentationLayer.Presenter.Utils
 			switch (eType)
 			{
 				case ELEM_TYPE.Base:
-					sec_names = informer.GetBaseSections();
+					sec_names = (IList<string>)informer.GetBaseSections();
 					total_name_list = Operations.GetListOfModelComponentNames(m_construction, typeof(BaseElement));
 					this.m_type = typeof(BaseElement);
 					break;
 				case ELEM_TYPE.Bracing:
-					sec_names = informer.GetBracingSections();
+					sec_names = (IList<string>)informer.GetBracingSections();
 					total_name_list = Operations.GetListOfModelComponentNames(m_construction, typeof(Bracing));
 					this.m_type = typeof(Bracing);
 					break;
 				case ELEM_TYPE.SteelColumn:
-					sec_names = informer.GetColumnSections();
+					sec_names = (IList<string>)informer.GetColumnSections();
 					total_name_list = Operations.GetListOfModelComponentNames(m_construction, typeof(BuildingApp.BuildingStruct.Creature.Linear.SteelColumn));
 					this.m_type = typeof(BuildingApp.BuildingStruct.Creature.Linear.SteelColumn);
 					break;
 				case ELEM_TYPE.ConcreteColumn:
-					sec_names = informer.GetConcreteColumnSections();
+					sec_names = (IList<string>)informer.GetConcreteColumnSections();
 					total_name_list = Operations.GetListOfModelComponentNames(m_construction, typeof(ConcreteColumn));
 					this.m_type = typeof(ConcreteColumn);
 					break;
 				case ELEM_TYPE.CompositeSlab:
-					sec_names = informer.GetCompositeSlabSections();
+					sec_names = (IList<string>)informer.GetCompositeSlabSections();
 					total_name_list = Operations.GetListOfModelComponentNames(m_construction, typeof(CompositeSlab));
 					this.m_type = typeof(CompositeSlab);
 					break;
 				case ELEM_TYPE.ConcreteBeam:
-					sec_names = informer.GetConcreteBeamSections();
+					sec_names = (IList<string>)informer.GetConcreteBeamSections();
 					total_name_list = Operations.GetListOfModelComponentNames(m_construction, typeof(ConcreteBeam));
 					this.m_type = typeof(ConcreteBeam);
 					break;
 				case ELEM_TYPE.Deck:
-					sec_names = informer.GetSlabSections();
+					sec_names = (IList<string>)informer.GetSlabSections();
 					total_name_list = Operations.GetListOfModelComponentNames(m_construction, typeof(Deck));
 					this.m_type = typeof(Deck);
 					break;
 				case ELEM_TYPE.CompositeBeam:
-					sec_names = informer.GetCompositeBeamSections();
+					sec_names = (IList<string>)informer.GetCompositeBeamSections();
 					total_name_list = Operations.GetListOfModelComponentNames(m_construction, typeof(CompositeBeam));
 					this.m_type = typeof(CompositeBeam);
 					break;
 				case ELEM_TYPE.SteelBeam:
-					sec_names = informer.GetBeamSections();
+					sec_names = (IList<string>)informer.GetBeamSections();
 					total_name_list = Operations.GetListOfModelComponentNames(m_construction, typeof(SteelBeam));
 					this.m_type = typeof(SteelBeam);
 					break;
 				case ELEM_TYPE.ShearWall:
-					sec_names = informer.GetShearWallSections();
+					sec_names = (IList<string>)informer.GetShearWallSections();
 					total_name_list = Operations.GetListOfModelComponentNames(m_construction, typeof(ShearWall));
 					this.m_type = typeof(ShearWall);
 					break;
 				case ELEM_TYPE.Strip:
-					sec_names = informer.GetConcreteStripFoundationSections();
+					sec_names = (IList<string>)informer.GetConcreteStripFoundationSections();
 					total_name_list = Operations.GetListOfModelComponentNames(m_construction, typeof(StripFoundation));
 					this.m_type = typeof(StripFoundation);
 					break;

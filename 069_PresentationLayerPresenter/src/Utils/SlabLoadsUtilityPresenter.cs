@@ -379,7 +379,7 @@ namespace PresentationLayer.Presenter.Utils
         {
             ModelComponent mc = informer.GetConstructionItem(str);
             Slab slab = (Slab)mc;
-            int depth = informer.GetLevelOf(slab);
+            double depth = informer.GetLevelOf(slab);
 
             double d = CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.ULENGTH, depth);
              
@@ -472,11 +472,11 @@ namespace PresentationLayer.Presenter.Utils
 
         /// <summary>
         /// Maps a localized floor category name to its enum. Roof names and unknown text both give
-        /// SLAB_TYPE.UNKNOWN.
+        /// SLAB_TYPE.UNDEF.
         /// </summary>
         private SLAB_TYPE TypeFromString(String str)
         {
-            SLAB_TYPE r = SLAB_TYPE.UNKNOWN;
+            SLAB_TYPE r = SLAB_TYPE.UNDEF;
             if (str == this.NAME_BUILDING_TYPE_A1)
             {
                 r = SLAB_TYPE.A1;
@@ -838,11 +838,11 @@ namespace PresentationLayer.Presenter.Utils
         private string StringFromType(ROOF_TYPE t)
         {
             String r = "";
-            if (t == ROOF_TYPE.RT_H)
+            if (t == ROOF_TYPE.H)
             {
                 r = this.NAME_ROOF_TYPE_H;
             }
-            else if (t == ROOF_TYPE.RT_I)
+            else if (t == ROOF_TYPE.I)
             {
                 r = this.NAME_ROOF_TYPE_I;
             }
@@ -861,15 +861,15 @@ namespace PresentationLayer.Presenter.Utils
         {
             if (str == this.NAME_ROOF_TYPE_H)
             {
-                return ROOF_TYPE.RT_H;
+                return ROOF_TYPE.H;
             }
             else if (str == this.NAME_ROOF_TYPE_I)
             {
-                return ROOF_TYPE.RT_I;
+                return ROOF_TYPE.I;
             }
             else
             {
-                return ROOF_TYPE.UNKWNOWN;
+                return ROOF_TYPE.UNDEF;
             }
         }
 
@@ -916,13 +916,13 @@ namespace PresentationLayer.Presenter.Utils
         /// </summary>
         private Boolean RequestTypeChange(String type)
         {
-            ROOF_TYPE rt = ROOF_TYPE.UNKWNOWN;
-            SLAB_TYPE st = SLAB_TYPE.UNKNOWN;
+            ROOF_TYPE rt = ROOF_TYPE.UNDEF;
+            SLAB_TYPE st = SLAB_TYPE.UNDEF;
 
             st = this.TypeFromString(type);
-            if (st == SLAB_TYPE.UNKNOWN)
+            if (st == SLAB_TYPE.UNDEF)
                 rt = this.RoofTypeFromStr(type);
-            if (rt == ROOF_TYPE.UNKWNOWN && st == SLAB_TYPE.UNKNOWN)
+            if (rt == ROOF_TYPE.UNDEF && st == SLAB_TYPE.UNDEF)
             {
                 return false;
             }
@@ -937,7 +937,7 @@ namespace PresentationLayer.Presenter.Utils
                 Slab mc = (Slab)this.informer.GetConstructionItem(str);
                 if (mc != null)
                 {
-                    if (st != SLAB_TYPE.UNKNOWN)
+                    if (st != SLAB_TYPE.UNDEF)
                         mc.SlabType = st;
                     else
                         mc.RoofType = rt;

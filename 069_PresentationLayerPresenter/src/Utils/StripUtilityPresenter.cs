@@ -162,10 +162,10 @@ namespace PresentationLayer.Presenter.Utils
         }
         private void InitUnits()
         {
-            ky = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.WinklersCoefficient);
-            kz = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.WinklersCoefficient);
-            common_ky = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.WinklersCoefficient);
-            common_kz = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.WinklersCoefficient);
+            ky = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.UFORLEN);
+            kz = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.UFORLEN);
+            common_ky = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.UFORLEN);
+            common_kz = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.UFORLEN);
         }
         /// <summary>
         /// Common values are re-shown only when they were shared at the last Regen. Otherwise the

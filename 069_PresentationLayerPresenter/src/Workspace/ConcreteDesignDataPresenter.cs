@@ -123,7 +123,7 @@ namespace PresentationLayer.Presenter.Workspace
     /// </summary>
     private void m_view_CDD_UseDiagramWithHardening_Changed(object sender, EventArgs e)
     {
-      this.Source.CDD_EC_Diagram = m_view.CDD_UseDiagramWithHardening ? CDD_EC_Diagram.CDD_DieagramWithHardening : CDD_EC_Diagram.CDD_LinearBehaviour;
+      this.Source.CDD_EC_Diagram = m_view.CDD_UseDiagramWithHardening ? CDD_EC_Diagram.WithKrat : CDD_EC_Diagram.WithoutKrat;
       _applyVisibility();
     }
 
@@ -140,8 +140,8 @@ namespace PresentationLayer.Presenter.Workspace
     /// <summary>
     /// Enables or hides the dependent fields from the stored values, not from the view, so it has
     /// to run after each handler has written its change to the source. The three soil flags form a
-    /// chain: the RNd mode is used only with CDD_Sraz_Rd, the EAK mode only when RNd is also
-    /// CDD_Rd_kR, and soil water pressure only when EAK is also Cost_st under EKOS. When the soil
+    /// chain: the RNd mode is used only with Mode1, the EAK mode only when RNd is also
+    /// Mode2, and soil water pressure only when EAK is also Mode2 under EKOS. When the soil
     /// check is off, only the whole group is disabled and the chained flags keep their last values.
     /// </summary>
     private void _applyVisibility()
@@ -149,9 +149,9 @@ namespace PresentationLayer.Presenter.Workspace
       if (Source.Be_soil_check)
       {
         m_view.SoilCheckData_Enabled = true;
-        bool m = Source.ModeSoilFootingCheck == CDD_ModeSoilFootingCheck.CDD_Sraz_Rd;
-        bool m1 = m && Source.ModeCalculateRNd == CDD_ModeCalculateRNd.CDD_Rd_kR;
-        bool m2 = m1 && Source.ModeEAKCheckl == CDD_ModeEAKCheck.Cost_st && Source.CDD_Norm == CDD_Norm.CDD_EKOS;
+        bool m = Source.ModeSoilFootingCheck == CDD_ModeSoilFootingCheck.Mode1;
+        bool m1 = m && Source.ModeCalculateRNd == CDD_ModeCalculateRNd.Mode2;
+        bool m2 = m1 && Source.ModeEAKCheckl == CDD_ModeEAKCheck.Mode2 && Source.CDD_Norm == CDD_Norm.EKOS;
         m_view.CDD_ModeCalculateRNd_Used = m;
         m_view.CDD_ModeEAKCheck_Used = m1;
         m_view.CDD_CalculateSoilWaterPressure_Used = m2;
@@ -159,15 +159,15 @@ namespace PresentationLayer.Presenter.Workspace
       else
         m_view.SoilCheckData_Enabled = false;
 
-      m_view.CDD_ModeStressDistribution_Enabled = !(m_source.CDD_Norm == CDD_Norm.CDD_EC);
-      m_view.CDD_ModeCalculateRNd_Enabled = !(m_source.CDD_Norm == CDD_Norm.CDD_EC);
-      m_view.CDD_UseDiagramWithHardening_Enabled = m_source.CDD_Norm == CDD_Norm.CDD_EC;
-      bool b_ebacw_used = (Source.CDD_EC_Diagram == CDD_EC_Diagram.CDD_DieagramWithHardening);
+      m_view.CDD_ModeStressDistribution_Enabled = !(m_source.CDD_Norm == CDD_Norm.EC);
+      m_view.CDD_ModeCalculateRNd_Enabled = !(m_source.CDD_Norm == CDD_Norm.EC);
+      m_view.CDD_UseDiagramWithHardening_Enabled = m_source.CDD_Norm == CDD_Norm.EC;
+      bool b_ebacw_used = (Source.CDD_EC_Diagram == CDD_EC_Diagram.WithKrat);
       m_view.CDD_Hardening_euk_Used = b_ebacw_used;
       m_view.CDD_Hardening_k_Used = b_ebacw_used;
 
-      m_view.SF_EnvironmentType_Used = m_source.CDD_Norm == CDD_Norm.CDD_EKOS;
-      m_view.BE_k1_Used = m_source.CDD_Norm == CDD_Norm.CDD_EC;
+      m_view.SF_EnvironmentType_Used = m_source.CDD_Norm == CDD_Norm.EKOS;
+      m_view.BE_k1_Used = m_source.CDD_Norm == CDD_Norm.EC;
 
     }
 
@@ -213,13 +213,13 @@ namespace PresentationLayer.Presenter.Workspace
     {
       IList<string> ls = new List<string>();
 
-      if (Source.CDD_Norm == CDD_Norm.CDD_EKOS)
+      if (Source.CDD_Norm == CDD_Norm.EKOS)
       {
         String type9 = m_RM.GetResourceString("CDD_MODE_SOIL_1_EKOS");
         String type10 = m_RM.GetResourceString("CDD_MODE_SOIL_2_EKOS");
         m_hash_modesSoilFootingCheck.Clear();
-        m_hash_modesSoilFootingCheck.Add(type9, CDD_ModeSoilFootingCheck.CDD_Sraz_Rd);
-        m_hash_modesSoilFootingCheck.Add(type10, CDD_ModeSoilFootingCheck.CDD_Skr_Rnd);
+        m_hash_modesSoilFootingCheck.Add(type9, CDD_ModeSoilFootingCheck.Mode1);
+        m_hash_modesSoilFootingCheck.Add(type10, CDD_ModeSoilFootingCheck.Mode2);
         ls = new List<string>();
         ls.Add(type9);
         ls.Add(type10);
@@ -228,8 +228,8 @@ namespace PresentationLayer.Presenter.Workspace
         String type13 = m_RM.GetResourceString("CDD_MODE_RND_1_EKOS");
         String type14 = m_RM.GetResourceString("CDD_MODE_RND_2_EKOS");
         m_hash_modesCalculateRNd.Clear();
-        m_hash_modesCalculateRNd.Add(type13, CDD_ModeCalculateRNd.CDD_ENd_R);
-        m_hash_modesCalculateRNd.Add(type14, CDD_ModeCalculateRNd.CDD_Rd_kR);
+        m_hash_modesCalculateRNd.Add(type13, CDD_ModeCalculateRNd.Mode1);
+        m_hash_modesCalculateRNd.Add(type14, CDD_ModeCalculateRNd.Mode2);
         ls = new List<string>();
         ls.Add(type13);
         ls.Add(type14);
@@ -239,9 +239,9 @@ namespace PresentationLayer.Presenter.Workspace
         String type18 = m_RM.GetResourceString("CDD_MODE_EAK_2_EKOS");
         String type19 = m_RM.GetResourceString("CDD_MODE_EAK_3_EKOS");
         m_hash_modesEAKCheck.Clear();
-        m_hash_modesEAKCheck.Add(type17, CDD_ModeEAKCheck.Cost_dyn);
-        m_hash_modesEAKCheck.Add(type18, CDD_ModeEAKCheck.Cost_st);
-        m_hash_modesEAKCheck.Add(type19, CDD_ModeEAKCheck.Formula_A_16);
+        m_hash_modesEAKCheck.Add(type17, CDD_ModeEAKCheck.Mode1);
+        m_hash_modesEAKCheck.Add(type18, CDD_ModeEAKCheck.Mode2);
+        m_hash_modesEAKCheck.Add(type19, CDD_ModeEAKCheck.Mode3);
         ls = new List<string>();
         ls.Add(type17);
         ls.Add(type18);
@@ -254,8 +254,8 @@ namespace PresentationLayer.Presenter.Workspace
         String type9 = m_RM.GetResourceString("CDD_MODE_SOIL_1_EC");
         String type10 = m_RM.GetResourceString("CDD_MODE_SOIL_2_EC");
         m_hash_modesSoilFootingCheck.Clear();
-        m_hash_modesSoilFootingCheck.Add(type9, CDD_ModeSoilFootingCheck.CDD_Sraz_Rd);
-        m_hash_modesSoilFootingCheck.Add(type10, CDD_ModeSoilFootingCheck.CDD_Skr_Rnd);
+        m_hash_modesSoilFootingCheck.Add(type9, CDD_ModeSoilFootingCheck.Mode1);
+        m_hash_modesSoilFootingCheck.Add(type10, CDD_ModeSoilFootingCheck.Mode2);
         ls = new List<string>();
         ls.Add(type9);
         ls.Add(type10);
@@ -263,7 +263,7 @@ namespace PresentationLayer.Presenter.Workspace
 
         String type13 = m_RM.GetResourceString("CDD_MODE_RND_1_EC");
         m_hash_modesCalculateRNd.Clear();
-        m_hash_modesCalculateRNd.Add(type13, CDD_ModeCalculateRNd.CDD_Rd_kR);
+        m_hash_modesCalculateRNd.Add(type13, CDD_ModeCalculateRNd.Mode2);
         ls = new List<string>();
         ls.Add(type13);
         m_view.CDD_ModeCalculateRNdList = ls;
@@ -271,8 +271,8 @@ namespace PresentationLayer.Presenter.Workspace
         String type17 = m_RM.GetResourceString("CDD_MODE_EAK_1_EC");
         String type18 = m_RM.GetResourceString("CDD_MODE_EAK_2_EC");
         m_hash_modesEAKCheck.Clear();
-        m_hash_modesEAKCheck.Add(type17, CDD_ModeEAKCheck.Cost_dyn);
-        m_hash_modesEAKCheck.Add(type18, CDD_ModeEAKCheck.Cost_st);
+        m_hash_modesEAKCheck.Add(type17, CDD_ModeEAKCheck.Mode1);
+        m_hash_modesEAKCheck.Add(type18, CDD_ModeEAKCheck.Mode2);
         ls = new List<string>();
         ls.Add(type17);
         ls.Add(type18);
@@ -299,9 +299,9 @@ namespace PresentationLayer.Presenter.Workspace
       String type1 = m_RM.GetResourceString("SE_TRANS_MAX");
       String type2 = m_RM.GetResourceString("SE_TRANS_MIN");
       String type3 = m_RM.GetResourceString("SE_TRANS_AVE");
-      m_hashTypes.Add(type1, CDD_SW_LinearToNodal_Transformation_Type.MaxValue);
-      m_hashTypes.Add(type2, CDD_SW_LinearToNodal_Transformation_Type.MinValue);
-      m_hashTypes.Add(type3, CDD_SW_LinearToNodal_Transformation_Type.AverageValue);
+      m_hashTypes.Add(type1, CDD_SW_LinearToNodal_Transformation_Type.Phi_max);
+      m_hashTypes.Add(type2, CDD_SW_LinearToNodal_Transformation_Type.Phi_min);
+      m_hashTypes.Add(type3, CDD_SW_LinearToNodal_Transformation_Type.Average);
       IList<String> typesList = new List<String>();
       typesList.Add(type2);
       typesList.Add(type3);
@@ -312,10 +312,10 @@ namespace PresentationLayer.Presenter.Workspace
       String type3_2 = m_RM.GetResourceString("SF_ENVIRONMENT_MEDIUM_CORROSIVE");
       String type3_3 = m_RM.GetResourceString("SF_ENVIRONMENT_COSTAL");
       String type3_4 = m_RM.GetResourceString("SF_ENVIRONMENT_HIGH_CORROSIVE");
-      m_hash_EnvTypes.Add(type3_1, CDD_SF_Environment_Type.LowCorrosive);
-      m_hash_EnvTypes.Add(type3_2, CDD_SF_Environment_Type.MediumCorrosive);
-      m_hash_EnvTypes.Add(type3_3, CDD_SF_Environment_Type.CostalConditions);
-      m_hash_EnvTypes.Add(type3_4, CDD_SF_Environment_Type.HighCorrosive);
+      m_hash_EnvTypes.Add(type3_1, CDD_SF_Environment_Type.Not_Corrosive);
+      m_hash_EnvTypes.Add(type3_2, CDD_SF_Environment_Type.Medium_Corrosive);
+      m_hash_EnvTypes.Add(type3_3, CDD_SF_Environment_Type.Costal);
+      m_hash_EnvTypes.Add(type3_4, CDD_SF_Environment_Type.Very_Corrosive);
       typesList = new List<String>();
       typesList.Add(type3_1);
       typesList.Add(type3_2);
@@ -325,8 +325,8 @@ namespace PresentationLayer.Presenter.Workspace
 
       String type1_1 = m_RM.GetResourceString("CDD_NORM_EKOS");
       String type1_2 = m_RM.GetResourceString("CDD_NORM_EC");
-      m_hash_Norms.Add(type1_1, CDD_Norm.CDD_EKOS);
-      m_hash_Norms.Add(type1_2, CDD_Norm.CDD_EC);
+      m_hash_Norms.Add(type1_1, CDD_Norm.EKOS);
+      m_hash_Norms.Add(type1_2, CDD_Norm.EC);
       typesList = new List<String>();
       typesList.Add(type1_1);
       typesList.Add(type1_2);
@@ -334,8 +334,8 @@ namespace PresentationLayer.Presenter.Workspace
 
       String type2_1 = m_RM.GetResourceString("CDD_MODE_STRESS_1");
       String type2_2 = m_RM.GetResourceString("CDD_MODE_STRESS_2");
-      m_hash_modesStressDistr.Add(type2_1, CDD_ModeStressDistribution.CDD_Simple);
-      m_hash_modesStressDistr.Add(type2_2, CDD_ModeStressDistribution.CDD_Combined);
+      m_hash_modesStressDistr.Add(type2_1, CDD_ModeStressDistribution.Mode1);
+      m_hash_modesStressDistr.Add(type2_2, CDD_ModeStressDistribution.Mode2);
       typesList = new List<String>();
       typesList.Add(type2_1);
       typesList.Add(type2_2);
@@ -348,9 +348,9 @@ namespace PresentationLayer.Presenter.Workspace
       String type9_1 = m_RM.GetResourceString("CDD_ZONE1");
       String type9_2 = m_RM.GetResourceString("CDD_ZONE2");
       String type9_3 = m_RM.GetResourceString("CDD_ZONE3");
-      m_hash_seismicZones.Add(type9_1, CDD_SeismicZone.CDD_Zone1);
-      m_hash_seismicZones.Add(type9_2, CDD_SeismicZone.CDD_Zone2);
-      m_hash_seismicZones.Add(type9_3, CDD_SeismicZone.CDD_Zone3);
+      m_hash_seismicZones.Add(type9_1, CDD_SeismicZone.Zone_I);
+      m_hash_seismicZones.Add(type9_2, CDD_SeismicZone.Zone_II);
+      m_hash_seismicZones.Add(type9_3, CDD_SeismicZone.Zone_III);
       typesList = new List<string>();
       typesList.Add(type9_1);
       typesList.Add(type9_2);
@@ -360,9 +360,9 @@ namespace PresentationLayer.Presenter.Workspace
       String type10_1 = m_RM.GetResourceString("CDD_IMPORTANCE1");
       String type10_2 = m_RM.GetResourceString("CDD_IMPORTANCE2");
       String type10_3 = m_RM.GetResourceString("CDD_IMPORTANCE3");
-      m_hash_buildingImportances.Add(type10_1, CDD_BuildingImportance.CDD_ClassI);
-      m_hash_buildingImportances.Add(type10_2, CDD_BuildingImportance.CDD_ClassII);
-      m_hash_buildingImportances.Add(type10_3, CDD_BuildingImportance.CDD_ClassIII);
+      m_hash_buildingImportances.Add(type10_1, CDD_BuildingImportance.I);
+      m_hash_buildingImportances.Add(type10_2, CDD_BuildingImportance.II);
+      m_hash_buildingImportances.Add(type10_3, CDD_BuildingImportance.III);
       typesList = new List<string>();
       typesList.Add(type10_1);
       typesList.Add(type10_2);
@@ -395,7 +395,7 @@ namespace PresentationLayer.Presenter.Workspace
       m_view.CDD_CalculateSoilWaterPressure = m_source.CalculateSoilWaterPressure;
       m_view.CDD_Hardening_k = m_source.CDD_ec_k;
       m_view.CDD_Hardening_euk = m_source.CDD_ec_euk;
-      m_view.CDD_UseDiagramWithHardening = m_source.CDD_EC_Diagram == CDD_EC_Diagram.CDD_DieagramWithHardening ? true : false;
+      m_view.CDD_UseDiagramWithHardening = m_source.CDD_EC_Diagram == CDD_EC_Diagram.WithKrat ? true : false;
       m_view.CDD_FullOperation = m_source.CDD_CalculateFullOperationLoads;
       m_view.BE_Calc_Design = m_source.Be_design_check;
       m_view.BE_Calc_Overbalance = m_source.Be_overbalance_check;
@@ -523,31 +523,31 @@ namespace PresentationLayer.Presenter.Workspace
 
     /// <summary>
     /// Forces the source into a state the chosen design code allows, then rebuilds the
-    /// code-dependent lists and redraws. Under EC the RNd mode can only be CDD_Rd_kR and the EAK
-    /// mode only Cost_dyn or Cost_st, because those are the only entries the EC lists offer; any
+    /// code-dependent lists and redraws. Under EC the RNd mode can only be Mode2 and the EAK
+    /// mode only Mode1 or Mode2, because those are the only entries the EC lists offer; any
     /// other stored value would have no display string. Setting Source runs this too, so a newly
     /// assigned object is normalized at once.
     /// </summary>
     private void _redoAll()
     {
-      if (m_source.CDD_Norm == CDD_Norm.CDD_EC)
+      if (m_source.CDD_Norm == CDD_Norm.EC)
       {
-        if (m_source.ModeCalculateRNd != CDD_ModeCalculateRNd.CDD_Rd_kR)
-          m_source.ModeCalculateRNd = CDD_ModeCalculateRNd.CDD_Rd_kR;
+        if (m_source.ModeCalculateRNd != CDD_ModeCalculateRNd.Mode2)
+          m_source.ModeCalculateRNd = CDD_ModeCalculateRNd.Mode2;
 
-        if (m_source.ModeEAKCheckl != CDD_ModeEAKCheck.Cost_dyn && m_source.ModeEAKCheckl != CDD_ModeEAKCheck.Cost_st)
-          m_source.ModeEAKCheckl = CDD_ModeEAKCheck.Cost_dyn;
+        if (m_source.ModeEAKCheckl != CDD_ModeEAKCheck.Mode1 && m_source.ModeEAKCheckl != CDD_ModeEAKCheck.Mode2)
+          m_source.ModeEAKCheckl = CDD_ModeEAKCheck.Mode1;
 
         // Stress distribution is disabled for EC in _applyVisibility, so it is pinned to the
         // simple mode here.
-        m_source.ModeStressDistribution = CDD_ModeStressDistribution.CDD_Simple;
+        m_source.ModeStressDistribution = CDD_ModeStressDistribution.Mode1;
         
       }
-      else if (m_source.CDD_Norm == CDD_Norm.CDD_EKOS)
+      else if (m_source.CDD_Norm == CDD_Norm.EKOS)
       {
         // The hardening diagram is only enabled under EC, so switching to EKOS drops it back to
         // linear behaviour, which also hides the euk and k fields.
-        m_source.CDD_EC_Diagram = CDD_EC_Diagram.CDD_LinearBehaviour;  
+        m_source.CDD_EC_Diagram = CDD_EC_Diagram.WithoutKrat;  
       }
 
       // Must run before Present, since showSourceData looks up the display strings in the tables

@@ -201,9 +201,9 @@ namespace PresentationLayer.Presenter.Workspace
             String NONE = m_RM.GetResourceString("FIRE_PROTECTION_NONE");
             String CONTOUR = m_RM.GetResourceString("FIRE_PROTECTION_CONTOUR");
             String BOX = m_RM.GetResourceString("FIRE_PROTECTION_BOX");
-            m_hashTypes.Add(NONE, FIRE_PROTECTION.NONE);
-            m_hashTypes.Add(CONTOUR, FIRE_PROTECTION.CONTOUR_PROTECTION);
-            m_hashTypes.Add(BOX, FIRE_PROTECTION.BOX_PROTECTION);
+            m_hashTypes.Add(NONE, FIRE_PROTECTION.UNPROTECTED);
+            m_hashTypes.Add(CONTOUR, FIRE_PROTECTION.CONTOUR);
+            m_hashTypes.Add(BOX, FIRE_PROTECTION.BOX);
             IList<string> AntiVibTypes = new List<string>();
             AntiVibTypes.Add(NONE);
             AntiVibTypes.Add(BOX);
@@ -282,14 +282,14 @@ namespace PresentationLayer.Presenter.Workspace
             System.Data.DataTable dbType = BuildingKernel.Database_Access.DatabaseFacade.Instance.GetFire_Protection_Table();
             for (int i = 0; i < dbType.Rows.Count; i++)
             {   
-                dbTable.AddRow(dbType.Rows[i]["ID"],
+                dbTable.AddRow(new object[] { dbType.Rows[i]["ID"],
                             dbType.Rows[i]["Description"],
                             dbType.Rows[i]["lp"],
                             dbType.Rows[i]["dp"],
                             dbType.Rows[i]["cp"],
                             dbType.Rows[i]["pp"],
                             dbType.Rows[i]["PaintProtection"],
-                            dbType.Rows[i]["FireResistant"]);
+                            dbType.Rows[i]["FireResistant"] });
             }
             FireDataSet.tblFireProtectionDBDataTable dbFireProteccion = new FireDataSet.tblFireProtectionDBDataTable();
             foreach (System.Data.DataRow row in dbTable.Table.Rows)
@@ -361,12 +361,12 @@ namespace PresentationLayer.Presenter.Workspace
             if (fire)
             {
                 if (paint)
-                    type = FIRE_PROTECTION.CONTOUR_PROTECTION;
+                    type = FIRE_PROTECTION.CONTOUR;
                 else
-                    type = FIRE_PROTECTION.BOX_PROTECTION;
+                    type = FIRE_PROTECTION.BOX;
             }
             else
-                type = FIRE_PROTECTION.NONE;
+                type = FIRE_PROTECTION.UNPROTECTED;
             m_source.FireProtectionType = type;
             // Reloads the view from the source, so fields edited here show their catalogue values
             // in the current units.

@@ -339,7 +339,7 @@ namespace PresentationLayer.Presenter.Workspace
 			String sName;
 			List<ModelComponent> cList;
 			
-			cList = filter.GetListOf(typeof(SteelBeam));
+			cList = (List<ModelComponent>)filter.GetListOf(typeof(SteelBeam));
             // Beams and columns are sorted with the linear element comparer. Bracings and the
             // later categories stay in the order the filter returns them.
             cList.Sort(lec);
@@ -367,7 +367,7 @@ namespace PresentationLayer.Presenter.Workspace
 				}
 			}
 
-			cList = filter.GetListOf(typeof(CompositeBeam));
+			cList = (List<ModelComponent>)filter.GetListOf(typeof(CompositeBeam));
             cList.Sort(lec);
             foreach (ModelComponent oN in cList)
 			{
@@ -391,7 +391,7 @@ namespace PresentationLayer.Presenter.Workspace
 				}
 			}
 
-			cList = filter.GetListOf(typeof(ConcreteBeam));
+			cList = (List<ModelComponent>)filter.GetListOf(typeof(ConcreteBeam));
             cList.Sort(lec);
             foreach (ModelComponent oW in cList)
 			{
@@ -404,7 +404,7 @@ namespace PresentationLayer.Presenter.Workspace
 							ELEMENT_TYPE.ConcreteBeam,getItemDescription(oW));
 			}
 
-			cList = filter.GetListOf(typeof(SteelColumn));
+			cList = (List<ModelComponent>)filter.GetListOf(typeof(SteelColumn));
             cList.Sort(lec);
             foreach (ModelComponent oO in cList)
 			{
@@ -417,7 +417,7 @@ namespace PresentationLayer.Presenter.Workspace
 							ELEMENT_TYPE.SteelColumn,getItemDescription(oO));
 			}
 			
-			cList = filter.GetListOf(typeof(ConcreteColumn));
+			cList = (List<ModelComponent>)filter.GetListOf(typeof(ConcreteColumn));
             cList.Sort(lec);
             foreach (ModelComponent oP in cList)
 			{
@@ -430,7 +430,7 @@ namespace PresentationLayer.Presenter.Workspace
 							ELEMENT_TYPE.ConcreteColumn,getItemDescription(oP));
 			}
 
-			cList = filter.GetListOf(typeof(Bracing));
+			cList = (List<ModelComponent>)filter.GetListOf(typeof(Bracing));
             foreach (ModelComponent oQ in cList)
 			{
 				MessageBroadcaster.AddMessage(this.m_RM.GetResourceString("MSG_PROCESSING") + oQ.Name, MESSAGE_TYPE.LIGHT);
@@ -442,7 +442,7 @@ namespace PresentationLayer.Presenter.Workspace
 							ELEMENT_TYPE.Bracing,getItemDescription(oQ));
 			}
 
-			cList = filter.GetListOf(typeof(Deck));
+			cList = (List<ModelComponent>)filter.GetListOf(typeof(Deck));
             foreach (ModelComponent oR in cList)
 			{
 				MessageBroadcaster.AddMessage(this.m_RM.GetResourceString("MSG_PROCESSING") + oR.Name, MESSAGE_TYPE.LIGHT);
@@ -454,7 +454,7 @@ namespace PresentationLayer.Presenter.Workspace
 							ELEMENT_TYPE.Slab,getItemDescription(oR));
 			}
 
-			cList = filter.GetListOf(typeof(CompositeSlab));
+			cList = (List<ModelComponent>)filter.GetListOf(typeof(CompositeSlab));
             foreach (ModelComponent oS in cList)
 			{
 				MessageBroadcaster.AddMessage(this.m_RM.GetResourceString("MSG_PROCESSING") + oS.Name, MESSAGE_TYPE.LIGHT);
@@ -466,7 +466,7 @@ namespace PresentationLayer.Presenter.Workspace
 					ELEMENT_TYPE.CompositeSlab,getItemDescription(oS));
 			}
 			
-			cList = filter.GetListOf(typeof(ShearWall));
+			cList = (List<ModelComponent>)filter.GetListOf(typeof(ShearWall));
             foreach (ModelComponent oU in cList)
 			{
 				MessageBroadcaster.AddMessage(this.m_RM.GetResourceString("MSG_PROCESSING") + oU.Name, MESSAGE_TYPE.LIGHT);
@@ -478,7 +478,7 @@ namespace PresentationLayer.Presenter.Workspace
 							ELEMENT_TYPE.ShearWall,getItemDescription(oU));
 			}
 			
-			cList = filter.GetListOf(typeof(Support));
+			cList = (List<ModelComponent>)filter.GetListOf(typeof(Support));
             foreach (ModelComponent oV in cList)
 			{
 				MessageBroadcaster.AddMessage(this.m_RM.GetResourceString("MSG_PROCESSING") + oV.Name, MESSAGE_TYPE.LIGHT);
@@ -490,7 +490,7 @@ namespace PresentationLayer.Presenter.Workspace
 							ELEMENT_TYPE.Support,getItemDescription(oV));
 			}	    
 			
-			cList = filter.GetListOf(typeof(StripFoundation));
+			cList = (List<ModelComponent>)filter.GetListOf(typeof(StripFoundation));
             foreach (ModelComponent oX in cList)
 			{
 				MessageBroadcaster.AddMessage(this.m_RM.GetResourceString("MSG_PROCESSING") + oX.Name, MESSAGE_TYPE.LIGHT);
@@ -502,7 +502,7 @@ namespace PresentationLayer.Presenter.Workspace
 							ELEMENT_TYPE.StripFoundation,getItemDescription(oX));
 			}
 			
-			cList = filter.GetListOf(typeof(BaseElement));
+			cList = (List<ModelComponent>)filter.GetListOf(typeof(BaseElement));
             foreach (ModelComponent oY in cList)
 			{
 				MessageBroadcaster.AddMessage(this.m_RM.GetResourceString("MSG_PROCESSING") + oY.Name, MESSAGE_TYPE.LIGHT);
@@ -558,7 +558,7 @@ namespace PresentationLayer.Presenter.Workspace
 				List<ModelComponent> cList;
 				String sName;
 
-				cList = filter.GetListOf(typeof(SteelBeam));								
+				cList = (List<ModelComponent>)filter.GetListOf(typeof(SteelBeam));								
                 cList.Sort(lec);
                 foreach (ModelComponent omc in cList)
 				{																
@@ -595,7 +595,7 @@ namespace PresentationLayer.Presenter.Workspace
 				List<ModelComponent> cList;
 				String sName;								
 
-				cList = filter.GetListOf(typeof(CompositeBeam));
+				cList = (List<ModelComponent>)filter.GetListOf(typeof(CompositeBeam));
                 cList.Sort(lec);
                 foreach (ModelComponent omc in cList)
 				{														
@@ -627,7 +627,7 @@ namespace PresentationLayer.Presenter.Workspace
 				/////////////////////////////////////////////////////////////////////////////////////////////
 				DeleteChildRows( ConcreteBeamsRootNode.id );
 
-				List<ModelComponent> cList = filter.GetListOf(typeof(ConcreteBeam));
+				List<ModelComponent> cList = (List<ModelComponent>)filter.GetListOf(typeof(ConcreteBeam));
                 cList.Sort(lec);
                 foreach (ModelComponent omc in cList)
 				{												
@@ -650,7 +650,7 @@ namespace PresentationLayer.Presenter.Workspace
 				List<ModelComponent> cList;
 				String sName;
 
-				cList = filter.GetListOf(typeof(SteelColumn));
+				cList = (List<ModelComponent>)filter.GetListOf(typeof(SteelColumn));
                 cList.Sort(lec);
                 foreach (ModelComponent omc in cList)
 				{					
@@ -674,7 +674,7 @@ namespace PresentationLayer.Presenter.Workspace
 				List<ModelComponent> cList;
 				String sName;
 
-				cList = filter.GetListOf(typeof(ConcreteColumn));
+				cList = (List<ModelComponent>)filter.GetListOf(typeof(ConcreteColumn));
                 cList.Sort(lec);
                 foreach (ModelComponent omc in cList)
 				{					

@@ -938,7 +938,7 @@ namespace PresentationLayer.Presenter.Workspace
         private void AddView(bool forceUnthreaded)
         {
         	if (!forceUnthreaded)
-        		superman._BeginLoud(LOUD_CHECK.ModelView);
+        		superman._BeginLoud(LOUD_CHECK.ALL);
         	
         	PassiveView.Workplane.IMainVco view = 
           		superman.RequireModelView();
@@ -1025,7 +1025,7 @@ namespace PresentationLayer.Presenter.Workspace
         private void OpenDocument(string filename)
         {
         	m_space.ClearMsgs();
-        	superman._BeginLoud(LOUD_CHECK.Job);
+        	superman._BeginLoud(LOUD_CHECK.NONE);
         	superman.OpenDocument(filename);
         	superman._EndLoud();
            	SetupTitle();

@@ -2,7 +2,8 @@ namespace BuildingStaticAnalysis.Static_Analysis
 {
 	/// <summary>
 	/// Result quantities: node displacements and rotations, support reactions, element forces
-	/// and moments. PP stands for a quantity not among them.
+	/// and moments. PP stands for a quantity not among them. DISPLACEMENT, REACTION and FORCE
+	/// name those three groups, as a results view offers them; the reader has no values for them.
 	/// </summary>
 	public enum ResultsType
 	{
@@ -12,6 +13,7 @@ namespace BuildingStaticAnalysis.Static_Analysis
 		RMx, RMy, RMz,
 		Fx, Fy, Fz,
 		Mx, My, Mz,
-		PP
+		PP,
+		DISPLACEMENT, REACTION, FORCE
 	}
 }
