@@ -80,14 +80,14 @@ namespace ReportsGeneration
         }
 
         /// <summary>
-        /// The zone codes are not consecutive: ZONE_2b maps to "3" and ZONE_3 maps to "4". Zones
-        /// with no mapping give "".
+        /// The zone codes are not consecutive: ZONE_1 maps to "1", ZONE_3 to "3" and ZONE_4 to
+        /// "4". Zones with no mapping give "".
         /// </summary>
         String _gen_zone(ZONE z)
         {
             if (z == ZONE.ZONE_1) return "1";
-            if (z == ZONE.ZONE_2b) return "3";
-            if (z == ZONE.ZONE_3) return "4";
+            if (z == ZONE.ZONE_3) return "3";
+            if (z == ZONE.ZONE_4) return "4";
             return "";
         }
 
@@ -315,7 +315,7 @@ namespace ReportsGeneration
             string valSelect = "";
             DataTable dtb;
 
-            if (Cmb.LimitState != INSTANT_LIMIT_STATE.FIRE)
+            if (Cmb.LimitState != INSTANT_LIMIT_STATE.ULA)
             {
                 valSelect+= "(SW=" + G1.ToString("F") + ") and (G=" + G2.ToString("F") + ") and (Q=" + Q.ToString("F") + ") and (S=" + S.ToString("F") +
                     ") and (Wx=" + Wind_x.ToString("F") + ") and (Wy=" + Wind_y.ToString("F") + ") and (T=" + T.ToString("F") + ")";
@@ -464,7 +464,7 @@ namespace ReportsGeneration
                 }
 
                 string valSelect = "";
-                if (state != INSTANT_LIMIT_STATE.FIRE)
+                if (state != INSTANT_LIMIT_STATE.ULA)
                 {
                     valSelect += "(SW=" + G1.ToString("F") + ") and (G=" + G2.ToString("F") + ") and (Q=" + Q.ToString("F") + ") and (S=" + S.ToString("F") +
                         ") and (Wx=" + Wind_x.ToString("F") + ") and (Wy=" + Wind_y.ToString("F") + ") and (T=" + T.ToString("F") + ")";
@@ -512,14 +512,14 @@ namespace ReportsGeneration
                     ReportsDataSet.tblCombinationULS_MixteRow rw = (ReportsDataSet.tblCombinationULS_MixteRow)((ReportsDataSet.tblCombinationULS_MixteDataTable)dataSet.tblCombinationULS_Mixte).NewRow();
                     // Fire rows keep the combination's own name, because Get_Instant_CombinID
                     // finds fire rows by name. The other rows get a generated INST_ULS_n name.
-                    rw.name = (state == INSTANT_LIMIT_STATE.FIRE ? col[j].Name.TrimEnd() : "INST_ULS_" + MxtCombins.ToString());
+                    rw.name = (state == INSTANT_LIMIT_STATE.ULA ? col[j].Name.TrimEnd() : "INST_ULS_" + MxtCombins.ToString());
                     rw.id = MxtCombins.ToString();
                     rw.buildingId = "1";
                     rw.Q = Q;
                     rw.G = G2;
                     rw.S = S;
                     rw.T = T;
-                    if (state == INSTANT_LIMIT_STATE.FIRE)
+                    if (state == INSTANT_LIMIT_STATE.ULA)
                         rw.E = 1.0;
                     else rw.E = E;
                     rw.SW = G1;
@@ -543,7 +543,7 @@ namespace ReportsGeneration
             List<Instant_Combination> lst;
 
             IList<Instant_Combination> ulsCmbs = fac.GetRunCombinationList(INSTANT_LIMIT_STATE.ULS);
-            IList<Instant_Combination> firCmbs = fac.GetRunCombinationList(INSTANT_LIMIT_STATE.FIRE);
+            IList<Instant_Combination> firCmbs = fac.GetRunCombinationList(INSTANT_LIMIT_STATE.ULA);
             IList<Instant_Combination> slsCmbs = fac.GetRunCombinationList(INSTANT_LIMIT_STATE.SLS);
 
             lst = new List<Instant_Combination>();

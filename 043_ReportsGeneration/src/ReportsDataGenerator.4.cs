@@ -702,7 +702,7 @@ namespace ReportsGeneration
                                 // The stand-alone result is rebuilt as an MD_Result. Both paths
                                 // then feed the same running maximum and the same row fields. The
                                 // last two arguments are passed as 0.
-                                var max_comb = new Instant_Combination(crtMemRes.Combination.Name, crtMemRes.Combination.LimitState);
+                                var max_comb = new Instant_Combination(crtMemRes.Combination.Name, (INSTANT_LIMIT_STATE)crtMemRes.Combination.LimitState);
 
                                 maxMemberResult = new MD_Result(crtMemRes.MemberId,max_comb,crtMemRes.Section_class,
                                     crtMemRes.Section_check_tension,

@@ -69,14 +69,14 @@ namespace ReportsGeneration
                                             // only self-weight and serviceability cases; any other
                                             // type is reported as an error and left out of the
                                             // row.
-                                            if (ldc.LcType != EC4_LOAD_TYPE.SELFWEIGHT_CONSTRUCTION_PHASE && ldc.LcType != EC4_LOAD_TYPE.SERVICEABILITY)
+                                            if (ldc.LcType != EC4_LOAD_TYPE.SELFWEIGHT && ldc.LcType != EC4_LOAD_TYPE.CONSTRUCTION)
                                                 MessageBroadcaster.AddMessage("Keys.LcType != (G|Qser)", MESSAGE_TYPE.ERROR);
                                             else
                                             {
                                                 var value = Combins[c].LoadingCase_dictionary[ldc];
-                                                if (ldc.LcType == EC4_LOAD_TYPE.SELFWEIGHT_CONSTRUCTION_PHASE)
+                                                if (ldc.LcType == EC4_LOAD_TYPE.SELFWEIGHT)
                                                     SW = value;
-                                                else if (ldc.LcType == EC4_LOAD_TYPE.SERVICEABILITY)
+                                                else if (ldc.LcType == EC4_LOAD_TYPE.CONSTRUCTION)
                                                 {
                                                     G_Qser = value;
                                                 }
@@ -188,7 +188,7 @@ namespace ReportsGeneration
                                         {
                                             if (ldc.LcType != EC4_LOAD_TYPE.COMPOSITE)
                                             {
-                                                if (ldc.LcType != EC4_LOAD_TYPE.SELFWEIGHT_CONSTRUCTION_PHASE)
+                                                if (ldc.LcType != EC4_LOAD_TYPE.SELFWEIGHT)
                                                     MessageBroadcaster.AddMessage("Keys.LcType <> G", MESSAGE_TYPE.ERROR);
                                                 else
                                                 {
@@ -344,7 +344,7 @@ namespace ReportsGeneration
                                                 double value = Combins[c].LoadingCase_dictionary[ldc];
                                                 switch (ldc.LcType)
                                                 {
-                                                    case EC4_LOAD_TYPE.SELFWEIGHT_CONSTRUCTION_PHASE:
+                                                    case EC4_LOAD_TYPE.SELFWEIGHT:
                                                         // The same load type is split by phase: its factor
                                                         // counts as SW when applied before concreting and as
                                                         // G after, so one combination can carry both.
@@ -353,7 +353,7 @@ namespace ReportsGeneration
                                                         else
                                                             G = value;
                                                         break;
-                                                    case EC4_LOAD_TYPE.IMPOSED_LOAD:
+                                                    case EC4_LOAD_TYPE.LIVE:
                                                         Q = value;
                                                         break;
                                                     case EC4_LOAD_TYPE.OTHER_DIRECT:
@@ -373,7 +373,7 @@ namespace ReportsGeneration
                                                 // Self-weight is exempt from the phase check because
                                                 // its construction-phase factor is expected inside
                                                 // composite-stage combinations.
-                                                if (ldc.Phase != EC4_LOAD_APPLICATION_PHASE.AFTER_CONCRETE_APPLICATION && ldc.LcType != EC4_LOAD_TYPE.SELFWEIGHT_CONSTRUCTION_PHASE)
+                                                if (ldc.Phase != EC4_LOAD_APPLICATION_PHASE.AFTER_CONCRETE_APPLICATION && ldc.LcType != EC4_LOAD_TYPE.SELFWEIGHT)
                                                     MessageBroadcaster.AddMessage("Keys.Phase != AFTER_CONCRETE_APPLICATION", MESSAGE_TYPE.ERROR);
                                             }
                                         }

@@ -9,6 +9,7 @@ namespace BasicOperations
 		SYSTEM,
 		OCCUPANCY,
 		MVP_WNDWS,
-		UI
+		UI,
+		CLIENT
 	}
 }

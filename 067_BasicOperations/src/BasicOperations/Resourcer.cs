@@ -27,6 +27,9 @@ namespace BasicOperations
 				case RESOURCE_TYPE.UI:
 					baseName = "ResourceMan.Resources.UI_NonLocalizable_Resource";
 					break;
+				case RESOURCE_TYPE.CLIENT:
+					baseName = "ResourceMan.Resources.ReportsRes";
+					break;
 				default:
 					baseName = "ResourceMan.Resources.MainResources";
 					break;

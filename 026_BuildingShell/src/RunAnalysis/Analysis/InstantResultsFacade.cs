@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using AnalysisManagement;
 using AnalysisManagementKernel;
+using BasicOperations;
 using BasicOperations.Point2D;
 using BuildingApp.BuildingStruct;
 using BuildingKernel;
@@ -54,11 +55,51 @@ namespace BuildingShell.RunAnalysis.Analysis
         /// </summary>
         public List<Point2D> GetMeshedModelResults(MeshedModel model, String load, RESULT_TYPE res)
         {
-            // The provider indexes the run's load names when it is made, so it is made once, on
-            // the first request.
-            if (m_provider == null)
-                m_provider = new AnalysisResultsProvider(m_adapter);
-            return (List<Point2D>)m_provider.GetMeshedModelResults(model, load, res);
+            return (List<Point2D>)Provider.GetMeshedModelResults(model, load, res);
+        }
+
+        /// <summary>
+        /// The result of one node (its id as the analysis names it) under one loading case or
+        /// combination; 0 for an unknown node and for element forces, which are no node results.
+        /// </summary>
+        public double GetResult(string node, string load, RESULT_TYPE res)
+        {
+            return m_adapter.GetNodeResult(node, load, res);
+        }
+
+        /// <summary>
+        /// The largest result along the meshed model over the run's combinations of the filter
+        /// (all of them unless one is named), with the combination and position giving it.
+        /// </summary>
+        public Instant_Result GetMaxResult(MeshedModel model, RESULT_TYPE res, RES_FILTER fltr = RES_FILTER.RES_ALL)
+        {
+            return Provider.GetMaxResult(model, res, fltr);
+        }
+
+        public Instant_Result GetMinResult(MeshedModel model, RESULT_TYPE res, RES_FILTER fltr = RES_FILTER.RES_ALL)
+        {
+            return Provider.GetMinResult(model, res, fltr);
+        }
+
+        /// <summary>
+        /// The largest displacement in one direction of the diaphragm nodes at a level, over the
+        /// run's combinations of the filter, and the combination giving it.
+        /// </summary>
+        public Instant_Deformation_Result GetMaxDiaphragmDeformation(double level, DIRECTION direction, RES_FILTER fltr = RES_FILTER.RES_ALL)
+        {
+            return Provider.GetMaxDiaphragmDeformation(level, direction, fltr);
+        }
+
+        // The provider indexes the run's load names when it is made, so it is made once, on the
+        // first request.
+        private AnalysisResultsProvider Provider
+        {
+            get
+            {
+                if (m_provider == null)
+                    m_provider = new AnalysisResultsProvider(m_adapter);
+                return m_provider;
+            }
         }
     }
 }

@@ -1,0 +1,96 @@
+using System.IO;
+using System.Runtime.CompilerServices;
+using BuildingApp;
+using BuildingBasicStructuralElements;
+using BuildingKernel;
+using BuildingStruct;
+using ReportsGeneration;
+using Xunit;
+
+namespace Tests.ReportsGenerationPart
+{
+    // The job's folders are the process-wide DirectoriesManager's: the test runs alone.
+    [Collection("Working directory")]
+    public class ReportsDataGeneratorTests
+    {
+        // The program's databases (051), where DirectoriesManager says the building reads them,
+        // with what a new building's materials and quake data start from: the material constants
+        // (E, G, alpha_T, nu, rho of steel; nu, alpha_T, rho of concrete), its default S500 studs
+        // and one EAK 2003 row (zone I, a = 0.16; importance II, gamma = 1.0).
+        private static void Databases(string dir, [CallerFilePath] string here = "")
+        {
+            string src = Path.Combine(Path.GetDirectoryName(here), "..", "..", "051_GlobalClasses", "src", "DataBase");
+            DirectoriesManager dm = DirectoriesManager.Instance;
+            dm.InitializeDirectories(Path.Combine(dir, "app"));
+            Directory.CreateDirectory(Path.GetDirectoryName(dm.DirSteelDB));
+            Directory.CreateDirectory(Path.GetDirectoryName(dm.DirGeneralDB));
+            File.Copy(Path.Combine(src, "SteelDataSet.xml"), dm.DirSteelDB);
+            File.WriteAllText(dm.DirGeneralDB, File.ReadAllText(Path.Combine(src, "DataBase.xml")).Replace("</Beam_Editor_Database>",
+                "<MaterialCoefficientsForSteel><E>210000</E><G>81000</G><alphaT>0.000012</alphaT><ni>0.3</ni><rho>78.5</rho></MaterialCoefficientsForSteel>" +
+                "<MaterialCoefficientsForConcrete><ElasticVc>0.2</ElasticVc><CrackedVc>0</CrackedVc><alphaTnw>0.00001</alphaTnw><alphaTlw>0.000008</alphaTlw><rhoc>25</rhoc></MaterialCoefficientsForConcrete>" +
+                "<ConnectorSteelGrade><Grade>S500</Grade><fsk>500</fsk></ConnectorSteelGrade><EAK2003><Zone>I</Zone><Importance>II</Importance><alpha>0.16</alpha><gamma>1.0</gamma></EAK2003></Beam_Editor_Database>"));
+        }
+
+        // The instant analysis of the job: an SLS and a ULS combination of G and Q, and the
+        // vertical reaction RFz of the three support nodes 1, 2 and 3 under each.
+        private static void AnalysisResults()
+        {
+            DirectoriesManager dm = DirectoriesManager.Instance;
+            File.WriteAllText(dm.InstantDataFile, "<ConstructionDataSet />");
+            File.WriteAllText(dm.T3L_FileFullPath, "");
+            string job = Path.Combine(dm.AJFDir, dm.JobName);
+            File.WriteAllText(job + ".CMI", "SLS 1 G 1.00 Q 1.00\nULS 1 G 1.35 Q 1.50\n");
+            File.WriteAllText(job + ".RES", "LOAD LC G 1\nLOAD LC Q 4\nLOAD SLS S1 0\nLOAD ULS U1 0\n" +
+                //   load node Dx Dy Dz Rx Ry Rz RFx RFy RFz RMx RMy RMz
+                "NRES S1 1 0 0 0 0 0 0 0 0 100 0 0 0\nNRES U1 1 0 0 0 0 0 0 0 0 140 0 0 0\n" +
+                "NRES S1 2 0 0 0 0 0 0 0 0 60 0 0 0\nNRES U1 2 0 0 0 0 0 0 0 0 85 0 0 0\n" +
+                "NRES S1 3 0 0 0 0 0 0 0 0 30 0 0 0\nNRES U1 3 0 0 0 0 0 0 0 0 45 0 0 0\n");
+        }
+
+        [Fact]
+        public void SupportsAndTheirGoverningReactionAreReported()
+        {
+            string dir = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
+            Directory.CreateDirectory(dir);
+            try
+            {
+                Databases(dir);
+                BuildingApplication app = new BuildingApplication("1", new IObserver[0], new CommandHandler(10));
+                app.NewDocument();
+                // The job is saved as <dir>/job.bld: its results and reports go under it.
+                app.WorkingFilePath = dir + Path.DirectorySeparatorChar;
+                app.WorkingFileName = "job.bld";
+                Construction con = (Construction)app.Document.Construction;
+                Building b = con.ActiveBuilding;
+                double[,] xyz = { { 0, 0, 3000 }, { 5000, 0, 0 }, { 5000, 4000, 3000 } };
+                for (int i = 0; i < 3; i++)
+                {
+                    Support s = new Support("S" + (i + 1), new Node(xyz[i, 0], xyz[i, 1], xyz[i, 2]), con.Mediator);
+                    Node analysed = new Node(s.SupportedNode);
+                    analysed.Id = i + 1;
+                    s.MeshedData.Add(analysed);
+                    b.Supports.Add(s);
+                }
+                AnalysisResults();
+                b.CalculationStatus.Instant_succeeded = true;
+
+                ReportsDataGenerator g = new ReportsDataGenerator(Path.Combine(dir, "rep.xml"), (BuildingDocument)app.Document, null, false, "en");
+
+                // Levels are sorted and numbered from 1; each support points to its level's id.
+                Assert.Equal(new double[] { 0, 3000 }, new[] { g.DataSet.tblLevel[0].level, g.DataSet.tblLevel[1].level });
+                Assert.Equal(new[] { "2", "1", "2" }, new[] { g.DataSet.tblSupport[0].levelId, g.DataSet.tblSupport[1].levelId, g.DataSet.tblSupport[2].levelId });
+                // The legend lists each support level once, in ascending order.
+                Assert.Equal("0, 3000", g.DataSet.tblBuilding[0].supports_legend);
+                // A max and a min row for each of RFx … RMz: the largest RFz of all supports and
+                // combinations is S1's under the ULS one.
+                ReportsData.ReportsDataSet.tblReactionsResultsRow fz = g.DataSet.tblReactionsResults[4];
+                Assert.Equal(140, fz.Fz_max);
+                Assert.False(fz.is_combinationMax_sls);
+                Assert.Equal(g.DataSet.tblCombinationULS_Mixte[0].id, fz.combinationMaxId);
+                Assert.Equal("1", g.DataSet.tblSuppReactions.Select("ResultId='" + fz.id + "'")[0]["ElemId"]);
+                Assert.True(File.Exists(Path.Combine(dir, "rep.xml")));
+            }
+            finally { Directory.Delete(dir, true); }
+        }
+    }
+}
