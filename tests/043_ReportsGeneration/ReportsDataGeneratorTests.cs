@@ -13,10 +13,7 @@ namespace Tests.ReportsGenerationPart
     [Collection("Working directory")]
     public class ReportsDataGeneratorTests
     {
-        // The program's databases (051), where DirectoriesManager says the building reads them,
-        // with what a new building's materials and quake data start from: the material constants
-        // (E, G, alpha_T, nu, rho of steel; nu, alpha_T, rho of concrete), its default S500 studs
-        // and one EAK 2003 row (zone I, a = 0.16; importance II, gamma = 1.0).
+        // The program's databases (051), where DirectoriesManager says the building reads them.
         private static void Databases(string dir, [CallerFilePath] string here = "")
         {
             string src = Path.Combine(Path.GetDirectoryName(here), "..", "..", "051_GlobalClasses", "src", "DataBase");
@@ -25,10 +22,7 @@ namespace Tests.ReportsGenerationPart
             Directory.CreateDirectory(Path.GetDirectoryName(dm.DirSteelDB));
             Directory.CreateDirectory(Path.GetDirectoryName(dm.DirGeneralDB));
             File.Copy(Path.Combine(src, "SteelDataSet.xml"), dm.DirSteelDB);
-            File.WriteAllText(dm.DirGeneralDB, File.ReadAllText(Path.Combine(src, "DataBase.xml")).Replace("</Beam_Editor_Database>",
-                "<MaterialCoefficientsForSteel><E>210000</E><G>81000</G><alphaT>0.000012</alphaT><ni>0.3</ni><rho>78.5</rho></MaterialCoefficientsForSteel>" +
-                "<MaterialCoefficientsForConcrete><ElasticVc>0.2</ElasticVc><CrackedVc>0</CrackedVc><alphaTnw>0.00001</alphaTnw><alphaTlw>0.000008</alphaTlw><rhoc>25</rhoc></MaterialCoefficientsForConcrete>" +
-                "<ConnectorSteelGrade><Grade>S500</Grade><fsk>500</fsk></ConnectorSteelGrade><EAK2003><Zone>I</Zone><Importance>II</Importance><alpha>0.16</alpha><gamma>1.0</gamma></EAK2003></Beam_Editor_Database>"));
+            File.Copy(Path.Combine(src, "DataBase.xml"), dm.DirGeneralDB);
         }
 
         // The instant analysis of the job: an SLS and a ULS combination of G and Q, and the
