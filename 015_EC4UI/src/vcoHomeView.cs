@@ -33,13 +33,13 @@ namespace EC4_UI
             r_workspace = (EC4_Composite_UI_Workspace)ApplicationManager.MyApplication.GetMainWorkspace();
             r_App = r_workspace.App;
 
-            m_BuildingPic = new Bitmap(r_App.StartupDirectory + "\\Images\\Building.bmp");
+            m_BuildingPic = new Bitmap(System.IO.Path.Combine(r_App.StartupDirectory, "Images", "Building.bmp"));
             // Rescales the loaded bitmap to a fixed 234 x 863 pixels for the start page. Any size
             // of Building.bmp ends up at these dimensions.
             m_BuildingPic = new Bitmap(m_BuildingPic, 234, 863);
 
 
-            m_VELRANEX_LOGO_Pic = new Bitmap(r_App.StartupDirectory + "\\Images\\VELRANEX_Contact_Logo.bmp");
+            m_VELRANEX_LOGO_Pic = new Bitmap(System.IO.Path.Combine(r_App.StartupDirectory, "Images", "VELRANEX_Contact_Logo.bmp"));
             // Rescales the logo to a fixed 412 x 122 pixels, whatever the size of the file on
             // disk.
             m_VELRANEX_LOGO_Pic = new Bitmap(m_VELRANEX_LOGO_Pic, 412, 122);

@@ -864,6 +864,11 @@ namespace PriveVex.Framework.ApplicationSystem
                     {
                         appWorkspace.SetDefaultSite(defaultWorkspaceSite);
                         MyApplication.AddWorkspace(appWorkspace);
+                        // The first workspace's task is the home task when none was asked for.
+                        if (string.IsNullOrEmpty(appContext.ApplicationTaskName))
+                        {
+                            appContext.SetApplicationTaskName(((WorkspaceConfigSettings)configSettings).GetWorkspaceTypeSettings(workspaceName).TaskId ?? string.Empty);
+                        }
                         onWorkspaceLoaded(new WorkspaceLoadedEventArgs(appWorkspace));
                     }
                 }

@@ -79,7 +79,7 @@ namespace EC4_UI.Application
         {
             base.preSplashScreenOpen(args);
 
-            args.SplashScreen.Image = new Bitmap(@".\Images\Splash.bmp");
+            args.SplashScreen.Image = new Bitmap(System.IO.Path.Combine("Images", "Splash.bmp"));
 
             System.Drawing.Point[] points = new System.Drawing.Point[]
             {

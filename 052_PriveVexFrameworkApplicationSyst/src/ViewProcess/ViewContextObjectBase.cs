@@ -3,6 +3,7 @@ using System.Collections;
 using System.ComponentModel;
 using System.Windows.Forms;
 using PriveVex.UIToolkit.UICommon;
+using PriveVex.UIToolkit.UICommon.ViewInfos;
 using States = PriveVex.UIToolkit.UICommon.States;
 
 namespace PriveVex.Framework.ViewProcess
@@ -55,6 +56,14 @@ namespace PriveVex.Framework.ViewProcess
         }
 
         #region --- called by the framework ---
+
+        /// <summary>
+        /// Shows the context in the view, through its view manager.
+        /// </summary>
+        public void BindView(Control view, params DataSourceInfo[] dataSources)
+        {
+            m_viewManager.BindView(view, dataSources);
+        }
 
         public virtual void Load()
         {

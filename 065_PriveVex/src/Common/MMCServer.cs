@@ -138,7 +138,7 @@ namespace PriveVex.Common{
 					lnLoop = objMemoryStream.Read(lcByteArray, 0, lcByteArray.Length);
 					if (lnLoop > 0)
 					{
-						Marshal.Copy(lcByteArray, 0, new IntPtr(lhView.ToInt32() + lnWriteIndex), lnLoop);
+						Marshal.Copy(lcByteArray, 0, new IntPtr(lhView.ToInt64() + lnWriteIndex), lnLoop);
 						lnWriteIndex += lnLoop;
 					}
 				}
@@ -233,7 +233,7 @@ namespace PriveVex.Common{
 					
 						//create a byte array, set its size, and copy it directly from the file map	
 						lcByteArray = new byte[lnDataSize + 1];
-						Marshal.Copy(new IntPtr(lhView.ToInt32() + 4), lcByteArray, 0, lnDataSize);
+						Marshal.Copy(new IntPtr(lhView.ToInt64() + 4), lcByteArray, 0, lnDataSize);
 					
 						//Create memory stream so we can pass bytes to our deserialization engine
 						objMemStream = new MemoryStream(lcByteArray);

@@ -1,6 +1,9 @@
 using System;
 using System.Windows.Forms;
 using PriveVex.Framework.ApplicationSystem;
+using PriveVex.UIToolkit.UICommon.Configuration.Settings;
+using PriveVex.UIToolkit.UIProcess;
+using PriveVex.Windows.Forms;
 
 namespace PriveVex.UIToolkit.UIApplication
 {
@@ -23,7 +26,15 @@ namespace PriveVex.UIToolkit.UIApplication
             {
                 return;
             }
-            appContext.MainForm = (Form)Activator.CreateInstance(Type.GetType(typeName, true));
+            Form mainView = (Form)Activator.CreateInstance(Type.GetType(typeName, true));
+            appContext.MainForm = mainView;
+            // The main view's description names its controller and its widgets.
+            ViewWidgetSettings widgets = WidgetBuilder.Settings.GetViewWidgetSettings(mainView.GetType().Name);
+            if (widgets != null)
+            {
+                ctlrViewBase controller = (ctlrViewBase)Activator.CreateInstance(Type.GetType(widgets.Properties["controller"], true));
+                controller.BindView((IView)mainView, new WidgetBuilder(mainView, controller, widgets));
+            }
         }
     }
 }

@@ -2,6 +2,7 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using PriveVex.Framework.ApplicationSystem;
 using PriveVex.UIToolkit.UICommon;
+using PriveVex.Windows.Forms;
 
 namespace PriveVex.UIToolkit.UIProcess
 {
@@ -12,6 +13,7 @@ namespace PriveVex.UIToolkit.UIProcess
     public static class TaskManager
     {
         private const string TOOLBOX_TASK_NAME = "ToolBox";
+        private const string SETTING_SDIMODE = "sdiMode";
         private static readonly Stack<string> s_back = new Stack<string>();
         private static readonly Stack<string> s_forward = new Stack<string>();
         private static string s_activeTaskName = string.Empty;
@@ -27,12 +29,15 @@ namespace PriveVex.UIToolkit.UIProcess
             }
         }
 
+        /// <summary>
+        /// Whether the views are shown one at a time in the main view's frame (the "sdiMode" app
+        /// setting) rather than as its MDI children.
+        /// </summary>
         public static bool SDIMode
         {
             get
             {
-                IMainView mainView = MainView as IMainView;
-                return mainView != null && mainView.SDIMode;
+                return string.Equals(System.Configuration.ConfigurationSettings.AppSettings.Get(SETTING_SDIMODE), "true", System.StringComparison.OrdinalIgnoreCase);
             }
         }
 
@@ -123,6 +128,7 @@ namespace PriveVex.UIToolkit.UIProcess
             if (!changing.Cancel)
             {
                 inspector.TaskChanged(new TaskChangedEventArgs(TOOLBOX_TASK_NAME, s_activeTaskName));
+                WidgetBuilder.OpenTaskView(TOOLBOX_TASK_NAME, MainView);
             }
         }
 
@@ -140,6 +146,7 @@ namespace PriveVex.UIToolkit.UIProcess
                 }
             }
             s_activeTaskName = taskName;
+            WidgetBuilder.OpenTaskView(taskName, MainView);
             if (inspector != null)
             {
                 inspector.TaskChanged(new TaskChangedEventArgs(taskName, oldTaskName));

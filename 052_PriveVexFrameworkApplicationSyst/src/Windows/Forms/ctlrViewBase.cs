@@ -32,6 +32,16 @@ namespace PriveVex.Windows.Forms
         }
 
         /// <summary>
+        /// Takes charge of the view, with the widget builder that built the view's bars and dock
+        /// windows.
+        /// </summary>
+        public void BindView(IView view, IWidgetBuilder widgetBuilder)
+        {
+            _widgetBuilder = widgetBuilder;
+            BindView(view);
+        }
+
+        /// <summary>
         /// Keeps the view under the type the controller works with.
         /// </summary>
         protected virtual void setTypedViewReference(IView view)

@@ -425,9 +425,10 @@ namespace PriveVex.Common.IO
     // CheckApplicationDirectories
     // --------------------------------------------------------------------------
     public static void CheckApplicationDirectories(string currentDirectory, string progKey, string version, bool createIfNotExist) {
-      // Splits on backslash so the last folder name (normally the program's own bin folder) can be
-      // removed, leaving its parent as the application root.
-      string[] sp = currentDirectory.Split(new String[] { @"\" }, StringSplitOptions.None);
+      // Splits on the path separators (backslash, and "/" under Mono) so the last folder name
+      // (normally the program's own bin folder) can be removed, leaving its parent as the
+      // application root.
+      string[] sp = currentDirectory.Split('\\', Path.DirectorySeparatorChar);
       // Strings.Replace drops every occurrence of that last segment's text. For example,
       // "C:\Prog\CVEE\Bin" gives "C:\Prog\CVEE\", which keeps its trailing backslash. A directory
       // passed with a trailing backslash has an empty last segment, so the input comes back
@@ -454,7 +455,9 @@ namespace PriveVex.Common.IO
       // Application folders are siblings of the folder this program was started from, not children
       // of the common root.
       ApplicationPath              = currentPath;
-      ApplicationBinPath           = currentPath + CommonResource.ResourceManager["Res_Path_Bin"] + @"\";
+      // The working folder is the program's bin folder (WorkFlowManagerBase moves into it), also
+      // where the program's folder is not named bin.
+      ApplicationBinPath           = currentDirectory + @"\";
       ApplicationDataPath          = currentPath + CommonResource.ResourceManager["Res_Path_Data"] + @"\";
       // Per-program workspace inside the versioned workspace, keyed by progKey exactly as it is
       // given (case kept).
@@ -530,7 +533,7 @@ namespace PriveVex.Common.IO
     // CheckApplicationUserDirectories
     // --------------------------------------------------------------------------
     public static void CheckApplicationUserDirectories(string currentDirectory, string progKey, string userName, string version, bool createIfNotExist) {
-      string[] sp = currentDirectory.Split(new String[] { @"\" }, StringSplitOptions.None);
+      string[] sp = currentDirectory.Split('\\', Path.DirectorySeparatorChar);
       string currentPath = Strings.Replace(currentDirectory, sp[sp.Length - 1], "");
 
       ApplicationWorkPath        = currentPath + CommonResource.ResourceManager["Res_Path_Work"] + @"\" + Strings.LCase(userName) + @"\";
@@ -545,7 +548,7 @@ namespace PriveVex.Common.IO
     // CheckApplicationSessionFolders
     // --------------------------------------------------------------------------
     public static void CheckApplicationSessionFolders (string currentDirectory, string progKey, string userName, string version, bool createIfNotExist) {
-      string[] sp = currentDirectory.Split(new String[] { @"\" }, StringSplitOptions.None);
+      string[] sp = currentDirectory.Split('\\', Path.DirectorySeparatorChar);
       string currentPath = Strings.Replace(currentDirectory, sp[sp.Length - 1], "");
 
       // A new GUID on each call gives every session its own lower-case "{guid}" folder, for

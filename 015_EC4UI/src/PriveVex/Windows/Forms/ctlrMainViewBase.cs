@@ -8,8 +8,8 @@ namespace PriveVex.Windows.Forms
     /// <summary>
     /// Controller of the application's main view. Binding the main view hands it to
     /// setViewProcessor; once the form is shown, viewCompleted runs. The menu and toolbar commands
-    /// arrive as CommandControllers and go to CommandExec; the application commands themselves are
-    /// carried out by the commander.
+    /// arrive as CommandControllers: those the commander has (the application commands) are carried
+    /// out by it, the others go to CommandExec.
     /// </summary>
     public abstract class ctlrMainViewBase : ctlrViewBase
     {
@@ -40,7 +40,15 @@ namespace PriveVex.Windows.Forms
         public override void ExecuteCommand(Control control, ICommand command)
         {
             CommandController controller = command as CommandController;
-            if (controller != null)
+            if (controller == null)
+            {
+                return;
+            }
+            if (_commander != null && _commander.CommandExists(controller.Request))
+            {
+                _commander.Execute(controller.Request);
+            }
+            else
             {
                 CommandExec(control, controller);
             }

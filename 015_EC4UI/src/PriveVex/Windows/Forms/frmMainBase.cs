@@ -27,7 +27,8 @@ namespace PriveVex.Windows.Forms
         }
 
         /// <summary>
-        /// Creates the frame view once, as a borderless form docked in the main form.
+        /// Creates the frame view once, as a borderless form docked in the main form in place of its
+        /// MDI client.
         /// </summary>
         public void SetFrameView()
         {
@@ -35,11 +36,14 @@ namespace PriveVex.Windows.Forms
             {
                 return;
             }
+            IsMdiContainer = false;
             m_frameView = new WinFormView();
             m_frameView.TopLevel = false;
             m_frameView.FormBorderStyle = FormBorderStyle.None;
             m_frameView.Dock = DockStyle.Fill;
             Controls.Add(m_frameView);
+            // In front, so that it is docked last, into the room the bars and dock windows leave.
+            m_frameView.BringToFront();
             m_frameView.Show();
         }
 

@@ -1,0 +1,290 @@
+using System;
+using System.Collections;
+using System.Linq;
+using System.Windows.Forms;
+using System.Xml;
+using DevExpress.XtraBars;
+using DevExpress.XtraBars.Docking;
+using DevExpress.XtraTreeList;
+using DevExpress.XtraTreeList.Columns;
+using PriveVex.Common.Configuration;
+using PriveVex.Framework.ViewProcess;
+using PriveVex.UIToolkit.UICommon.Commands;
+using PriveVex.UIToolkit.UICommon.Configuration.Settings;
+using PriveVex.UIToolkit.UICommon.ViewInfos;
+using PriveVex.UIToolkit.UIProcess;
+
+namespace PriveVex.Windows.Forms
+{
+    /// <summary>
+    /// Builds the widgets that a view's description (a ViewWidget of the uiToolkitConfiguration)
+    /// names: its dock windows, tool bars, menu and status bar, each from its own description, and
+    /// the controls of a task's view bound to the task's view context. A menu, tool bar or list bar
+    /// item runs its task (CommandTask) or hands its command to the view's controller
+    /// (CommandController).
+    /// </summary>
+    public class WidgetBuilder : IWidgetBuilder
+    {
+        private readonly Form m_view;
+        private readonly ctlrViewBase m_controller;
+        private readonly BarManager m_bars = new BarManager();
+        private readonly Hashtable m_dockPanels = new Hashtable();
+
+        public WidgetBuilder(Form view, ctlrViewBase controller, ViewWidgetSettings widgets)
+        {
+            m_view = view;
+            m_controller = controller;
+            UIToolkitConfigSettings settings = Settings;
+            foreach (string id in pIds(widgets, "dockWindows"))
+            {
+                pBuildDockWindow(settings.GetDockWindowSettings(id).configNode, settings);
+            }
+            m_bars.BeginInit();
+            int row = 0;
+            if (widgets.Properties["menu"] != null)
+            {
+                m_bars.MainMenu = pBuildBar(settings.GetMenubarSettings(widgets.Properties["menu"]).configNode, BarDockStyle.Top, row++, false);
+            }
+            foreach (string id in pIds(widgets, "toolBars"))
+            {
+                pBuildBar(settings.GetToolbarSettings(id).configNode, BarDockStyle.Top, row++, false);
+            }
+            if (widgets.Properties["statusBar"] != null)
+            {
+                m_bars.StatusBar = pBuildBar(settings.GetStatusbarSettings(widgets.Properties["statusBar"]).configNode, BarDockStyle.Bottom, 0, true);
+            }
+            m_bars.Form = view;
+            m_bars.EndInit();
+        }
+
+        public static UIToolkitConfigSettings Settings
+        {
+            get { return (UIToolkitConfigSettings)ConfigurationCache.GetManager().GetConfigSettings(UIToolkitConfigSettings.SECTION_NAME_CONFIG, typeof(UIToolkitConfigSettings)); }
+        }
+
+        public Control GetDockPanel(string name)
+        {
+            return (Control)m_dockPanels[name];
+        }
+
+        public void ShowDockPanel(string name)
+        {
+            DockPanel panel = (DockPanel)m_dockPanels[name];
+            if (panel != null)
+            {
+                panel.Visibility = DockVisibility.Visible;
+            }
+        }
+
+        public object FindBarButtonItem(string name)
+        {
+            return m_bars.Items.OfType<BarBaseButtonItem>().FirstOrDefault(item => item.Name == name);
+        }
+
+        public void SetValue(string name, object value, bool append)
+        {
+            BarItem item = m_bars.Items.FirstOrDefault(i => i.Name == name);
+            if (item != null)
+            {
+                item.Caption = (append ? item.Caption : string.Empty) + Convert.ToString(value);
+            }
+        }
+
+        /// <summary>
+        /// Opens the view that the task's description names, in place of the view shown where it
+        /// goes: the dock window it names, or else the main view's frame. Its controls are made
+        /// from the description's items; an item with a dataSource shows the context property
+        /// named by its source, one with a bind shows that property in the named control property.
+        /// A task without a description opens no view.
+        /// </summary>
+        public static void OpenTaskView(string taskName, Form mainView)
+        {
+            ViewWidgetSettings description = taskName == null || mainView == null ? null : Settings.GetViewWidgetSettings(taskName);
+            if (description == null)
+            {
+                return;
+            }
+            string dockWindow = description.Properties["dockWindow"];
+            Control host = dockWindow == null ? ((IMainView)mainView).FrameView as Control : mainView.Controls.Find(dockWindow, true).FirstOrDefault();
+            foreach (Form shown in host.Controls.OfType<WinFormView>().ToArray())
+            {
+                shown.Close();
+                shown.Dispose();
+            }
+            WinFormView view = new WinFormView();
+            view.TopLevel = false;
+            view.FormBorderStyle = FormBorderStyle.None;
+            view.Dock = DockStyle.Fill;
+            view.Name = taskName;
+            ViewContextObjectBase context = (ViewContextObjectBase)Activator.CreateInstance(pType(description.Properties["context"]));
+            ArrayList dataSources = new ArrayList();
+            foreach (XmlElement item in description.configNode.SelectNodes("Item"))
+            {
+                Control control = (Control)Activator.CreateInstance(pType(item.GetAttribute("type")));
+                control.Name = item.GetAttribute("id");
+                control.Dock = item.HasAttribute("dock") ? (DockStyle)Enum.Parse(typeof(DockStyle), item.GetAttribute("dock")) : DockStyle.Fill;
+                if (item.HasAttribute("dataSource"))
+                {
+                    DataSourceInfo info = new DataSourceInfo();
+                    info.Id = item.GetAttribute("dataSource");
+                    info.Source = item.GetAttribute("source");
+                    info.Register(control.Name);
+                    dataSources.Add(info);
+                }
+                else if (item.HasAttribute("bind"))
+                {
+                    control.DataBindings.Add(item.GetAttribute("bind"), context, item.GetAttribute("source"));
+                }
+                if (control is TreeList && item.HasAttribute("columns"))
+                {
+                    foreach (string field in item.GetAttribute("columns").Split(' '))
+                    {
+                        TreeListColumn column = new TreeListColumn();
+                        column.FieldName = field;
+                        column.Width = 240;
+                        column.Visible = true;
+                        ((TreeList)control).Columns.Add(column);
+                    }
+                }
+                view.Controls.Add(control);
+            }
+            host.Controls.Add(view);
+            view.Show();
+            context.BindView(view, (DataSourceInfo[])dataSources.ToArray(typeof(DataSourceInfo)));
+        }
+
+        private Bar pBuildBar(XmlNode description, BarDockStyle side, int row, bool status)
+        {
+            Bar bar = new Bar();
+            bar.BarName = description.Attributes["id"].Value;
+            bar.Text = pAttribute(description, "caption");
+            bar.DockStyle = side;
+            bar.DockRow = row;
+            m_bars.Bars.Add(bar);
+            pAddItems(bar.LinksPersistInfo, description, status);
+            return bar;
+        }
+
+        /// <summary>
+        /// A Menu element is a sub menu of the items inside it; an Item is a button, a check button
+        /// with style="check", or a static item on a status bar.
+        /// </summary>
+        private void pAddItems(LinksInfo links, XmlNode description, bool status)
+        {
+            foreach (XmlElement element in description.ChildNodes.OfType<XmlElement>())
+            {
+                BarItem item;
+                if (element.Name == "Menu")
+                {
+                    BarSubItem menu = new BarSubItem();
+                    pAddItems(menu.LinksPersistInfo, element, false);
+                    item = menu;
+                }
+                else if (status)
+                {
+                    item = new BarStaticItem();
+                }
+                else
+                {
+                    BarButtonItem button = new BarButtonItem();
+                    if (element.GetAttribute("style") == "check")
+                    {
+                        button.ButtonStyle = BarButtonStyle.Check;
+                        button.Down = element.GetAttribute("down") == "true";
+                    }
+                    XmlElement command = element;
+                    button.ItemClick += delegate { pExecute(command); };
+                    item = button;
+                }
+                item.Name = element.GetAttribute("id");
+                item.Caption = element.GetAttribute("caption");
+                item.Manager = m_bars;
+                links.Add(new LinkPersistInfo(item, element.GetAttribute("beginGroup") == "true"));
+            }
+        }
+
+        private void pBuildDockWindow(XmlNode description, UIToolkitConfigSettings settings)
+        {
+            DockPanel panel = new DockPanel();
+            panel.Name = description.Attributes["id"].Value;
+            panel.Text = pAttribute(description, "caption");
+            panel.Dock = (DockingStyle)Enum.Parse(typeof(DockingStyle), pAttribute(description, "dock"));
+            if (panel.Dock == DockingStyle.Top || panel.Dock == DockingStyle.Bottom)
+            {
+                panel.Height = 150;
+            }
+            panel.Visible = pAttribute(description, "visible") != "false";
+            if (description.Attributes["listBar"] != null)
+            {
+                panel.Controls.Add(pBuildListBar(settings.GetListbarSettings(description.Attributes["listBar"].Value).configNode));
+            }
+            m_view.Controls.Add(panel);
+            m_dockPanels[panel.Name] = panel;
+        }
+
+        /// <summary>
+        /// A list bar: its Group elements, each with the Items under it; clicking an item runs it.
+        /// </summary>
+        private Control pBuildListBar(XmlNode description)
+        {
+            TreeView list = new TreeView();
+            list.Name = description.Attributes["id"].Value;
+            list.Dock = DockStyle.Fill;
+            foreach (XmlElement groupElement in description.ChildNodes.OfType<XmlElement>())
+            {
+                TreeNode group = list.Nodes.Add(groupElement.GetAttribute("id"), groupElement.GetAttribute("caption"));
+                foreach (XmlElement element in groupElement.ChildNodes.OfType<XmlElement>())
+                {
+                    group.Nodes.Add(element.GetAttribute("id"), element.GetAttribute("caption")).Tag = element;
+                }
+            }
+            list.ExpandAll();
+            list.NodeMouseClick += delegate(object sender, TreeNodeMouseClickEventArgs e)
+            {
+                if (e.Node.Tag != null)
+                {
+                    pExecute((XmlElement)e.Node.Tag);
+                }
+            };
+            return list;
+        }
+
+        private void pExecute(XmlElement element)
+        {
+            ICommand command;
+            if (element.HasAttribute("task"))
+            {
+                CommandTask task = new CommandTask(false);
+                task.TaskId = element.GetAttribute("task");
+                task.Sender = m_view;
+                command = task;
+            }
+            else
+            {
+                command = new CommandController(element.GetAttribute("command"), m_controller, m_view);
+            }
+            command.Execute();
+        }
+
+        private static string[] pIds(ViewWidgetSettings widgets, string attribute)
+        {
+            string ids = widgets.Properties[attribute];
+            return ids == null ? new string[0] : ids.Split(' ');
+        }
+
+        private static string pAttribute(XmlNode node, string name)
+        {
+            return node.Attributes[name] == null ? string.Empty : node.Attributes[name].Value;
+        }
+
+        /// <summary>
+        /// A type by its full name, qualified by its assembly or found among the Windows Forms
+        /// controls.
+        /// </summary>
+        private static Type pType(string name)
+        {
+            Type type = Type.GetType(name, false);
+            return type != null ? type : typeof(Control).Assembly.GetType(name, true);
+        }
+    }
+}
