@@ -55,15 +55,14 @@ namespace CyteRen
         public event SupervisingController.WorkSpace.OnThreadStartedHandler OnThreadStarted;
         /// <summary>
         /// Takes the folder of the running assembly as the base for every application directory,
-        /// and clears the previous session's log on start-up. The path is cut at the last
-        /// backslash, so the result has no trailing separator.
+        /// and clears the previous session's log on start-up. The folder has no trailing
+        /// separator.
         /// </summary>
         private void InitializeDirectoryManager()
         {
             string appLocation = this.GetType().Assembly.Location;
-            int index = appLocation.LastIndexOf("\\");
             string appLocationDir =
-                appLocation.Substring(0, index);
+                System.IO.Path.GetDirectoryName(appLocation);
             DirectoriesManager.Instance.InitializeDirectories(
                 appLocationDir);
             System.IO.File.Delete(ConfigurationAdapter.LogFile);
@@ -144,7 +143,7 @@ namespace CyteRen
             m_thrAction_handler.OnFinishedGenerateBeamRunRelations += m_thrAction_handler_OnFinishedGenerateBeamRunRelations;
 
             m_version = CyteRen.Hasp.ProtectionInst.CheckLicence(prot, web_prot, ResourcesAccess,
-                CyteRen.Hasp.HASP_ERROR_DISPLAY_MODE.SILENT, out m_web_lic);
+                CyteRen.Hasp.HASP_ERROR_DISPLAY_MODE.SILENT, ref m_web_lic);
             _setVerSideEffects();
 
             m_hasp_timer = new System.Windows.Forms.Timer();
@@ -229,7 +228,7 @@ namespace CyteRen
             // _setVerSideEffects does not run here. The version string in the workspace and
             // SupervisorOperations.AppVersion keep the value they last got from the constructor or
             // the Workspace setter.
-            m_version = CyteRen.Hasp.ProtectionInst.CheckLicence(this.m_prot, m_web_prot, ResourcesAccess, mode, out m_web_lic);
+            m_version = CyteRen.Hasp.ProtectionInst.CheckLicence(this.m_prot, m_web_prot, ResourcesAccess, mode, ref m_web_lic);
             VERSION checked_ver_after = m_version;
 
             // Reports recovery only on a demo-to-licensed transition, and only after the user has
@@ -238,7 +237,7 @@ namespace CyteRen
             if ((checked_ver_after != VERSION.VER_DEMO) && (checked_ver_before == VERSION.VER_DEMO) && casted)
             {
                 BasicOperations.MessageBroadcaster.AddMessage(
-                   ResourcesAccess.GetResourceString("CONNECTION_REESTABLISHED"), MESSAGE_TYPE.INFO);
+                   ResourcesAccess.GetResourceString("CONNECTION_REESTABLISHED"), MESSAGE_TYPE.INFORMATION);
             }
         }
 
@@ -397,7 +396,7 @@ namespace CyteRen
 
             // The document is opened in loud mode so that every view and visitor receives the open
             // notification.
-            _BeginLoud(LOUD_CHECK.BOTH_UNCHECKED);
+            _BeginLoud(LOUD_CHECK.NONE);
             theApp.Document.Construction.Mediator.NotifyOpen();
             _EndLoud();
         }
@@ -407,7 +406,7 @@ namespace CyteRen
             bool new_doc = Vignette.Vignette.Show(theApp);
             if (!new_doc)
                 return;
-            _BeginLoud(LOUD_CHECK.BOTH_UNCHECKED);
+            _BeginLoud(LOUD_CHECK.NONE);
             theApp.Document.Construction.Mediator.NotifyOpen();
             _EndLoud();
         }
@@ -446,7 +445,7 @@ namespace CyteRen
             // The binder chooses the view from the component type. A null view means that type has
             // no property view. Only structural and support presenters are tracked, so the
             // document refresh in NotifyOpen only reaches those.
-            object view = CyteRen.Binding.ModelComponentViewBinder.GetComponentView(Informer, args.model, m_requestManager, out modelPres);
+            object view = CyteRen.Binding.ModelComponentViewBinder.GetComponentView(Informer, args.model as BuildingKernel.ModelComponent, m_requestManager, ref modelPres);
             if (view != null)
             {
                 if (modelPres is IStructuralPresenter)
@@ -470,7 +469,7 @@ namespace CyteRen
                 ILoadsPresenter loads_presenter = null;
                 ApplicationGUI.IApplicationForm view =
                     (ApplicationGUI.IApplicationForm)CyteRen.Binding.ModelComponentViewBinder.GetComponentLoadsForm(
-                        args.model, m_requestManager, out loads_presenter);
+                        args.model as BuildingKernel.ModelComponent, m_requestManager, ref loads_presenter);
                 if (view == null)
                     return;
 
@@ -545,24 +544,24 @@ namespace CyteRen
         public void _BeginLoud(LOUD_CHECK chk)
         {
             BuildingApp.Visitor.SetSilentBuildingVisitor loud_visitor = null;
-            // BOTH_UNCHECKED matches no case, so it always falls through and activates loud mode.
+            // NONE matches no case, so it always falls through and activates loud mode.
             switch (chk)
             {
-                case LOUD_CHECK.BOTH_LOUD:
+                case LOUD_CHECK.ALL:
                     if (LoadsVisitorLoaded && NormalVisitorLoaded)
                     {
                         loud_activated = false;
                         return;
                     }
                     break;
-                case LOUD_CHECK.LOADS_LOUD:
+                case LOUD_CHECK.LOADS:
                     if (LoadsVisitorLoaded)
                     {
                         loud_activated = false;
                         return;
                     }
                     break;
-                case LOUD_CHECK.NORMAL_LOUD:
+                case LOUD_CHECK.NORMAL:
                     if (NormalVisitorLoaded)
                     {
                         loud_activated = false;
@@ -855,7 +854,7 @@ namespace CyteRen
                         ModelComponent mc = o as ModelComponent;
                         copied_component = (mc.Clone() as ModelComponent);
                         BasicOperations.MessageBroadcaster.AddMessage(
-                            ResourcesAccess.GetResourceString("MSG_CopyingElement") + mc.Name, MESSAGE_TYPE.INFO);
+                            ResourcesAccess.GetResourceString("MSG_CopyingElement") + mc.Name, MESSAGE_TYPE.INFORMATION);
                              
                        if (!stockNames_change)
                         {
@@ -1781,7 +1780,7 @@ new BuildingShell.RunAnalysis.LoadGeneration.LoadingCaseGenerator(theApp, Reques
                     // export and analysis.
                     ConfigurationAdapter.GeneralAdapter.PerformErrorChecks = false;
                     BasicOperations.MessageBroadcaster.AddMessage(
-                        ResourcesAccess.GetResourceString("MSG_STARTINGRUN_MDESIGN"), MESSAGE_TYPE.INFO);
+                        ResourcesAccess.GetResourceString("MSG_STARTINGRUN_MDESIGN"), MESSAGE_TYPE.INFORMATION);
                     BuildingShell.RunAnalysis.MD.MemeberDesignModel md = new BuildingShell.RunAnalysis.MD.MemeberDesignModel(this.theApp.Document.Construction as BuildingApp.Construction);
                     bool md_succ = true;
                     // Run is attempted only if Export succeeds. A failed member design is reported
@@ -1795,7 +1794,7 @@ new BuildingShell.RunAnalysis.LoadGeneration.LoadingCaseGenerator(theApp, Reques
                     if (md_succ)
                     {
                         BasicOperations.MessageBroadcaster.AddMessage(
-                        ResourcesAccess.GetResourceString("MSG_RUN_FINISHED"), MESSAGE_TYPE.INFO);
+                        ResourcesAccess.GetResourceString("MSG_RUN_FINISHED"), MESSAGE_TYPE.INFORMATION);
                     }
                     else
                     {

@@ -191,7 +191,7 @@ namespace CyteRen
     { 
       bool bAddedSuccessfully = false;
       BuildingKernel.ModelComponent comp = null;
-      ERROR_TYPE error = ERROR_TYPE.NONE;
+      ERROR_TYPE error = ERROR_TYPE.NO_ERROR;
 
       if (m_pendingActionType == PENDING_ACTION_TYPE.BEAM_PRIMARY)
       {
@@ -201,7 +201,7 @@ namespace CyteRen
           theApp.Document.Construction as BuildingApp.Construction,
           v1, 
           v2,
-          out error);        
+          ref error);        
       }
       else if (m_pendingActionType == PENDING_ACTION_TYPE.BEAM_SECONDARY)
       {
@@ -211,12 +211,12 @@ namespace CyteRen
           theApp.Document.Construction as BuildingApp.Construction,
           v1, 
           v2,
-          out error);
+          ref error);
       }
 
 			// These branches are independent if/else chains rather than one chain. For a given
 			// pending type at most one factory call sets comp, and any type with no matching
-			// branch reaches the error message with ERROR_TYPE.NONE.
+			// branch reaches the error message with ERROR_TYPE.NO_ERROR.
 			if (m_pendingActionType == PENDING_ACTION_TYPE.COMPOSITEBEAM_PRIMARY)
 			{
 				comp = StructuralElementsFactory.CreateCompositePrimaryBeam(
@@ -225,7 +225,7 @@ namespace CyteRen
 					theApp.Document.Construction as BuildingApp.Construction,
 					v1, 
 					v2,
-					out error);        
+					ref error);        
 			}
 			else if (m_pendingActionType == PENDING_ACTION_TYPE.COMPOSITEBEAM_SECONDARY)
 			{
@@ -235,7 +235,7 @@ namespace CyteRen
 					theApp.Document.Construction as BuildingApp.Construction,
 					v1, 
 					v2,
-					out error);
+					ref error);
 			}
 
       if(m_pendingActionType == PENDING_ACTION_TYPE.BEAM_CONCRETE)
@@ -245,7 +245,7 @@ namespace CyteRen
           theApp,
           v1, 
           v2,
-          out error);
+          ref error);
       }
 			if(m_pendingActionType == PENDING_ACTION_TYPE.STRIPFOUNDATION)
 			{
@@ -254,7 +254,7 @@ namespace CyteRen
 				theApp,
 				v1, 
 				v2,
-				out error);
+				ref error);
 			}
       else if (m_pendingActionType == PENDING_ACTION_TYPE.BRACING)
       {
@@ -277,11 +277,11 @@ namespace CyteRen
                     this.m_ElevationInfo.level,
                     presenter.BracingType,
                     (double)presenter.Distance,
-                    out error);                
+                    ref error);                
       }      
       else if (m_pendingActionType == PENDING_ACTION_TYPE.SHEAR_WALL)
       {
-        comp = StructuralElementsFactory.CreateShearWall(SectionInfoProvider, MaterialInfoProvider, theApp,v1, v2, m_ElevationInfo.gridName, m_ElevationInfo.level, out error);
+        comp = StructuralElementsFactory.CreateShearWall(SectionInfoProvider, MaterialInfoProvider, theApp,v1, v2, m_ElevationInfo.gridName, m_ElevationInfo.level, ref error);
              
         if(comp != null)
         {		
@@ -296,7 +296,7 @@ namespace CyteRen
               if(sw.GetBottomLine().SNode.Z > 0)
                 return; 
               
-              comp = StructuralElementsFactory.CreateSupport(theApp.Document.Construction as BuildingApp.Construction, new BuildingBasicStructuralElements.Node(sw.GetBottomLine().GetMiddle()));
+              comp = StructuralElementsFactory.CreateSupport(theApp.Document.Construction as BuildingApp.Construction, new BuildingBasicStructuralElements.Node(((BuildingGeometry.Line)sw.GetBottomLine()).GetMiddle()));
               // A support failure here is reported silently, because the wall was already added.
               // The flag is cleared straight after, so later additions report their errors again.
               m_silent_err = true;
@@ -329,18 +329,18 @@ namespace CyteRen
 
     private bool elevationLegal()
     {
-      return(m_ElevationInfo.projection == GRIDPLANE_PROJECTION.GP_XY);
+      return(m_ElevationInfo.projection == GRIDPLANE_PROJECTION.XY);
     }
 
     private void RequestNodalAddition(BuildingMath.Vector vector)
     {
-      ERROR_TYPE error = ERROR_TYPE.NONE;
+      ERROR_TYPE error = ERROR_TYPE.NO_ERROR;
       BuildingKernel.ModelComponent comp = null; 
       if (m_pendingActionType == PENDING_ACTION_TYPE.COLUMN_STEEL)
       {
         int level = m_ElevationInfo.level;
         // Outside the XY projection, the level is passed as -1 rather than the elevation level.
-        if(m_ElevationInfo.projection != GRIDPLANE_PROJECTION.GP_XY)
+        if(m_ElevationInfo.projection != GRIDPLANE_PROJECTION.XY)
           level = -1;
 
         comp = StructuralElementsFactory.CreateSteelColumn(SectionInfoProvider
@@ -349,7 +349,7 @@ namespace CyteRen
             , vector
             , m_ElevationInfo.gridName
             , level
-            , out error);     
+            , ref error);     
         
       }
 
@@ -359,7 +359,7 @@ namespace CyteRen
       if (m_pendingActionType == PENDING_ACTION_TYPE.COLUMN_CONCRETE)
       {
         int level = m_ElevationInfo.level;
-        if(m_ElevationInfo.projection != GRIDPLANE_PROJECTION.GP_XY)
+        if(m_ElevationInfo.projection != GRIDPLANE_PROJECTION.XY)
           level = -1;
         comp = StructuralElementsFactory.CreateConcreteColumn(SectionInfoProvider
           , MaterialInfoProvider
@@ -367,7 +367,7 @@ namespace CyteRen
           , vector
           , m_ElevationInfo.gridName
           , level
-          , out error);
+          , ref error);
         
       }
 
@@ -381,7 +381,7 @@ namespace CyteRen
           , MaterialInfoProvider
           , theApp
           , vector
-          , out error);
+          , ref error);
       }
       else if (m_pendingActionType == PENDING_ACTION_TYPE.DECK)
       {
@@ -389,7 +389,7 @@ namespace CyteRen
             , MaterialInfoProvider
             , theApp.Document.Construction as BuildingApp.Construction
             , vector
-            , out error);
+            , ref error);
       }
       else if (m_pendingActionType == PENDING_ACTION_TYPE.COMPOSITE_SLAB)
       {
@@ -397,7 +397,7 @@ namespace CyteRen
           , MaterialInfoProvider
           , theApp
           , vector
-          , out error);
+          , ref error);
       }
 
       if (comp != null)
@@ -413,22 +413,22 @@ namespace CyteRen
     }
 
     /// <summary>
-    /// This maps an error code to a resource key. Unmapped codes, including NONE, give an empty
+    /// This maps an error code to a resource key. Unmapped codes, including NO_ERROR, give an empty
     /// key.
     /// </summary>
     private string _error_to_message(ERROR_TYPE etype)
     {
       switch(etype)
       {
-        case ERROR_TYPE.SECTION_NOT_FOUND:
+        case ERROR_TYPE.NO_SECTION:
           return "MSG_NOSECTION"; 
-        case ERROR_TYPE.ILLEGAL_POLYGON: 
+        case ERROR_TYPE.NO_POLYGON: 
           return "MSG_POLYGON_ILLEGAL";
 
-        case ERROR_TYPE.ILLEGAL_POLYGON_BY_CLICK: 
+        case ERROR_TYPE.NO_POLYGON_BY_CLICK: 
           return "MSG_POLYGON_ILLEGAL_BY_CLICK"; 
          
-        case ERROR_TYPE.POLYGON_IS_VERTICAL: 
+        case ERROR_TYPE.NO_POLYGON_VERTICAL: 
           return "NO_POLYGON_VERTICAL"; 
          
         default: 
@@ -446,13 +446,13 @@ namespace CyteRen
         array.Add(arPoints[i]);
 
       BuildingKernel.ModelComponent comp = null;
-      ERROR_TYPE error = ERROR_TYPE.NONE;
+      ERROR_TYPE error = ERROR_TYPE.NO_ERROR;
       if (m_pendingActionType == PENDING_ACTION_TYPE.DECK)
       {
         comp = StructuralElementsFactory.CreateDeck(SectionInfoProvider
           , MaterialInfoProvider
           , theApp.Document.Construction as BuildingApp.Construction
-          , array, out error);			
+          , array, ref error);			
       }
       else if (m_pendingActionType == PENDING_ACTION_TYPE.COMPOSITE_SLAB)
       {
@@ -460,7 +460,7 @@ namespace CyteRen
           , MaterialInfoProvider
           , theApp
           , array
-          , out error);
+          , ref error);
       }
       else if(m_pendingActionType == PENDING_ACTION_TYPE.GROUNDPART)
       {
@@ -474,7 +474,7 @@ namespace CyteRen
 		}
         comp = StructuralElementsFactory.CreateGroundPart(theApp,
           array,
-          out error);
+          ref error);
         
       }
       
@@ -498,7 +498,7 @@ namespace CyteRen
         // refused with a warning.
         if(le.LoadingCases.NumberOfChildren > 0)
         {
-          MessageBroadcaster.AddMessage(theApp.Document.Construction.Mediator.ResourcesAccess.GetResourceString("MSG_CANNOT_CHANGE_COORDS_WITH_LCS") + " - " + le.Name , MESSAGE_TYPE.SEVERE_WARNING);          
+          MessageBroadcaster.AddMessage(theApp.Document.Construction.Mediator.ResourcesAccess.GetResourceString("MSG_CANNOT_CHANGE_COORDS_WITH_LCS") + " - " + le.Name , MESSAGE_TYPE.WARNING);          
           return false;
         }
         
@@ -627,7 +627,7 @@ namespace CyteRen
         return;
       }
       int min =0,step=0; int levels = 0;
-      Informer.GetBasicGridLevels(m_ElevationInfo.gridName, out min, out step, out levels);
+      Informer.GetBasicGridLevels(m_ElevationInfo.gridName, ref min, ref step, ref levels);
       // Copying to the next level needs a level above the current one. Level numbers start at 0,
       // so level + 1 == levels means the current level is the top.
       if(m_ElevationInfo.level + 1 == levels)
@@ -636,7 +636,7 @@ namespace CyteRen
         return;
       }
 
-      double dist = Informer.GetGridPlaneDistance(m_ElevationInfo.gridName,BuildingGrid.planes.PLANE_TYPE.LEVEL,m_ElevationInfo.level,m_ElevationInfo.level+1);
+      double dist = Informer.GetGridPlaneDistance(m_ElevationInfo.gridName,BuildingGrid.planes.PLANE_TYPE.planZ,m_ElevationInfo.level,m_ElevationInfo.level+1);
       
       // Level gaps under 0.001 are treated as no gap, and the copy is silently dropped.
       if(dist < 0.001) // Silly user!
@@ -735,7 +735,7 @@ namespace CyteRen
       // Resetting the view uses an empty grid name, level 0 and the triple projection instead of
       // the stored elevation.
       if(UpdateViewAsked != null)
-        UpdateViewAsked(this, new UpdateViewEventArgs(new ProjectionPlaneInfo("",0,GRIDPLANE_PROJECTION.GP_TRIPLE), view as IModelWorkplane));
+        UpdateViewAsked(this, new UpdateViewEventArgs(new ProjectionPlaneInfo("",0,GRIDPLANE_PROJECTION.NONE), view as IModelWorkplane));
       return true;
     }
 
@@ -747,7 +747,7 @@ namespace CyteRen
         BuildingStruct.CompositeBeam cb = model as BuildingStruct.CompositeBeam;
         BuildingShell.Elements.CompositeBeamManager cbm = new BuildingShell.Elements.CompositeBeamManager(theApp.Document.Construction as BuildingApp.Construction, cb);
         bool combined=false;
-        System.Collections.Generic.IList<BuildingGeometry.Point> envelop = cbm.GetCBeamPointList(out combined);
+        System.Collections.Generic.IList<BuildingGeometry.Point> envelop = cbm.GetCBeamPointList(ref combined);
         // The envelope is drawn only when the manager reports that a combination exists.
         if(!combined) return; // Fail because no combination has been made
         mvp.DrawPointList(envelop, "Extra_" + cb.Name, Informer.GetLevelOf(cb)); // inhibit grid mode-wise!
@@ -907,6 +907,16 @@ namespace CyteRen
       return true;
     }
     /// <summary>
+    /// Builds a cartesian grid from its origin, its rotation and the gaps between its lines.
+    /// </summary>
+    private BuildingGrid.Grid _buildGrid(string name, bool basic, BuildingMath.Vector origin, BuildingMath.Vector angles,
+      double [] distX, double [] distY, double [] distZ, int linesX, int linesY, int linesZ)
+    {
+      BuildingGrid.CartesianGridBuilder builder = new BuildingGrid.CartesianGridBuilder(name, Mediator, distX, distY, distZ, basic);
+      builder.BuildGrid(origin, angles);
+      return builder.GetGrid();
+    }
+    /// <summary>
     /// Each distance is the gap between consecutive coordinates. For example, x = {0, 5, 12} gives
     /// {5, 7}. The arrays must hold Count - 1 entries.
     /// </summary>
@@ -1041,7 +1051,7 @@ namespace CyteRen
         BuildingStruct.LinearElement b = element as BuildingStruct.LinearElement;
         if(b.LoadingCases.NumberOfChildren > 0)
         {
-          MessageBroadcaster.AddMessage(theApp.Document.Construction.Mediator.ResourcesAccess.GetResourceString("MSG_CANNOT_CHANGE_COORDS_WITH_LCS") + " - " + b.Name , MESSAGE_TYPE.SEVERE_WARNING);
+          MessageBroadcaster.AddMessage(theApp.Document.Construction.Mediator.ResourcesAccess.GetResourceString("MSG_CANNOT_CHANGE_COORDS_WITH_LCS") + " - " + b.Name , MESSAGE_TYPE.WARNING);
           return;
         }
         BuildingStruct.LinearElement clone = (BuildingStruct.LinearElement)(b.Clone());
@@ -1075,7 +1085,7 @@ namespace CyteRen
           return;
         if(ar.Polygon.IsLegal() == false)
         {
-          MessageBroadcaster.AddMessage(theApp.Document.Construction.Mediator.ResourcesAccess.GetResourceString("MSG_POLYGON_ILLEGAL") , MESSAGE_TYPE.SEVERE_WARNING);  
+          MessageBroadcaster.AddMessage(theApp.Document.Construction.Mediator.ResourcesAccess.GetResourceString("MSG_POLYGON_ILLEGAL") , MESSAGE_TYPE.WARNING);  
           return;
         }
         
@@ -1099,7 +1109,7 @@ namespace CyteRen
           return;
         if(ar.Polygon.IsLegal() == false)
         {
-          MessageBroadcaster.AddMessage(theApp.Document.Construction.Mediator.ResourcesAccess.GetResourceString("MSG_POLYGON_ILLEGAL") , MESSAGE_TYPE.SEVERE_WARNING);  
+          MessageBroadcaster.AddMessage(theApp.Document.Construction.Mediator.ResourcesAccess.GetResourceString("MSG_POLYGON_ILLEGAL") , MESSAGE_TYPE.WARNING);  
           return;
         }
         
@@ -1114,7 +1124,7 @@ namespace CyteRen
       }
       else
       {
-        MessageBroadcaster.AddMessage(theApp.Document.Construction.Mediator.ResourcesAccess.GetResourceString("MSG_OPERATION_SUPPORTED_ONLY_FOR_BEAMS_AND_SLABS") , MESSAGE_TYPE.SEVERE_WARNING);
+        MessageBroadcaster.AddMessage(theApp.Document.Construction.Mediator.ResourcesAccess.GetResourceString("MSG_OPERATION_SUPPORTED_ONLY_FOR_BEAMS_AND_SLABS") , MESSAGE_TYPE.WARNING);
       }
     }
 

@@ -9,6 +9,8 @@ using PresentationLayer.Presenter.Utils;
 using PassiveView.Utilities;
 using ApplicationGUI.Factories;
 using BuildingApp;
+using CCS_Number = Global_Classes.CCS_Number;
+using DERIVATIVE_PHYSICAL_UNITS = Global_Classes.DERIVATIVE_PHYSICAL_UNITS;
 
 namespace CyteRen
 {
@@ -117,45 +119,45 @@ namespace CyteRen
                 CompositeBeam cb = mc as CompositeBeam;
                 // Composite beams carry two run records, and either one having a self run is
                 // enough to trigger the prompt.
-                if (cb.CompositeBeamRunData.MD_Type == BuildingApp.BuildingStruct.Creature.RunInfo.MD_TYPE.MD_SELF)
+                if (cb.CompositeBeamRunData.MD_Type == BuildingApp.BuildingStruct.Creature.RunInfo.MD_TYPE.SELF)
                     if(isRun(cb.CompositeBeamRunData.MemberDesign_Info) == true)
                     branch = true;
-                if (cb.InstantRunData.MD_Type == BuildingApp.BuildingStruct.Creature.RunInfo.MD_TYPE.MD_SELF)
+                if (cb.InstantRunData.MD_Type == BuildingApp.BuildingStruct.Creature.RunInfo.MD_TYPE.SELF)
                     if(isRun(cb.InstantRunData.MemberDesign_Info) == true)
                     branch = true;
             }
             else if (mc is SteelBeam)
             {
                 SteelBeam sb = mc as SteelBeam;
-                if (sb.InstantRunData.MD_Type == BuildingApp.BuildingStruct.Creature.RunInfo.MD_TYPE.MD_SELF)
+                if (sb.InstantRunData.MD_Type == BuildingApp.BuildingStruct.Creature.RunInfo.MD_TYPE.SELF)
                     if(isRun(sb.InstantRunData.MemberDesign_Info) == true)
                     branch = true;
             }
             else if (mc is BuildingApp.BuildingStruct.Creature.Linear.SteelColumn)
             {
                 BuildingApp.BuildingStruct.Creature.Linear.SteelColumn sc = mc as BuildingApp.BuildingStruct.Creature.Linear.SteelColumn;
-                if (sc.InstantRunData.MD_Type == BuildingApp.BuildingStruct.Creature.RunInfo.MD_TYPE.MD_SELF)
+                if (sc.InstantRunData.MD_Type == BuildingApp.BuildingStruct.Creature.RunInfo.MD_TYPE.SELF)
                     if(isRun(sc.InstantRunData.MemberDesign_Info) == true)
                     branch = true;
         	}
             else if (mc is Bracing)
             {
                 Bracing b = mc as Bracing;
-                if (b.InstantRunData.MD_Type == BuildingApp.BuildingStruct.Creature.RunInfo.MD_TYPE.MD_SELF)
+                if (b.InstantRunData.MD_Type == BuildingApp.BuildingStruct.Creature.RunInfo.MD_TYPE.SELF)
                     if(isRun(b.InstantRunData.MemberDesign_Info) == true)
                     branch = true;
             }
             else if (mc is CompositeSlab)
             {
                 CompositeSlab b = mc as CompositeSlab;
-                if (b.CompositeSlabRunData.MD_Type == BuildingApp.BuildingStruct.Creature.RunInfo.MD_TYPE.MD_SELF)
+                if (b.CompositeSlabRunData.MD_Type == BuildingApp.BuildingStruct.Creature.RunInfo.MD_TYPE.SELF)
                     if(isRun(b.CompositeSlabRunData.MemberDesign_Info) == true)
                     branch = true;
             }
             else if (mc is ShearWall)
             {
                 ShearWall b = mc as ShearWall;
-                if (b.ShearWallRunData.MD_Type == BuildingApp.BuildingStruct.Creature.RunInfo.MD_TYPE.MD_SELF)
+                if (b.ShearWallRunData.MD_Type == BuildingApp.BuildingStruct.Creature.RunInfo.MD_TYPE.SELF)
                     if(isRun(b.ShearWallRunData.MemberDesign_Info) == true)
                     branch = true;
             }
@@ -163,7 +165,7 @@ namespace CyteRen
             else if (mc is StripFoundation)
             {
                 StripFoundation b = mc as StripFoundation;
-                if (b.StripRunData.MD_Type == BuildingApp.BuildingStruct.Creature.RunInfo.MD_TYPE.MD_SELF)
+                if (b.StripRunData.MD_Type == BuildingApp.BuildingStruct.Creature.RunInfo.MD_TYPE.SELF)
                     if(isRun(b.StripRunData.MemberDesign_Info) == true)
                     branch = true;
             }
@@ -171,7 +173,7 @@ namespace CyteRen
             else if (mc is BaseElement)
             {
                 BaseElement b = mc as BaseElement;
-                if (b.BaseRunData.MD_Type == BuildingApp.BuildingStruct.Creature.RunInfo.MD_TYPE.MD_SELF)
+                if (b.BaseRunData.MD_Type == BuildingApp.BuildingStruct.Creature.RunInfo.MD_TYPE.SELF)
                     if(isRun(b.BaseRunData.MemberDesign_Info) == true)
                     branch = true;
             }
@@ -179,7 +181,7 @@ namespace CyteRen
             else if (mc is ConcreteColumn)
             {
                 ConcreteColumn b = mc as ConcreteColumn;
-                if (b.CC_RunData.MD_Type == BuildingApp.BuildingStruct.Creature.RunInfo.MD_TYPE.MD_SELF)
+                if (b.CC_RunData.MD_Type == BuildingApp.BuildingStruct.Creature.RunInfo.MD_TYPE.SELF)
                     if (isRun(b.CC_RunData.MemberDesign_Info) == true)
                         branch = true;
             }
@@ -212,23 +214,23 @@ namespace CyteRen
         /// </summary>
         internal static void CalculateWeights(ConstructionBase constructionBase)
         {
-            int decimals = CCS_UNITS.U_Format(DERIVATIVE_PHYSICAL_UNITS.FORCE_VOLUME);
+            int decimals = CCS_UNITS.U_Format(DERIVATIVE_PHYSICAL_UNITS.UFORCE);
             
             String message = (constructionBase as BuildingApp.Construction).Mediator.ResourcesAccess.GetResourceString("MSG_BUILDING_WEIGHT_");
-            MessageBroadcaster.AddMessage(message, MESSAGE_TYPE.Informative);
+            MessageBroadcaster.AddMessage(message, MESSAGE_TYPE.INFORMATION);
             
             BuildingShell.Operations.Operation_WeightCalculation oc = new BuildingShell.Operations.Operation_WeightCalculation(constructionBase as Construction);
 
-            // One UnitNumber is reused, so each InternalValue is converted to display units before
+            // One CCS_Number is reused, so each InternalValue is converted to display units before
             // the next value overwrites it.
-            UnitNumber un = new UnitNumber(DERIVATIVE_PHYSICAL_UNITS.FORCE_VOLUME);
+            CCS_Number un = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.UFORCE);
             un.InternalValue = oc.CalculateSteel();
             message = (constructionBase as BuildingApp.Construction).Mediator.ResourcesAccess.GetResourceString("MSG_BUILDING_WEIGHT_STEEL") + Math.Round(un.ExternalValue, decimals);
-            MessageBroadcaster.AddMessage(message, MESSAGE_TYPE.Informative);
+            MessageBroadcaster.AddMessage(message, MESSAGE_TYPE.INFORMATION);
 
             un.InternalValue = oc.CalculateConcrete();
             message = (constructionBase as BuildingApp.Construction).Mediator.ResourcesAccess.GetResourceString("MSG_BUILDING_WEIGHT_CONCRETE") + Math.Round(un.ExternalValue, decimals);
-            MessageBroadcaster.AddMessage(message, MESSAGE_TYPE.Informative);
+            MessageBroadcaster.AddMessage(message, MESSAGE_TYPE.INFORMATION);
         }
 
         /// <summary>
@@ -237,14 +239,14 @@ namespace CyteRen
         /// </summary>
         internal static void CalculateLevelAreas(ConstructionBase constructionBase)
         {
-            int decimals = CCS_UNITS.U_Format(DERIVATIVE_PHYSICAL_UNITS.AREA);
-                       int deci2 = CCS_UNITS.U_Format(DERIVATIVE_PHYSICAL_UNITS.LENGTH);
-            UnitNumber un = new UnitNumber(DERIVATIVE_PHYSICAL_UNITS.LENGTH);
-            UnitNumber uc = new UnitNumber(DERIVATIVE_PHYSICAL_UNITS.AREA);
+            int decimals = CCS_UNITS.U_Format(DERIVATIVE_PHYSICAL_UNITS.USURFACE);
+                       int deci2 = CCS_UNITS.U_Format(DERIVATIVE_PHYSICAL_UNITS.ULENGTH);
+            CCS_Number un = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.ULENGTH);
+            CCS_Number uc = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.USURFACE);
             
 
             String message = (constructionBase as BuildingApp.Construction).Mediator.ResourcesAccess.GetResourceString("MSG_BUILDING_LEVELAREA_");
-            MessageBroadcaster.AddMessage(message, MESSAGE_TYPE.Informative);
+            MessageBroadcaster.AddMessage(message, MESSAGE_TYPE.INFORMATION);
 
             BuildingShell.Operations.Operation_LevelAreaCalculation oc = new BuildingShell.Operations.Operation_LevelAreaCalculation(constructionBase as Construction);
 
@@ -261,7 +263,7 @@ namespace CyteRen
                                                                                    + " - " 
                                                                                    + (constructionBase as BuildingApp.Construction).Mediator.ResourcesAccess.GetResourceString("IDS_AREA")
                                                                                    + Math.Round(uc.ExternalValue, decimals);
-                MessageBroadcaster.AddMessage(message, MESSAGE_TYPE.Informative);
+                MessageBroadcaster.AddMessage(message, MESSAGE_TYPE.INFORMATION);
             }
         }
 
@@ -319,7 +321,7 @@ namespace CyteRen
                 int count = Informer.GetNumberOfElements(typeof(LinearElement));
                 if (count >= limit)
                 {
-                    MessageBroadcaster.AddMessage(message, MESSAGE_TYPE.GENERAL_WARNING);
+                    MessageBroadcaster.AddMessage(message, MESSAGE_TYPE.WARNING);
                     return false;
                 }
             }

@@ -1,6 +1,5 @@
 using System;
 using BuildingKernel;
-using BuildingApp.BuildingUtils;
 using BuildingApp;
 using BasicOperations;
 using  ApplicationGUI;

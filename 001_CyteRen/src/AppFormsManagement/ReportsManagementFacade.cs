@@ -99,7 +99,7 @@ namespace CyteRen.AppFormsManagement
             m_file_name = saveDlg.FileName;
 
             //report generation started
-            MessageBroadcaster.AddMessage(resourcer.GetResourceString("IDS_RepGenStarted"), MESSAGE_TYPE.NORMAL);
+            MessageBroadcaster.AddMessage(resourcer.GetResourceString("IDS_RepGenStarted"), MESSAGE_TYPE.INFORMATION);
 
             //Generate the data XML in the reports folder
             bool includeAppendices = frm.IncludeAppendeces;
@@ -114,7 +114,7 @@ namespace CyteRen.AppFormsManagement
             CreateXML CrXml = new CreateXML(m_culture, m_file_name, DirectoriesManager.Instance.GetReportsDir());
             CrXml.Generate_RTF_XML_DATA(xmlName, includeAppendices);
             //success!!
-            MessageBroadcaster.AddMessage(resourcer.GetResourceString("IDS_RepGenEnded"), MESSAGE_TYPE.NORMAL);
+            MessageBroadcaster.AddMessage(resourcer.GetResourceString("IDS_RepGenEnded"), MESSAGE_TYPE.INFORMATION);
 
             //launch...
             Launch();

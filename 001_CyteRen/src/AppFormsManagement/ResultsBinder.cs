@@ -37,7 +37,7 @@ namespace CyteRen.AppFormsManagement
             }
             else 
             {
-                MessageBroadcaster.AddMessage(res.GetResourceString("MSG_NO_RES"), MESSAGE_TYPE.GENERAL_WARNING);
+                MessageBroadcaster.AddMessage(res.GetResourceString("MSG_NO_RES"), MESSAGE_TYPE.WARNING);
             }
         }
 
@@ -58,7 +58,7 @@ namespace CyteRen.AppFormsManagement
             }
             else
             {
-                MessageBroadcaster.AddMessage(res.GetResourceString("MSG_NO_RES"), MESSAGE_TYPE.GENERAL_WARNING);
+                MessageBroadcaster.AddMessage(res.GetResourceString("MSG_NO_RES"), MESSAGE_TYPE.WARNING);
             }
         }
 
@@ -81,7 +81,7 @@ namespace CyteRen.AppFormsManagement
             }
             else
             {
-                MessageBroadcaster.AddMessage(res.GetResourceString("MSG_NO_RES"), MESSAGE_TYPE.GENERAL_WARNING);
+                MessageBroadcaster.AddMessage(res.GetResourceString("MSG_NO_RES"), MESSAGE_TYPE.WARNING);
             }
         }
 

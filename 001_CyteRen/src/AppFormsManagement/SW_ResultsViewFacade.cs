@@ -9,7 +9,6 @@ using BuildingApp.BuildingStruct;
 
 using BuildingStruct;
 
-using BuildingStatic.Run;
 
 using ApplicationGUI;
 using ApplicationGUI.Factories;
@@ -48,7 +47,7 @@ namespace CyteRen.AppFormsManagement
             List<string> names = new List<string>();
             foreach (ShearWall sw in con.ActiveBuilding.ShearWalls.GetChildren())
             {
-                if (!(sw.Wall_type == PLACEMENT_TYPE.EXTERNAL_CLADDING))
+                if (!(sw.Wall_type == PLACEMENT_TYPE.BASE))
                 {
                     names.Add(sw.Name);
                 }

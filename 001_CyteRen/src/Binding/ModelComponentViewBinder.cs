@@ -7,19 +7,15 @@ using ApplicationGUI;
 using PassiveView;
 using BuildingApp;
 using BasicOperations;
-using BasicOperations.ConfigurationAdapter;
-using BasicOperations.PropMessaging;
+using static BasicOperations.ConfigurationAdapter;
 using BuildingKernel;
-using BuildingApp.Tools;
 using BuildingApp.BuildingStruct.Creature.Loadings;
-using BuildingApp.Messager;
 using BuildingStruct;
 using BuildingShell.Run;
 using BuildingShell.RunAnalysis.MD.Linked;
 using BuildingShell.RunAnalysis.MD;
 using BuildingShell.RunAnalysis.MD.StandAlone;
 using BuildingShell.RunAnalysis.Analysis;
-using BuildingShell.RunAnalysis.Gravity_Moskas;
 using BuildingShell.Elements;
 using BuildingShell;
 using ApplicationGUI.Factories;
@@ -232,7 +228,7 @@ namespace CyteRen.Binding
                 #region CBEAM
                 // Plain composite beams try the EC4 handler first and use the stand-alone member
                 // design results only when there is no handler or its results are out of date.
-                if ((modelComponent as CompositeBeam).BeamType == BasicEnums.BEAM_TYPE.COMPOSITE_BEAM)
+                if ((modelComponent as CompositeBeam).BeamType == BasicEnums.BEAM_TYPE.SECONDARY)
                 {
                     bool retVal = false;
                     bool ms_need_eval = false;
@@ -263,7 +259,7 @@ namespace CyteRen.Binding
                         }
                         string fileName = res_accessor.GetReportsFileName();
 
-                        string path1 = DirectoriesManager.Instance.GetStdMemeberDesign_ReportFileName(fileName, Configuration.Culture);
+                        string path1 = DirectoriesManager.Instance.GetStdMemeberDesign_ReportFileName(fileName, ConfigurationAdapter.Culture);
                         try
                         {
                             // Process.Start throws when the report file is missing or has no
@@ -300,7 +296,7 @@ namespace CyteRen.Binding
                             else
                             {
                                 MessageBroadcaster.AddMessage(construction.Mediator.ResourcesAccess.GetResourceString("MSG_EC4Composite_NotAllowed"),
-                                           MESSAGE_TYPE.DIALOG);
+                                           MESSAGE_TYPE.WARNING);
                                return;
                             }
                         }
@@ -388,7 +384,7 @@ namespace CyteRen.Binding
                             else
                             {
                                 MessageBroadcaster.AddMessage(construction.Mediator.ResourcesAccess.GetResourceString("MSG_EC4Composite_NotAllowed"),
-                                           MESSAGE_TYPE.DIALOG);
+                                           MESSAGE_TYPE.WARNING);
                                 return;
                             }
                         }
@@ -410,7 +406,7 @@ namespace CyteRen.Binding
                             MessageBroadcaster.AddMessage(construction.Mediator.ResourcesAccess.GetResourceString("MSG_NOCURRRES") + " (" + modelComponent.Name + ")", MESSAGE_TYPE.INFORMATION);
                             return;
                         }
-                        string path = DirectoriesManager.Instance.GetMemeberDesign_ReportFileName(fileName, Configuration.Culture);
+                        string path = DirectoriesManager.Instance.GetMemeberDesign_ReportFileName(fileName, ConfigurationAdapter.Culture);
                         try
                         {
                             Process.Start(path);
@@ -431,7 +427,7 @@ namespace CyteRen.Binding
                 // Member design beams read their results from the instant analysis run. The report
                 // name is resolved before the current-results check, so a name is fetched even
                 // when it will not be used.
-                if (((modelComponent as SteelBeam).BeamType == BasicEnums.BEAM_TYPE.MEMBER_DESIGN_BEAM)) // This will find internal forces
+                if (((modelComponent as SteelBeam).BeamType == BasicEnums.BEAM_TYPE.PRIMARY)) // This will find internal forces
                 {
                     InstantResultsFacade analyResFacade = new InstantResultsFacade(construction.InstantSuccessfullyRun);
                     MemeberDesignModel memDesModel = new MemeberDesignModel(construction);
@@ -439,7 +435,7 @@ namespace CyteRen.Binding
                     ok = mdResFacade.ResultsAreCurrent;
                     fileName = mdResFacade.GetReportsFileName();
 
-                    path1 = DirectoriesManager.Instance.GetMemeberDesign_ReportFileName(fileName, Configuration.Culture);
+                    path1 = DirectoriesManager.Instance.GetMemeberDesign_ReportFileName(fileName, ConfigurationAdapter.Culture);
                 }
                 else
                 {
@@ -453,7 +449,7 @@ namespace CyteRen.Binding
 
                     // Other steel beams use the stand-alone report folder, which is a different
                     // path from the member design folder.
-                    path1 = DirectoriesManager.Instance.GetStdMemeberDesign_ReportFileName(fileName, Configuration.Culture);
+                    path1 = DirectoriesManager.Instance.GetStdMemeberDesign_ReportFileName(fileName, ConfigurationAdapter.Culture);
                 }
 
                 if (!ok)
@@ -486,7 +482,7 @@ namespace CyteRen.Binding
 
                 // This branch builds the report path from the component name, not from
                 // GetReportsFileName. Renaming the component changes which file is looked for.
-                string path1 = DirectoriesManager.Instance.GetMemeberDesign_ReportFileName(modelComponent.Name, Configuration.Culture);
+                string path1 = DirectoriesManager.Instance.GetMemeberDesign_ReportFileName(modelComponent.Name, ConfigurationAdapter.Culture);
                 try
                 {
 
@@ -521,7 +517,7 @@ namespace CyteRen.Binding
                     else
                     {
                         MessageBroadcaster.AddMessage(construction.Mediator.ResourcesAccess.GetResourceString("MSG_EC4Composite_NotAllowed"),
-                                   MESSAGE_TYPE.DIALOG);
+                                   MESSAGE_TYPE.WARNING);
                         return;
                     }
                 }
@@ -536,7 +532,7 @@ namespace CyteRen.Binding
             {
                 // Only vertical walls have a results view; for other placements nothing is shown
                 // and no message is posted.
-                if (((modelComponent as ShearWall)).Wall_type == PLACEMENT_TYPE.VERTICAL)
+                if (((modelComponent as ShearWall)).Wall_type == PLACEMENT_TYPE.NORMAL)
                 {
                     CyteRen.AppFormsManagement.SW_ResultsViewFacade SW_rs_manager = new CyteRen.AppFormsManagement.SW_ResultsViewFacade(construction, rm, modelComponent);
                     SW_rs_manager.Show();

@@ -143,7 +143,7 @@ namespace CyteRen.Binding
         {
             ISteelProfileContainer steelProfileContainer = m_Section as ISteelProfileContainer;
 
-            if (steelProfileContainer.ProfileStart.Type == SECTION_TYPE.CUSTOMIZED)
+            if (steelProfileContainer.ProfileStart.Type == BuildingApp.SECTION_TYPE.WELDED)
                 return false;
 
             string catalog = "";

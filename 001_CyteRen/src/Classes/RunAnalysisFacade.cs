@@ -2,7 +2,6 @@ using System;
 using BuildingShell.RunAnalysis;
 using BuildingShell.Run;
 using BasicOperations;
-using BuildingShell.Controller;
 using BuildingKernel;
 using BuildingStaticAnalysis;
 using BuildingStaticAnalysis.T3L;
@@ -31,10 +30,10 @@ namespace CyteRen.Classes
         /// </summary>
         internal static bool ExportToInstant(Resourcer m_Rm, ExportToInstant_Struct strct)
         {
-            if (strct.checker.PerformErrorChecks() == RUN_CHECK_STATE.ERROR_STATE)
+            if (strct.checker.PerformErrorChecks() == RUN_CHECK_STATE.Errors)
                 return false;
 
-            MessageBroadcaster.AddMessage(m_Rm.GetResourceString("MSG_EXPORTING_TO_INSTANT"), MESSAGE_TYPE.INFORMATIVE_MESSAGE);
+            MessageBroadcaster.AddMessage(m_Rm.GetResourceString("MSG_EXPORTING_TO_INSTANT"), MESSAGE_TYPE.INFORMATION);
 
             if (!strct.handler.ExportToInstant())
                             return false;
@@ -47,7 +46,7 @@ namespace CyteRen.Classes
 
             t3l.GenerateT3L(DirectoriesManager.Instance.T3L_FileFullPath);
 
-            MessageBroadcaster.AddMessage(m_Rm.GetResourceString("MSG_EXPORTING_TO_INSTANT_FINISHED"), MESSAGE_TYPE.INFORMATIVE_MESSAGE);
+            MessageBroadcaster.AddMessage(m_Rm.GetResourceString("MSG_EXPORTING_TO_INSTANT_FINISHED"), MESSAGE_TYPE.INFORMATION);
             return true;
         }
         /// <summary>
@@ -77,13 +76,13 @@ namespace CyteRen.Classes
             {
                 MessageBroadcaster.AddMessage( 
                     m_Rm.GetResourceString( "MSG_RUN_IMPOSSIBLE_MISSING_EXPORTED_DATA_FILE" ), 
-                    MESSAGE_TYPE.ERROR_MESSAGE );
+                    MESSAGE_TYPE.ERROR );
                 return false;
             }
 
             MessageBroadcaster.AddMessage(
                 m_Rm.GetResourceString( "MSG_RUN_STARTED" ), 
-                MESSAGE_TYPE.INFORMATIVE_MESSAGE );
+                MESSAGE_TYPE.INFORMATION );
 
 
             // Progress messages are relayed to the broadcaster only while subscribed; the finally
@@ -120,14 +119,14 @@ namespace CyteRen.Classes
             {
                 // Any exception in a step is reported as a failed step and the run returns false;
                 // the finished message is still posted.
-                MessageBroadcaster.AddMessage(m_Rm.GetResourceString("MSG_ANALYSIS_STEP_FAILED"), MESSAGE_TYPE.ERROR_MESSAGE);
+                MessageBroadcaster.AddMessage(m_Rm.GetResourceString("MSG_ANALYSIS_STEP_FAILED"), MESSAGE_TYPE.ERROR);
             }
             finally
             {
                 BuildingStaticAnalysis.StaticAnalysis.StaticAnalyzer.OnProgress -= new BuildingStaticAnalysis.StaticAnalysis.StaticAnalyzer.Progress(StaticAnalyzer_OnProgress);
             }
 
-            MessageBroadcaster.AddMessage(m_Rm.GetResourceString("MSG_RUN_FINISHED"), MESSAGE_TYPE.INFORMATIVE_MESSAGE);
+            MessageBroadcaster.AddMessage(m_Rm.GetResourceString("MSG_RUN_FINISHED"), MESSAGE_TYPE.INFORMATION);
             return generalResult;
         }
 
@@ -137,18 +136,18 @@ namespace CyteRen.Classes
         /// </summary>
         static void StaticAnalyzer_OnProgress(int currentValue, int MaxValue, BuildingStaticAnalysis.StaticAnalysis.StaticAnalyzer.SA_MESSAGE type, string Message)
         {
-            MESSAGE_TYPE mtype = MESSAGE_TYPE.NORMAL_MESSAGE;
+            MESSAGE_TYPE mtype = MESSAGE_TYPE.INFORMATION;
 
             switch (type)
             {
                 case BuildingStaticAnalysis.StaticAnalysis.StaticAnalyzer.SA_MESSAGE.ERROR:
-                    mtype = MESSAGE_TYPE.ERROR_MESSAGE;
+                    mtype = MESSAGE_TYPE.ERROR;
                     break;
                 case BuildingStaticAnalysis.StaticAnalysis.StaticAnalyzer.SA_MESSAGE.WARNING:
-                    mtype = MESSAGE_TYPE.WARNING_MESSAGE;
+                    mtype = MESSAGE_TYPE.WARNING;
                     break;
                 case BuildingStaticAnalysis.StaticAnalysis.StaticAnalyzer.SA_MESSAGE.INFO:
-                    mtype = MESSAGE_TYPE.INFORMATIVE_MESSAGE;
+                    mtype = MESSAGE_TYPE.INFORMATION;
                     break;
             }
 

@@ -6,7 +6,7 @@ namespace CyteRen.Classes
     using BasicOperations;
     using Classes;
     using System.Windows.Forms;
-    using BasicOperations.ConfigurationAdapter;
+    using static BasicOperations.ConfigurationAdapter;
     using BuildingKernel;
     using PassiveView.Tools;
     using System.Runtime.InteropServices;
@@ -91,7 +91,7 @@ namespace CyteRen.Classes
         /// </summary>
         internal static bool ArrangeLocalizationsStuff(string m_initial_culture, string m_requested_culture)
         {
-            string cur_culture = Configuration.Culture;
+            string cur_culture = ConfigurationAdapter.Culture;
 
             // Returns true only when nothing is to change. Every other path returns false, telling
             // the caller that the language work has been done.

@@ -196,7 +196,7 @@ namespace CyteRen.Classes
             mvp.InitializeWorkplane(null, Orchestrator.VisitorFactory.GenerateDrawVisitor(mvp, theApp.Document.Construction.Sections), null);
             
             mvp.MVP_DrawNames = false;
-            mvp.MVP_Mode = MVP_MODE.PAINTER;
+            mvp.MVP_Mode = MVP_MODE.MODE_NONE;
             m_modelWorkplaneList.Add(mvp);
             m_requestManager.RegisterTo(mvp);
 
@@ -209,10 +209,10 @@ namespace CyteRen.Classes
         /// </summary>
         private PLANE_TYPE MVP2StructPlane(GRIDPLANE_PROJECTION plane)
         {
-            if (plane == GRIDPLANE_PROJECTION.GRIDPLANE_XY) return PLANE_TYPE.XY;
-            if (plane == GRIDPLANE_PROJECTION.GRIDPLANE_XZ) return PLANE_TYPE.XZ;
-            if (plane == GRIDPLANE_PROJECTION.GRIDPLANE_YZ) return PLANE_TYPE.YZ;
-            return PLANE_TYPE.XY;
+            if (plane == GRIDPLANE_PROJECTION.XY) return PLANE_TYPE.planZ;
+            if (plane == GRIDPLANE_PROJECTION.XZ) return PLANE_TYPE.planY;
+            if (plane == GRIDPLANE_PROJECTION.YZ) return PLANE_TYPE.planX;
+            return PLANE_TYPE.planZ;
         }
 
         #region MANEJO INFORMER
@@ -281,9 +281,9 @@ namespace CyteRen.Classes
                 visitor.SetSelectionPlane(null);
                 if (w != mvp)
                 {
-                    if (plane != GRIDPLANE_PROJECTION.GRIDPLANE_3D)
+                    if (plane != GRIDPLANE_PROJECTION.NONE)
                     {
-                        if (visitor.ViewPlane == GRIDPLANE_PROJECTION.GRIDPLANE_3D)
+                        if (visitor.ViewPlane == GRIDPLANE_PROJECTION.NONE)
                         {
                             visitor.SetSelectionPlane(p1);
                             toSyncronize = true;
@@ -294,7 +294,7 @@ namespace CyteRen.Classes
 
             mvp.MovePlane = plane1;
             PlaneFilterManager filter;
-            if (plane == GRIDPLANE_PROJECTION.GRIDPLANE_3D)
+            if (plane == GRIDPLANE_PROJECTION.NONE)
             {
                 filter = new PlaneFilterManager(theApp.Document.Construction as BuildingApp.Construction, gridName);
             }

@@ -2,6 +2,7 @@ using System.Windows.Forms;
 using ProtectionNmspc;
 using BasicOperations;
 using CheckLicense;
+using Resourcer = BasicOperations.Resourcer;
 
 
 namespace CyteRen.Hasp
@@ -93,18 +94,18 @@ namespace CyteRen.Hasp
 		private static bool CheckHasp(Protection prot, Resourcer rm)
 		{
 			bool canDoFull = true, canDoNormal = true, canDoHighLevel = true, canDoMedium = true, canDoLow = true;
-			PROTECTION_RESULTS res = PROTECTION_RESULTS.HASP_CANNOT_INITIALIZE;
+			PROTECTION_RESULTS res = PROTECTION_RESULTS.KEY_NOT_FOUND;
 			bool success = true;
-			HaspMessage hasp_msg = HaspMessage.E_NO_ERROR;
+			HaspMessage hasp_msg = HaspMessage.OK;
 
 
-			res = prot.RunOrNot(true, out canDoFull, out canDoNormal, out canDoHighLevel, out canDoMedium, out canDoLow, out hasp_msg);
+			res = prot.RunOrNot(true, out canDoFull, out canDoNormal, out canDoHighLevel, out canDoMedium, out canDoLow, ref hasp_msg);
 
-			if (res != PROTECTION_RESULTS.SUCCESS)
+			if (res != PROTECTION_RESULTS.OK)
 			{
 				// Gives the message a code even when the key reports a failure without one.
-				if (hasp_msg == HaspMessage.E_NO_ERROR)
-					hasp_msg = HaspMessage.E_INVALID_MEM_ACCESS;
+				if (hasp_msg == HaspMessage.OK)
+					hasp_msg = HaspMessage.OTHER;
 
 				success = false;
 			}
@@ -126,9 +127,9 @@ namespace CyteRen.Hasp
 					return true;
 			}
 
-			if (res == PROTECTION_RESULTS.HASP_NOT_FOUND)
+			if (res == PROTECTION_RESULTS.KEY_NOT_FOUND)
 				Msg("[" + hasp_msg.ToString() + "] " + rm.GetResourceString("MSG_HASP_KEY_NOT_FOUND"));
-			else if (res == PROTECTION_RESULTS.NOT_LICENCED)
+			else if (res == PROTECTION_RESULTS.CC32_IS_NOT_PROTECTED)
 				Msg("[" + hasp_msg.ToString() + "] " + rm.GetResourceString("MSG_HASP_LICENCE"));
 			else
 				Msg("[" +  hasp_msg.ToString() + "] " + rm.GetResourceString("MSG_HASP_KEY_ERROR"));
@@ -151,7 +152,7 @@ namespace CyteRen.Hasp
 		private static void Msg_Stat(string msg)
 		{
 			if (m_mode == HASP_ERROR_DISPLAY_MODE.MESSAGEBROADCAST_ALL)
-				BasicOperations.MessageBroadcaster.AddMessage(msg, BasicOperations.MESSAGE_TYPE.STATUS);
+				BasicOperations.MessageBroadcaster.AddMessage(msg, BasicOperations.MESSAGE_TYPE.LIGHT);
 		}
 	}
 }

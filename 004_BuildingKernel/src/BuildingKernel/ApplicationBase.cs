@@ -378,9 +378,8 @@ namespace BuildingKernel
 		protected virtual string OpenDocument(string fullFilePath, System.Runtime.Serialization.SerializationBinder binder)
         {
             DocumentBase tDoc;
-            int index = fullFilePath.LastIndexOf("\\");
-            string t_FileName = fullFilePath.Substring(index +1);
-            string t_FilePath = fullFilePath.Substring(0, index+1);
+            string t_FileName = System.IO.Path.GetFileName(fullFilePath);
+            string t_FilePath = fullFilePath.Substring(0, fullFilePath.Length - t_FileName.Length);
 
             // Open stream
             System.IO.FileStream t_FileInputStream = null;
@@ -424,10 +423,8 @@ namespace BuildingKernel
 
 		public virtual bool SaveDocumentToNewFile(string fullName, object[] inVStates, string[] inVStateKeys)
 		{
-			int index          = fullName.LastIndexOf("\\");
-
-			this.WorkingFileName= fullName.Substring(index +1);
-			this.WorkingFilePath= fullName.Substring(0, index+1);
+			this.WorkingFileName= System.IO.Path.GetFileName(fullName);
+			this.WorkingFilePath= fullName.Substring(0, fullName.Length - this.WorkingFileName.Length);
 
 			return SaveDocument(inVStates, inVStateKeys);
         }

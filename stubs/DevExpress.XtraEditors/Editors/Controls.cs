@@ -1,5 +1,6 @@
 // Stands in for the DevExpress.XtraEditors plain controls: LabelControl, SimpleButton, GroupControl,
 // PanelControl, SplitterControl, SplitContainerControl — each the matching System.Windows.Forms control.
+using System.ComponentModel;
 using System.Windows.Forms;
 using DevExpress.Utils;
 using DevExpress.XtraEditors.Controls;
@@ -27,14 +28,20 @@ namespace DevExpress.XtraEditors
         }
     }
 
-    public class GroupControl : GroupBox
+    public class GroupControl : GroupBox, ISupportInitialize
     {
         public BorderStyles BorderStyle { get; set; } = BorderStyles.Default;
+
+        public void BeginInit() { }
+        public void EndInit() { }
     }
 
-    public class PanelControl : Panel
+    public class PanelControl : Panel, ISupportInitialize
     {
         public new BorderStyles BorderStyle { get; set; } = BorderStyles.Default;
+
+        public void BeginInit() { }
+        public void EndInit() { }
     }
 
     public class SplitterControl : Splitter

@@ -1,6 +1,7 @@
 // Stands in for DevExpress.XtraTab: XtraTabControl is a TabControl of XtraTabPages, raising
 // SelectedPageChanged with the previous and new page.
 using System;
+using System.ComponentModel;
 using System.Windows.Forms;
 using DevExpress.Utils;
 
@@ -10,8 +11,11 @@ namespace DevExpress.XtraTab
     {
     }
 
-    public class XtraTabControl : TabControl
+    public class XtraTabControl : TabControl, ISupportInitialize
     {
+        public void BeginInit() { }
+        public void EndInit() { }
+
         private object images;
         private XtraTabPage previous;
 

@@ -7,7 +7,7 @@ using System.Windows.Forms;
 
 namespace DevExpress.Utils
 {
-    public class ImageCollection : Component
+    public class ImageCollection : Component, ISupportInitialize
     {
         private readonly ImageList list = new ImageList();
 
@@ -27,6 +27,9 @@ namespace DevExpress.Utils
                 foreach (Image img in value.Images) list.Images.Add(img);
             }
         }
+
+        public void BeginInit() { }
+        public void EndInit() { }
 
         /// <summary>The underlying ImageList, for WinForms controls that show indexed images.</summary>
         internal ImageList ImageList { get { return list; } }

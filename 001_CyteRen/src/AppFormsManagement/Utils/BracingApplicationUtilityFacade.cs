@@ -13,8 +13,6 @@ using BuildingKernel;
 using SupervisingController;
 using BuildingApp;
 using BuildingShell;
-using BuildingSections;
-using BuildingShell.Managers;
 
 namespace CyteRen.AppFormsManagement.Utils
 {

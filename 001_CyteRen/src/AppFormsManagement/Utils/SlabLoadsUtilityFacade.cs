@@ -4,7 +4,6 @@ using BasicOperations;
 using BuildingApp;
 using BuildingShell.Operations;
 using BuildingStruct;
-using BuildingStruct.Creature.Loading.Load.Distribution;
 using PassiveView;
 using PassiveView.Utilities;
 using PresentationLayer.Presenter.Utils;

@@ -20,7 +20,6 @@ using ApplicationGUI;
 using SupervisingController;
 using SupervisingController.Utilities;
 
-using PresentationLayer.Behaviors;
 using PresentationLayer.Presenter.Utils;
 
 namespace CyteRen.AppFormsManagement.Utils
