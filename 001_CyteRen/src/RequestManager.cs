@@ -125,7 +125,9 @@ namespace CyteRen
       bool valid =  BuildingShell.Validity.ValidityChecker.Instance.CheckCanMoveComponent(theApp.Document.Construction, comp as ModelComponent, v);
       if(!valid)
       {
-        (sender as IModelWorkplane).Refresh_Now();
+        // A move dragged in a workplane is redrawn back; the property forms' presenters are senders too.
+        if(sender is IModelWorkplane)
+          (sender as IModelWorkplane).Refresh_Now();
         return false;
       }
       theApp.Document.Construction.Select(comp as ModelComponent, false );

@@ -246,13 +246,13 @@ namespace EC4_UI
         {
             ((Form)TaskManager.MainView).Text = RM.GetString("MSG_APP_NAME") + " - " + RM.GetString("MSG_NEW_JOB");
 
+            // The new job first, so that its project data view shows the new job.
+            wrkspc.New();
+
             CommandTask myCommand = new CommandTask(false);
             myCommand.TaskId = "tskProjectData";
             myCommand.Sender = (Form)TaskManager.MainView;
             myCommand.Execute();
-
-
-            wrkspc.New();
         }
 
         /// <summary>
@@ -353,7 +353,7 @@ namespace EC4_UI
 
             // This path is relative, so it resolves against the current directory, not
             // StartupDirectory. That is one reason Open restores the directory after its dialog.
-            Image myCompanyLogo = new Bitmap("Images\\VELRANEX_Company_logo.png");
+            Image myCompanyLogo = new Bitmap(System.IO.Path.Combine("Images", "VELRANEX_Company_logo.png"));
             myCompanyLogo = new Bitmap(myCompanyLogo, 97, 33);
             frmAbout.CompanyImage.Image = myCompanyLogo;
 

@@ -542,7 +542,7 @@ namespace EC4_UI
 
             // The image file must exist under the startup directory, or the Bitmap constructor
             // throws and the view cannot be built.
-            m_ZoneMapPic = new Bitmap(r_App.StartupDirectory + @"\Images\ZoneMap.bmp");
+            m_ZoneMapPic = new Bitmap(System.IO.Path.Combine(r_App.StartupDirectory, "Images", "ZoneMap.bmp"));
             // Resizing creates a new Bitmap; the one loaded from file is not disposed here.
             m_ZoneMapPic = new Bitmap(m_ZoneMapPic, 600, 467);
             // Only "el" and "el-GR" keep the full-size map.

@@ -214,6 +214,15 @@ namespace EC4_Slab_UI
 		/// </summary>
 		void pFinished(object sender, KernelFinishedEventArgs e)
 		{
+			// The kernel ends on a worker thread: the outcome is reported on the main view's, posted
+			// there twice so that it comes after the busy dialog that SetCalculating posted (a
+			// kernel that fails at once ends before that).
+			Form mainView = base.ViewManager().GetMainView();
+			if(mainView.InvokeRequired)
+			{
+				mainView.BeginInvoke(new MethodInvoker(delegate { mainView.BeginInvoke(new KernelFinished(pFinished), new object[]{sender, e}); }));
+				return;
+			}
 			CALCULATION_END_RESULTS res = e.Results;
 			this.SetCalculatingFinished(null);
 

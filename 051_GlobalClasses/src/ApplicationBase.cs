@@ -319,7 +319,7 @@ namespace Global_Classes
         {
             DocumentBase doc;
 
-            int lastBackslash = fullFilePath.LastIndexOf ("\\");
+            int lastBackslash = fullFilePath.LastIndexOf(Path.DirectorySeparatorChar);
             string fileName = fullFilePath.Substring (lastBackslash + 1);
             string filePath = fullFilePath.Substring(0, lastBackslash + 1);
 
@@ -359,7 +359,7 @@ namespace Global_Classes
         /// <returns>True if document was saved, false otherwise.</returns>
         public virtual bool SaveDocumentToNewFile(string fullName, object[] inVStates, string[] inVStateKeys)
         {
-            int lastBackslash = fullName.LastIndexOf("\\");
+            int lastBackslash = fullName.LastIndexOf(Path.DirectorySeparatorChar);
             m_WorkingFileName = fullName.Substring(lastBackslash + 1);
             m_WorkingFilePath = fullName.Substring (0,lastBackslash + 1);
             return SaveDocument(inVStates, inVStateKeys);

@@ -6,5 +6,13 @@ namespace Global_Classes
 	/// </summary>
 	public class CCS_Math : VELRANEX_Math
 	{
+		/// <summary>
+		/// Line loads (UFORLEN), which the composite code's callers compare too, take the tolerance
+		/// of forces; every other unit is compared as VELRANEX_Math compares it.
+		/// </summary>
+		public static new COMPARISON CompareDouble(double a, double b, DERIVATIVE_PHYSICAL_UNITS units = DERIVATIVE_PHYSICAL_UNITS.UNDEFINED)
+		{
+			return VELRANEX_Math.CompareDouble(a, b, units == DERIVATIVE_PHYSICAL_UNITS.UFORLEN ? DERIVATIVE_PHYSICAL_UNITS.UFORCE : units);
+		}
 	}
 }

@@ -160,8 +160,8 @@ namespace Global_Classes
 		}
 
 		/// <summary>
-		/// Opens the units dialog of the library chosen by culture and returns its int result
-		/// unchanged.
+		/// Opens the units dialog and returns 1 when its units were taken, as the native libraries'
+		/// dialog did.
 		/// </summary>
 		public static int ShowUnitsDlg()
 		{
@@ -169,16 +169,27 @@ namespace Global_Classes
             {
                 case "el":
                 case "el-GR":
-                    return BasicOperations.CCS_UNITS.ShowUnitsDlg();
+                    return pShowUnitsDlg();
                 case "en-US":
                 case "en":
-                    return BasicOperations.CCS_UNITS.ShowUnitsDlg();
+                    return pShowUnitsDlg();
                 case "fr-FR":
                 case "fr":
-                    return BasicOperations.CCS_UNITS.ShowUnitsDlg();
+                    return pShowUnitsDlg();
                 default:
-                    return BasicOperations.CCS_UNITS.ShowUnitsDlg();
+                    return pShowUnitsDlg();
             }
+		}
+
+		/// <summary>
+		/// The managed units dialog, 003's form with 069's presenter (as the building program pairs
+		/// them), which sets the units in 067's managed units on OK.
+		/// </summary>
+		private static int pShowUnitsDlg()
+		{
+            ApplicationGUI.Tools.XtraUnitsForm form = new ApplicationGUI.Tools.XtraUnitsForm();
+            new PresentationLayer.Presenter.Tools.UnitsPresenter(form);
+            return form.ShowDialog() == System.Windows.Forms.DialogResult.OK ? 1 : 0;
 		}
 	}
 }

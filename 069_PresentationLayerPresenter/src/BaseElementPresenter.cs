@@ -308,17 +308,17 @@ namespace PresentationLayer.Presenter
 
         private void m_view_Z1_Changed(object sender, EventArgs e)
         {
-            throw new Exception("The method or operation is not implemented.");
+            RequestChangeCoordinate(z1, m_view.Z1, 2);
         }
 
         private void m_view_Y1_Changed(object sender, EventArgs e)
         {
-            throw new Exception("The method or operation is not implemented.");
+            RequestChangeCoordinate(y1, m_view.Y1, 1);
         }
 
         private void m_view_X1_Changed(object sender, EventArgs e)
         {
-            throw new Exception("The method or operation is not implemented.");
+            RequestChangeCoordinate(x1, m_view.X1, 0);
         }
 
         private void m_view_Section_Changed(object sender, EventArgs e)
@@ -446,6 +446,26 @@ namespace PresentationLayer.Presenter
             i_am_responsible = false;
             return true;
 
+        }
+
+        /// <summary>
+        /// The manager takes a relative move: the base is moved by the typed coordinate (axis 0, 1, 2
+        /// for X, Y, Z, converted from display units) minus its current one. A refused move puts the
+        /// model's values back in the view.
+        /// </summary>
+        private bool RequestChangeCoordinate(CCS_Number number, double val, int axis)
+        {
+            i_am_responsible = true;
+            number.ExternalValue = val;
+            BuildingMath.Vector delta = new BuildingMath.Vector();
+            delta[axis] = number.InternalValue - new BuildingMath.Vector(this.m_elem.Node.V.XYZ)[axis];
+            bool result = m_Man.RequestMove(this, this.m_elem, delta);
+            if (!result)
+            {
+                ShowModel();
+            }
+            i_am_responsible = false;
+            return result;
         }
 
         /// <summary>

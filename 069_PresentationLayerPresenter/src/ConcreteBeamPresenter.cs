@@ -123,37 +123,34 @@ namespace PresentationLayer.Presenter
         }
         #endregion
         #region handling view events
-        /// <summary>
-        /// Coordinate edits from the view are not handled, so raising any of these events throws.
-        /// </summary>
         private void m_view_Z2_Changed(object sender, EventArgs e)
         {
-            throw new Exception("The method or operation is not implemented.");
+            RequestCoordinateChange(z2, m_view.Z2, false, 2);
         }
 
         private void m_view_Z1_Changed(object sender, EventArgs e)
         {
-            throw new Exception("The method or operation is not implemented.");
+            RequestCoordinateChange(z1, m_view.Z1, true, 2);
         }
 
         private void m_view_Y2_Changed(object sender, EventArgs e)
         {
-            throw new Exception("The method or operation is not implemented.");
+            RequestCoordinateChange(y2, m_view.Y2, false, 1);
         }
 
         private void m_view_Y1_Changed(object sender, EventArgs e)
         {
-            throw new Exception("The method or operation is not implemented.");
+            RequestCoordinateChange(y1, m_view.Y1, true, 1);
         }
 
         private void m_view_X2_Changed(object sender, EventArgs e)
         {
-            throw new Exception("The method or operation is not implemented.");
+            RequestCoordinateChange(x2, m_view.X2, false, 0);
         }
 
         private void m_view_X1_Changed(object sender, EventArgs e)
         {
-            throw new Exception("The method or operation is not implemented.");
+            RequestCoordinateChange(x1, m_view.X1, true, 0);
         }
 
         private void m_view_StartConstraint_Changed(object sender, EventArgs e)
@@ -297,6 +294,27 @@ namespace PresentationLayer.Presenter
             return true;
 		} // eof
         #endregion
+
+        /// <summary>
+        /// Both ends are read from the beam and one coordinate (axis 0, 1, 2 for X, Y, Z) of one end is
+        /// replaced by the typed value, converted from display units; the request manager checks the
+        /// new line. A refused change puts the model's values back in the view.
+        /// </summary>
+        private bool RequestCoordinateChange(CCS_Number number, double val, bool startNode, int axis)
+        {
+            i_am_responsible = true;
+            BuildingMath.Vector start = new BuildingMath.Vector(m_elem.Line.SNode.V.XYZ);
+            BuildingMath.Vector end = new BuildingMath.Vector(m_elem.Line.ENode.V.XYZ);
+            number.ExternalValue = val;
+            (startNode ? start : end)[axis] = number.InternalValue;
+
+            bool result = m_Man.RequestLinearChange(m_elem, start, end);
+            if (!result)
+                ShowModel();
+
+            i_am_responsible = false;
+            return result;
+        }
 
         private void ShowModel()
         {

@@ -192,7 +192,7 @@ namespace PresentationLayer.Presenter
             base.InitUnits();
             // thickness stays null until this runs, and both ShowModel and the thickness handler
             // dereference it, so units must be initialised before either is used.
-            thickness = new Global_Classes.CCS_Number(Global_Classes.DERIVATIVE_PHYSICAL_UNITS.USURFACE);
+            thickness = new Global_Classes.CCS_Number(Global_Classes.DERIVATIVE_PHYSICAL_UNITS.ULENGTH);
         }
 
         protected override void  ShowModel()

@@ -69,9 +69,6 @@ namespace BuildingWizard
         /// </summary>
         private static void AddPrimaryBeam(double x1, double y1, double z1, double x2, double y2, double z2, string SectionID, Construction Con)
         {
-            _apply_units(ref x1, ref y1, ref z1);
-            _apply_units(ref x2, ref y2, ref z2);
-
             ERROR_TYPE CreationError = ERROR_TYPE.NO_ERROR;
 
             Beam b = (Beam)StructuralElementsFactory.CreatePrimaryBeam(Con, new BuildingBasicStructuralElements.Node(x1, y1, z1), new BuildingBasicStructuralElements.Node(x2, y2, z2), ref CreationError);
@@ -85,9 +82,6 @@ namespace BuildingWizard
 
         private static void AddColumn(double x1, double y1, double z1, double x2, double y2, double z2, string SectionID, Construction Con)
         {
-            _apply_units(ref x1, ref y1, ref z1);
-            _apply_units(ref x2, ref y2, ref z2);
-
             ERROR_TYPE CreationError = ERROR_TYPE.NO_ERROR;
 
             Column c = (Column)StructuralElementsFactory.CreateSteelColumn(Con, new BuildingBasicStructuralElements.Node(x1, y1, z1), new BuildingBasicStructuralElements.Node(x2, y2, z2), ref CreationError);
@@ -101,8 +95,6 @@ namespace BuildingWizard
 
         private static void AddSupport(double x, double y, double z, Construction Con)
         {
-            _apply_units(ref x, ref y, ref z);
-
             Support s = StructuralElementsFactory.CreateSupport(Con, new BuildingBasicStructuralElements.Node(x, y, z));
 
             if (s != null)
@@ -252,15 +244,13 @@ namespace BuildingWizard
                             if (addX && addY)
                             {
 
-                                // The coordinates here are already converted to internal units,
-                                // but deck points are passed back in user units. This is unlike
-                                // the beam and column helpers, which take user units and convert
-                                // them themselves.
-                                double startX = CCS_UNITS.U_I2E(Global_Classes.DERIVATIVE_PHYSICAL_UNITS.ULENGTH, x);
-                                double startY = CCS_UNITS.U_I2E(Global_Classes.DERIVATIVE_PHYSICAL_UNITS.ULENGTH, y1);
-                                double level = CCS_UNITS.U_I2E(Global_Classes.DERIVATIVE_PHYSICAL_UNITS.ULENGTH, z2);
-                                double endX = CCS_UNITS.U_I2E(Global_Classes.DERIVATIVE_PHYSICAL_UNITS.ULENGTH, x1);
-                                double endY = CCS_UNITS.U_I2E(Global_Classes.DERIVATIVE_PHYSICAL_UNITS.ULENGTH, y2);
+                                // The coordinates here are already in internal units, as the
+                                // deck factory takes them.
+                                double startX = x;
+                                double startY = y1;
+                                double level = z2;
+                                double endX = x1;
+                                double endY = y2;
 
                                 // The corners go counter-clockwise in plan, from (x, y1) to (x1,
                                 // y1) to (x1, y2) to (x, y2).
@@ -286,9 +276,7 @@ namespace BuildingWizard
                         if (addFloor)
                         {
                        
-                            // Beam and column helpers call _apply_units, yet x, y1, z2 and z3 are
-                            // already in internal units at this point. Any change to the unit
-                            // handling must keep both paths consistent.
+                            // x, y1, z2 and z3 are in internal units, as the helpers take them.
                             AddColumn(x, y1, z2, x, y1, z3, MyColSecType.ID, Con);
                             // Supports are placed only at the foot of the first storey, where z2
                             // is still zero.

@@ -51,9 +51,10 @@ namespace BuildingMath
 			Segment_Segment = OpenBoth,
 			Strict_Within = OpenBoth,
 			ONLY_BETWEEN = OpenBoth,
+			// A crossing of two members: touching at an end point is the incident case.
+			CORRECT = OpenBoth,
 			BOTHinclusive = CloseBoth,
 			SEGMENT = CloseBoth,
-			CORRECT = CloseBoth,
 			EXACT_POINT = CloseBoth,
 			INSIDE = CloseBoth,
 

@@ -2,12 +2,15 @@
    program's start (MMCServer.Assign and its Mutex): named mutexes and named shared-memory file
    mappings, done with POSIX shared memory. A named mutex is a lock on a shared-memory file
    (released by the system when its owner process ends, as Windows abandons it), taken again
-   without waiting by the thread that owns it (the callers never ask for initial ownership). Handles are small integers into a table. */
+   without waiting by the thread that owns it (the callers never ask for initial ownership). Handles are small integers into a table.
+   Also the ini profile write that the building program's language change calls (at the end). */
 #include <errno.h>
 #include <fcntl.h>
 #include <pthread.h>
 #include <stdio.h>
+#include <stdlib.h>
 #include <string.h>
+#include <strings.h>
 #include <sys/file.h>
 #include <sys/mman.h>
 #include <sys/stat.h>
@@ -151,4 +154,45 @@ int FormatMessage(int flags, void *source, int messageId, int languageId, char *
 {
     snprintf(buffer, size, "%s", strerror(messageId));
     return (int)strlen(buffer);
+}
+
+/* The ini profile function that 001's IniFile calls when the building program's language changes:
+   sets key=value in [section] of the file, adding the key, the section or the file (not its
+   folder) where missing, as Windows does. A '\' in the path is read as '/'. */
+long WritePrivateProfileString(const char *section, const char *key, const char *value, const char *file)
+{
+    char path[4096], line[4096], last = '\n';
+    char *text = NULL;
+    size_t size = 0, keyLength = strlen(key);
+    int inSection = 0, done = 0;
+    snprintf(path, sizeof path, "%s", file);
+    for (char *p = path; *p; p++)
+        if (*p == '\\') *p = '/';
+    FILE *in = fopen(path, "r"), *out = open_memstream(&text, &size);
+    while (in && fgets(line, sizeof line, in)) {
+        char *s = line + strspn(line, " \t"), *end = strchr(s, ']');
+        if (*s == '[') {
+            if (inSection && !done) done = fprintf(out, "%s=%s\n", key, value) > 0;
+            inSection = end && (size_t)(end - s - 1) == strlen(section) && strncasecmp(s + 1, section, end - s - 1) == 0;
+        } else if (inSection && !done && strncasecmp(s, key, keyLength) == 0 && strchr("= \t", s[keyLength])) {
+            done = fprintf(out, "%s=%s\n", key, value) > 0;
+            continue;
+        }
+        fputs(line, out);
+        last = line[strlen(line) - 1];
+    }
+    if (in) fclose(in);
+    if (!done) {
+        if (last != '\n') fputc('\n', out);
+        if (!inSection) fprintf(out, "[%s]\n", section);
+        fprintf(out, "%s=%s\n", key, value);
+    }
+    fclose(out);
+    FILE *f = fopen(path, "w");
+    if (f) {
+        fwrite(text, 1, size, f);
+        fclose(f);
+    }
+    free(text);
+    return f != NULL;
 }

@@ -2,7 +2,6 @@ using System;
 using System.Collections;
 using System.IO;
 using System.Linq;
-using System.Runtime.CompilerServices;
 using BasicOperations;
 using BuildingApp;
 using BuildingApp.BuildingStruct.Creature.Loadings;
@@ -18,22 +17,20 @@ namespace Tests.BuildingShell
 {
     public class T3LModelTests
     {
-        // The program's databases (051, 013's sections) in dir, as the building's construction reads them.
-        private static void Databases(string dir, [CallerFilePath] string here = "")
+        // The program's databases (051, 013's sections) are read from the test's folder, where the
+        // build puts them beside the programs; they are cached process-wide, so every test reads
+        // them there.
+        private static void Databases()
         {
-            string src = Path.Combine(Path.GetDirectoryName(here), "..", "..", "051_GlobalClasses", "src", "DataBase");
-            Directory.CreateDirectory(Path.Combine(dir, "DataBase"));
-            File.Copy(Path.Combine(src, "SteelDataSet.xml"), Path.Combine(dir, "DataBase", "SteelDataSet.xml"));
-            File.Copy(Path.Combine(src, "DataBase.xml"), Path.Combine(dir, "DataBase", "DataBase_en.xml"));
-            File.Copy(Path.Combine(src, "..", "..", "..", "013_SectionsUI", "src", "SectionsDB.xml"), Path.Combine(dir, "SectionsDB.xml"));
-            DirectoriesManager.Instance.InitializeDirectories(dir);
+            DirectoriesManager.Instance.InitializeDirectories(AppDomain.CurrentDomain.BaseDirectory.TrimEnd(Path.DirectorySeparatorChar));
         }
 
         [Fact]
         public void ExportWritesTheBuildingsNodesAndMembers()
         {
             string dir = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
-            Databases(dir);
+            Directory.CreateDirectory(dir);
+            Databases();
             // Four columns of two storeys each (one element 0 -> 6000), beams round each floor,
             // one slab at 3000, fixed supports at the feet, a Q load on one beam. The material is
             // named only: the export reads no more of it.

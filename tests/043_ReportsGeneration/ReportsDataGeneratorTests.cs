@@ -1,5 +1,5 @@
+using System;
 using System.IO;
-using System.Runtime.CompilerServices;
 using BuildingApp;
 using BuildingBasicStructuralElements;
 using BuildingKernel;
@@ -13,16 +13,11 @@ namespace Tests.ReportsGenerationPart
     [Collection("Working directory")]
     public class ReportsDataGeneratorTests
     {
-        // The program's databases (051), where DirectoriesManager says the building reads them.
-        private static void Databases(string dir, [CallerFilePath] string here = "")
+        // The program's databases (051) are read from the test's folder, where the build puts them
+        // beside the programs; they are cached process-wide, so every test reads them there.
+        private static void Databases()
         {
-            string src = Path.Combine(Path.GetDirectoryName(here), "..", "..", "051_GlobalClasses", "src", "DataBase");
-            DirectoriesManager dm = DirectoriesManager.Instance;
-            dm.InitializeDirectories(Path.Combine(dir, "app"));
-            Directory.CreateDirectory(Path.GetDirectoryName(dm.DirSteelDB));
-            Directory.CreateDirectory(Path.GetDirectoryName(dm.DirGeneralDB));
-            File.Copy(Path.Combine(src, "SteelDataSet.xml"), dm.DirSteelDB);
-            File.Copy(Path.Combine(src, "DataBase.xml"), dm.DirGeneralDB);
+            DirectoriesManager.Instance.InitializeDirectories(AppDomain.CurrentDomain.BaseDirectory.TrimEnd(Path.DirectorySeparatorChar));
         }
 
         // The instant analysis of the job: an SLS and a ULS combination of G and Q, and the
@@ -48,7 +43,7 @@ namespace Tests.ReportsGenerationPart
             Directory.CreateDirectory(dir);
             try
             {
-                Databases(dir);
+                Databases();
                 BuildingApplication app = new BuildingApplication("1", new IObserver[0], new CommandHandler(10));
                 app.NewDocument();
                 // The job is saved as <dir>/job.bld: its results and reports go under it.

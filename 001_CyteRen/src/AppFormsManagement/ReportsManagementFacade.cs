@@ -66,14 +66,24 @@ namespace CyteRen.AppFormsManagement
             return true;
         }
         /// <summary>
-        /// Opens the generated file with its associated program; any failure becomes a
-        /// file-not-found message.
+        /// Opens the open job's report, the newest in its reports folder (where Generate offers to
+        /// save it), with its associated program.
         /// </summary>
         internal void Launch()
         {
+            string[] reports = System.IO.Directory.GetFiles(DirectoriesManager.Instance.GetReportsDir(), "*.rtf");
+            Array.Sort(reports, (a, b) => System.IO.File.GetLastWriteTime(a).CompareTo(System.IO.File.GetLastWriteTime(b)));
+            Launch(reports.Length > 0 ? reports[reports.Length - 1] : "");
+        }
+
+        /// <summary>
+        /// Opens the file with its associated program; any failure becomes a file-not-found message.
+        /// </summary>
+        private void Launch(string file_name)
+        {
             try
             {
-                System.Diagnostics.Process.Start(m_file_name);
+                System.Diagnostics.Process.Start(file_name);
             }
             catch (Exception)
             {
@@ -91,6 +101,7 @@ namespace CyteRen.AppFormsManagement
             SaveFileDialog saveDlg = new SaveFileDialog();
             saveDlg.Filter = resourcer.GetResourceString("IDS_RepFilter");
             saveDlg.Title = resourcer.GetResourceString("IDS_RepDestination");
+            saveDlg.InitialDirectory = System.IO.Path.GetFullPath(DirectoriesManager.Instance.GetReportsDir());
 
             DialogResult dlgRes = DialogState.STAShowDialog(saveDlg);
             if (dlgRes != DialogResult.OK) return;
@@ -117,7 +128,7 @@ namespace CyteRen.AppFormsManagement
             MessageBroadcaster.AddMessage(resourcer.GetResourceString("IDS_RepGenEnded"), MESSAGE_TYPE.INFORMATION);
 
             //launch...
-            Launch();
+            Launch(m_file_name);
         }
 
 

@@ -416,8 +416,8 @@ namespace EC4_App
         {
             // variable to store the comp document
             Global_Classes.CompositeDocument doc;
-            // index of \
-            int indexOfBackslash = fullFilePath.LastIndexOf("\\");
+            // index of the last directory separator
+            int indexOfBackslash = fullFilePath.LastIndexOf(Path.DirectorySeparatorChar);
             // name of the file
             string fileName = fullFilePath.Substring(indexOfBackslash + 1);
             // path of the file
@@ -484,8 +484,8 @@ namespace EC4_App
             // variable to store the comp document
             Global_Classes.CompositeDocument doc = new Global_Classes.CompositeDocument();
             EC4_Beam.Document d;
-            // index of \
-            int indexOfBackslash = fullFilePath.LastIndexOf("\\");
+            // index of the last directory separator
+            int indexOfBackslash = fullFilePath.LastIndexOf(Path.DirectorySeparatorChar);
             // name of the file
             string fileName = fullFilePath.Substring(indexOfBackslash + 1);
             // path of the file
@@ -499,6 +499,7 @@ namespace EC4_App
             formatter.Binder = binder;
 
             doc.SlabDocument = (EC4_Slab.Document)m_SlabApp.Document;
+            doc.ColumnDocument = (EC4_Column.Document)m_ColumnApp.Document;
 
             
             try
@@ -531,7 +532,7 @@ namespace EC4_App
         /// </summary>
         public virtual bool SaveDocumentToNewFile(string fullName, object[] inVStates, string[] inVStateKeys)
         {
-            int indexOfBackslash = fullName.LastIndexOf("\\");
+            int indexOfBackslash = fullName.LastIndexOf(Path.DirectorySeparatorChar);
             m_WorkingFileName = fullName.Substring(indexOfBackslash + 1);
             m_WorkingFilePath = fullName.Substring(0, indexOfBackslash + 1);
             m_BeamApp.WorkingFileName = m_WorkingFileName;

@@ -98,14 +98,16 @@ namespace ApplicationGUI.Tools
 
         private void simpleButton_ok_Click(object sender, EventArgs e)
         {
-            // The button's DialogResult closes the form after this runs, so the flag is already
-            // false when FormClosed fires.
             m_cancel = false;
         }
 
+        /// <summary>
+        /// The OK button's DialogResult may close the form before its click handler runs (Mono
+        /// closes a modal form as soon as DialogResult is set), so OK is also read from it.
+        /// </summary>
         private void XtraFormColorSelector_FormClosed(object sender, System.Windows.Forms.FormClosedEventArgs e)
         {
-            if (m_cancel && Canceled != null)
+            if (m_cancel && DialogResult != System.Windows.Forms.DialogResult.OK && Canceled != null)
                 Canceled(this, new EventArgs());
         }
 

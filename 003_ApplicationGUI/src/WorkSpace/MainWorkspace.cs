@@ -55,11 +55,15 @@ namespace ApplicationGUI.WorkSpace
             IsMdiContainer = true;
             MainMenuStrip = menuMain;
 
-            Item(menuFile, "New", () => NewDocument_Requested);
+            Item(menuFile, "New", () => null).Click += delegate
+            {
+                if (BeforeChangeDocument_Requested != null) BeforeChangeDocument_Requested(this, new EventArgs());
+                if (NewDocument_Requested != null) NewDocument_Requested(this, new EventArgs());
+            };
             Item(menuFile, "Open...", () => null).Click += delegate { OpenDocument(); };
             Item(menuFile, "Save", () => SaveDocument_Requested);
             Item(menuFile, "Save as...", () => null).Click += delegate { SaveNewDocument(); };
-            Item(menuFile, "Close", () => CloseDocument_Requested);
+            Item(menuFile, "Close", () => null).Click += delegate { Close(); };
             Item(menuFile, "Export T3L", () => ExportT3L_Requested);
             Item(menuFile, "Quick export T3L", () => QuickExportT3L_Requested);
             Item(menuFile, "Quick export and run", () => QuickExportRun_Requested);
@@ -189,7 +193,7 @@ namespace ApplicationGUI.WorkSpace
 
         private void MainWorkspace_FormClosing(object sender, FormClosingEventArgs e)
         {
-            if (BeforeChangeDocument_Requested != null) BeforeChangeDocument_Requested(this, new EventArgs());
+            if (CloseDocument_Requested != null) CloseDocument_Requested(this, new EventArgs());
             if (!m_canClose) e.Cancel = true;
         }
 
@@ -279,15 +283,26 @@ namespace ApplicationGUI.WorkSpace
             }
         }
 
+        /// <summary>
+        /// Messages and progress steps of a threaded job arrive on its worker thread: they are
+        /// handed to the window's thread, in the order they come.
+        /// </summary>
         public void SendMessage(PassiveView.Message m)
         {
             if (!m_updateMessageBoard) return;
-            listBoxMessages.Items.Add(m.message);
+            if (InvokeRequired) { BeginInvoke((MethodInvoker)delegate { AddMessage(m.message); }); return; }
+            AddMessage(m.message);
+        }
+
+        private void AddMessage(string message)
+        {
+            listBoxMessages.Items.Add(message);
             listBoxMessages.TopIndex = listBoxMessages.Items.Count - 1;
         }
 
         public void Progress()
         {
+            if (InvokeRequired) { BeginInvoke((MethodInvoker)Progress); return; }
             progressBar.Value = progressBar.Value >= progressBar.Maximum ? progressBar.Minimum : progressBar.Value + 1;
         }
 

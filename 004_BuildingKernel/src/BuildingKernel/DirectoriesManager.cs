@@ -102,7 +102,7 @@ namespace BuildingKernel
 		/// <summary>
 		/// Returns the full path of the application config for the given culture. m_basicDir is
 		/// only set by InitializeDirectories, so call that first. A culture that is not listed gets
-		/// the config with no language suffix.
+		/// the config the program runs with (the exe is CyteRen.exe).
 		/// </summary>
 		public string GetExeConfig(string culture)
 		{
@@ -123,7 +123,7 @@ namespace BuildingKernel
 					path+=@"\ExpertComposite_en.exe.config";
 					break;
 				default:
-					path+=@"\ExpertComposite.exe.config";
+					path+=@"\CyteRen.exe.config";
 					break;
 			}
 			return path;

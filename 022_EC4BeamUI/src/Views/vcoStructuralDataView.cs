@@ -9,7 +9,8 @@ using EC4_Beam_UI.Views.Adapters;
 namespace EC4_Beam_UI
 {
 	/// <summary>
-	/// View controller for the beam's segments, supports, temporary supports and section regions.
+	/// View controller for the beam's segments, supports, temporary supports, section regions and
+	/// connector regions.
 	/// Segments make up the beam length, so adding or removing one rebuilds every grid.
 	/// </summary>
 	public class vcoStructuralDataView : vcoBeamViewBase
@@ -19,6 +20,7 @@ namespace EC4_Beam_UI
 		private SupportsAdapter m_SupportsAdapter;
 		private TempSupportsAdapter m_TempSupportsAdapter;
 		private SectionRegionsAdapter m_SectionRegionsAdapter;
+		private ConnectorRegionsAdapter m_ConnectorRegionsAdapter;
 		private ArrayList m_SectionTypeNames;
 	#endregion
 
@@ -40,6 +42,10 @@ namespace EC4_Beam_UI
 		/// </summary>
 		public DataTable SectionRegionsTable	{ get { return m_SectionRegionsAdapter.Table; } }
 		/// <summary>
+		/// Bound as dsConnectorRegions.
+		/// </summary>
+		public DataTable ConnectorRegionsTable	{ get { return m_ConnectorRegionsAdapter.Table; } }
+		/// <summary>
 		/// SectionTypeComboNode list of the beam's section types, bound to the section type combo
 		/// of the section regions grid as dsrSectionTypeNames.
 		/// </summary>
@@ -57,7 +63,25 @@ namespace EC4_Beam_UI
 			m_SupportsAdapter = new SupportsAdapter(r_App);
 			m_TempSupportsAdapter = new TempSupportsAdapter(r_App);
 			m_SectionRegionsAdapter = new SectionRegionsAdapter(r_App);
+			m_ConnectorRegionsAdapter = new ConnectorRegionsAdapter(r_App);
 		}
+	#endregion
+
+	#region Buttons
+		/// <summary>
+		/// Each adds a record to the active beam through its adapter, which shows it as the last
+		/// row of its table, or removes the adapter's selected record.
+		/// </summary>
+		public void AddSegment()				{ m_SegmentsAdapter.Add(); }
+		public void RemoveSegment()				{ m_SegmentsAdapter.Remove(); }
+		public void AddSupport()				{ m_SupportsAdapter.Add(); }
+		public void RemoveSupport()				{ m_SupportsAdapter.Remove(); }
+		public void AddTempSupport()			{ m_TempSupportsAdapter.Add(); }
+		public void RemoveTempSupport()			{ m_TempSupportsAdapter.Remove(); }
+		public void AddSectionRegion()			{ m_SectionRegionsAdapter.Add(); }
+		public void RemoveSectionRegion()		{ m_SectionRegionsAdapter.Remove(); }
+		public void AddConnectorRegion()		{ m_ConnectorRegionsAdapter.Add(); }
+		public void RemoveConnectorRegion()		{ m_ConnectorRegionsAdapter.Remove(); }
 	#endregion
 
 	#region Helper Functions
@@ -105,7 +129,7 @@ namespace EC4_Beam_UI
 		}
 
 		/// <summary>
-		/// Rebuilds all four tables from the active beam.
+		/// Rebuilds all five tables from the active beam.
 		/// </summary>
 		private void RedrawTables()
 		{
@@ -113,6 +137,7 @@ namespace EC4_Beam_UI
 			m_SupportsAdapter.InitTable();
 			m_TempSupportsAdapter.InitTable();
 			m_SectionRegionsAdapter.InitTable();
+			m_ConnectorRegionsAdapter.InitTable();
 		}
 	#endregion
 
@@ -134,6 +159,7 @@ namespace EC4_Beam_UI
 			EditViewManager("dsSupports");
 			EditViewManager("dsTempSupports");
 			EditViewManager("dsSectionRegions");
+			EditViewManager("dsConnectorRegions");
 		}
 	#endregion
 
@@ -153,6 +179,7 @@ namespace EC4_Beam_UI
 			FindSelectedRow(m_SupportsAdapter, "dsSupports");
 			FindSelectedRow(m_TempSupportsAdapter, "dsTempSupports");
 			FindSelectedRow(m_SectionRegionsAdapter, "dsSectionRegions");
+			FindSelectedRow(m_ConnectorRegionsAdapter, "dsConnectorRegions");
 		}
 
 		/// <summary>
@@ -173,6 +200,9 @@ namespace EC4_Beam_UI
 					break;
 				case "dsSectionRegions":
 					m_SectionRegionsAdapter.SelectedRow = args.NewRow as DataRow;
+					break;
+				case "dsConnectorRegions":
+					m_ConnectorRegionsAdapter.SelectedRow = args.NewRow as DataRow;
 					break;
 				default:
 					break;

@@ -729,7 +729,7 @@ namespace BuildingShell.Classes
 
                 // Intersection point
 
-                IPoint point3 = grLeft.IntersectsLine(perLine, BuildingMath.Geometry.Type_of_Intersection.Line_Line_Cut);
+                IPoint point3 = grLeft.IntersectsLine(perLine, BuildingMath.Geometry.Type_of_Intersection.Segment_Line);
                 if (point3 == null)
                 {
                     continue;
@@ -755,7 +755,7 @@ namespace BuildingShell.Classes
 
                 ILine line_ = GetPerpLineAtDist(m_beam.Line, x + 0.001, area);
 
-                IPoint testPoint = grLeft.IntersectsLine(line_, BuildingMath.Geometry.Type_of_Intersection.Line_Line_Cut);
+                IPoint testPoint = grLeft.IntersectsLine(line_, BuildingMath.Geometry.Type_of_Intersection.Segment_Line);
                 double distBeam2 = 0;
                 SIDE side2 = GetPointSide(m_beam.Line, testPoint, ref distBeam2);
 
@@ -805,7 +805,7 @@ namespace BuildingShell.Classes
                 // Intersection checking
                 Beam newBeam = item as Beam;
 
-                IPoint point3 = newBeam.Line.IntersectsLine(perLine, BuildingMath.Geometry.Type_of_Intersection.Line_Line_Cut);
+                IPoint point3 = newBeam.Line.IntersectsLine(perLine, BuildingMath.Geometry.Type_of_Intersection.Segment_Line);
 
                 if (point3 == null)
                 {
@@ -1005,7 +1005,7 @@ namespace BuildingShell.Classes
                                 rangeBeam.Line;
                             IPoint touchPoint1 =
                                 brangeLine.IntersectsLine(perLine1,
-                                    BuildingMath.Geometry.Type_of_Intersection.Line_Line_Cut);
+                                    BuildingMath.Geometry.Type_of_Intersection.Segment_Line);
                             // The unsigned offsets are not needed here. The signed distance from
                             // the beam axis to the other beam at each piece end goes into prdist1
                             // and prdist2.
@@ -1014,7 +1014,7 @@ namespace BuildingShell.Classes
                             ILine perLine2 = GetPerpLineAtDist(m_beam.Line, nextX, area_beam);
                             IPoint touchPoint2 =
                                 brangeLine.IntersectsLine(perLine2,
-                                    BuildingMath.Geometry.Type_of_Intersection.Line_Line_Cut);
+                                    BuildingMath.Geometry.Type_of_Intersection.Segment_Line);
                             GetPointSide(m_beam.Line, touchPoint2, ref prdist2);
 
                             resultList.Add(new Detailed_IntersectionInfo(

@@ -151,8 +151,14 @@ namespace PriveVex.Framework.ViewProcess
             {
                 return;
             }
-            PropertyInfo property = m_context.GetType().GetProperty(info.Source);
-            info.DataSourceObject = property == null ? null : property.GetValue(m_context, null);
+            // The source is a property of the context, or a path of properties ("Adapter.Grid").
+            object source = m_context;
+            foreach (string name in info.Source.Split('.'))
+            {
+                PropertyInfo property = source == null ? null : source.GetType().GetProperty(name);
+                source = property == null ? null : property.GetValue(source, null);
+            }
+            info.DataSourceObject = source;
             foreach (string controlId in info.Items)
             {
                 Control control = GetControl(controlId);

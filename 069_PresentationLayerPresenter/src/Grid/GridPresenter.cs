@@ -822,7 +822,7 @@ namespace PresentationLayer.Presenter.Grid
             // through the world origin by the same angle as the grid, so the stored origin matches
             // the rotated gridlines.
             GridPoint pt = new GridPoint(vec_origin.X, vec_origin.Y, vec_origin.Z);
-            pt.RotateToPoint(new BuildingGeometry.Point(), new BuildingMath.Math.Vector3D(0d, 0d, angle));
+            pt.RotateToPoint(new BuildingGeometry.Point(0d, 0d, 0d), new BuildingMath.Math.Vector3D(0d, 0d, angle));
             vec_origin.X = pt.X;
             vec_origin.Y = pt.Y;
             vec_origin.Z = pt.Z;

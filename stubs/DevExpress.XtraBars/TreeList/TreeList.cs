@@ -212,7 +212,13 @@ namespace DevExpress.XtraTreeList
         public object DataSource
         {
             get { return dataSource; }
-            set { dataSource = value; LoadData(); }
+            set
+            {
+                if (Currency != null) Currency.PositionChanged -= OnPositionChanged;
+                dataSource = value;
+                LoadData();
+                if (Currency != null) Currency.PositionChanged += OnPositionChanged;
+            }
         }
 
         public TreeListNode AppendNode(object nodeData, TreeListNode parentNode)
@@ -240,8 +246,10 @@ namespace DevExpress.XtraTreeList
             building = true;
             try
             {
-                Nodes.Clear();
+                // The rows go first, at once: Mono's grid fails to move its current cell when the
+                // rows are removed one by one.
                 Grid.Rows.Clear();
+                Nodes.Clear();
                 nextId = 0;
             }
             finally { building = false; }
@@ -461,6 +469,23 @@ namespace DevExpress.XtraTreeList
             TreeListNode old = focused;
             focused = node;
             FocusedNodeChanged?.Invoke(this, new FocusedNodeChangedEventArgs(old, node));
+            CurrencyManager currency = Currency;
+            int position = currency == null || node == null ? -1 : currency.List.Cast<DataRowView>().ToList().FindIndex(v => v.Row == node.Row);
+            if (position >= 0) currency.Position = position;
+        }
+
+        /// <summary>A bound tree shares its current row with its data source's currency manager.</summary>
+        private CurrencyManager Currency
+        {
+            get { return (dataSource is DataTable || dataSource is DataView) && BindingContext != null ? (CurrencyManager)BindingContext[dataSource] : null; }
+        }
+
+        private void OnPositionChanged(object sender, EventArgs e)
+        {
+            CurrencyManager currency = (CurrencyManager)sender;
+            DataRowView current = currency.Position < 0 ? null : currency.Current as DataRowView;
+            TreeListNode node = current == null ? null : Nodes.SelectMany(n => n.SelfAndDescendants()).FirstOrDefault(n => n.Row == current.Row);
+            if (node != null) FocusedNode = node;
         }
 
         private void OnCellBeginEdit(object sender, DataGridViewCellCancelEventArgs e)

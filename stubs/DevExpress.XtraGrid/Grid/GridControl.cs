@@ -218,7 +218,8 @@ namespace DevExpress.XtraGrid
         private void OnGridCurrentCellChanged(object sender, EventArgs e)
         {
             ColumnView v = ShownView;
-            if (v == null) return;
+            // A rebind passes through an empty grid; the focus it leaves is taken at its end.
+            if (v == null || building) return;
             int now = v.FocusedRowHandle;
             if (now == focusedRow) return;
             int prev = focusedRow;

@@ -27,6 +27,19 @@ namespace ApplicationGUI.WorkSpace.MaterialPlane
             // designer.
             LookAndFeel.ParentLookAndFeel = null;
             linkLabelSetDef.Visible = false;
+            Load += new EventHandler(MaterialViewNew_Load);
+        }
+
+        /// <summary>
+        /// Raised from the WinForms Load event, so the presenter fills the tree once the control
+        /// has been created.
+        /// </summary>
+        private void MaterialViewNew_Load(object sender, EventArgs e)
+        {
+            if (Loaded != null)
+            {
+                Loaded(this, new EventArgs());
+            }
         }
         #endregion
 

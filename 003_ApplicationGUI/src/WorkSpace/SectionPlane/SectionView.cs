@@ -401,6 +401,17 @@ namespace ApplicationGUI.WorkSpace.SectionPlane
             this.InitializeComponent();
             // Detaches from the parent look-and-feel so this panel keeps its own skin settings.
             this.LookAndFeel.ParentLookAndFeel = null;
+            this.Load += new EventHandler(this.SectionView_Load);
+        }
+
+        /// <summary>
+        /// Raised from the WinForms Load event, so the presenter fills the tree once the control
+        /// has been created.
+        /// </summary>
+        private void SectionView_Load(object sender, EventArgs e)
+        {
+            if (Loaded != null)
+                Loaded(this, new EventArgs());
         }
 
         private void linkLabel_Add_CC_Ortho_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)

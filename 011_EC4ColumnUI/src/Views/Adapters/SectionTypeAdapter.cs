@@ -189,15 +189,15 @@ namespace EC4_Column_UI.Views.Adapters
 
 	    // The Bitmap constructor throws if a file is missing under StartupDirectory\Images, so a
 	    // missing image stops the adapter from being built.
-	    m_Partially_Enclosed_I_SectionPic = new Bitmap(ColumnApp.StartupDirectory + "\\Images\\Partially_Enclosed_I_Section.bmp");
-	    m_Enclosed_I_SectionPic = new Bitmap(ColumnApp.StartupDirectory + "\\Images\\Enclosed_I_Section.bmp");
-	    m_Rectangular_SectionPic = new Bitmap(ColumnApp.StartupDirectory + "\\Images\\Rectangular_Section.bmp");
-	    m_Round_SectionPic = new Bitmap(ColumnApp.StartupDirectory + "\\Images\\Round_Section.bmp");
+	    m_Partially_Enclosed_I_SectionPic = new Bitmap(System.IO.Path.Combine(ColumnApp.StartupDirectory, "Images", "Partially_Enclosed_I_Section.bmp"));
+	    m_Enclosed_I_SectionPic = new Bitmap(System.IO.Path.Combine(ColumnApp.StartupDirectory, "Images", "Enclosed_I_Section.bmp"));
+	    m_Rectangular_SectionPic = new Bitmap(System.IO.Path.Combine(ColumnApp.StartupDirectory, "Images", "Rectangular_Section.bmp"));
+	    m_Round_SectionPic = new Bitmap(System.IO.Path.Combine(ColumnApp.StartupDirectory, "Images", "Round_Section.bmp"));
 
 
-	    m_Enclosed_I_Section_64_Legend = new Bitmap(ColumnApp.StartupDirectory + "\\Images\\Enclosed_I_Section_64_Legend.bmp");
+	    m_Enclosed_I_Section_64_Legend = new Bitmap(System.IO.Path.Combine(ColumnApp.StartupDirectory, "Images", "Enclosed_I_Section_64_Legend.bmp"));
 	    // The file name on disk begins with "Part_", not "Partially_", unlike the property name.
-	    m_Partially_Enclosed_I_Section_64_Legend = new Bitmap(ColumnApp.StartupDirectory + "\\Images\\Part_Enclosed_I_Section_64_Legend.bmp");
+	    m_Partially_Enclosed_I_Section_64_Legend = new Bitmap(System.IO.Path.Combine(ColumnApp.StartupDirectory, "Images", "Part_Enclosed_I_Section_64_Legend.bmp"));
 
 	    partially_Enclosed_I_Section = Res.GetString("NAME_PARTIALLY_ENCLOSED");
 	    enclosed_I_Section = Res.GetString("NAME_ENCLOSED");

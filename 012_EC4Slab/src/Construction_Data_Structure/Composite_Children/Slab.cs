@@ -68,7 +68,7 @@ namespace EC4_Slab.Construction_Data_Structure.Composite_Children
 
 			m_MinMemberLength.Value = minMem;
 			m_MaxMemberLength.Value = maxMem;
-			m_Length.Value			= 1000;
+			m_Length.Value			= 1000.0;
 			m_Concretebe1.Value		= be1;
 			m_Concretebe2.Value		= be2;
 			m_Placement.Value		= BEAM_PLACEMENT.MID_BEAM;

@@ -122,7 +122,7 @@ namespace EC4_Beam_UI.Views.Adapters
 			m_Fire_Check_Adapter.ResultsFileReadFailedEvent += new EventHandler(ResultsFileReadFailedEventHandler);
 
 			// Load and resize the shear cover picture
-			m_ShearCoverPic = new Bitmap(r_BeamApp.StartupDirectory + "\\Images\\ShearCover.bmp");
+			m_ShearCoverPic = new Bitmap(System.IO.Path.Combine(r_BeamApp.StartupDirectory, "Images", "ShearCover.bmp"));
 			m_ShearCoverPic = new Bitmap(m_ShearCoverPic, 224, 166);
 
 			// Create Grid datatable

@@ -487,7 +487,7 @@ namespace EC4_Beam_UI.Views.Adapters
             NAME_FLOOR = Res.GetString("NAME_FLOOR");
 
             // Get images for this view
-            m_CompositeBeamElementsPic = new Bitmap(r_BeamApp.StartupDirectory + @"\Images\Beam.bmp");
+            m_CompositeBeamElementsPic = new Bitmap(System.IO.Path.Combine(r_BeamApp.StartupDirectory, "Images", "Beam.bmp"));
             m_CompositeBeamElementsPic = new Bitmap(m_CompositeBeamElementsPic, 336, 103);
 
             // Initialize materials UI

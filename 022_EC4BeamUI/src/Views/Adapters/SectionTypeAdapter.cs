@@ -938,11 +938,11 @@ namespace EC4_Beam_UI.Views.Adapters
 
 			// Each legend is loaded from disk, then redrawn at a fixed size. A missing file throws
 			// here.
-			m_SteelSectionPic = new System.Drawing.Bitmap(r_BeamApp.StartupDirectory + @"\Images\SteelSectionLegend.bmp");
+			m_SteelSectionPic = new System.Drawing.Bitmap(System.IO.Path.Combine(r_BeamApp.StartupDirectory, "Images", "SteelSectionLegend.bmp"));
 			m_SteelSectionPic = new System.Drawing.Bitmap(m_SteelSectionPic, 147, 150);
-			m_IronSheetPic = new System.Drawing.Bitmap(r_BeamApp.StartupDirectory + @"\Images\IronSheetLegend.bmp");
+			m_IronSheetPic = new System.Drawing.Bitmap(System.IO.Path.Combine(r_BeamApp.StartupDirectory, "Images", "IronSheetLegend.bmp"));
 			m_IronSheetPic = new System.Drawing.Bitmap(m_IronSheetPic, 256, 95);
-			m_ReinforcementPic = new System.Drawing.Bitmap(r_BeamApp.StartupDirectory + @"\Images\Reinforcement_Legend.bmp");
+			m_ReinforcementPic = new System.Drawing.Bitmap(System.IO.Path.Combine(r_BeamApp.StartupDirectory, "Images", "Reinforcement_Legend.bmp"));
 			m_ReinforcementPic = new System.Drawing.Bitmap(m_ReinforcementPic, 215, 96);
 
 			InUndo = false;

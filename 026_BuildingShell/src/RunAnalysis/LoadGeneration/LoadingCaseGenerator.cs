@@ -211,7 +211,7 @@ namespace BuildingShell.RunAnalysis.LoadGeneration
             LoadingCase load_case = null;
             for (int i = 0; i < 3; i++)
             {
-                if (CCS_Math.CompareDouble(parts[i] * load, 0.0, DERIVATIVE_PHYSICAL_UNITS.UFORLEN) == COMPARISON.EQUAL)
+                if (CCS_Math.CompareDouble(parts[i], 0.0) == COMPARISON.EQUAL)
                     continue;
                 if (load_case == null)
                     load_case = LoadingCase_Operations.getAutomaticLoadingCase(m_app, type, beam);

@@ -219,18 +219,18 @@ namespace EC4_Slab_UI.Views.Adapters
                 case "el-GR":
                     // The path is built from the startup directory. A missing image file throws
                     // from the Bitmap constructor and aborts construction of the whole adapter.
-                    this.m_SlabFirePic = new System.Drawing.Bitmap(r_SlabApp.StartupDirectory + @"\" + @"Images\" + @"slab_fire.bmp");
+                    this.m_SlabFirePic = new System.Drawing.Bitmap(System.IO.Path.Combine(r_SlabApp.StartupDirectory, "Images", "slab_fire.bmp"));
                     break;
                 case "en-US":
                 case "en":
-                    this.m_SlabFirePic = new System.Drawing.Bitmap(r_SlabApp.StartupDirectory + @"\" + @"Images\" + @"slab_fire_EN.bmp");
+                    this.m_SlabFirePic = new System.Drawing.Bitmap(System.IO.Path.Combine(r_SlabApp.StartupDirectory, "Images", "slab_fire_EN.bmp"));
                     break;
                 case "fr-FR":
                 case "fr":
-                    this.m_SlabFirePic = new System.Drawing.Bitmap(r_SlabApp.StartupDirectory + @"\" + @"Images\" + @"slab_fire_FR.bmp");
+                    this.m_SlabFirePic = new System.Drawing.Bitmap(System.IO.Path.Combine(r_SlabApp.StartupDirectory, "Images", "slab_fire_FR.bmp"));
                     break;
                 default:
-                    this.m_SlabFirePic = new System.Drawing.Bitmap(r_SlabApp.StartupDirectory + @"\" + @"Images\" + @"slab_fire_EN.bmp");
+                    this.m_SlabFirePic = new System.Drawing.Bitmap(System.IO.Path.Combine(r_SlabApp.StartupDirectory, "Images", "slab_fire_EN.bmp"));
                     break;
             }
 

@@ -250,33 +250,33 @@ namespace EC4_Slab_UI.Views.Adapters
 			{
 				case "el":
 				case "el-GR":
-					m_ConcentratedPic = new Bitmap( r_SlabApp.StartupDirectory + "\\Images\\Concentrated_mini.bmp" );
-					m_DistributedPic = new Bitmap( r_SlabApp.StartupDirectory + "\\Images\\Distributed_mini.bmp" );
-					m_Long_LinearPic = new Bitmap( r_SlabApp.StartupDirectory + "\\Images\\Long_Linear_mini.bmp" );
-					m_Trans_LinearPic = new Bitmap( r_SlabApp.StartupDirectory + "\\Images\\Trans_Linear_mini.bmp" );
+					m_ConcentratedPic = new Bitmap( System.IO.Path.Combine(r_SlabApp.StartupDirectory, "Images", "Concentrated_mini.bmp") );
+					m_DistributedPic = new Bitmap( System.IO.Path.Combine(r_SlabApp.StartupDirectory, "Images", "Distributed_mini.bmp") );
+					m_Long_LinearPic = new Bitmap( System.IO.Path.Combine(r_SlabApp.StartupDirectory, "Images", "Long_Linear_mini.bmp") );
+					m_Trans_LinearPic = new Bitmap( System.IO.Path.Combine(r_SlabApp.StartupDirectory, "Images", "Trans_Linear_mini.bmp") );
 					break;
 
 				case "en":
 				case "en-US":
-					m_ConcentratedPic = new Bitmap( r_SlabApp.StartupDirectory + "\\Images\\Concentrated_mini_EN.bmp" );
-					m_DistributedPic = new Bitmap( r_SlabApp.StartupDirectory + "\\Images\\Distributed_mini_EN.bmp" );
-					m_Long_LinearPic = new Bitmap( r_SlabApp.StartupDirectory + "\\Images\\Long_Linear_mini_EN.bmp" );
-					m_Trans_LinearPic = new Bitmap( r_SlabApp.StartupDirectory + "\\Images\\Trans_Linear_mini_EN.bmp" );
+					m_ConcentratedPic = new Bitmap( System.IO.Path.Combine(r_SlabApp.StartupDirectory, "Images", "Concentrated_mini_EN.bmp") );
+					m_DistributedPic = new Bitmap( System.IO.Path.Combine(r_SlabApp.StartupDirectory, "Images", "Distributed_mini_EN.bmp") );
+					m_Long_LinearPic = new Bitmap( System.IO.Path.Combine(r_SlabApp.StartupDirectory, "Images", "Long_Linear_mini_EN.bmp") );
+					m_Trans_LinearPic = new Bitmap( System.IO.Path.Combine(r_SlabApp.StartupDirectory, "Images", "Trans_Linear_mini_EN.bmp") );
 					break;
 
 				case "fr":
 				case "fr-FR":
-					m_ConcentratedPic = new Bitmap( r_SlabApp.StartupDirectory + "\\Images\\Concentrated_mini_FR.bmp" );
-					m_DistributedPic = new Bitmap( r_SlabApp.StartupDirectory + "\\Images\\Distributed_mini_FR.bmp" );
-					m_Long_LinearPic = new Bitmap( r_SlabApp.StartupDirectory + "\\Images\\Long_Linear_mini_FR.bmp" );
-					m_Trans_LinearPic = new Bitmap( r_SlabApp.StartupDirectory + "\\Images\\Trans_Linear_mini_FR.bmp" );
+					m_ConcentratedPic = new Bitmap( System.IO.Path.Combine(r_SlabApp.StartupDirectory, "Images", "Concentrated_mini_FR.bmp") );
+					m_DistributedPic = new Bitmap( System.IO.Path.Combine(r_SlabApp.StartupDirectory, "Images", "Distributed_mini_FR.bmp") );
+					m_Long_LinearPic = new Bitmap( System.IO.Path.Combine(r_SlabApp.StartupDirectory, "Images", "Long_Linear_mini_FR.bmp") );
+					m_Trans_LinearPic = new Bitmap( System.IO.Path.Combine(r_SlabApp.StartupDirectory, "Images", "Trans_Linear_mini_FR.bmp") );
 					break;
 
 				default:
-					m_ConcentratedPic = new Bitmap( r_SlabApp.StartupDirectory + "\\Images\\Concentrated_mini.bmp" );
-					m_DistributedPic = new Bitmap( r_SlabApp.StartupDirectory + "\\Images\\Distributed_mini.bmp" );
-					m_Long_LinearPic = new Bitmap( r_SlabApp.StartupDirectory + "\\Images\\Long_Linear_mini.bmp" );
-					m_Trans_LinearPic = new Bitmap( r_SlabApp.StartupDirectory + "\\Images\\Trans_Linear_mini.bmp" );
+					m_ConcentratedPic = new Bitmap( System.IO.Path.Combine(r_SlabApp.StartupDirectory, "Images", "Concentrated_mini.bmp") );
+					m_DistributedPic = new Bitmap( System.IO.Path.Combine(r_SlabApp.StartupDirectory, "Images", "Distributed_mini.bmp") );
+					m_Long_LinearPic = new Bitmap( System.IO.Path.Combine(r_SlabApp.StartupDirectory, "Images", "Long_Linear_mini.bmp") );
+					m_Trans_LinearPic = new Bitmap( System.IO.Path.Combine(r_SlabApp.StartupDirectory, "Images", "Trans_Linear_mini.bmp") );
 					break;
 			}
 

@@ -985,17 +985,17 @@ namespace EC4_Slab_UI.Views.Adapters
 		{
 			case "el":
 			case "el-GR":
-				m_SteelSectionPic = new Bitmap(SlabApp.StartupDirectory + @"\Images\SteelSectionLegend.bmp");
-				m_IronSheetPic = new Bitmap(SlabApp.StartupDirectory + @"\Images\IronSheetLegend.bmp");
+				m_SteelSectionPic = new Bitmap(System.IO.Path.Combine(SlabApp.StartupDirectory, "Images", "SteelSectionLegend.bmp"));
+				m_IronSheetPic = new Bitmap(System.IO.Path.Combine(SlabApp.StartupDirectory, "Images", "IronSheetLegend.bmp"));
 				break;
 			case "en-US":
 			case "en":
-				m_SteelSectionPic = new Bitmap(SlabApp.StartupDirectory + @"\Images\SteelSectionLegend.bmp");
-				m_IronSheetPic = new Bitmap(SlabApp.StartupDirectory + @"\Images\IronSheetLegend.bmp");
+				m_SteelSectionPic = new Bitmap(System.IO.Path.Combine(SlabApp.StartupDirectory, "Images", "SteelSectionLegend.bmp"));
+				m_IronSheetPic = new Bitmap(System.IO.Path.Combine(SlabApp.StartupDirectory, "Images", "IronSheetLegend.bmp"));
 				break;
 			default:
-				m_SteelSectionPic = new Bitmap(SlabApp.StartupDirectory + @"\Images\SteelSectionLegend.bmp");
-				m_IronSheetPic = new Bitmap(SlabApp.StartupDirectory + @"\Images\IronSheetLegend.bmp");
+				m_SteelSectionPic = new Bitmap(System.IO.Path.Combine(SlabApp.StartupDirectory, "Images", "SteelSectionLegend.bmp"));
+				m_IronSheetPic = new Bitmap(System.IO.Path.Combine(SlabApp.StartupDirectory, "Images", "IronSheetLegend.bmp"));
 				break;
 		}
 			// The bitmaps are redrawn at fixed pixel sizes, which the layout of the image panel
@@ -1007,18 +1007,18 @@ namespace EC4_Slab_UI.Views.Adapters
 		{
 			case "el":
 			case "el-GR":
-				m_ReinforcementPic = new Bitmap(SlabApp.StartupDirectory + @"\Images\Armature.bmp");
+				m_ReinforcementPic = new Bitmap(System.IO.Path.Combine(SlabApp.StartupDirectory, "Images", "Armature.bmp"));
 				break;
 			case "en-US":
 			case "en":
-				m_ReinforcementPic = new Bitmap(SlabApp.StartupDirectory + @"\Images\Armature_EN.bmp");
+				m_ReinforcementPic = new Bitmap(System.IO.Path.Combine(SlabApp.StartupDirectory, "Images", "Armature_EN.bmp"));
 				break;
 			case "fr-FR":
 			case "fr":
-				m_ReinforcementPic = new Bitmap(SlabApp.StartupDirectory + @"\Images\Armature_FR.bmp");
+				m_ReinforcementPic = new Bitmap(System.IO.Path.Combine(SlabApp.StartupDirectory, "Images", "Armature_FR.bmp"));
 				break;
 			default:
-				m_ReinforcementPic = new Bitmap(SlabApp.StartupDirectory + @"\Images\Armature_EN.bmp");
+				m_ReinforcementPic = new Bitmap(System.IO.Path.Combine(SlabApp.StartupDirectory, "Images", "Armature_EN.bmp"));
 				break;
 		}
 			m_ReinforcementPic = new Bitmap(m_ReinforcementPic, 450, 250);

@@ -1,6 +1,8 @@
 using System;
 using System.Collections;
+using System.ComponentModel;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using System.Xml;
 using DevExpress.XtraBars;
@@ -118,7 +120,32 @@ namespace PriveVex.Windows.Forms
             view.Name = taskName;
             ViewContextObjectBase context = (ViewContextObjectBase)Activator.CreateInstance(pType(description.Properties["context"]));
             ArrayList dataSources = new ArrayList();
-            foreach (XmlElement item in description.configNode.SelectNodes("Item"))
+            ArrayList parts = new ArrayList();
+            // Shown in its place first, so that its items are laid out in the room it has there
+            // (a form given no room is never laid out under Mono).
+            host.Controls.Add(view);
+            view.Show();
+            pAddItems(view, description.configNode, context, dataSources, parts);
+            // The parts of a combined view are shown once the whole view is in place.
+            foreach (object[] part in parts)
+            {
+                ((ViewContextObjectBase)part[0]).BindView((Control)part[1], (DataSourceInfo[])((ArrayList)part[2]).ToArray(typeof(DataSourceInfo)));
+            }
+            context.BindView(view, (DataSourceInfo[])dataSources.ToArray(typeof(DataSourceInfo)));
+        }
+
+        /// <summary>
+        /// The controls of the items under the node, added to the parent: an item's own items go
+        /// into its control, its caption is the control's text, its click runs the context's
+        /// method of that name, its list is the context property the control lists, its mainView
+        /// is a view of that type made for the control, and an attribute named as a property of
+        /// the control sets that property. A form item is a view shown inside the parent and
+        /// closed with it: a designer taken in charge by the controller it names, or a part of a
+        /// combined view, whose items show the context it names.
+        /// </summary>
+        private static void pAddItems(Control parent, XmlNode node, ViewContextObjectBase context, ArrayList dataSources, ArrayList parts)
+        {
+            foreach (XmlElement item in node.SelectNodes("Item"))
             {
                 Control control = (Control)Activator.CreateInstance(pType(item.GetAttribute("type")));
                 control.Name = item.GetAttribute("id");
@@ -133,7 +160,17 @@ namespace PriveVex.Windows.Forms
                 }
                 else if (item.HasAttribute("bind"))
                 {
-                    control.DataBindings.Add(item.GetAttribute("bind"), context, item.GetAttribute("source"));
+                    // The context is written when the control validates after the user changed it,
+                    // as .NET's binding does; Mono's writes the shown value back at every validation.
+                    Binding binding = control.DataBindings.Add(item.GetAttribute("bind"), context, item.GetAttribute("source"), true, DataSourceUpdateMode.Never);
+                    bool modified = false;
+                    EventInfo changed = control.GetType().GetEvent(item.GetAttribute("bind") + "Changed");
+                    if (changed != null)
+                    {
+                        changed.AddEventHandler(control, new EventHandler(delegate { modified = true; }));
+                    }
+                    binding.BindingComplete += delegate(object sender, BindingCompleteEventArgs e) { modified &= e.BindingCompleteContext != BindingCompleteContext.ControlUpdate; };
+                    control.Validated += delegate { if (modified) binding.WriteValue(); modified = false; };
                 }
                 if (control is TreeList && item.HasAttribute("columns"))
                 {
@@ -146,11 +183,63 @@ namespace PriveVex.Windows.Forms
                         ((TreeList)control).Columns.Add(column);
                     }
                 }
-                view.Controls.Add(control);
+                if (item.HasAttribute("caption"))
+                {
+                    control.Text = item.GetAttribute("caption");
+                }
+                if (item.HasAttribute("click"))
+                {
+                    string method = item.GetAttribute("click");
+                    control.Click += delegate { context.GetType().GetMethod(method, Type.EmptyTypes).Invoke(context, null); };
+                }
+                if (item.HasAttribute("list"))
+                {
+                    control.GetType().GetProperty("DataSource").SetValue(control, context.GetType().GetProperty(item.GetAttribute("list")).GetValue(context, null), null);
+                }
+                if (item.HasAttribute("mainView"))
+                {
+                    control.GetType().GetProperty("MainView").SetValue(control, Activator.CreateInstance(pType(item.GetAttribute("mainView"))), null);
+                }
+                foreach (XmlAttribute attribute in item.Attributes)
+                {
+                    // An attribute named as a property of the control (capitalised) sets it.
+                    PropertyInfo property = char.IsUpper(attribute.Name[0]) ? control.GetType().GetProperty(attribute.Name) : null;
+                    if (property != null)
+                    {
+                        property.SetValue(control, TypeDescriptor.GetConverter(property.PropertyType).ConvertFromInvariantString(attribute.Value), null);
+                    }
+                }
+                Form form = control as Form;
+                if (form != null)
+                {
+                    form.TopLevel = false;
+                    form.FormBorderStyle = FormBorderStyle.None;
+                }
+                parent.Controls.Add(control);
+                if (control.Dock == DockStyle.Fill && !(control is TabPage))
+                {
+                    // In front, so that it is docked last, into the room its neighbours leave.
+                    control.BringToFront();
+                }
+                if (form == null)
+                {
+                    pAddItems(control, item, context, dataSources, parts);
+                    continue;
+                }
+                form.Show();
+                parent.FindForm().FormClosed += delegate { form.Close(); };
+                if (item.HasAttribute("controller"))
+                {
+                    ((ctlrViewBase)Activator.CreateInstance(pType(item.GetAttribute("controller")))).BindView((IView)form);
+                }
+                else
+                {
+                    ViewContextObjectBase part = (ViewContextObjectBase)Activator.CreateInstance(pType(item.GetAttribute("context")));
+                    ArrayList partSources = new ArrayList();
+                    pAddItems(form, item, part, partSources, parts);
+                    parts.Add(new object[] { part, form, partSources });
+                }
             }
-            host.Controls.Add(view);
-            view.Show();
-            context.BindView(view, (DataSourceInfo[])dataSources.ToArray(typeof(DataSourceInfo)));
         }
 
         private Bar pBuildBar(XmlNode description, BarDockStyle side, int row, bool status)
