@@ -44,7 +44,8 @@ namespace CyteRen
         private bool casted;
         private System.Windows.Forms.Timer m_hasp_timer;
         private bool loud_activated;
-        private IModelWorkplane m_active_mvp;
+        // The workplane manager's active view, which it drops when that view is closed.
+        private IModelWorkplane m_active_mvp { get { return m_workplaneManager.Active_mvp; } }
         private bool StandAlone_MD_List_Initialized;
         private System.Collections.Generic.IList<string> StandAlone_MD_List = new System.Collections.Generic.List<string>();
         private CyteRen.AppFormsManagement.ChecksResultsViewFacade m_checksResultsViewFacade;
@@ -604,8 +605,6 @@ namespace CyteRen
 
         public void SetActiveMvp(IModelWorkplane mvp)
         {
-            m_active_mvp = mvp;
-
             m_workplaneManager.Active_mvp = mvp;
         }
 
@@ -764,9 +763,12 @@ namespace CyteRen
             this.theApp.ResetDesignInfo();
         }
 
+        /// <summary>
+        /// File > Save: a job never saved (no file) is saved where the user chooses, as _save does.
+        /// </summary>
         public void SaveDocument()
         {
-            this.theApp.SaveDocument(new object[0], new string[0]);
+            _save();
         }
 
         public void NewDocument()
@@ -1461,7 +1463,7 @@ new BuildingShell.RunAnalysis.LoadGeneration.LoadingCaseGenerator(theApp, Reques
         {
             try
             {
-                SaveDocument();
+                this.theApp.SaveDocument(new object[0], new string[0]);
             }
             catch (Exception)
             {

@@ -565,10 +565,8 @@ namespace InstantMemberDesign
                             for (int i = 0; i < count; i++)
                             {
                                 // Walks the result array with a stride of sizeof(_SUMMARY).
-                                // ToInt32 limits this to 32-bit addresses, and in a 64-bit process
-                                // it throws OverflowException.
-                                Int32 unmanagedPointer = result.ToInt32() + i * sizeof(_SUMMARY);
-                                values[i] = (_SUMMARY)Marshal.PtrToStructure(new System.IntPtr(unmanagedPointer), typeof(_SUMMARY));
+                                IntPtr unmanagedPointer = new IntPtr(result.ToInt64() + i * sizeof(_SUMMARY));
+                                values[i] = (_SUMMARY)Marshal.PtrToStructure(unmanagedPointer, typeof(_SUMMARY));
                                 // Records with valid != 1 are skipped. Row ids stay consecutive
                                 // across the kept records.
                                 if (values[i].valid == 1)

@@ -133,14 +133,15 @@ namespace EC4_Column_UI
         }
 
         /// <summary>
-        /// Stays false until CHECK_THE_LOT runs. Until then Plot only switches pages and skips
-        /// filling the tables and the per-load-case plot.
+        /// Stays false until CHECK_THE_LOT has results (a column with construction errors has
+        /// none). Until then Plot only switches pages and skips filling the tables and the
+        /// per-load-case plot.
         /// </summary>
         bool m_Calculated = false;
         public void CHECK_THE_LOT()
         {
-            m_Calculated = true;
             m_ChecksDataAdapter.CHECK_THE_LOT();
+            m_Calculated = r_App.Check.Design_Check_Data != null;
 
             Plot();
         }

@@ -72,9 +72,9 @@ namespace BuildingGeometry
                 {
                     ILine line2 = item.Current;
 
-                    // Segment_Line is used here instead, which can return fewer points than
+                    // The given line extended, each segment as it is: fewer points than
                     // PointsIntersects.
-                    IPoint p = line.IntersectsLine(line2, Type_of_Intersection.Segment_Line);
+                    IPoint p = line.IntersectsLine(line2, Type_of_Intersection.Line_Segment);
                     if (p != null && !point.Contains(p))
                     {
                         point.Add(p);

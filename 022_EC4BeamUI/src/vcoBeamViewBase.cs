@@ -259,13 +259,14 @@ namespace EC4_Beam_UI
 		}
 
 		/// <summary>
-		/// When called from another thread, the call is posted back to the UI thread to hide the
+		/// When called from another thread, or before the posted CreateCalcMsg has made the dialog
+		/// (a kernel that ends at once), the call is posted back to the UI thread to hide the
 		/// dialog. The main view is enabled again on this thread either way.
 		/// </summary>
 		protected void SetCalculatingFinished(EC4.BaseTypes.ProgressEventArgs e)
 		{
 			String caption = Res.GetString("NAME_CALCULATING");
-			if ( calcMsg.InvokeRequired==true)
+			if ( calcMsg == null || calcMsg.InvokeRequired==true)
 			{
 				MsgDelegate md = new MsgDelegate(SetCalculatingFinished);
 				this.ViewManager().GetMainView().BeginInvoke( md, new object[]{null} );

@@ -1091,7 +1091,7 @@ namespace ReportsGeneration
        // Instant results are added last, after all element rows exist, and the XML is written only
        // once the data set is complete.
        this.CreateInstantResults();
-       this.dataSet.WriteXml(this.xmlOutput);
+       this.dataSet.WriteXml(this.xmlOutput, System.Data.XmlWriteMode.WriteSchema);
    }
     }
 }

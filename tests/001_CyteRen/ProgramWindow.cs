@@ -162,10 +162,21 @@ namespace Tests.CyteRen
         /// </summary>
         public void ClickLink(string panel, string link)
         {
-            Control view = Descendants(Form).Single(c => c.GetType().Name == panel);
+            Control view = ShowPanel(panel);
             LinkLabel label = Descendants(view).OfType<LinkLabel>().Single(l => l.Name == link);
             Call(label, "OnLinkClicked", new LinkLabelLinkClickedEventArgs(label.Links.Count > 0 ? label.Links[0] : null));
             Application.DoEvents();
+        }
+
+        /// <summary>Brings up a panel of the main window by its tab (as a user clicks it) and returns it.</summary>
+        public Control ShowPanel(string panel)
+        {
+            Control view = Descendants(Form).Single(c => c.GetType().Name == panel);
+            for (Control c = view; c != null; c = c.Parent)
+                if (c is TabPage && c.Parent is TabControl)
+                    ((TabControl)c.Parent).SelectedTab = (TabPage)c;
+            Application.DoEvents();
+            return view;
         }
 
         public static System.Collections.Generic.IEnumerable<Control> Descendants(Control parent)

@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Windows.Forms;
 using System.Diagnostics;
 
@@ -71,18 +72,19 @@ namespace CyteRen.AppFormsManagement
         /// </summary>
         internal void Launch()
         {
-            string[] reports = System.IO.Directory.GetFiles(DirectoriesManager.Instance.GetReportsDir(), "*.rtf");
-            Array.Sort(reports, (a, b) => System.IO.File.GetLastWriteTime(a).CompareTo(System.IO.File.GetLastWriteTime(b)));
-            Launch(reports.Length > 0 ? reports[reports.Length - 1] : "");
+            Launch(null);
         }
 
         /// <summary>
-        /// Opens the file with its associated program; any failure becomes a file-not-found message.
+        /// Opens the file (or else the open job's report) with its associated program; any failure,
+        /// a job with no report among them, becomes a file-not-found message.
         /// </summary>
         private void Launch(string file_name)
         {
             try
             {
+                if (file_name == null)
+                    file_name = new System.IO.DirectoryInfo(DirectoriesManager.Instance.GetReportsDir()).GetFiles("*.rtf").OrderBy(f => f.LastWriteTime).Last().FullName;
                 System.Diagnostics.Process.Start(file_name);
             }
             catch (Exception)

@@ -616,7 +616,15 @@ namespace CyteRen.Binding
                 return;
             }
 
-            Process.Start(DirectoriesManager.Instance.Connections_exe);
+            // The connections program is installed apart; when it can't be started, that is said.
+            try
+            {
+                Process.Start(DirectoriesManager.Instance.Connections_exe);
+            }
+            catch (System.ComponentModel.Win32Exception e)
+            {
+                MessageBroadcaster.AddMessage(e.Message + " : " + DirectoriesManager.Instance.Connections_exe, MESSAGE_TYPE.ERROR);
+            }
         }
     }
 }

@@ -164,7 +164,7 @@ namespace CyteRen.Classes
 
                     ///// End Arranging Key WIZ
 
-                    RegistryKey key = Registry.CurrentUser.OpenSubKey("SOFTWARE\\VELRANEX\\KeyWizard", true);
+                    RegistryKey key = Registry.CurrentUser.CreateSubKey("SOFTWARE\\VELRANEX\\KeyWizard");
                     key.SetValue("UILang", kw_UILang, RegistryValueKind.DWord);
                     key.Close();
 

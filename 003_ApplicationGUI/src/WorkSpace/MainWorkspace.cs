@@ -32,9 +32,11 @@ namespace ApplicationGUI.WorkSpace
         private ToolStripStatusLabel labelUnits = new ToolStripStatusLabel();
         private ToolStripStatusLabel labelVersion = new ToolStripStatusLabel();
         private ToolStripProgressBar progressBar = new ToolStripProgressBar();
+        private ToolStripButton buttonStop = new ToolStripButton("Stop");
         private ListBox listBoxMessages = new ListBox();
         private Panel panelLeft = new Panel();
         private Panel panelRight = new Panel();
+        private TabControl tabsRight = new TabControl();
 
         private IStructuralListVco m_structural;
         private ISectionListVco m_sections;
@@ -144,14 +146,19 @@ namespace ApplicationGUI.WorkSpace
                 if (!m_silent && Lang_Selected_Changed != null) Lang_Selected_Changed(this, new EventArgs());
             };
 
+            // The menus are locked while a job runs: Stop shows beside its progress instead.
             progressBar.Visible = false;
-            statusMain.Items.AddRange(new ToolStripItem[] { labelUnits, progressBar, labelVersion });
+            buttonStop.Visible = false;
+            buttonStop.Click += delegate { if (BreakThread_Requested != null) BreakThread_Requested(this, new EventArgs()); };
+            statusMain.Items.AddRange(new ToolStripItem[] { labelUnits, progressBar, buttonStop, labelVersion });
             listBoxMessages.Dock = DockStyle.Bottom;
             listBoxMessages.Height = 80;
             panelLeft.Dock = DockStyle.Left;
             panelLeft.Width = 240;
             panelRight.Dock = DockStyle.Right;
             panelRight.Width = 260;
+            tabsRight.Dock = DockStyle.Fill;
+            panelRight.Controls.Add(tabsRight);
             Controls.Add(panelLeft);
             Controls.Add(panelRight);
             Controls.Add(listBoxMessages);
@@ -222,6 +229,19 @@ namespace ApplicationGUI.WorkSpace
         }
 
         /// <summary>
+        /// The tab of the right side that holds one of its panel views (sections, materials,
+        /// project data), made on first use, so that each view is brought up by its tab.
+        /// </summary>
+        private TabPage Tab(string caption)
+        {
+            foreach (TabPage page in tabsRight.TabPages)
+                if (page.Text == caption) return page;
+            TabPage added = new TabPage(caption);
+            tabsRight.TabPages.Add(added);
+            return added;
+        }
+
+        /// <summary>
         /// Puts a panel view into its side of the window, replacing what stood there before in the
         /// same place; views that are not controls are kept but not shown.
         /// </summary>
@@ -256,19 +276,19 @@ namespace ApplicationGUI.WorkSpace
         public ISectionListVco SectionListView
         {
             get { return m_sections; }
-            set { Host(panelRight, m_sections, value); m_sections = value; }
+            set { Host(Tab("Sections"), m_sections, value); m_sections = value; }
         }
 
         public IGeneralVco GeneralInfoView
         {
             get { return m_general; }
-            set { Host(panelRight, m_general, value); m_general = value; }
+            set { Host(Tab("Project"), m_general, value); m_general = value; }
         }
 
         public IMaterialListVco MaterialListView
         {
             get { return m_materials; }
-            set { Host(panelRight, m_materials, value); m_materials = value; }
+            set { Host(Tab("Materials"), m_materials, value); m_materials = value; }
         }
 
         /// <summary>
@@ -354,6 +374,7 @@ namespace ApplicationGUI.WorkSpace
             {
                 progressBar.Value = progressBar.Minimum;
                 progressBar.Visible = value;
+                buttonStop.Visible = value;
             }
         }
 

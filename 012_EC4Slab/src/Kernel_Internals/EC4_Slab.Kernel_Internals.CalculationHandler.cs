@@ -82,7 +82,7 @@ namespace EC4_Slab.Kernel_Internals
             string ResultPath;
             // This drops the last four characters of the file name, so a name shorter than four
             // throws. The result folder is that stem plus the active sub root name.
-            ResultPath = WorkingFileName.Substring(0, WorkingFileName.Length - 4) + "\\" + r_Construction.ActiveSubRoot.Name;
+            ResultPath = System.IO.Path.Combine(WorkingFileName.Substring(0, WorkingFileName.Length - 4), r_Construction.ActiveSubRoot.Name);
 
             this.KernelDelegate = new ExecuteKernelDelegate(ExecuteKernel);
             this.t_WorkingFileName = WorkingFileName;

@@ -199,7 +199,7 @@ namespace EC4_Beam.Kernel_Internals
 			MixteKernelWriter rMixte;
 			// Same naming rule as in PerformSecondRun, so both passes work in the same sub-root
 			// folder.
-			rundat_name = WorkingFileName.Substring(0,WorkingFileName.Length - 4) + "\\" + this.r_Construction.ActiveSubRoot.Name;
+			rundat_name = Path.Combine(WorkingFileName.Substring(0,WorkingFileName.Length - 4), this.r_Construction.ActiveSubRoot.Name);
 						
 			//initialize kernel delegate:
 			this.KernelDelegate = new ExecuteKernelDelegate(ExecuteKernel);

@@ -194,8 +194,35 @@ namespace BuildingShell.Run
             return true;
         }
 
+        /// <summary>
+        /// Writes the job's full collection beside the slabs' own inputs: every composite slab
+        /// that runs (iron sheet), filled as PrepareSlabData fills one, under running ids and
+        /// named after the job. With check, the model is checked first as a run checks it.
+        /// False when nothing was written.
+        /// </summary>
         public bool _generateFullJob(bool check)
         {
+            if (check && !CheckValidity()) return false;
+            String name = DirectoriesManager.Instance.JobName;
+            EC4CompositeProc.SlabProc.dsSlabCollectionEC4 dataSet = new EC4CompositeProc.SlabProc.dsSlabCollectionEC4();
+            dataSet.tblGeneralInfo.Rows.Add(DirectoriesManager.Instance.GetEC4SlabFileName(name, false), name);
+            FillGeneralInfo(dataSet);
+            int index = 0, suppId = 0, tempSuppId = 0, lcId = 0, loadId = 0;
+            foreach (Slab slab in m_con.ActiveBuilding.Slabs.GetChildren())
+            {
+                CompositeSlab cs = slab as CompositeSlab;
+                if (cs == null || ((CompositeSlabSectionType)m_con.Sections[cs.Section_ID]).ConcreteConstructionMethod != CONSTRUCTION_METHOD.IRON_SHEET)
+                    continue;
+                CompositeSlabManager man = new CompositeSlabManager(m_con, cs);
+                ILine slab_line = FillSlabInfo(dataSet, cs, m_con.ActiveBuilding, man, ++index);
+                FillSectionInfo(dataSet, cs, index);
+                FillMaterialInfo(dataSet, cs, index);
+                if (!FillSupportsInfo(dataSet, cs, man, slab_line, ref suppId, ref tempSuppId))
+                    return false;
+                FillLoadingCasesInfo(dataSet, cs, man, slab_line, ref lcId, ref loadId);
+            }
+            if (index == 0) return false;
+            dataSet.WriteXml(DirectoriesManager.Instance.GetEC4SlabXmlDataFileName(name, false));
             return true;
         }
 

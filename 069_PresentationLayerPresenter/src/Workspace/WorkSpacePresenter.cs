@@ -1036,6 +1036,7 @@ namespace PresentationLayer.Presenter.Workspace
         {
         	m_space.ClearMsgs();
         	superman.SaveDocument();
+           	SetupTitle();
         	EnableValidJobActions(true);
         }
 

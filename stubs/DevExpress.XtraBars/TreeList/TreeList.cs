@@ -214,10 +214,18 @@ namespace DevExpress.XtraTreeList
             get { return dataSource; }
             set
             {
-                if (Currency != null) Currency.PositionChanged -= OnPositionChanged;
+                if (Currency != null)
+                {
+                    Currency.PositionChanged -= OnPositionChanged;
+                    Currency.ListChanged -= OnListChanged;
+                }
                 dataSource = value;
                 LoadData();
-                if (Currency != null) Currency.PositionChanged += OnPositionChanged;
+                if (Currency != null)
+                {
+                    Currency.PositionChanged += OnPositionChanged;
+                    Currency.ListChanged += OnListChanged;
+                }
             }
         }
 
@@ -478,6 +486,14 @@ namespace DevExpress.XtraTreeList
         private CurrencyManager Currency
         {
             get { return (dataSource is DataTable || dataSource is DataView) && BindingContext != null ? (CurrencyManager)BindingContext[dataSource] : null; }
+        }
+
+        /// <summary>Rows added to or removed from the data source show at once.</summary>
+        private void OnListChanged(object sender, ListChangedEventArgs e)
+        {
+            if (e.ListChangedType == ListChangedType.ItemChanged) return;
+            LoadData();
+            OnPositionChanged(sender, e);
         }
 
         private void OnPositionChanged(object sender, EventArgs e)

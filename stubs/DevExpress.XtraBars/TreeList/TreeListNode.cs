@@ -103,9 +103,14 @@ namespace DevExpress.XtraTreeList.Nodes
 
         internal void AddNode(TreeListNode node) { list.Add(node); }
 
+        /// <summary>Removes the node; a node of another level is removed from its own parent's nodes.</summary>
         public void Remove(TreeListNode node)
         {
-            if (!list.Remove(node)) return;
+            if (!list.Remove(node))
+            {
+                if (node != null && node.ParentNode != null && node.ParentNode.Nodes != this) node.ParentNode.Nodes.Remove(node);
+                return;
+            }
             treeList.NodeRemoved(node);
         }
 

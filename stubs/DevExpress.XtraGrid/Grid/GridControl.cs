@@ -229,6 +229,9 @@ namespace DevExpress.XtraGrid
 
         private void OnGridCellBeginEdit(object sender, DataGridViewCellCancelEventArgs e)
         {
+            // As in DevExpress, an editor opens only where the user works in the grid, not on a
+            // current cell that a change of the data source moved.
+            if (!grid.Focused) { e.Cancel = true; return; }
             ColumnView v = ShownView;
             if (v != null && v.RaiseShowingEditor()) e.Cancel = true;
         }

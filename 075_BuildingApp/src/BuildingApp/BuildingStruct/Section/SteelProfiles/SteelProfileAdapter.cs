@@ -179,6 +179,12 @@ namespace BuildingApp.BuildingStruct.Section.SteelProfiles
           multiplier = 1E4;
           att = "Iz";
           break;
+        case ProfileAttribute.BUCKLING_FACTOR_Y:
+          att = "ay";
+          break;
+        case ProfileAttribute.BUCKLING_FACTOR_Z:
+          att = "az";
+          break;
         // Height reads from "d" for square and circular hollow sections and from "H" otherwise.
         // Values not handled above look up an empty attribute name.
         case ProfileAttribute.h:

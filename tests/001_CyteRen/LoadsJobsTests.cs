@@ -1,0 +1,187 @@
+using System.Linq;
+using System.Windows.Forms;
+using BuildingApp.BuildingStruct.Creature.Loadings;
+using BuildingKernel;
+using BuildingStruct;
+using DevExpress.XtraEditors;
+using Xunit;
+
+namespace Tests.CyteRen
+{
+    /// <summary>
+    /// The building program's loads: a beam's loading cases from its model view, the slab loads
+    /// utility, and the automatic loads the Edit menu generates from the slabs and removes again.
+    /// The model is two primary steel beams, 6 m long and 4 m apart at the level of 2 m, a secondary
+    /// beam midway between them, and a slab on each side of it, drawn in the model view as a user
+    /// draws them.
+    /// </summary>
+    [Collection("BasicOperations units")]
+    public class LoadsJobsTests
+    {
+        internal static Building BeamsAndSlabs(ProgramWindow program)
+        {
+            program.Click("View", "Grids");
+            foreach (Form grid in Application.OpenForms.OfType<ApplicationGUI.ApplicationForms.Grid.XtraGridForm>().ToArray())
+                grid.Close();
+            program.ClickLink("SectionView", "linkLabelAddBSect");
+            program.ClickLink("SectionView", "linkLabelAddPSect");
+            program.ModelViewBar("barDirList", "Plan");
+            program.ModelViewBar("barLevelList", "2");
+            program.ModelViewBar("barMVPmode", "Add element");
+            program.ModelViewBar("barEditItemElementSelection", "Primary steel beam");
+            program.ClickModelView(new[] { 0.0, 0, 2000 }, new[] { 6000.0, 0, 2000 });
+            program.ModelViewBar("barEditItemElementSelection", "Primary steel beam");
+            program.ClickModelView(new[] { 0.0, 4000, 2000 }, new[] { 6000.0, 4000, 2000 });
+            program.ModelViewBar("barEditItemElementSelection", "Secondary steel beam");
+            program.ClickModelView(new[] { 0.0, 2000, 2000 }, new[] { 6000.0, 2000, 2000 });
+            program.ModelViewBar("barEditItemElementSelection", "Slab");
+            program.ClickModelView(new[] { 0.0, 0, 2000 }, new[] { 6000.0, 0, 2000 }, new[] { 6000.0, 2000, 2000 }, new[] { 0.0, 2000, 2000 });
+            program.ModelViewBar("barEditItemElementSelection", "Slab");
+            program.ClickModelView(new[] { 0.0, 2000, 2000 }, new[] { 6000.0, 2000, 2000 }, new[] { 6000.0, 4000, 2000 }, new[] { 0.0, 4000, 2000 });
+            Building b = (Building)program.Supervisor.Document.Construction.ActiveSubRoot;
+            Assert.Equal(3, b.Beams.NumberOfChildren);
+            Assert.Equal(2, b.Slabs.NumberOfChildren);
+            return b;
+        }
+
+        private static LinearLoadingCase[] Cases(ModelComponent beam)
+        {
+            return ((Composite)((Beam)beam).LoadingCases).GetChildren().OfType<LinearLoadingCase>().ToArray();
+        }
+
+        private static DistributedLoad[] Loads(LinearLoadingCase lc)
+        {
+            return ((Composite)lc.Distributed).GetChildren().OfType<DistributedLoad>().ToArray();
+        }
+
+        private static void ClickBarItem(object form, string field)
+        {
+            object item = form.GetType().GetField(field, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(form);
+            item.GetType().GetMethod("OnClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(item, new object[] { null });
+            Application.DoEvents();
+        }
+
+        /// <summary>Edit > Generate automatic loads, run on its worker thread to its end.</summary>
+        private static void GenerateAutomaticLoads(ProgramWindow program, Building b)
+        {
+            program.Click("Edit", "Generate automatic loads");
+            MenuStrip menus = program.Form.Controls.OfType<MenuStrip>().Single();
+            Assert.True(ProgramWindow.Until(() => Cases(b.Beams[1]).Length > 0 && menus.Enabled));
+        }
+
+        [Fact]
+        public void ALoadingCaseAndItsLoadAreAddedToABeamFromItsModelView()
+        {
+            using (ProgramWindow program = new ProgramWindow())
+            {
+                Building b = BeamsAndSlabs(program);
+                program.ModelViewBar("barMVPmode", "Select");
+                program.PickInModelView(b.Beams[0]);
+                program.ModelViewBar("barButtonItemLoads");
+                Form loads = program.Form.MdiChildren.Single(f => f is ApplicationGUI.ApplicationForms.Structural.LoadingCases.XtraFormLoads);
+
+                ClickBarItem(loads, "barButtonItemAddL_C");
+                ((DevExpress.XtraGrid.Views.Grid.GridView)loads.GetType().GetField("gridView1",
+                    System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(loads)).FocusedRowHandle = 0;
+                ClickBarItem(loads, "barButtonItemAddDistributed");
+
+                LinearLoadingCase lc = Cases(b.Beams[0]).Single();
+                Assert.IsType<UserLinearLoadingCase>(lc);
+                DistributedLoad load = Loads(lc).Single();
+                Assert.Equal(0.0, load.Position.X);
+                Assert.Equal(6000.0, load.Length, 6);
+                Assert.Empty(Cases(b.Beams[1]));
+
+                program.Click("Edit", "Remove all loads");
+                Assert.Empty(Cases(b.Beams[0]));
+            }
+        }
+
+        /// <summary>
+        /// The slabs are made A1 floors (live load 2 kN/m2) with 1 kN/m2 more of permanent load in
+        /// the slab loads utility; each beam takes half the 2 m span on each side that has a slab:
+        /// G = (2.5 + 1) kN/m2 x 1 m = 3.5 kN/m, Q = 2 kN/m2 x 1 m = 2 kN/m (N/mm in the model,
+        /// downward along the beam's local y), once on a primary beam, on both sides of the secondary
+        /// one (its reactions are delivered in the dialog the generation shows, closed unchanged).
+        /// </summary>
+        [Fact]
+        public void AutomaticLoadsAreGeneratedOnTheSlabsBeamsAndRemovedAgain()
+        {
+            using (ProgramWindow program = new ProgramWindow())
+            {
+                Building b = BeamsAndSlabs(program);
+                program.Answer(f =>
+                {
+                    if (!(f is ApplicationGUI.Utils.XtraFormSlabLoadsUtility)) return true;
+                    ClickBarItem(f, "barButtonItemSelAll");
+                    ComboBoxEdit type = ProgramWindow.Descendants(f).OfType<ComboBoxEdit>().Single(c => c.Name == "comboBoxEditBT");
+                    type.Text = "A1: residential floors";
+                    ProgramWindow.Descendants(f).OfType<SimpleButton>().Single(c => c.Name == "simpleButtonApplyType").PerformClick();
+                    ProgramWindow.Descendants(f).OfType<CalcEdit>().Single(c => c.Name == "calcEditG").Value = -1m;
+                    ProgramWindow.Descendants(f).OfType<SimpleButton>().Single(c => c.Name == "simpleButtonGoG").PerformClick();
+                    return true;
+                });
+                program.Click("Utilities", "Slab loads");
+                Slab[] slabs = ((Composite)b.Slabs).GetChildren().OfType<Slab>().ToArray();
+                Assert.All(slabs, slab => Assert.Equal(BasicEnums.SLAB_TYPE.A1, slab.SlabType));
+                Assert.All(slabs, slab => Assert.Equal(-0.001, slab.XtraG, 9));
+
+                GenerateAutomaticLoads(program, b);
+                for (int i = 0; i < 3; i++)
+                {
+                    LinearLoadingCase[] cases = Cases(b.Beams[i]);
+                    Assert.All(cases, lc => Assert.True(lc.Automatic));
+                    Assert.Equal(new[] { BasicEnums.LOAD_TYPE.G, BasicEnums.LOAD_TYPE.Q }, cases.Select(lc => lc.LoadType).OrderBy(t => t).ToArray());
+                    foreach (LinearLoadingCase lc in cases)
+                    {
+                        double q = lc.LoadType == BasicEnums.LOAD_TYPE.G ? -3.5 : -2.0;
+                        Assert.Equal(i == 2 ? 2 : 1, Loads(lc).Length);
+                        foreach (DistributedLoad load in Loads(lc))
+                        {
+                            Assert.Equal(global::BasicOperations.DIRECTION.Y, load.Direction);
+                            Assert.Equal(q, load.Height1, 6);
+                            Assert.Equal(q, load.Height2, 6);
+                            Assert.Equal(6000.0, load.Length, 6);
+                        }
+                    }
+                }
+
+                // the user's loads are the slabs' extra loads here: they go, the automatic ones stay
+                program.Click("Edit", "Remove user loads");
+                Assert.All(slabs, slab => Assert.Equal(0.0, slab.XtraG));
+                Assert.Equal(2, Cases(b.Beams[0]).Length);
+                program.Click("Edit", "Remove automatic loads");
+                Assert.All(new[] { 0, 1, 2 }, i => Assert.Empty(Cases(b.Beams[i])));
+            }
+        }
+
+        /// <summary>
+        /// A second generation asks first whether to replace the automatic loads there are; answered
+        /// No, it keeps them. (The question blocks the menu click until it is answered: any other
+        /// dialog, or a question without a No, is closed so that the click returns.)
+        /// </summary>
+        [Fact]
+        public void ExistingAutomaticLoadsAreKeptWhenTheUserDoesNotReplaceThem()
+        {
+            using (ProgramWindow program = new ProgramWindow())
+            {
+                Building b = BeamsAndSlabs(program);
+                int asked = 0;
+                program.Answer(f =>
+                {
+                    Button no = ProgramWindow.Descendants(f).OfType<Button>().FirstOrDefault(c => c.Text == "No");
+                    if (f.GetType().Name != "MessageBoxForm" || no == null || asked++ > 0) return true;
+                    no.PerformClick();
+                    return false;
+                });
+                GenerateAutomaticLoads(program, b);
+                LinearLoadingCase before = Cases(b.Beams[0]).Single();
+                Assert.Equal(0, asked);
+
+                program.Click("Edit", "Generate automatic loads");
+                Assert.Equal(1, asked);
+                Assert.Same(before, Cases(b.Beams[0]).Single());
+            }
+        }
+    }
+}

@@ -1,0 +1,148 @@
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using BasicOperations;
+using BuildingMath;
+using PassiveView.Workplane;
+using Xunit;
+
+namespace Tests.CyteRen
+{
+    /// <summary>
+    /// The Run menu's jobs on a small building made through the program's own requests, run as a
+    /// user runs them; the analysis solver is its stand-in, which fails.
+    /// </summary>
+    [Collection("BasicOperations units")]
+    public class RunJobsTests
+    {
+        /// <summary>
+        /// A storey 4 x 3 m and 3 m high: four steel columns on fixed supports, four primary
+        /// composite beams round the floor and a composite slab on them. The grid and sections are
+        /// added through the supervisor's operations as the grid and section views add them, the
+        /// elements as the model view adds them (the pending element and plane, then the
+        /// workplane's request). The job is saved as job.bld in the folder returned.
+        /// </summary>
+        internal static string Building(ProgramWindow program)
+        {
+            string dir = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
+            Directory.CreateDirectory(dir);
+            IRequestManager rm = program.Supervisor.RequestManager;
+            BuildingGrid.CartesianGridBuilder grid = new BuildingGrid.CartesianGridBuilder("G1", null, new[] { 4000d }, new[] { 3000d }, new[] { 3000d }, true);
+            grid.BuildGrid(new Vector(), new Vector());
+            Assert.True(rm.RequestGridAddition(grid.GetGrid()));
+            BuildingApp.ISectionOperationsAdapter sections = program.Supervisor.GenerateSectionOperationsAdapter();
+            sections.AddColumnSection();
+            sections.AddCompositeBeamSection();
+            sections.AddCompositeSlabSection();
+
+            IModelWorkplane workplane = program.Form.MdiChildren.OfType<IModelWorkplaneContainer>().First().WorkPlane;
+            double[][] corners = { new[] { 0d, 0 }, new[] { 4000d, 0 }, new[] { 4000d, 3000 }, new[] { 0d, 3000 } };
+            Func<int, double, Vector> at = (i, z) => new Vector(corners[i % 4][0], corners[i % 4][1], z);
+            rm.SetProjectionInfo(new ProjectionPlaneInfo("G1", 0, GRIDPLANE_PROJECTION.XY));
+            for (int i = 0; i < 4; i++)
+            {
+                Request(rm, workplane, PENDING_ACTION_TYPE.COLUMN_STEEL, "OnPointRequested", new MVP_PointRequestEventArgs(at(i, 0)));
+                Request(rm, workplane, PENDING_ACTION_TYPE.SUPPORT, "OnPointRequested", new MVP_PointRequestEventArgs(at(i, 0)));
+            }
+            rm.SetProjectionInfo(new ProjectionPlaneInfo("G1", 1, GRIDPLANE_PROJECTION.XY));
+            for (int i = 0; i < 4; i++)
+                Request(rm, workplane, PENDING_ACTION_TYPE.COMPOSITEBEAM_PRIMARY, "OnLineRequested", new MVP_LineRequestEventArgs(at(i, 3000), at(i + 1, 3000)));
+            Request(rm, workplane, PENDING_ACTION_TYPE.COMPOSITE_SLAB, "OnPointListRequested",
+                new MVP_PointListRequestEventArgs(Enumerable.Range(0, 4).Select(i => at(i, 3000)).ToList()));
+            program.Supervisor.SaveNewDocument(Path.Combine(dir, "job.bld"));
+            return dir;
+        }
+
+        /// <summary>The workplane raises its request as its mouse code does, for the pending element.</summary>
+        internal static void Request(IRequestManager rm, IModelWorkplane workplane, PENDING_ACTION_TYPE element, string request, EventArgs args)
+        {
+            rm.SetPendingActionType(element);
+            Delegate handlers = (Delegate)workplane.GetType().GetField(request, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(workplane);
+            handlers.DynamicInvoke(workplane, args);
+        }
+
+        /// <summary>Clicks a menu item, waits until the job it starts has ended and answers the messages it gave.</summary>
+        internal static string[] Run(ProgramWindow program, params string[] path)
+        {
+            ListBox board = program.Form.Controls.OfType<ListBox>().Single();
+            MenuStrip menu = program.Form.Controls.OfType<MenuStrip>().Single();
+            int seen = board.Items.Count;
+            program.Click(path);
+            Assert.True(ProgramWindow.Until(() => menu.Enabled));
+            return board.Items.Cast<string>().Skip(seen).ToArray();
+        }
+
+        internal static BuildingStruct.Building Model(ProgramWindow program)
+        {
+            return ((BuildingApp.Construction)program.Supervisor.Document.Construction).ActiveBuilding;
+        }
+
+        [Fact]
+        public void ExportT3LWritesTheBuildingsNodesAndMembers()
+        {
+            using (ProgramWindow program = new ProgramWindow())
+            {
+                string dir = Building(program);
+                try
+                {
+                    Assert.Contains("The analysis model was exported.", Run(program, "File", "Export T3L"));
+                    string[][] t3l = File.ReadAllLines(Path.Combine(dir, "job", "T3L", "job.t3l")).Select(l => l.Split('\t')).ToArray();
+                    Assert.Equal(new[] { "0 0 0", "0 0 3000", "4000 0 0", "4000 0 3000", "4000 3000 0", "4000 3000 3000", "0 3000 0", "0 3000 3000" },
+                        t3l.Where(l => l[0] == "NODE").Select(l => string.Join(" ", l.Skip(2))));
+                    Assert.Equal(4, t3l.Count(l => l[0] == "BAR" && l[3] == "COLUMN"));
+                    Assert.Equal(4, t3l.Count(l => l[0] == "BAR" && l[3] == "BEAM"));
+                    // the first column stands on the first node, under the second
+                    Assert.Equal(new[] { "1", "2" }, t3l.First(l => l[0] == "BAR").Skip(4).Take(2));
+                }
+                finally { Directory.Delete(dir, true); }
+            }
+        }
+
+        [Fact]
+        public void AnalysisRunsReportTheSolversFailureAndLeaveNoResults()
+        {
+            using (ProgramWindow program = new ProgramWindow())
+            {
+                string dir = Building(program);
+                try
+                {
+                    string[] run = Run(program, "Run", "Analysis");
+                    Assert.Contains("The static analysis failed (exit code 1)", run);
+                    Assert.Equal("The run finished.", run.Last());
+                    Assert.Equal("The run finished with errors.", Run(program, "File", "Quick export and run").Last());
+                    Assert.Empty(Directory.GetFiles(Path.Combine(dir, "job", "T3L", "job.ajf"), "job.RES"));
+                    Assert.Equal(new[] { "There are no current analysis results." }, Run(program, "Results", "Results"));
+                }
+                finally { Directory.Delete(dir, true); }
+            }
+        }
+
+        [Fact]
+        public void FullRunRunsEachCompositeElementWritesTheFullJobAndEndsWithTheAnalysisFailure()
+        {
+            using (ProgramWindow program = new ProgramWindow())
+            {
+                string dir = Building(program);
+                try
+                {
+                    string[] run = Run(program, "Run", "Full run");
+                    string[] running = run.Where(m => m.StartsWith("Running : ")).Select(m => m.Substring(10)).ToArray();
+                    // the slab, and the two beams whose input the other two share
+                    Assert.Equal(3, running.Length);
+                    Assert.Equal(running.Select(n => "Unable to run the element:" + n), run.Where(m => m.StartsWith("Unable to run")));
+                    Assert.Contains("The static analysis failed (exit code 1)", run);
+                    Assert.Equal("The run finished with errors.", run.Last());
+                    string slab = Model(program).Slabs[0].Name;
+                    EC4CompositeProc.SlabProc.dsSlabCollectionEC4 full = new EC4CompositeProc.SlabProc.dsSlabCollectionEC4();
+                    full.ReadXml(Path.Combine(dir, "job", "EC4-Slabs", "job_Data.xml"));
+                    Assert.Equal(new object[] { slab }, full.tblSlab.Rows.Cast<System.Data.DataRow>().Select(r => r[0]));
+                }
+                finally { Directory.Delete(dir, true); }
+            }
+        }
+    }
+}
