@@ -216,6 +216,9 @@ namespace EC4_Beam_UI
 		/// </summary>
 		protected void CreateCalcMsg(EC4.BaseTypes.ProgressEventArgs e)
 		{
+			// A kernel that ended before this posted call came has enabled the main view again.
+			if (ViewManager().GetMainView().Enabled)
+				return;
 			if (calcMsg == null || !calcMsg.Visible) {
 				calcMsg = new CalculatingMessage();
 				calcMsg.StartPosition = FormStartPosition.CenterParent;
@@ -259,21 +262,22 @@ namespace EC4_Beam_UI
 		}
 
 		/// <summary>
-		/// When called from another thread, or before the posted CreateCalcMsg has made the dialog
-		/// (a kernel that ends at once), the call is posted back to the UI thread to hide the
-		/// dialog. The main view is enabled again on this thread either way.
+		/// When called from another thread, the call is posted back to the UI thread to close the
+		/// dialog; on the UI thread before the dialog is made (a kernel that ends at once) there
+		/// is none to close. The main view is enabled again on this thread either way.
 		/// </summary>
 		protected void SetCalculatingFinished(EC4.BaseTypes.ProgressEventArgs e)
 		{
 			String caption = Res.GetString("NAME_CALCULATING");
-			if ( calcMsg == null || calcMsg.InvokeRequired==true)
+			if (calcMsg == null ? ViewManager().GetMainView().InvokeRequired : calcMsg.InvokeRequired)
 			{
 				MsgDelegate md = new MsgDelegate(SetCalculatingFinished);
 				this.ViewManager().GetMainView().BeginInvoke( md, new object[]{null} );
 			}
-			else
+			else if (calcMsg != null)
 			{
-				calcMsg.Hide();
+				// Closed, not hidden: a hidden modal dialog keeps its ShowDialog waiting under Mono.
+				calcMsg.Close();
 			}
 			ViewManager().GetMainView().Enabled = true;
 		}

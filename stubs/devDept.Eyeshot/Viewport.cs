@@ -305,7 +305,9 @@ namespace devDept.Eyeshot
             {
                 using (Graphics g = Graphics.FromImage(bitmap))
                     g.Clear(BackgroundBottomColor);
-                bitmap.Save(fileName, format);
+                // Through System.IO, where the callers' backslash paths resolve; GDI+ would keep them in the name.
+                using (System.IO.Stream file = System.IO.File.Create(fileName))
+                    bitmap.Save(file, format);
             }
         }
 

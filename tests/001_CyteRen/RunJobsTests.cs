@@ -144,5 +144,161 @@ namespace Tests.CyteRen
                 finally { Directory.Delete(dir, true); }
             }
         }
+
+        /// <summary>
+        /// The building exported through the program (File > Export T3L) and its analysis stored as
+        /// succeeded, as a successful run stores it; with no solver here, the run's combinations
+        /// file (.CMI) is written by hand, with no combinations (the run's results hold no loads).
+        /// </summary>
+        private static string Exported(ProgramWindow program)
+        {
+            string dir = Building(program);
+            Run(program, "File", "Export T3L");
+            Model(program).CalculationStatus.Instant_succeeded = true;
+            string ajf = Path.Combine(dir, "job", "T3L", "job.ajf");
+            Directory.CreateDirectory(ajf);
+            File.WriteAllText(Path.Combine(ajf, "job.CMI"), "");
+            return dir;
+        }
+
+        private static string[] Beams(ProgramWindow program)
+        {
+            return Model(program).Beams.GetChildren().Cast<BuildingStruct.Beam>().Select(b => b.Name).ToArray();
+        }
+
+        [Fact]
+        public void CompositeSlabAndBeamRunsWriteEachInputAndSayTheElementCouldNotRun()
+        {
+            using (ProgramWindow program = new ProgramWindow())
+            {
+                string dir = Building(program);
+                List<string> dialogs = new List<string>();
+                program.Answer(f => { dialogs.Add(f.GetType().Name); f.DialogResult = DialogResult.OK; return true; });
+                try
+                {
+                    string slab = Model(program).Slabs[0].Name;
+                    Assert.Equal(new[] { "Running : " + slab, "Unable to run the element:" + slab, "The calculation finished." },
+                        Run(program, "Run", "Composite slabs").SkipWhile(m => !m.StartsWith("Running")));
+                    Assert.True(File.Exists(Path.Combine(dir, "job", "EC4-Slabs", slab + "_Data.xml")));
+
+                    // the relations dialog, accepted as proposed: the two beams whose input the other two share run
+                    string[] beams = Beams(program);
+                    Assert.Equal(beams.Take(2).SelectMany(b => new[] { "Running : " + b, "Unable to run the element:" + b }).Concat(new[] { "The calculation finished." }),
+                        Run(program, "Run", "Composite beams").SkipWhile(m => !m.StartsWith("Running")));
+                    Assert.Equal(new[] { "XtraFormCBRelations" }, dialogs);
+                    Assert.Equal(beams.Take(2).Select(b => b + "_Data.xml"), Directory.GetFiles(Path.Combine(dir, "job", "EC4-Beams")).Select(Path.GetFileName).OrderBy(f => f.Length).ThenBy(f => f));
+                }
+                finally { Directory.Delete(dir, true); }
+            }
+        }
+
+        [Fact]
+        public void SteelMemberDesignWritesItsModelAndEndsInItsErrorReportWithoutTheEngine()
+        {
+            using (ProgramWindow program = new ProgramWindow())
+            {
+                string dir = Exported(program);
+                try
+                {
+                    string[] run = Run(program, "Run", "Member design");
+                    Assert.Single(run, m => m.StartsWith("MemberDesignEC3.dll failed! id = 1 "));
+                    Assert.Contains("MemberDesignEC3.dll", run.Last());
+                    Assert.True(File.Exists(Path.Combine(dir, "job", "imd_data.xml")));
+                }
+                finally { Directory.Delete(dir, true); }
+            }
+        }
+
+        [Fact]
+        public void StandAloneAndConcreteDesignsFinishWithNoResultsAndConnectionsSaysItsProgramIsMissing()
+        {
+            string cwd = Directory.GetCurrentDirectory();
+            using (ProgramWindow program = new ProgramWindow())
+            {
+                string dir = Exported(program);
+                program.Answer(f => { f.DialogResult = DialogResult.OK; return f is ApplicationGUI.Utils.XtraFormStdMD_Selection; });
+                try
+                {
+                    foreach (string job in new[] { "Member design (stand alone)", "Concrete columns", "Base elements" })
+                    {
+                        string[] run = Run(program, "Run", job);
+                        Assert.Contains("Starting the run...", run);
+                        Assert.Equal("The calculation finished.", run.Last());
+                    }
+                    Assert.Equal(new[] { "job.CMI" }, Directory.GetFiles(Path.Combine(dir, "job"), "*", SearchOption.AllDirectories)
+                        .Select(Path.GetFileName).Except(new[] { "i_data.xml", "job.t3l", "job.bld" }));
+                    Assert.EndsWith(@"\Connections\Bin\INSTANT.exe", Run(program, "Run", "Connections").Single());
+                }
+                finally
+                {
+                    Directory.SetCurrentDirectory(cwd);
+                    Directory.Delete(dir, true);
+                }
+            }
+        }
+
+        [Fact]
+        public void DesignRunsWithNoExportedDataFileSayThereAreNoCurrentResults()
+        {
+            using (ProgramWindow program = new ProgramWindow())
+            {
+                string dir = Building(program);
+                Model(program).CalculationStatus.Instant_succeeded = true;
+                try
+                {
+                    string[] md = Run(program, "Run", "Member design");
+                    Assert.Contains("There are no current analysis results: run the analysis first.", md);
+                    Assert.Equal("The run finished, with failures.", md.Last());
+                    Assert.Equal("There are no current analysis results: run the analysis first.", Run(program, "Run", "Shear walls").Last());
+                    Assert.Equal(new[] { "There are no current results" }, Run(program, "Run", "Connections"));
+                    Assert.False(Directory.Exists(Path.Combine(dir, "job", "MemberDesign")));
+                }
+                finally { Directory.Delete(dir, true); }
+            }
+        }
+
+        [Fact]
+        public void ChecksReportTheModelAndPrepareChecksResultsNamesTheBeamsNotDesigned()
+        {
+            using (ProgramWindow program = new ProgramWindow())
+            {
+                string dir = Building(program);
+                try
+                {
+                    string[] checks = Run(program, "Run", "Checks");
+                    Assert.Equal(Beams(program).Select(b => "Checking beam : " + b), checks.Where(m => m.StartsWith("Checking beam")));
+                    Assert.Equal(new[] { "Checking the model for warnings...", "Checks finished." }, checks.Skip(checks.Length - 2));
+                    Assert.Equal(Beams(program).Select(b => "The beam has not been designed : " + b), Run(program, "Run", "Prepare checks results"));
+                }
+                finally { Directory.Delete(dir, true); }
+            }
+        }
+
+        [Fact]
+        public void StopEndsARunningFullRun()
+        {
+            bool checks = ConfigurationAdapter.GeneralAdapter.PerformErrorChecks;
+            using (ProgramWindow program = new ProgramWindow())
+            {
+                string dir = Building(program);
+                try
+                {
+                    MenuStrip menu = program.Form.Controls.OfType<MenuStrip>().Single();
+                    ToolStripItem stop = program.Form.Controls.OfType<StatusStrip>().Single().Items.Cast<ToolStripItem>().Single(i => i.Text == "Stop");
+                    ListBox board = program.Form.Controls.OfType<ListBox>().Single();
+                    program.Click("Run", "Full run");
+                    Assert.True(stop.Visible);
+                    stop.PerformClick();
+                    Assert.True(ProgramWindow.Until(() => menu.Enabled));
+                    Assert.False(stop.Visible);
+                    Assert.DoesNotContain("The run finished with errors.", board.Items.Cast<string>());
+                }
+                finally
+                {
+                    ConfigurationAdapter.GeneralAdapter.PerformErrorChecks = checks;
+                    Directory.Delete(dir, true);
+                }
+            }
+        }
     }
 }

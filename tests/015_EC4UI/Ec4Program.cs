@@ -81,10 +81,16 @@ namespace Tests.EC4UI
                 }
             });
             thread.SetApartmentState(ApartmentState.STA);
-            // A program that does not end (a dialog left open) fails its test, and is left behind.
+            // A program that does not end (a dialog left open) fails its test.
             thread.IsBackground = true;
             thread.Start();
             bool ended = thread.Join(TimeSpan.FromMinutes(3));
+            if (!ended)
+            {
+                // Ended, so that it lets go of the program's single-instance mutex for the next run.
+                domain.DoCallBack(End);
+                thread.Join(TimeSpan.FromSeconds(30));
+            }
             mono_runtime_set_main_args(commandLine.Length, commandLine);
             Environment.CurrentDirectory = currentDirectory;
             if (!ended)
@@ -267,12 +273,7 @@ namespace Tests.EC4UI
                         continue;
                     }
                     s_busy = true;
-                    s_answer = dialog =>
-                    {
-                        if (Find<Button>(dialog).Any(b => b.Text.Replace("&", "") == "No"))
-                            Press(dialog, "No");
-                        return true;
-                    };
+                    s_answer = SayNo;
                     form.BeginInvoke((MethodInvoker)delegate
                     {
                         form.Close();
@@ -281,6 +282,21 @@ namespace Tests.EC4UI
                 }
             };
             timer.Start();
+        }
+
+        private static bool SayNo(Form dialog)
+        {
+            if (Find<Button>(dialog).Any(b => b.Text.Replace("&", "") == "No"))
+                Press(dialog, "No");
+            return true;
+        }
+
+        /// <summary>Closes the dialogs left open, so that the job ends and then the main window, saving nothing.</summary>
+        private static void End()
+        {
+            s_answer = SayNo;
+            foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => f != Main).ToArray())
+                form.BeginInvoke((MethodInvoker)form.Close);
         }
 
         private static void Describe(Control control, List<string> lines)
