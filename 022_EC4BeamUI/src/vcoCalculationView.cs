@@ -140,11 +140,6 @@ namespace EC4_Beam_UI {
     }
 
     void pFinished(object sender, KernelFinishedEventArgs e) {
-      // Raised on the kernel's thread: the end is reported on the UI thread, whose windows these are.
-      if (ViewManager().GetMainView().InvokeRequired) {
-        ViewManager().GetMainView().BeginInvoke(new KernelFinished(pFinished), new object[] { sender, e });
-        return;
-      }
       CALCULATION_END_RESULTS result = e.Results;
       // The calculating state is cleared first whatever the result, so the screen never stays busy
       // after the kernel ends.

@@ -1,0 +1,117 @@
+using System;
+using System.Data;
+using System.Linq;
+using System.Windows.Forms;
+using Xunit;
+
+namespace Tests.EC4UI
+{
+    /// <summary>
+    /// The composite column's design (Column\Checks) and report (Column\Reports), on a column made
+    /// in the project tree and typed into its views, as the main window joins them
+    /// (<see cref="Ec4Program"/>).
+    /// </summary>
+    [Collection("EC4_UI program")]
+    public class ColumnJobsTests
+    {
+        [Fact]
+        public void Design_OfLoadsTypedInKilonewtons_ShowsTheirRatioToTheResistance()
+        {
+            AppDomain program = Ec4Program.Run(DesignColumn);
+
+            double[] design = (double[])program.GetData("design");
+            Assert.Equal(800000, design[0], 6);
+            Assert.Equal(50000000, design[1], 6);
+            Assert.Equal("Compression," + Math.Round(design[0] / design[2], 3) + ",LC 0", program.GetData("summary"));
+            Assert.Equal(1, program.GetData("view3D"));
+        }
+
+        private static void DesignColumn()
+        {
+            NewColumn(true);
+            Ec4Program.Task(@"Column\Checks");
+            Form view = Ec4Program.View("tskColumnChecks");
+            Ec4Program.Press(view, "Check");
+            var input = Ec4Program.Workspace.App.ColumnApp.Check.Design_Check_Data[0].Input[0];
+            AppDomain.CurrentDomain.SetData("design", new[] { input.N_Ed, input.M_y_Ed, input.N_pl_Rd });
+            AppDomain.CurrentDomain.SetData("summary", string.Join(",", ((DataTable)((DataGridView)view.Controls.Find("dgSummaryBNC", true).Single()).DataSource).Rows[0].ItemArray));
+            AppDomain.CurrentDomain.SetData("view3D", view.Controls.Find("frmColumnOGL", true).Length);
+        }
+
+        [Fact]
+        public void Report_OfADesignedColumn_ShowsInTheReportForm()
+        {
+            AppDomain program = Ec4Program.Run(ReportColumn);
+
+            string report = ((string[])program.GetData("shown")).Single(form => form.StartsWith("Composite_UI.Views.ReportForm"));
+            Assert.Contains("Column:Column 0\n", report);
+            Assert.Contains("Buckling length L [m]\n1.000\n", report);
+            Assert.Contains("N_pl,Rk [kN]\n346.7\n", report);
+        }
+
+        private static void ReportColumn()
+        {
+            NewColumn(true);
+            Ec4Program.Task(@"Column\Reports");
+            Ec4Program.Press(Ec4Program.View("tskColumnReports"), "Show report");
+        }
+
+        [Fact]
+        public void Design_OfASectionWithTooLittleConcrete_ReportsTheConstructionErrors()
+        {
+            AppDomain program = Ec4Program.Run(DesignInvalidColumn);
+
+            Assert.Equal("There are construction errors.", program.GetData("message"));
+            Assert.Contains((string[])program.GetData("tasks"), task => task.Contains("Section type 0: Concrete profile area is too small."));
+            Assert.False((bool)program.GetData("results"));
+        }
+
+        private static void DesignInvalidColumn()
+        {
+            NewColumn(false);
+            string message = null;
+            Ec4Program.Answer(form => { message = Ec4Program.Message(form); return true; });
+            Ec4Program.Task(@"Column\Checks");
+            Ec4Program.Press(Ec4Program.View("tskColumnChecks"), "Check");
+            AppDomain.CurrentDomain.SetData("message", message);
+            AppDomain.CurrentDomain.SetData("tasks", Ec4Program.TaskList());
+            AppDomain.CurrentDomain.SetData("results", Ec4Program.Workspace.App.ColumnApp.Check.Design_Check_Data != null);
+        }
+
+        /// <summary>
+        /// A column of an IPE 80 section, pinned at both ends, with one loading case of 800 kN and
+        /// 50 kNm all along; its concrete encasement (300 mm, rods 250 mm apart) only when sized.
+        /// </summary>
+        private static void NewColumn(bool sized)
+        {
+            Form toolBox = Ec4Program.View("ToolBox");
+            Ec4Program.Press(toolBox, "Add column section type");
+            Ec4Program.Press(toolBox, "Add column");
+            if (sized)
+            {
+                Ec4Program.Task(@"Column\Section types");
+                Form section = Ec4Program.View("tskColumnSectionTypes");
+                foreach (string field in new[] { "txtI_b_c", "txtI_h_c" })
+                    Ec4Program.Enter(section, field, "0.3");
+                foreach (string field in new[] { "txtI_b_s", "txtI_h_s" })
+                    Ec4Program.Enter(section, field, "0.25");
+            }
+            Ec4Program.Task(@"Column\Global data");
+            Form view = Ec4Program.View("tskColumnGlobalData");
+            foreach (string end in new[] { "cmbEndReleaseStartXY", "cmbEndReleaseEndXY", "cmbEndReleaseStartXZ", "cmbEndReleaseEndXZ" })
+                Ec4Program.Enter(view, end, "Pinned non sway");
+            Ec4Program.Press(view, "Calculate the XY factor");
+            Ec4Program.Press(view, "Calculate the XZ factor");
+            TabPage loads = (TabPage)view.Controls.Find("pgColumnLoads", true).Single();
+            ((TabControl)loads.Parent).SelectedTab = loads;
+            Ec4Program.Press(view, "Add");
+            foreach (string[] load in new[] { new[] { "Fx", "800" }, new[] { "My", "50" } })
+            {
+                Ec4Program.Enter(view, "cmbSelectedLoad", load[0]);
+                Ec4Program.Enter(view, "txtLinearStartValue", load[1]);
+                Ec4Program.Enter(view, "txtLinearEndValue", load[1]);
+                Ec4Program.Press(view, "Fill linearly");
+            }
+        }
+    }
+}
