@@ -140,6 +140,13 @@ namespace EC4_Beam_UI {
     }
 
     void pFinished(object sender, KernelFinishedEventArgs e) {
+      // The kernel ends on a worker thread: the outcome is reported on the main view's, posted
+      // there twice so that it comes after the busy dialog that SetCalculating posted.
+      Form mainView = ViewManager().GetMainView();
+      if (mainView.InvokeRequired) {
+        mainView.BeginInvoke(new MethodInvoker(delegate { mainView.BeginInvoke(new KernelFinished(pFinished), new object[] { sender, e }); }));
+        return;
+      }
       CALCULATION_END_RESULTS result = e.Results;
       // The calculating state is cleared first whatever the result, so the screen never stays busy
       // after the kernel ends.

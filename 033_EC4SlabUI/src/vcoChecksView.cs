@@ -383,8 +383,10 @@ namespace EC4_Slab_UI
 			{
 				case "dsGrid":
 					// The workspace plot is updated for every row change, before the grid-specific
-					// work.
+					// work; a grid being cleared for a new check has no row.
 					DataRow dr = (DataRow)args.NewRow;
+					if (dr == null)
+						break;
 					string sUl = (string)dr[0];
 					r_workspace.UpdateCheckLoadsGDI(m_eAPP, sUl, m_ChecksDataAdapter.Punching_Shear_Results);
 

@@ -12,7 +12,8 @@ namespace Tests.EC4UI
     /// The composite beam's jobs through the main window (<see cref="Ec4Program"/>): a beam and its
     /// section type made from the project tree, its structure and loads typed into the Global data
     /// task's view, automatic loading cases and combinations, and a calculation, which ends in the
-    /// program's own error report since the maker's kernel is absent.
+    /// program's own error report since the maker's kernel is absent; then its results, bending
+    /// check, report and multiple report on result files written here in the kernel's format.
     /// </summary>
     [Collection("EC4_UI program")]
     public class BeamJobsTests
@@ -31,6 +32,119 @@ namespace Tests.EC4UI
         private static void BuildAndCalculate()
         {
             string job = Path.Combine(Path.GetTempPath(), "ec4_beamjobs_" + Guid.NewGuid().ToString("N") + ".cmp");
+            Calculated(job);
+            AppDomain.CurrentDomain.SetData("task list", Ec4Program.TaskList());
+            Delete(job);
+        }
+
+        [Fact]
+        public void TheResultsView_ShowsTheSectionPropertiesOfTheKernelsFiles()
+        {
+            AppDomain program = Ec4Program.Run(ShowResults);
+
+            Assert.Equal(12.5, program.GetData("moment"));
+        }
+
+        private static void ShowResults()
+        {
+            string job = Path.Combine(Path.GetTempPath(), "ec4_beamjobs_" + Guid.NewGuid().ToString("N") + ".cmp");
+            WriteSectionResults(job, Calculated(job));
+            Ec4Program.Task(@"Beam\Results");
+            Control grid = Ec4Program.View("tskBeamResults").Controls.Find("dgGrid", true).Single();
+            DataTable shown = (DataTable)grid.GetType().GetProperty("DataSource").GetValue(grid, null);
+            AppDomain.CurrentDomain.SetData("moment", shown.Rows.Count == 0 ? null : shown.Rows[0][0]);
+            Delete(job);
+        }
+
+        /// <summary>The kernel's files of section properties and effective widths: one record a member, at a moment of 12.5, widths of 321 mm.</summary>
+        private static void WriteSectionResults(string job, Beam beam)
+        {
+            string results = Path.Combine(Path.ChangeExtension(job, null), beam.Name);
+            using (BinaryWriter sections = new BinaryWriter(File.Create(Path.Combine(results, "FILE.BEAM_SEC"))))
+            using (BinaryWriter widths = new BinaryWriter(File.Create(Path.Combine(results, "FILE.EFW"))))
+            {
+                for (int member = 0; member < beam.MeshedModel.Members.Length; member++)
+                {
+                    sections.Write(member);
+                    sections.Write(1);
+                    sections.Write(12.5f);
+                    for (int i = 0; i < 12; i++)
+                        sections.Write(1f);
+                    widths.Write(member);
+                    for (int i = 0; i < 5; i++)
+                        widths.Write(321f);
+                }
+                widths.Write(321f);
+                widths.Write(321f);
+            }
+        }
+
+        [Fact]
+        public void TheBendingCheck_NamesTheCombinationWhoseMomentTheKernelsFilesExceed()
+        {
+            AppDomain program = Ec4Program.Run(CheckBending);
+
+            Assert.Contains((string[])program.GetData("task list"), row => row.Contains("Bending failed combination" + program.GetData("combination")));
+        }
+
+        private static void CheckBending()
+        {
+            string job = Path.Combine(Path.GetTempPath(), "ec4_beamjobs_" + Guid.NewGuid().ToString("N") + ".cmp");
+            Beam beam = Calculated(job);
+            // The kernel's files: no moment in any ULS combination, each member's sagging resistance 1, above it: every combination fails.
+            string results = Path.Combine(Path.ChangeExtension(job, null), beam.Name);
+            int nodes = beam.MeshedModel.Nodes.Length, members = beam.MeshedModel.Members.Length, combinations = beam.BeamULSCombinations.NumberOfChildren;
+            File.WriteAllBytes(Path.Combine(results, "FILE.COU_FISS"), new byte[(1 + (nodes + beam.BeamSupports.NumberOfChildren + 2 * members) * combinations) * 128]);
+            byte[] classes = new byte[combinations * members * 137];
+            for (int record = 0; record < combinations * members; record++)
+                BitConverter.GetBytes(1f).CopyTo(classes, record * 137 + 57);
+            File.WriteAllBytes(Path.Combine(results, "FILE.CLASSIFEC4"), classes);
+            Ec4Program.Task(@"Beam\Checks");
+            Ec4Program.Press(Ec4Program.View("tskBeamChecks"), "Bending check");
+            AppDomain.CurrentDomain.SetData("combination", beam.BeamULSCombinations[0].Name);
+            AppDomain.CurrentDomain.SetData("task list", Ec4Program.TaskList());
+            Delete(job);
+        }
+
+        [Fact]
+        public void TheReportAndTheMultipleReport_ShowTheEffectiveWidthsOfTheKernelsFiles()
+        {
+            foreach (CrossAppDomainDelegate job in new CrossAppDomainDelegate[] { ShowReport, ShowMultipleReport })
+            {
+                AppDomain program = Ec4Program.Run(job);
+
+                string report = ((string[])program.GetData("shown")).Single(form => form.StartsWith("Composite_UI.Views.ReportForm"));
+                Assert.Contains("\n0.321\n", report);
+            }
+        }
+
+        private static void ShowReport()
+        {
+            Report("Reports", "tskBeamReports");
+        }
+
+        private static void ShowMultipleReport()
+        {
+            Report("Multiple reports", "tskBeamMultipleReports");
+        }
+
+        private static void Report(string task, string name)
+        {
+            string job = Path.Combine(Path.GetTempPath(), "ec4_beamjobs_" + Guid.NewGuid().ToString("N") + ".cmp");
+            WriteSectionResults(job, Calculated(job));
+            Ec4Program.Task(@"Beam\" + task);
+            Form view = Ec4Program.View(name);
+            // Without the checks, which read the kernel's other files.
+            foreach (string check in new[] { "chkGenerate_Checks_ULS", "chkGenerate_Checks_SLS" })
+                ((CheckBox)view.Controls.Find(check, true).Single()).Checked = false;
+            view.ValidateChildren();
+            Ec4Program.Press(view, "Show report");
+            Delete(job);
+        }
+
+        /// <summary>A beam made in its views, saved as the job, and calculated (to the kernel's error).</summary>
+        private static Beam Calculated(string job)
+        {
             Beam beam = NewBeam();
             Form view = Ec4Program.View("tskBeamGlobalData");
             Add(view, "btnAddSegment");
@@ -54,7 +168,11 @@ namespace Tests.EC4UI
             AppDomain.CurrentDomain.SetData("SLS combinations", beam.BeamSLSCombinations.NumberOfChildren);
 
             Calculate();
-            AppDomain.CurrentDomain.SetData("task list", Ec4Program.TaskList());
+            return beam;
+        }
+
+        private static void Delete(string job)
+        {
             if (Directory.Exists(Path.ChangeExtension(job, null)))
                 Directory.Delete(Path.ChangeExtension(job, null), true);
             File.Delete(job);

@@ -8,7 +8,7 @@ namespace Tests.EC4UI
 {
     /// <summary>
     /// The composite slab: a new slab made in the project tree, its data typed into its views, and
-    /// its design (Slab\Calculation), as the main window joins them (<see cref="Ec4Program"/>).
+    /// its design (Slab\Calculation), fire check (Slab\Checks) and report (Slab\Reports), as the main window joins them (<see cref="Ec4Program"/>).
     /// </summary>
     [Collection("EC4_UI program")]
     public class SlabJobsTests
@@ -107,6 +107,113 @@ namespace Tests.EC4UI
             Ec4Program.Press(Ec4Program.View("tskSlabSectionTypes"), "Calculate inertial characteristics");
             Ec4Program.Task(@"Slab\Calculation");
             Ec4Program.Press(Ec4Program.View("tskSlabCalculation"), "Calculate");
+        }
+
+        [Fact]
+        public void FireCheck_ShowsTheSectionsFireResistanceTime()
+        {
+            string[] row = null;
+            InJobFolder(() => row = (string[])Ec4Program.Run(CheckFire).GetData("row"));
+
+            Assert.Equal(new[] { "Section type 0", "Geo check results fail.", "4789.779" }, row);
+        }
+
+        /// <summary>The checks open on a calculated slab (to the absent kernel's end); the fire check reads no kernel results.</summary>
+        private static void CheckFire()
+        {
+            CalculateSlab();
+            Application.DoEvents();
+            Ec4Program.Task(@"Slab\Checks");
+            Form view = Ec4Program.View("tskSlabChecks");
+            Ec4Program.Press(view, "Fire check");
+            Application.DoEvents();
+            DataGridView grid = Ec4Program.Find<DataGridView>(view).First();
+            AppDomain.CurrentDomain.SetData("row", grid.Rows[0].Cells.Cast<DataGridViewCell>().Select(cell => Convert.ToString(cell.Value)).ToArray());
+        }
+
+        [Fact]
+        public void Report_ShowsTheBendingRatioOfTheKernelsResults()
+        {
+            string[] shown = null;
+            InJobFolder(() => shown = (string[])Ec4Program.Run(ShowReport).GetData("shown"));
+
+            string report = shown.Single(form => form.StartsWith("Composite_UI.Views.ReportForm"));
+            Assert.Contains("5.1.1.Bending and shear\nEnvelope of the check ratios\nPosition (m)\nBending\nShear\nCombination\n0\n0.25\n", report);
+        }
+
+        /// <summary>Runs with the job's file (EC4_SLAB_JOB) in a temporary folder of its own.</summary>
+        private static void InJobFolder(Action run)
+        {
+            string folder = Path.Combine(Path.GetTempPath(), "SlabJobs" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(folder);
+            try
+            {
+                Environment.SetEnvironmentVariable("EC4_SLAB_JOB", Path.Combine(folder, "slab.cmp"));
+                run();
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("EC4_SLAB_JOB", null);
+                Directory.Delete(folder, true);
+            }
+        }
+
+        /// <summary>The slab calculated (to the absent kernel's end), its results then made by hand, and its report shown.</summary>
+        private static void ShowReport()
+        {
+            CalculateSlab();
+            Application.DoEvents();
+            WriteResults(Path.Combine(Path.GetDirectoryName(Environment.GetEnvironmentVariable("EC4_SLAB_JOB")), "slab", "Slab 0"));
+            Ec4Program.Task(@"Slab\Reports");
+            Ec4Program.Press(Ec4Program.View("tskSlabReports"), "Show report");
+        }
+
+        /// <summary>
+        /// The kernel's results of a slab of two members and both its combinations, as its readers
+        /// read them: FILE.MULTS (a record a member: its number, then M+, z+, M-, z-), and
+        /// FILE.COU_NFISS (a 128-byte header, then a set of 128-byte blocks a combination: its 3
+        /// nodes, 2 supports, 2 members' forces (number, 20 values) and 2 members' stresses);
+        /// FILE.EFW (effective widths) and FILE.BEAM_SEC (section properties) that the report lists.
+        /// Each member ends in a moment of 10 against a plastic resistance of 40.
+        /// </summary>
+        private static void WriteResults(string folder)
+        {
+            using (BinaryWriter mults = new BinaryWriter(File.Create(Path.Combine(folder, "FILE.MULTS"))))
+                for (int member = 0; member < 2; member++)
+                {
+                    mults.Write(member + 1);
+                    foreach (float value in new float[] { 40, 0, 40, 0 })
+                        mults.Write(value);
+                }
+            byte[] forces = new byte[(1 + 9 * 2) * 128];
+            for (int combination = 0; combination < 2; combination++)
+                for (int member = 0; member < 2; member++)
+                {
+                    int block = (1 + 9 * combination + 5 + member) * 128;
+                    BitConverter.GetBytes(member + 1).CopyTo(forces, block);
+                    BitConverter.GetBytes(10f).CopyTo(forces, block + 4 + 5 * 4);
+                    BitConverter.GetBytes(-10f).CopyTo(forces, block + 4 + 11 * 4);
+                }
+            File.WriteAllBytes(Path.Combine(folder, "FILE.COU_NFISS"), forces);
+            using (BinaryWriter efw = new BinaryWriter(File.Create(Path.Combine(folder, "FILE.EFW"))))
+            {
+                for (int member = 0; member < 2; member++)
+                {
+                    efw.Write(member + 1);
+                    foreach (float value in new float[] { 1000, 1000, 1000, 1000, 1000 })
+                        efw.Write(value);
+                }
+                efw.Write(1000f);
+                efw.Write(1000f);
+            }
+            using (BinaryWriter sections = new BinaryWriter(File.Create(Path.Combine(folder, "FILE.BEAM_SEC"))))
+                for (int member = 0; member < 2; member++)
+                {
+                    sections.Write(member + 1);
+                    sections.Write(1);
+                    for (int value = 0; value < 13; value++)
+                        sections.Write(1f);
+                }
         }
 
         /// <summary>
