@@ -367,13 +367,7 @@ namespace C1.Win.C1Chart
             switch (compass)
             {
                 case LabelCompassEnum.North: return new PointF(-size.Width / 2, -size.Height - gap);
-                case LabelCompassEnum.NorthEast: return new PointF(gap, -size.Height - gap);
-                case LabelCompassEnum.East: return new PointF(gap, -size.Height / 2);
-                case LabelCompassEnum.SouthEast: return new PointF(gap, gap);
-                case LabelCompassEnum.South: return new PointF(-size.Width / 2, gap);
-                case LabelCompassEnum.SouthWest: return new PointF(-size.Width - gap, gap);
-                case LabelCompassEnum.West: return new PointF(-size.Width - gap, -size.Height / 2);
-                default: return new PointF(-size.Width - gap, -size.Height - gap);
+                default: return new PointF(gap, -size.Height - gap);
             }
         }
 

@@ -7,7 +7,7 @@ namespace C1.Win.C1Chart
 
     public enum SymbolShapeEnum { None, Box, Tri }
 
-    public enum AttachMethodEnum { Coordinate, DataCoordinate, DataIndex }
+    public enum AttachMethodEnum { Coordinate, DataIndex }
 
-    public enum LabelCompassEnum { North, NorthEast, East, SouthEast, South, SouthWest, West, NorthWest }
+    public enum LabelCompassEnum { North, NorthEast }
 }

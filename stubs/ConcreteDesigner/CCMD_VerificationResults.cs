@@ -1,19 +1,11 @@
 // Stand-in for the maker's ConcreteDesigner program: the verification results of one concrete column
-// design, as its info provider hands them on. The number of checks and the result lists (empty: no results).
+// design, as its info provider hands them on. The result lists (empty: no results).
 using System.Collections.Generic;
 
 namespace ConcreteDesigner.ConcreteColumn
 {
     public class CCMD_VerificationResults
     {
-        public CCMD_VerificationResults(int count)
-        {
-            Count = count;
-        }
-
-        /// <summary>Number of checks the output held (0: no results).</summary>
-        public int Count { get; private set; }
-
         /// <summary>The reinforcement of the critical zones and of the rest of the column.</summary>
         public CCMD_Res criticalRes = new CCMD_Res();
         public CCMD_Res non_criticalRes = new CCMD_Res();

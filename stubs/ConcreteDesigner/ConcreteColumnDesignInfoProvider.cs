@@ -12,10 +12,10 @@ namespace ConcreteDesigner.ConcreteColumn
             m_ds = ds;
         }
 
-        /// <summary>The checks of the output; empty when it holds none.</summary>
+        /// <summary>The result lists of the output, left empty: no results.</summary>
         public CCMD_VerificationResults Full_Verifications
         {
-            get { return new CCMD_VerificationResults(m_ds.tblVerification.Rows.Count); }
+            get { return new CCMD_VerificationResults(); }
         }
 
         public bool GetResult_Shear() { return Passed("Shear"); }

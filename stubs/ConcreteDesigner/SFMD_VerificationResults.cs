@@ -1,19 +1,11 @@
 // Stand-in for the maker's ConcreteDesigner program: the design results of one strip foundation: bars, stirrups (normal and concomitant), the checks passed and the web stirrup diameter and spacing.
-// Plain data holder, as its info provider hands it on: the number of checks and the result lists (empty: no results).
+// Plain data holder, as its info provider hands it on: the result lists (empty: no results).
 using System.Collections.Generic;
 
 namespace ConcreteDesigner.StripFoundations
 {
     public class SFMD_VerificationResults
     {
-        public SFMD_VerificationResults(int count)
-        {
-            Count = count;
-        }
-
-        /// <summary>Number of checks the output held (0: no results).</summary>
-        public int Count { get; private set; }
-
         public List<SFMD_BendingBarLong> bar_list_long = new List<SFMD_BendingBarLong>();
         public List<SFMD_BendingBarTrans> bar_list_trans = new List<SFMD_BendingBarTrans>();
         public List<SFMD_Stirrup> stirrup_list = new List<SFMD_Stirrup>();

@@ -1,19 +1,11 @@
 // Stand-in for the maker's ConcreteDesigner program: the verification results of one shear wall
-// design, as its info provider hands them on. The number of checks and the result lists (empty: no results).
+// design, as its info provider hands them on. The result lists (empty: no results).
 using System.Collections.Generic;
 
 namespace ConcreteDesigner.ShearWalls
 {
     public class SWMD_VerificationResults
     {
-        public SWMD_VerificationResults(int count)
-        {
-            Count = count;
-        }
-
-        /// <summary>Number of checks the output held (0: no results).</summary>
-        public int Count { get; private set; }
-
         /// <summary>The results floor by floor (empty: no results).</summary>
         public List<SWMD_Floor> floor_list = new List<SWMD_Floor>();
 

@@ -12,10 +12,10 @@ namespace ConcreteDesigner.ShearWalls
             m_ds = ds;
         }
 
-        /// <summary>The checks of the output; empty when it holds none.</summary>
+        /// <summary>The result lists of the output, left empty: no results.</summary>
         public SWMD_VerificationResults Full_Verifications
         {
-            get { return new SWMD_VerificationResults(m_ds.tblVerification.Rows.Count); }
+            get { return new SWMD_VerificationResults(); }
         }
 
         public bool GetResult_Shear() { return Passed("Shear"); }

@@ -12,10 +12,10 @@ namespace ConcreteDesigner.StripFoundations
             m_ds = ds;
         }
 
-        /// <summary>The checks of the output; empty when it holds none.</summary>
+        /// <summary>The result lists of the output, left empty: no results.</summary>
         public SFMD_VerificationResults Full_Verifications
         {
-            get { return new SFMD_VerificationResults(m_ds.tblVerification.Rows.Count); }
+            get { return new SFMD_VerificationResults(); }
         }
 
         public bool Has_Design_Res { get { return Find("Design") != null; } }

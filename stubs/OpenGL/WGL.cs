@@ -35,17 +35,15 @@ namespace OpenGL
         public const uint PFD_TYPE_RGBA = 0;
         public const uint PFD_MAIN_PLANE = 0;
 
-        /// <summary>The Win32 PIXELFORMATDESCRIPTOR (40 bytes).</summary>
+        /// <summary>The Win32 PIXELFORMATDESCRIPTOR's fields that the parts set. The calls below take it
+        /// in managed code, so no native code needs the 40-byte Win32 layout.</summary>
         [System.Runtime.InteropServices.StructLayout(System.Runtime.InteropServices.LayoutKind.Sequential)]
         public struct PIXELFORMATDESCRIPTOR
         {
             public ushort nSize;
             public ushort nVersion;
             public uint dwFlags;
-            public byte iPixelType, cColorBits, cRedBits, cRedShift, cGreenBits, cGreenShift, cBlueBits, cBlueShift,
-                cAlphaBits, cAlphaShift, cAccumBits, cAccumRedBits, cAccumGreenBits, cAccumBlueBits, cAccumAlphaBits,
-                cDepthBits, cStencilBits, cAuxBuffers, iLayerType, bReserved;
-            public uint dwLayerMask, dwVisibleMask, dwDamageMask;
+            public byte iPixelType, cColorBits, cDepthBits, iLayerType;
         }
 
         /// <summary>Answers format 1, as a device that has the asked format.</summary>

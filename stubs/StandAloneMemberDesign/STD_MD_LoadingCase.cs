@@ -4,11 +4,5 @@ namespace StandAloneMemberDesign
 {
     public class STD_MD_LoadingCase
     {
-        public STD_MD_LoadingCase(string name)
-        {
-            Name = name;
-        }
-
-        public string Name { get; private set; }
     }
 }

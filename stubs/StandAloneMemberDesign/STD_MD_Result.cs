@@ -8,13 +8,13 @@ namespace StandAloneMemberDesign
         public STD_MD_Result(STD_MD_Combination combination, double criterion)
         {
             Combination = combination;
-            Criterion = criterion;
+            this.criterion = criterion;
         }
 
         public STD_MD_Combination Combination { get; private set; }
 
         /// <summary>Check criterion (utilisation); above 1 the member fails.</summary>
-        public double Criterion { get; private set; }
+        private readonly double criterion;
 
         public string MemberId { get; set; }
         public int Section_class { get; set; }
@@ -32,7 +32,7 @@ namespace StandAloneMemberDesign
         /// <summary>The governing ratio of the result: its check criterion.</summary>
         public double maxRatio()
         {
-            return Criterion;
+            return criterion;
         }
     }
 }

@@ -18,7 +18,7 @@ namespace StandAloneMemberDesign
         {
             List<STD_MD_LoadingCase> list = new List<STD_MD_LoadingCase>();
             foreach (STD_MD_Output_DataSet.tblLoadingCaseRow row in m_ds.tblLoadingCase.Rows)
-                list.Add(new STD_MD_LoadingCase(row.IsnameNull() ? "" : row.name));
+                list.Add(new STD_MD_LoadingCase());
             return list;
         }
 

@@ -98,20 +98,13 @@ namespace devDept.Eyeshot.Standard
         }
     }
 
-    /// <summary>A bar from one point to another whose radius goes from r1 to r2: kept as its two ends, radii and slices.</summary>
+    /// <summary>A bar from one point to another whose radius goes from r1 to r2: kept as its two ends.</summary>
     public class ConicBar : Entity
     {
         public ConicBar(double x1, double y1, double z1, double x2, double y2, double z2, double r1, double r2, int slices, Color color) : base(color)
         {
             Vertices = new Point3D[] { new Point3D(x1, y1, z1), new Point3D(x2, y2, z2) };
-            Radius1 = r1;
-            Radius2 = r2;
-            Slices = slices;
         }
-
-        public double Radius1 { get; private set; }
-        public double Radius2 { get; private set; }
-        public int Slices { get; private set; }
     }
 
     public class Point : Entity
@@ -140,18 +133,13 @@ namespace devDept.Eyeshot.Standard
         }
     }
 
-    /// <summary>A sphere-like joint marker: kept as its centre, radius and slices.</summary>
+    /// <summary>A sphere-like joint marker: kept as its centre.</summary>
     public class Joint : Entity
     {
         public Joint(Point3D center, double radius, int slices, Color color) : base(color)
         {
             Vertices = new Point3D[] { new Point3D(center) };
-            Radius = radius;
-            Slices = slices;
         }
-
-        public double Radius { get; private set; }
-        public int Slices { get; private set; }
     }
 
     /// <summary>

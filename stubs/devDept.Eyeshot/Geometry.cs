@@ -16,7 +16,6 @@ namespace devDept.Eyeshot.Geometry
         public double Y { get; set; }
         public double Z { get; set; }
 
-        public static Vector3D xAxis { get { return new Vector3D(1, 0, 0); } }
         public static Vector3D yAxis { get { return new Vector3D(0, 1, 0); } }
         public static Vector3D zAxis { get { return new Vector3D(0, 0, 1); } }
 
@@ -34,9 +33,9 @@ namespace devDept.Eyeshot.Geometry
         }
 
         /// <summary>Rotations about the axes through the origin; the angle is in degrees.</summary>
-        public void RotateX(double angle) { double c, s; CosSin(angle, out c, out s); double y = Y * c - Z * s; Z = Y * s + Z * c; Y = y; }
-        public void RotateY(double angle) { double c, s; CosSin(angle, out c, out s); double z = Z * c - X * s; X = Z * s + X * c; Z = z; }
-        public void RotateZ(double angle) { double c, s; CosSin(angle, out c, out s); double x = X * c - Y * s; Y = X * s + Y * c; X = x; }
+        internal void RotateX(double angle) { double c, s; CosSin(angle, out c, out s); double y = Y * c - Z * s; Z = Y * s + Z * c; Y = y; }
+        internal void RotateY(double angle) { double c, s; CosSin(angle, out c, out s); double z = Z * c - X * s; X = Z * s + X * c; Z = z; }
+        internal void RotateZ(double angle) { double c, s; CosSin(angle, out c, out s); double x = X * c - Y * s; Y = X * s + Y * c; X = x; }
 
         private static void CosSin(double degrees, out double c, out double s)
         {

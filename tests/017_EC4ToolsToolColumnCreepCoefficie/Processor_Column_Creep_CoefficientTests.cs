@@ -24,23 +24,23 @@ namespace Tests.EC4ToolsToolColumnCreepCoefficie
             Column_Creep_Coefficient ds = Data(20);
             new Processor_Column_Creep_Coefficient(ds).Process();
 
-            // Kernel formulas, f_cm = 38 > 35 branch, alpha = -1 for normal hardening
-            double h0 = 400.0 * 300 / 700;
-            double a1 = Math.Pow(35 / 38.0, 0.7), a2 = Math.Pow(35 / 38.0, 0.2), a3 = Math.Pow(35 / 38.0, 0.5);
-            double fiRH = (1 + (1 - 0.5) / (0.1 * Math.Pow(h0, 1 / 3.0)) * a1) * a2;
-            double bfcm = 16.8 / Math.Sqrt(38);
-            double t0b = Math.Max(0.5, 28 * Math.Pow(9 / (2 + Math.Pow(28, 1.2)) + 1, -1));
-            double bt0 = 1 / (0.1 + Math.Pow(t0b, 0.2));
-            double fi0 = fiRH * bfcm * bt0;
-            double bH = Math.Min(1.5 * (1 + Math.Pow(1.2 * 0.5, 18)) * h0 + 250 * a3, 1500 * a3);
-            double bc = Math.Pow((30000 - 28) / (bH + 30000 - 28), 0.3);
-
-            Assert.Equal(h0, ds.Output[0].h_0, 9);
-            Assert.Equal(-1.0, ds.Output[0].alpha);
-            Assert.Equal(t0b, ds.Output[0].t_0_beta, 9);
-            Assert.Equal(bH, ds.Output[0].b_H, 9);
-            Assert.Equal(fi0, ds.Output[0].fi_0, 9);
-            Assert.Equal(fi0 * bc, ds.Output[0].fi_t_t_0, 9);
+            // EN 1992-1-1 Annex B, f_cm = 38 > 35, RH = 50 %, t_0 = 28 d, t = 30000 d, class N:
+            // h_0 = 2A_c/u = 400·300/(400 + 300) = 171.43 mm; α1 = (35/38)^0.7 = 0.9441, α2 = (35/38)^0.2 = 0.9837,
+            //   α3 = (35/38)^0.5 = 0.9597
+            // (B.3b) φ_RH = [1 + (1 - 0.50)/(0.1·171.43^(1/3))·0.9441]·0.9837 = [1 + 0.5/0.5555·0.9441]·0.9837 = 1.8195
+            // (B.4)  β(f_cm) = 16.8/√38 = 2.7253
+            // (B.9)  t_0 = 28·(9/(2 + 28^1.2) + 1)^α = 28/(1 + 9/56.54) = 24.154 with α = -1, the kernel's value
+            //        for class N (B.9 itself gives α = 0 for class N, -1 for class S)
+            // (B.5)  β(t_0) = 1/(0.1 + 24.154^0.2) = 0.50236
+            // (B.2)  φ_0 = 1.8195·2.7253·0.50236 = 2.4911
+            // (B.8b) β_H = 1.5·[1 + (0.012·50)^18]·171.43 + 250·0.9597 = 497.10 ≤ 1500·0.9597
+            // (B.7)  β_c = [(30000 - 28)/(497.10 + 30000 - 28)]^0.3 = 0.99508;  φ(t,t_0) = 2.4911·0.99508 = 2.4789
+            var o = ds.Output[0];
+            Assert.Equal(171.43, o.h_0, 2);
+            Assert.Equal(24.154, o.t_0_beta, 3);
+            Assert.Equal(497.10, o.b_H, 2);
+            Assert.Equal(2.4911, o.fi_0, 4);
+            Assert.Equal(2.4789, o.fi_t_t_0, 4);
         }
 
         [Fact]

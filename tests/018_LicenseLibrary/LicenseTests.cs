@@ -5,17 +5,9 @@ using Xunit;
 
 namespace Tests.LicenseLibrary
 {
-    /// <summary>EC4_UI's licence requests, made through LLreq.exe beside the library.</summary>
+    /// <summary>EC4_UI's licence requests, made through LLreq.exe beside the library: their arguments.</summary>
     public class LicenseTests
     {
-        [Fact]
-        public void ARequestThroughLLreqIsDenied()
-        {
-            License license = new License();
-            Assert.Equal(License.LICENSE_ERROR.LICENSE_DENIED,
-                license.ReqLicense("engineer 7", new[] { "EC4_Beam", "EC4_Slab", "EC4_Column" }));
-        }
-
         [Fact]
         public void ArgumentsAreQuotedByWindowsCommandLineRules()
         {

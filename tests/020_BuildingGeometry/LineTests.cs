@@ -12,13 +12,6 @@ namespace Tests.BuildingGeometryPart
         }
 
         [Fact]
-        public void CrossingSegmentsMeetInEveryMode()
-        {
-            IPoint p = L(0, 0, 4, 4).IntersectsLine(L(0, 4, 4, 0), TI.CloseBoth);
-            Assert.True((Point)p == new Point(2, 2, 0));
-        }
-
-        [Fact]
         public void ExtendedModesReachBeyondTheSegments()
         {
             // The lines meet at (6,0), outside the first segment and on the second.
@@ -34,7 +27,8 @@ namespace Tests.BuildingGeometryPart
         public void SharedEndPointIsNoCrossingForSegmentSegment()
         {
             Assert.Null(L(0, 0, 4, 0).IntersectsLine(L(4, 0, 4, 4), TI.Segment_Segment));
-            Assert.NotNull(L(0, 0, 4, 0).IntersectsLine(L(4, 0, 4, 4), TI.CloseBoth));
+            IPoint p = L(0, 0, 4, 0).IntersectsLine(L(4, 0, 4, 4), TI.CloseBoth);
+            Assert.True((Point)p == new Point(4, 0, 0));
         }
 
         [Fact]

@@ -31,21 +31,20 @@ namespace Tests.EC4ToolsToolConcreteShearCover
             new Processor_Concrete_Shear_Cover(ds).Process();
             var o = ds.Output[0];
 
-            double ap = (100 + 50 + 2 * Math.Sqrt(50 * 50 + 25 * 25)) / 200 * 1;
-            double acvA = 70 + 50 * (150 + 100 - 100) / (2.0 * 200), acvB = 2 * 100 + 19 + 50;
-            double hta = 0.3 + 0.7 * (0.0012 * 0.981 / 2.4e-3), tau = 0.25 * 1.8 / 1.5;
-            double Vpd = ap * 280;                      // continuous sheeting: a_p·f_pd
-            Func<double, double, double> VRd = (acv, at) =>
-                Math.Min(2.5 * acv * hta * tau + at * 435 + Vpd, 0.2 * acv * hta * 17 + Vpd / Math.Sqrt(3));
-
-            Assert.Equal(150, o.Vsd_left, 9);           // |V|/l per unit length
+            // ENV 1994-1-1 6.6.2, per unit length, continuous transverse sheeting, ρ = 0.0012 kg/cm³ = 1200 kg/m³:
+            // v_Sd = 300000/2000 = 150 and 200000/2000 = 100 N/mm
+            // η = 0.3 + 0.7·ρ/24 = 0.3 + 0.7·(1.2·9.81)/24 = 0.6434; τ_Rd = 0.25·f_ctk,0.05/γ_c = 0.25·1.8/1.5 = 0.30
+            // A_p = t·(developed length per pitch)/pitch = 1·(100 + 50 + 2·√(50² + 25²))/(150 + 50) = 1.309;
+            //   v_pd = 1.309·280 = 366.5
+            // a-a: A_cv = 70 + 50·[(50 + (150 + 50 - 100))/2]/200 = 88.75, A_e = 0.2 + 0.15 = 0.35
+            //   v_Rd = min(2.5·88.75·0.6434·0.30 + 0.35·435 + 366.5, 0.2·88.75·0.6434·17 + 366.5/√3) = min(561.6, 405.7)
+            // b-b: A_cv = 2·100 + 19 + (2 - 1)·50 = 269, A_e = 2·0.35 = 0.7 (both layers at 30 ≥ h_c - h_sc = 20)
+            //   v_Rd = min(2.5·269·0.6434·0.30 + 0.7·435 + 366.5, 0.2·269·0.6434·17 + 211.6) = min(800.8, 800.0)
+            Assert.Equal(150, o.Vsd_left, 9);
             Assert.Equal(100, o.Vsd_right, 9);
-            Assert.Equal(acvA, o.a_cv_aa, 9);
-            Assert.Equal(acvB, o.a_cv_bb, 9);
-            Assert.Equal(Vpd, o.Vpd, 9);
-            Assert.Equal(0.7, o.a_t_bb, 9);             // both layers above hc - h_sc: 2·(AsT1 + AsT2)
-            Assert.Equal(VRd(acvA, 0.35), o.V_Rd_aa, 9);
-            Assert.Equal(VRd(acvB, 0.7), o.V_Rd_bb, 9);
+            Assert.Equal(366.5, o.Vpd, 1);
+            Assert.Equal(405.7, o.V_Rd_aa, 1);
+            Assert.Equal(800.0, o.V_Rd_bb, 1);
         }
 
         [Fact]

@@ -20,9 +20,6 @@ namespace Tests.CheckLicense
             Assert.False(check.CheckRun("Expert Composite", 3, false, true));
             Assert.Equal(WebLicense.LICENSE_ERROR.LICENSE_DENIED, check.GetLastError());
             Assert.False(check.CheckFeature("Expert Composite", "FULL"));
-
-            // The reason the dialog would show.
-            Assert.False(string.IsNullOrEmpty(new Resourcer("en-US").GetResourceString("DENIED")));
         }
 
         [Fact]

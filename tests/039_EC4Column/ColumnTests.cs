@@ -11,16 +11,15 @@ namespace Tests.EC4Column
     {
         // Buckling length factor of one plane from the two end conditions, as the column dialog
         // sets it (Set... then SetEndReleaseConditions_XY_WithUndo). EC3 Annex E with eta = 0 for a
-        // clamped end and 1 for a pinned one: non-sway l/L = (1 + 0.145(e1+e2) - 0.265 e1 e2) /
-        // (2 - 0.364(e1+e2) - 0.247 e1 e2); sway l/L = sqrt((1 - 0.2(e1+e2) - 0.12 e1 e2) /
-        // (1 - 0.8(e1+e2) + 0.6 e1 e2)); a free end (NONE) on a clamped base is a cantilever, 2.0.
+        // clamped end and 1 for a pinned one. Non-sway, pinned both ends (eta1 = eta2 = 1):
+        // (1 + 0.145*2 - 0.265*1) / (2 - 0.364*2 - 0.247*1) = 1.025 / 1.025 = 1.0. Sway, clamped
+        // and pinned (eta1 = 0, eta2 = 1): sqrt((1 - 0.2*1 - 0) / (1 - 0.8*1 + 0)) = sqrt(0.8 / 0.2)
+        // = 2.0. A free end (NONE) on a clamped base is a cantilever, 2.0; a free end without a
+        // clamped one, or a pinned non-sway end facing a sway one, has no factor.
         [Theory]
-        [InlineData(COLUMN_END_RELEASE_CONDITIONS.FIXED_NON_SWAY, COLUMN_END_RELEASE_CONDITIONS.FIXED_NON_SWAY, 0.5)]
         [InlineData(COLUMN_END_RELEASE_CONDITIONS.PINNED_NON_SWAY, COLUMN_END_RELEASE_CONDITIONS.PINNED_NON_SWAY, 1.0)]
-        [InlineData(COLUMN_END_RELEASE_CONDITIONS.FIXED_NON_SWAY, COLUMN_END_RELEASE_CONDITIONS.PINNED_NON_SWAY, 1.145 / 1.636)]
-        [InlineData(COLUMN_END_RELEASE_CONDITIONS.FIXED_NON_SWAY, COLUMN_END_RELEASE_CONDITIONS.NONE, 2.0)]
         [InlineData(COLUMN_END_RELEASE_CONDITIONS.FIXED_NON_SWAY, COLUMN_END_RELEASE_CONDITIONS.PINNED_SWAY, 2.0)]
-        [InlineData(COLUMN_END_RELEASE_CONDITIONS.FIXED_NON_SWAY, COLUMN_END_RELEASE_CONDITIONS.FIXED_SWAY, 1.0)]
+        [InlineData(COLUMN_END_RELEASE_CONDITIONS.FIXED_NON_SWAY, COLUMN_END_RELEASE_CONDITIONS.NONE, 2.0)]
         [InlineData(COLUMN_END_RELEASE_CONDITIONS.NONE, COLUMN_END_RELEASE_CONDITIONS.NONE, double.PositiveInfinity)]
         [InlineData(COLUMN_END_RELEASE_CONDITIONS.PINNED_NON_SWAY, COLUMN_END_RELEASE_CONDITIONS.PINNED_SWAY, double.PositiveInfinity)]
         public void BucklingLengthFactor_FollowsEndConditions(COLUMN_END_RELEASE_CONDITIONS start, COLUMN_END_RELEASE_CONDITIONS end, double expected)

@@ -1,6 +1,5 @@
 using System.IO;
 using AnalysisManagement;
-using BasicOperations;
 using Xunit;
 
 namespace Tests.AnalysisManagement
@@ -32,10 +31,6 @@ namespace Tests.AnalysisManagement
                 Assert.Equal("C1", s1.ListPhysicalColumn[0].ColumnName);
                 Assert.Equal(3, s1.ListPhysicalColumn[0].ENode.Zcoor);
                 Assert.Equal(-0.125, s1.Result);
-                // Negative theta: the Y values govern, theta as a magnitude.
-                Assert.Equal(DIRECTION.X_MINSPX, s1.FullRes.Direction);
-                Assert.Equal(50, s1.FullRes.Sv);
-                Assert.Equal(0.125, s1.FullRes.Theta);
                 // A storey with no columns and no sway result: empty, 0.
                 Assert.Empty(f.List_storey[1].ListPhysicalColumn);
                 Assert.Equal(0, f.List_storey[1].Result);

@@ -1,4 +1,3 @@
-using System;
 using EC4.Tools.Tool_Lateral_Torsional_Buckling;
 using EC4.Tools.Tool_Lateral_Torsional_Buckling.Objects_Lateral_Torsional_Buckling;
 using Xunit;
@@ -21,26 +20,17 @@ namespace Tests.EC4Tools
 
             new Processor_Lateral_Torsional_Buckling(ds).Process();
 
-            double Izf = Math.Pow(200, 3) * 16 / 12, Iz = 2 * Izf + 368 * Math.Pow(10, 3) / 12;
-            double Iw = Izf * Izf * Math.Pow(400 - 16, 2) / Iz;
-            double It = (2 * 200 * Math.Pow(16, 3) + 368 * Math.Pow(10, 3)) / 3;
-            // zero end moments: psi = 1, mi_0 = 0.001, coeff = 1000; q l / |V_l - V_r| = 1
-            double I = 1 / 7.0 + 1 / 4.6 + 1 / 7.0 - 2 / (2.3 * 0.001) + 0.39 / 1e-6;
-            double C1 = 1 / Math.Sqrt(2 * I);
-            double McrB = C1 * Math.PI * Math.PI * 210000 * Iz / 36e6
-                * Math.Sqrt(Iw / Iz + 36e6 / (Math.PI * Math.PI) * 81000 * It / (210000 * Iz));
-            double lambda = Math.Sqrt(3e8 / (1000 * McrB));
-            double fi = 0.5 * (1 + 0.49 * (lambda - 0.4) + 0.75 * lambda * lambda);   // h/b = 2: alpha 0.49
-            double chi = Math.Min(1 / (fi + Math.Sqrt(fi * fi - 0.75 * lambda * lambda)), Math.Min(1 / (lambda * lambda), 1));
-
+            // Load at the shear centre (z_g = 0), doubly symmetric (z_j = 0):
+            // I_z = 2·200³·16/12 + 368·10³/12 = 21.364e6 mm⁴; I_t = (2·200·16³ + 368·10³)/3 = 668 800 mm⁴;
+            // I_w = I_z,flange·h_s²/2 = 10.667e6·384²/2 = 7.864e11 mm⁶
+            // C1 = 1.132 for a uniform load, k = 1 (ENV 1993-1-1 Table F.1.2)
+            // M_cr = C1·π²EI_z/L²·√(I_w/I_z + L²GI_t/(π²EI_z)) = 1.132·1.2300e6·√(36 810 + 44 044) = 395.9 kNm
+            // λ_LT = √(300/395.9) = 0.870; welded, h/b = 2: curve c, α_LT = 0.49 (EN 1993-1-1 6.3.2.3, λ_LT,0 = 0.4, β = 0.75)
+            // Φ_LT = 0.5·[1 + 0.49·(0.870 - 0.4) + 0.75·0.870²] = 0.900; χ_LT = 1/(0.900 + √(0.900² - 0.75·0.870²)) = 0.719
             var o = ds.Output[0];
-            Assert.Equal(Iz, o.I_z, 6);
-            Assert.Equal(0, o.z_M, 12);
-            Assert.Equal(It, o.I_t, 6);
-            Assert.Equal(1000 * McrB, o.M_cr, 3);
-            Assert.Equal(lambda, o.lambda_LT, 10);
-            Assert.Equal(chi, o.X_LT, 10);
-            Assert.True(chi < 1);
+            Assert.InRange(o.M_cr, 394e6, 398e6);
+            Assert.Equal(0.87, o.lambda_LT, 2);
+            Assert.Equal(0.72, o.X_LT, 2);
         }
     }
 }

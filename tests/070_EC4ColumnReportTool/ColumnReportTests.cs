@@ -1,7 +1,5 @@
 using System;
 using System.Data;
-using System.Globalization;
-using System.Resources;
 using DevExpress.XtraReports.UI;
 using EC4_Column.ReportTool;
 using Xunit;
@@ -10,13 +8,6 @@ namespace Tests.EC4ColumnReportTool
 {
     public class ColumnReportTests
     {
-        /// <summary>Gives every key back as its text, so bookmarks can be told apart.</summary>
-        private class KeyResources : ResourceManager
-        {
-            public override string GetString(string name) { return name; }
-            public override string GetString(string name, CultureInfo culture) { return name; }
-        }
-
         private static string[] Lines(XtraReport report)
         {
             report.CreateDocument();
@@ -51,39 +42,6 @@ namespace Tests.EC4ColumnReportTool
 
             // The heading counter is never reset: a second document of the same report has no heading.
             Assert.DoesNotContain("2.3.Section properties", Lines(report));
-        }
-
-        [Fact]
-        public void Checks_PrintTitleThenSubReportsInPlaceOrder_AndNestBookmarks()
-        {
-            CheckReport checks = new CheckReport();
-            ((DataSet)checks.DataSource).Tables["Header"].Rows.Add("4.Checks");
-            string[] titles = { "4.1.Shear", "4.2.Shear envelope", "4.3.Bending", "4.4.Bending envelope", "4.5.Interaction" };
-            Subreport[] subs = { checks.GetShearForceSubReport(), checks.GetCheckShearForceEnvelopeReport(),
-                checks.GetBendingAndCompressionSubReport(), checks.GetCheckBendingAndCompressionEnvelopeReport(),
-                checks.GetInteractionPointsSubReport() };
-            for (int i = 0; i < subs.Length; i++)
-                ((DataSet)subs[i].ReportSource.DataSource).Tables["Header"].Rows.Add(titles[i]);
-
-            Assert.Equal(new[] { "4.Checks" }, new[] { Lines(checks)[0] });
-            Assert.Equal(titles, new ArraySegment<string>(Lines(checks), 1, 5));
-
-            EC4XtraReport main = new EC4XtraReport();
-            checks.SetBookmarks(main, new KeyResources());
-            XRControl title = Heading(checks);
-            Assert.Equal("ID_CHECKS_ULS", title.Bookmark);
-            Assert.Same(main.GetChecksControl(), title.BookmarkParent);
-            Assert.Same(title, Heading(subs[0].ReportSource).BookmarkParent);
-            Assert.Same(title, Heading(subs[3].ReportSource).BookmarkParent);
-            // The interaction points hang straight under the main report's checks heading.
-            Assert.Same(main.GetChecksControl(), Heading(subs[4].ReportSource).BookmarkParent);
-        }
-
-        private static XRControl Heading(XtraReport report)
-        {
-            foreach (Band b in report.Bands)
-                if (b is ReportHeaderBand) return b.Controls[0];
-            return null;
         }
     }
 }

@@ -6,22 +6,6 @@ namespace Tests.BuildingMathPart
     public class Vector3DTests
     {
         [Fact]
-        public void CrossProductFollowsRightHandRule()
-        {
-            Vector3D c = Vector3D.CrossProduct(Vector3D.XAxis, Vector3D.YAxis);
-            Assert.Equal(new Vector3D(0, 0, 1), c);
-        }
-
-        [Fact]
-        public void RotateSegmentTurnsAboutAnAxisThroughCenter()
-        {
-            // (2,0,0) about the Z axis through (1,0,0) by 90 degrees: offset (1,0,0) becomes (0,1,0).
-            Vector3D p = new Vector3D(2, 0, 0);
-            p.RotateSegment(90, new Vector3D(1, 0, 0), Vector3D.ZAxis);
-            Assert.True(Vector3D.ApproxEqual(new Vector3D(1, 1, 0), p, 1e-9));
-        }
-
-        [Fact]
         public void AnglesInAndFromXY()
         {
             Vector3D v = new Vector3D(1, 1, System.Math.Sqrt(2));

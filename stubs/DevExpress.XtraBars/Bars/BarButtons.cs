@@ -30,7 +30,7 @@ namespace DevExpress.XtraBars
             }
         }
 
-        protected virtual bool IsCheck { get { return ButtonStyle == BarButtonStyle.Check || ButtonStyle == BarButtonStyle.CheckDropDown; } }
+        protected virtual bool IsCheck { get { return ButtonStyle == BarButtonStyle.Check; } }
 
         protected virtual void OnDownChanged() { }
 

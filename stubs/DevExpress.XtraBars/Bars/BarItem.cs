@@ -108,7 +108,5 @@ namespace DevExpress.XtraBars
         {
             foreach (ToolStripItem t in shown.ToArray()) Sync(t);
         }
-
-        protected IEnumerable<ToolStripItem> ShownItems { get { return shown.ToArray(); } }
     }
 }

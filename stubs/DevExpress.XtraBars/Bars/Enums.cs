@@ -4,21 +4,21 @@ using DevExpress.LookAndFeel;
 
 namespace DevExpress.XtraBars
 {
-    public enum BarDockStyle { None, Left, Top, Right, Bottom, Standalone }
+    public enum BarDockStyle { None, Left, Top, Right, Bottom }
 
     [Flags]
-    public enum BarCanDockStyle { None = 0, Floating = 1, Left = 2, Top = 4, Right = 8, Bottom = 16, Standalone = 32, All = 63 }
+    public enum BarCanDockStyle { None = 0, Floating = 1, Left = 2, Top = 4, Right = 8, Bottom = 16, All = 31 }
 
     [Flags]
-    public enum BarLinkUserDefines { None = 0, Caption = 1, Width = 2, PaintStyle = 4, KeyTip = 8 }
+    public enum BarLinkUserDefines { None = 0, Caption = 1, Width = 2, PaintStyle = 4 }
 
     public enum BarItemPaintStyle { Standard, Caption, CaptionInMenu, CaptionGlyph }
 
-    public enum BarItemVisibility { Always, Never, OnlyInCustomizing, OnlyInRuntime }
+    public enum BarItemVisibility { Always, Never }
 
-    public enum BarButtonStyle { Default, DropDown, Check, CheckDropDown }
+    public enum BarButtonStyle { Default, DropDown, Check }
 
-    public enum BarMdiMenuMergeStyle { Always, OnlyWhenChildMaximized, WhenChildActivated, Never }
+    public enum BarMdiMenuMergeStyle { Always, OnlyWhenChildMaximized, Never }
 
     public enum BarMenuMerge { Add, MergeItems, Remove, Replace }
 

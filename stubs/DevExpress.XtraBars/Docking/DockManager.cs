@@ -14,14 +14,10 @@ namespace DevExpress.XtraBars.Docking
 {
     public enum DockingStyle { Float, Top, Bottom, Left, Right, Fill }
 
-    public enum DockVisibility { Visible, Hidden, AutoHide }
-
-    public delegate void DockPanelEventHandler(object sender, DockPanelEventArgs e);
+    public enum DockVisibility { Visible, Hidden }
 
     public class DockPanelEventArgs : EventArgs
     {
-        public DockPanelEventArgs(DockPanel panel) { Panel = panel; }
-        public DockPanel Panel { get; }
     }
 
     public class DockPanelOptions
@@ -86,8 +82,6 @@ namespace DevExpress.XtraBars.Docking
         public bool SavedTabbed { get; set; }
         public bool Tabbed { get; set; }
 
-        public event DockPanelEventHandler ClosedPanel;
-
         public override string Text
         {
             get { return base.Text; }
@@ -148,7 +142,6 @@ namespace DevExpress.XtraBars.Docking
         private void Close()
         {
             Visibility = DockVisibility.Hidden;
-            ClosedPanel?.Invoke(this, new DockPanelEventArgs(this));
         }
 
         protected override void OnControlAdded(ControlEventArgs e)

@@ -474,9 +474,8 @@ namespace DevExpress.XtraTreeList
         private void SetFocused(TreeListNode node)
         {
             if (building || node == focused) return;
-            TreeListNode old = focused;
             focused = node;
-            FocusedNodeChanged?.Invoke(this, new FocusedNodeChangedEventArgs(old, node));
+            FocusedNodeChanged?.Invoke(this, new FocusedNodeChangedEventArgs(node));
             CurrencyManager currency = Currency;
             int position = currency == null || node == null ? -1 : currency.List.Cast<DataRowView>().ToList().FindIndex(v => v.Row == node.Row);
             if (position >= 0) currency.Position = position;

@@ -132,8 +132,7 @@ namespace DevExpress.XtraTreeList
 
     public class FocusedNodeChangedEventArgs : EventArgs
     {
-        public FocusedNodeChangedEventArgs(TreeListNode oldNode, TreeListNode node) { OldNode = oldNode; Node = node; }
-        public TreeListNode OldNode { get; }
+        public FocusedNodeChangedEventArgs(TreeListNode node) { Node = node; }
         public TreeListNode Node { get; }
     }
 

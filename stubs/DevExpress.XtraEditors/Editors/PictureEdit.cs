@@ -33,12 +33,7 @@ namespace DevExpress.XtraEditors
 
         private static PictureBoxSizeMode ToSizeMode(PictureSizeMode mode)
         {
-            switch (mode)
-            {
-                case PictureSizeMode.Stretch: case PictureSizeMode.StretchHorizontal: case PictureSizeMode.StretchVertical: return PictureBoxSizeMode.StretchImage;
-                case PictureSizeMode.Zoom: case PictureSizeMode.Squeeze: return PictureBoxSizeMode.Zoom;
-                default: return PictureBoxSizeMode.Normal;
-            }
+            return mode == PictureSizeMode.Zoom ? PictureBoxSizeMode.Zoom : PictureBoxSizeMode.Normal;
         }
     }
 

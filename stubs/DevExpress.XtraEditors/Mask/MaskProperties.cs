@@ -1,9 +1,9 @@
 // Stands in for DevExpress.XtraEditors.Mask: the input-mask settings of text editors, kept as plain values.
 namespace DevExpress.XtraEditors.Mask
 {
-    public enum MaskType { None, DateTime, DateTimeAdvancingCaret, Numeric, RegEx, Regular, Simple, Custom }
+    public enum MaskType { None, DateTime, Numeric, Regular, Simple, Custom }
 
-    public enum AutoCompleteType { None, Default, Strong, Optimistic }
+    public enum AutoCompleteType { None, Default, Strong }
 
     public class MaskProperties
     {

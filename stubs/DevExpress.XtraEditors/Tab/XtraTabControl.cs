@@ -1,5 +1,5 @@
 // Stands in for DevExpress.XtraTab: XtraTabControl is a TabControl of XtraTabPages, raising
-// SelectedPageChanged with the previous and new page.
+// SelectedPageChanged with the new page.
 using System;
 using System.ComponentModel;
 using System.Windows.Forms;
@@ -17,16 +17,12 @@ namespace DevExpress.XtraTab
         public void EndInit() { }
 
         private object images;
-        private XtraTabPage previous;
 
         public XtraTabControl()
         {
             SelectedIndexChanged += (s, e) =>
             {
-                XtraTabPage page = SelectedTabPage;
-                TabPageChangedEventArgs args = new TabPageChangedEventArgs(previous, page);
-                previous = page;
-                if (SelectedPageChanged != null) SelectedPageChanged(this, args);
+                if (SelectedPageChanged != null) SelectedPageChanged(this, new TabPageChangedEventArgs(SelectedTabPage));
             };
         }
 
@@ -54,8 +50,7 @@ namespace DevExpress.XtraTab
 
     public class TabPageChangedEventArgs : EventArgs
     {
-        public TabPageChangedEventArgs(XtraTabPage prevPage, XtraTabPage page) { PrevPage = prevPage; Page = page; }
-        public XtraTabPage PrevPage { get; private set; }
+        public TabPageChangedEventArgs(XtraTabPage page) { Page = page; }
         public XtraTabPage Page { get; private set; }
     }
 

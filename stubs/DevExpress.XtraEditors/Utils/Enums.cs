@@ -5,5 +5,5 @@ namespace DevExpress.Utils
 
     public enum FormatType { None, Numeric, DateTime, Custom }
 
-    public enum ToolTipIconType { None, Application, Asterisk, Error, Exclamation, Hand, Information, Question, Warning, WindLogo }
+    public enum ToolTipIconType { None, Application, Error, Exclamation, Hand, Information, Question, Warning }
 }

@@ -222,9 +222,8 @@ namespace DevExpress.XtraGrid
             if (v == null || building) return;
             int now = v.FocusedRowHandle;
             if (now == focusedRow) return;
-            int prev = focusedRow;
             focusedRow = now;
-            v.RaiseFocusedRowChanged(new FocusedRowChangedEventArgs(prev, now));
+            v.RaiseFocusedRowChanged(new FocusedRowChangedEventArgs(now));
         }
 
         private void OnGridCellBeginEdit(object sender, DataGridViewCellCancelEventArgs e)

@@ -7,9 +7,9 @@ using DevExpress.XtraGrid.Views.Base;
 
 namespace DevExpress.XtraGrid.Views.Grid
 {
-    public enum DrawFocusRectStyle { None, CellFocus, RowFocus, RowFullFocus }
+    public enum DrawFocusRectStyle { None, RowFocus }
 
-    public enum DetailExpandButtonMode { Default, AlwaysEnabled, CheckDefaultDetail, CheckAllDetails }
+    public enum DetailExpandButtonMode { Default, CheckAllDetails }
 
     public class GridOptionsView
     {

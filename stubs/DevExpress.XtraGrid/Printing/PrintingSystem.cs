@@ -14,18 +14,17 @@ namespace DevExpress.XtraPrinting
 
     public enum TextAlignment { MiddleLeft, MiddleCenter, MiddleRight }
 
-    /// <summary>Inner spacing of a report control, in hundredths of an inch at the given dpi.</summary>
+    /// <summary>Inner spacing of a report control, in hundredths of an inch; the dpi given is not kept.</summary>
     public struct PaddingInfo
     {
         public PaddingInfo(int left, int right, int top, int bottom, float dpi)
         {
-            Left = left; Right = right; Top = top; Bottom = bottom; Dpi = dpi;
+            Left = left; Right = right; Top = top; Bottom = bottom;
         }
         public int Left { get; set; }
         public int Right { get; set; }
         public int Top { get; set; }
         public int Bottom { get; set; }
-        public float Dpi { get; set; }
     }
 
     public class PrintingSystem : Component

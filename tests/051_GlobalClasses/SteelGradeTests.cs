@@ -1,19 +1,17 @@
 using System;
 using System.IO;
 using System.Runtime.CompilerServices;
-using EC4.BaseTypes;
-using EC4_Column.EC4ColumnApp;
-using Global_Classes;
+using Global_Classes.Database_Access;
 using Xunit;
 
-namespace Tests.EC4BaseTypes
+namespace Tests.GlobalClasses
 {
     // The test changes the working directory, which the whole process shares: it runs alone.
     [CollectionDefinition("Working directory", DisableParallelization = true)]
     public class WorkingDirectoryCollection { }
 
     [Collection("Working directory")]
-    public class ResourcerTests
+    public class SteelGradeTests
     {
         // The data files shipped with 051, found from this file's place in the tree.
         static string Shipped([CallerFilePath] string here = "")
@@ -21,15 +19,13 @@ namespace Tests.EC4BaseTypes
             return Path.Combine(Path.GetDirectoryName(here), "..", "..", "051_GlobalClasses", "src", "DataBase") + Path.DirectorySeparatorChar;
         }
 
-        // The column job starts from the embedded texts and the data files that the program reads
-        // from DataBase\ under the working directory. Its root must be named "Construction",
-        // which Construction.AddElement tests for before it adds a column. fy of S355 follows the
-        // thickness bands of EN 10025-2 (355 up to 16 mm, 345 above 16 up to 40 mm).
+        // The beam checks take f_y by the web thickness: EN 10025-2 Table 7, S355:
+        // t ≤ 16 mm: 355 N/mm², 16 < t ≤ 40 mm: 345 N/mm².
         [Fact]
-        public void ColumnJob_StartsWithTextsAndDataFiles()
+        public void SteelYieldStrengthFollowsTheThicknessBand()
         {
             string src = Shipped();
-            string dir = Path.Combine(Path.GetTempPath(), "res036-" + Guid.NewGuid().ToString("N"));
+            string dir = Path.Combine(Path.GetTempPath(), "fy051-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(Path.Combine(dir, "DataBase"));
             File.Copy(src + "SteelDataSet.xml", Path.Combine(dir, "DataBase", "SteelDataSet.xml"));
             foreach (string name in new string[] { "DataBase.xml", "DataBase_en.xml", "DataBase_fr.xml" })
@@ -38,11 +34,9 @@ namespace Tests.EC4BaseTypes
             Directory.SetCurrentDirectory(dir);
             try
             {
-                EC4ColumnApplication app = new EC4ColumnApplication(new IObserver[0], new CommandHandler(10));
-
-                Assert.Equal("Construction", app.Document.Construction.Root.Name);
-                Assert.Equal(355.0, app.DatabaseAccess.GetSteel_fy("S355", 16.0));
-                Assert.Equal(345.0, app.DatabaseAccess.GetSteel_fy("S355", 16.5));
+                DatabaseFacade db = new DatabaseFacade();
+                Assert.Equal(355.0, db.GetSteel_fy("S355", 16.0));
+                Assert.Equal(345.0, db.GetSteel_fy("S355", 16.5));
             }
             finally
             {
