@@ -991,10 +991,10 @@ namespace Global_Classes
 				FileStream fileStream = new FileStream(FILE_NAME, FileMode.Open, FileAccess.Read);
 				BinaryReader binaryReader = new BinaryReader(fileStream);
 
-				// Each member-side-time block is 813 four-byte values: 3 header values, 200*4
-				// concrete values, 5 temperatures and 8 extra values. This 813 must stay in step
+				// Each member-side-time block is 816 four-byte values: 3 header values, 200*4
+				// concrete values, 5 temperatures and 8 extra values. This 816 must stay in step
 				// with the reads below.
-				lseekIt = which * noMembers * times * 2 * 813 * 4;
+				lseekIt = which * noMembers * times * 2 * 816 * 4;
 
 				binaryReader.ReadBytes(lseekIt);
 

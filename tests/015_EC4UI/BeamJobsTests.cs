@@ -57,7 +57,7 @@ namespace Tests.EC4UI
         }
 
         /// <summary>The kernel's files of section properties and effective widths: one record a member, at a moment of 12.5, widths of 321 mm.</summary>
-        private static void WriteSectionResults(string job, Beam beam)
+        internal static void WriteSectionResults(string job, Beam beam)
         {
             string results = Path.Combine(Path.ChangeExtension(job, null), beam.Name);
             using (BinaryWriter sections = new BinaryWriter(File.Create(Path.Combine(results, "FILE.BEAM_SEC"))))
@@ -143,7 +143,7 @@ namespace Tests.EC4UI
         }
 
         /// <summary>A beam made in its views, saved as the job, and calculated (to the kernel's error).</summary>
-        private static Beam Calculated(string job)
+        internal static Beam Calculated(string job)
         {
             Beam beam = NewBeam();
             Form view = Ec4Program.View("tskBeamGlobalData");
@@ -171,7 +171,7 @@ namespace Tests.EC4UI
             return beam;
         }
 
-        private static void Delete(string job)
+        internal static void Delete(string job)
         {
             if (Directory.Exists(Path.ChangeExtension(job, null)))
                 Directory.Delete(Path.ChangeExtension(job, null), true);
@@ -252,7 +252,7 @@ namespace Tests.EC4UI
         }
 
         /// <summary>Clicks a button of a view, on its tab pages shown first, as a user reaches it.</summary>
-        private static void Add(Form view, string button)
+        internal static void Add(Form view, string button)
         {
             Button add = Ec4Program.Find<Button>(view).Single(b => b.Name == button);
             for (Control page = add; page != null; page = page.Parent)

@@ -519,8 +519,8 @@ namespace EC4_Beam_UI.Views.Adapters
                 DrawToGrid(mz, Res.GetString("NAME_MZ"));
 
                 // Only the resistance curves for the selected time are drawn. If the time matches
-                // no row, only the acting moment appears.
-                for (int i = 0; i < base.Beam.TimesTable.Rows.Count; i++)
+                // no row, or the file could not be read (no curves came back), only the acting moment appears.
+                for (int i = 0; i < m_eff.Length; i++)
                 {
                     if ((double)base.Beam.TimesTable.Rows[i][0] == CCS_UNITS.U_E2I(DERIVATIVE_PHYSICAL_UNITS.UTIME, this.m_Selected_Time))
                     {
@@ -567,7 +567,7 @@ namespace EC4_Beam_UI.Views.Adapters
                     this.Draw(res, System.Drawing.Color.Green, this.m_SelectedForce, PLOT_TYPE.FIRE);
                     DrawToGrid(res, m_SelectedForce);
 
-                    for (int i = 0; i < base.Beam.TimesTable.Rows.Count; i++)
+                    for (int i = 0; i < m_V_zRd_web.Length; i++)
                     {
                         if ((double)base.Beam.TimesTable.Rows[i][0] == CCS_UNITS.U_E2I(DERIVATIVE_PHYSICAL_UNITS.UTIME, this.m_Selected_Time))
                         {

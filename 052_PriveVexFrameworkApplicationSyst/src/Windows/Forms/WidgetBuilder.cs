@@ -171,6 +171,8 @@ namespace PriveVex.Windows.Forms
                     }
                     binding.BindingComplete += delegate(object sender, BindingCompleteEventArgs e) { modified &= e.BindingCompleteContext != BindingCompleteContext.ControlUpdate; };
                     control.Validated += delegate { if (modified) binding.WriteValue(); modified = false; };
+                    // Mono binds a field only if it is made as it is placed: one on a page not shown yet is bound once made.
+                    control.HandleCreated += delegate { if (!binding.IsBinding) control.BindingContext = new BindingContext(); };
                 }
                 if (control is TreeList && item.HasAttribute("columns"))
                 {
@@ -192,10 +194,6 @@ namespace PriveVex.Windows.Forms
                     string method = item.GetAttribute("click");
                     control.Click += delegate { context.GetType().GetMethod(method, Type.EmptyTypes).Invoke(context, null); };
                 }
-                if (item.HasAttribute("list"))
-                {
-                    control.GetType().GetProperty("DataSource").SetValue(control, context.GetType().GetProperty(item.GetAttribute("list")).GetValue(context, null), null);
-                }
                 if (item.HasAttribute("mainView"))
                 {
                     control.GetType().GetProperty("MainView").SetValue(control, Activator.CreateInstance(pType(item.GetAttribute("mainView"))), null);
@@ -216,6 +214,11 @@ namespace PriveVex.Windows.Forms
                     form.FormBorderStyle = FormBorderStyle.None;
                 }
                 parent.Controls.Add(control);
+                // Listed once in place: Mono's list on a tab page not yet shown stays empty otherwise.
+                if (item.HasAttribute("list"))
+                {
+                    control.GetType().GetProperty("DataSource").SetValue(control, context.GetType().GetProperty(item.GetAttribute("list")).GetValue(context, null), null);
+                }
                 if (control.Dock == DockStyle.Fill && !(control is TabPage))
                 {
                     // In front, so that it is docked last, into the room its neighbours leave.

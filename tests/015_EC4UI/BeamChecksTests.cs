@@ -1,0 +1,216 @@
+using System;
+using System.Data;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using EC4_Beam.Construction_Data_Structure.Composite_Children;
+using Xunit;
+
+namespace Tests.EC4UI
+{
+    /// <summary>
+    /// The composite beam's checks other than bending, from the pages of the Checks task's view:
+    /// connectors, lateral-torsional buckling, cracking and deflection, on the kernel's result
+    /// files written here (<see cref="WriteKernelFiles"/>) for the beam of
+    /// <see cref="BeamJobsTests"/>: 3 m long, on two supports, meshed in 8 members of 375 mm,
+    /// a roof; its units show lengths in m.
+    /// </summary>
+    [Collection("EC4_UI program")]
+    public class BeamChecksTests
+    {
+        [Fact]
+        public void TheConnectorCheck_ShowsTheStudsRequiredAndThoseAClass1FlangeNeeds()
+        {
+            AppDomain program = Ec4Program.Run(CheckConnectors);
+
+            // No shear flow in the kernel's forces: no stud required.
+            Assert.Equal(0.0, program.GetData("Required"));
+            // EC4 6.6.5.5(3): studs at most 22 t_f √(235/f_y) apart along a class 1 flange; the
+            // default IPE 80 of S235: 22 × 5.2 × 1 = 114.4 mm, one row: 1000 / 114.4 = 8.741 a metre.
+            Assert.Equal(8.741, program.GetData("Required for class 1"));
+            Assert.Contains((string[])program.GetData("task list"), row => row.Contains("Checks results"));
+        }
+
+        private static void CheckConnectors()
+        {
+            Checks("btnConnectorCheck", view => { }, "Required", "Required for class 1");
+            BeamJobsTests.Delete(s_job);
+        }
+
+        [Fact]
+        public void TheLTBCheck_ShowsTheSaggingResistanceOfTheKernelsFiles()
+        {
+            AppDomain program = Ec4Program.Run(CheckLTB);
+
+            // EC4 6.4.2: in the composite phase the slab holds the compressed flange in sagging,
+            // χLT = 1: Mb,Rd = 1 × MRd = 1 × 150 = 150 kNm (the kernel's class 1-2 sagging resistance).
+            Assert.Equal(150.0, program.GetData("Mb,Rd +"));
+        }
+
+        private static void CheckLTB()
+        {
+            Checks("btnLTBCheck", view => Choose(view, "cboLTBCombination", "Mixed phase basic 0"), "Mb,Rd +");
+            BeamJobsTests.Delete(s_job);
+        }
+
+        [Fact]
+        public void TheCrackingChecks_ShowTheMinimumReinforcementAndTheLargestRodDiameter()
+        {
+            AppDomain program = Ec4Program.Run(CheckCracking);
+
+            // EC4 7.4.2, the cracking checked (the default): ρs,min = 2.16 / fsk = 2.16 / 220 = 0.982 %.
+            Assert.Equal(0.982, program.GetData("Required reinf"));
+            // No tension in the reinforcement (stresses 0): φ = 40 × fct,m / 2.9 = 40 × 2.2 / 2.9
+            // = 30.3 mm, shown in m: 0.030.
+            Assert.Equal(0.03, program.GetData("Max rod diam"));
+        }
+
+        private static void CheckCracking()
+        {
+            Checks("btnCrackMinRho_s", view => { }, "Required reinf");
+            Checks("btnCrackRodDiameter", null, "Max rod diam");
+            BeamJobsTests.Delete(s_job);
+        }
+
+        [Fact]
+        public void TheDeflectionCheck_ShowsTheDeflectionOfTheKernelsFilesAgainstItsLimit()
+        {
+            AppDomain program = Ec4Program.Run(CheckDeflection);
+
+            Assert.Equal(-0.006, program.GetData("Displacement"));
+            // A roof: δmax = L / 200 = 3000 / 200 = 15 mm.
+            Assert.Equal(0.015, program.GetData("delta max"));
+        }
+
+        private static void CheckDeflection()
+        {
+            Checks("btnDefLimCheck", view => { }, "Displacement", "delta max");
+            BeamJobsTests.Delete(s_job);
+        }
+
+        [Fact]
+        public void TheDeflectionEnvelope_IsTheLargestRatioToTheLimits_AndLeavesNoCombinationToShow()
+        {
+            AppDomain program = Ec4Program.Run(EnvelopeDeflection);
+
+            // δ / δmax = 6 / 15 = 0.4; no deflection of the variable loads, δ2 / (L / 250) = 0.
+            Assert.Equal(0.4, program.GetData("Envelope"));
+            Assert.Equal(false, program.GetData("selection enabled"));
+        }
+
+        private static void EnvelopeDeflection()
+        {
+            Checks("btnDefLimEnvelope", view => { }, "Envelope");
+            AppDomain.CurrentDomain.SetData("selection enabled", Ec4Program.View("tskBeamChecks").Controls.Find("rdDefLimSLSCheckResultSelection", true).Single().Enabled);
+            BeamJobsTests.Delete(s_job);
+        }
+
+        [Fact]
+        public void AForcesFileTooShortForTheMomentOfTheLTBCheck_IsReported()
+        {
+            AppDomain program = Ec4Program.Run(ShowLTBMomentOfShortFile);
+
+            Assert.Contains((string[])program.GetData("task list"), row => row.Contains("The results file could not be read."));
+        }
+
+        private static void ShowLTBMomentOfShortFile()
+        {
+            Checks("btnLTBCheck", checks => Choose(checks, "cboLTBCombination", "Mixed phase basic 0"));
+            string results = Path.Combine(Path.ChangeExtension(s_job, null), s_beam.Name);
+            File.WriteAllBytes(Path.Combine(results, "FILE.COU_FISS"), new byte[128]);
+            Form view = Ec4Program.View("tskBeamChecks");
+            CheckBox plotMZ = (CheckBox)view.Controls.Find("chkPlot_MZ", true).Single();
+            plotMZ.Focus();
+            plotMZ.Checked = true;
+            view.ValidateChildren();
+            Application.DoEvents();
+            AppDomain.CurrentDomain.SetData("task list", Ec4Program.TaskList());
+            BeamJobsTests.Delete(s_job);
+        }
+
+        private static string s_job;
+        private static Beam s_beam;
+
+        /// <summary>
+        /// A calculated beam with the kernel's files (the first time), its Checks task opened, the
+        /// view readied by the given action, the button pressed; hands back the first value of each
+        /// named column of the grid, and the task list.
+        /// </summary>
+        private static void Checks(string button, Action<Form> ready, params string[] columns)
+        {
+            if (ready != null)
+            {
+                s_job = Path.Combine(Path.GetTempPath(), "ec4_beamchecks_" + Guid.NewGuid().ToString("N") + ".cmp");
+                s_beam = BeamJobsTests.Calculated(s_job);
+                BeamJobsTests.WriteSectionResults(s_job, s_beam);
+                WriteKernelFiles(s_job, s_beam);
+                Ec4Program.Task(@"Beam\Checks");
+                ready(Ec4Program.View("tskBeamChecks"));
+            }
+            Form view = Ec4Program.View("tskBeamChecks");
+            BeamJobsTests.Add(view, button);
+            Control grid = view.Controls.Find("dgGrid", true).Single();
+            DataTable shown = (DataTable)grid.GetType().GetProperty("DataSource").GetValue(grid, null);
+            foreach (string column in columns)
+                AppDomain.CurrentDomain.SetData(column, shown.Rows[0][column]);
+            AppDomain.CurrentDomain.SetData("task list", Ec4Program.TaskList());
+        }
+
+        /// <summary>Chooses an entry of a list of the view, as a user does, and leaves it.</summary>
+        private static void Choose(Form view, string list, string entry)
+        {
+            ComboBox box = (ComboBox)view.Controls.Find(list, true).Single();
+            for (Control page = box; page != null; page = page.Parent)
+                if (page is TabPage)
+                    ((TabControl)page.Parent).SelectedTab = (TabPage)page;
+            box.Focus();
+            box.SelectedValue = entry;
+            view.ValidateChildren();
+            Application.DoEvents();
+        }
+
+        /// <summary>
+        /// The kernel's other files: ULS forces (FILE.COU_FISS) all 0; sagging resistances MRd of
+        /// class 1-2 sections 150 kNm (1.5e8 N·mm), the others 0 (FILE.BEAM_MOM); every section of class 1
+        /// (FILE.CLASSIFEC4); section properties in three sets (FILE.BEAM_SEC); the SLS
+        /// combinations' displacements, cracked and not, every node's dy -6 mm, stresses 0; the
+        /// loading cases' displacements all 0.
+        /// </summary>
+        private static void WriteKernelFiles(string job, Beam beam)
+        {
+            string results = Path.Combine(Path.ChangeExtension(job, null), beam.Name);
+            int nodes = beam.MeshedModel.Nodes.Length, members = beam.MeshedModel.Members.Length, set = nodes + beam.BeamSupports.NumberOfChildren + 2 * members;
+            int uls = beam.BeamULSCombinations.NumberOfChildren;
+            File.WriteAllBytes(Path.Combine(results, "FILE.COU_FISS"), new byte[(1 + set * uls) * 128]);
+            byte[] moments = new byte[uls * members * 96];
+            for (int record = 0; record < uls * members; record++)
+                foreach (int mrdPositive in new[] { 2, 6 })
+                    BitConverter.GetBytes(1.5e8f).CopyTo(moments, record * 96 + 4 * mrdPositive);
+            File.WriteAllBytes(Path.Combine(results, "FILE.BEAM_MOM"), moments);
+            byte[] classes = new byte[uls * members * 137];
+            for (int record = 0; record < uls * members; record++)
+                for (int i = 0; i < 6; i++)
+                    BitConverter.GetBytes(1).CopyTo(classes, record * 137 + 33 + 4 * i);
+            File.WriteAllBytes(Path.Combine(results, "FILE.CLASSIFEC4"), classes);
+            using (BinaryWriter sections = new BinaryWriter(File.Create(Path.Combine(results, "FILE.BEAM_SEC"))))
+                for (int member = 0; member < members; member++)
+                {
+                    sections.Write(member);
+                    sections.Write(3);
+                    for (int k = 0; k < 3; k++)
+                        for (int i = 0; i < 13; i++)
+                            sections.Write(i == 0 ? 1f : 1000f * (k + 1));
+                }
+            foreach (string name in new[] { "FILE.COS_FISS", "FILE.COS_NFISS", "FILE.RNR_FISS_SLS", "FILE.RNR_NFISS_SLS" })
+            {
+                bool combinations = name.Contains("COS");
+                int sets = combinations ? beam.BeamSLSCombinations.NumberOfChildren : beam.BeamLoadingCases.NumberOfChildren;
+                byte[] bytes = new byte[(1 + set * sets) * 128];
+                for (int k = 0; combinations && k < sets; k++)
+                    for (int node = 0; node < nodes; node++)
+                        BitConverter.GetBytes(-6f).CopyTo(bytes, (1 + set * k + node) * 128 + 8 + 4);
+                File.WriteAllBytes(Path.Combine(results, name), bytes);
+            }
+        }
+    }
+}
