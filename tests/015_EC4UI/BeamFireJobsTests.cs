@@ -121,6 +121,51 @@ namespace Tests.EC4UI
         }
 
         [Fact]
+        public void TheLTBFireCheck_ReducesTheHoggingResistanceOfTheChosenCombinationAndTime()
+        {
+            AppDomain program = Ec4Program.Run(CheckLTBInFire);
+
+            // "Mixed phase fire 1" at 1805 s: k_y,θ = 0.36, k_E,θ = 0.16, M_fi,Rd+ = 250 kNm, M_fi,Rd− = −200 kNm; S235.
+            // EN 1993-1-2 4.2.3.3 as the code writes it (χ with the β = 0.75 of EN 1993-1-1 6.3.2.3):
+            // λ_LT,θ = √(0.36 / 0.16) = 1.5; α = 0.65 √(235 / 235) = 0.65; φ = 0.5 (1 + 0.65 × 1.5 + 1.5²) = 2.1125;
+            // χ_LT,fi = 1 / (2.1125 + √(2.1125² − 0.75 × 1.5²)) = 1 / (2.1125 + 1.66588) = 0.26466:
+            // Mb,fi,Rd− = 0.26466 × −200 = −52.933 kNm. Sagging, the slab holds the compressed flange: χ = 1, 250 kNm.
+            Assert.Equal(new object[] { 250.0, -52.933 }, program.GetData("Mb,fi,Rd"));
+        }
+
+        private static void CheckLTBInFire()
+        {
+            string job = Path.Combine(Path.GetTempPath(), "ec4_beamfire_" + Guid.NewGuid().ToString("N") + ".cmp");
+            Beam beam = BeamJobsTests.Calculated(job);
+            WithFire(beam);
+            BeamJobsTests.WriteSectionResults(job, beam);
+            string results = WriteForces(job, beam);
+            int members = beam.MeshedModel.Members.Length;
+            // For each fire combination, member, side and time: in FILE.THF 816 values, k_y,θ and k_E,θ of
+            // the LTB check the 812th and 813th; in FILE.PLF 11 values, a flag and one more, M_fi,Rd+ (its
+            // sign turned) and M_fi,Rd− the 1st and 3rd. Set at the second fire combination's second time only.
+            using (BinaryWriter temperatures = new BinaryWriter(File.Create(Path.Combine(results, "FILE.THF"))))
+            using (BinaryWriter plastic = new BinaryWriter(File.Create(Path.Combine(results, "FILE.PLF"))))
+                for (int block = 0; block < 2 * members * 2 * 2; block++)
+                {
+                    bool chosen = block >= members * 2 * 2 && block % 2 == 1;
+                    for (int value = 0; value < 816; value++)
+                        temperatures.Write(!chosen ? 0f : value == 811 ? 0.36f : value == 812 ? 0.16f : 0f);
+                    for (int value = 0; value < 11; value++)
+                        plastic.Write(!chosen ? 0f : value == 0 ? -2.5e8f : value == 2 ? -2e8f : 0f);
+                    plastic.Write(false);
+                    plastic.Write(0f);
+                }
+            Form view = FirePage();
+            Choose(view, "cboFireCombination", "Mixed phase fire 1");
+            Choose(view, "cboFireTimeLTB", 1805.0);
+            Ec4Program.Press(view, "LTB fire check");
+            DataRow shown = Grid(view).Rows[0];
+            AppDomain.CurrentDomain.SetData("Mb,fi,Rd", new[] { shown["Mb,Rd +"], shown["Mb,Rd -"] });
+            BeamJobsTests.Delete(job);
+        }
+
+        [Fact]
         public void AShortPlasticResistancesFile_IsReportedAndOnlyTheMomentIsShown()
         {
             AppDomain program = Ec4Program.Run(ReadShortFile);
