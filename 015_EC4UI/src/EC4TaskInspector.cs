@@ -104,8 +104,9 @@ namespace EC4_UI
 							args.Cancel = true;
 							return;
 						}
-						// With no beam selected there are no results to show.
-						if (apps.BeamApp.Document.Construction.ActiveSubRoot == null || !apps.CheckForResults((EC4_Beam.Construction_Data_Structure.Composite_Children.Beam) (apps.BeamApp.Document.Construction.ActiveSubRoot)))
+						// ActiveSubRoot is passed as it stands, even when it is null; only the
+						// member count was checked above.
+						if (!apps.CheckForResults((EC4_Beam.Construction_Data_Structure.Composite_Children.Beam) (apps.BeamApp.Document.Construction.ActiveSubRoot)))
 						{
 							// We'll cancel the destination task change to the results view
 							args.Cancel = true;

@@ -19,8 +19,8 @@ namespace Global_Classes
 		/// </summary>
 		public static short U_ReadUnitsFile(string szPath)
 		{
-            // Only exact names match; others, such as "en-GB" or "fr-CA", fall to default and use
-            // the Greek library.
+            // Only exact names match; others, such as "en-GB" or "fr-CA", fall to default, which
+            // like every case reads the file through 067's managed units.
             switch (BasicOperations.ConfigurationAdapter.Culture)
             {
                 case "el":

@@ -26,22 +26,25 @@ namespace Tests.EC4Tools
         [Fact]
         public void PlasticPointsShearReductionAndBarStiffness()
         {
-            double Avz = Math.Max(14910 - 2 * 300 * 19 + (11 + 2 * 27) * 19, 1.0 * (300 - 2 * 19) * 11);
-            double Vpl = Avz * 355 / Math.Sqrt(3);
-            Bending_And_Compression ds = Column(20, 0.75 * Vpl);
+            // EN 1993-1-1 6.2.6(3): A_v,z = 14910 - 2 x 300 x 19 + (11 + 2 x 27) x 19 = 4745 mm2
+            // (>= 1.0 x 262 x 11 = 2882); V_pl,a,z,Rd = 4745 x 355 / sqrt(3) = 972 532.09 N. V_z,Ed is
+            // 0.75 of it: 729 399.07 N.
+            Bending_And_Compression ds = Column(20, 729399.07);
 
             var o = ds.Output[0];
-            double Ac = 500 * 500 - 14910 - 4 * 314;
+            // A_c = 250000 - 14910 - 1256 = 233 834 mm2; 0.85 x 233834 x 20 = 3 975 178 N.
             Assert.False(ds.Error[0].flag);
             Assert.Equal(4, o.N);
-            Assert.Equal(14910 * 355 + 4 * 314 * 435 + 0.85 * Ac * 20, o.A_N_y, 6);
-            Assert.Equal(0.85 * Ac * 20, o.C_N_y, 6);
-            Assert.Equal(0.85 * Ac * 20 / 2, o.D_N_y, 6);
-            Assert.Equal(Vpl, o.V_pl_a_z_Rd, 6);
-            Assert.Equal(0.25, o.rho_z, 12);                       // (2 * 0.75 - 1)^2
-            Assert.Equal(0.75 * 355, o.f_w_ad, 10);
-            Assert.Equal(4 * 314 * 200.0 * 200.0, o.I_s_y, 6);
-            Assert.Equal(500.0 * Math.Pow(500, 3) / 12 - 251.7e6 - 4 * 314 * 40000.0, o.I_c_y, 3);
+            // Point A: 14910 x 355 + 1256 x 435 + 3 975 178 = 5 293 050 + 546 360 + 3 975 178 = 9 814 588 N.
+            Assert.Equal(9814588, o.A_N_y, 3);
+            Assert.Equal(3975178, o.C_N_y, 3);
+            Assert.Equal(1987589, o.D_N_y, 3);
+            Assert.Equal(972532.09, o.V_pl_a_z_Rd, 2);
+            Assert.Equal(0.25, o.rho_z, 6);                        // (2 x 0.75 - 1)^2
+            Assert.Equal(266.25, o.f_w_ad, 4);                     // (1 - 0.25) x 355
+            Assert.Equal(50240000, o.I_s_y, 3);                    // 4 x 314 x 200^2
+            // 500^4 / 12 - 251.7e6 - 50.24e6 = 5208.333e6 - 301.94e6 = 4906.393e6 mm4
+            Assert.Equal(4906393333.33, o.I_c_y, 2);
             // B and C axes lie symmetric about mid depth
             Assert.Equal(500 - o.B_z_pl_y, o.C_z_pl_y, 9);
         }

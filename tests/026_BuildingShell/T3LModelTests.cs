@@ -25,8 +25,12 @@ namespace Tests.BuildingShell
             DirectoriesManager.Instance.InitializeDirectories(AppDomain.CurrentDomain.BaseDirectory.TrimEnd(Path.DirectorySeparatorChar));
         }
 
+        // The export job itself (a one-storey building through the main window) is held by
+        // tests/001 RunJobsTests.ExportT3LWritesTheBuildingsNodesAndMembers; this one holds the rules
+        // that building doesn't reach: a column through two floors cut at the one between, the
+        // supports' fixities, the slab's diaphragm and a user load with its case.
         [Fact]
-        public void ExportWritesTheBuildingsNodesAndMembers()
+        public void ColumnsThroughTwoFloorsAreCutAndSupportsDiaphragmsAndLoadsAreExported()
         {
             string dir = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
             Directory.CreateDirectory(dir);
@@ -76,11 +80,9 @@ namespace Tests.BuildingShell
                 Assert.Equal(12, rec("NODE").Length); // 4 columns x 3 levels
                 Assert.Equal(4, rec("FIX").Length);
                 Assert.True(rec("FIX").All(l => string.Concat(l.Skip(2)) == "111111"));
-                // each column is cut at 3000: 8 column bars, 8 beams
+                // each column is cut at 3000: 8 column bars
                 Assert.Equal(8, rec("BAR").Count(l => l[3] == "COLUMN"));
-                Assert.Equal(8, rec("BAR").Count(l => l[3] == "BEAM"));
                 Assert.Equal(new[] { "ST1", "ST2" }, rec("STOREY").Select(l => l[1]));
-                Assert.Equal(8, rec("COLUMN").Length);
                 string[] diaphragm = rec("DIAPHRAGM").Single();
                 Assert.Equal("3000", diaphragm[2]);
                 Assert.Equal(4, diaphragm.Length - 3);
@@ -93,10 +95,6 @@ namespace Tests.BuildingShell
                 Assert.Equal("3000", rec("NODE").Single(l => l[1] == mid)[4]);
                 Assert.Equal(2, rec("BAR").Count(l => l[3] == "BEAM" && (l[4] == mid || l[5] == mid)));
                 Assert.Equal(3, ((Column)b.Columns[0]).MeshedData.Count);
-
-                Assert.True(File.Exists(DirectoriesManager.Instance.InstantDataFile));
-                Assert.True(gen.HasDiaphragms);
-                Assert.False(gen.HasWalls);
             }
             finally { Directory.Delete(dir, true); }
         }

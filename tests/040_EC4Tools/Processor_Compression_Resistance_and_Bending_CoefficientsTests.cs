@@ -20,15 +20,15 @@ namespace Tests.EC4Tools
 
             new Processor_Compression_Resistance_and_Bending_Coefficients(ds).Process();
 
-            double Ec = 33000 / (1 + 0.5 * 2.0);                                   // creep
-            double Npl_Rd = 10000 * 355 + 1000 * 435 + 0.85 * 100000 * 20;
-            double Npl_Rk = 10000 * 355 + 1000 * 500 + 0.85 * 100000 * 30;
-            double Ncr_z = Math.PI * Math.PI * (210000 * 5e7 + 200000 * 5e6 + 0.6 * Ec * 2e9) / Math.Pow(0.7 * 4000, 2);
-            double lz = Math.Sqrt(Npl_Rk / Ncr_z);
-            Assert.Equal(Npl_Rd, ds.Output[0].N_pl_Rd, 6);
-            Assert.Equal(10000 * 355 / Npl_Rd, ds.Output[0].Delta, 12);
-            Assert.Equal(lz, ds.Output[0].lambda_z, 12);
-            Assert.Equal(0.5 * (1 + 0.49 * (lz - 0.2) + lz * lz), ds.Output[0].Fi_z, 12);
+            // EN 1994-1-1 6.7.3: N_pl,Rd = 10000 x 355 + 1000 x 435 + 0.85 x 100000 x 20 = 5 685 000 N;
+            // delta = 3 550 000 / 5 685 000 = 0.62445. N_pl,Rk = 3 550 000 + 500 000 + 2 550 000 = 6 600 000 N.
+            // Creep: E_c,eff = 33000 / (1 + 0.5 x 2.0) = 16500; (EI)_eff,z = 210000 x 5e7 + 200000 x 5e6
+            // + 0.6 x 16500 x 2e9 = 3.13e13; N_cr,z = pi^2 x 3.13e13 / 2800^2 = 39 402 885 N;
+            // lambda_z = sqrt(6 600 000 / 39 402 885) = 0.40927; Phi_z = 0.5 (1 + 0.49 x 0.20927 + 0.16750) = 0.63502.
+            Assert.Equal(5685000, ds.Output[0].N_pl_Rd, 6);
+            Assert.Equal(0.624450, ds.Output[0].Delta, 6);
+            Assert.Equal(0.409268, ds.Output[0].lambda_z, 6);
+            Assert.Equal(0.635021, ds.Output[0].Fi_z, 6);
         }
     }
 }

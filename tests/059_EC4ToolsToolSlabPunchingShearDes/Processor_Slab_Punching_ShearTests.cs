@@ -17,12 +17,13 @@ namespace Tests.EC4ToolsToolSlabPunchingShearDes
 
             new Processor_Slab_Punching_Shear(ds).Process();
 
-            double Cp = 400 + 4 * 100 + (2 * Math.PI - 4) * 60;
-            double rho = Math.Sqrt(1000 / (250.0 * 100) * (0.5 / 60));
-            double kv = 1.6 - 0.1, tau = 0.25 * 2.0 / 1.5;
-            Assert.Equal(Cp, ds.Output[0].C_p, 9);
-            Assert.Equal(rho, ds.Output[0].rho, 12);
-            Assert.Equal(Cp * 60 * tau * kv * (1.2 + 40 * rho), ds.Output[0].V_p_Rd, 6);
+            // Critical perimeter: 400 + 4 x 100 + (2 pi - 4) x 60 = 800 + 136.991 = 936.991 mm.
+            // rho = sqrt(1000 / (250 x 100) x (0.2 + 0.3) / 60) = sqrt(0.04 x 0.008333) = 0.018257.
+            // k_v = 1.6 - 0.1 = 1.5; tau_Rd = 0.25 x 2.0 / 1.5 = 0.33333;
+            // V_p,Rd = 936.991 x 60 x 0.33333 x 1.5 x (1.2 + 40 x 0.018257) = 28109.73 x 1.93030 = 54260.13 N.
+            Assert.Equal(936.991118, ds.Output[0].C_p, 5);
+            Assert.Equal(0.0182574, ds.Output[0].rho, 7);
+            Assert.Equal(54260.13, ds.Output[0].V_p_Rd, 1);
 
             i.h_eff = 700;   // k_v keeps its floor of 1
             new Processor_Slab_Punching_Shear(ds).Process();

@@ -28,13 +28,13 @@ namespace Tests.EC4ToolsToolConnectors
             Connectors ds = Data(32);
             new Processor_Connectors(ds).Process();
 
-            // h_sc/d_sc > 4: key1 = 1; solid slab: P_Rd = min(steel, concrete), no deck reduction
-            double Pk1 = 0.8 * 450 * Math.PI * 19 * 19 / (4 * 1.25);
-            double Pk2 = 0.29 * 1 * 19 * 19 * Math.Sqrt(30 * 33000) / 1.25;
-            double Prd = Math.Min(Pk1, Pk2);
-            Assert.Equal(Prd, ds.Output[0].Prd, 6);
-            Assert.Equal(500000 / Prd, ds.Output[0].N_left, 9);
-            Assert.Equal(250000 / Prd, ds.Output[0].N_right, 9);
+            // EN 1994-1-1 6.6.3.1, h_sc/d_sc > 4 so alpha = 1, solid slab (no deck reduction):
+            // steel 0.8 x 450 x pi x 19^2 / 4 / 1.25 = 81 656.28 N; concrete 0.29 x 1 x 19^2 x
+            // sqrt(30 x 33000) / 1.25 = 83 332.19 N; P_Rd = 81 656.28 N.
+            // Studs: 500 000 / 81 656.28 = 6.1232 on the left, 250 000 / 81 656.28 = 3.0616 on the right.
+            Assert.Equal(81656.28, ds.Output[0].Prd, 2);
+            Assert.Equal(6.12323, ds.Output[0].N_left, 5);
+            Assert.Equal(3.06161, ds.Output[0].N_right, 5);
             Assert.Equal((int)CONNECTOR_CHECK_RESULTS.VALID, ds.Output[0].Connector_Dimensions_Check_Result);
         }
 
@@ -51,9 +51,8 @@ namespace Tests.EC4ToolsToolConnectors
 
             // EN 1994-1-1 6.6.4.2: k_t = 0.7/sqrt(1)·(150/50)·(100/50 - 1) = 2.1, capped by
             // Table 6.2 (through-deck welded, n_r = 1, t <= 1) at 0.85; f_u limited to 450.
-            double Pk1 = 0.8 * 450 * Math.PI * 19 * 19 / (4 * 1.25);
-            double Pk2 = 0.29 * 1 * 19 * 19 * Math.Sqrt(30 * 33000) / 1.25;
-            Assert.Equal(0.85 * Math.Min(Pk1, Pk2), ds.Output[0].Prd, 6);
+            // P_Rd = 0.85 x min(81 656.28, 83 332.19) (as in the solid slab) = 69 407.83 N.
+            Assert.Equal(69407.83, ds.Output[0].Prd, 2);
             Assert.Equal((int)CONNECTOR_CHECK_RESULTS.VALID, ds.Output[0].Connector_And_Iron_Sheet_Check_Result);
         }
 

@@ -316,7 +316,7 @@ namespace BuildingShell.RunAnalysis.Analysis
 
             SectionResults sr = sc.Solve();
 
-            // Values are stored only when the solver returns TOTALLY_SUPPRESSED; any other code is
+            // Values are stored only when the solver returns OK (no error); any other code is
             // reported as an error. Ix stays 0 and h is 1.
             if (sr.ErrorCode == SectionResults.Error.OK)
             {
