@@ -4,6 +4,7 @@ using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Runtime.InteropServices;
 using System.Windows.Forms;
 using BasicOperations;
 using BuildingMath;
@@ -209,8 +210,35 @@ namespace Tests.CyteRen
             }
         }
 
+        [DllImport("libc")]
+        private static extern int open(string path, int flags, int mode);
+        [DllImport("libc")]
+        private static extern int dup(int fd);
+        [DllImport("libc")]
+        private static extern int dup2(int fd, int fd2);
+        [DllImport("libc")]
+        private static extern int close(int fd);
+
+        /// <summary>
+        /// Runs the job with the terminal's error output (descriptor 2, which the programs it starts
+        /// inherit) going to the file, and answers the job's messages.
+        /// </summary>
+        private static string[] WithErrorOutputTo(string file, Func<string[]> job)
+        {
+            int terminal = dup(2);
+            int output = open(file, 1 | 64 | 512, 420); // O_WRONLY | O_CREAT | O_TRUNC, rw-r--r--
+            dup2(output, 2);
+            close(output);
+            try { return job(); }
+            finally
+            {
+                dup2(terminal, 2);
+                close(terminal);
+            }
+        }
+
         [Fact]
-        public void StandAloneAndConcreteDesignsFinishWithNoResultsAndConnectionsSaysItsProgramIsMissing()
+        public void StandAloneAndConcreteDesignsFinishWithNoResultsAndConnectionsStartsItsProgram()
         {
             string cwd = Directory.GetCurrentDirectory();
             using (ProgramWindow program = new ProgramWindow())
@@ -227,7 +255,12 @@ namespace Tests.CyteRen
                     }
                     Assert.Equal(new[] { "job.CMI" }, Directory.GetFiles(Path.Combine(dir, "job"), "*", SearchOption.AllDirectories)
                         .Select(Path.GetFileName).Except(new[] { "i_data.xml", "job.t3l", "job.bld" }));
-                    Assert.EndsWith(@"\Connections\Bin\INSTANT.exe", Run(program, "Run", "Connections").Single());
+                    // The connections program (its stand-in, Connections/Bin/INSTANT.exe) is started and
+                    // not waited for: the job posts nothing, the stand-in says on the terminal that it
+                    // designs nothing.
+                    string terminal = Path.Combine(dir, "terminal.txt");
+                    Assert.Empty(WithErrorOutputTo(terminal, () => Run(program, "Run", "Connections")));
+                    Assert.True(ProgramWindow.Until(() => File.ReadAllText(terminal).Contains("INSTANT stand-in: no connection is designed here.")));
                 }
                 finally
                 {

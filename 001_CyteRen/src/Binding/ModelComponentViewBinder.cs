@@ -616,15 +616,7 @@ namespace CyteRen.Binding
                 return;
             }
 
-            // The connections program is installed apart; when it can't be started, that is said.
-            try
-            {
-                Process.Start(DirectoriesManager.Instance.Connections_exe);
-            }
-            catch (System.ComponentModel.Win32Exception e)
-            {
-                MessageBroadcaster.AddMessage(e.Message + " : " + DirectoriesManager.Instance.Connections_exe, MESSAGE_TYPE.ERROR);
-            }
+            Process.Start(DirectoriesManager.Instance.Connections_exe);
         }
     }
 }
