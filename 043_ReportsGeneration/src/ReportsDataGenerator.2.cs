@@ -700,9 +700,10 @@ namespace ReportsGeneration
        MessageBroadcaster.AddMessage(m_rm_software.GetResourceString("IDS_REP_EXP_BM"), MESSAGE_TYPE.INFORMATION);
        int beamNo = this.m_bld.Beams.NumberOfChildren;
        int loadBeamNo = 0;
-       for (int i = 0; i < beamNo; i++)
+       // The model keeps its concrete beams apart (Building.ConcreteBeams); they follow the others.
+       for (int i = 0; i < beamNo + this.m_bld.ConcreteBeams.NumberOfChildren; i++)
        {
-           Beam beam = (Beam)this.m_bld.Beams[i];
+           Beam beam = (Beam)(i < beamNo ? this.m_bld.Beams[i] : this.m_bld.ConcreteBeams[i - beamNo]);
            int lcNo = beam.LoadingCases.NumberOfChildren;
            double wz = 0.0;
            ReportsDataSet.tblBeamRow beamRow = (ReportsDataSet.tblBeamRow)this.dataSet.tblBeam.NewRow();

@@ -70,9 +70,9 @@ namespace Tests.CyteRen
         }
 
         /// <summary>
-        /// Reports > Options generates the job's report where the save dialog offers, its reports
-        /// folder; Reports > Print opens the open job's report there: after Save as... under another
-        /// name, that job has none (not the one generated last).
+        /// Reports > Options writes the report where its save dialog is given, here the job's reports
+        /// folder: its steel beam, its concrete beam and its slab; Reports > Print opens the report
+        /// written last.
         /// </summary>
         [Fact]
         public void ReportOptionsWriteTheJobsReportThatPrintOpens()
@@ -80,34 +80,41 @@ namespace Tests.CyteRen
             using (ProgramWindow program = new ProgramWindow())
             {
                 string reports = SavedJob(program);
-                program.Answer(form =>
+                string[] written = { Path.Combine(reports, "report.rtf"), Path.Combine(reports, "newer.rtf") };
+                foreach (string report in written)
                 {
-                    if (form.GetType().Name == "DialogForm")
-                        program.FileName(form, "report.rtf");
-                    else
-                        ((Button)form.Controls.Find("simpleButton1", true).Single()).PerformClick();
-                    return false;
-                });
-                program.Click("Reports", "Options");
-                Assert.True(ProgramWindow.Until(() => Messages(program).Contains("The report has been generated.")));
-                string report = Path.Combine(reports, "report.rtf");
-                string text = File.ReadAllText(report);
+                    program.Answer(form =>
+                    {
+                        if (form.GetType().Name == "DialogForm")
+                            program.FileName(form, report);
+                        else
+                            ((Button)form.Controls.Find("simpleButton1", true).Single()).PerformClick();
+                        return false;
+                    });
+                    int seen = Messages(program).Length;
+                    program.Click("Reports", "Options");
+                    Assert.True(ProgramWindow.Until(() => Messages(program).Skip(seen).Contains("The report has been generated.")));
+                }
+                string text = File.ReadAllText(written[0]);
+                BuildingStruct.Building building = ((BuildingApp.Construction)program.Supervisor.Document.Construction).ActiveBuilding;
                 Assert.Contains("Materials: steel S235, concrete C20/25", text);
                 Assert.Contains("Level 2.00 m", text);
                 Assert.Contains("section IPE - IPE300, length 5.00 m", text);
+                // the concrete beam from (0, 3) to (5, 3) m: 5.00 m; the slab with the default plate
+                // section's 200 mm: 0.20 m
+                Assert.Contains("Beam " + building.ConcreteBeams[0].Name + ", section Section 2, length 5.00 m", text);
+                Assert.Contains("Slab " + building.Slabs[0].Name + ", section Section 3, thickness 0.20 m", text);
                 Assert.DoesNotContain("$V", text);
 
-                // No desktop here opens documents: the report is made a script that notes its opening.
-                File.WriteAllText(report, "#!/bin/sh\ntouch \"$0.opened\"\n");
-                System.Diagnostics.Process.Start("chmod", "+x \"" + report + "\"").WaitForExit();
+                // No desktop here opens documents: each report is made a script that notes its opening.
+                foreach (string report in written)
+                {
+                    File.WriteAllText(report, "#!/bin/sh\ntouch \"$0.opened\"\n");
+                    System.Diagnostics.Process.Start("chmod", "+x \"" + report + "\"").WaitForExit();
+                }
                 program.Click("Reports", "Print");
-                Assert.True(ProgramWindow.Until(() => File.Exists(report + ".opened"), 5000));
-
-                File.Delete(report + ".opened");
-                SaveAs(program, Path.Combine(Path.GetTempPath(), Path.GetRandomFileName()));
-                program.Click("Reports", "Print");
-                Assert.Equal("File not found", Messages(program).Last());
-                Assert.False(File.Exists(report + ".opened"));
+                Assert.True(ProgramWindow.Until(() => File.Exists(written[1] + ".opened"), 5000));
+                Assert.False(File.Exists(written[0] + ".opened"));
             }
         }
 

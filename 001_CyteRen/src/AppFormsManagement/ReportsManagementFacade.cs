@@ -1,5 +1,4 @@
 using System;
-using System.Linq;
 using System.Windows.Forms;
 using System.Diagnostics;
 
@@ -67,25 +66,14 @@ namespace CyteRen.AppFormsManagement
             return true;
         }
         /// <summary>
-        /// Opens the open job's report, the newest in its reports folder (where Generate offers to
-        /// save it), with its associated program.
+        /// Opens the generated file with its associated program; any failure becomes a
+        /// file-not-found message.
         /// </summary>
         internal void Launch()
         {
-            Launch(null);
-        }
-
-        /// <summary>
-        /// Opens the file (or else the open job's report) with its associated program; any failure,
-        /// a job with no report among them, becomes a file-not-found message.
-        /// </summary>
-        private void Launch(string file_name)
-        {
             try
             {
-                if (file_name == null)
-                    file_name = new System.IO.DirectoryInfo(DirectoriesManager.Instance.GetReportsDir()).GetFiles("*.rtf").OrderBy(f => f.LastWriteTime).Last().FullName;
-                System.Diagnostics.Process.Start(file_name);
+                System.Diagnostics.Process.Start(m_file_name);
             }
             catch (Exception)
             {
@@ -103,7 +91,6 @@ namespace CyteRen.AppFormsManagement
             SaveFileDialog saveDlg = new SaveFileDialog();
             saveDlg.Filter = resourcer.GetResourceString("IDS_RepFilter");
             saveDlg.Title = resourcer.GetResourceString("IDS_RepDestination");
-            saveDlg.InitialDirectory = System.IO.Path.GetFullPath(DirectoriesManager.Instance.GetReportsDir());
 
             DialogResult dlgRes = DialogState.STAShowDialog(saveDlg);
             if (dlgRes != DialogResult.OK) return;
@@ -130,7 +117,7 @@ namespace CyteRen.AppFormsManagement
             MessageBroadcaster.AddMessage(resourcer.GetResourceString("IDS_RepGenEnded"), MESSAGE_TYPE.INFORMATION);
 
             //launch...
-            Launch(m_file_name);
+            Launch();
         }
 
 
