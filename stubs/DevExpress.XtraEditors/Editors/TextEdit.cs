@@ -75,6 +75,8 @@ namespace DevExpress.XtraEditors
         {
             Box.Multiline = true;
             Box.ScrollBars = ScrollBars.Vertical;
+            // Mono's text box takes back its one-line height when its window is made: fill the memo again then.
+            Box.HandleCreated += (s, e) => BeginInvoke(new MethodInvoker(PerformLayout));
         }
 
         public new RepositoryItemMemoEdit Properties { get { return (RepositoryItemMemoEdit)base.Properties; } }
