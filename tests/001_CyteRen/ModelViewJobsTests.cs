@@ -35,7 +35,7 @@ namespace Tests.CyteRen
         /// View > Grids makes the first grid (closing its form), then the model view is set to the plan of
         /// the level at 2 m, with the action "Add element"; the sections panel adds the sections named.
         /// </summary>
-        private static void PlanOfFirstGrid(ProgramWindow program, params string[] sectionLinks)
+        internal static void PlanOfFirstGrid(ProgramWindow program, params string[] sectionLinks)
         {
             program.Click("View", "Grids");
             foreach (Form grid in Application.OpenForms.OfType<ApplicationGUI.ApplicationForms.Grid.XtraGridForm>().ToArray())
@@ -47,7 +47,7 @@ namespace Tests.CyteRen
             program.ModelViewBar("barMVPmode", "Add element");
         }
 
-        private static void Add(ProgramWindow program, string element, params double[][] points)
+        internal static void Add(ProgramWindow program, string element, params double[][] points)
         {
             program.ModelViewBar("barEditItemElementSelection", element);
             program.ClickModelView(points);
@@ -67,8 +67,13 @@ namespace Tests.CyteRen
             }
         }
 
+        /// <summary>
+        /// View > Grids makes the first grid; in its form the generator's fields, typed in metres (the
+        /// length unit the status line shows), then Generate and the change button of the form's tool bar
+        /// make it a grid of 5 x 4.5 m, 4 x 6 m and 3 storeys of 3.2 m.
+        /// </summary>
         [Fact]
-        public void GridsMakesTheFirstGridOfTheBuilding()
+        public void GridsMakesTheFirstGridOfTheBuildingAndItsFormChangesIt()
         {
             using (ProgramWindow program = new ProgramWindow())
             {
@@ -81,6 +86,22 @@ namespace Tests.CyteRen
                 Assert.Equal(new[] { 11, 11, 4 }, new[] { x, y, z });
                 Assert.Equal(2000, informer.GetZLevelPosition(name, 1), 6);
                 Assert.Contains("A first grid was added", Messages(program));
+
+                Form form = Application.OpenForms.OfType<ApplicationGUI.ApplicationForms.Grid.XtraGridForm>().Single();
+                string[,] typed = { { "calcEditCountXY", "5" }, { "calcEditStepXY", "4.5" }, { "calcEditCountY", "4" },
+                    { "calcEditStepY", "6" }, { "calcEditCountZ", "3" }, { "calcEditStepZ", "3.2" } };
+                for (int i = 0; i < typed.GetLength(0); i++)
+                    form.Controls.Find(typed[i, 0], true).Single().Text = typed[i, 1];
+                ((Button)form.Controls.Find("simpleButtonGenerate", true).Single()).PerformClick();
+                ProgramWindow.Descendants(form).OfType<ToolStrip>().SelectMany(bar => bar.Items.Cast<ToolStripItem>())
+                    .Single(item => (item.Tag as DevExpress.XtraBars.BarItem)?.Name == "barButtonItemRChange").PerformClick();
+                Application.DoEvents();
+
+                // 5, 4 and 3 spans give 6, 5 and 4 lines; the far corner is at 5 x 4500, 4 x 6000, 3 x 3200 mm.
+                informer.GetBasicGridLevels(name, ref x, ref y, ref z);
+                Assert.Equal(new[] { 6, 5, 4 }, new[] { x, y, z });
+                BuildingGeometry.IPoint corner = informer.GetGrid(name).GridPoints[5, 4, 3];
+                Assert.Equal(new double[] { 22500, 24000, 9600 }, new[] { corner.X, corner.Y, corner.Z });
             }
         }
 

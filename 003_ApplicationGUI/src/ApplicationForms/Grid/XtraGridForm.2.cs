@@ -10,10 +10,6 @@ namespace ApplicationGUI.ApplicationForms.Grid
 		{
             #region Variables
 
-         // The delegates behind RequestedUpdate and RequestedGridUtil2, whose accessors are
-         // written out below.
-         private EventHandler ip, iq;
-
          public event EventHandler RequestedUpdate
          {
              add
@@ -22,14 +18,14 @@ namespace ApplicationGUI.ApplicationForms.Grid
                  // handlers attached from several threads are not lost.
                  lock (this)
                  {
-                     ip += value;
+                     m_dirtySignal += value;
                  }
              }
              remove
              {
                  lock (this)
                  {
-                     ip -= value;
+                     m_dirtySignal -= value;
                  }
              }
          }
@@ -83,9 +79,9 @@ namespace ApplicationGUI.ApplicationForms.Grid
          {
              // The delegate field is tested before it is raised, so with no subscriber the click
              // does nothing.
-             if (iq != null)
+             if (m_auxiliarySignal != null)
              {
-                 iq(this, new EventArgs());
+                 m_auxiliarySignal(this, new EventArgs());
              }
          }
          public int util2_countX
@@ -188,14 +184,14 @@ namespace ApplicationGUI.ApplicationForms.Grid
              {
                  lock (this)
                  {
-                     iq += value;
+                     m_auxiliarySignal += value;
                  }
              }
              remove
              {
                  lock (this)
                  {
-                     iq -= value;
+                     m_auxiliarySignal -= value;
                  }
              }
          }
