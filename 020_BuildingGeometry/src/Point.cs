@@ -36,7 +36,7 @@ namespace BuildingGeometry
         /// Holds the coordinates as components 0, 1 and 2; V exposes this same instance, so writes
         /// through V change X, Y and Z.
         /// </summary>
-        protected Vector3D x;
+        protected Vector3D x = new Vector3D();
         protected int id;
         public virtual int Id { get { return id; } set { id = value; } }
 
@@ -45,8 +45,6 @@ namespace BuildingGeometry
             :
             this()
         {
-            // The parameterless constructor leaves the vector null, so a point built with Point()
-            // throws on X, Y, Z or the indexer until V is assigned.
             this.x = new Vector3D();
             this.x[0] = x;
             this.x[1] = y;

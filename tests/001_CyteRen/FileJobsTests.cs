@@ -3,6 +3,8 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
+using BuildingKernel;
+using BuildingStruct;
 using Microsoft.Win32;
 using Xunit;
 
@@ -11,8 +13,9 @@ namespace Tests.CyteRen
     /// <summary>
     /// The building program's File and Edit jobs from the main window's menus: new, open, save, save
     /// as, auto save, close and exit (with the question whether to save, and the language chosen for
-    /// the next start), undo and redo. The job is a section added from the sections panel, or a
-    /// grid (View > Grids), as a user adds them; files go to a folder of the test's own.
+    /// the next start), undo and redo. The job is a section added from the sections panel, a grid
+    /// (View > Grids), or elements added in a model view, as a user adds them; files go to a folder
+    /// of the test's own.
     /// </summary>
     [Collection("BasicOperations units")]
     public class FileJobsTests
@@ -106,15 +109,26 @@ namespace Tests.CyteRen
                 program.ClickLink("SectionView", "linkLabelAddBSect");
                 program.Click("File", "Save as...");
                 Assert.True(ProgramWindow.Until(() => File.Exists(job), 5000));
-                AddGrid(program);
+                ModelViewJobsTests.PlanOfFirstGrid(program, "linkLabelAddCSect", "linkLabelAddPSect");
+                ModelViewJobsTests.Add(program, "Steel column", new[] { 1000.0, 1000, 2000 });
+                ModelViewJobsTests.Add(program, "Primary steel beam", new[] { 0.0, 3000, 2000 }, new[] { 5000.0, 3000, 2000 });
+                ModelViewJobsTests.Add(program, "Slab", new[] { 0.0, 0, 2000 }, new[] { 5000.0, 0, 2000 }, new[] { 5000.0, 5000, 2000 }, new[] { 0.0, 5000, 2000 });
                 program.Click("File", "Save");
                 program.Click("File", "New");
                 Assert.Equal(0, Grids(program));
 
                 program.Click("File", "Open...");
                 Assert.True(ProgramWindow.Until(() => Grids(program) == 1, 5000));
-                Assert.Equal(1, Sections(program));
+                Assert.Equal(3, Sections(program));
                 Assert.Equal("tower.bld", program.Supervisor.ActiveFileName);
+                // The column stands on the level at 2 m up to the next at 4 m; the beam and the slab as clicked.
+                Building b = (Building)program.Supervisor.Document.Construction.ActiveSubRoot;
+                LinearElement column = ((Composite)b.Columns).GetChildren().OfType<LinearElement>().Single();
+                Assert.Equal(new double[] { 1000, 1000, 2000, 1000, 1000, 4000 }, column.Line.SNode.V.XYZ.Concat(column.Line.ENode.V.XYZ));
+                LinearElement beam = ((Composite)b.Beams).GetChildren().OfType<LinearElement>().Single();
+                Assert.Equal(new double[] { 0, 3000, 2000, 5000, 3000, 2000 }, beam.Line.SNode.V.XYZ.Concat(beam.Line.ENode.V.XYZ));
+                BuildingGeometry.IPoint[] deck = ((Composite)b.Slabs).GetChildren().OfType<Slab>().Single().Area.Cast<BuildingGeometry.IPoint>().ToArray();
+                Assert.Equal(new double[] { 0, 0, 5000, 5000, 2000 }, new[] { deck.Min(p => p.X), deck.Min(p => p.Y), deck.Max(p => p.X), deck.Max(p => p.Y), deck.Max(p => p.Z) });
             }
         }
 
