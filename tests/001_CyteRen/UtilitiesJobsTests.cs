@@ -346,17 +346,24 @@ namespace Tests.CyteRen
             using (ProgramWindow program = new ProgramWindow())
             {
                 Building building = SmallModel(program);
-                Beam beam = All<Beam>(building.Beams).First();
+                // A secondary beam after the four primary ones: the panel lists the steel beams anew.
+                Add(program, "2", "Secondary steel beam", new[] { 0.0, 2000, 2000 }, new[] { 4000.0, 2000, 2000 });
+                Assert.Equal(5, building.Beams.NumberOfChildren);
+                Beam beam = All<Beam>(building.Beams).Single(b => b.BeamType == BasicEnums.BEAM_TYPE.SECONDARY);
                 Control panel = ProgramWindow.Descendants(program.Form).Single(c => c is ApplicationGUI.WorkSpace.StructuralPlane.StructuralView);
                 DevExpress.XtraTreeList.TreeList tree = ProgramWindow.Descendants(panel).OfType<DevExpress.XtraTreeList.TreeList>().Single();
                 Func<DevExpress.XtraTreeList.Nodes.TreeListNode> node = () => Nodes(tree.Nodes).SingleOrDefault(n => (string)n[0] == beam.Name);
+                // The names the panel's rows show.
+                Func<IEnumerable<object>> shown = () => ProgramWindow.Descendants(tree).OfType<DataGridView>().Single().Rows.Cast<DataGridViewRow>().Select(r => r.Cells[0].Value);
                 Assert.True(ProgramWindow.Until(() => node() != null));
+                Assert.Equal(5, All<Beam>(building.Beams).Count(b => shown().Contains(b.Name)));
                 tree.FocusedNode = node();
                 Application.DoEvents();
                 Assert.Equal(new object[] { beam }, program.ModelView.WorkPlane.GetSelectedItems().Cast<object>());
                 program.ClickLink("StructuralView", "linkLabelRemoveS");
                 Assert.DoesNotContain(beam, All<Beam>(building.Beams));
                 Assert.Null(node());
+                Assert.DoesNotContain(beam.Name, shown());
             }
         }
 

@@ -433,6 +433,9 @@ namespace DevExpress.XtraTreeList
                 foreach (TreeListNode n in node.SelfAndDescendants())
                 {
                     DataGridViewRow r = RowOf(n);
+                    // Mono's grid moves its current cell off a row it removes, and fails to while it
+                    // shows no whole row: the current cell is taken off that row first.
+                    if (r != null && r == Grid.CurrentRow) Grid.CurrentCell = null;
                     if (r != null) Grid.Rows.Remove(r);
                 }
             }
