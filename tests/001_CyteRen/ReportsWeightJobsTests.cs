@@ -59,11 +59,12 @@ namespace Tests.CyteRen
             {
                 SavedJob(program);
                 program.Click("Results", "Weight");
-                // Section area x length x the material's ro (78.5 steel, 25 concrete), in the model's
-                // mm and shown in kN: IPE 300's 53.81 cm2 and the concrete beam section's 5160 mm2; a
+                // Section area x length x unit weight, shown in kN to three decimals: IPE 300's
+                // 53.81 cm2 x 5 m x 78.5 kN/m3 = 0.005381 x 5 x 78.5 = 2.112 kN; the concrete beam's
+                // default 86 x 60 mm = 0.00516 m2 x 5 m x 24 kN/m3 (plain concrete) = 0.619 kN; a
                 // plain slab has no weight of its own here (only composite slabs count).
-                Assert.True(ProgramWindow.Until(() => Messages(program).Contains("Concrete: " + 5160 * 5000 * 25 / 1000)));
-                Assert.Contains("Steel: " + 5381.0 * 5000 * 78.5 / 1000, Messages(program));
+                Assert.True(ProgramWindow.Until(() => Messages(program).Contains("Concrete: 0.619")));
+                Assert.Contains("Steel: 2.112", Messages(program));
                 program.Click("Results", "Level areas");
                 Assert.True(ProgramWindow.Until(() => Messages(program).Contains("Level 2 - Area 20")));
             }

@@ -150,9 +150,10 @@ namespace Tests.CyteRen
         /// succeeded, as a successful run stores it; with no solver here, the run's combinations
         /// file (.CMI) is written by hand, with no combinations (the run's results hold no loads).
         /// </summary>
-        private static string Exported(ProgramWindow program)
+        private static string Exported(ProgramWindow program, Action<ProgramWindow> more = null)
         {
             string dir = Building(program);
+            more?.Invoke(program);
             Run(program, "File", "Export T3L");
             Model(program).CalculationStatus.Instant_succeeded = true;
             string ajf = Path.Combine(dir, "job", "T3L", "job.ajf");
@@ -209,25 +210,86 @@ namespace Tests.CyteRen
             }
         }
 
+        /// <summary>
+        /// In the model view: a steel secondary beam (the beam section panel's IPE 300) across the
+        /// floor, and beside the building on the plan at 0 a shear wall 3 m long standing on a base
+        /// element under its middle; the project's seismic design is switched off in the general
+        /// panel, so the concrete designs need no seismic combinations and the wall no end zones.
+        /// </summary>
+        private static void SteelBeamWallAndBase(ProgramWindow program)
+        {
+            foreach (string link in new[] { "linkLabelAddBSect", "linkLabelAddBaseSection", "linkLabelAddSWSect" })
+                program.ClickLink("SectionView", link);
+            program.ModelViewBar("barDirList", "Plan");
+            program.ModelViewBar("barMVPmode", "Add element");
+            program.ModelViewBar("barLevelList", "3");
+            program.ModelViewBar("barEditItemElementSelection", "Secondary steel beam");
+            program.ClickModelView(new[] { 2000.0, 0, 3000 }, new[] { 2000.0, 3000, 3000 });
+            program.ModelViewBar("barLevelList", "0");
+            program.ModelViewBar("barEditItemElementSelection", "Base");
+            program.ClickModelView(new[] { 6000.0, 1500, 0 });
+            program.ModelViewBar("barEditItemElementSelection", "Shear wall");
+            program.ClickModelView(new[] { 6000.0, 0, 0 }, new[] { 6000.0, 3000, 0 });
+            Control general = program.ShowPanel("GeneralInfoView");
+            ProgramWindow.Descendants(general).OfType<DevExpress.XtraEditors.CheckEdit>().Single(c => c.Name == "checkEdit_quake_use").Checked = false;
+        }
+
+        /// <summary>
+        /// The designs run to their stand-ins' answers, each on its element's input: the steel
+        /// beam's, whose section row holds IPE 300's polar second moment and shear centre offset,
+        /// the base element's and the wall's, whose concrete C20/25 has the exponent and long-term
+        /// factor of its stress block. A strip foundation with its default section then stops the
+        /// run at the model check with its reason.
+        /// </summary>
         [Fact]
         public void StandAloneAndConcreteDesignsFinishWithNoResultsAndConnectionsSaysItsProgramIsMissing()
         {
             string cwd = Directory.GetCurrentDirectory();
             using (ProgramWindow program = new ProgramWindow())
             {
-                string dir = Exported(program);
+                string dir = Exported(program, SteelBeamWallAndBase);
                 program.Answer(f => { f.DialogResult = DialogResult.OK; return f is ApplicationGUI.Utils.XtraFormStdMD_Selection; });
                 try
                 {
-                    foreach (string job in new[] { "Member design (stand alone)", "Concrete columns", "Base elements" })
-                    {
-                        string[] run = Run(program, "Run", job);
-                        Assert.Contains("Starting the run...", run);
-                        Assert.Equal("The calculation finished.", run.Last());
-                    }
-                    Assert.Equal(new[] { "job.CMI" }, Directory.GetFiles(Path.Combine(dir, "job"), "*", SearchOption.AllDirectories)
-                        .Select(Path.GetFileName).Except(new[] { "i_data.xml", "job.t3l", "job.bld" }));
+                    BuildingStruct.Building b = Model(program);
+                    string beam = b.Beams.GetChildren().OfType<BuildingStruct.SteelBeam>().Single().Name;
+                    string footing = ((BuildingKernel.Composite)b.BaseElements).GetChildren().Single().Name;
+                    string wall = ((BuildingKernel.Composite)b.ShearWalls).GetChildren().Single().Name;
+                    string[][] runs = new[] { "Member design (stand alone)", "Concrete columns", "Base elements", "Shear walls" }
+                        .Select(job => Run(program, "Run", job)).ToArray();
+                    Assert.All(runs, run => Assert.Contains("Starting the run...", run));
+                    Assert.All(runs, run => Assert.Equal("The calculation finished.", run.Last()));
+                    // the stand-ins answer that they designed nothing; the base element, which has
+                    // no meshed item of the analysis here, is not given to its stand-in
+                    Assert.Contains("Unable to run the element:" + beam, runs[0]);
+                    Assert.Contains("Unable to run the element:" + footing, runs[2]);
+                    Assert.Contains("Unable to run the element:" + wall, runs[3]);
+                    Assert.Equal(new[] { beam + "_STD_Data.xml", "SWMD_Data_" + wall + ".xml", "job.CMI" }, Directory.GetFiles(Path.Combine(dir, "job"), "*", SearchOption.AllDirectories)
+                        .Select(Path.GetFileName).Except(new[] { "i_data.xml", "job.t3l", "job.bld" }).OrderBy(f => f, StringComparer.Ordinal));
+
+                    // IPE 300: Iy + Iz = 8356 + 603.8 = 8959.8 cm4 = 89598000 mm4, about its
+                    // centroid, which is its shear centre (offset 0)
+                    StandAloneMemberDesign.STD_MD_DataSet steel = new StandAloneMemberDesign.STD_MD_DataSet();
+                    steel.ReadXml(Directory.GetFiles(Path.Combine(dir, "job"), beam + "_STD_Data.xml", SearchOption.AllDirectories).Single());
+                    Assert.Equal(89598000, steel.tblSection_I[0].Wy, 3);
+                    Assert.Equal(0, steel.tblSection_I[0].ez);
+                    // the parabola-rectangle diagram of EN 1992-1-1 3.1.7 up to C50/60: n = 2, and
+                    // 0.85 of fcd for long-term effects
+                    ConcreteDesigner.ShearWalls.dsShearWallDesignInput concrete = new ConcreteDesigner.ShearWalls.dsShearWallDesignInput();
+                    concrete.ReadXml(Directory.GetFiles(Path.Combine(dir, "job"), "SWMD_Data_" + wall + ".xml", SearchOption.AllDirectories).Single());
+                    Assert.Equal(new[] { 20, 2, 0.85 }, new[] { concrete.tblGeneralInformation[0].fck, concrete.tblGeneralInformation[0].n, concrete.tblGeneralInformation[0].ac });
                     Assert.EndsWith(@"\Connections\Bin\INSTANT.exe", Run(program, "Run", "Connections").Single());
+
+                    // the default rectangle, 86 x 60 mm, is lower than the 200 mm the Eurocode rule
+                    // of the strip check asks
+                    program.ClickLink("SectionView", "linkLabelAddSF_Ortho");
+                    program.ModelViewBar("barMVPmode", "Add element");
+                    program.ModelViewBar("barEditItemElementSelection", "Strip foundation");
+                    program.ClickModelView(new[] { 8000.0, 0, 0 }, new[] { 8000.0, 3000, 0 });
+                    string strip = ((BuildingKernel.Composite)b.StripFoundations).GetChildren().Single().Name;
+                    string[] check = Run(program, "Run", "Strip foundations");
+                    Assert.Contains(strip + " : The height of the strip foundation's section is below the design code's minimum (200 mm; with seismic actions 400 mm, 600 mm under four storeys or more)", check);
+                    Assert.Equal("Checks finished.", check.Last());
                 }
                 finally
                 {

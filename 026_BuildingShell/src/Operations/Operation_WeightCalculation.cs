@@ -67,9 +67,10 @@ namespace BuildingShell.Operations
 
                           
                 BuildingStruct.Material.MaterialSteel steelMaterial = m_informer.GetMaterial((mc as LinearElement).Material_ID) as BuildingStruct.Material.MaterialSteel;
-                // Weight is area times length times density. For example, an area of 0.005 over a
-                // length of 6 with ro 7850 gives 235.5.
-                return steelMetricAttribute * length * steelMaterial.ro;
+                // Weight is area times length times density times g. ro is a mass density in kg/cm3,
+                // so mm3 x ro / 1000 is kg and x 9.81 N: for example, IPE100's 1032 mm2 over 3500 mm
+                // with ro 0.0080020 (78.5 kN/m3) gives 283.5 N.
+                return steelMetricAttribute * length * steelMaterial.ro * 9.81 / 1000;
             }
 
             
@@ -78,8 +79,8 @@ namespace BuildingShell.Operations
 
 
         /// <summary>
-        /// Concrete weight is volume times the material's ro. Any component type not matched below
-        /// keeps a volume of 0 and contributes 0.
+        /// Concrete weight is volume times the material's ro times g, in N as for steel. Any
+        /// component type not matched below keeps a volume of 0 and contributes 0.
         /// </summary>
         public double _calculationFunction_Concrete(ModelComponent mc)
         {
@@ -141,7 +142,7 @@ namespace BuildingShell.Operations
 
 
 
-            return volume  * ro;
+            return volume  * ro * 9.81 / 1000;
         }
 
 

@@ -29,7 +29,8 @@ namespace BuildingShell.Operations
         /// <summary>
         /// The category whose combination factors apply to the whole construction: over the floor
         /// slabs of the active building, the category (A..G) with the largest psi2, the
-        /// quasi-permanent share of the imposed load. With no floor slab the roof row applies.
+        /// quasi-permanent share of the imposed load. With no floor slab the roof row applies; a
+        /// slab of no category (UNDEF, or ST_T, a new slab's type) is passed over.
         /// </summary>
         public static BasicEnums.PSI_SOURCE_SELECTOR _get_construction_type(Construction con)
         {
@@ -38,7 +39,7 @@ namespace BuildingShell.Operations
             for (int i = 0; i < con.ActiveBuilding.Slabs.NumberOfChildren; i++)
             {
                 Slab slab = (Slab)con.ActiveBuilding.Slabs[i];
-                if (slab.Roof_Or_Floor == BasicEnums.ROOF_OR_FLOOR.ROOF || slab.SlabType == BasicEnums.SLAB_TYPE.UNDEF)
+                if (slab.Roof_Or_Floor == BasicEnums.ROOF_OR_FLOOR.ROOF || slab.SlabType == BasicEnums.SLAB_TYPE.UNDEF || slab.SlabType == BasicEnums.SLAB_TYPE.ST_T)
                     continue;
                 string letter = slab.SlabType.ToString().Substring(0, 1);
                 BasicEnums.PSI_SOURCE_SELECTOR cat = (BasicEnums.PSI_SOURCE_SELECTOR)Enum.Parse(typeof(BasicEnums.PSI_SOURCE_SELECTOR), letter);

@@ -506,7 +506,8 @@ namespace BuildingShell.Run
             MaterialReinforcement m_reinf = (MaterialReinforcement)m_con.Materials[cs.ReinfocementsMaterial_ID];
             MaterialSteelSheet m_sheet = (MaterialSteelSheet)m_con.Materials[cs.SteelSheetMaterial_ID];
             // Only the concrete density, thermal and creep values and the material grades come
-            // from the model. The other values are passed as fixed numbers.
+            // from the model. The other values are passed as fixed numbers. Both densities are
+            // mass densities in kg/cm3, the steel's 0.008 beside the concrete's ro.
             dataSet.tblSlabMaterial.Rows.Add(index, 0.00001, 0.3, 210000d, 0.008, m_conc.ro, m_conc.aTl, m_conc.vcElastic, m_conc.vcCracked, m_reinf.Grade, m_sheet.Grade,m_conc.StrengthClass,"S450");
         }
 

@@ -46,8 +46,9 @@ namespace BuildingShell.Classes.Elements
 			    }
 			    #endregion
 
-                // The result is negative because loads are taken as acting downward. ro/100
-                // converts the density units of the material.
+                // The result is negative because loads are taken as acting downward. ro is the
+                // mass density in kg/cm3, so (ro / 100 + 0.001 / 981) x 0.981 is ro x 9.81 / 1000
+                // N/mm3 plus 1 kN/m3 for the reinforcement: (24 + 1) kN/m3 x 150 mm = 0.00375 N/mm2.
                 double v = -(mc.ro / 100 + 0.001 / 981);
                 return v * thickness * 0.981;
             }

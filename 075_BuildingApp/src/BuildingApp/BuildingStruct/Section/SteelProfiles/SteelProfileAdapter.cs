@@ -185,6 +185,13 @@ namespace BuildingApp.BuildingStruct.Section.SteelProfiles
         case ProfileAttribute.BUCKLING_FACTOR_Z:
           att = "az";
           break;
+        case ProfileAttribute.Iyp:
+          multiplier = 1E4;
+          att = "Iyp";
+          break;
+        case ProfileAttribute.z:
+          att = "z";
+          break;
         // Height reads from "d" for square and circular hollow sections and from "H" otherwise.
         // Values not handled above look up an empty attribute name.
         case ProfileAttribute.h:
