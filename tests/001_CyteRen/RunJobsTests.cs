@@ -173,7 +173,14 @@ namespace Tests.CyteRen
             {
                 string dir = Building(program);
                 List<string> dialogs = new List<string>();
-                program.Answer(f => { dialogs.Add(f.GetType().Name); f.DialogResult = DialogResult.OK; return true; });
+                // each dialog is accepted a tick after it shows, once it has painted
+                HashSet<Form> shown = new HashSet<Form>();
+                program.Answer(f =>
+                {
+                    if (shown.Add(f)) { dialogs.Add(f.GetType().Name); return false; }
+                    f.DialogResult = DialogResult.OK;
+                    return true;
+                });
                 try
                 {
                     string slab = Model(program).Slabs[0].Name;
