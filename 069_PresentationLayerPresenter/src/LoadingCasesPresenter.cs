@@ -346,8 +346,8 @@ namespace PresentationLayer.Presenter
                 DistributedLoad tmp = (DistributedLoad)lc.Distributed[k];
                 double pos = CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.ULENGTH, Math.Round(tmp.Position.X, m_xdigits));
                 double pos2 = CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.ULENGTH, Math.Round(tmp.Position.X + tmp.Length, m_xdigits));
-                double height1 = Math.Round(CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.UPRESSURE, tmp.Height1), m_digits);
-                double height2 = Math.Round(CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.UPRESSURE, tmp.Height2), m_digits);
+                double height1 = Math.Round(CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.UFORLEN, tmp.Height1), m_digits);
+                double height2 = Math.Round(CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.UFORLEN, tmp.Height2), m_digits);
 
                 ds.tblDistributed.Rows.Add(tmp.Name, pos, pos2, height1, height2, lc.Name, hashDirs[tmp.Direction],
                     tmp.Description);
@@ -579,8 +579,8 @@ namespace PresentationLayer.Presenter
             tmp.Length = m_elem.LoadApplicationLine.Length();
             ds.tblDistributed.Rows.Add(tmp.Name, CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.ULENGTH, tmp.Position.X),
                 CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.ULENGTH, tmp.Position.X + tmp.Length),
-                CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.UPRESSURE, tmp.Height1),
-                CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.UPRESSURE, tmp.Height2), name, dir, tmp.Description);
+                CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.UFORLEN, tmp.Height1),
+                CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.UFORLEN, tmp.Height2), name, dir, tmp.Description);
             i_am_responsible = false;
             return true;
         }
@@ -779,7 +779,7 @@ namespace PresentationLayer.Presenter
             // always return true.
             if (column == 3)
             {
-                load.Height1 = CCS_UNITS.U_E2I(DERIVATIVE_PHYSICAL_UNITS.UPRESSURE, (Double)value);
+                load.Height1 = CCS_UNITS.U_E2I(DERIVATIVE_PHYSICAL_UNITS.UFORLEN, (Double)value);
                 if (selected_loading_case.LoadType == LOAD_TYPE.Wx || selected_loading_case.LoadType == LOAD_TYPE.Wy)
                 {
                     load.Height2 = load.Height1;
@@ -788,7 +788,7 @@ namespace PresentationLayer.Presenter
             }
             else if (column == 4)
             {
-                load.Height2 = CCS_UNITS.U_E2I(DERIVATIVE_PHYSICAL_UNITS.UPRESSURE, (Double)value);
+                load.Height2 = CCS_UNITS.U_E2I(DERIVATIVE_PHYSICAL_UNITS.UFORLEN, (Double)value);
                 if (selected_loading_case.LoadType == LOAD_TYPE.Wx || selected_loading_case.LoadType == LOAD_TYPE.Wy)
                 {
                     load.Height1 = load.Height2;

@@ -69,28 +69,51 @@ namespace Tests.CyteRen
             Assert.True(ProgramWindow.Until(() => Cases(b.Beams[1]).Length > 0 && menus.Enabled));
         }
 
+        /// <summary>
+        /// The loads form shows the loads of the case focused in its upper grid in the grid of the
+        /// load's kind below; a line load's value is in kN/m there (the units shown at the start), in
+        /// N/mm in the model: 1 kN/m = 1000 N / 1000 mm = 1 N/mm.
+        /// </summary>
         [Fact]
         public void ALoadingCaseAndItsLoadAreAddedToABeamFromItsModelView()
         {
             using (ProgramWindow program = new ProgramWindow())
             {
                 Building b = BeamsAndSlabs(program);
+                program.Answer(f => true); // the reactions dialog of the generation, closed unchanged
+                GenerateAutomaticLoads(program, b);
                 program.ModelViewBar("barMVPmode", "Select");
                 program.PickInModelView(b.Beams[0]);
                 program.ModelViewBar("barButtonItemLoads");
                 Form loads = program.Form.MdiChildren.Single(f => f is ApplicationGUI.ApplicationForms.Structural.LoadingCases.XtraFormLoads);
+                DataGridView[] grids = ProgramWindow.Descendants(loads).OfType<DataGridView>().ToArray();
+                DataGridView cases = grids[0];
+                DataGridView distributed = grids.Single(g => g.Parent is TabPage && g.Parent.Text == "FK_tblLC_tblDistributed");
+
+                // the automatic case's line load: the slab's 2.5 kN/m2 of permanent load on half its
+                // 2 m span, 2.5 kN/m2 x 1 m = 2.5 kN/m downward, -2.5 N/mm in the model, shows -2.5
+                Assert.Equal(-2.5, Loads(Cases(b.Beams[0]).Single()).Single().Height1, 6);
+                Assert.Equal("-2.5", distributed.Rows[0].Cells["colf12"].FormattedValue);
 
                 ClickBarItem(loads, "barButtonItemAddL_C");
-                ((DevExpress.XtraGrid.Views.Grid.GridView)loads.GetType().GetField("gridView1",
-                    System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(loads)).FocusedRowHandle = 0;
+                cases.CurrentCell = cases.Rows[1].Cells[0];
+                Application.DoEvents();
                 ClickBarItem(loads, "barButtonItemAddDistributed");
-
-                LinearLoadingCase lc = Cases(b.Beams[0]).Single();
-                Assert.IsType<UserLinearLoadingCase>(lc);
+                LinearLoadingCase lc = Cases(b.Beams[0]).OfType<UserLinearLoadingCase>().Single();
                 DistributedLoad load = Loads(lc).Single();
                 Assert.Equal(0.0, load.Position.X);
                 Assert.Equal(6000.0, load.Length, 6);
-                Assert.Empty(Cases(b.Beams[1]));
+
+                // -12.5 kN/m typed into the start value of the new case's line load
+                ((TabControl)distributed.Parent.Parent).SelectedTab = (TabPage)distributed.Parent;
+                distributed.Focus();
+                distributed.CurrentCell = distributed.Rows[0].Cells["colf12"];
+                distributed.BeginEdit(true);
+                distributed.EditingControl.Text = "-12.5";
+                distributed.EndEdit();
+                Application.DoEvents();
+                Assert.Equal(-12.5, load.Height1, 9);
+                Assert.Empty(Cases(b.Beams[1]).OfType<UserLinearLoadingCase>());
 
                 program.Click("Edit", "Remove all loads");
                 Assert.Empty(Cases(b.Beams[0]));

@@ -62,7 +62,8 @@ namespace DevExpress.XtraGrid.Views.Base
 
         /// <summary>True when this view is the one its grid control displays.</summary>
         internal bool IsShown { get { return gridControl != null && gridControl.MainView == this; } }
-        internal DataGridView Grid { get { return IsShown ? gridControl.Grid : null; } }
+        /// <summary>The grid that shows this view: its grid control's master grid, or a detail level's.</summary>
+        internal DataGridView Grid { get { return gridControl == null ? null : gridControl.GridOf(this); } }
 
         internal void RaiseKeyDown(KeyEventArgs e) { if (KeyDown != null) KeyDown(this, e); }
     }

@@ -1,5 +1,6 @@
 // Stands in for DevExpress.XtraGrid.GridControl (+ GridLevelNode, GridLevelTree, the embedded navigator):
-// a control that shows the rows of its DataSource through its MainView's columns, in a DataGridView.
+// a control that shows the rows of its DataSource through its MainView's columns, in a DataGridView; under
+// it, a tab a detail level, the child rows of the focused master row through the level's view.
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -14,7 +15,7 @@ using DevExpress.XtraGrid.Views.Grid;
 
 namespace DevExpress.XtraGrid
 {
-    /// <summary>A detail level: the view shown for the rows of a data relation.</summary>
+    /// <summary>A detail level: the view shown for the child rows of a data relation of the master table.</summary>
     public class GridLevelNode
     {
         public string RelationName { get; set; } = "";
@@ -46,32 +47,47 @@ namespace DevExpress.XtraGrid
     {
         public bool IsFocused { get { return ContainsFocus; } }
         public object MenuManager { get; set; }
-        private readonly DataGridView grid = new DataGridView();
+        private readonly DataGridView grid;
         private object dataSource;
         private BaseView mainView;
         private BaseView focusedView;
-        private int focusedRow = ColumnView.InvalidRowHandle;
+        private readonly Dictionary<DataGridView, int> focusedRows = new Dictionary<DataGridView, int>();
         private int initializing;
         private bool building;
+        /// <summary>The detail levels' tabs (null while no level's relation is in the data source) and grids.</summary>
+        private TabControl details;
+        private readonly List<DataGridView> detailGrids = new List<DataGridView>();
+        private DataRow detailsOf;
 
         public GridControl()
         {
-            grid.Dock = DockStyle.Fill;
-            grid.BindingContext = new BindingContext(); // rows are there before the control is shown
-            grid.AutoGenerateColumns = false;
-            grid.AllowUserToAddRows = false;
-            grid.RowHeadersWidth = 24;
-            grid.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
-            grid.EditMode = DataGridViewEditMode.EditOnEnter;
-            grid.CurrentCellChanged += OnGridCurrentCellChanged;
-            grid.CellBeginEdit += OnGridCellBeginEdit;
-            grid.CurrentCellDirtyStateChanged += OnGridDirtyStateChanged;
-            grid.CellValueChanged += OnGridCellValueChanged;
-            grid.SelectionChanged += OnGridSelectionChanged;
-            grid.CellFormatting += OnGridCellFormatting;
-            grid.DataError += (s, e) => { e.ThrowException = false; };
+            grid = NewGrid();
+            focusedRows[grid] = ColumnView.InvalidRowHandle;
             grid.KeyDown += (s, e) => OnKeyDown(e);
             Controls.Add(grid);
+        }
+
+        /// <summary>A grid of this control, the master or a level's (its Tag the level).</summary>
+        private DataGridView NewGrid()
+        {
+            DataGridView g = new DataGridView();
+            g.Dock = DockStyle.Fill;
+            g.BindingContext = new BindingContext(); // rows are there before the control is shown
+            g.AutoGenerateColumns = false;
+            g.AllowUserToAddRows = false;
+            g.RowHeadersWidth = 24;
+            g.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
+            g.EditMode = DataGridViewEditMode.EditOnEnter;
+            g.CurrentCellChanged += OnGridCurrentCellChanged;
+            g.CellBeginEdit += OnGridCellBeginEdit;
+            g.CurrentCellDirtyStateChanged += OnGridDirtyStateChanged;
+            g.EditingControlShowing += OnGridEditingControlShowing;
+            g.CellValueChanged += OnGridCellValueChanged;
+            g.SelectionChanged += OnGridSelectionChanged;
+            g.CellFormatting += OnGridCellFormatting;
+            g.DataError += (s, e) => { e.ThrowException = false; };
+            g.Enter += (s, e) => { focusedView = ViewOf(g); };
+            return g;
         }
 
         internal DataGridView Grid { get { return grid; } }
@@ -101,7 +117,7 @@ namespace DevExpress.XtraGrid
         public List<BaseView> ViewCollection { get; } = new List<BaseView>();
         public List<BaseView> Views { get { return ViewCollection; } }
 
-        /// <summary>The view the user works in; the main view, as detail levels aren't shown.</summary>
+        /// <summary>The view the user works in: the main view or the level's whose grid was entered last.</summary>
         public BaseView FocusedView
         {
             get { return focusedView ?? mainView; }
@@ -159,13 +175,86 @@ namespace DevExpress.XtraGrid
 
         private void Rebuild()
         {
-            ColumnView view = mainView as ColumnView;
             object source = dataSource;
             DataSet ds = source as DataSet;
             if (ds != null && ds.Tables.Count > 0) { source = ds.Tables[0]; }
+            Bind(grid, mainView as ColumnView, source);
+            BuildDetails(source as DataTable);
+        }
 
-            grid.DataSource = null;
-            grid.Columns.Clear();
+        /// <summary>Makes a tab and grid for each level whose relation the master table has, and shows them.</summary>
+        private void BuildDetails(DataTable master)
+        {
+            if (details != null) details.Dispose();
+            details = null;
+            detailGrids.Clear();
+            foreach (GridLevelNode node in LevelTree.Nodes)
+            {
+                ColumnView view = node.LevelTemplate as ColumnView;
+                if (master == null || view == null || !master.ChildRelations.Contains(node.RelationName)) continue;
+                if (details == null)
+                {
+                    details = new TabControl { Dock = DockStyle.Bottom, Height = ClientSize.Height / 2 };
+                    Controls.Add(details);
+                }
+                DataGridView g = NewGrid();
+                g.Tag = node;
+                g.KeyDown += (s, e) => view.RaiseKeyDown(e);
+                Bind(g, view, master.ChildRelations[node.RelationName].ChildTable);
+                TabPage page = new TabPage(node.RelationName);
+                page.Controls.Add(g);
+                details.TabPages.Add(page);
+                detailGrids.Add(g);
+            }
+            ShowDetails(true);
+        }
+
+        /// <summary>
+        /// Binds each level's grid to the child rows of the focused master row (none without one); only
+        /// when that row changed, unless always.
+        /// </summary>
+        private void ShowDetails(bool always)
+        {
+            DataRowView master = grid.CurrentCell == null ? null : grid.Rows[grid.CurrentCell.RowIndex].DataBoundItem as DataRowView;
+            if (detailGrids.Count == 0 || (!always && (master == null ? null : master.Row) == detailsOf)) return;
+            detailsOf = master == null ? null : master.Row;
+            bool was = building;
+            building = true;
+            try
+            {
+                foreach (DataGridView g in detailGrids)
+                {
+                    g.DataSource = master == null ? null : master.CreateChildView(((GridLevelNode)g.Tag).RelationName);
+                    focusedRows[g] = ((ColumnView)ViewOf(g)).FocusedRowHandle;
+                }
+            }
+            finally { building = was; }
+        }
+
+        /// <summary>The grid that shows a view: the master grid for the main view, a level's for its view.</summary>
+        internal DataGridView GridOf(BaseView view)
+        {
+            if (view == mainView) return grid;
+            foreach (DataGridView g in detailGrids) if (((GridLevelNode)g.Tag).LevelTemplate == view) return g;
+            return null;
+        }
+
+        private BaseView ViewOf(DataGridView g)
+        {
+            return g == grid ? mainView : ((GridLevelNode)g.Tag).LevelTemplate;
+        }
+
+        protected override void OnResize(EventArgs e)
+        {
+            base.OnResize(e);
+            if (details != null) details.Height = ClientSize.Height / 2;
+        }
+
+        /// <summary>Rebuilds a grid's columns from a view and binds it to the rows of a source.</summary>
+        private void Bind(DataGridView g, ColumnView view, object source)
+        {
+            g.DataSource = null;
+            g.Columns.Clear();
             if (view == null) return;
             if (source != null && view.Columns.Count == 0) PopulateColumns(view, source);
 
@@ -184,12 +273,12 @@ namespace DevExpress.XtraGrid
                 dc.Width = c.Width > 0 ? c.Width : 75;
                 dc.ReadOnly = !view.CanEdit(c);
                 dc.Tag = c;
-                grid.Columns.Add(dc);
+                g.Columns.Add(dc);
             }
             GridView gv = view as GridView;
-            grid.MultiSelect = gv == null || gv.OptionsSelection.MultiSelect;
-            grid.DataSource = source;
-            focusedRow = view.FocusedRowHandle;
+            g.MultiSelect = gv == null || gv.OptionsSelection.MultiSelect;
+            g.DataSource = source;
+            focusedRows[g] = view.FocusedRowHandle;
         }
 
         private static void PopulateColumns(ColumnView view, object source)
@@ -208,59 +297,78 @@ namespace DevExpress.XtraGrid
             return c.VisibleIndex >= 0 ? c.VisibleIndex : 100000 + view.Columns.IndexOf(c);
         }
 
-        private ColumnView ShownView { get { return mainView as ColumnView; } }
-
-        private GridColumn ColumnAt(int index)
+        private static GridColumn ColumnAt(DataGridView g, int index)
         {
-            return index >= 0 && index < grid.Columns.Count ? grid.Columns[index].Tag as GridColumn : null;
+            return index >= 0 && index < g.Columns.Count ? g.Columns[index].Tag as GridColumn : null;
         }
 
         private void OnGridCurrentCellChanged(object sender, EventArgs e)
         {
-            ColumnView v = ShownView;
+            DataGridView g = (DataGridView)sender;
+            ColumnView v = ViewOf(g) as ColumnView;
             // A rebind passes through an empty grid; the focus it leaves is taken at its end.
             if (v == null || building) return;
+            if (g == grid) ShowDetails(false);
             int now = v.FocusedRowHandle;
-            if (now == focusedRow) return;
-            focusedRow = now;
+            if (now == focusedRows[g]) return;
+            focusedRows[g] = now;
             v.RaiseFocusedRowChanged(new FocusedRowChangedEventArgs(now));
         }
 
         private void OnGridCellBeginEdit(object sender, DataGridViewCellCancelEventArgs e)
         {
+            DataGridView g = (DataGridView)sender;
             // As in DevExpress, an editor opens only where the user works in the grid, not on a
             // current cell that a change of the data source moved.
-            if (!grid.Focused) { e.Cancel = true; return; }
-            ColumnView v = ShownView;
+            if (!g.Focused) { e.Cancel = true; return; }
+            ColumnView v = ViewOf(g) as ColumnView;
             if (v != null && v.RaiseShowingEditor()) e.Cancel = true;
         }
 
         private void OnGridDirtyStateChanged(object sender, EventArgs e)
         {
-            ColumnView v = ShownView;
-            DataGridViewCell cell = grid.CurrentCell;
-            if (v == null || cell == null || !grid.IsCurrentCellDirty) return;
-            v.RaiseCellValueChanging(new CellValueChangedEventArgs(cell.RowIndex, ColumnAt(cell.ColumnIndex), cell.EditedFormattedValue));
+            DataGridView g = (DataGridView)sender;
+            ColumnView v = ViewOf(g) as ColumnView;
+            DataGridViewCell cell = g.CurrentCell;
+            if (v == null || cell == null || !g.IsCurrentCellDirty) return;
+            v.RaiseCellValueChanging(new CellValueChangedEventArgs(cell.RowIndex, ColumnAt(g, cell.ColumnIndex), cell.EditedFormattedValue));
             // A check box has no text to finish typing, so its new state is posted at once.
-            if (cell is DataGridViewCheckBoxCell) grid.CommitEdit(DataGridViewDataErrorContexts.Commit);
+            if (cell is DataGridViewCheckBoxCell) g.CommitEdit(DataGridViewDataErrorContexts.Commit);
+        }
+
+        private void OnGridEditingControlShowing(object sender, DataGridViewEditingControlShowingEventArgs e)
+        {
+            // Mono's grid raises no CurrentCellDirtyStateChanged: what is typed into the editor changes the value.
+            e.Control.TextChanged -= OnEditorTextChanged;
+            e.Control.TextChanged += OnEditorTextChanged;
+        }
+
+        private void OnEditorTextChanged(object sender, EventArgs e)
+        {
+            DataGridView g = ((IDataGridViewEditingControl)sender).EditingControlDataGridView;
+            ColumnView v = ViewOf(g) as ColumnView;
+            DataGridViewCell cell = g.CurrentCell;
+            if (v == null || cell == null || !g.IsCurrentCellInEditMode) return;
+            v.RaiseCellValueChanging(new CellValueChangedEventArgs(cell.RowIndex, ColumnAt(g, cell.ColumnIndex), ((Control)sender).Text));
         }
 
         private void OnGridCellValueChanged(object sender, DataGridViewCellEventArgs e)
         {
-            ColumnView v = ShownView;
+            DataGridView g = (DataGridView)sender;
+            ColumnView v = ViewOf(g) as ColumnView;
             if (v == null || e.RowIndex < 0) return;
-            v.RaiseCellValueChanged(new CellValueChangedEventArgs(e.RowIndex, ColumnAt(e.ColumnIndex), grid.Rows[e.RowIndex].Cells[e.ColumnIndex].Value));
+            v.RaiseCellValueChanged(new CellValueChangedEventArgs(e.RowIndex, ColumnAt(g, e.ColumnIndex), g.Rows[e.RowIndex].Cells[e.ColumnIndex].Value));
         }
 
         private void OnGridSelectionChanged(object sender, EventArgs e)
         {
-            ColumnView v = ShownView;
+            ColumnView v = ViewOf((DataGridView)sender) as ColumnView;
             if (v != null) v.RaiseSelectionChanged(new DevExpress.Data.SelectionChangedEventArgs());
         }
 
         private void OnGridCellFormatting(object sender, DataGridViewCellFormattingEventArgs e)
         {
-            GridColumn c = ColumnAt(e.ColumnIndex);
+            GridColumn c = ColumnAt((DataGridView)sender, e.ColumnIndex);
             if (c == null || c.DisplayFormat.FormatType == DevExpress.Utils.FormatType.None || e.Value == null) return;
             e.Value = c.DisplayFormat.GetDisplayText(e.Value);
             e.FormattingApplied = true;

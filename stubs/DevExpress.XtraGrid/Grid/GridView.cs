@@ -85,7 +85,7 @@ namespace DevExpress.XtraGrid.Views.Grid
 
         public void ClearGrouping() { }
 
-        /// <summary>Detail levels are not shown by this grid, so there is nothing to expand or collapse.</summary>
+        /// <summary>The grid control always shows the focused master row's details, so there is nothing to expand or collapse.</summary>
         public void ExpandMasterRow(int rowHandle) { }
         public void CollapseAllDetails() { }
 
