@@ -12,7 +12,7 @@ namespace Tests.EC4UI
     /// The composite beam's checks other than bending, from the pages of the Checks task's view:
     /// connectors, lateral-torsional buckling, cracking and deflection, on the kernel's result
     /// files written here (<see cref="WriteKernelFiles"/>) for the beam of
-    /// <see cref="BeamJobsTests"/>: 3 m long, on two supports, meshed in 8 members of 375 mm,
+    /// <see cref="BeamJobsTests"/>: 7.5 m long, on two supports, meshed in 16 members,
     /// a roof; its units show lengths in m.
     /// </summary>
     [Collection("EC4_UI program")]
@@ -78,8 +78,8 @@ namespace Tests.EC4UI
             AppDomain program = Ec4Program.Run(CheckDeflection);
 
             Assert.Equal(-0.006, program.GetData("Displacement"));
-            // A roof: δmax = L / 200 = 3000 / 200 = 15 mm.
-            Assert.Equal(0.015, program.GetData("delta max"));
+            // A roof: δmax = L / 200 = 7500 / 200 = 37.5 mm, shown in m to 3 decimals: 0.038.
+            Assert.Equal(0.038, program.GetData("delta max"));
         }
 
         private static void CheckDeflection()
@@ -93,8 +93,8 @@ namespace Tests.EC4UI
         {
             AppDomain program = Ec4Program.Run(EnvelopeDeflection);
 
-            // δ / δmax = 6 / 15 = 0.4; no deflection of the variable loads, δ2 / (L / 250) = 0.
-            Assert.Equal(0.4, program.GetData("Envelope"));
+            // δ / δmax = 6 / 37.5 = 0.16; no deflection of the variable loads, δ2 / (L / 250) = 0.
+            Assert.Equal(0.16, program.GetData("Envelope"));
             Assert.Equal(false, program.GetData("selection enabled"));
         }
 

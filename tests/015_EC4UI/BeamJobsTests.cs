@@ -4,6 +4,7 @@ using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using EC4_Beam.Construction_Data_Structure.Composite_Children;
+using EC4_Beam.Construction_Data_Structure.Leaf_Children;
 using Xunit;
 
 namespace Tests.EC4UI
@@ -24,6 +25,8 @@ namespace Tests.EC4UI
             AppDomain program = Ec4Program.Run(BuildAndCalculate);
 
             Assert.Equal(new[] { 2, 1, 1 }, program.GetData("supports, section regions, connector regions"));
+            // Typed in m, kept in mm: a segment of 7.5 m = 7500 mm, supports at 0 and 7.5 m = 7500 mm.
+            Assert.Equal(new[] { 7500.0, 0.0, 7500.0 }, program.GetData("segment, supports (mm)"));
             Assert.True((int)program.GetData("loading cases") > 1);
             Assert.True((int)program.GetData("SLS combinations") > 0);
             Assert.Contains((string[])program.GetData("task list"), row => row.Contains("Kernel error | Kernel execution crashed"));
@@ -148,13 +151,17 @@ namespace Tests.EC4UI
             Beam beam = NewBeam();
             Form view = Ec4Program.View("tskBeamGlobalData");
             Add(view, "btnAddSegment");
+            Type(view, "dgSegments", 0, "7.5");
             Add(view, "btnAddSupport");
             Add(view, "btnAddSupport");
-            ((DataTable)((DataGridView)view.Controls.Find("dgSupports", true)[0]).DataSource).Rows[1][1] = 3.0;
+            Type(view, "dgSupports", 0, "0");
+            Type(view, "dgSupports", 1, "7.5");
             Add(view, "btnAddSectionRegion");
             Add(view, "btnAddConnectorRegion");
             AppDomain.CurrentDomain.SetData("supports, section regions, connector regions",
                 new[] { beam.BeamSupports.NumberOfChildren, beam.SectionRegions.NumberOfChildren, beam.ConnectorRegions.NumberOfChildren });
+            AppDomain.CurrentDomain.SetData("segment, supports (mm)", new[] { ((Segment)beam.BeamSegments[0]).Length,
+                ((Support)beam.BeamSupports[0]).Position.X, ((Support)beam.BeamSupports[1]).Position.X });
 
             Add(view, "btnAddLoadingCase");
             Add(view, "btnAddDistributedLoad");
@@ -259,6 +266,25 @@ namespace Tests.EC4UI
                 if (page is TabPage)
                     ((TabControl)page.Parent).SelectedTab = (TabPage)page;
             add.PerformClick();
+            Application.DoEvents();
+        }
+
+        /// <summary>
+        /// Types a number into the value cell (the second column) of a row of a view's grid, as a
+        /// user does: the grid's page shown, the cell made current, its editor opened, the text
+        /// typed and the edit ended.
+        /// </summary>
+        private static void Type(Form view, string grid, int row, string text)
+        {
+            DataGridView cells = (DataGridView)view.Controls.Find(grid, true).Single();
+            for (Control page = cells; page != null; page = page.Parent)
+                if (page is TabPage)
+                    ((TabControl)page.Parent).SelectedTab = (TabPage)page;
+            cells.Focus();
+            cells.CurrentCell = cells.Rows[row].Cells[1];
+            cells.BeginEdit(true);
+            cells.EditingControl.Text = text;
+            cells.EndEdit();
             Application.DoEvents();
         }
 

@@ -139,6 +139,10 @@ namespace Tests.EC4UI
 
             string report = shown.Single(form => form.StartsWith("Composite_UI.Views.ReportForm"));
             Assert.Contains("5.1.1.Bending and shear\nEnvelope of the check ratios\nPosition (m)\nBending\nShear\nCombination\n0\n0.25\n", report);
+            // The checks' positions, kept in mm, shown in m: the supports at 0 and 1000 mm (5.1.5),
+            // the ends of the two members of 500 mm (5.1.4): 0, 0.5, 0.5 and 1 m.
+            Assert.Contains("5.1.5.Support reaction (web crippling)\nPosition (m)\nRatio\nCombination\nEnvelope of the check ratios\n0\n0\n1.35*LC 0\n1\n", report);
+            Assert.Contains("5.1.4.Longitudinal shear\nPosition (m)\nRatio\nCombination\nEnvelope of the check ratios\n0\n0\n1.35*LC 0\n0.5\n0\n1.35*LC 0\n0.5\n0\n1.35*LC 0\n1\n", report);
         }
 
         /// <summary>Runs with the job's file (EC4_SLAB_JOB) in a temporary folder of its own.</summary>
@@ -235,8 +239,9 @@ namespace Tests.EC4UI
                 Ec4Program.Press(view, "Add");
                 DataGridView supports = (DataGridView)view.Controls.Find("dgSupports", true).Single();
                 supports.CurrentCell = supports.Rows[1].Cells[1];
+                supports.Focus();
                 supports.BeginEdit(true);
-                supports.CurrentCell.Value = 1.0;
+                supports.EditingControl.Text = "1";
                 supports.EndEdit();
                 Page(view, "pgSlabLoads");
                 Page(view, "pgLoadingCases");

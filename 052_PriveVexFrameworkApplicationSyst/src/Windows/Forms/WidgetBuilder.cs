@@ -174,6 +174,15 @@ namespace PriveVex.Windows.Forms
                     // Mono binds a field only if it is made as it is placed: one on a page not shown yet is bound once made.
                     control.HandleCreated += delegate { if (!binding.IsBinding) control.BindingContext = new BindingContext(); };
                 }
+                DataGridView grid = control as DataGridView;
+                if (grid != null)
+                {
+                    // Mono's grid hands a typed value to its row with the cell's edit still open; a
+                    // table that resets its rows as the value comes (an adapter accepting its changes)
+                    // has the grid reload them, which ends that open edit by handing the value again,
+                    // without end. The edit is left once the value is validated, before it goes.
+                    grid.CellValidated += delegate { grid.CancelEdit(); };
+                }
                 if (control is TreeList && item.HasAttribute("columns"))
                 {
                     foreach (string field in item.GetAttribute("columns").Split(' '))
