@@ -1860,9 +1860,9 @@ namespace EC4_Slab.ReportTool
                         }
                     }
 
-                    // The coordinate is converted by U_E2I for distance and then divided by 1000,
-                    // which is the same scaling used for positions elsewhere in this report.
-                    values[0] = CCS_UNITS.U_E2I(Global_Classes.DERIVATIVE_PHYSICAL_UNITS.ULENGTH, (double)m_tblLonShear.Rows[i]["Coordinate"]) / 1000;
+                    // The coordinate, in mm, is divided by 1000, the same scaling used for
+                    // positions elsewhere in this report.
+                    values[0] = (double)m_tblLonShear.Rows[i]["Coordinate"] / 1000;
                     values[1] = m_tblLonShear.Rows[i]["Ratio"];
                     values[2] = GetCombinationName(comb);
                     data.Tables["Data"].Rows.Add(values);
@@ -1934,7 +1934,7 @@ namespace EC4_Slab.ReportTool
                             break;
                         }
                     }
-                    values[0] = CCS_UNITS.U_E2I(Global_Classes.DERIVATIVE_PHYSICAL_UNITS.ULENGTH, (double)m_tblRFy.Rows[i]["Coordinate"]) / 1000;
+                    values[0] = (double)m_tblRFy.Rows[i]["Coordinate"] / 1000;
                     values[1] = m_tblRFy.Rows[i]["Ratio"];
                     values[2] = GetCombinationName(comb);
                     data.Tables["Data"].Rows.Add(values);
@@ -1977,7 +1977,7 @@ namespace EC4_Slab.ReportTool
                         }
                     }
 
-                    values[0] = CCS_UNITS.U_E2I(Global_Classes.DERIVATIVE_PHYSICAL_UNITS.ULENGTH, (double)m_tblInterRFyM.Rows[i]["Coordinate"]) / 1000;
+                    values[0] = (double)m_tblInterRFyM.Rows[i]["Coordinate"] / 1000;
                     values[1] = m_tblInterRFyM.Rows[i]["Ratio"];
                     values[2] = GetCombinationName(comb);
                     data.Tables["Data"].Rows.Add(values);
@@ -2005,8 +2005,7 @@ namespace EC4_Slab.ReportTool
 			DataSet data = (DataSet)rptDoc.DataSource;
 
 			object[] values = new object[4];
-			// Rows with no combination name are skipped. Here, unlike the RFy tables, the
-			// coordinate is only divided by 1000, with no unit conversion first.
+			// Rows with no combination name are skipped.
 			for (int i = 0; i < m_bending_and_shear.Rows.Count; i++)
 			{
                 Leaf_Children.Combination comb = null;
