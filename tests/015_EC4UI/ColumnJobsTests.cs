@@ -15,10 +15,12 @@ namespace Tests.EC4UI
     public class ColumnJobsTests
     {
         [Fact]
-        public void Design_OfLoadsTypedInKilonewtons_ShowsTheirRatioToTheResistance()
+        public void Design_OfAnHEBSectionUnderLoadsTypedInKilonewtons_ShowsTheirRatioToTheResistance()
         {
             AppDomain program = Ec4Program.Run(DesignColumn);
 
+            // The HEB 200 of EN 10365: A = 78.08 cm² = 7808 mm², I_y = 5696 cm⁴ = 5.696e7 mm⁴.
+            Assert.Equal(new[] { 7808.0, 5.696e7 }, program.GetData("steel section"));
             double[] design = (double[])program.GetData("design");
             Assert.Equal(800000, design[0], 6);
             Assert.Equal(50000000, design[1], 6);
@@ -28,10 +30,12 @@ namespace Tests.EC4UI
 
         private static void DesignColumn()
         {
-            NewColumn(true);
+            NewColumn(true, "HEB");
             Ec4Program.Task(@"Column\Checks");
             Form view = Ec4Program.View("tskColumnChecks");
             Ec4Program.Press(view, "Check");
+            var section = Ec4Program.Workspace.App.ColumnApp.Check.Bending_And_Compression_Data[0].Input[0];
+            AppDomain.CurrentDomain.SetData("steel section", new[] { section.A_a, section.I_a_y });
             var input = Ec4Program.Workspace.App.ColumnApp.Check.Design_Check_Data[0].Input[0];
             AppDomain.CurrentDomain.SetData("design", new[] { input.N_Ed, input.M_y_Ed, input.N_pl_Rd });
             AppDomain.CurrentDomain.SetData("summary", string.Join(",", ((DataTable)((DataGridView)view.Controls.Find("dgSummaryBNC", true).Single()).DataSource).Rows[0].ItemArray));
@@ -51,7 +55,7 @@ namespace Tests.EC4UI
 
         private static void ReportColumn()
         {
-            NewColumn(true);
+            NewColumn(true, null);
             Ec4Program.Task(@"Column\Reports");
             Ec4Program.Press(Ec4Program.View("tskColumnReports"), "Show report");
         }
@@ -68,7 +72,7 @@ namespace Tests.EC4UI
 
         private static void DesignInvalidColumn()
         {
-            NewColumn(false);
+            NewColumn(false, null);
             string message = null;
             Ec4Program.Answer(form => { message = Ec4Program.Message(form); return true; });
             Ec4Program.Task(@"Column\Checks");
@@ -79,10 +83,11 @@ namespace Tests.EC4UI
         }
 
         /// <summary>
-        /// A column of an IPE 80 section, pinned at both ends, with one loading case of 800 kN and
-        /// 50 kNm all along; its concrete encasement (300 mm, rods 250 mm apart) only when sized.
+        /// A column of an IPE 80 section, or of the first section of the family chosen in its
+        /// list, pinned at both ends, with one loading case of 800 kN and 50 kNm all along; its
+        /// concrete encasement (300 mm, rods 250 mm apart) only when sized.
         /// </summary>
-        private static void NewColumn(bool sized)
+        private static void NewColumn(bool sized, string family)
         {
             Form toolBox = Ec4Program.View("ToolBox");
             Ec4Program.Press(toolBox, "Add column section type");
@@ -91,6 +96,8 @@ namespace Tests.EC4UI
             {
                 Ec4Program.Task(@"Column\Section types");
                 Form section = Ec4Program.View("tskColumnSectionTypes");
+                if (family != null)
+                    Ec4Program.Enter(section, "cmbI_SteelProfileFamily", family);
                 foreach (string field in new[] { "txtI_b_c", "txtI_h_c" })
                     Ec4Program.Enter(section, field, "0.3");
                 foreach (string field in new[] { "txtI_b_s", "txtI_h_s" })
