@@ -56,6 +56,7 @@ namespace ApplicationGUI.WorkSpace
         {
             IsMdiContainer = true;
             MainMenuStrip = menuMain;
+            ClientSize = new System.Drawing.Size(1000, 740);
 
             Item(menuFile, "New", () => null).Click += delegate
             {
