@@ -154,6 +154,11 @@ namespace DevExpress.XtraBars.Docking
                 child.DockManager = DockManager;
                 header.Visible = false;
             }
+            // Any other control put straight into the panel is held by its ControlContainer, as
+            // the panel's own controls are, and shown and hidden with it.
+            ControlContainer container = Controls.OfType<ControlContainer>().FirstOrDefault();
+            if (container != null && e.Control != header && !(e.Control is ControlContainer) && !(e.Control is DockPanel))
+                container.Controls.Add(e.Control);
         }
     }
 

@@ -33,9 +33,13 @@ namespace ApplicationGUI.ApplicationForms.Section.ConcreteBeams
 
             int top = Size.Height;
             Control[] added = { comboBoxEditReinforcements, comboBoxEditStirrups, calcEditLamda, calcEditLamdaHor, calcEditLamdaVer };
-            foreach (Control c in added)
+            string[] captions = { "Reinforcement", "Stirrups", "Slenderness λ", "λ horizontal", "λ vertical" };
+            for (int i = 0; i < added.Length; i++)
             {
-                c.Top = top;
+                Control c = added[i];
+                // Beside its label, as the width, height and cover of the base control.
+                Controls.Add(new LabelControl { Text = captions[i], Location = new System.Drawing.Point(8, top + 3) });
+                c.SetBounds(110, top, 100, c.Height);
                 top += c.Height + 4;
                 Controls.Add(c);
             }
