@@ -388,7 +388,10 @@ namespace Tests.CyteRen
                     MenuStrip menu = program.Form.Controls.OfType<MenuStrip>().Single();
                     ToolStripItem stop = program.Form.Controls.OfType<StatusStrip>().Single().Items.Cast<ToolStripItem>().Single(i => i.Text == "Stop");
                     ListBox board = program.Form.Controls.OfType<ListBox>().Single();
-                    program.Click("Run", "Full run");
+                    // Clicked with no events handled before Stop, so the run can't have ended and
+                    // reported its end first.
+                    menu.Items.OfType<ToolStripMenuItem>().Single(i => i.Text.Replace("&", "") == "Run").DropDownItems
+                        .OfType<ToolStripMenuItem>().Single(i => i.Text.Replace("&", "") == "Full run").PerformClick();
                     Assert.True(stop.Visible);
                     stop.PerformClick();
                     Assert.True(ProgramWindow.Until(() => menu.Enabled));
