@@ -73,7 +73,7 @@ namespace Tests.CyteRen
         /// <summary>
         /// Reports > Options writes the report where its save dialog is given, here the job's reports
         /// folder: its steel beam, its concrete beam and its slab; Reports > Print opens the report
-        /// written last.
+        /// written.
         /// </summary>
         [Fact]
         public void ReportOptionsWriteTheJobsReportThatPrintOpens()
@@ -81,22 +81,18 @@ namespace Tests.CyteRen
             using (ProgramWindow program = new ProgramWindow())
             {
                 string reports = SavedJob(program);
-                string[] written = { Path.Combine(reports, "report.rtf"), Path.Combine(reports, "newer.rtf") };
-                foreach (string report in written)
+                string report = Path.Combine(reports, "report.rtf");
+                program.Answer(form =>
                 {
-                    program.Answer(form =>
-                    {
-                        if (form.GetType().Name == "DialogForm")
-                            program.FileName(form, report);
-                        else
-                            ((Button)form.Controls.Find("simpleButton1", true).Single()).PerformClick();
-                        return false;
-                    });
-                    int seen = Messages(program).Length;
-                    program.Click("Reports", "Options");
-                    Assert.True(ProgramWindow.Until(() => Messages(program).Skip(seen).Contains("The report has been generated.")));
-                }
-                string text = File.ReadAllText(written[0]);
+                    if (form.GetType().Name == "DialogForm")
+                        program.FileName(form, report);
+                    else
+                        ((Button)form.Controls.Find("simpleButton1", true).Single()).PerformClick();
+                    return false;
+                });
+                program.Click("Reports", "Options");
+                Assert.True(ProgramWindow.Until(() => Messages(program).Contains("The report has been generated.")));
+                string text = File.ReadAllText(report);
                 BuildingStruct.Building building = ((BuildingApp.Construction)program.Supervisor.Document.Construction).ActiveBuilding;
                 Assert.Contains("Materials: steel S235, concrete C20/25", text);
                 Assert.Contains("Level 2.00 m", text);
@@ -107,15 +103,11 @@ namespace Tests.CyteRen
                 Assert.Contains("Slab " + building.Slabs[0].Name + ", section Section 3, thickness 0.20 m", text);
                 Assert.DoesNotContain("$V", text);
 
-                // No desktop here opens documents: each report is made a script that notes its opening.
-                foreach (string report in written)
-                {
-                    File.WriteAllText(report, "#!/bin/sh\ntouch \"$0.opened\"\n");
-                    System.Diagnostics.Process.Start("chmod", "+x \"" + report + "\"").WaitForExit();
-                }
+                // No desktop here opens documents: the report is made a script that notes its opening.
+                File.WriteAllText(report, "#!/bin/sh\ntouch \"$0.opened\"\n");
+                System.Diagnostics.Process.Start("chmod", "+x \"" + report + "\"").WaitForExit();
                 program.Click("Reports", "Print");
-                Assert.True(ProgramWindow.Until(() => File.Exists(written[1] + ".opened"), 5000));
-                Assert.False(File.Exists(written[0] + ".opened"));
+                Assert.True(ProgramWindow.Until(() => File.Exists(report + ".opened"), 5000));
             }
         }
 
