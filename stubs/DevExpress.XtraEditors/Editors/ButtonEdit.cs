@@ -15,7 +15,7 @@ namespace DevExpress.XtraEditors
         {
             properties.Buttons.Changed += (s, e) => BuildButtons();
             properties.TextEditStyleChanged += (s, e) => ApplyTextEditStyle();
-            Box.Click += (s, e) => { if (Properties.TextEditStyle == TextEditStyles.DisableTextEditor) OnTextAreaClick(); };
+            Box.Click += (s, e) => { if (Properties.TextEditStyle != TextEditStyles.Standard) OnTextAreaClick(); };
         }
 
         public new RepositoryItemButtonEdit Properties { get { return (RepositoryItemButtonEdit)base.Properties; } }
@@ -52,7 +52,6 @@ namespace DevExpress.XtraEditors
         private void ApplyTextEditStyle()
         {
             Box.ReadOnly = Properties.TextEditStyle != TextEditStyles.Standard;
-            Box.Visible = Properties.TextEditStyle != TextEditStyles.HideTextEditor;
         }
     }
 }
