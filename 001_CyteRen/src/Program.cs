@@ -36,6 +36,13 @@ namespace CyteRen
 			WorkSpacePresenter mPresenter = new WorkSpacePresenter(mainForm, (IOperator)supervisor,
 				supervisor.ResourcesAccess);
 
+			// The main window opens maximized (over the whole working area where no window manager
+			// maximizes it), so the element property and load forms open whole between its side panels.
+			Form mainWindow = mainForm as Form;
+			mainWindow.StartPosition = FormStartPosition.Manual;
+			mainWindow.Bounds = Screen.PrimaryScreen.WorkingArea;
+			mainWindow.WindowState = FormWindowState.Maximized;
+
             Application.Run(mainForm as Form);
 			
 			// The online licence is released only after the main window closes, and only if it was
