@@ -42,8 +42,13 @@ namespace C1.Win.C1Chart
         [Browsable(false)] public string PropBag { get; set; }
         public object DataSource { get; set; }
 
-        /// <summary>While false, painting is held back.</summary>
-        public bool Repaint { get; set; }
+        /// <summary>While false, painting is held back; set back to true, the chart is drawn again.</summary>
+        public bool Repaint
+        {
+            get { return repaint; }
+            set { repaint = value; if (value) Invalidate(); }
+        }
+        private bool repaint;
 
         /// <summary>When true, PrintChart lets the user choose the printer first.</summary>
         public bool PrintDialogUsage { get; set; }

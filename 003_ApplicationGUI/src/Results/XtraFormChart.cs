@@ -31,6 +31,7 @@ namespace ApplicationGUI.Results
 
         public XtraFormChart()
         {
+            ClientSize = new System.Drawing.Size(900, 640);
             FlowLayoutPanel choices = new FlowLayoutPanel();
             choices.Dock = DockStyle.Top;
             choices.AutoSize = true;
