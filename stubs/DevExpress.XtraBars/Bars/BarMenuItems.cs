@@ -64,7 +64,8 @@ namespace DevExpress.XtraBars
     }
 
     /// <summary>An editor on a bar: shown as a combo box listing the Items of its repository item
-    /// (a combo box, image combo box or radio group), or as a text box when it has none.</summary>
+    /// (a combo box, image combo box or radio group), or as a text box when it has none; a popup
+    /// container editor as a drop-down button holding its PopupControl.</summary>
     public class BarEditItem : BarItem
     {
         private object editValue;
@@ -126,6 +127,21 @@ namespace DevExpress.XtraBars
 
         protected override ToolStripItem CreateToolStripItem(BarItemLink link, bool inMenu)
         {
+            // A popup container editor drops down its PopupControl under a button showing its value.
+            RepositoryItemPopupContainerEdit popupEdit = Edit as RepositoryItemPopupContainerEdit;
+            if (popupEdit != null && popupEdit.PopupControl != null)
+            {
+                ToolStripDropDownButton t = new ToolStripDropDownButton();
+                t.DropDownOpening += (s, e) =>
+                {
+                    Control popup = popupEdit.PopupControl;
+                    popup.Visible = true;
+                    t.DropDownItems.Clear();
+                    t.DropDownItems.Add(new ToolStripControlHost(popup) { AutoSize = false, Size = popup.Size, Margin = Padding.Empty });
+                };
+                t.DropDownItems.Add(new ToolStripMenuItem());
+                return t;
+            }
             ToolStripComboBox box = new ToolStripComboBox();
             box.AutoSize = false;
             box.Width = Width;
@@ -176,6 +192,7 @@ namespace DevExpress.XtraBars
         protected override void Sync(ToolStripItem t)
         {
             base.Sync(t);
+            if (t is ToolStripDropDownButton && editValue != null) t.Text = editValue.ToString();
             if (t is ToolStripComboBox box)
             {
                 syncing = true;
