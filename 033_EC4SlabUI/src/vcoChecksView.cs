@@ -114,9 +114,9 @@ namespace EC4_Slab_UI
             m_suf_long = m_ChecksDataAdapter.suf_long;
             m_suf_trans = m_ChecksDataAdapter.suf_trans;
 
-            // A fresh area-unit number is needed before get_max_ds, which writes its internal
-            // value; calling get_max_ds earlier would fail on a null field.
-            m_max_ds_value = new Global_Classes.CCS_Number(DERIVATIVE_PHYSICAL_UNITS.USURFACE);
+            // A fresh length number (the largest spacing of the rods) is needed before get_max_ds,
+            // which writes its internal value; calling get_max_ds earlier would fail on a null field.
+            m_max_ds_value = new Global_Classes.CCS_Number(DERIVATIVE_PHYSICAL_UNITS.ULENGTH);
             m_max_d_s = get_max_ds();
             
             m_RegionsBySelectedSectionType = m_ChecksDataAdapter.RegionsBySelectedSectionType;
@@ -128,7 +128,7 @@ namespace EC4_Slab_UI
         /// <summary>
         /// Returns an empty string when the adapter has no max_d_s label; otherwise it appends the
         /// value converted to display units and rounded to three decimals, for example a label
-        /// followed by 0.785.
+        /// followed by 0.2 for 200 mm shown in m.
         /// </summary>
         protected string get_max_ds()
         {

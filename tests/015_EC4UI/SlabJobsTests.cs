@@ -95,6 +95,12 @@ namespace Tests.EC4UI
         private static void CalculateSlab()
         {
             NewSlabWithLoads(true);
+            Calculate();
+        }
+
+        /// <summary>The steel sheet's inertia calculated, then the slab, its job saved as EC4_SLAB_JOB names.</summary>
+        internal static void Calculate()
+        {
             string job = Environment.GetEnvironmentVariable("EC4_SLAB_JOB");
             Ec4Program.Answer(form =>
             {
@@ -125,9 +131,10 @@ namespace Tests.EC4UI
             Application.DoEvents();
             Ec4Program.Task(@"Slab\Checks");
             Form view = Ec4Program.View("tskSlabChecks");
+            Page(view, "pgULSFireCheck");
             Ec4Program.Press(view, "Fire check");
             Application.DoEvents();
-            DataGridView grid = Ec4Program.Find<DataGridView>(view).First();
+            DataGridView grid = Ec4Program.Find<DataGridView>(view.Controls.Find("dgGrid", true).Single()).First();
             AppDomain.CurrentDomain.SetData("row", grid.Rows[0].Cells.Cast<DataGridViewCell>().Select(cell => Convert.ToString(cell.Value)).ToArray());
         }
 
@@ -146,7 +153,7 @@ namespace Tests.EC4UI
         }
 
         /// <summary>Runs with the job's file (EC4_SLAB_JOB) in a temporary folder of its own.</summary>
-        private static void InJobFolder(Action run)
+        internal static void InJobFolder(Action run)
         {
             string folder = Path.Combine(Path.GetTempPath(), "SlabJobs" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(folder);
@@ -180,7 +187,7 @@ namespace Tests.EC4UI
         /// FILE.EFW (effective widths) and FILE.BEAM_SEC (section properties) that the report lists.
         /// Each member ends in a moment of 10 against a plastic resistance of 40.
         /// </summary>
-        private static void WriteResults(string folder)
+        internal static void WriteResults(string folder)
         {
             using (BinaryWriter mults = new BinaryWriter(File.Create(Path.Combine(folder, "FILE.MULTS"))))
                 for (int member = 0; member < 2; member++)
@@ -224,7 +231,7 @@ namespace Tests.EC4UI
         /// A slab of the default section (1 m long), with its global data view open on its
         /// structure; with loads, two supports at its ends and a loading case of one distributed load.
         /// </summary>
-        private static Form NewSlabWithLoads(bool loads)
+        internal static Form NewSlabWithLoads(bool loads)
         {
             Form toolBox = Ec4Program.View("ToolBox");
             Ec4Program.Press(toolBox, "Add slab section type");

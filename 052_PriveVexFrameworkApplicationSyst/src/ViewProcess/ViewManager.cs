@@ -169,8 +169,16 @@ namespace PriveVex.Framework.ViewProcess
                 PropertyInfo dataSource = control.GetType().GetProperty("DataSource");
                 if (dataSource != null && dataSource.CanWrite)
                 {
-                    // Cleared first, so a source handed back as the same object is shown anew.
+                    // Cleared first, so a source handed back as the same object is shown anew; a
+                    // list keeps the members it shows and gives, which clearing its source clears.
+                    ListControl list = control as ListControl;
+                    string[] members = list == null ? null : new string[] { list.DisplayMember, list.ValueMember };
                     dataSource.SetValue(control, null, null);
+                    if (list != null)
+                    {
+                        list.DisplayMember = members[0];
+                        list.ValueMember = members[1];
+                    }
                     dataSource.SetValue(control, info.DataSourceObject, null);
                 }
             }

@@ -312,6 +312,10 @@ namespace DevExpress.XtraGrid
             int now = v.FocusedRowHandle;
             if (now == focusedRows[g]) return;
             focusedRows[g] = now;
+            // As DevExpress's grid, the focused master row is the current row of its source in the
+            // binding context of the form the grid is on, which a view's edit manager follows.
+            if (g == grid && now >= 0 && g.DataSource != null && BindingContext != null)
+                BindingContext[g.DataSource].Position = now;
             v.RaiseFocusedRowChanged(new FocusedRowChangedEventArgs(now));
         }
 

@@ -154,11 +154,12 @@ namespace PriveVex.Windows.Forms
                 {
                     DataSourceInfo info = new DataSourceInfo();
                     info.Id = item.GetAttribute("dataSource");
-                    info.Source = item.GetAttribute("source");
+                    // A list that its context rebinds is read again from its list, its source being its selection.
+                    info.Source = item.GetAttribute(item.HasAttribute("list") ? "list" : "source");
                     info.Register(control.Name);
                     dataSources.Add(info);
                 }
-                else if (item.HasAttribute("bind"))
+                if (item.HasAttribute("bind"))
                 {
                     // The context is written when the control validates after the user changed it,
                     // as .NET's binding does; Mono's writes the shown value back at every validation.
