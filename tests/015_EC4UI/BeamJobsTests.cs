@@ -274,7 +274,7 @@ namespace Tests.EC4UI
         /// user does: the grid's page shown, the cell made current, its editor opened, the text
         /// typed and the edit ended.
         /// </summary>
-        private static void Type(Form view, string grid, int row, string text)
+        internal static void Type(Form view, string grid, int row, string text)
         {
             DataGridView cells = (DataGridView)view.Controls.Find(grid, true).Single();
             for (Control page = cells; page != null; page = page.Parent)

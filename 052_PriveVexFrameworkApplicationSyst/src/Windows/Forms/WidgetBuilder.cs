@@ -182,6 +182,26 @@ namespace PriveVex.Windows.Forms
                     // has the grid reload them, which ends that open edit by handing the value again,
                     // without end. The edit is left once the value is validated, before it goes.
                     grid.CellValidated += delegate { grid.CancelEdit(); };
+                    // Return and Tab move the current cell, and the move hands the typed value on:
+                    // such a table has the rows reloaded while the grid moves, and the grid goes on
+                    // with a cell of the rows it had. So the value is handed on first, the grid put
+                    // back on its cell and given the key, which the edit's control, once left, passes
+                    // on no more.
+                    PreviewKeyDownEventHandler handOn = delegate(object sender, PreviewKeyDownEventArgs e)
+                    {
+                        if (e.KeyCode == Keys.Return || e.KeyCode == Keys.Tab)
+                        {
+                            int column = grid.CurrentCellAddress.X, row = grid.CurrentCellAddress.Y;
+                            grid.EndEdit();
+                            grid.CurrentCell = grid[column, row];
+                            typeof(DataGridView).GetMethod("ProcessDataGridViewKey", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(grid, new object[] { new KeyEventArgs(e.KeyData) });
+                        }
+                    };
+                    grid.EditingControlShowing += delegate(object sender, DataGridViewEditingControlShowingEventArgs e)
+                    {
+                        e.Control.PreviewKeyDown -= handOn;
+                        e.Control.PreviewKeyDown += handOn;
+                    };
                 }
                 if (control is TreeList && item.HasAttribute("columns"))
                 {

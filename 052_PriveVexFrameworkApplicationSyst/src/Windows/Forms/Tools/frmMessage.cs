@@ -6,7 +6,8 @@ namespace PriveVex.Windows.Forms.Tools
 {
     /// <summary>
     /// The message window that ctlrMessage shows: a title, a message, details, an icon and up to
-    /// three buttons (Yes, No, Case), each closing the window with its own result.
+    /// three buttons (Yes, No, Case), each closing the window with its own result; Yes and No read
+    /// OK and Cancel until the layout names them.
     /// </summary>
     public class frmMessage : Form, IMessageViewDialog
     {
@@ -37,7 +38,9 @@ namespace PriveVex.Windows.Forms.Tools
             txtDetails.ScrollBars = ScrollBars.Vertical;
             txtDetails.Visible = false;
             btnYes.SetBounds(150, 162, 75, 25);
+            btnYes.Text = "OK";
             btnNo.SetBounds(231, 162, 75, 25);
+            btnNo.Text = "Cancel";
             btnCase.SetBounds(312, 162, 75, 25);
             btnCase.Visible = false;
             btnYes.Click += delegate { this.DialogResult = m_yesResult; };
