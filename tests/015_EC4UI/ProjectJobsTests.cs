@@ -87,6 +87,44 @@ namespace Tests.EC4UI
             AppDomain.CurrentDomain.SetData("columns", Ec4Program.Workspace.App.ColumnApp.Document.Construction.Root.NumberOfChildren);
         }
 
+        [Fact]
+        public void ADoubleClickOnABeamsRowOfTheProjectTree_OpensThatBeam()
+        {
+            AppDomain program = Ec4Program.Run(OpenFirstBeam);
+
+            // The second beam made shows first; the first one's row, double-clicked, shows it.
+            Assert.Equal(new[] { "Beam 1", "Beam 0" }, program.GetData("beam shown"));
+        }
+
+        private static void OpenFirstBeam()
+        {
+            Form toolBox = Ec4Program.View("ToolBox");
+            TreeList tree = (TreeList)toolBox.Controls.Find("tlProjects", true).Single();
+            Ec4Program.Press(toolBox, "Add beam section type");
+            Ec4Program.Press(toolBox, "Add beam");
+            Ec4Program.Press(toolBox, "Add beam");
+            List<string> shown = new List<string> { Ec4Program.View("tskBeamGlobalData").Controls.Find("txtBeamName", true).Single().Text };
+            DoubleClick(tree, Nodes(tree).Single(node => (string)node.GetValue("DisplayName") == "Beam 0"));
+            shown.Add(Ec4Program.View("tskBeamGlobalData").Controls.Find("txtBeamName", true).Single().Text);
+            AppDomain.CurrentDomain.SetData("beam shown", shown.ToArray());
+        }
+
+        /// <summary>Double-clicks a node's row of the tree with the left button, as the mouse's messages come.</summary>
+        private static void DoubleClick(TreeList tree, TreeListNode node)
+        {
+            DataGridView rows = Ec4Program.Find<DataGridView>(tree).Single();
+            DataGridViewRow row = rows.Rows.Cast<DataGridViewRow>().Single(r => r.Tag == node);
+            System.Drawing.Rectangle cell = rows.GetCellDisplayRectangle(0, row.Index, false);
+            IntPtr at = (IntPtr)((cell.Top + cell.Height / 2) << 16 | (cell.Left + cell.Width / 2));
+            // Button down, up, down again (a double-click), up.
+            foreach (int message in new[] { 0x201, 0x202, 0x203, 0x202 })
+            {
+                Message m = Message.Create(rows.Handle, message, (IntPtr)(message == 0x202 ? 0 : 1), at);
+                rows.WindowTarget.OnMessage(ref m);
+            }
+            Application.DoEvents();
+        }
+
         private static IEnumerable<TreeListNode> Nodes(TreeList tree)
         {
             return tree.Nodes.SelectMany(group => new[] { group }.Concat(group.Nodes));

@@ -136,12 +136,12 @@ namespace PriveVex.Windows.Forms
 
         /// <summary>
         /// The controls of the items under the node, added to the parent: an item's own items go
-        /// into its control, its caption is the control's text, its click runs the context's
-        /// method of that name, its list is the context property the control lists, its mainView
-        /// is a view of that type made for the control, and an attribute named as a property of
-        /// the control sets that property. A form item is a view shown inside the parent and
-        /// closed with it: a designer taken in charge by the controller it names, or a part of a
-        /// combined view, whose items show the context it names.
+        /// into its control, its caption is the control's text, its click (doubleClick) runs the
+        /// context's method of that name on a click (a double-click), its list is the context
+        /// property the control lists, its mainView is a view of that type made for the control,
+        /// and an attribute named as a property of the control sets that property. A form item is
+        /// a view shown inside the parent and closed with it: a designer taken in charge by the
+        /// controller it names, or a part of a combined view, whose items show the context it names.
         /// </summary>
         private static void pAddItems(Control parent, XmlNode node, ViewContextObjectBase context, ArrayList dataSources, ArrayList parts)
         {
@@ -222,6 +222,11 @@ namespace PriveVex.Windows.Forms
                 {
                     string method = item.GetAttribute("click");
                     control.Click += delegate { context.GetType().GetMethod(method, Type.EmptyTypes).Invoke(context, null); };
+                }
+                if (item.HasAttribute("doubleClick"))
+                {
+                    string method = item.GetAttribute("doubleClick");
+                    control.DoubleClick += delegate { context.GetType().GetMethod(method, Type.EmptyTypes).Invoke(context, null); };
                 }
                 if (item.HasAttribute("mainView"))
                 {
