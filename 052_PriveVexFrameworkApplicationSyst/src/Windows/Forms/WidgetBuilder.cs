@@ -136,12 +136,12 @@ namespace PriveVex.Windows.Forms
 
         /// <summary>
         /// The controls of the items under the node, added to the parent: an item's own items go
-        /// into its control, its caption is the control's text, its click runs the context's
-        /// method of that name, its list is the context property the control lists, its mainView
-        /// is a view of that type made for the control, and an attribute named as a property of
-        /// the control sets that property. A form item is a view shown inside the parent and
-        /// closed with it: a designer taken in charge by the controller it names, or a part of a
-        /// combined view, whose items show the context it names.
+        /// into its control, its caption is the control's text, its click (doubleClick) runs the
+        /// context's method of that name on a click (a double-click), its list is the context
+        /// property the control lists, its mainView is a view of that type made for the control,
+        /// and an attribute named as a property of the control sets that property. A form item is
+        /// a view shown inside the parent and closed with it: a designer taken in charge by the
+        /// controller it names, or a part of a combined view, whose items show the context it names.
         /// </summary>
         private static void pAddItems(Control parent, XmlNode node, ViewContextObjectBase context, ArrayList dataSources, ArrayList parts)
         {
@@ -183,6 +183,26 @@ namespace PriveVex.Windows.Forms
                     // has the grid reload them, which ends that open edit by handing the value again,
                     // without end. The edit is left once the value is validated, before it goes.
                     grid.CellValidated += delegate { grid.CancelEdit(); };
+                    // Return and Tab move the current cell, and the move hands the typed value on:
+                    // such a table has the rows reloaded while the grid moves, and the grid goes on
+                    // with a cell of the rows it had. So the value is handed on first, the grid put
+                    // back on its cell and given the key, which the edit's control, once left, passes
+                    // on no more.
+                    PreviewKeyDownEventHandler handOn = delegate(object sender, PreviewKeyDownEventArgs e)
+                    {
+                        if (e.KeyCode == Keys.Return || e.KeyCode == Keys.Tab)
+                        {
+                            int column = grid.CurrentCellAddress.X, row = grid.CurrentCellAddress.Y;
+                            grid.EndEdit();
+                            grid.CurrentCell = grid[column, row];
+                            typeof(DataGridView).GetMethod("ProcessDataGridViewKey", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(grid, new object[] { new KeyEventArgs(e.KeyData) });
+                        }
+                    };
+                    grid.EditingControlShowing += delegate(object sender, DataGridViewEditingControlShowingEventArgs e)
+                    {
+                        e.Control.PreviewKeyDown -= handOn;
+                        e.Control.PreviewKeyDown += handOn;
+                    };
                 }
                 if (control is TreeList && item.HasAttribute("columns"))
                 {
@@ -203,6 +223,11 @@ namespace PriveVex.Windows.Forms
                 {
                     string method = item.GetAttribute("click");
                     control.Click += delegate { context.GetType().GetMethod(method, Type.EmptyTypes).Invoke(context, null); };
+                }
+                if (item.HasAttribute("doubleClick"))
+                {
+                    string method = item.GetAttribute("doubleClick");
+                    control.DoubleClick += delegate { context.GetType().GetMethod(method, Type.EmptyTypes).Invoke(context, null); };
                 }
                 if (item.HasAttribute("mainView"))
                 {
