@@ -25,6 +25,7 @@ namespace PriveVex.Framework.ViewProcess
         private readonly BindingContext m_ownBindingContext = new BindingContext();
         private Hashtable m_suspendedValidation;
         private int m_suspendCount;
+        private bool m_closing;
 
         internal ViewManager(ViewContextObjectBase context)
         {
@@ -50,6 +51,9 @@ namespace PriveVex.Framework.ViewProcess
             if (form != null)
             {
                 form.FormClosing += new FormClosingEventHandler(pViewClosing);
+                // Mono disposes a form that never had a window of its own (a part of a view, on a
+                // page not shown) without raising its FormClosing: the context is told as it goes.
+                form.Disposed += delegate { if (!m_closing) pViewClosing(form, new FormClosingEventArgs(CloseReason.None, false)); };
             }
             m_context.ApplyViewStates();
             m_context.Load();
@@ -169,9 +173,16 @@ namespace PriveVex.Framework.ViewProcess
                 PropertyInfo dataSource = control.GetType().GetProperty("DataSource");
                 if (dataSource != null && dataSource.CanWrite)
                 {
-                    // Cleared first, so a source handed back as the same object is shown anew.
+                    // Cleared first, so a source handed back as the same object is shown anew; a
+                    // list cleared so forgets the member it shows, which it is given back.
+                    ListControl list = control as ListControl;
+                    string displayMember = list == null ? null : list.DisplayMember;
                     dataSource.SetValue(control, null, null);
                     dataSource.SetValue(control, info.DataSourceObject, null);
+                    if (list != null)
+                    {
+                        list.DisplayMember = displayMember;
+                    }
                 }
             }
         }
@@ -303,6 +314,7 @@ namespace PriveVex.Framework.ViewProcess
 
         private void pViewClosing(object sender, FormClosingEventArgs e)
         {
+            m_closing = true;
             m_context.NotifyViewClosing(sender, e);
         }
 

@@ -96,7 +96,8 @@ namespace PriveVex.Windows.Forms
         /// Opens the view that the task's description names, in place of the view shown where it
         /// goes: the dock window it names, or else the main view's frame. Its controls are made
         /// from the description's items; an item with a dataSource shows the context property
-        /// named by its source, one with a bind shows that property in the named control property.
+        /// named by its source (by its list, if it has one), one with a bind shows that property in
+        /// the named control property.
         /// A task without a description opens no view.
         /// </summary>
         public static void OpenTaskView(string taskName, Form mainView)
@@ -154,11 +155,13 @@ namespace PriveVex.Windows.Forms
                 {
                     DataSourceInfo info = new DataSourceInfo();
                     info.Id = item.GetAttribute("dataSource");
-                    info.Source = item.GetAttribute("source");
+                    // A list that the context rebinds by an id (its data source) is its list; its
+                    // selection is then bound as any other field.
+                    info.Source = item.GetAttribute(item.HasAttribute("list") ? "list" : "source");
                     info.Register(control.Name);
                     dataSources.Add(info);
                 }
-                else if (item.HasAttribute("bind"))
+                if (item.HasAttribute("bind"))
                 {
                     // The context is written when the control validates after the user changed it,
                     // as .NET's binding does; Mono's writes the shown value back at every validation.
