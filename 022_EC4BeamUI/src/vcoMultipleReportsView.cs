@@ -29,6 +29,9 @@ namespace EC4_Beam_UI
             m_ReportTool = new ReportTool(r_App, MyApplicationContext.Instance.ApplicationInfo.ApplicationCulture);
 
             m_BeamsTable = new DataTable();
+            m_TimesList = new CCS_Table();
+            m_TimesList.AddColumn("code", typeof(double), DERIVATIVE_PHYSICAL_UNITS.UTIME);
+            m_TimesList.AddColumn("use", typeof(bool), DERIVATIVE_PHYSICAL_UNITS.UNDEFINED);
             InitTables();          
         }
 
