@@ -92,7 +92,7 @@ namespace Tests.EC4UI
         /// The kernel's end is posted to the main window, so it is reported once the job has
         /// returned to the program's message loop.
         /// </summary>
-        private static void CalculateSlab()
+        internal static void CalculateSlab()
         {
             NewSlabWithLoads(true);
             string job = Environment.GetEnvironmentVariable("EC4_SLAB_JOB");
@@ -146,7 +146,7 @@ namespace Tests.EC4UI
         }
 
         /// <summary>Runs with the job's file (EC4_SLAB_JOB) in a temporary folder of its own.</summary>
-        private static void InJobFolder(Action run)
+        internal static void InJobFolder(Action run)
         {
             string folder = Path.Combine(Path.GetTempPath(), "SlabJobs" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(folder);
@@ -180,7 +180,7 @@ namespace Tests.EC4UI
         /// FILE.EFW (effective widths) and FILE.BEAM_SEC (section properties) that the report lists.
         /// Each member ends in a moment of 10 against a plastic resistance of 40.
         /// </summary>
-        private static void WriteResults(string folder)
+        internal static void WriteResults(string folder)
         {
             using (BinaryWriter mults = new BinaryWriter(File.Create(Path.Combine(folder, "FILE.MULTS"))))
                 for (int member = 0; member < 2; member++)
@@ -224,7 +224,7 @@ namespace Tests.EC4UI
         /// A slab of the default section (1 m long), with its global data view open on its
         /// structure; with loads, two supports at its ends and a loading case of one distributed load.
         /// </summary>
-        private static Form NewSlabWithLoads(bool loads)
+        internal static Form NewSlabWithLoads(bool loads)
         {
             Form toolBox = Ec4Program.View("ToolBox");
             Ec4Program.Press(toolBox, "Add slab section type");
@@ -253,7 +253,7 @@ namespace Tests.EC4UI
             return view;
         }
 
-        private static void Page(Form view, string page)
+        internal static void Page(Form view, string page)
         {
             TabPage tab = (TabPage)view.Controls.Find(page, true).Single();
             ((TabControl)tab.Parent).SelectedTab = tab;
