@@ -92,7 +92,7 @@ namespace Tests.EC4UI
         /// The kernel's end is posted to the main window, so it is reported once the job has
         /// returned to the program's message loop.
         /// </summary>
-        private static void CalculateSlab()
+        internal static void CalculateSlab()
         {
             NewSlabWithLoads(true);
             Calculate();
@@ -260,7 +260,7 @@ namespace Tests.EC4UI
             return view;
         }
 
-        private static void Page(Form view, string page)
+        internal static void Page(Form view, string page)
         {
             TabPage tab = (TabPage)view.Controls.Find(page, true).Single();
             ((TabControl)tab.Parent).SelectedTab = tab;
