@@ -170,7 +170,15 @@ namespace PriveVex.Framework.ViewProcess
                 if (dataSource != null && dataSource.CanWrite)
                 {
                     // Cleared first, so a source handed back as the same object is shown anew.
+                    ListControl list = control as ListControl;
+                    string[] members = list == null ? null : new string[] { list.DisplayMember, list.ValueMember };
                     dataSource.SetValue(control, null, null);
+                    if (list != null)
+                    {
+                        // Which of its items' members a list shows goes with the source: given back.
+                        list.DisplayMember = members[0];
+                        list.ValueMember = members[1];
+                    }
                     dataSource.SetValue(control, info.DataSourceObject, null);
                 }
             }

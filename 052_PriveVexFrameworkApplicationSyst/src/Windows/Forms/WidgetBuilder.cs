@@ -96,7 +96,8 @@ namespace PriveVex.Windows.Forms
         /// Opens the view that the task's description names, in place of the view shown where it
         /// goes: the dock window it names, or else the main view's frame. Its controls are made
         /// from the description's items; an item with a dataSource shows the context property
-        /// named by its source, one with a bind shows that property in the named control property.
+        /// named by its source (a list, by its list), one with a bind shows that property in the
+        /// named control property.
         /// A task without a description opens no view.
         /// </summary>
         public static void OpenTaskView(string taskName, Form mainView)
@@ -126,6 +127,7 @@ namespace PriveVex.Windows.Forms
             host.Controls.Add(view);
             view.Show();
             pAddItems(view, description.configNode, context, dataSources, parts);
+            pMakeFields(view);
             // The parts of a combined view are shown once the whole view is in place.
             foreach (object[] part in parts)
             {
@@ -137,7 +139,8 @@ namespace PriveVex.Windows.Forms
         /// <summary>
         /// The controls of the items under the node, added to the parent: an item's own items go
         /// into its control, its caption is the control's text, its click runs the context's
-        /// method of that name, its list is the context property the control lists, its mainView
+        /// method of that name, its list is the context property the control lists (each may be
+        /// reached through the context's properties, "Adapter.Name"), its mainView
         /// is a view of that type made for the control, and an attribute named as a property of
         /// the control sets that property. A form item is a view shown inside the parent and
         /// closed with it: a designer taken in charge by the controller it names, or a part of a
@@ -154,11 +157,12 @@ namespace PriveVex.Windows.Forms
                 {
                     DataSourceInfo info = new DataSourceInfo();
                     info.Id = item.GetAttribute("dataSource");
-                    info.Source = item.GetAttribute("source");
+                    // A list's data source is its list, so that the view can read it again.
+                    info.Source = item.GetAttribute(item.HasAttribute("list") ? "list" : "source");
                     info.Register(control.Name);
                     dataSources.Add(info);
                 }
-                else if (item.HasAttribute("bind"))
+                if (item.HasAttribute("bind"))
                 {
                     // The context is written when the control validates after the user changed it,
                     // as .NET's binding does; Mono's writes the shown value back at every validation.
@@ -200,8 +204,13 @@ namespace PriveVex.Windows.Forms
                 }
                 if (item.HasAttribute("click"))
                 {
-                    string method = item.GetAttribute("click");
-                    control.Click += delegate { context.GetType().GetMethod(method, Type.EmptyTypes).Invoke(context, null); };
+                    // A method of the context, or of an object it leads to ("Adapter.Method").
+                    string[] method = item.GetAttribute("click").Split('.');
+                    control.Click += delegate
+                    {
+                        object target = pFollow(context, method, method.Length - 1);
+                        target.GetType().GetMethod(method[method.Length - 1], Type.EmptyTypes).Invoke(target, null);
+                    };
                 }
                 if (item.HasAttribute("mainView"))
                 {
@@ -226,7 +235,9 @@ namespace PriveVex.Windows.Forms
                 // Listed once in place: Mono's list on a tab page not yet shown stays empty otherwise.
                 if (item.HasAttribute("list"))
                 {
-                    control.GetType().GetProperty("DataSource").SetValue(control, context.GetType().GetProperty(item.GetAttribute("list")).GetValue(context, null), null);
+                    // The list is a property of the context, or a path of properties ("Adapter.List").
+                    string[] list = item.GetAttribute("list").Split('.');
+                    control.GetType().GetProperty("DataSource").SetValue(control, pFollow(context, list, list.Length), null);
                 }
                 if (control.Dock == DockStyle.Fill && !(control is TabPage))
                 {
@@ -252,6 +263,47 @@ namespace PriveVex.Windows.Forms
                     parts.Add(new object[] { part, form, partSources });
                 }
             }
+        }
+
+        /// <summary>
+        /// The object that the first names of a path of properties lead to from the source.
+        /// </summary>
+        private static object pFollow(object source, string[] names, int count)
+        {
+            for (int i = 0; i < count; i++)
+            {
+                source = source.GetType().GetProperty(names[i]).GetValue(source, null);
+            }
+            return source;
+        }
+
+        /// <summary>
+        /// Makes the fields and the parts on the pages not shown yet, in the controls that hold
+        /// them, so that they are bound (and listen to the context's changes) from the start, as
+        /// every field is with .NET's binding, and close as forms do.
+        /// </summary>
+        private static void pMakeFields(Control parent)
+        {
+            foreach (Control control in parent.Controls)
+            {
+                if ((control.DataBindings.Count > 0 || control is Form) && !control.IsHandleCreated)
+                {
+                    pMake(control);
+                }
+                pMakeFields(control);
+            }
+        }
+
+        /// <summary>
+        /// Makes the control after the controls that hold it, so that it is made in its place.
+        /// </summary>
+        private static void pMake(Control control)
+        {
+            if (control.Parent != null && !control.Parent.IsHandleCreated)
+            {
+                pMake(control.Parent);
+            }
+            control.Handle.ToString();
         }
 
         private Bar pBuildBar(XmlNode description, BarDockStyle side, int row, bool status)
