@@ -128,6 +128,41 @@ namespace Tests.EC4UI
             BeamJobsTests.Delete(s_job);
         }
 
+        [Fact]
+        public void TheShearCheck_NamesTheCombinationWhoseShearExceedsTheWebBucklingResistance()
+        {
+            AppDomain program = Ec4Program.Run(CheckShear);
+
+            // The second combination: V = 30 kN > Vb,Rd = 20 kN; the first: V = 0.
+            Assert.Contains((string[])program.GetData("task list"), row => row.Contains("Shear failed combination" + program.GetData("combination")));
+        }
+
+        private static void CheckShear()
+        {
+            Checks("btnShearCheck", view => WriteShear(s_job, s_beam));
+            AppDomain.CurrentDomain.SetData("combination", s_beam.BeamULSCombinations[1].Name);
+            BeamJobsTests.Delete(s_job);
+        }
+
+        [Fact]
+        public void TheBendingAndShearEnvelopes_ShowTheLargestRatiosAndTheirCombination()
+        {
+            AppDomain program = Ec4Program.Run(EnvelopeBendingAndShear);
+
+            // At the first member's start: V / Vb,Rd = 30 / 20 = 1.5 in the second combination;
+            // no moment: M / MRd = 0 / 100 = 0.
+            Assert.Equal(1.5, program.GetData("Shear"));
+            Assert.Equal(0.0, program.GetData("Bending"));
+            Assert.Equal(program.GetData("combination"), program.GetData("Combinations"));
+        }
+
+        private static void EnvelopeBendingAndShear()
+        {
+            Checks("btnBendingAndShearEnvelopes", view => WriteShear(s_job, s_beam), "Shear", "Bending", "Combinations");
+            AppDomain.CurrentDomain.SetData("combination", s_beam.BeamULSCombinations[1].Name);
+            BeamJobsTests.Delete(s_job);
+        }
+
         private static string s_job;
         private static Beam s_beam;
 
@@ -157,7 +192,7 @@ namespace Tests.EC4UI
         }
 
         /// <summary>Chooses an entry of a list of the view, as a user does, and leaves it.</summary>
-        private static void Choose(Form view, string list, string entry)
+        internal static void Choose(Form view, string list, string entry)
         {
             ComboBox box = (ComboBox)view.Controls.Find(list, true).Single();
             for (Control page = box; page != null; page = page.Parent)
@@ -170,13 +205,39 @@ namespace Tests.EC4UI
         }
 
         /// <summary>
+        /// Over <see cref="WriteKernelFiles"/>: the ULS forces, in the second combination a shear
+        /// V = 30 000 N at each member's start, all else 0 (FILE.COU_FISS); the web buckling
+        /// resistances Vb,Rd = 20 000 N (FILE.WB1); the moment resistances, plain and with shear,
+        /// 1e8 N·mm (FILE.CLASSIFEC4).
+        /// </summary>
+        internal static void WriteShear(string job, Beam beam)
+        {
+            string results = Path.Combine(Path.ChangeExtension(job, null), beam.Name);
+            int nodes = beam.MeshedModel.Nodes.Length, members = beam.MeshedModel.Members.Length, supports = beam.BeamSupports.NumberOfChildren;
+            int set = nodes + supports + 2 * members, uls = beam.BeamULSCombinations.NumberOfChildren;
+            byte[] forces = new byte[(1 + set * uls) * 128];
+            for (int member = 0; member < members; member++)
+                BitConverter.GetBytes(30000f).CopyTo(forces, (1 + set + nodes + supports + member) * 128 + 4 + 4 * 1);
+            File.WriteAllBytes(Path.Combine(results, "FILE.COU_FISS"), forces);
+            byte[] resistances = new byte[(2 + uls * members * 2) * 4];
+            for (int i = 0; i < uls * members * 2; i++)
+                BitConverter.GetBytes(20000f).CopyTo(resistances, (2 + i) * 4);
+            File.WriteAllBytes(Path.Combine(results, "FILE.WB1"), resistances);
+            byte[] classes = File.ReadAllBytes(Path.Combine(results, "FILE.CLASSIFEC4"));
+            for (int record = 0; record < uls * members; record++)
+                foreach (int offset in new[] { 57, 61, 65, 69, 89, 93, 97, 101 })
+                    BitConverter.GetBytes(offset == 57 || offset == 65 || offset == 89 || offset == 97 ? -1e8f : 1e8f).CopyTo(classes, record * 137 + offset);
+            File.WriteAllBytes(Path.Combine(results, "FILE.CLASSIFEC4"), classes);
+        }
+
+        /// <summary>
         /// The kernel's other files: ULS forces (FILE.COU_FISS) all 0; sagging resistances MRd of
         /// class 1-2 sections 150 kNm (1.5e8 N·mm), the others 0 (FILE.BEAM_MOM); every section of class 1
         /// (FILE.CLASSIFEC4); section properties in three sets (FILE.BEAM_SEC); the SLS
         /// combinations' displacements, cracked and not, every node's dy -6 mm, stresses 0; the
         /// loading cases' displacements all 0.
         /// </summary>
-        private static void WriteKernelFiles(string job, Beam beam)
+        internal static void WriteKernelFiles(string job, Beam beam)
         {
             string results = Path.Combine(Path.ChangeExtension(job, null), beam.Name);
             int nodes = beam.MeshedModel.Nodes.Length, members = beam.MeshedModel.Members.Length, set = nodes + beam.BeamSupports.NumberOfChildren + 2 * members;

@@ -59,6 +59,34 @@ namespace Tests.EC4UI
             Delete(job);
         }
 
+        [Fact]
+        public void TheResultsView_ShowsTheForceChosenOfTheCombinationChosen()
+        {
+            AppDomain program = Ec4Program.Run(ShowShearOfACombination);
+
+            // The kernel's forces of the second ULS combination: V = 30 000 N at each member's
+            // start, shown in kN: 30; every other combination's forces 0.
+            Assert.Equal(30.0, program.GetData("V"));
+        }
+
+        private static void ShowShearOfACombination()
+        {
+            string job = Path.Combine(Path.GetTempPath(), "ec4_beamjobs_" + Guid.NewGuid().ToString("N") + ".cmp");
+            Beam beam = Calculated(job);
+            WriteSectionResults(job, beam);
+            BeamChecksTests.WriteKernelFiles(job, beam);
+            BeamChecksTests.WriteShear(job, beam);
+            Ec4Program.Task(@"Beam\Results");
+            Form view = Ec4Program.View("tskBeamResults");
+            BeamChecksTests.Choose(view, "cboForce", "V");
+            BeamChecksTests.Choose(view, "rdSourceTypes", "Source type comb ULS");
+            BeamChecksTests.Choose(view, "rdSources", beam.BeamULSCombinations[1].Name);
+            Control grid = view.Controls.Find("dgGrid", true).Single();
+            DataTable shown = (DataTable)grid.GetType().GetProperty("DataSource").GetValue(grid, null);
+            AppDomain.CurrentDomain.SetData("V", shown.Columns.Contains("V") ? shown.Rows[0]["V"] : null);
+            Delete(job);
+        }
+
         /// <summary>The kernel's files of section properties and effective widths: one record a member, at a moment of 12.5, widths of 321 mm.</summary>
         internal static void WriteSectionResults(string job, Beam beam)
         {
@@ -143,6 +171,41 @@ namespace Tests.EC4UI
             view.ValidateChildren();
             Ec4Program.Press(view, "Show report");
             Delete(job);
+        }
+
+        [Fact]
+        public void AReportWithItsLoadsUnticked_LeavesTheLoadsChapterOut()
+        {
+            AppDomain program = Ec4Program.Run(ShowReportWithoutLoads);
+
+            string[] reports = ((string[])program.GetData("shown")).Where(form => form.StartsWith("Composite_UI.Views.ReportForm")).ToArray();
+            // Shown with the loads, then without them: the sections' chapter stays.
+            Assert.Contains("\n4.Loads\n     4.1.Loading cases\n", reports[0]);
+            Assert.DoesNotContain("Loads", reports[1]);
+            Assert.Contains("\n3.Sections\n", reports[1]);
+        }
+
+        private static void ShowReportWithoutLoads()
+        {
+            string job = Path.Combine(Path.GetTempPath(), "ec4_beamjobs_" + Guid.NewGuid().ToString("N") + ".cmp");
+            WriteSectionResults(job, Calculated(job));
+            Ec4Program.Task(@"Beam\Reports");
+            Form view = Ec4Program.View("tskBeamReports");
+            foreach (string check in new[] { "chkGenerate_Checks_ULS", "chkGenerate_Checks_SLS" })
+                Untick(view, check);
+            Ec4Program.Press(view, "Show report");
+            Untick(view, "chkGenerate_Loads");
+            Ec4Program.Press(view, "Show report");
+            Delete(job);
+        }
+
+        private static void Untick(Form view, string name)
+        {
+            CheckBox box = (CheckBox)view.Controls.Find(name, true).Single();
+            box.Focus();
+            box.Checked = false;
+            view.ValidateChildren();
+            Application.DoEvents();
         }
 
         /// <summary>A beam made in its views, saved as the job, and calculated (to the kernel's error).</summary>
@@ -248,6 +311,69 @@ namespace Tests.EC4UI
             Beam beam = NewBeam();
             Ec4Program.Enter(Ec4Program.View("tskBeamGlobalData"), "txtBeamName", "");
             AppDomain.CurrentDomain.SetData("name", beam.Name);
+        }
+
+        [Fact]
+        public void AnEditOfTheGlobalData_IsUndoneInItsView_AndRedoneInAnother()
+        {
+            AppDomain program = Ec4Program.Run(UndoAndRedoWidth);
+
+            // be1 typed 0.7 m = 700 mm, undone to the 0.4 m = 400 mm it was, redone to 700 mm.
+            Assert.Equal(new[] { 700.0, 400.0, 700.0 }, program.GetData("be1 (mm)"));
+        }
+
+        private static void UndoAndRedoWidth()
+        {
+            Beam beam = NewBeam();
+            Ec4Program.Enter(Ec4Program.View("tskBeamGlobalData"), "txtConcretebe1", "0.7");
+            double typed = beam.Concretebe1;
+            Ec4Program.Click("Edit", "Undo");
+            double undone = beam.Concretebe1;
+            // The Global data view and its parts closed.
+            Ec4Program.Task(@"Beam\Section types");
+            Ec4Program.Click("Edit", "Redo");
+            AppDomain.CurrentDomain.SetData("be1 (mm)", new[] { typed, undone, beam.Concretebe1 });
+        }
+
+        [Fact]
+        public void RemovingAllLoadingCases_LeavesNone()
+        {
+            AppDomain program = Ec4Program.Run(RemoveAllLoadingCases);
+
+            Assert.Equal(new[] { 2, 0, 0 }, program.GetData("loading cases before, after, shown"));
+        }
+
+        private static void RemoveAllLoadingCases()
+        {
+            Beam beam = NewBeam();
+            Form view = Ec4Program.View("tskBeamGlobalData");
+            Add(view, "btnAddLoadingCase");
+            Add(view, "btnAddLoadingCase");
+            int before = beam.BeamLoadingCases.NumberOfChildren;
+            Ec4Program.Answer(form => { Ec4Program.Press(form, "OK"); return false; });
+            Add(view, "btnRemoveAllLoadingCases");
+            AppDomain.CurrentDomain.SetData("loading cases before, after, shown",
+                new[] { before, beam.BeamLoadingCases.NumberOfChildren, ((DataGridView)view.Controls.Find("dgLoadingCases", true).Single()).Rows.Count });
+        }
+
+        [Fact]
+        public void TheReinforcementAs1_IsCalculatedFromItsRodsAndTheirSpacing()
+        {
+            AppDomain program = Ec4Program.Run(CalculateAs1);
+
+            // Φ8 rods (the database's), 50.3 mm² each, 0.2 m = 200 mm apart: As1 = 50.3 / 200 = 0.2515 mm²/mm.
+            Assert.Equal(0.2515, (double)program.GetData("As1"), 6);
+        }
+
+        private static void CalculateAs1()
+        {
+            Ec4Program.Press(Ec4Program.View("ToolBox"), "Add beam section type");
+            Form view = Ec4Program.View("tskBeamSectionTypes");
+            TabPage page = (TabPage)view.Controls.Find("pgReinforcement", true).Single();
+            ((TabControl)page.Parent).SelectedTab = page;
+            Ec4Program.Enter(view, "txtArmature_As1_Divisor", "0.2");
+            Add(view, "btnCalculate_As1");
+            AppDomain.CurrentDomain.SetData("As1", ((EC4_Beam.Construction_Data_Structure.Section.SectionType)Ec4Program.Workspace.App.BeamApp.Document.Construction.Sections["Section type 0"]).ArmatureAs1);
         }
 
         /// <summary>A beam section type and a beam, from the project tree: the beam's Global data view opens.</summary>
