@@ -7,9 +7,9 @@ using Xunit;
 namespace Tests.EC4UI
 {
     /// <summary>
-    /// The composite column's design (Column\Checks) and report (Column\Reports), on a column made
-    /// in the project tree and typed into its views, as the main window joins them
-    /// (<see cref="Ec4Program"/>).
+    /// The composite column's section types, loads, design (Column\Checks) and report
+    /// (Column\Reports), on a column made in the project tree and typed into its views, as the main
+    /// window joins them (<see cref="Ec4Program"/>).
     /// </summary>
     [Collection("EC4_UI program")]
     public class ColumnJobsTests
@@ -80,6 +80,63 @@ namespace Tests.EC4UI
             AppDomain.CurrentDomain.SetData("message", message);
             AppDomain.CurrentDomain.SetData("tasks", Ec4Program.TaskList());
             AppDomain.CurrentDomain.SetData("results", Ec4Program.Workspace.App.ColumnApp.Check.Design_Check_Data != null);
+        }
+
+        [Fact]
+        public void Loads_FilledParabolically_FollowTheParabolaThroughTheTypedPoints()
+        {
+            AppDomain program = Ec4Program.Run(FillLoadsParabolically);
+
+            // A 9 m column's 10 load points stand 9/9 = 1 m apart. Through (0, 100), (3, 139) and
+            // (9, 271) (m, kN) goes F = x² + 10x + 100: 9 + 30 + 100 = 139, 81 + 90 + 100 = 271; so
+            // at x = 0..9: 100, 111, 124, 139, 156, 175, 196, 219, 244, 271.
+            Assert.Equal("0:100 1:111 2:124 3:139 4:156 5:175 6:196 7:219 8:244 9:271", program.GetData("table"));
+        }
+
+        private static void FillLoadsParabolically()
+        {
+            Form toolBox = Ec4Program.View("ToolBox");
+            Ec4Program.Press(toolBox, "Add column section type");
+            Ec4Program.Press(toolBox, "Add column");
+            Ec4Program.Task(@"Column\Global data");
+            Form view = Ec4Program.View("tskColumnGlobalData");
+            Ec4Program.Enter(view, "txtColumnLength", "9");
+            TabPage loads = (TabPage)view.Controls.Find("pgColumnLoads", true).Single();
+            ((TabControl)loads.Parent).SelectedTab = loads;
+            Ec4Program.Press(view, "Add");
+            Ec4Program.Enter(view, "cmbSelectedLoad", "Fx");
+            Ec4Program.Enter(view, "txtParabolicStartValue", "100");
+            Ec4Program.Enter(view, "txtParabolicMidPosition", "3");
+            Ec4Program.Enter(view, "txtParabolicMidValue", "139");
+            Ec4Program.Enter(view, "txtParabolicEndValue", "271");
+            Ec4Program.Press(view, "Fill parabolically");
+            DataGridView table = (DataGridView)view.Controls.Find("dgSelectedLoad", true).Single();
+            AppDomain.CurrentDomain.SetData("table", string.Join(" ", table.Rows.Cast<DataGridViewRow>()
+                .Select(row => Math.Round((double)row.Cells[0].Value, 6) + ":" + Math.Round((double)row.Cells[1].Value, 6))));
+        }
+
+        [Fact]
+        public void Report_WithItsChecksLeftOut_ShowsTheSectionDataAlone()
+        {
+            AppDomain program = Ec4Program.Run(ReportColumnWithoutChecks);
+
+            string report = ((string[])program.GetData("shown")).Single(form => form.StartsWith("Composite_UI.Views.ReportForm"));
+            // The chapters are numbered as shown: the section data first, the checks (2.Checks,
+            // with its ultimate limit state checks) left out.
+            Assert.Contains("Column:Column 0\n1.Section data\n", report);
+            Assert.DoesNotContain("Checks", report);
+        }
+
+        private static void ReportColumnWithoutChecks()
+        {
+            NewColumn(true, null);
+            Ec4Program.Task(@"Column\Reports");
+            Form view = Ec4Program.View("tskColumnReports");
+            CheckBox checks = (CheckBox)view.Controls.Find("chkGenerate_Checks", true).Single();
+            checks.Focus();
+            checks.Checked = false;
+            view.ValidateChildren();
+            Ec4Program.Press(view, "Show report");
         }
 
         /// <summary>

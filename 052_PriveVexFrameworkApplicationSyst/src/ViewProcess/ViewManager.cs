@@ -180,6 +180,14 @@ namespace PriveVex.Framework.ViewProcess
                         list.ValueMember = members[1];
                     }
                     dataSource.SetValue(control, info.DataSourceObject, null);
+                    if (list != null)
+                    {
+                        // Listed anew, it shows its bound value again (not its first row).
+                        foreach (Binding binding in list.DataBindings)
+                        {
+                            binding.ReadValue();
+                        }
+                    }
                 }
             }
         }

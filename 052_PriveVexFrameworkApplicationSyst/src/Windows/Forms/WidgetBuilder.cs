@@ -96,7 +96,8 @@ namespace PriveVex.Windows.Forms
         /// Opens the view that the task's description names, in place of the view shown where it
         /// goes: the dock window it names, or else the main view's frame. Its controls are made
         /// from the description's items; an item with a dataSource shows the context property
-        /// named by its source, one with a bind shows that property in the named control property.
+        /// named by its list or else its source, one with a bind shows its source in the named
+        /// control property.
         /// A task without a description opens no view.
         /// </summary>
         public static void OpenTaskView(string taskName, Form mainView)
