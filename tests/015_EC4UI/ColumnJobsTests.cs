@@ -83,6 +83,27 @@ namespace Tests.EC4UI
         }
 
         [Fact]
+        public void Undo_OfAConcreteHardeningChosen_GivesTheColumnItsHardeningBefore()
+        {
+            AppDomain program = Ec4Program.Run(UndoHardening);
+
+            // A new column's concrete hardens normally (N); R chosen, then undone.
+            Assert.Equal("N N", program.GetData("hardening"));
+        }
+
+        private static void UndoHardening()
+        {
+            Form toolBox = Ec4Program.View("ToolBox");
+            Ec4Program.Press(toolBox, "Add column section type");
+            Ec4Program.Press(toolBox, "Add column");
+            Form view = Ec4Program.View("tskColumnGlobalData");
+            Ec4Program.Enter(view, "cmbConcreteHardening", "R");
+            Ec4Program.Click("Edit", "Undo");
+            var column = (EC4_Column.Construction_Data_Structure.Composite_Children.Column)Ec4Program.Workspace.App.ColumnApp.Document.Construction.ActiveSubRoot;
+            AppDomain.CurrentDomain.SetData("hardening", column.Materials.HT + " " + view.Controls.Find("cmbConcreteHardening", true).Single().Text);
+        }
+
+        [Fact]
         public void Loads_FilledParabolically_FollowTheParabolaThroughTheTypedPoints()
         {
             AppDomain program = Ec4Program.Run(FillLoadsParabolically);

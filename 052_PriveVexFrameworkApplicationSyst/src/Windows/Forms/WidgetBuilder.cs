@@ -173,8 +173,6 @@ namespace PriveVex.Windows.Forms
                     }
                     binding.BindingComplete += delegate(object sender, BindingCompleteEventArgs e) { modified &= e.BindingCompleteContext != BindingCompleteContext.ControlUpdate; };
                     control.Validated += delegate { if (modified) binding.WriteValue(); modified = false; };
-                    // Mono binds a field only if it is made as it is placed: one on a page not shown yet is bound once made.
-                    control.HandleCreated += delegate { if (!binding.IsBinding) control.BindingContext = new BindingContext(); };
                 }
                 DataGridView grid = control as DataGridView;
                 if (grid != null)
@@ -254,6 +252,12 @@ namespace PriveVex.Windows.Forms
                 if (item.HasAttribute("list"))
                 {
                     control.GetType().GetProperty("DataSource").SetValue(control, context.GetType().GetProperty(item.GetAttribute("list")).GetValue(context, null), null);
+                }
+                // Mono binds a field only if it is made as it is placed: one on a page not shown yet
+                // is bound at once, as .NET binds it, so that it follows its property from the start.
+                if (control.DataBindings.Count > 0 && !control.DataBindings[0].IsBinding)
+                {
+                    control.BindingContext = new BindingContext();
                 }
                 if (control.Dock == DockStyle.Fill && !(control is TabPage))
                 {
