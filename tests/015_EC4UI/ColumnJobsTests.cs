@@ -83,6 +83,33 @@ namespace Tests.EC4UI
         }
 
         [Fact]
+        public void SectionType_ARoundTubeChosenInItsList_HoldsTheProfileAndRodsChosen()
+        {
+            AppDomain program = Ec4Program.Run(ChooseRoundTube);
+
+            // The CHS 21.3x2.3 of EN 10210-2 (d = 21.3 mm, t = 2.3 mm) on the round tube's page;
+            // its 6 rods, typed in m, kept in mm: 0.012 m = 12 mm, 0.002 m = 2 mm.
+            Assert.Equal("pgRound_Section ROUND ROUND_STANDARD 21.3x2.3 21.3 2.3 _6_RODS 12 2", program.GetData("section"));
+        }
+
+        private static void ChooseRoundTube()
+        {
+            Ec4Program.Press(Ec4Program.View("ToolBox"), "Add column section type");
+            Ec4Program.Task(@"Column\Section types");
+            Form view = Ec4Program.View("tskColumnSectionTypes");
+            Ec4Program.Enter(view, "cmbSection", "Round");
+            Ec4Program.Enter(view, "cmbRound_SteelProfileFamilyEntry", "21.3x2.3");
+            Ec4Program.Enter(view, "cmbRound_Reinforcement_Rod_Layout", "6");
+            Ec4Program.Enter(view, "txtRound_d_reinf", "0.012");
+            Ec4Program.Enter(view, "txtRound_d_s", "0.002");
+            var section = (EC4_Column.Construction_Data_Structure.Section.SectionType)Ec4Program.Workspace.App.ColumnApp.Document.Construction.Sections["Section type 0"];
+            var tube = (EC4_Column.Construction_Data_Structure.Section.Round_SectionProfileFromDB)section.SteelProfile;
+            var rods = (EC4_Column.Construction_Data_Structure.Section.Round_ColumnProfile)section.SectionProfile;
+            AppDomain.CurrentDomain.SetData("section", string.Join(" ", ((TabControl)view.Controls.Find("tabSection", true).Single()).SelectedTab.Name,
+                section.Type, section.SteelType, tube.Category, tube.d, tube.t, rods.Reinforcement_Rods, Math.Round(rods.d_reinf, 6), Math.Round(rods.d_s, 6)));
+        }
+
+        [Fact]
         public void Undo_OfAConcreteHardeningChosen_GivesTheColumnItsHardeningBefore()
         {
             AppDomain program = Ec4Program.Run(UndoHardening);

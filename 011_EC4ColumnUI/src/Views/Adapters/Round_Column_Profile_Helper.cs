@@ -64,10 +64,9 @@ namespace EC4_Column_UI.Views.Adapters
 
 		public Round_Column_Profile_Helper(SectionType sType, EC4ColumnApplication ColumnApp) : base(sType, ColumnApp)
 		{
-            // Both values are dimensionless, so a units switch does not rescale them.
-            // ExternalValue and InternalValue still go through CCS_Number.
-            m_d_s = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.UNDEFINED);
-            m_d_reinf = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.UNDEFINED);
+            // Both diameters are lengths, so they follow the user's length unit setting.
+            m_d_s = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.ULENGTH);
+            m_d_reinf = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.ULENGTH);
 		}
 
 		/// <summary>
