@@ -7,9 +7,9 @@ using Xunit;
 namespace Tests.EC4UI
 {
     /// <summary>
-    /// The composite column's design (Column\Checks) and report (Column\Reports), on a column made
-    /// in the project tree and typed into its views, as the main window joins them
-    /// (<see cref="Ec4Program"/>).
+    /// The composite column's section types, loads, design (Column\Checks) and report
+    /// (Column\Reports), on a column made in the project tree and typed into its views, as the main
+    /// window joins them (<see cref="Ec4Program"/>).
     /// </summary>
     [Collection("EC4_UI program")]
     public class ColumnJobsTests
@@ -80,6 +80,111 @@ namespace Tests.EC4UI
             AppDomain.CurrentDomain.SetData("message", message);
             AppDomain.CurrentDomain.SetData("tasks", Ec4Program.TaskList());
             AppDomain.CurrentDomain.SetData("results", Ec4Program.Workspace.App.ColumnApp.Check.Design_Check_Data != null);
+        }
+
+        [Fact]
+        public void SectionType_ARoundTubeChosenInItsList_HoldsTheProfileAndRodsChosen()
+        {
+            AppDomain program = Ec4Program.Run(ChooseRoundTube);
+
+            // The CHS 21.3x2.3 of EN 10210-2 (d = 21.3 mm, t = 2.3 mm) on the round tube's page;
+            // its 6 rods, typed in m, kept in mm: 0.012 m = 12 mm, 0.002 m = 2 mm.
+            Assert.Equal("pgRound_Section ROUND ROUND_STANDARD 21.3x2.3 21.3 2.3 _6_RODS 12 2", program.GetData("section"));
+        }
+
+        private static void ChooseRoundTube()
+        {
+            Ec4Program.Press(Ec4Program.View("ToolBox"), "Add column section type");
+            Ec4Program.Task(@"Column\Section types");
+            Form view = Ec4Program.View("tskColumnSectionTypes");
+            Ec4Program.Enter(view, "cmbSection", "Round");
+            Ec4Program.Enter(view, "cmbRound_SteelProfileFamilyEntry", "21.3x2.3");
+            Ec4Program.Enter(view, "cmbRound_Reinforcement_Rod_Layout", "6");
+            Ec4Program.Enter(view, "txtRound_d_reinf", "0.012");
+            Ec4Program.Enter(view, "txtRound_d_s", "0.002");
+            var section = (EC4_Column.Construction_Data_Structure.Section.SectionType)Ec4Program.Workspace.App.ColumnApp.Document.Construction.Sections["Section type 0"];
+            var tube = (EC4_Column.Construction_Data_Structure.Section.Round_SectionProfileFromDB)section.SteelProfile;
+            var rods = (EC4_Column.Construction_Data_Structure.Section.Round_ColumnProfile)section.SectionProfile;
+            AppDomain.CurrentDomain.SetData("section", string.Join(" ", ((TabControl)view.Controls.Find("tabSection", true).Single()).SelectedTab.Name,
+                section.Type, section.SteelType, tube.Category, tube.d, tube.t, rods.Reinforcement_Rods, Math.Round(rods.d_reinf, 6), Math.Round(rods.d_s, 6)));
+        }
+
+        [Fact]
+        public void Undo_OfAConcreteHardeningChosen_GivesTheColumnItsHardeningBefore()
+        {
+            AppDomain program = Ec4Program.Run(UndoHardening);
+
+            // A new column's concrete hardens normally (N); R chosen, then undone.
+            Assert.Equal("N N", program.GetData("hardening"));
+        }
+
+        private static void UndoHardening()
+        {
+            Form toolBox = Ec4Program.View("ToolBox");
+            Ec4Program.Press(toolBox, "Add column section type");
+            Ec4Program.Press(toolBox, "Add column");
+            Form view = Ec4Program.View("tskColumnGlobalData");
+            Ec4Program.Enter(view, "cmbConcreteHardening", "R");
+            Ec4Program.Click("Edit", "Undo");
+            var column = (EC4_Column.Construction_Data_Structure.Composite_Children.Column)Ec4Program.Workspace.App.ColumnApp.Document.Construction.ActiveSubRoot;
+            AppDomain.CurrentDomain.SetData("hardening", column.Materials.HT + " " + view.Controls.Find("cmbConcreteHardening", true).Single().Text);
+        }
+
+        [Fact]
+        public void Loads_FilledParabolically_FollowTheParabolaThroughTheTypedPoints()
+        {
+            AppDomain program = Ec4Program.Run(FillLoadsParabolically);
+
+            // A 9 m column's 10 load points stand 9/9 = 1 m apart. Through (0, 100), (3, 139) and
+            // (9, 271) (m, kN) goes F = x² + 10x + 100: 9 + 30 + 100 = 139, 81 + 90 + 100 = 271; so
+            // at x = 0..9: 100, 111, 124, 139, 156, 175, 196, 219, 244, 271.
+            Assert.Equal("0:100 1:111 2:124 3:139 4:156 5:175 6:196 7:219 8:244 9:271", program.GetData("table"));
+        }
+
+        private static void FillLoadsParabolically()
+        {
+            Form toolBox = Ec4Program.View("ToolBox");
+            Ec4Program.Press(toolBox, "Add column section type");
+            Ec4Program.Press(toolBox, "Add column");
+            Ec4Program.Task(@"Column\Global data");
+            Form view = Ec4Program.View("tskColumnGlobalData");
+            Ec4Program.Enter(view, "txtColumnLength", "9");
+            TabPage loads = (TabPage)view.Controls.Find("pgColumnLoads", true).Single();
+            ((TabControl)loads.Parent).SelectedTab = loads;
+            Ec4Program.Press(view, "Add");
+            Ec4Program.Enter(view, "cmbSelectedLoad", "Fx");
+            Ec4Program.Enter(view, "txtParabolicStartValue", "100");
+            Ec4Program.Enter(view, "txtParabolicMidPosition", "3");
+            Ec4Program.Enter(view, "txtParabolicMidValue", "139");
+            Ec4Program.Enter(view, "txtParabolicEndValue", "271");
+            Ec4Program.Press(view, "Fill parabolically");
+            DataGridView table = (DataGridView)view.Controls.Find("dgSelectedLoad", true).Single();
+            AppDomain.CurrentDomain.SetData("table", string.Join(" ", table.Rows.Cast<DataGridViewRow>()
+                .Select(row => Math.Round((double)row.Cells[0].Value, 6) + ":" + Math.Round((double)row.Cells[1].Value, 6))));
+        }
+
+        [Fact]
+        public void Report_WithItsChecksLeftOut_ShowsTheSectionDataAlone()
+        {
+            AppDomain program = Ec4Program.Run(ReportColumnWithoutChecks);
+
+            string report = ((string[])program.GetData("shown")).Single(form => form.StartsWith("Composite_UI.Views.ReportForm"));
+            // The chapters are numbered as shown: the section data first, the checks (2.Checks,
+            // with its ultimate limit state checks) left out.
+            Assert.Contains("Column:Column 0\n1.Section data\n", report);
+            Assert.DoesNotContain("Checks", report);
+        }
+
+        private static void ReportColumnWithoutChecks()
+        {
+            NewColumn(true, null);
+            Ec4Program.Task(@"Column\Reports");
+            Form view = Ec4Program.View("tskColumnReports");
+            CheckBox checks = (CheckBox)view.Controls.Find("chkGenerate_Checks", true).Single();
+            checks.Focus();
+            checks.Checked = false;
+            view.ValidateChildren();
+            Ec4Program.Press(view, "Show report");
         }
 
         /// <summary>
