@@ -71,6 +71,7 @@ namespace Tests.EC4UI
             Ec4Program.Task(@"Slab\Section types");
             Form view = Ec4Program.View("tskSlabSectionTypes");
             SlabJobsTests.Page(view, "pgReinforcement");
+            BeamChecksTests.Choose(view, "cmbAs1_Rod_Diameter", "Φ8");
             Ec4Program.Enter(view, "txtArmature_As1_Divisor", "0.2");
             Ec4Program.Press(view, "Calculate As1");
             AppDomain.CurrentDomain.SetData("As1", view.Controls.Find("txtArmature_As1", true).Single().Text);
