@@ -18,10 +18,9 @@ namespace Tests.EC4BeamUIPart
 
             // A new section type: a slab 100 deep (drawn 1000 wide, y -100..0, y down) on the
             // first profile, an IPE 80 (y 0..80). With 5% margins the window is 1100 x 198 about
-            // (0, -10); on the 430 x 350 view the scale is min(430/1100, 350/198) = 0.391, so
-            // (x, y) shows at (215 + 0.391x, 175 + 0.391(y + 10)): the slab at (215, 159) and
-            // (59, 159) (y = -50, x = 0 and -400), the web at (215, 195) (y = 41), beside it
-            // (137, 195) (x = -200) and above the slab (215, 120) (y = -151) the background.
+            // (0, -10); on a W x H view the scale is s = min(W/1100, H/198), so (x, y) shows at
+            // (W/2 + s x, H/2 + s(y + 10)): the slab at x = 0 and -400 (y = -50), the web at
+            // (0, 41), beside it (-200, 41) and above the slab (0, -151) the background.
             Assert.Equal(new[] { "gray", "gray", "steel", "background", "background" }, program.GetData("pixels"));
         }
 
@@ -38,7 +37,9 @@ namespace Tests.EC4BeamUIPart
                     Color pixel = image.GetPixel(x, y);
                     return pixel == background ? "background" : pixel.ToArgb() == Color.Gray.ToArgb() ? "gray" : "steel";
                 };
-                AppDomain.CurrentDomain.SetData("pixels", new[] { at(215, 159), at(59, 159), at(215, 195), at(137, 195), at(215, 120) });
+                double scale = Math.Min(surface.Width / 1100.0, surface.Height / 198.0);
+                Func<double, double, string> shown = (x, y) => at((int)(surface.Width / 2 + scale * x), (int)(surface.Height / 2 + scale * (y + 10)));
+                AppDomain.CurrentDomain.SetData("pixels", new[] { shown(0, -50), shown(-400, -50), shown(0, 41), shown(-200, 41), shown(0, -151) });
             }
         }
     }
