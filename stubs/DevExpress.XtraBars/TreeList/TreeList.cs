@@ -387,7 +387,8 @@ namespace DevExpress.XtraTreeList
         private void MakeCurrent(DataGridViewRow row)
         {
             int col = Grid.Columns.Cast<DataGridViewColumn>().Where(c => c.Visible).Select(c => c.Index).DefaultIfEmpty(-1).First();
-            if (row == null || col < 0) return;
+            // The row already current keeps its cell: the one the user clicked to edit.
+            if (row == null || col < 0 || row == Grid.CurrentRow) return;
             try
             {
                 Grid.CurrentCell = row.Cells[col];

@@ -52,6 +52,8 @@ namespace DevExpress.XtraGrid
         private BaseView mainView;
         private BaseView focusedView;
         private readonly Dictionary<DataGridView, int> focusedRows = new Dictionary<DataGridView, int>();
+        /// <summary>The value a grid took from its open editor, handed to the view once the editor has closed.</summary>
+        private readonly Dictionary<DataGridView, CellValueChangedEventArgs> edited = new Dictionary<DataGridView, CellValueChangedEventArgs>();
         private int initializing;
         private bool building;
         /// <summary>The detail levels' tabs (null while no level's relation is in the data source) and grids.</summary>
@@ -83,6 +85,7 @@ namespace DevExpress.XtraGrid
             g.CurrentCellDirtyStateChanged += OnGridDirtyStateChanged;
             g.EditingControlShowing += OnGridEditingControlShowing;
             g.CellValueChanged += OnGridCellValueChanged;
+            g.CellEndEdit += OnGridCellEndEdit;
             g.SelectionChanged += OnGridSelectionChanged;
             g.CellFormatting += OnGridCellFormatting;
             g.DataError += (s, e) => { e.ThrowException = false; };
@@ -361,7 +364,22 @@ namespace DevExpress.XtraGrid
             DataGridView g = (DataGridView)sender;
             ColumnView v = ViewOf(g) as ColumnView;
             if (v == null || e.RowIndex < 0) return;
-            v.RaiseCellValueChanged(new CellValueChangedEventArgs(e.RowIndex, ColumnAt(g, e.ColumnIndex), g.Rows[e.RowIndex].Cells[e.ColumnIndex].Value));
+            CellValueChangedEventArgs args = new CellValueChangedEventArgs(e.RowIndex, ColumnAt(g, e.ColumnIndex), g.Rows[e.RowIndex].Cells[e.ColumnIndex].Value);
+            // Mono's grid hands the typed value to its row with the editor still open, and fails to
+            // close it if a handler reloads the rows meanwhile (a table accepting its changes): as in
+            // DevExpress, the view gets the value once the editor has closed.
+            if (g.IsCurrentCellInEditMode && g.EditingControl != null) edited[g] = args;
+            else v.RaiseCellValueChanged(args);
+        }
+
+        private void OnGridCellEndEdit(object sender, DataGridViewCellEventArgs e)
+        {
+            DataGridView g = (DataGridView)sender;
+            CellValueChangedEventArgs args;
+            if (!edited.TryGetValue(g, out args)) return;
+            edited.Remove(g);
+            ColumnView v = ViewOf(g) as ColumnView;
+            if (v != null) v.RaiseCellValueChanged(args);
         }
 
         private void OnGridSelectionChanged(object sender, EventArgs e)

@@ -29,6 +29,8 @@ namespace CyteRen.Classes.CalculationHandler
         private Resourcer m_rm;
         private SynchronizationContext m_ui;
         private Thread m_thread;
+        /// <summary>Posts the end of the action last started.</summary>
+        private Action m_end;
 
         public event OnFinishedGeneralActionDelegate OnFinishedGeneralAction;
         public event OnFinishedChecksDelegate OnFinishedChecks;
@@ -59,9 +61,20 @@ namespace CyteRen.Classes.CalculationHandler
         /// </summary>
         private void _start(Func<bool> work, Action<bool> finished)
         {
+            bool ok = false, ended = false;
+            // Posted by the worker and by ExitRunThread; the first to run on the UI thread reports the end.
+            Action end = delegate ()
+            {
+                m_ui.Post(delegate
+                {
+                    if (ended) return;
+                    ended = true;
+                    finished(ok);
+                }, null);
+            };
+            m_end = end;
             m_thread = new Thread(delegate ()
             {
-                bool ok = false;
                 try
                 {
                     ok = work();
@@ -74,7 +87,7 @@ namespace CyteRen.Classes.CalculationHandler
                 {
                     MessageBroadcaster.AddMessage(e.Message, MESSAGE_TYPE.ERROR);
                 }
-                m_ui.Post(delegate { finished(ok); }, null);
+                end();
             });
             m_thread.IsBackground = true;
             m_thread.Start();
@@ -86,12 +99,20 @@ namespace CyteRen.Classes.CalculationHandler
         }
 
         /// <summary>
-        /// Stops the running action, which then reports its end as any other.
+        /// Stops the running action, which then reports its end as any other. An abort that comes
+        /// before the worker has entered its try ends the thread without running it (Mono), so the
+        /// end is also posted here once the thread is gone; it is reported once.
         /// </summary>
         public void ExitRunThread()
         {
-            if (m_thread != null && m_thread.IsAlive)
-                m_thread.Abort();
+            Thread thread = m_thread;
+            Action end = m_end;
+            if (thread != null && thread.IsAlive)
+            {
+                thread.Abort();
+                thread.Join();
+                end();
+            }
         }
 
         public void GeneralCall(GeneralActionDelegate dlgt)
