@@ -1,4 +1,6 @@
+using System;
 using System.Linq;
+using System.Runtime.InteropServices;
 using System.Windows.Forms;
 using BuildingApp.BuildingStruct.Creature.Loadings;
 using BuildingKernel;
@@ -69,10 +71,58 @@ namespace Tests.CyteRen
             Assert.True(ProgramWindow.Until(() => Cases(b.Beams[1]).Length > 0 && menus.Enabled));
         }
 
+        [DllImport("libX11")]
+        private static extern IntPtr XOpenDisplay(string name);
+        [DllImport("libX11")]
+        private static extern int XSetInputFocus(IntPtr display, IntPtr window, int revertTo, IntPtr time);
+        [DllImport("libX11")]
+        private static extern int XCloseDisplay(IntPtr display);
+
+        /// <summary>
+        /// Runs the steps one a tick of a message loop of the program's kind (Application.Run), so
+        /// that the keys a step types go through its key handling (Mono's DoEvents hands them to the
+        /// control untranslated: no Return) before the next step. The main window first gets the
+        /// keyboard focus, as a window manager gives it to the window clicked (Xvfb runs none), for
+        /// SendKeys types into the active window.
+        /// </summary>
+        private static void InMessageLoop(ProgramWindow program, params Action[] steps)
+        {
+            IntPtr display = XOpenDisplay(null);
+            XSetInputFocus(display, program.Form.Handle, 2, IntPtr.Zero); // RevertToParent, CurrentTime
+            XCloseDisplay(display);
+            Assert.True(ProgramWindow.Until(() => Form.ActiveForm == program.Form));
+            // the loop is given the main window: Mono ends a loop that has none through a window of
+            // the process's first UI thread, which may be another test's
+            ApplicationContext loop = new ApplicationContext(program.Form);
+            Exception failed = null;
+            int next = 0;
+            using (Timer timer = new Timer { Interval = 300 })
+            {
+                timer.Tick += delegate
+                {
+                    if (next == steps.Length || failed != null) { loop.ExitThread(); return; }
+                    try { steps[next++](); }
+                    catch (Exception e) { failed = e; }
+                };
+                timer.Start();
+                Application.Run(loop);
+            }
+            if (failed != null) throw new Exception("step " + next, failed);
+        }
+
+        /// <summary>Clicks a cell, which opens its editor with its text selected.</summary>
+        private static void Click(DataGridViewCell cell)
+        {
+            cell.DataGridView.Focus();
+            cell.DataGridView.CurrentCell = cell;
+            if (!cell.DataGridView.IsCurrentCellInEditMode) cell.DataGridView.BeginEdit(true);
+        }
+
         /// <summary>
         /// The loads form shows the loads of the case focused in its upper grid in the grid of the
         /// load's kind below; a line load's value is in kN/m there (the units shown at the start), in
-        /// N/mm in the model: 1 kN/m = 1000 N / 1000 mm = 1 N/mm.
+        /// N/mm in the model: 1 kN/m = 1000 N / 1000 mm = 1 N/mm. What the user types into a cell is
+        /// kept on Return, and also when the form is closed with the cell in edit.
         /// </summary>
         [Fact]
         public void ALoadingCaseAndItsLoadAreAddedToABeamFromItsModelView()
@@ -104,15 +154,31 @@ namespace Tests.CyteRen
                 Assert.Equal(0.0, load.Position.X);
                 Assert.Equal(6000.0, load.Length, 6);
 
-                // -12.5 kN/m typed into the start value of the new case's line load
+                // the new case named Terrace and -12.5 kN/m typed into the start value of its line load,
+                // each ended by Return; then the name Wind typed and the form closed with it in edit
                 ((TabControl)distributed.Parent.Parent).SelectedTab = (TabPage)distributed.Parent;
-                distributed.Focus();
-                distributed.CurrentCell = distributed.Rows[0].Cells["colf12"];
-                distributed.BeginEdit(true);
-                distributed.EditingControl.Text = "-12.5";
-                distributed.EndEdit();
-                Application.DoEvents();
-                Assert.Equal(-12.5, load.Height1, 9);
+                bool closing = false;
+                program.Form.FormClosing += (s, e) => closing = true;
+                InMessageLoop(program,
+                    () => Click(cases.Rows[1].Cells[0]),
+                    () => SendKeys.Send("Terrace"),
+                    () => SendKeys.Send("{ENTER}"),
+                    () => Click(distributed.Rows[0].Cells["colf12"]),
+                    () => SendKeys.Send("-12.5"),
+                    () => SendKeys.Send("{ENTER}"),
+                    () =>
+                    {
+                        Assert.Equal("Terrace", lc.Name);
+                        Assert.False(cases.IsCurrentCellInEditMode);
+                        Assert.Equal(-12.5, load.Height1, 9);
+                        Assert.False(distributed.IsCurrentCellInEditMode);
+                        Click(cases.Rows[1].Cells[0]);
+                    },
+                    () => SendKeys.Send("Wind"),
+                    loads.Close);
+                Assert.True(loads.IsDisposed);
+                Assert.Equal("Wind", lc.Name);
+                Assert.False(closing);
                 Assert.Empty(Cases(b.Beams[1]).OfType<UserLinearLoadingCase>());
 
                 program.Click("Edit", "Remove all loads");
