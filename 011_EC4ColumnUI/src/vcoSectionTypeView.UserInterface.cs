@@ -157,6 +157,9 @@ namespace EC4_Column_UI {
             if(Selected_Rectangular_Reinforcement_Rod_LayoutChanged != null) {
                 Selected_Rectangular_Reinforcement_Rod_LayoutChanged(this, new EventArgs());
             }
+            if(Selected_Rectangular_SteelProfileFamilyEntryChanged != null) {
+                Selected_Rectangular_SteelProfileFamilyEntryChanged(this, new EventArgs());
+            }
             r_SectionTypeToEdit.CommandHandler.Commit();
             UpdateGDI();
         }
@@ -171,6 +174,9 @@ namespace EC4_Column_UI {
             GetValuesFromSectionType();
 			if(Selected_Round_Reinforcement_Rod_LayoutChanged != null) {
                 Selected_Round_Reinforcement_Rod_LayoutChanged(this, new EventArgs());
+            }
+			if(Selected_Round_SteelProfileFamilyEntryChanged != null) {
+                Selected_Round_SteelProfileFamilyEntryChanged(this, new EventArgs());
             }
 			r_SectionTypeToEdit.CommandHandler.Commit();
             UpdateGDI();

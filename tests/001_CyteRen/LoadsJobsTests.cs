@@ -1,6 +1,5 @@
 using System;
 using System.Linq;
-using System.Runtime.InteropServices;
 using System.Windows.Forms;
 using BuildingApp.BuildingStruct.Creature.Loadings;
 using BuildingKernel;
@@ -71,13 +70,6 @@ namespace Tests.CyteRen
             Assert.True(ProgramWindow.Until(() => Cases(b.Beams[1]).Length > 0 && menus.Enabled));
         }
 
-        [DllImport("libX11")]
-        private static extern IntPtr XOpenDisplay(string name);
-        [DllImport("libX11")]
-        private static extern int XSetInputFocus(IntPtr display, IntPtr window, int revertTo, IntPtr time);
-        [DllImport("libX11")]
-        private static extern int XCloseDisplay(IntPtr display);
-
         /// <summary>
         /// Runs the steps one a tick of a message loop of the program's kind (Application.Run), so
         /// that the keys a step types go through its key handling (Mono's DoEvents hands them to the
@@ -87,9 +79,7 @@ namespace Tests.CyteRen
         /// </summary>
         private static void InMessageLoop(ProgramWindow program, params Action[] steps)
         {
-            IntPtr display = XOpenDisplay(null);
-            XSetInputFocus(display, program.Form.Handle, 2, IntPtr.Zero); // RevertToParent, CurrentTime
-            XCloseDisplay(display);
+            KeyboardFocus.Give(program.Form.Handle);
             Assert.True(ProgramWindow.Until(() => Form.ActiveForm == program.Form));
             // the loop is given the main window: Mono ends a loop that has none through a window of
             // the process's first UI thread, which may be another test's

@@ -89,7 +89,7 @@ namespace Tests.EC4UI
 
             // The CHS 21.3x2.3 of EN 10210-2 (d = 21.3 mm, t = 2.3 mm) on the round tube's page;
             // its 6 rods, typed in m, kept in mm: 0.012 m = 12 mm, 0.002 m = 2 mm.
-            Assert.Equal("pgRound_Section ROUND ROUND_STANDARD 21.3x2.3 21.3 2.3 _6_RODS 12 2", program.GetData("section"));
+            Assert.Equal("pgRound_Section ROUND ROUND_STANDARD 21.3x2.3 21.3x2.3 21.3 2.3 _6_RODS 12 2", program.GetData("section"));
         }
 
         private static void ChooseRoundTube()
@@ -98,6 +98,8 @@ namespace Tests.EC4UI
             Ec4Program.Task(@"Column\Section types");
             Form view = Ec4Program.View("tskColumnSectionTypes");
             Ec4Program.Enter(view, "cmbSection", "Round");
+            // the profile the round tube starts from, shown in its list
+            string shown = ((ComboBox)view.Controls.Find("cmbRound_SteelProfileFamilyEntry", true).Single()).Text;
             Ec4Program.Enter(view, "cmbRound_SteelProfileFamilyEntry", "21.3x2.3");
             Ec4Program.Enter(view, "cmbRound_Reinforcement_Rod_Layout", "6");
             Ec4Program.Enter(view, "txtRound_d_reinf", "0.012");
@@ -106,7 +108,43 @@ namespace Tests.EC4UI
             var tube = (EC4_Column.Construction_Data_Structure.Section.Round_SectionProfileFromDB)section.SteelProfile;
             var rods = (EC4_Column.Construction_Data_Structure.Section.Round_ColumnProfile)section.SectionProfile;
             AppDomain.CurrentDomain.SetData("section", string.Join(" ", ((TabControl)view.Controls.Find("tabSection", true).Single()).SelectedTab.Name,
-                section.Type, section.SteelType, tube.Category, tube.d, tube.t, rods.Reinforcement_Rods, Math.Round(rods.d_reinf, 6), Math.Round(rods.d_s, 6)));
+                section.Type, section.SteelType, shown, tube.Category, tube.d, tube.t, rods.Reinforcement_Rods, Math.Round(rods.d_reinf, 6), Math.Round(rods.d_s, 6)));
+        }
+
+        [Theory]
+        // Steel S235 (f_ad 235), concrete C20/25 (f_cd 20 / 1.5), rods S220 (f_sd 220 / 1.15), 4 rods
+        // of 3 mm: A_s = 4 π 1.5² = 28.27 mm². Filled, the concrete counts at its full f_cd.
+        // CHS 21.3x2.3: A_a 137 mm², A_c = π 16.7² / 4 - A_s = 190.77 mm²; N_pl,Rd = 137 · 235 +
+        // 28.27 · 191.30 + 190.77 · 13.333 = 32195 + 5409 + 2543.5 = 40147.5 N; 800 kN / 40.148 kN.
+        [InlineData("Round", "Compression,19.927,LC 0")]
+        // RHS 50x25x2.6 (inner corner radius 2.6): A_a 346 mm², A_c = 44.8 · 19.8 - (4 - π) 2.6² -
+        // A_s = 852.96 mm²; N_pl,Rd = 81310 + 5409 + 11372.8 = 98091.8 N; 800 kN / 98.092 kN.
+        [InlineData("Rectangular", "Compression,8.156,LC 0")]
+        public void Design_OfAConcreteFilledTube_TakesItsConcreteAtFullStrength(string kind, string summary)
+        {
+            AppDomain program = Ec4Program.Run(kind == "Round" ? (CrossAppDomainDelegate)DesignRoundTube : DesignRectangularTube);
+
+            Assert.Equal(summary, program.GetData("summary"));
+        }
+
+        private static void DesignRoundTube() { DesignTube("Round"); }
+
+        private static void DesignRectangularTube() { DesignTube("Rectangular"); }
+
+        private static void DesignTube(string kind)
+        {
+            NewColumn(false, null);
+            Ec4Program.Task(@"Column\Section types");
+            Form view = Ec4Program.View("tskColumnSectionTypes");
+            Ec4Program.Enter(view, "cmbSection", kind);
+            Ec4Program.Enter(view, "cmb" + kind + "_Reinforcement_Rod_Layout", "4");
+            foreach (string field in kind == "Round" ? new[] { "txtRound_d_reinf" } : new[] { "txtRectangular_b_s", "txtRectangular_h_s" })
+                Ec4Program.Enter(view, field, "0.01");
+            Ec4Program.Enter(view, "txt" + kind + "_d_s", "0.003");
+            Ec4Program.Task(@"Column\Checks");
+            Form checks = Ec4Program.View("tskColumnChecks");
+            Ec4Program.Press(checks, "Check");
+            AppDomain.CurrentDomain.SetData("summary", string.Join(",", ((DataTable)((DataGridView)checks.Controls.Find("dgSummaryBNC", true).Single()).DataSource).Rows[0].ItemArray));
         }
 
         [Fact]

@@ -1,6 +1,5 @@
 using System;
 using System.Linq;
-using System.Runtime.InteropServices;
 using System.Windows.Forms;
 using EC4_Beam.Construction_Data_Structure.Composite_Children;
 using EC4_Beam.Construction_Data_Structure.Leaf_Children;
@@ -43,9 +42,7 @@ namespace Tests.EC4UI
             BeamJobsTests.Add(view, "btnAddSupport");
             DataGridView grid = (DataGridView)view.Controls.Find("dgSupports", true).Single();
             // The keyboard on the main window, as a click on it gives it (Xvfb has no window manager to).
-            IntPtr display = XOpenDisplay(IntPtr.Zero);
-            XSetInputFocus(display, Ec4Program.Main.Handle, 1, IntPtr.Zero);
-            XCloseDisplay(display);
+            KeyboardFocus.Give(Ec4Program.Main.Handle);
             Application.DoEvents();
             grid.Focus();
             grid.CurrentCell = grid.Rows[0].Cells[1];
@@ -66,14 +63,5 @@ namespace Tests.EC4UI
             grid.EditingControl.Text = text;
             SendKeys.Send(key);
         }
-
-        [DllImport("libX11")]
-        private static extern IntPtr XOpenDisplay(IntPtr name);
-
-        [DllImport("libX11")]
-        private static extern int XSetInputFocus(IntPtr display, IntPtr window, int revertTo, IntPtr time);
-
-        [DllImport("libX11")]
-        private static extern int XCloseDisplay(IntPtr display);
     }
 }

@@ -42,8 +42,8 @@ namespace EC4_Column.Operation_Objects
         }
 
         /// <summary>
-        /// Only enclosed and partially enclosed profiles fill the input row; any other section type
-        /// leaves the row as created, and the processor then runs on it unchanged.
+        /// Enclosed and partially enclosed profiles and filled tubes fill the input row; any other
+        /// section type leaves the row as created, and the processor then runs on it unchanged.
         /// </summary>
         private void PopulateDataset(ref Column_Creep_Coefficient dataSet)
         {
@@ -93,6 +93,27 @@ namespace EC4_Column.Operation_Objects
                 dataSet.Input[0].f_cm = ActiveColumn.Materials.ConcreteStrengthClassfck + 8;
                 dataSet.Input[0].u = h_c_max * b_c_max * 2;
                 dataSet.Input[0].A_c = h_c_max * b_c_max - steel_profile.Area - Get_As((Math.PI * Math.Pow(piecewise_partially_enclosed_profile.d_s / 2, 2)), piecewise_partially_enclosed_profile.Reinforcement_Rods);
+                dataSet.Input[0].h_c_max = h_c_max;
+                dataSet.Input[0].b_c_max = b_c_max;
+                dataSet.Input[0].Delta_t_i = ActiveColumn.t_0;
+                dataSet.Input[0].T_Delta_t_i = 20;
+                dataSet.Input[0].n = 1;
+                dataSet.Input[0].RH = ActiveColumn.Materials.RH;
+                dataSet.Input[0].t_0 = ActiveColumn.t_0;
+                dataSet.Input[0].t = 3e+4;
+                dataSet.Input[0].HT = (int)ActiveColumn.Materials.HT;
+            }
+            else if (Get_FilledTube(st) != null)
+            {
+                // The concrete of a filled tube is the tube's inside, as wide as it is deep in a
+                // round one.
+                FilledTube tube = Get_FilledTube(st);
+                double h_c_max = tube.h - 2 * tube.t;
+                double b_c_max = tube.b - 2 * tube.t;
+
+                dataSet.Input[0].f_cm = ActiveColumn.Materials.ConcreteStrengthClassfck + 8;
+                dataSet.Input[0].u = h_c_max * b_c_max * 2;
+                dataSet.Input[0].A_c = tube.A_c;
                 dataSet.Input[0].h_c_max = h_c_max;
                 dataSet.Input[0].b_c_max = b_c_max;
                 dataSet.Input[0].Delta_t_i = ActiveColumn.t_0;

@@ -56,11 +56,11 @@ namespace EC4_Column.Operation_Objects
             Column c = r_Construction.ActiveColumn;
 
             SectionType st = (SectionType)r_App.Document.Construction.Sections[c.Section_ID];
-            // Only enclosed or partially enclosed sections with common steel fill the input row;
-            // all other combinations leave it unfilled before processing.
-            if (st.Type == COLUMN_SECTION_TYPE.I_ENCLOSED || st.Type == COLUMN_SECTION_TYPE.I_PARTIALLY_ENCLOSED)
+            // Enclosed or partially enclosed sections with common steel, and filled tubes, fill the
+            // input row; all other combinations leave it unfilled before processing.
+            if (st.Type == COLUMN_SECTION_TYPE.I_ENCLOSED || st.Type == COLUMN_SECTION_TYPE.I_PARTIALLY_ENCLOSED || Get_FilledTube(st) != null)
             {
-                if (st.SteelType == COLUMN_STEEL_SECTION_TYPE.I_STANDARD)
+                if (st.SteelType == COLUMN_STEEL_SECTION_TYPE.I_STANDARD || Get_FilledTube(st) != null)
                 {
                     // The design moments are those that go with the maximum axial force, not the
                     // largest moments found separately.

@@ -82,7 +82,7 @@ namespace EC4_Column.Operation_Objects
 
             // For any other section type m_Data keeps its previous value, which is null before the
             // first run.
-            if (section.Type == COLUMN_SECTION_TYPE.I_PARTIALLY_ENCLOSED)
+            if (section.Type == COLUMN_SECTION_TYPE.I_PARTIALLY_ENCLOSED || Get_FilledTube(section) != null)
             {
                 m_Data = new Partially_Geometry_Checks();
             }
@@ -111,8 +111,8 @@ namespace EC4_Column.Operation_Objects
             , Bending_And_Compression b_and_c_data
             , Compression_Resistance_and_Bending_Coefficients crbc_data)
         {
-            // Only HE steel sections are populated; any other combination leaves the dataset at
-            // its defaults and returns without error.
+            // Only HE steel sections and filled tubes are populated; any other combination leaves
+            // the dataset at its defaults and returns without error.
             I_SectionProfileFromDB profSteel;
 
             Column column = r_Construction.ActiveColumn;
@@ -186,6 +186,28 @@ namespace EC4_Column.Operation_Objects
                 // fy is read for the section steel grade at web thickness tw and passed with tf,
                 // inputs the enclosed branch does not set.
                 return;
+            }
+
+            FilledTube tube = Get_FilledTube(section);
+            if (tube != null)
+            {
+                // A filled tube is checked as the sections whose concrete lies within the steel:
+                // its inside, its rods (a round tube's on a circle of d_reinf), and its wall h/t.
+                Partially_Geometry_Checks.InputRow input = ((Partially_Geometry_Checks)m_Data).Input[0];
+                input.A_s = tube.A_s;
+                input.delta = (double)crbc_data.Output[0].Delta;
+                input.h_c_max = tube.h - 2 * tube.t;
+                input.b_c_max = tube.b - 2 * tube.t;
+                input.b = tube.h;
+                input.lambda_y = (double)crbc_data.Output[0].lambda_y;
+                input.lambda_z = (double)crbc_data.Output[0].lambda_z;
+                input.A_c = tube.A_c;
+                input.d_s = tube.d_s;
+                input.b_s = tube.section == 2 ? tube.d_reinf : tube.b_s;
+                input.h_s = tube.section == 2 ? tube.d_reinf : tube.h_s;
+                input.fy = r_App.DatabaseAccess.GetSteel_fy(column.Materials.SectionSteelGrade, tube.t);
+                input.tf = tube.t;
+                input.tube = tube.section;
             }
         }
 

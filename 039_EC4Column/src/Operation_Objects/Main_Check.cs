@@ -154,7 +154,7 @@ namespace EC4_Column.Operation_Objects
                         }
                         // For other section or steel types m_GC stays as before, so it can be null
                         // after a run.
-                        if (section.Type == COLUMN_SECTION_TYPE.I_PARTIALLY_ENCLOSED && section.SteelType == COLUMN_STEEL_SECTION_TYPE.I_STANDARD)
+                        if ((section.Type == COLUMN_SECTION_TYPE.I_PARTIALLY_ENCLOSED && section.SteelType == COLUMN_STEEL_SECTION_TYPE.I_STANDARD) || Get_FilledTube(section) != null)
                         {
                             m_GC = new Partially_Geometry_Checks();
                             m_GC = (Partially_Geometry_Checks)checkGC.Data;

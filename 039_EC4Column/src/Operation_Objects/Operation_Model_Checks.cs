@@ -83,6 +83,62 @@ namespace EC4_Column.Operation_Objects
             return retVal;
         }
 
+        /// <summary>
+        /// A concrete-filled tube as the checks take it: the tube's outer size h x b (a round one d
+        /// x d), wall t, inner corner radius r, area and second moments, its rods (one of diameter
+        /// d_s, their layout as the kernel reads it) and the concrete that fills it.
+        /// </summary>
+        protected class FilledTube
+        {
+            public int section, rods;
+            public double h, b, t, r, A_a, I_y, I_z, d_s, A_si, A_s, A_c, h_s, b_s, r_s, d_reinf;
+        }
+
+        /// <summary>
+        /// The section's filled tube, or null for an I section.
+        /// </summary>
+        protected static FilledTube Get_FilledTube(Construction_Data_Structure.Section.SectionType section)
+        {
+            FilledTube tube = new FilledTube();
+            if (section.Type == EC4.BaseTypes.COLUMN_SECTION_TYPE.RECTANGULAR
+                && section.SteelType == EC4.BaseTypes.COLUMN_STEEL_SECTION_TYPE.RECTANGULAR_STANDARD)
+            {
+                Construction_Data_Structure.Section.Rectangular_SectionProfileFromDB steel = (Construction_Data_Structure.Section.Rectangular_SectionProfileFromDB)section.SteelProfile;
+                Construction_Data_Structure.Section.Rectangular_ColumnProfile concrete = (Construction_Data_Structure.Section.Rectangular_ColumnProfile)section.SectionProfile;
+                tube.section = 1;
+                tube.h = steel.h; tube.b = steel.b; tube.t = steel.t; tube.r = steel.r;
+                tube.I_y = steel.I_y; tube.I_z = steel.I_z;
+                tube.rods = (int)concrete.Reinforcement_Rods;
+                tube.d_s = concrete.d_s;
+                tube.h_s = concrete.h_s; tube.b_s = concrete.b_s; tube.r_s = concrete.r_s;
+                tube.A_c = (tube.h - 2 * tube.t) * (tube.b - 2 * tube.t) - (4 - Math.PI) * tube.r * tube.r;
+            }
+            else if (section.Type == EC4.BaseTypes.COLUMN_SECTION_TYPE.ROUND
+                && section.SteelType == EC4.BaseTypes.COLUMN_STEEL_SECTION_TYPE.ROUND_STANDARD)
+            {
+                Construction_Data_Structure.Section.Round_SectionProfileFromDB steel = (Construction_Data_Structure.Section.Round_SectionProfileFromDB)section.SteelProfile;
+                Construction_Data_Structure.Section.Round_ColumnProfile concrete = (Construction_Data_Structure.Section.Round_ColumnProfile)section.SectionProfile;
+                tube.section = 2;
+                tube.h = tube.b = steel.d; tube.t = steel.t;
+                // a round tube bends alike about both axes
+                tube.I_y = tube.I_z = steel.I_y;
+                tube.rods = (int)concrete.Reinforcement_Rods;
+                tube.d_s = concrete.d_s;
+                tube.d_reinf = concrete.d_reinf;
+                tube.A_c = Math.PI * Math.Pow(tube.h - 2 * tube.t, 2) / 4;
+            }
+            else
+            {
+                return null;
+            }
+            tube.A_a = section.SteelProfile.Area;
+            tube.A_si = Math.PI * Math.Pow(tube.d_s / 2, 2);
+            tube.A_s = tube.A_si * EC4.Tools.Tool_Bending_And_Compression.Designers_Bending_And_Compression.Kernel_Filled_Tube.Get_rods(
+                tube.section == 2, tube.rods, tube.h - 2 * tube.t, tube.b - 2 * tube.t, tube.h_s, tube.b_s, tube.r_s, tube.d_reinf, true).Length;
+            tube.A_c -= tube.A_s;
+            return tube;
+        }
+
         protected double Get_As(double Asi, EC4.BaseTypes.I_PARTIALLY_ENCLOSED_REINFORCEMENT_RODS rods)
         {
             int n_s;
@@ -248,8 +304,8 @@ namespace EC4_Column.Operation_Objects
             Construction_Data_Structure.Section.I_SectionProfileFromDB steelProfile;
             Construction_Data_Structure.Composite_Children.Column col = r_Construction.ActiveColumn;
             Construction_Data_Structure.Section.SectionType section = (Construction_Data_Structure.Section.SectionType)r_App.Document.Construction.Sections[col.Section_ID];
-            // Only I-section steel in enclosed or partially enclosed sections fills the input; any
-            // other combination leaves the input at the defaults of a new dataset.
+            // I-section steel in enclosed or partially enclosed sections and filled tubes fill the
+            // input; any other combination leaves the input at the defaults of a new dataset.
             if (section.Type == EC4.BaseTypes.COLUMN_SECTION_TYPE.I_ENCLOSED
                 && section.SteelType == EC4.BaseTypes.COLUMN_STEEL_SECTION_TYPE.I_STANDARD)
             {
@@ -338,6 +394,36 @@ namespace EC4_Column.Operation_Objects
                 dataSet.Input[0].V_z_Ed = this.Get_Max_F_z(lc);
                 dataSet.Input[0].V_y_Ed = this.Get_Max_F_y(lc);
             }
+            else if (Get_FilledTube(section) != null)
+            {
+                FilledTube tube = Get_FilledTube(section);
+
+                dataSet.Input[0].section = tube.section;
+                dataSet.Input[0].h = tube.h;
+                dataSet.Input[0].b = tube.b;
+                dataSet.Input[0].t = tube.t;
+                dataSet.Input[0].r = tube.r;
+                dataSet.Input[0].h_c_max = tube.h - 2 * tube.t;
+                dataSet.Input[0].b_c_max = tube.b - 2 * tube.t;
+                dataSet.Input[0].A_si = tube.A_si;
+                dataSet.Input[0].A_s = tube.A_s;
+                dataSet.Input[0].rods = tube.rods;
+                dataSet.Input[0].h_s = tube.h_s;
+                dataSet.Input[0].b_s = tube.b_s;
+                dataSet.Input[0].r_s = tube.r_s;
+                dataSet.Input[0].d_reinf = tube.d_reinf;
+
+                dataSet.Input[0].f_sd = col.Materials.ConcreteReinforcingSteelGradefsk / r_Construction.gamma_s;
+                dataSet.Input[0].f_ad = r_App.DatabaseAccess.GetSteel_fy(col.Materials.SectionSteelGrade, tube.t) / r_Construction.gamma_m0;
+                dataSet.Input[0].f_cd = col.Materials.ConcreteStrengthClassfck / r_Construction.gamma_c;
+                dataSet.Input[0].A_a = tube.A_a;
+                dataSet.Input[0].A_c = tube.A_c;
+                dataSet.Input[0].I_a_y = tube.I_y;
+                dataSet.Input[0].I_a_z = tube.I_z;
+
+                dataSet.Input[0].V_z_Ed = this.Get_Max_F_z(lc);
+                dataSet.Input[0].V_y_Ed = this.Get_Max_F_y(lc);
+            }
         }
 
         /// <summary>
@@ -406,9 +492,9 @@ namespace EC4_Column.Operation_Objects
 
             double b_c = 0d;
             double h_c = 0d;
-            // The steel profile is cast before the section type is checked, so a section whose
-            // steel profile is not from the database throws here.
-            steelProfile = (Construction_Data_Structure.Section.I_SectionProfileFromDB)section.SteelProfile;
+            // A tube's steel profile is no I section, so it gives null here.
+            steelProfile = section.SteelProfile as Construction_Data_Structure.Section.I_SectionProfileFromDB;
+            FilledTube tube = Get_FilledTube(section);
 
             if (section.Type == EC4.BaseTypes.COLUMN_SECTION_TYPE.I_ENCLOSED
                 && section.SteelType == EC4.BaseTypes.COLUMN_STEEL_SECTION_TYPE.I_STANDARD)
@@ -433,26 +519,35 @@ namespace EC4_Column.Operation_Objects
                 dataSet.Input[0].A_s = Get_As(Math.PI * Math.Pow(concreteProfile.d_s / 2, 2), concreteProfile.Reinforcement_Rods);
                 dataSet.Input[0].A_c = (b_c * h_c) - steelProfile.Area - Get_As(Math.PI * Math.Pow(concreteProfile.d_s / 2, 2), concreteProfile.Reinforcement_Rods);
             }
-
-            // Strengths and stiffness inputs are filled only for I-section steel; any other steel
-            // type leaves them at dataset defaults.
-            if (section.Type == EC4.BaseTypes.COLUMN_SECTION_TYPE.I_ENCLOSED
-                    || section.Type == EC4.BaseTypes.COLUMN_SECTION_TYPE.I_PARTIALLY_ENCLOSED)
+            else if (tube != null)
             {
-                if (section.SteelType == EC4.BaseTypes.COLUMN_STEEL_SECTION_TYPE.I_STANDARD)
+                // The concrete of a filled tube is taken at its full strength (EN 1994-1-1
+                // 6.7.3.2(1)).
+                dataSet.Input[0].A_s = tube.A_s;
+                dataSet.Input[0].A_c = tube.A_c;
+                dataSet.Input[0].alpha_c = 1.0;
+            }
+
+            // Strengths and stiffness inputs are filled for I-section steel and filled tubes; any
+            // other steel type leaves them at dataset defaults.
+            if (section.Type == EC4.BaseTypes.COLUMN_SECTION_TYPE.I_ENCLOSED
+                    || section.Type == EC4.BaseTypes.COLUMN_SECTION_TYPE.I_PARTIALLY_ENCLOSED || tube != null)
+            {
+                if (section.SteelType == EC4.BaseTypes.COLUMN_STEEL_SECTION_TYPE.I_STANDARD || tube != null)
                 {
-                    dataSet.Input[0].A_a = steelProfile.Area;
+                    double t = tube == null ? steelProfile.tw : tube.t;
+                    dataSet.Input[0].A_a = section.SteelProfile.Area;
 
                     dataSet.Input[0].f_sk = col.Materials.ConcreteReinforcingSteelGradefsk;
                     dataSet.Input[0].f_ck = col.Materials.ConcreteStrengthClassfck;
-                    dataSet.Input[0].f_ak = r_App.DatabaseAccess.GetSteel_fy(col.Materials.SectionSteelGrade, steelProfile.tw);
+                    dataSet.Input[0].f_ak = r_App.DatabaseAccess.GetSteel_fy(col.Materials.SectionSteelGrade, t);
 
                     dataSet.Input[0].f_sd = col.Materials.ConcreteReinforcingSteelGradefsk / r_Construction.gamma_s;
                     dataSet.Input[0].f_cd = col.Materials.ConcreteStrengthClassfck / r_Construction.gamma_c;
-                    dataSet.Input[0].f_ad = r_App.DatabaseAccess.GetSteel_fy(col.Materials.SectionSteelGrade, steelProfile.tw) / r_Construction.gamma_m0;
+                    dataSet.Input[0].f_ad = r_App.DatabaseAccess.GetSteel_fy(col.Materials.SectionSteelGrade, t) / r_Construction.gamma_m0;
 
-                    dataSet.Input[0].I_a_y = steelProfile.I_y;
-                    dataSet.Input[0].I_a_z = steelProfile.I_z;
+                    dataSet.Input[0].I_a_y = tube == null ? steelProfile.I_y : tube.I_y;
+                    dataSet.Input[0].I_a_z = tube == null ? steelProfile.I_z : tube.I_z;
                     dataSet.Input[0].I_s_y = inI_s_y;
                     dataSet.Input[0].I_s_z = inI_s_z;
                     dataSet.Input[0].I_c_y = inI_c_y;

@@ -142,9 +142,9 @@ namespace EC4_Column.Operation_Objects
         // check the section type for validity and return a validation result
         static COLUMN_SECTION_TYPE_VALIDITY_RESULTS CheckSectionTypeValidity(SectionType sType)
         {
-            // The steel profile is cast to the database I-section interface before the type is
-            // checked, so every section type handled here must carry such a profile.
-            I_SectionProfileFromDB section_DB_steelProfile = (I_SectionProfileFromDB) sType.SteelProfile;
+            // The database I-section profile of an I section; a tube's profile gives null and is
+            // not read below.
+            I_SectionProfileFromDB section_DB_steelProfile = sType.SteelProfile as I_SectionProfileFromDB;
 
             // Only I-sections that are enclosed or partially enclosed are checked; every other
             // combination falls through as valid.

@@ -1,6 +1,7 @@
 using System;
 using System.Data;
 using EC4.Tools.Tool_Column_Bending_And_Compression.Objects;
+using EC4.Tools.Tool_Bending_And_Compression.Designers_Bending_And_Compression;
 
 namespace EC4.Tools.Tool_Column_Design_Bending_And_Compression.Designers
 {
@@ -40,6 +41,11 @@ namespace EC4.Tools.Tool_Column_Design_Bending_And_Compression.Designers
         private double p_V_y_Ed;
         private double p_c_y;
         private double p_c_z;
+        // A concrete-filled tube (section 1 rectangular, 2 round; 0 the encased I section): its
+        // wall t, and for a round one the diameter of the circle its rods stand on.
+        private int p_section;
+        private double p_t;
+        private double p_d_reinf;
 
         /// <summary>
         /// Results computed by Calculate and copied out by FetchOutput. The y-axis and z-axis
@@ -179,6 +185,9 @@ namespace EC4.Tools.Tool_Column_Design_Bending_And_Compression.Designers
             p_V_y_Ed = 0;
             p_c_y = 0;
             p_c_z = 0;
+            p_section = 0;
+            p_t = 0;
+            p_d_reinf = 0;
         }
 
         /// <summary>
@@ -311,6 +320,9 @@ namespace EC4.Tools.Tool_Column_Design_Bending_And_Compression.Designers
             p_V_y_Ed = b.Input[0].V_y_Ed;
             p_c_y = b.Input[0].c_y;
             p_c_z = b.Input[0].c_z;
+            p_section = b.Input[0].section;
+            p_t = b.Input[0].t;
+            p_d_reinf = b.Input[0].d_reinf;
         }
 
         /// <summary>
@@ -320,6 +332,11 @@ namespace EC4.Tools.Tool_Column_Design_Bending_And_Compression.Designers
         /// </summary>
         public override void Calculate()
         {
+            if (p_section != 0)
+            {
+                CalculateFilledTube();
+                return;
+            }
             // m_d_w feeds the z shear area, F_c3, F_a3 and most of the y-axis and z-axis point
             // calculations, so it must stay first.
             m_d_w = EC4.Tools.Tool_Bending_And_Compression.Designers_Bending_And_Compression.Kernel_Bending_And_Compression.Get_d_w(p_h, p_t_f);
@@ -451,6 +468,80 @@ namespace EC4.Tools.Tool_Column_Design_Bending_And_Compression.Designers
         }
 
         /// <summary>
+        /// The same results for a concrete-filled tube of outer size h x b (p_r its inner corner
+        /// radius), filled to A_c: point A is the squash load with the concrete at f_cd, B the
+        /// pure bending, C the same moment under the force of the concrete alone (its neutral axis
+        /// mirrored from B's), D half that force with the axis at the centroid (the largest
+        /// moment), E the axis midway between C's and the tensile face (EN 1994-1-1 6.7.3.2(5)).
+        /// About z the tube is turned, its width taken as the depth.
+        /// </summary>
+        private void CalculateFilledTube()
+        {
+            bool round = p_section == 2;
+            double rc = round ? 0 : p_r;
+            double[] rods_y = Kernel_Filled_Tube.Get_rods(round, (int)p_rods, p_h_c_max, p_b_c_max, p_h_s, p_b_s, p_r_s, p_d_reinf, true);
+            double[] rods_z = Kernel_Filled_Tube.Get_rods(round, (int)p_rods, p_h_c_max, p_b_c_max, p_h_s, p_b_s, p_r_s, p_d_reinf, false);
+            m_N = rods_y.Length;
+
+            m_I_s_y = Kernel_Filled_Tube.Get_I_s(p_A_si, rods_y);
+            m_I_c_y = Kernel_Filled_Tube.Get_I_core(round, p_h, p_b, p_t, rc) - m_I_s_y;
+            m_I_s_z = Kernel_Filled_Tube.Get_I_s(p_A_si, rods_z);
+            m_I_c_z = Kernel_Filled_Tube.Get_I_core(round, p_b, p_h, p_t, rc) - m_I_s_z;
+
+            m_A_v_z = Kernel_Filled_Tube.Get_A_v(round, p_A_a, p_h, p_b);
+            m_V_pl_a_z_Rd = Kernel_Bending_And_Compression.Get_V_pl_a_z_Rd(p_f_ad, m_A_v_z);
+            m_rho_z = Kernel_Bending_And_Compression.Get_rho_z(p_V_z_Ed, m_V_pl_a_z_Rd);
+            m_f_w_ad = Kernel_Bending_And_Compression.Get_f_w_ad(m_rho_z, p_f_ad);
+            m_A_v_y = Kernel_Filled_Tube.Get_A_v(round, p_A_a, p_b, p_h);
+            m_V_pl_a_y_Rd = Kernel_Bending_And_Compression.Get_V_pl_a_y_Rd(p_f_ad, m_A_v_y);
+            m_rho_y = Kernel_Bending_And_Compression.Get_rho_y(p_V_y_Ed, m_V_pl_a_y_Rd);
+            m_f_f_ad = Kernel_Bending_And_Compression.Get_f_f_ad(m_rho_y, p_f_ad);
+
+            m_A_N_y = m_A_N_z = p_A_a * p_f_ad + p_A_s * p_f_sd + p_A_c * p_f_cd;
+            m_A_M_y = m_A_M_z = 0;
+            m_B_N_y = m_B_N_z = 0;
+
+            double[] res, z_pl = new double[4];
+            for (int axis = 0; axis < 2; axis++)
+            {
+                double H = axis == 0 ? p_h : p_b, B = axis == 0 ? p_b : p_h;
+                double f_web = axis == 0 ? m_f_w_ad : m_f_f_ad;
+                double[] rods = axis == 0 ? rods_y : rods_z;
+                // B, C, D and E in turn: their neutral axes from the centroid
+                z_pl[0] = Kernel_Filled_Tube.Get_z_pl_B(round, H, B, p_t, rc, p_f_ad, f_web, p_f_cd, p_f_sd, p_A_si, rods);
+                z_pl[1] = -z_pl[0];
+                z_pl[2] = 0;
+                z_pl[3] = (z_pl[1] - H / 2) / 2;
+                double[] N = new double[4], M = new double[4];
+                for (int i = 0; i < 4; i++)
+                {
+                    res = Kernel_Filled_Tube.Get_N_M(round, H, B, p_t, rc, z_pl[i], p_f_ad, f_web, p_f_cd, p_f_sd, p_A_si, rods);
+                    N[i] = res[0];
+                    M[i] = res[1];
+                }
+                N[1] = p_A_c * p_f_cd;
+                M[1] = M[0];
+                N[2] = N[1] / 2;
+                if (axis == 0)
+                {
+                    m_B_z_pl_y = H / 2 - z_pl[0]; m_B_M_y = M[0];
+                    m_h_n_y = z_pl[0];
+                    m_C_z_pl_y = H / 2 - z_pl[1]; m_C_N_y = N[1]; m_C_M_y = M[1];
+                    m_D_z_pl_y = H / 2; m_D_N_y = N[2]; m_D_M_y = M[2];
+                    m_E_z_pl_y = H / 2 - z_pl[3]; m_E_N_y = N[3]; m_E_M_y = M[3];
+                }
+                else
+                {
+                    m_B_y_pl_z = H / 2 - z_pl[0]; m_B_M_z = M[0];
+                    m_h_n_z = z_pl[0];
+                    m_C_y_pl_z = H / 2 - z_pl[1]; m_C_N_z = N[1]; m_C_M_z = M[1];
+                    m_D_y_pl_z = H / 2; m_D_N_z = N[2]; m_D_M_z = M[2];
+                    m_E_y_pl_z = H / 2 - z_pl[3]; m_E_N_z = N[3]; m_E_M_z = M[3];
+                }
+            }
+        }
+
+        /// <summary>
         /// Full cycle on one data set: read the inputs from it, compute, and write the outputs back
         /// into the same data set. The cast throws if info is not a Bending_And_Compression.
         /// </summary>
@@ -578,6 +669,9 @@ namespace EC4.Tools.Tool_Column_Design_Bending_And_Compression.Designers
             b.Input[0].V_y_Ed = p_V_y_Ed;
             b.Input[0].c_y = p_c_y;
             b.Input[0].c_z = p_c_z;
+            b.Input[0].section = p_section;
+            b.Input[0].t = p_t;
+            b.Input[0].d_reinf = p_d_reinf;
         }
 
         #endregion

@@ -39,6 +39,8 @@ namespace EC4.Tools.Tool_Column_Design_Geometry_Checks.Designers
         private double p_fy;
 
         private double p_tf;
+        // a concrete-filled tube (1 rectangular, 2 round) whose wall b x tf is checked
+        private int p_tube;
 
         //--------OutpuAttributes -------
 
@@ -115,6 +117,7 @@ namespace EC4.Tools.Tool_Column_Design_Geometry_Checks.Designers
             p_fy = default(double);
 
             p_tf = default(double);
+            p_tube = default(int);
         }
 
         public override void InitialiseOutput()
@@ -187,6 +190,7 @@ namespace EC4.Tools.Tool_Column_Design_Geometry_Checks.Designers
             this.p_fy = input.Input[0].fy;
 
             this.p_tf = input.Input[0].tf;
+            this.p_tube = input.Input[0].tube;
         }
 
         /// <summary>
@@ -218,7 +222,9 @@ namespace EC4.Tools.Tool_Column_Design_Geometry_Checks.Designers
 
             // b is reused here as the flange width in the b/tf ratio, so it must be the same width
             // that is used for the c_z cover limit.
-            m_b_tf_Ratio_Check = EC4.Tools.Tool_Geometry_Checks.Designers_Geometry_Checks.Kernel_Geometry_Checks.Check_b_tf_Ratio_Check(p_b, p_tf, p_fy);
+            m_b_tf_Ratio_Check = p_tube == 0
+                ? EC4.Tools.Tool_Geometry_Checks.Designers_Geometry_Checks.Kernel_Geometry_Checks.Check_b_tf_Ratio_Check(p_b, p_tf, p_fy)
+                : EC4.Tools.Tool_Geometry_Checks.Designers_Geometry_Checks.Kernel_Geometry_Checks.Check_Tube_Wall_Ratio(p_tube == 2, p_b, p_tf, p_fy);
         }
 
         /// <summary>
@@ -298,6 +304,7 @@ namespace EC4.Tools.Tool_Column_Design_Geometry_Checks.Designers
             input.Input[0].fy = this.p_fy;
 
             input.Input[0].tf = this.p_tf;
+            input.Input[0].tube = this.p_tube;
         }
 
 

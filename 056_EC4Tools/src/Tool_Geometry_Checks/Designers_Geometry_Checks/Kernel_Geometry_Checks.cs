@@ -103,5 +103,15 @@ namespace EC4.Tools.Tool_Geometry_Checks.Designers_Geometry_Checks
             // and fy = 355 allows about 35.8. A zero tf or fy makes the division non-finite.
             return (b / tf <= 44 * Math.Sqrt(235 / fy));
         }
+
+        /// <summary>
+        /// Local buckling of a concrete-filled tube's wall (EN 1994-1-1 Table 6.3): h/t up to
+        /// 52 sqrt(235/fy) for a rectangular tube, d/t up to 90 (235/fy) for a round one. For
+        /// example, fy = 355 allows h/t 42.3 and d/t 59.6.
+        /// </summary>
+        public static bool Check_Tube_Wall_Ratio(bool round, double h, double t, double fy)
+        {
+            return round ? h / t <= 90 * (235 / fy) : h / t <= 52 * Math.Sqrt(235 / fy);
+        }
     }
 }
