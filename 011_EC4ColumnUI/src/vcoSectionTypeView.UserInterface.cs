@@ -170,7 +170,7 @@ namespace EC4_Column_UI {
             r_SectionTypeToEdit.SetSteelSectionProfileWithUndo(EC4.BaseTypes.COLUMN_STEEL_SECTION_TYPE.ROUND_STANDARD);
 			DataRow row = r_ColumnApp.DatabaseAccess.GetSectionRow("CHS", (r_SectionTypeToEdit.SteelProfile as Round_SectionProfileFromDB).Category);
             (r_SectionTypeToEdit.SteelProfile as Round_SectionProfileFromDB).SetSectionPropertiesWithUndo((double)row["d"], (double)row["t"], "CHS", (r_SectionTypeToEdit.SteelProfile as Round_SectionProfileFromDB).Category, (double)row["A"] * 100.0,
-                (double)row["I"] * 10000.0, (double)row["I"], (double)row["Wpl"] * 1000.0, (double)row["Wpl"], (double)row["Wpl"], (double)row["J"] * 10000.0);
+                (double)row["I"] * 10000.0, (double)row["I"] * 10000.0, (double)row["d"], (double)row["Wpl"] * 1000.0, (double)row["Wpl"], (double)row["J"] * 10000.0);
             GetValuesFromSectionType();
 			if(Selected_Round_Reinforcement_Rod_LayoutChanged != null) {
                 Selected_Round_Reinforcement_Rod_LayoutChanged(this, new EventArgs());

@@ -374,7 +374,7 @@ namespace EC4_Column_UI.Views.Adapters
             DataRow sectionRow = r_ColumnApp.DatabaseAccess.GetSectionRow("CHS", m_SelectedSteelProfileFamilyEntry);
             (r_SectionTypeToEdit.SteelProfile as Round_SectionProfileFromDB).SetSectionPropertiesWithUndo(
                 (double)sectionRow["d"], (double)sectionRow["t"], "CHS", m_SelectedSteelProfileFamilyEntry,
-                (double)sectionRow["A"] * 100.0, (double)sectionRow["I"] * 10000.0, (double)sectionRow["I"], (double)sectionRow["Wpl"] * 1000.0, (double)sectionRow["Wpl"], (double)sectionRow["Wpl"] *1.0,(double)sectionRow["J"] * 10000.0);
+                (double)sectionRow["A"] * 100.0, (double)sectionRow["I"] * 10000.0, (double)sectionRow["I"] * 10000.0, (double)sectionRow["d"], (double)sectionRow["Wpl"] * 1000.0, (double)sectionRow["Wpl"] *1.0,(double)sectionRow["J"] * 10000.0);
         }
     }
 }
