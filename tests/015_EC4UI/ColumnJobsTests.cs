@@ -169,6 +169,28 @@ namespace Tests.EC4UI
         }
 
         [Fact]
+        public void Undo_OfALengthTyped_GivesTheColumnItsLengthBefore()
+        {
+            AppDomain program = Ec4Program.Run(UndoLength);
+
+            // A new column is 1000 mm long (1 m); 9 m typed (9000 mm), then undone.
+            Assert.Equal("1000 1", program.GetData("length"));
+        }
+
+        private static void UndoLength()
+        {
+            Form toolBox = Ec4Program.View("ToolBox");
+            Ec4Program.Press(toolBox, "Add column section type");
+            Ec4Program.Press(toolBox, "Add column");
+            Ec4Program.Task(@"Column\Global data");
+            Form view = Ec4Program.View("tskColumnGlobalData");
+            Ec4Program.Enter(view, "txtColumnLength", "9");
+            Ec4Program.Click("Edit", "Undo");
+            var column = (EC4_Column.Construction_Data_Structure.Composite_Children.Column)Ec4Program.Workspace.App.ColumnApp.Document.Construction.ActiveSubRoot;
+            AppDomain.CurrentDomain.SetData("length", column.Length + " " + Ec4Program.View("tskColumnGlobalData").Controls.Find("txtColumnLength", true).Single().Text);
+        }
+
+        [Fact]
         public void Loads_FilledParabolically_FollowTheParabolaThroughTheTypedPoints()
         {
             AppDomain program = Ec4Program.Run(FillLoadsParabolically);

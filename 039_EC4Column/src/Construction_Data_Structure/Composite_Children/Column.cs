@@ -282,12 +282,11 @@ namespace EC4_Column.Construction_Data_Structure.Composite_Children
 		{ }
 
         /// <summary>
-        /// SetLength writes the value directly: no undo step is recorded and CONeedsUpdate is not
-        /// set.
+        /// SetLength records an undo step; CONeedsUpdate is not set.
         /// </summary>
         public void SetLength(Double l)
 		{
-			m_Length.Value = l;
+			m_Length.SetNewValue(l);
 		}
 
         public void SetSection_ID(String val)
