@@ -112,26 +112,35 @@ namespace Tests.EC4UI
         }
 
         [Theory]
-        // Steel S235 (f_ad 235), concrete C20/25 (f_cd 20 / 1.5), rods S220 (f_sd 220 / 1.15), 4 rods
-        // of 3 mm: A_s = 4 π 1.5² = 28.27 mm². Filled, the concrete counts at its full f_cd.
-        // CHS 21.3x2.3: A_a 137 mm², A_c = π 16.7² / 4 - A_s = 190.77 mm²; N_pl,Rd = 137 · 235 +
-        // 28.27 · 191.30 + 190.77 · 13.333 = 32195 + 5409 + 2543.5 = 40147.5 N; 800 kN / 40.148 kN.
-        [InlineData("Round", "Compression,19.927,LC 0")]
-        // RHS 50x25x2.6 (inner corner radius 2.6): A_a 346 mm², A_c = 44.8 · 19.8 - (4 - π) 2.6² -
-        // A_s = 852.96 mm²; N_pl,Rd = 81310 + 5409 + 11372.8 = 98091.8 N; 800 kN / 98.092 kN.
-        [InlineData("Rectangular", "Compression,8.156,LC 0")]
-        public void Design_OfAConcreteFilledTube_TakesItsConcreteAtFullStrength(string kind, string summary)
+        // Steel S235 (f_ad 235), concrete C20/25 (f_cd 20 / 1.5), rods S220 (f_sd 220 / 1.15), 4
+        // rods. Filled, the concrete counts at its full f_cd.
+        // CHS 21.3x2.3, rods of 3 mm: A_s = 4 π 1.5² = 28.27 mm², A_a 137 mm², A_c = π 16.7² / 4 -
+        // A_s = 190.77 mm²; N_pl,Rd = 137 · 235 + 28.27 · 191.30 + 190.77 · 13.333 = 32195 + 5409 +
+        // 2543.5 = 40147.5 N; 800 kN / 40.148 kN. Rods A_s / A_c 14.8 % > 3 %: buckling curve b.
+        [InlineData("Round", "Compression,19.927,LC 0", 0.34)]
+        // RHS 50x25x2.6 (inner corner radius 2.6), rods of 2 mm: A_s = 4 π = 12.57 mm², A_a 346 mm²,
+        // A_c = 44.8 · 19.8 - (4 - π) 2.6² - A_s = 868.67 mm²; N_pl,Rd = 81310 + 12.57 · 191.30 +
+        // 868.67 · 13.333 = 81310 + 2404.0 + 11582.3 = 95296.3 N; 800 kN / 95.296 kN. Rods 1.4 %:
+        // buckling curve a.
+        [InlineData("Rectangular", "Compression,8.395,LC 0", 0.21)]
+        public void Design_OfAConcreteFilledTube_TakesItsConcreteAtFullStrength(string kind, string summary, double alpha)
         {
             AppDomain program = Ec4Program.Run(kind == "Round" ? (CrossAppDomainDelegate)DesignRoundTube : DesignRectangularTube);
 
             Assert.Equal(summary, program.GetData("summary"));
+            // The report's Φ_y = 0.5 (1 + α (λ_y - 0.2) + λ_y²) of its own λ_y, to its 3 decimals.
+            string report = ((string[])program.GetData("shown")).Single(form => form.StartsWith("Composite_UI.Views.ReportForm"));
+            string[] lines = report.Split('\n');
+            double lambda = double.Parse(lines[Array.IndexOf(lines, "Relative slenderness λ_y, λ_z") + 1]);
+            double phi = double.Parse(lines[Array.IndexOf(lines, "Φ_y, Φ_z") + 1]);
+            Assert.Equal(0.5 * (1 + alpha * (lambda - 0.2) + lambda * lambda), phi, 2);
         }
 
-        private static void DesignRoundTube() { DesignTube("Round"); }
+        private static void DesignRoundTube() { DesignTube("Round", "0.003"); }
 
-        private static void DesignRectangularTube() { DesignTube("Rectangular"); }
+        private static void DesignRectangularTube() { DesignTube("Rectangular", "0.002"); }
 
-        private static void DesignTube(string kind)
+        private static void DesignTube(string kind, string rod)
         {
             NewColumn(false, null);
             Ec4Program.Task(@"Column\Section types");
@@ -140,11 +149,13 @@ namespace Tests.EC4UI
             Ec4Program.Enter(view, "cmb" + kind + "_Reinforcement_Rod_Layout", "4");
             foreach (string field in kind == "Round" ? new[] { "txtRound_d_reinf" } : new[] { "txtRectangular_b_s", "txtRectangular_h_s" })
                 Ec4Program.Enter(view, field, "0.01");
-            Ec4Program.Enter(view, "txt" + kind + "_d_s", "0.003");
+            Ec4Program.Enter(view, "txt" + kind + "_d_s", rod);
             Ec4Program.Task(@"Column\Checks");
             Form checks = Ec4Program.View("tskColumnChecks");
             Ec4Program.Press(checks, "Check");
             AppDomain.CurrentDomain.SetData("summary", string.Join(",", ((DataTable)((DataGridView)checks.Controls.Find("dgSummaryBNC", true).Single()).DataSource).Rows[0].ItemArray));
+            Ec4Program.Task(@"Column\Reports");
+            Ec4Program.Press(Ec4Program.View("tskColumnReports"), "Show report");
         }
 
         [Fact]

@@ -564,14 +564,20 @@ namespace EC4_Column.Operation_Objects
                     // Reinforcement and structural steel share the same modulus taken from the
                     // material data.
                     dataSet.Input[0].E_s = ActiveColumn.Materials.SteelE;
-                    // K_e = 0.6 and the imperfection factors a_y = 0.34 and a_z = 0.49 are
-                    // constants, independent of the section or the material.
+                    // K_e = 0.6 and, for an I section, the imperfection factors a_y = 0.34 and
+                    // a_z = 0.49 are constants, independent of the section or the material.
                     dataSet.Input[0].K_e = 0.6;
                     dataSet.Input[0].k_y = ActiveColumn.End_ReleaseConditions_XY_Factor;
                     dataSet.Input[0].k_z = ActiveColumn.End_ReleaseConditions_XZ_Factor;
                     dataSet.Input[0].L = ActiveColumn.Length;
                     dataSet.Input[0].a_y = 0.34;
                     dataSet.Input[0].a_z = 0.49;
+                    if (tube != null)
+                    {
+                        // A filled tube buckles on curve a with up to 3 % of rods, on curve b up
+                        // to 6 % (EN 1994-1-1 Table 6.5).
+                        dataSet.Input[0].a_y = dataSet.Input[0].a_z = tube.A_s / tube.A_c <= 0.03 ? 0.21 : 0.34;
+                    }
                 }
             }
         }
