@@ -78,6 +78,29 @@ namespace Tests.EC4UI
         }
 
         [Fact]
+        public void NewSectionType_ShowsItsRodAndCalculatesAs1WithIt()
+        {
+            AppDomain program = Ec4Program.Run(CalculateAs1OfItsRod);
+
+            // A new section type's rods are the catalogue's Φ8, 50.3 mm²; every 0.2 m (200 mm):
+            // 50.3 / 200 = 0.2515 mm²/mm, shown in m: 0.0002515.
+            Assert.Equal("Φ8", program.GetData("rod"));
+            Assert.Equal(0.0002515, double.Parse((string)program.GetData("As1"), CultureInfo.InvariantCulture), 10);
+        }
+
+        private static void CalculateAs1OfItsRod()
+        {
+            Ec4Program.Press(Ec4Program.View("ToolBox"), "Add slab section type");
+            Ec4Program.Task(@"Slab\Section types");
+            Form view = Ec4Program.View("tskSlabSectionTypes");
+            SlabJobsTests.Page(view, "pgReinforcement");
+            AppDomain.CurrentDomain.SetData("rod", view.Controls.Find("cmbAs1_Rod_Diameter", true).Single().Text);
+            Ec4Program.Enter(view, "txtArmature_As1_Divisor", "0.2");
+            Ec4Program.Press(view, "Calculate As1");
+            AppDomain.CurrentDomain.SetData("As1", view.Controls.Find("txtArmature_As1", true).Single().Text);
+        }
+
+        [Fact]
         public void Undo_OfTheSteelsModulus_PutsItBack()
         {
             AppDomain program = Ec4Program.Run(UndoSteelModulus);

@@ -790,11 +790,11 @@ namespace EC4_Slab.Construction_Data_Structure.Section
             m_ISheet_Weff_pos.Value = 0d;
 
             // set default designations
-            m_ArmatureL1Designation.Value = "F8";
-            m_ArmatureL2Designation.Value = "F8";
-            m_ArmatureL3Designation.Value = "F8";
-            m_ArmatureT1Designation.Value = "F8";
-            m_ArmatureT2Designation.Value = "F8";
+            m_ArmatureL1Designation.Value = "Φ8";
+            m_ArmatureL2Designation.Value = "Φ8";
+            m_ArmatureL3Designation.Value = "Φ8";
+            m_ArmatureT1Designation.Value = "Φ8";
+            m_ArmatureT2Designation.Value = "Φ8";
 
             // The ID is assigned last, through Value, so creation records no undo step.
             m_SectionTypeID.Value = SectionTypeID;
