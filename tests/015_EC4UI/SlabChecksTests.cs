@@ -136,6 +136,39 @@ namespace Tests.EC4UI
         }
 
         [Fact]
+        public void TheInteractionAndLongitudinalShearChecks_ShowTheirPositionsInM()
+        {
+            AppDomain program = null;
+            SlabJobsTests.InJobFolder(() => program = Ec4Program.Run(CheckPositions));
+
+            // The inner support at 500 mm, shown in m: 0.5.
+            Assert.Equal(new[] { 0.5 }, program.GetData("interaction"));
+            // The ends of the two members, 0 to 500 and 500 to 1000 mm, shown in m.
+            Assert.Equal(new[] { 0.0, 0.5, 0.5, 1.0 }, program.GetData("Position"));
+        }
+
+        /// <summary>The slab on a third support at 0.5 m, its forces all 0, both checks of its second combination.</summary>
+        private static void CheckPositions()
+        {
+            Slab slab = Calculated(view =>
+            {
+                Choose(view, "pgSupports", null);
+                Ec4Program.Find<Button>(view).Single(b => b.Name == "btnAddSupport").PerformClick();
+                Type((DataGridView)view.Controls.Find("dgSupports", true).Single(), 2, 1, "0.5");
+            });
+            File.WriteAllBytes(Path.Combine(Results(slab), "FILE.COU_NFISS"), Sets(slab, 2));
+            Ec4Program.Task(@"Slab\Checks");
+            Form checks = Ec4Program.View("tskSlabChecks");
+            Choose(checks, "cboInteracCombination", slab.ULSCombinations[1].Name);
+            Ec4Program.Press(checks, "Interaction check");
+            Shown(checks, "Position");
+            AppDomain.CurrentDomain.SetData("interaction", AppDomain.CurrentDomain.GetData("Position"));
+            Choose(checks, "cboDiamCombination", slab.ULSCombinations[1].Name);
+            Ec4Program.Press(checks, "Longitudinal shear check");
+            Shown(checks, "Position");
+        }
+
+        [Fact]
         public void TheReinforcementCheck_ShowsTheLimitsOfTheChosenSection()
         {
             AppDomain program = null;

@@ -74,6 +74,7 @@ namespace EC4_Slab_UI.Views.Adapters
 			// The index passed is the position among all ULS combinations, not the position in the
 			// filtered list.
 			m_Ratios=this.lsManager.CalculDiamRatio(index,true);
+			for (int i=0;i<m_Ratios.Length;i++) m_Ratios[i].X=(float)CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.ULENGTH,m_Ratios[i].X);
 			StartGridDraw(m_Ratios);
 			string title_main=Res.GetString("NAME_DIAM_LIM_ULS")+": ";
 			string title_end=". "+Res.GetString("NAME_LOAD")+": "+Selected_Combination;            
@@ -101,6 +102,7 @@ namespace EC4_Slab_UI.Views.Adapters
 		{					
 			m_Selected_Plot=SELECTED_PLOT.ENVELOPE;                       
 			m_Ratios=this.lsManager.CalculDiamRatio(true);		
+			for (int i=0;i<m_Ratios.Length;i++) m_Ratios[i].X=(float)CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.ULENGTH,m_Ratios[i].X);
 			StartGridDraw(m_Ratios);
 			string title_main=Res.GetString("NAME_DIAM_LIM_ULS")+": "+Res.GetString("NAME_ENVELOPE");            
 			PointF[] limit=new PointF[2];

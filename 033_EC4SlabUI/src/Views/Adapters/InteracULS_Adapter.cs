@@ -88,6 +88,7 @@ namespace EC4_Slab_UI.Views.Adapters
             // and the previous ratios are kept.
             if (ID == -1) return;
             m_Ratios = isoManager.CalculInteractedRatio(ID);
+            for (int i = 0; i < m_Ratios.Length; i++) m_Ratios[i].X = (float)CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.ULENGTH, m_Ratios[i].X);
 
             StartGridDraw(m_Ratios);
             
@@ -122,6 +123,7 @@ namespace EC4_Slab_UI.Views.Adapters
             m_Selected_Plot = SELECTED_PLOT.ENVELOPE;
 
             m_Ratios = isoManager.CalculInteractedRatio();
+            for (int i = 0; i < m_Ratios.Length; i++) m_Ratios[i].X = (float)CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.ULENGTH, m_Ratios[i].X);
             
             // StartGridDraw must come before any DrawToGrid call and EndGridDraw after the last
             // one.
