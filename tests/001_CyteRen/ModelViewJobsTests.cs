@@ -182,6 +182,41 @@ namespace Tests.CyteRen
             }
         }
 
+        /// <summary>
+        /// The model view's Display options drop down their boxes side by side: a click where "Section labels"
+        /// shows ticks it (the box under the click), and the steel column's section label, hidden till then, shows.
+        /// </summary>
+        [Fact]
+        public void DisplayOptionsSectionLabelsShowTheSectionLabels()
+        {
+            using (ProgramWindow program = new ProgramWindow())
+            {
+                PlanOfFirstGrid(program, "linkLabelAddCSect");
+                Add(program, "Steel column", new[] { 1000.0, 1000, 2000 });
+                MVP_Ogl.MViewProf mvp = (MVP_Ogl.MViewProf)program.ModelView.WorkPlane;
+                Assert.False(mvp.Labels.OfType<MVP_Ogl.ElementsSectionLabel>().Any(l => l.Visible));
+
+                ToolStripDropDownButton options = ProgramWindow.Descendants(program.ModelView).OfType<ToolStrip>()
+                    .SelectMany(bar => bar.Items.OfType<ToolStripDropDownButton>()).Single(i => (i.Tag as DevExpress.XtraBars.BarItem)?.Name == "barEditItem6");
+                options.ShowDropDown();
+                Application.DoEvents();
+                Control popup = ((ToolStripControlHost)options.DropDownItems[0]).Control;
+                Control box = ProgramWindow.Descendants(popup).OfType<DevExpress.XtraEditors.CheckEdit>().Single(c => c.Text == "Section labels");
+                System.Drawing.Point at = box.PointToScreen(new System.Drawing.Point(box.Width / 2, box.Height / 2));
+                Assert.True(popup.RectangleToScreen(popup.ClientRectangle).Contains(at));
+                Control hit = popup;
+                for (Control c; (c = hit.GetChildAtPoint(hit.PointToClient(at))) != null; )
+                    hit = c;
+                Assert.Same(box, hit.Parent);
+                typeof(Control).GetMethod("OnClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                    .Invoke(hit, new object[] { System.EventArgs.Empty });
+                Application.DoEvents();
+
+                Assert.True(mvp.Labels.OfType<MVP_Ogl.ElementsSectionLabel>().Any());
+                Assert.True(mvp.Labels.OfType<MVP_Ogl.ElementsSectionLabel>().All(l => l.Visible));
+            }
+        }
+
         [Fact]
         public void WithoutASectionOrWithACrossedPolygonNothingIsAdded()
         {
