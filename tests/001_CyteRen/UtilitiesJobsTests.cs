@@ -193,11 +193,15 @@ namespace Tests.CyteRen
             {
                 SteelColumn[] columns = All<SteelColumn>(SmallModel(program).Columns).ToArray();
                 Select(program, columns[0]);
+                string type = null;
                 Assert.NotNull(Use(program, new[] { "Utilities", "Sections" }, f =>
                 {
+                    type = ((ISectionsUtilityVco)f).ElementType;
                     ((ISectionsUtilityVco)f).Angle = 90;
                     Press(f, "simpleButton1");
                 }));
+                // The utility lists the steel columns, and its type bar says so.
+                Assert.Equal("Steel columns", type);
                 Assert.Equal(90, columns[0].RotationAngle, 6);
                 Assert.Equal(0, columns[1].RotationAngle, 6);
             }

@@ -263,11 +263,7 @@ namespace PresentationLayer.Presenter.Utils
 				tmp_list.Add(str);
 			}
 			this.m_view.ElementTypes_list = tmp_list;
-			// Hashtable.Keys does not enumerate in insertion order, so index 1 is not tied to any
-			// particular element kind. The list needs at least two keys, or this throws.
-			this.m_view.ElementType = tmp_list[1];
-			// The grid is built for steel columns whatever kind the view ended up showing on the
-			// line above.
+			this.m_view.ElementType = strSteelColumnRoot;
 			_generate(ELEM_TYPE.SteelColumn);
 		}
 
