@@ -210,6 +210,7 @@ namespace Tests.CyteRen
                 Assert.Same(box, hit.Parent);
                 typeof(Control).GetMethod("OnClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
                     .Invoke(hit, new object[] { System.EventArgs.Empty });
+                options.HideDropDown();
                 Application.DoEvents();
 
                 Assert.True(mvp.Labels.OfType<MVP_Ogl.ElementsSectionLabel>().Any());
