@@ -177,6 +177,37 @@ namespace Tests.CyteRen
         }
 
         /// <summary>
+        /// A case renamed to a name in use (another beam's: a name is one component's in the whole
+        /// model) is refused by the model: the case keeps its name in the grid and in the model, and
+        /// the program runs on.
+        /// </summary>
+        [Fact]
+        public void ALoadingCaseRenamedToANameInUseKeepsItsName()
+        {
+            using (ProgramWindow program = new ProgramWindow())
+            {
+                Building b = BeamsAndSlabs(program);
+                program.ModelViewBar("barMVPmode", "Select");
+                program.PickInModelView(b.Beams[0]);
+                program.ModelViewBar("barButtonItemLoads");
+                Form loads = program.Form.MdiChildren.Single(f => f is ApplicationGUI.ApplicationForms.Structural.LoadingCases.XtraFormLoads);
+                DataGridView cases = ProgramWindow.Descendants(loads).OfType<DataGridView>().First();
+                ClickBarItem(loads, "barButtonItemAddL_C");
+                ClickBarItem(loads, "barButtonItemAddL_C");
+                LinearLoadingCase lc = Cases(b.Beams[0])[1];
+                string name = lc.Name;
+                InMessageLoop(program,
+                    () => Click(cases.Rows[1].Cells[0]),
+                    () => SendKeys.Send(b.Beams[1].Name),
+                    () => SendKeys.Send("{ENTER}"));
+                Assert.Equal(name, lc.Name);
+                Assert.Equal(name, cases.Rows[1].Cells[0].Value);
+                Assert.False(cases.IsCurrentCellInEditMode);
+                Assert.False(loads.IsDisposed);
+            }
+        }
+
+        /// <summary>
         /// The slabs are made A1 floors (live load 2 kN/m2) with 1 kN/m2 more of permanent load in
         /// the slab loads utility; each beam takes half the 2 m span on each side that has a slab:
         /// G = (2.5 + 1) kN/m2 x 1 m = 3.5 kN/m, Q = 2 kN/m2 x 1 m = 2 kN/m (N/mm in the model,

@@ -54,6 +54,8 @@ namespace DevExpress.XtraGrid
         private readonly Dictionary<DataGridView, int> focusedRows = new Dictionary<DataGridView, int>();
         /// <summary>The value a grid took from its open editor, handed to the view once the editor has closed.</summary>
         private readonly Dictionary<DataGridView, CellValueChangedEventArgs> edited = new Dictionary<DataGridView, CellValueChangedEventArgs>();
+        /// <summary>The row a grid's closing editor posts its value into, in the row's edit till the view has the value.</summary>
+        private readonly Dictionary<DataGridView, IEditableObject> editedRows = new Dictionary<DataGridView, IEditableObject>();
         private int initializing;
         private bool building;
         /// <summary>The detail levels' tabs (null while no level's relation is in the data source) and grids.</summary>
@@ -84,6 +86,7 @@ namespace DevExpress.XtraGrid
             g.CellBeginEdit += OnGridCellBeginEdit;
             g.CurrentCellDirtyStateChanged += OnGridDirtyStateChanged;
             g.EditingControlShowing += OnGridEditingControlShowing;
+            g.CellValidating += OnGridCellValidating;
             g.CellValueChanged += OnGridCellValueChanged;
             g.CellEndEdit += OnGridCellEndEdit;
             g.SelectionChanged += OnGridSelectionChanged;
@@ -372,14 +375,33 @@ namespace DevExpress.XtraGrid
             else v.RaiseCellValueChanged(args);
         }
 
+        /// <summary>
+        /// As DevExpress's grid, the value is posted into its row under the row's edit: while the view
+        /// handles it, the row keeps its committed values (a key's row is found by the old key).
+        /// </summary>
+        private void OnGridCellValidating(object sender, DataGridViewCellValidatingEventArgs e)
+        {
+            DataGridView g = (DataGridView)sender;
+            IEditableObject row = g.IsCurrentCellInEditMode ? g.Rows[e.RowIndex].DataBoundItem as IEditableObject : null;
+            if (row == null) return;
+            row.BeginEdit();
+            editedRows[g] = row;
+        }
+
         private void OnGridCellEndEdit(object sender, DataGridViewCellEventArgs e)
         {
             DataGridView g = (DataGridView)sender;
             CellValueChangedEventArgs args;
-            if (!edited.TryGetValue(g, out args)) return;
-            edited.Remove(g);
-            ColumnView v = ViewOf(g) as ColumnView;
-            if (v != null) v.RaiseCellValueChanged(args);
+            IEditableObject row;
+            if (edited.TryGetValue(g, out args))
+            {
+                edited.Remove(g);
+                ColumnView v = ViewOf(g) as ColumnView;
+                if (v != null) v.RaiseCellValueChanged(args);
+            }
+            if (!editedRows.TryGetValue(g, out row)) return;
+            editedRows.Remove(g);
+            row.EndEdit();
         }
 
         private void OnGridSelectionChanged(object sender, EventArgs e)
