@@ -404,6 +404,9 @@ namespace DevExpress.XtraTreeList
 
         private void InsertRow(TreeListNode node)
         {
+            // A disposed tree list takes nodes without showing them: Mono's grid, disposed, has no
+            // columns left (the first commit's fill may still run then, on its pool thread).
+            if (IsDisposed) return;
             building = true;
             try
             {
