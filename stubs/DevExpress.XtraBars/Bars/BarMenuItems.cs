@@ -132,14 +132,20 @@ namespace DevExpress.XtraBars
             if (popupEdit != null && popupEdit.PopupControl != null)
             {
                 ToolStripDropDownButton t = new ToolStripDropDownButton();
+                // One host for the button's life, disposed with it: a host let go is finalized
+                // after the program has closed its display, disposing the popup there.
+                ToolStripControlHost host = null;
                 t.DropDownOpening += (s, e) =>
                 {
                     Control popup = popupEdit.PopupControl;
                     popup.Visible = true;
+                    if (host != null) return;
                     t.DropDownItems.Clear();
-                    t.DropDownItems.Add(new ToolStripControlHost(popup) { AutoSize = false, Size = popup.Size, Margin = Padding.Empty });
+                    host = new ToolStripControlHost(popup) { AutoSize = false, Size = popup.Size, Margin = Padding.Empty };
+                    t.DropDownItems.Add(host);
                 };
                 t.DropDownItems.Add(new ToolStripMenuItem());
+                t.Disposed += (s, e) => t.DropDown.Dispose();
                 return t;
             }
             ToolStripComboBox box = new ToolStripComboBox();
