@@ -307,15 +307,14 @@ namespace PriveVex.Windows.Forms
         }
 
         /// <summary>
-        /// Makes the fields and the parts on the pages not shown yet, in the controls that hold
-        /// them, so that they are bound (and listen to the context's changes) from the start, as
-        /// every field is with .NET's binding, and close as forms do.
+        /// Makes the parts (forms) on the pages not shown yet, in the controls that hold them, so
+        /// that they listen to the context's changes from the start and close as forms do.
         /// </summary>
         private static void pMakeFields(Control parent)
         {
             foreach (Control control in parent.Controls)
             {
-                if ((control.DataBindings.Count > 0 || control is Form) && !control.IsHandleCreated)
+                if (control is Form && !control.IsHandleCreated)
                 {
                     pMake(control);
                 }
