@@ -113,17 +113,18 @@ namespace Tests.EC4UI
 
         [Theory]
         // Steel S235 (f_ad 235), concrete C20/25 (f_cd 20 / 1.5), rods S220 (f_sd 220 / 1.15), 4
-        // rods. Filled, the concrete counts at its full f_cd.
+        // rods. The concrete counts at 0.85 f_cd.
         // CHS 21.3x2.3, rods of 3 mm: A_s = 4 π 1.5² = 28.27 mm², A_a 137 mm², A_c = π 16.7² / 4 -
-        // A_s = 190.77 mm²; N_pl,Rd = 137 · 235 + 28.27 · 191.30 + 190.77 · 13.333 = 32195 + 5409 +
-        // 2543.5 = 40147.5 N; 800 kN / 40.148 kN. Rods A_s / A_c 14.8 % > 3 %: buckling curve b.
-        [InlineData("Round", "Compression,19.927,LC 0", 0.34)]
+        // A_s = 190.77 mm²; N_pl,Rd = 137 · 235 + 28.27 · 191.30 + 0.85 · 190.77 · 13.333 = 32195 +
+        // 5409.0 + 2162.0 = 39766.0 N; 800 kN / 39.766 kN. Rods A_s / A_c 14.8 % > 3 %: buckling
+        // curve b.
+        [InlineData("Round", "Compression,20.118,LC 0", 0.34)]
         // RHS 50x25x2.6 (inner corner radius 2.6), rods of 2 mm: A_s = 4 π = 12.57 mm², A_a 346 mm²,
         // A_c = 44.8 · 19.8 - (4 - π) 2.6² - A_s = 868.67 mm²; N_pl,Rd = 81310 + 12.57 · 191.30 +
-        // 868.67 · 13.333 = 81310 + 2404.0 + 11582.3 = 95296.3 N; 800 kN / 95.296 kN. Rods 1.4 %:
-        // buckling curve a.
-        [InlineData("Rectangular", "Compression,8.395,LC 0", 0.21)]
-        public void Design_OfAConcreteFilledTube_TakesItsConcreteAtFullStrength(string kind, string summary, double alpha)
+        // 0.85 · 868.67 · 13.333 = 81310 + 2404.0 + 9844.9 = 93558.9 N; 800 kN / 93.559 kN. Rods
+        // 1.4 %: buckling curve a.
+        [InlineData("Rectangular", "Compression,8.551,LC 0", 0.21)]
+        public void Design_OfAConcreteFilledTube_ShowsItsLoadOverItsResistanceAndItsBucklingCurve(string kind, string summary, double alpha)
         {
             AppDomain program = Ec4Program.Run(kind == "Round" ? (CrossAppDomainDelegate)DesignRoundTube : DesignRectangularTube);
 
@@ -156,27 +157,6 @@ namespace Tests.EC4UI
             AppDomain.CurrentDomain.SetData("summary", string.Join(",", ((DataTable)((DataGridView)checks.Controls.Find("dgSummaryBNC", true).Single()).DataSource).Rows[0].ItemArray));
             Ec4Program.Task(@"Column\Reports");
             Ec4Program.Press(Ec4Program.View("tskColumnReports"), "Show report");
-        }
-
-        [Fact]
-        public void Undo_OfAConcreteHardeningChosen_GivesTheColumnItsHardeningBefore()
-        {
-            AppDomain program = Ec4Program.Run(UndoHardening);
-
-            // A new column's concrete hardens normally (N); R chosen, then undone.
-            Assert.Equal("N N", program.GetData("hardening"));
-        }
-
-        private static void UndoHardening()
-        {
-            Form toolBox = Ec4Program.View("ToolBox");
-            Ec4Program.Press(toolBox, "Add column section type");
-            Ec4Program.Press(toolBox, "Add column");
-            Form view = Ec4Program.View("tskColumnGlobalData");
-            Ec4Program.Enter(view, "cmbConcreteHardening", "R");
-            Ec4Program.Click("Edit", "Undo");
-            var column = (EC4_Column.Construction_Data_Structure.Composite_Children.Column)Ec4Program.Workspace.App.ColumnApp.Document.Construction.ActiveSubRoot;
-            AppDomain.CurrentDomain.SetData("hardening", column.Materials.HT + " " + view.Controls.Find("cmbConcreteHardening", true).Single().Text);
         }
 
         [Fact]

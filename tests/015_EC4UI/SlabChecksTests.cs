@@ -112,8 +112,9 @@ namespace Tests.EC4UI
             // 0.80351 rad) resist Rw,Rd = 2 × 0.15 × 0.75² × √(220 × 210000) × (0.5 + √(0.02 × 80 / 0.75))
             // × (2.4 + (0.80351 / (π/2))²) / 1 = 2 × 0.084375 × 6797.06 × 1.96059 × 2.66166 = 5985.6 N;
             // the reaction 3 kN: 3000 / 5985.6 = 0.501, with no moment ratio (no elastic moment
-            // resistance of the sheet given).
+            // resistance of the sheet given). The support at 500 mm, shown in m: 0.5.
             Assert.Equal(new[] { 0.501 }, program.GetData("Ratio"));
+            Assert.Equal(new[] { 0.5 }, program.GetData("Position"));
         }
 
         private static void CheckInteraction()
@@ -132,22 +133,20 @@ namespace Tests.EC4UI
             Form checks = Ec4Program.View("tskSlabChecks");
             Choose(checks, "cboInteracCombination", slab.ULSCombinations[1].Name);
             Ec4Program.Press(checks, "Interaction check");
-            Shown(checks, "Ratio");
+            Shown(checks, "Ratio", "Position");
         }
 
         [Fact]
-        public void TheInteractionAndLongitudinalShearChecks_ShowTheirPositionsInM()
+        public void TheLongitudinalShearCheck_ShowsItsPositionsInM()
         {
             AppDomain program = null;
             SlabJobsTests.InJobFolder(() => program = Ec4Program.Run(CheckPositions));
 
-            // The inner support at 500 mm, shown in m: 0.5.
-            Assert.Equal(new[] { 0.5 }, program.GetData("interaction"));
             // The ends of the two members, 0 to 500 and 500 to 1000 mm, shown in m.
             Assert.Equal(new[] { 0.0, 0.5, 0.5, 1.0 }, program.GetData("Position"));
         }
 
-        /// <summary>The slab on a third support at 0.5 m, its forces all 0, both checks of its second combination.</summary>
+        /// <summary>The slab on a third support at 0.5 m, its forces all 0, the check of its second combination.</summary>
         private static void CheckPositions()
         {
             Slab slab = Calculated(view =>
@@ -159,10 +158,6 @@ namespace Tests.EC4UI
             File.WriteAllBytes(Path.Combine(Results(slab), "FILE.COU_NFISS"), Sets(slab, 2));
             Ec4Program.Task(@"Slab\Checks");
             Form checks = Ec4Program.View("tskSlabChecks");
-            Choose(checks, "cboInteracCombination", slab.ULSCombinations[1].Name);
-            Ec4Program.Press(checks, "Interaction check");
-            Shown(checks, "Position");
-            AppDomain.CurrentDomain.SetData("interaction", AppDomain.CurrentDomain.GetData("Position"));
             Choose(checks, "cboDiamCombination", slab.ULSCombinations[1].Name);
             Ec4Program.Press(checks, "Longitudinal shear check");
             Shown(checks, "Position");

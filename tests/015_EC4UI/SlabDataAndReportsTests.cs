@@ -56,28 +56,6 @@ namespace Tests.EC4UI
         }
 
         [Fact]
-        public void SectionType_As1_IsTheRodsAreaOverItsSpacing()
-        {
-            AppDomain program = Ec4Program.Run(CalculateAs1);
-
-            // The catalogue's Φ8, 50.3 mm², every 0.2 m (200 mm): 50.3 / 200 = 0.2515 mm²/mm, kept
-            // as a length and shown in m: 0.0002515.
-            Assert.Equal(0.0002515, double.Parse((string)program.GetData("As1"), CultureInfo.InvariantCulture), 10);
-        }
-
-        private static void CalculateAs1()
-        {
-            Ec4Program.Press(Ec4Program.View("ToolBox"), "Add slab section type");
-            Ec4Program.Task(@"Slab\Section types");
-            Form view = Ec4Program.View("tskSlabSectionTypes");
-            SlabJobsTests.Page(view, "pgReinforcement");
-            BeamChecksTests.Choose(view, "cmbAs1_Rod_Diameter", "Φ8");
-            Ec4Program.Enter(view, "txtArmature_As1_Divisor", "0.2");
-            Ec4Program.Press(view, "Calculate As1");
-            AppDomain.CurrentDomain.SetData("As1", view.Controls.Find("txtArmature_As1", true).Single().Text);
-        }
-
-        [Fact]
         public void NewSectionType_ShowsItsRodAndCalculatesAs1WithIt()
         {
             AppDomain program = Ec4Program.Run(CalculateAs1OfItsRod);

@@ -60,7 +60,7 @@ namespace Tests.EC4Tools
         }
 
         [Fact]
-        public void FilledTubesTakeTheirConcreteAtFullStrengthAndBendPlastically()
+        public void FilledTubesTakeTheirConcreteAt085f_cdAndBendPlastically()
         {
             // RHS 200x100x8, inner corner radius 8, outer 16: A_a = 20000 - (4 - π) 16² - (184 x 84 -
             // (4 - π) 8²) = 4379.19 mm², A_c = 15401.06 mm²; f_yd 235, f_cd 20, no rods.
@@ -71,28 +71,28 @@ namespace Tests.EC4Tools
             new Processor_Bending_And_Compression(ds).Process();
             var o = ds.Output[0];
             Assert.False(ds.Error[0].flag);
-            // A: 4379.19 x 235 + 15401.06 x 20 (1.0 f_cd, not 0.85) = 1 337 129.9 N; C: N_pm = A_c f_cd
-            Assert.Equal(1337129.9, o.A_N_y, 1);
-            Assert.Equal(308021.24, o.C_N_y, 2);
-            Assert.Equal(154010.62, o.D_N_y, 2);
+            // A: 4379.19 x 235 + 0.85 x 15401.06 x 20 = 1 290 926.7 N; C: N_pm = 0.85 A_c f_cd
+            Assert.Equal(1290926.7, o.A_N_y, 1);
+            Assert.Equal(261818.05, o.C_N_y, 2);
+            Assert.Equal(130909.03, o.D_N_y, 2);
             // EN 1994-1-1 closed form: W_pc = 84 x 184² / 4 - 2/3 8³ - 8² (4 - π)(100 - 16) = 706 019.9,
             // W_pa = 100 x 200² / 4 - 2/3 16³ - 16² (4 - π) 84 - W_pc = 272 790.3 mm³;
-            // M_max = 272 790.3 x 235 + 0.5 x 706 019.9 x 20 = 71 165 913 Nmm;
-            // h_n = 308 021.2 / (2 x 100 x 20 + 4 x 8 (470 - 20)) = 16.740 mm, W_pc,n = 84 h_n²,
-            // W_pa,n = 100 h_n² - W_pc,n: M_pl = 69 876 822 Nmm.
-            Assert.InRange(o.D_M_y, 71165913 * 0.9999, 71165913 * 1.0001);
-            Assert.InRange(o.B_M_y, 69876822 * 0.9999, 69876822 * 1.0001);
-            Assert.InRange(o.C_M_y, 69876822 * 0.9999, 69876822 * 1.0001);
-            Assert.InRange(o.h_n_y, 16.69, 16.79);                 // to a strip of 0.05 mm
+            // M_max = 272 790.3 x 235 + 0.5 x 706 019.9 x 17 = 70 106 883 Nmm;
+            // h_n = 261 818.1 / (2 x 100 x 17 + 4 x 8 (470 - 17)) = 14.630 mm, W_pc,n = 84 h_n²,
+            // W_pa,n = 100 h_n² - W_pc,n: M_pl = 69 149 285 Nmm.
+            Assert.InRange(o.D_M_y, 70106883 * 0.9999, 70106883 * 1.0001);
+            Assert.InRange(o.B_M_y, 69149285 * 0.9999, 69149285 * 1.0001);
+            Assert.InRange(o.C_M_y, 69149285 * 0.9999, 69149285 * 1.0001);
+            Assert.InRange(o.h_n_y, 14.58, 14.68);                 // to a strip of 0.05 mm
 
             // CHS 219.1x8 filled: W_pc = 203.1³ / 6 = 1 396 299.3, W_pa = 219.1³ / 6 - W_pc =
-            // 356 676.3 mm³; M_max = 356 676.3 x 235 + 0.5 x 1 396 299.3 x 20 = 97 781 934 Nmm; the
-            // closed form's M_pl (its band taken as straight walls) 93 250 811 Nmm.
+            // 356 676.3 mm³; M_max = 356 676.3 x 235 + 0.5 x 1 396 299.3 x 17 = 95 687 486 Nmm; the
+            // closed form's M_pl (its band taken as straight walls) 92 231 962 Nmm.
             i.section = 2; i.h = i.b = 219.1; i.r = 0; i.h_c_max = i.b_c_max = 203.1;
             i.A_a = 5305.5217; i.A_c = 32397.3679;
             new Processor_Bending_And_Compression(ds).Process();
-            Assert.InRange(o.D_M_z, 97781934 * 0.9999, 97781934 * 1.0001);
-            Assert.InRange(o.B_M_y, 93250811 * 0.995, 93250811 * 1.005);
+            Assert.InRange(o.D_M_z, 95687486 * 0.9999, 95687486 * 1.0001);
+            Assert.InRange(o.B_M_y, 92231962 * 0.995, 92231962 * 1.005);
         }
     }
 }

@@ -521,11 +521,8 @@ namespace EC4_Column.Operation_Objects
             }
             else if (tube != null)
             {
-                // The concrete of a filled tube is taken at its full strength (EN 1994-1-1
-                // 6.7.3.2(1)).
                 dataSet.Input[0].A_s = tube.A_s;
                 dataSet.Input[0].A_c = tube.A_c;
-                dataSet.Input[0].alpha_c = 1.0;
             }
 
             // Strengths and stiffness inputs are filled for I-section steel and filled tubes; any
@@ -574,8 +571,8 @@ namespace EC4_Column.Operation_Objects
                     dataSet.Input[0].a_z = 0.49;
                     if (tube != null)
                     {
-                        // A filled tube buckles on curve a with up to 3 % of rods, on curve b up
-                        // to 6 % (EN 1994-1-1 Table 6.5).
+                        // A filled tube buckles on curve a with up to 3 % of rods, on curve b
+                        // above (EN 1994-1-1 Table 6.5).
                         dataSet.Input[0].a_y = dataSet.Input[0].a_z = tube.A_s / tube.A_c <= 0.03 ? 0.21 : 0.34;
                     }
                 }

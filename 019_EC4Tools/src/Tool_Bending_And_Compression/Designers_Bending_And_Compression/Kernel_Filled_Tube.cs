@@ -5,7 +5,7 @@ namespace EC4.Tools.Tool_Bending_And_Compression.Designers_Bending_And_Compressi
 {
     /// <summary>
     /// Plastic resistance of a concrete-filled rectangular or round tube (EN 1994-1-1 6.7.3.2):
-    /// the concrete of a filled section works at f_cd (alpha_c 1.0), the steel at f_ad (its walls
+    /// the concrete of a filled section works at 0.85 f_cd, the steel at f_ad (its walls
     /// parallel to the shear at the shear-reduced f_w_ad), a rod at f_sd less the concrete it
     /// displaces. Depths z are taken from the centroid, positive on the compressed side; the
     /// section is integrated in strips across its depth H (width B). A rectangular tube has outer
@@ -98,13 +98,13 @@ namespace EC4.Tools.Tool_Bending_And_Compression.Designers_Bending_And_Compressi
                 double f_a = (round || b_c > 0) ? f_w_ad : f_ad;
                 double F = sign * Get_b_steel(round, H, B, t, r, z) * f_a * dz;
                 if (sign > 0)
-                    F += b_c * f_cd * dz;
+                    F += b_c * 0.85 * f_cd * dz;
                 N += F;
                 M += F * z;
             }
             foreach (double z_s in rods)
             {
-                double F = z_s > z_n ? A_si * (f_sd - f_cd) : -A_si * f_sd;
+                double F = z_s > z_n ? A_si * (f_sd - 0.85 * f_cd) : -A_si * f_sd;
                 N += F;
                 M += F * z_s;
             }

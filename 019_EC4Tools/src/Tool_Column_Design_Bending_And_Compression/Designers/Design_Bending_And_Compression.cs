@@ -469,7 +469,7 @@ namespace EC4.Tools.Tool_Column_Design_Bending_And_Compression.Designers
 
         /// <summary>
         /// The same results for a concrete-filled tube of outer size h x b (p_r its inner corner
-        /// radius), filled to A_c: point A is the squash load with the concrete at f_cd, B the
+        /// radius), filled to A_c: point A is the squash load with the concrete at 0.85 f_cd, B the
         /// pure bending, C the same moment under the force of the concrete alone (its neutral axis
         /// mirrored from B's), D half that force with the axis at the centroid (the largest
         /// moment), E the axis midway between C's and the tensile face (EN 1994-1-1 6.7.3.2(5)).
@@ -497,7 +497,7 @@ namespace EC4.Tools.Tool_Column_Design_Bending_And_Compression.Designers
             m_rho_y = Kernel_Bending_And_Compression.Get_rho_y(p_V_y_Ed, m_V_pl_a_y_Rd);
             m_f_f_ad = Kernel_Bending_And_Compression.Get_f_f_ad(m_rho_y, p_f_ad);
 
-            m_A_N_y = m_A_N_z = p_A_a * p_f_ad + p_A_s * p_f_sd + p_A_c * p_f_cd;
+            m_A_N_y = m_A_N_z = p_A_a * p_f_ad + p_A_s * p_f_sd + 0.85 * p_A_c * p_f_cd;
             m_A_M_y = m_A_M_z = 0;
             m_B_N_y = m_B_N_z = 0;
 
@@ -519,7 +519,7 @@ namespace EC4.Tools.Tool_Column_Design_Bending_And_Compression.Designers
                     N[i] = res[0];
                     M[i] = res[1];
                 }
-                N[1] = p_A_c * p_f_cd;
+                N[1] = 0.85 * p_A_c * p_f_cd;
                 M[1] = M[0];
                 N[2] = N[1] / 2;
                 if (axis == 0)

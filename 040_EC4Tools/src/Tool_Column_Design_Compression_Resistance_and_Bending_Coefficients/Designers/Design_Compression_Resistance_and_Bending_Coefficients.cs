@@ -42,8 +42,7 @@ namespace EC4.Tools.Tool_Column_Design_Compression_Resistance_and_Bending_Coeffi
             p_k_z,
             p_L,
             p_a_y,
-            p_a_z,
-            p_alpha_c;
+            p_a_z;
 
         private double
                 m_Delta,
@@ -108,7 +107,6 @@ namespace EC4.Tools.Tool_Column_Design_Compression_Resistance_and_Bending_Coeffi
             p_k_z = 0.0;
             p_a_y = 0.0;
             p_a_z = 0.0;
-            p_alpha_c = 0.0;
 
         }
 
@@ -167,7 +165,6 @@ namespace EC4.Tools.Tool_Column_Design_Compression_Resistance_and_Bending_Coeffi
             this.p_k_z = newInput.Input[0].k_z;
             this.p_a_y = newInput.Input[0].a_y;
             this.p_a_z = newInput.Input[0].a_z;
-            this.p_alpha_c = newInput.Input[0].alpha_c;
         }
 
 
@@ -186,8 +183,8 @@ namespace EC4.Tools.Tool_Column_Design_Compression_Resistance_and_Bending_Coeffi
             // N_pl_Rd uses design strengths and feeds only Delta, while N_pl_Rk uses
             // characteristic strengths and feeds only the slenderness; swapping them changes the
             // results without any error.
-            m_N_pl_Rd = Kernel_Compression_Resistance_and_Bending_Coefficients.Get_N_pl_Rd(p_A_a, p_A_s, p_A_c, p_f_sd, p_f_cd, p_f_ad, p_alpha_c);
-            m_N_pl_Rk = Kernel_Compression_Resistance_and_Bending_Coefficients.Get_N_pl_Rk(p_A_a, p_A_s, p_A_c, p_f_sk, p_f_ck, p_f_ak, p_alpha_c);
+            m_N_pl_Rd = Kernel_Compression_Resistance_and_Bending_Coefficients.Get_N_pl_Rd(p_A_a, p_A_s, p_A_c, p_f_sd, p_f_cd, p_f_ad);
+            m_N_pl_Rk = Kernel_Compression_Resistance_and_Bending_Coefficients.Get_N_pl_Rk(p_A_a, p_A_s, p_A_c, p_f_sk, p_f_ck, p_f_ak);
             m_lambda_y = Kernel_Compression_Resistance_and_Bending_Coefficients.Get_lambda_y(m_N_pl_Rk, m_N_cr_y);
             m_lambda_z = Kernel_Compression_Resistance_and_Bending_Coefficients.Get_lambda_z(m_N_pl_Rk, m_N_cr_z);
             m_Fi_y = Kernel_Compression_Resistance_and_Bending_Coefficients.Get_Fi_y(p_a_y, m_lambda_y);
@@ -258,7 +255,6 @@ namespace EC4.Tools.Tool_Column_Design_Compression_Resistance_and_Bending_Coeffi
             newInfo.Input[0].k_z = this.p_k_z;
             newInfo.Input[0].a_y = this.p_a_y;
             newInfo.Input[0].a_z = this.p_a_z;
-            newInfo.Input[0].alpha_c = this.p_alpha_c;
 
         }
 

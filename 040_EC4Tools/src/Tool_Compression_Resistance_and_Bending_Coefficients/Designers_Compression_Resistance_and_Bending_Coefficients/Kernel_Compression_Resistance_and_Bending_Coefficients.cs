@@ -89,21 +89,20 @@ namespace EC4.Tools.Tool_Compression_Resistance_and_Bending_Coefficients.Designe
 
 
 
-        public static double Get_N_pl_Rd(double A_a, double A_s, double A_c, double f_sd, double f_cd, double f_ad, double alpha_c)
+        public static double Get_N_pl_Rd(double A_a, double A_s, double A_c, double f_sd, double f_cd, double f_ad)
         {
-            // The factor alpha_c applies only to the concrete term: 0.85 for encased sections, 1.0
-            // for concrete-filled tubes (EN 1994-1-1 6.7.3.2(1)); for example, A_c 0.1 m², f_cd
-            // 20 MPa and 0.85 add 1.7 MN.
-            return A_a * f_ad + A_s * f_sd + alpha_c * A_c * f_cd;
+            // The 0.85 factor applies only to the concrete term; for example, A_c 0.1 m² and f_cd
+            // 20 MPa add 1.7 MN.
+            return A_a * f_ad + A_s * f_sd + 0.85 * A_c * f_cd;
         }
 
 
 
 
 
-        public static double Get_N_pl_Rk(double A_a, double A_s, double A_c, double f_sk, double f_ck, double f_ak, double alpha_c)
+        public static double Get_N_pl_Rk(double A_a, double A_s, double A_c, double f_sk, double f_ck, double f_ak)
         {
-            return A_a * f_ak + A_s * f_sk + alpha_c * A_c * f_ck;
+            return A_a * f_ak + A_s * f_sk + 0.85 * A_c * f_ck;
         }
 
 
