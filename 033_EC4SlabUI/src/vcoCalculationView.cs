@@ -185,8 +185,8 @@ namespace EC4_Slab_UI
 
 		/// <summary>
 		/// Hides the busy dialog on its own thread, re-posting itself through the main view when
-		/// called from another thread. Throws if no dialog has been created yet. The main form is
-		/// re-enabled in both branches.
+		/// called from another thread. The dialog's making must be queued before this call's (the
+		/// ends of both runs come after it). The main form is re-enabled in both branches.
 		/// </summary>
 		protected void SetCalculatingFinished(ProgressEventArgs e)
 		{
@@ -276,6 +276,14 @@ namespace EC4_Slab_UI
 		/// </summary>
 		private void xtraCalculatorFinished(object sender, EventArgs args)
 		{
+			// The run ends on its own thread: the outcome is reported on the main view's, after the
+			// busy dialog that SetCalculating posted before the run began.
+			Form mainView = base.ViewManager().GetMainView();
+			if(mainView.InvokeRequired)
+			{
+				mainView.BeginInvoke(new EventHandler(xtraCalculatorFinished), new object[]{sender, args});
+				return;
+			}
 			int runResult = -1;
 			runResult = (int)m_xtraCalculator.GetRunResult();
 			
@@ -336,10 +344,10 @@ namespace EC4_Slab_UI
 			
 			calculateName = Res.GetString("NAME_CALCULATING_BATCH");
 
-			// The run is started before the busy dialog is queued, and xtraCalculatorFinished
-			// closes the dialog.
-			m_xtraCalculator.BeginRun(slab);
+			// The busy dialog is queued before the run starts, and xtraCalculatorFinished closes
+			// the dialog.
 			this.SetCalculating();
+			m_xtraCalculator.BeginRun(slab);
 
 		}
 

@@ -116,6 +116,58 @@ namespace Tests.EC4UI
         }
 
         [Fact]
+        public void BatchCalculation_OfASlabInErrorThenOfAValidOne_EndsInItsReportWithTheProgramRunningOn()
+        {
+            object[] ends = null;
+            InJobFolder(() =>
+            {
+                ends = (object[])Ec4Program.Run(CalculateBatch).GetData("ends");
+                // The self weights' kernel run makes its folder "slab\Slab 0" with a backslash in its name, which Mono cannot delete.
+                System.Diagnostics.Process.Start("rm", "-r \"" + Path.GetDirectoryName(Environment.GetEnvironmentVariable("EC4_SLAB_JOB")) + "/slab\\Slab 0\"").WaitForExit();
+            });
+
+            // Each run's end: its report (the valid slab's at the absent kernel's crash in its self
+            // weights, of the construction phase), then the main window enabled, no busy dialog.
+            string report = "EC4 Composite: The construction phase calculation failed.";
+            Assert.Equal(new object[] { report, true, 0, report, true, 0 }, ends);
+        }
+
+        /// <summary>The batch button clicked on the slab without its sheet's inertia (in error), then with it.</summary>
+        private static void CalculateBatch()
+        {
+            System.Collections.Generic.List<object> ends = new System.Collections.Generic.List<object>();
+            string job = Environment.GetEnvironmentVariable("EC4_SLAB_JOB");
+            Ec4Program.Answer(form =>
+            {
+                if (form.Text == "Save As")
+                    Ec4Program.ChooseFile(form, job);
+                else if (form.Text != "Calculating")
+                    ends.Add(form.Text + ": " + Ec4Program.Message(form));
+                return form.Text != "Save As" && form.Text != "Calculating";
+            });
+            NewSlabWithLoads(true);
+            for (int run = 0; run < 2; run++)
+            {
+                if (run == 1)
+                {
+                    Ec4Program.Task(@"Slab\Section types");
+                    Ec4Program.Press(Ec4Program.View("tskSlabSectionTypes"), "Calculate inertial characteristics");
+                }
+                Ec4Program.Task(@"Slab\Calculation");
+                int count = ends.Count;
+                Ec4Program.Press(Ec4Program.View("tskSlabCalculation"), "Batch calculation: the largest live load the slab bears");
+                for (int wait = 0; wait < 300 && ends.Count == count; wait++)
+                {
+                    Application.DoEvents();
+                    System.Threading.Thread.Sleep(100);
+                }
+                ends.Add(Ec4Program.Main.Enabled);
+                ends.Add(Application.OpenForms.Cast<Form>().Count(form => form.Visible && form.Text == "Calculating"));
+            }
+            AppDomain.CurrentDomain.SetData("ends", ends.ToArray());
+        }
+
+        [Fact]
         public void FireCheck_ShowsTheSectionsFireResistanceTime()
         {
             string[] row = null;

@@ -71,14 +71,19 @@ namespace EC4_Slab_Dll.Operations
             thrd.Start();
             }
         /// <summary>
-        /// The finally block raises CalculationFinished on the worker thread even when the run
-        /// throws, so listeners must marshal to the UI themselves.
+        /// A run that throws (the kernel failing in the self weights' generation) ends as a failed
+        /// construction phase. The finally block raises CalculationFinished on the worker thread,
+        /// so listeners must marshal to the UI themselves.
         /// </summary>
         private void ThreadProcedure()
             {
             try
                 {
                 PerformRun();
+                }
+            catch (Exception)
+                {
+                HandleReturn(BATCHRUN_RESULT.CONSTR_FAILED);
                 }
             finally
                 {
@@ -98,11 +103,11 @@ namespace EC4_Slab_Dll.Operations
             bool test = false;
             r_app.GenerateAutomaticLoadingCases(r_app.KernelFacade, false, ref test);
             r_app.GenerateAutomaticCombinations(true);
-            this.Run(ref slab);
+            bool started = this.Run(ref slab);
             r_app.Document.Construction.Select(slab,false);
             // Construction stage deflection does not depend on the live load, so it is checked
-            // once before the search.
-            bool constructionResultOK = this.CheckConstructionResults(slab);
+            // once before the search; a slab whose calculation did not start fails here.
+            bool constructionResultOK = started && this.CheckConstructionResults(slab);
             if (!constructionResultOK)
                 {
                 this.HandleReturn(BATCHRUN_RESULT.CONSTR_FAILED);
@@ -185,24 +190,25 @@ namespace EC4_Slab_Dll.Operations
                 dl.Height1 = dl.Height2 = qval;
                 }
 
-                Run(ref slab);
-                successful = this.CheckAnalResults(slab);
+                successful = Run(ref slab) && this.CheckAnalResults(slab);
             return !successful;
             }
-        private void Run(ref EC4_Slab.Construction_Data_Structure.Composite_Children.Slab slab)
+        private bool Run(ref EC4_Slab.Construction_Data_Structure.Composite_Children.Slab slab)
             {
             // Run blocks until myKernelFinished sets m_continue, polling every 2 seconds, so each
-            // rerun takes at least that long.
+            // rerun takes at least that long. A kernel not started (a slab with construction
+            // errors) raises no Finished: Run then returns false at once.
             m_continue = false;
             // Messages from the mediator are suppressed only for the Calculate call.
             r_app.Document.Construction.Mediator.Silent = true;
             EC4.BaseTypes.SlabValidityCheckerResults res;
-	        r_app.Calculate(false, false, slab.RunTag, true, slab.UseShearingFactor,true,out res,false);
+	        bool started = r_app.Calculate(false, false, slab.RunTag, true, slab.UseShearingFactor,true,out res,false) == CALCULATION_START_RESULTS.SUCCEEDED;
             r_app.Document.Construction.Mediator.Silent = false;
-            while (!m_continue)
+            while (started && !m_continue)
                 {
                 System.Threading.Thread.Sleep(2000);
                 }
+            return started;
             }
         private void myKernelFinished(object sender, KernelFinishedEventArgs e)
             {
