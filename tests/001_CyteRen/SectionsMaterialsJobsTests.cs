@@ -208,6 +208,56 @@ namespace Tests.CyteRen
             }
         }
 
+        /// <summary>
+        /// A default name typed in the Names tab is written to the program's config and shown again
+        /// after a restart; each start runs as the program does, in a domain of its own with
+        /// CyteRen.exe.config, its config restored afterwards.
+        /// </summary>
+        [Fact]
+        public void ADefaultNameTypedInTheNamesTabIsKeptAfterARestart()
+        {
+            string bin = System.AppDomain.CurrentDomain.BaseDirectory;
+            string config = System.IO.Path.Combine(bin, "CyteRen.exe.config");
+            string before = System.IO.File.ReadAllText(config);
+            string[] commandLine = System.Environment.GetCommandLineArgs();
+            try
+            {
+                mono_runtime_set_main_args(1, new[] { System.IO.Path.Combine(bin, "CyteRen.exe") });
+                Assert.Equal("Column", Start(bin, config));
+                Assert.Equal("PIL", Start(bin, config));
+            }
+            finally
+            {
+                mono_runtime_set_main_args(commandLine.Length, commandLine);
+                System.IO.File.WriteAllText(config, before);
+            }
+        }
+
+        [System.Runtime.InteropServices.DllImport("__Internal")]
+        private static extern int mono_runtime_set_main_args(int argc, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPArray,
+            ArraySubType = System.Runtime.InteropServices.UnmanagedType.LPStr)] string[] argv);
+
+        private static string Start(string bin, string config)
+        {
+            System.AppDomain domain = System.AppDomain.CreateDomain("CyteRen", null, new System.AppDomainSetup { ApplicationBase = bin, ConfigurationFile = config });
+            domain.DoCallBack(TypeColumnName);
+            return (string)domain.GetData("name");
+        }
+
+        /// <summary>Project > Names: the steel column's name shown, then PIL typed over it.</summary>
+        private static void TypeColumnName()
+        {
+            using (ProgramWindow program = new ProgramWindow())
+            {
+                Control general = program.ShowPanel("GeneralInfoView");
+                Find<TabControl>(general, "xtraTabControl1").SelectedTab = Find<TabPage>(general, "xtraTabPageNames");
+                Application.DoEvents();
+                TextEdit column = Find<TextEdit>(general, "textEdit_Column");
+                System.AppDomain.CurrentDomain.SetData("name", column.Text);
+                column.Text = "PIL";
+            }
+        }
+
         [Fact]
         public void AUnitChangeShowsTheValuesConverted()
         {

@@ -202,6 +202,31 @@ namespace Tests.EC4UI
         }
 
         [Fact]
+        public void SteelDensity_ShownAndTyped_InTonnesPerCubicMetre_IsKeptInKilogramsPerCubicCentimetre()
+        {
+            AppDomain program = Ec4Program.Run(TypeSteelDensity);
+
+            // 0.00785 kg/cm³ = 7850 kg/m³ = 7.85 t/m³; 7.5 t/m³ typed = 0.0075 kg/cm³.
+            Assert.Equal("7.85 0.0075", program.GetData("density"));
+        }
+
+        private static void TypeSteelDensity()
+        {
+            Form toolBox = Ec4Program.View("ToolBox");
+            Ec4Program.Press(toolBox, "Add column section type");
+            Ec4Program.Press(toolBox, "Add column");
+            Ec4Program.Task(@"Column\Global data");
+            Form view = Ec4Program.View("tskColumnGlobalData");
+            TabPage materials = (TabPage)view.Controls.Find("pgColumnMaterials", true).Single();
+            ((TabControl)materials.Parent).SelectedTab = materials;
+            Application.DoEvents();
+            string shown = view.Controls.Find("txtSteel_rho", true).Single().Text;
+            Ec4Program.Enter(view, "txtSteel_rho", "7.5");
+            var column = (EC4_Column.Construction_Data_Structure.Composite_Children.Column)Ec4Program.Workspace.App.ColumnApp.Document.Construction.ActiveSubRoot;
+            AppDomain.CurrentDomain.SetData("density", shown + " " + Math.Round(column.Materials.Steelrho, 9));
+        }
+
+        [Fact]
         public void Loads_FilledParabolically_FollowTheParabolaThroughTheTypedPoints()
         {
             AppDomain program = Ec4Program.Run(FillLoadsParabolically);
