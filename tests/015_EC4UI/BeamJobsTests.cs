@@ -87,6 +87,63 @@ namespace Tests.EC4UI
             Delete(job);
         }
 
+        [Fact]
+        public void ACombinationChosenWithTheMouse_IsTheOneWhoseForcesAreShown()
+        {
+            AppDomain program = Ec4Program.Run(ClickShearOfACombination);
+
+            // The second ULS combination's V = 30 kN (every other combination's 0), then its Mz.
+            Assert.Equal(new object[] { 30.0, true }, program.GetData("V, Mz"));
+        }
+
+        /// <summary>The source type, the second ULS combination and the force chosen with the mouse, the grid read without leaving the list.</summary>
+        private static void ClickShearOfACombination()
+        {
+            string job = Path.Combine(Path.GetTempPath(), "ec4_beamjobs_" + Guid.NewGuid().ToString("N") + ".cmp");
+            Beam beam = Calculated(job);
+            WriteSectionResults(job, beam);
+            BeamChecksTests.WriteKernelFiles(job, beam);
+            BeamChecksTests.WriteShear(job, beam);
+            Ec4Program.Task(@"Beam\Results");
+            Form view = Ec4Program.View("tskBeamResults");
+            TabControl tabs = (TabControl)view.Controls.Find("tabResults", true).Single();
+            System.Drawing.Rectangle tab = tabs.GetTabRect(tabs.TabPages.IndexOfKey("pgForces"));
+            MouseClick(tabs.PointToScreen(new System.Drawing.Point(tab.X + tab.Width / 2, tab.Y + tab.Height / 2)));
+            ClickItem(view, "rdSourceTypes", "Source type comb ULS");
+            ClickItem(view, "rdSources", beam.BeamULSCombinations[1].Name);
+            ClickItem(view, "cboForce", "V");
+            Control grid = view.Controls.Find("dgGrid", true).Single();
+            DataTable shown = (DataTable)grid.GetType().GetProperty("DataSource").GetValue(grid, null);
+            object v = shown.Columns.Contains("V") ? shown.Rows[0]["V"] : null;
+            ClickItem(view, "cboForce", "Mz");
+            shown = (DataTable)grid.GetType().GetProperty("DataSource").GetValue(grid, null);
+            AppDomain.CurrentDomain.SetData("V, Mz", new object[] { v, shown.Columns.Contains("Mz") });
+            Delete(job);
+        }
+
+        /// <summary>
+        /// Chooses an entry of a list of the view with the mouse, as a user does: a click on the
+        /// list opens its drop-down, a click on the entry there chooses it.
+        /// </summary>
+        internal static void ClickItem(Form view, string list, string entry)
+        {
+            ComboBox box = (ComboBox)view.Controls.Find(list, true).Single();
+            MouseClick(box.PointToScreen(new System.Drawing.Point(box.Width / 2, box.Height / 2)));
+            int index = box.Items.Cast<object>().Select(box.GetItemText).ToList().IndexOf(entry);
+            MouseClick(box.PointToScreen(new System.Drawing.Point(box.Width / 2, box.Height + box.ItemHeight * index + box.ItemHeight / 2 + 1)));
+        }
+
+        /// <summary>A click of the pointer (xdotool) at a point of the screen, then the program's messages handled.</summary>
+        private static void MouseClick(System.Drawing.Point at)
+        {
+            System.Diagnostics.Process.Start("xdotool", "mousemove " + at.X + " " + at.Y + " click 1").WaitForExit();
+            for (int i = 0; i < 10; i++)
+            {
+                System.Threading.Thread.Sleep(50);
+                Application.DoEvents();
+            }
+        }
+
         /// <summary>The kernel's files of section properties and effective widths: one record a member, at a moment of 12.5, widths of 321 mm.</summary>
         internal static void WriteSectionResults(string job, Beam beam)
         {

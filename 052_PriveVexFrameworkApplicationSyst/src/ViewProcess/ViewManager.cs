@@ -25,7 +25,6 @@ namespace PriveVex.Framework.ViewProcess
         private readonly BindingContext m_ownBindingContext = new BindingContext();
         private Hashtable m_suspendedValidation;
         private int m_suspendCount;
-        private bool m_closing;
 
         internal ViewManager(ViewContextObjectBase context)
         {
@@ -51,9 +50,6 @@ namespace PriveVex.Framework.ViewProcess
             if (form != null)
             {
                 form.FormClosing += new FormClosingEventHandler(pViewClosing);
-                // Mono disposes a form that never had a window of its own (a part of a view, on a
-                // page not shown) without raising its FormClosing: the context is told as it goes.
-                form.Disposed += delegate { if (!m_closing) pViewClosing(form, new FormClosingEventArgs(CloseReason.None, false)); };
             }
             m_context.ApplyViewStates();
             m_context.Load();
@@ -323,7 +319,6 @@ namespace PriveVex.Framework.ViewProcess
 
         private void pViewClosing(object sender, FormClosingEventArgs e)
         {
-            m_closing = true;
             m_context.NotifyViewClosing(sender, e);
         }
 

@@ -127,7 +127,7 @@ namespace PriveVex.Windows.Forms
             host.Controls.Add(view);
             view.Show();
             pAddItems(view, description.configNode, context, dataSources, parts);
-            pMakeFields(view);
+            pMakeParts(view);
             // The parts of a combined view are shown once the whole view is in place.
             foreach (object[] part in parts)
             {
@@ -175,6 +175,13 @@ namespace PriveVex.Windows.Forms
                     }
                     binding.BindingComplete += delegate(object sender, BindingCompleteEventArgs e) { modified &= e.BindingCompleteContext != BindingCompleteContext.ControlUpdate; };
                     control.Validated += delegate { if (modified) binding.WriteValue(); modified = false; };
+                    // A choice the user makes in a list (a click on its entry) is written at once:
+                    // the list keeps the focus, so its validation would come only as the user leaves it.
+                    ComboBox list = control as ComboBox;
+                    if (list != null)
+                    {
+                        list.SelectionChangeCommitted += delegate { binding.WriteValue(); modified = false; };
+                    }
                 }
                 DataGridView grid = control as DataGridView;
                 if (grid != null)
@@ -310,7 +317,7 @@ namespace PriveVex.Windows.Forms
         /// Makes the parts (forms) on the pages not shown yet, in the controls that hold them, so
         /// that they listen to the context's changes from the start and close as forms do.
         /// </summary>
-        private static void pMakeFields(Control parent)
+        private static void pMakeParts(Control parent)
         {
             foreach (Control control in parent.Controls)
             {
@@ -318,7 +325,7 @@ namespace PriveVex.Windows.Forms
                 {
                     pMake(control);
                 }
-                pMakeFields(control);
+                pMakeParts(control);
             }
         }
 
