@@ -1,4 +1,4 @@
-// Stand-in for OpenGL.GL of the OpenGL bindings: a renderer that draws nothing.
+// Stand-in for OpenGL.GL of the OpenGL bindings: a renderer that draws nothing but the cleared window.
 // The calls do nothing and answer as a successful call does; constants keep the standard OpenGL values.
 namespace OpenGL
 {
@@ -63,7 +63,9 @@ namespace OpenGL
         public static void glDisable(uint cap) { }
         public static void glBlendFunc(uint sfactor, uint dfactor) { }
         public static void glClear(uint mask) { }
-        public static void glClearColor(float red, float green, float blue, float alpha) { }
+        /// <summary>The colour the window shows at the buffers' swap (WGL): the one thing drawn.</summary>
+        internal static System.Drawing.Color clearColor = System.Drawing.Color.Black;
+        public static void glClearColor(float red, float green, float blue, float alpha) { clearColor = System.Drawing.Color.FromArgb((int)(red * 255), (int)(green * 255), (int)(blue * 255)); }
         public static void glClearDepth(double depth) { }
         public static void glColor3f(float red, float green, float blue) { }
         public static void glColor4f(float red, float green, float blue, float alpha) { }

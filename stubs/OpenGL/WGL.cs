@@ -1,5 +1,5 @@
 // Stand-in for OpenGL.WGL of the OpenGL bindings: there is no window-system GL here; the calls
-// answer as successful ones do and show nothing.
+// answer as successful ones do and show the cleared window alone.
 using System;
 
 namespace OpenGL
@@ -17,8 +17,14 @@ namespace OpenGL
             return 1;
         }
 
+        /// <summary>Shows the drawn buffer: the window in its clear colour (the device context is the
+        /// window's handle), so that no earlier window's pixels stay on it.</summary>
         public static int wglSwapBuffers(uint hdc)
         {
+            using (System.Drawing.Graphics graphics = System.Drawing.Graphics.FromHwnd((IntPtr)hdc))
+            {
+                graphics.Clear(GL.clearColor);
+            }
             return 1;
         }
 

@@ -14,17 +14,26 @@ namespace Tests.EC4UI
     public class SlabJobsTests
     {
         [Fact]
-        public void NewSlab_ShowsItsLengthAndItsDrawing()
+        public void NewSlab_ShowsItsLengthAndItsDrawing_AlsoAfterLeavingItsView()
         {
             AppDomain program = Ec4Program.Run(NewSlab);
 
-            Assert.Equal(new object[] { "1", 1 }, program.GetData("slab"));
+            Assert.Equal(new object[] { "1", 1, 0 }, program.GetData("slab"));
         }
 
+        /// <summary>The drawing (a 3D view whose text comes from the maker's native library) is
+        /// painted on the first opening, and again after the section types' view was shown.</summary>
         private static void NewSlab()
         {
+            int paintErrors = 0;
+            Application.ThreadException += delegate { paintErrors++; };
             Form view = NewSlabWithLoads(false);
-            AppDomain.CurrentDomain.SetData("slab", new object[] { view.Controls.Find("txtSlabLength", true).Single().Text, view.Controls.Find("frmSlabOGL", true).Length });
+            Ec4Program.Task(@"Slab\Section types");
+            Ec4Program.Task(@"Slab\Global data");
+            view = Ec4Program.View("tskSlabGlobalData");
+            view.Refresh();
+            Application.DoEvents();
+            AppDomain.CurrentDomain.SetData("slab", new object[] { view.Controls.Find("txtSlabLength", true).Single().Text, view.Controls.Find("frmSlabOGL", true).Length, paintErrors });
         }
 
         [Fact]
