@@ -405,5 +405,41 @@ namespace Tests.CyteRen
                 }
             }
         }
+
+        /// <summary>
+        /// Stop pressed while the full run waits on the window: the slab it runs is being selected
+        /// in the structure panel (a synchronous call to the window's thread, which handles no events
+        /// until Stop). The run ends, the Stop button gone and the menus unlocked.
+        /// </summary>
+        [Fact]
+        public void StopWhileTheRunWaitsOnTheWindowEndsTheRun()
+        {
+            using (ProgramWindow program = new ProgramWindow())
+            {
+                string dir = Building(program);
+                System.Threading.Thread run = null;
+                MessageBroadCastedEventHandler running = (o, e) => { if (e.msg.StartsWith("Running : ")) run = System.Threading.Thread.CurrentThread; };
+                MessageBroadcaster.OnMessageBroadcasted += running;
+                try
+                {
+                    MenuStrip menu = program.Form.Controls.OfType<MenuStrip>().Single();
+                    ToolStripItem stop = program.Form.Controls.OfType<StatusStrip>().Single().Items.Cast<ToolStripItem>().Single(i => i.Text == "Stop");
+                    menu.Items.OfType<ToolStripMenuItem>().Single(i => i.Text.Replace("&", "") == "Run").DropDownItems
+                        .OfType<ToolStripMenuItem>().Single(i => i.Text.Replace("&", "") == "Full run").PerformClick();
+                    // the run names the slab, then waits in its selection on this thread, which handles no events
+                    Assert.True(System.Threading.SpinWait.SpinUntil(() => run != null && (run.ThreadState & System.Threading.ThreadState.WaitSleepJoin) != 0, 60000));
+                    stop.PerformClick();
+                    Assert.True(ProgramWindow.Until(() => menu.Enabled));
+                    Assert.False(stop.Visible);
+                    // ended, not left in a message box of its own
+                    Assert.True(ProgramWindow.Until(() => !run.IsAlive));
+                }
+                finally
+                {
+                    MessageBroadcaster.OnMessageBroadcasted -= running;
+                    Directory.Delete(dir, true);
+                }
+            }
+        }
     }
 }

@@ -101,18 +101,35 @@ namespace CyteRen.Classes.CalculationHandler
         /// <summary>
         /// Stops the running action, which then reports its end as any other. An abort that comes
         /// before the worker has entered its try ends the thread without running it (Mono), so the
-        /// end is also posted here once the thread is gone; it is reported once.
+        /// end is also posted here once the thread is gone, or after a second if it is not; it is
+        /// reported once.
         /// </summary>
         public void ExitRunThread()
         {
             Thread thread = m_thread;
             Action end = m_end;
             if (thread != null && thread.IsAlive)
+                _abort(thread, end, DateTime.Now.AddSeconds(1));
+        }
+
+        /// <summary>
+        /// Aborts the worker from the UI thread's queue, not while it waits (for a second at most): a
+        /// worker aborted in a wait on the UI thread (Invoke) may stop in a message box of its own,
+        /// and each post lets the calls it waits on run first.
+        /// </summary>
+        private void _abort(Thread thread, Action end, DateTime until)
+        {
+            m_ui.Post(delegate
             {
+                if ((thread.ThreadState & ThreadState.WaitSleepJoin) != 0 && DateTime.Now < until)
+                {
+                    _abort(thread, end, until);
+                    return;
+                }
                 thread.Abort();
-                thread.Join();
+                thread.Join(1000);
                 end();
-            }
+            }, null);
         }
 
         public void GeneralCall(GeneralActionDelegate dlgt)
