@@ -108,6 +108,16 @@ namespace Tests.CyteRen
             if (!cell.DataGridView.IsCurrentCellInEditMode) cell.DataGridView.BeginEdit(true);
         }
 
+        /// <summary>Clicks a cell with the mouse: the left button pressed and let go over it.</summary>
+        private static void MouseClick(DataGridViewCell cell)
+        {
+            System.Drawing.Rectangle r = cell.DataGridView.GetCellDisplayRectangle(cell.ColumnIndex, cell.RowIndex, false);
+            IntPtr at = (IntPtr)((r.Y + r.Height / 2) << 16 | (r.X + r.Width / 2));
+            foreach (int message in new[] { 0x201, 0x202 }) // WM_LBUTTONDOWN, WM_LBUTTONUP
+                typeof(Control).GetMethod("WndProc", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                    .Invoke(cell.DataGridView, new object[] { Message.Create(cell.DataGridView.Handle, message, (IntPtr)1, at) });
+        }
+
         /// <summary>
         /// The loads form shows the loads of the case focused in its upper grid in the grid of the
         /// load's kind below; a line load's value is in kN/m there (the units shown at the start), in
@@ -204,6 +214,47 @@ namespace Tests.CyteRen
                 Assert.Equal(name, cases.Rows[1].Cells[0].Value);
                 Assert.False(cases.IsCurrentCellInEditMode);
                 Assert.False(loads.IsDisposed);
+            }
+        }
+
+        /// <summary>
+        /// A line load's value refused (abc is no number: the cell stays in edit) and given up with
+        /// Escape leaves the form working: a case added after it is named by clicking its name cell.
+        /// </summary>
+        [Fact]
+        public void ACaseIsNamedAfterARefusedLoadValue()
+        {
+            using (ProgramWindow program = new ProgramWindow())
+            {
+                Building b = BeamsAndSlabs(program);
+                program.ModelViewBar("barMVPmode", "Select");
+                program.PickInModelView(b.Beams[0]);
+                program.ModelViewBar("barButtonItemLoads");
+                Form loads = program.Form.MdiChildren.Single(f => f is ApplicationGUI.ApplicationForms.Structural.LoadingCases.XtraFormLoads);
+                DataGridView[] grids = ProgramWindow.Descendants(loads).OfType<DataGridView>().ToArray();
+                DataGridView cases = grids[0];
+                DataGridView distributed = grids.Single(g => g.Parent is TabPage && g.Parent.Text == "FK_tblLC_tblDistributed");
+                ClickBarItem(loads, "barButtonItemAddL_C");
+                ClickBarItem(loads, "barButtonItemAddL_C");
+                cases.CurrentCell = cases.Rows[1].Cells[0];
+                Application.DoEvents();
+                ClickBarItem(loads, "barButtonItemAddDistributed");
+                ((TabControl)distributed.Parent.Parent).SelectedTab = (TabPage)distributed.Parent;
+                InMessageLoop(program,
+                    () => Click(distributed.Rows[0].Cells["colf22"]),
+                    () => SendKeys.Send("abc"),
+                    () => SendKeys.Send("{ENTER}"),
+                    () =>
+                    {
+                        Assert.True(distributed.IsCurrentCellInEditMode);
+                        SendKeys.Send("{ESC}");
+                    },
+                    () => ClickBarItem(loads, "barButtonItemAddL_C"),
+                    () => MouseClick(cases.Rows[2].Cells[0]),
+                    () => SendKeys.Send("Wind"),
+                    () => SendKeys.Send("{ENTER}"));
+                Assert.Equal("Wind", Cases(b.Beams[0])[2].Name);
+                Assert.Equal("Wind", cases.Rows[2].Cells[0].Value);
             }
         }
 

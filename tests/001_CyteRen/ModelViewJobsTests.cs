@@ -312,5 +312,26 @@ namespace Tests.CyteRen
                 Assert.Equal(0, b.Beams.NumberOfChildren);
             }
         }
+
+        /// <summary>
+        /// The model view's bars show their buttons by caption: Copy up, found by its text on a bar and
+        /// clicked, copies the selected column to the next level.
+        /// </summary>
+        [Fact]
+        public void CopyUpIsFoundOnItsBarByItsCaption()
+        {
+            using (ProgramWindow program = new ProgramWindow())
+            {
+                PlanOfFirstGrid(program, "linkLabelAddCSect");
+                Add(program, "Steel column", new[] { 1000.0, 1000, 2000 });
+                Building b = Building(program);
+                program.ModelViewBar("barMVPmode", "Select");
+                program.PickInModelView(Only<LinearElement>(b.Columns));
+                ToolStripItem copyUp = ProgramWindow.Descendants(program.ModelView).OfType<ToolStrip>()
+                    .SelectMany(bar => bar.Items.Cast<ToolStripItem>()).Single(i => i.Text == "Copy up");
+                copyUp.PerformClick();
+                Assert.True(ProgramWindow.Until(() => program.Form.MainMenuStrip.Enabled && b.Columns.NumberOfChildren == 2));
+            }
+        }
     }
 }
