@@ -197,13 +197,8 @@ namespace Tests.CyteRen
             using (ProgramWindow program = new ProgramWindow())
             {
                 Building b = BeamsAndSlabs(program);
-                program.ModelViewBar("barMVPmode", "Select");
-                program.PickInModelView(b.Beams[0]);
-                program.ModelViewBar("barButtonItemLoads");
-                Form loads = program.Form.MdiChildren.Single(f => f is ApplicationGUI.ApplicationForms.Structural.LoadingCases.XtraFormLoads);
+                Form loads = FirstBeamsLoadsWithTwoCases(program, b);
                 DataGridView cases = ProgramWindow.Descendants(loads).OfType<DataGridView>().First();
-                ClickBarItem(loads, "barButtonItemAddL_C");
-                ClickBarItem(loads, "barButtonItemAddL_C");
                 LinearLoadingCase lc = Cases(b.Beams[0])[1];
                 string name = lc.Name;
                 InMessageLoop(program,
@@ -227,15 +222,10 @@ namespace Tests.CyteRen
             using (ProgramWindow program = new ProgramWindow())
             {
                 Building b = BeamsAndSlabs(program);
-                program.ModelViewBar("barMVPmode", "Select");
-                program.PickInModelView(b.Beams[0]);
-                program.ModelViewBar("barButtonItemLoads");
-                Form loads = program.Form.MdiChildren.Single(f => f is ApplicationGUI.ApplicationForms.Structural.LoadingCases.XtraFormLoads);
+                Form loads = FirstBeamsLoadsWithTwoCases(program, b);
                 DataGridView[] grids = ProgramWindow.Descendants(loads).OfType<DataGridView>().ToArray();
                 DataGridView cases = grids[0];
                 DataGridView distributed = grids.Single(g => g.Parent is TabPage && g.Parent.Text == "FK_tblLC_tblDistributed");
-                ClickBarItem(loads, "barButtonItemAddL_C");
-                ClickBarItem(loads, "barButtonItemAddL_C");
                 cases.CurrentCell = cases.Rows[1].Cells[0];
                 Application.DoEvents();
                 ClickBarItem(loads, "barButtonItemAddDistributed");
@@ -256,6 +246,18 @@ namespace Tests.CyteRen
                 Assert.Equal("Wind", Cases(b.Beams[0])[2].Name);
                 Assert.Equal("Wind", cases.Rows[2].Cells[0].Value);
             }
+        }
+
+        /// <summary>The first beam selected in the model view, its Loads form opened and two cases added there.</summary>
+        private static Form FirstBeamsLoadsWithTwoCases(ProgramWindow program, Building b)
+        {
+            program.ModelViewBar("barMVPmode", "Select");
+            program.PickInModelView(b.Beams[0]);
+            program.ModelViewBar("barButtonItemLoads");
+            Form loads = program.Form.MdiChildren.Single(f => f is ApplicationGUI.ApplicationForms.Structural.LoadingCases.XtraFormLoads);
+            ClickBarItem(loads, "barButtonItemAddL_C");
+            ClickBarItem(loads, "barButtonItemAddL_C");
+            return loads;
         }
 
         /// <summary>

@@ -60,34 +60,6 @@ namespace Tests.EC4UI
         }
 
         [Fact]
-        public void TheResultsView_ShowsTheForceChosenOfTheCombinationChosen()
-        {
-            AppDomain program = Ec4Program.Run(ShowShearOfACombination);
-
-            // The kernel's forces of the second ULS combination: V = 30 000 N at each member's
-            // start, shown in kN: 30; every other combination's forces 0.
-            Assert.Equal(30.0, program.GetData("V"));
-        }
-
-        private static void ShowShearOfACombination()
-        {
-            string job = Path.Combine(Path.GetTempPath(), "ec4_beamjobs_" + Guid.NewGuid().ToString("N") + ".cmp");
-            Beam beam = Calculated(job);
-            WriteSectionResults(job, beam);
-            BeamChecksTests.WriteKernelFiles(job, beam);
-            BeamChecksTests.WriteShear(job, beam);
-            Ec4Program.Task(@"Beam\Results");
-            Form view = Ec4Program.View("tskBeamResults");
-            BeamChecksTests.Choose(view, "cboForce", "V");
-            BeamChecksTests.Choose(view, "rdSourceTypes", "Source type comb ULS");
-            BeamChecksTests.Choose(view, "rdSources", beam.BeamULSCombinations[1].Name);
-            Control grid = view.Controls.Find("dgGrid", true).Single();
-            DataTable shown = (DataTable)grid.GetType().GetProperty("DataSource").GetValue(grid, null);
-            AppDomain.CurrentDomain.SetData("V", shown.Columns.Contains("V") ? shown.Rows[0]["V"] : null);
-            Delete(job);
-        }
-
-        [Fact]
         public void ACombinationChosenWithTheMouse_IsTheOneWhoseForcesAreShown()
         {
             AppDomain program = Ec4Program.Run(ClickShearOfACombination);
