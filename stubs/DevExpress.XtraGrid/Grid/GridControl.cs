@@ -230,9 +230,9 @@ namespace DevExpress.XtraGrid
             {
                 foreach (DataGridView g in detailGrids)
                 {
-                    // An editor left open on a refused value is given up, as DevExpress's view does
-                    // when the master row changes: Mono's rebind would post it again, hand it the
-                    // focus and drop it, leaving no control focused (a click then focuses none).
+                    // An editor left open on a refused value is given up before the rebind: Mono's
+                    // rebind would post it again, hand it the focus and drop it, leaving no control
+                    // focused (a click then focuses none).
                     g.CancelEdit();
                     g.DataSource = master == null ? null : master.CreateChildView(((GridLevelNode)g.Tag).RelationName);
                     focusedRows[g] = ((ColumnView)ViewOf(g)).FocusedRowHandle;
