@@ -197,9 +197,7 @@ namespace Tests.EC4UI
             Ec4Program.Press(toolBox, "Add column");
             Ec4Program.Task(@"Column\Global data");
             Form view = Ec4Program.View("tskColumnGlobalData");
-            TabPage materials = (TabPage)view.Controls.Find("pgColumnMaterials", true).Single();
-            ((TabControl)materials.Parent).SelectedTab = materials;
-            Application.DoEvents();
+            SlabJobsTests.Page(view, "pgColumnMaterials");
             string shown = view.Controls.Find("txtSteel_rho", true).Single().Text;
             Ec4Program.Enter(view, "txtSteel_rho", "7.5");
             var column = (EC4_Column.Construction_Data_Structure.Composite_Children.Column)Ec4Program.Workspace.App.ColumnApp.Document.Construction.ActiveSubRoot;
