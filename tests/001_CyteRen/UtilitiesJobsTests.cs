@@ -331,7 +331,11 @@ namespace Tests.CyteRen
                     Assert.NotNull(Use(program, new[] { "View", "Colours" }, f =>
                     {
                         ((DevExpress.XtraEditors.ColorEdit)f.Controls.Find("colorEdit_CompositeBeam", true).Single()).Color = chosen;
-                        Press(f, "simpleButton_ok");
+                        // OK, found by its caption, clicked with the pointer (xdotool) as a user clicks it.
+                        Control ok = ProgramWindow.Descendants(f).Single(c => c.Text == "OK");
+                        System.Drawing.Point at = ok.PointToScreen(new System.Drawing.Point(ok.Width / 2, ok.Height / 2));
+                        System.Diagnostics.Process.Start("xdotool", "mousemove " + at.X + " " + at.Y + " click 1").WaitForExit();
+                        Assert.True(ProgramWindow.Until(() => f.DialogResult == DialogResult.OK, 5000));
                     }));
                     Assert.Equal(chosen.ToArgb() & 0xFFFFFF, drawn().Single().ToArgb() & 0xFFFFFF);
                 }
