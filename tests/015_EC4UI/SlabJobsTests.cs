@@ -128,20 +128,16 @@ namespace Tests.EC4UI
         public void BatchCalculation_OfASlabInErrorThenOfAValidOne_EndsInItsReportWithTheProgramRunningOn()
         {
             object[] ends = null;
-            InJobFolder(() =>
-            {
-                ends = (object[])Ec4Program.Run(CalculateBatch).GetData("ends");
-                // The self weights' kernel run makes its folder "slab\Slab 0" with a backslash in its name, which Mono cannot delete.
-                System.Diagnostics.Process.Start("rm", "-r \"" + Path.GetDirectoryName(Environment.GetEnvironmentVariable("EC4_SLAB_JOB")) + "/slab\\Slab 0\"").WaitForExit();
-            });
+            InJobFolder(() => ends = (object[])Ec4Program.Run(CalculateBatch).GetData("ends"));
 
             // Each run's end: its report (the valid slab's at the absent kernel's crash in its self
-            // weights, of the construction phase), then the main window enabled, no busy dialog.
+            // weights, of the construction phase), then the main window enabled, no busy dialog;
+            // then the global data's view opened, with no error.
             string report = "EC4 Composite: The construction phase calculation failed.";
-            Assert.Equal(new object[] { report, true, 0, report, true, 0 }, ends);
+            Assert.Equal(new object[] { report, true, 0, report, true, 0, report, true, 0, true }, ends);
         }
 
-        /// <summary>The batch button clicked on the slab without its sheet's inertia (in error), then with it.</summary>
+        /// <summary>The batch button clicked on the slab without its sheet's inertia (in error), then twice with it; then its global data opened.</summary>
         private static void CalculateBatch()
         {
             System.Collections.Generic.List<object> ends = new System.Collections.Generic.List<object>();
@@ -155,7 +151,7 @@ namespace Tests.EC4UI
                 return form.Text != "Save As" && form.Text != "Calculating";
             });
             NewSlabWithLoads(true);
-            for (int run = 0; run < 2; run++)
+            for (int run = 0; run < 3; run++)
             {
                 if (run == 1)
                 {
@@ -173,6 +169,8 @@ namespace Tests.EC4UI
                 ends.Add(Ec4Program.Main.Enabled);
                 ends.Add(Application.OpenForms.Cast<Form>().Count(form => form.Visible && form.Text == "Calculating"));
             }
+            Ec4Program.Task(@"Slab\Global data");
+            ends.Add(Ec4Program.View("tskSlabGlobalData") != null);
             AppDomain.CurrentDomain.SetData("ends", ends.ToArray());
         }
 

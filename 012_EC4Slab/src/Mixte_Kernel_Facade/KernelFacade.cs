@@ -105,8 +105,8 @@ namespace EC4_Slab.Mixte_Kernel_Facade
 			// Strips the last 4 characters of the working file name (e.g. "Proj.ext" -> "Proj")
 			// and appends the slab name, giving a per-slab results folder. A name shorter than 4
 			// characters throws.
-			string	workFile = m_WorkingFileName.Substring(0,m_WorkingFileName.Length-4) + "\\" + r_Construction.ActiveSlab.Name,
-				absoluteFile = m_WorkingFilePath + m_WorkingFileName.Substring(0,m_WorkingFileName.Length-4) + "\\" + r_Construction.ActiveSlab.Name;
+			string	workFile = System.IO.Path.Combine(m_WorkingFileName.Substring(0,m_WorkingFileName.Length-4), r_Construction.ActiveSlab.Name),
+				absoluteFile = m_WorkingFilePath + workFile;
 
 			MeshedData crawl = inConstruction.ActiveSlab.MeshedModel;
 
@@ -297,8 +297,8 @@ namespace EC4_Slab.Mixte_Kernel_Facade
 			double[] nodes;
 			int noOfSups = 0;
 
-			string	workFile = m_WorkingFileName.Substring(0,m_WorkingFileName.Length-4) + "\\" + r_Construction.ActiveSlab.Name,
-				absoluteFile = m_WorkingFilePath + m_WorkingFileName.Substring(0,m_WorkingFileName.Length-4) + "\\" + r_Construction.ActiveSlab.Name;
+			string	workFile = System.IO.Path.Combine(m_WorkingFileName.Substring(0,m_WorkingFileName.Length-4), r_Construction.ActiveSlab.Name),
+				absoluteFile = m_WorkingFilePath + workFile;
 
 			crawls = m_Mesher.GenerateSections();
 			bool generateAll = true;
