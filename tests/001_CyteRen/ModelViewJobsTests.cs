@@ -331,5 +331,33 @@ namespace Tests.CyteRen
                 Assert.True(ProgramWindow.Until(() => program.Form.MainMenuStrip.Enabled && b.Columns.NumberOfChildren == 2));
             }
         }
+
+        /// <summary>
+        /// Copy to copies the selected column by each distance typed into the box beside it, each ended
+        /// by ';' as 003's handler reads them: 2 m and 4 m typed, Copy to clicked, two copies that high above.
+        /// </summary>
+        [Fact]
+        public void CopyToCopiesByTheDistancesTypedBesideIt()
+        {
+            using (ProgramWindow program = new ProgramWindow())
+            {
+                PlanOfFirstGrid(program, "linkLabelAddCSect");
+                Add(program, "Steel column", new[] { 1000.0, 1000, 2000 });
+                Building b = Building(program);
+                program.ModelViewBar("barMVPmode", "Select");
+                program.PickInModelView(Only<LinearElement>(b.Columns));
+                ToolStripItem[] items = ProgramWindow.Descendants(program.ModelView).OfType<ToolStrip>()
+                    .SelectMany(bar => bar.Items.Cast<ToolStripItem>()).ToArray();
+                KeyboardFocus.Give(program.Form.Handle);
+                Assert.True(ProgramWindow.Until(() => Form.ActiveForm == program.Form));
+                ((ToolStripControlHost)items.Single(i => (i.Tag as DevExpress.XtraBars.BarItem)?.Name == "barEditItemCopyLevel")).Focus();
+                SendKeys.SendWait("2;4;");
+                Application.DoEvents();
+                items.Single(i => i.Text == "Copy to").PerformClick();
+                Assert.True(ProgramWindow.Until(() => program.Form.MainMenuStrip.Enabled && b.Columns.NumberOfChildren == 3));
+                Assert.Equal(new double[] { 2000, 4000, 6000 }, ((Composite)b.Columns).GetChildren().OfType<LinearElement>()
+                    .Select(c => c.Line.SNode.Z).OrderBy(z => z));
+            }
+        }
     }
 }

@@ -70,6 +70,8 @@ namespace DevExpress.XtraBars
     {
         private object editValue;
         private bool syncing;
+        // The box the user has just typed or picked a value in: it shows the value already.
+        private ToolStripComboBox userBox;
 
         public RepositoryItem Edit { get; set; }
         public int Width { get; set; } = 100;
@@ -168,6 +170,7 @@ namespace DevExpress.XtraBars
         private void SetFromUser(object value, ToolStripComboBox box)
         {
             if (Equals(editValue, value)) return;
+            userBox = box;
             EditValue = value;
             Edit?.RaiseEditValueChanged(box, EventArgs.Empty);
         }
@@ -197,6 +200,9 @@ namespace DevExpress.XtraBars
 
         protected override void Sync(ToolStripItem t)
         {
+            // The box typed in is left as it is: rewriting its text would take the caption (empty) as
+            // typed, and put the caret back at its start.
+            if (t == userBox) { userBox = null; return; }
             base.Sync(t);
             if (t is ToolStripDropDownButton && editValue != null) t.Text = editValue.ToString();
             if (t is ToolStripComboBox box)
