@@ -215,6 +215,7 @@ namespace Tests.CyteRen
         /// <summary>
         /// A line load's value refused (abc is no number: the cell stays in edit) and given up with
         /// Escape leaves the form working: a case added after it is named by clicking its name cell.
+        /// Escape is pressed on the X keyboard (xdotool), as SendKeys' Escape doesn't reach the grid.
         /// </summary>
         [Fact]
         public void ACaseIsNamedAfterARefusedLoadValue()
@@ -237,9 +238,13 @@ namespace Tests.CyteRen
                     () =>
                     {
                         Assert.True(distributed.IsCurrentCellInEditMode);
-                        SendKeys.Send("{ESC}");
+                        System.Diagnostics.Process.Start("xdotool", "key Escape").WaitForExit();
                     },
-                    () => ClickBarItem(loads, "barButtonItemAddL_C"),
+                    () =>
+                    {
+                        Assert.False(distributed.IsCurrentCellInEditMode);
+                        ClickBarItem(loads, "barButtonItemAddL_C");
+                    },
                     () => MouseClick(cases.Rows[2].Cells[0]),
                     () => SendKeys.Send("Wind"),
                     () => SendKeys.Send("{ENTER}"));

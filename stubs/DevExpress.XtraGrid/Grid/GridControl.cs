@@ -355,6 +355,17 @@ namespace DevExpress.XtraGrid
             // Mono's grid raises no CurrentCellDirtyStateChanged: what is typed into the editor changes the value.
             e.Control.TextChanged -= OnEditorTextChanged;
             e.Control.TextChanged += OnEditorTextChanged;
+            e.Control.PreviewKeyDown -= OnEditorPreviewKeyDown;
+            e.Control.PreviewKeyDown += OnEditorPreviewKeyDown;
+        }
+
+        /// <summary>
+        /// Mono's grid drops its editor on Escape (CancelEdit) with the focus in it and, unlike its
+        /// EndEdit, focuses no control after, so that no cell opens again: the grid takes the focus first.
+        /// </summary>
+        private void OnEditorPreviewKeyDown(object sender, PreviewKeyDownEventArgs e)
+        {
+            if (e.KeyData == Keys.Escape) ((IDataGridViewEditingControl)sender).EditingControlDataGridView.Focus();
         }
 
         private void OnEditorTextChanged(object sender, EventArgs e)
