@@ -253,6 +253,44 @@ namespace Tests.CyteRen
             }
         }
 
+        /// <summary>
+        /// A case's name cell clicked and left unchanged for its line load keeps the name; then the
+        /// first case renamed Snow, ended by Return, which leaves the focus on its cell (as DevExpress's
+        /// grid does) though the case isn't the last.
+        /// </summary>
+        [Fact]
+        public void ACaseNameLeftUnchangedAndOneEndedByReturnAreKept()
+        {
+            using (ProgramWindow program = new ProgramWindow())
+            {
+                Building b = BeamsAndSlabs(program);
+                Form loads = FirstBeamsLoadsWithTwoCases(program, b);
+                DataGridView[] grids = ProgramWindow.Descendants(loads).OfType<DataGridView>().ToArray();
+                DataGridView cases = grids[0];
+                DataGridView distributed = grids.Single(g => g.Parent is TabPage && g.Parent.Text == "FK_tblLC_tblDistributed");
+                cases.CurrentCell = cases.Rows[0].Cells[0];
+                Application.DoEvents();
+                ClickBarItem(loads, "barButtonItemAddDistributed");
+                ((TabControl)distributed.Parent.Parent).SelectedTab = (TabPage)distributed.Parent;
+                LinearLoadingCase lc = Cases(b.Beams[0])[0];
+                string name = lc.Name;
+                InMessageLoop(program,
+                    () => Click(cases.Rows[0].Cells[0]),
+                    () => Click(distributed.Rows[0].Cells["colf12"]),
+                    () =>
+                    {
+                        Assert.Equal(name, lc.Name);
+                        Click(cases.Rows[0].Cells[0]);
+                    },
+                    () => SendKeys.Send("Snow"),
+                    () => SendKeys.Send("{ENTER}"));
+                Assert.Equal("Snow", lc.Name);
+                Assert.Equal("Snow", cases.Rows[0].Cells[0].Value);
+                Assert.Equal(0, cases.CurrentCell.RowIndex);
+                Assert.False(cases.IsCurrentCellInEditMode);
+            }
+        }
+
         /// <summary>The first beam selected in the model view, its Loads form opened and two cases added there.</summary>
         private static Form FirstBeamsLoadsWithTwoCases(ProgramWindow program, Building b)
         {

@@ -56,6 +56,8 @@ namespace DevExpress.XtraGrid
         private readonly Dictionary<DataGridView, CellValueChangedEventArgs> edited = new Dictionary<DataGridView, CellValueChangedEventArgs>();
         /// <summary>The row a grid's closing editor posts its value into, in the row's edit till the view has the value.</summary>
         private readonly Dictionary<DataGridView, IEditableObject> editedRows = new Dictionary<DataGridView, IEditableObject>();
+        /// <summary>The grids whose open editor the user changed: as in DevExpress, only such an editor's value is posted.</summary>
+        private readonly HashSet<DataGridView> modified = new HashSet<DataGridView>();
         private int initializing;
         private bool building;
         /// <summary>The detail levels' tabs (null while no level's relation is in the data source) and grids.</summary>
@@ -332,6 +334,7 @@ namespace DevExpress.XtraGrid
         private void OnGridCellBeginEdit(object sender, DataGridViewCellCancelEventArgs e)
         {
             DataGridView g = (DataGridView)sender;
+            modified.Remove(g);
             // As in DevExpress, an editor opens only where the user works in the grid, not on a
             // current cell that a change of the data source moved.
             if (!g.Focused) { e.Cancel = true; return; }
@@ -362,10 +365,14 @@ namespace DevExpress.XtraGrid
         /// <summary>
         /// Mono's grid drops its editor on Escape (CancelEdit) with the focus in it and, unlike its
         /// EndEdit, focuses no control after, so that no cell opens again: the grid takes the focus first.
+        /// As DevExpress's grid, Return posts the editor's value and the focus stays on its cell (the
+        /// editor, once closed, passes the key on no more): Mono's grid would move it down after, on
+        /// rows that the value's handler may have reloaded meanwhile (a table accepting its changes).
         /// </summary>
         private void OnEditorPreviewKeyDown(object sender, PreviewKeyDownEventArgs e)
         {
             if (e.KeyData == Keys.Escape) ((IDataGridViewEditingControl)sender).EditingControlDataGridView.Focus();
+            if (e.KeyData == Keys.Return) ((IDataGridViewEditingControl)sender).EditingControlDataGridView.EndEdit();
         }
 
         private void OnEditorTextChanged(object sender, EventArgs e)
@@ -375,6 +382,7 @@ namespace DevExpress.XtraGrid
             DataGridViewCell cell = g.CurrentCell;
             if (v == null || cell == null || !g.IsCurrentCellInEditMode) return;
             v.RaiseCellValueChanging(new CellValueChangedEventArgs(cell.RowIndex, ColumnAt(g, cell.ColumnIndex), ((Control)sender).Text));
+            modified.Add(g);
         }
 
         private void OnGridCellValueChanged(object sender, DataGridViewCellEventArgs e)
@@ -385,8 +393,9 @@ namespace DevExpress.XtraGrid
             CellValueChangedEventArgs args = new CellValueChangedEventArgs(e.RowIndex, ColumnAt(g, e.ColumnIndex), g.Rows[e.RowIndex].Cells[e.ColumnIndex].Value);
             // Mono's grid hands the typed value to its row with the editor still open, and fails to
             // close it if a handler reloads the rows meanwhile (a table accepting its changes): as in
-            // DevExpress, the view gets the value once the editor has closed.
-            if (g.IsCurrentCellInEditMode && g.EditingControl != null) edited[g] = args;
+            // DevExpress, the view gets the value once the editor has closed, and only if the user
+            // changed it (Mono's grid posts an editor's value unchanged too).
+            if (g.IsCurrentCellInEditMode && g.EditingControl != null) { if (modified.Contains(g)) edited[g] = args; }
             else v.RaiseCellValueChanged(args);
         }
 
