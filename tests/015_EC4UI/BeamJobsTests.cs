@@ -66,9 +66,11 @@ namespace Tests.EC4UI
 
             // The second ULS combination's V = 30 kN (every other combination's 0), then its Mz.
             Assert.Equal(new object[] { 30.0, true }, program.GetData("V, Mz"));
+            // The first one's V, 0, shown once it is chosen with the keys.
+            Assert.Equal(new object[] { "Construction phase basic 0", 0.0 }, program.GetData("keys"));
         }
 
-        /// <summary>The source type, the second ULS combination and the force chosen with the mouse, the grid read without leaving the list.</summary>
+        /// <summary>The source type, the second ULS combination and the force chosen with the mouse, then the first combination with the keys, the grid read without leaving the list.</summary>
         private static void ClickShearOfACombination()
         {
             string job = Path.Combine(Path.GetTempPath(), "ec4_beamjobs_" + Guid.NewGuid().ToString("N") + ".cmp");
@@ -90,6 +92,13 @@ namespace Tests.EC4UI
             ClickItem(view, "cboForce", "Mz");
             shown = (DataTable)grid.GetType().GetProperty("DataSource").GetValue(grid, null);
             AppDomain.CurrentDomain.SetData("V, Mz", new object[] { v, shown.Columns.Contains("Mz") });
+            // V again, then the first combination chosen with the keys: the list clicked open, Up, Return.
+            ClickItem(view, "cboForce", "V");
+            Control sources = view.Controls.Find("rdSources", true).Single();
+            MouseClick(sources.PointToScreen(new System.Drawing.Point(sources.Width / 2, sources.Height / 2)));
+            Xdotool("key Up Return");
+            shown = (DataTable)grid.GetType().GetProperty("DataSource").GetValue(grid, null);
+            AppDomain.CurrentDomain.SetData("keys", new object[] { sources.Text, shown.Rows[0]["V"] });
             Delete(job);
         }
 
@@ -108,7 +117,13 @@ namespace Tests.EC4UI
         /// <summary>A click of the pointer (xdotool) at a point of the screen, then the program's messages handled.</summary>
         private static void MouseClick(System.Drawing.Point at)
         {
-            System.Diagnostics.Process.Start("xdotool", "mousemove " + at.X + " " + at.Y + " click 1").WaitForExit();
+            Xdotool("mousemove " + at.X + " " + at.Y + " click 1");
+        }
+
+        /// <summary>The pointer or keys used as a user's (xdotool), then the program's messages handled.</summary>
+        private static void Xdotool(string command)
+        {
+            System.Diagnostics.Process.Start("xdotool", command).WaitForExit();
             for (int i = 0; i < 10; i++)
             {
                 System.Threading.Thread.Sleep(50);

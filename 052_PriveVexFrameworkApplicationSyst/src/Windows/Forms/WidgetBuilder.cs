@@ -175,12 +175,14 @@ namespace PriveVex.Windows.Forms
                     }
                     binding.BindingComplete += delegate(object sender, BindingCompleteEventArgs e) { modified &= e.BindingCompleteContext != BindingCompleteContext.ControlUpdate; };
                     control.Validated += delegate { if (modified) binding.WriteValue(); modified = false; };
-                    // A choice the user makes in a list (a click on its entry) is written at once:
+                    // A choice the user makes in a list (a click on its entry, or its keys) is written at once:
                     // the list keeps the focus, so its validation would come only as the user leaves it.
+                    // Mono commits only a click; a choice made with the keys is written as the key is let go.
                     ComboBox list = control as ComboBox;
                     if (list != null)
                     {
                         list.SelectionChangeCommitted += delegate { binding.WriteValue(); modified = false; };
+                        list.KeyUp += delegate { if (modified) binding.WriteValue(); modified = false; };
                     }
                 }
                 DataGridView grid = control as DataGridView;
