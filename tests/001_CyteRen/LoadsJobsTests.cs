@@ -224,13 +224,8 @@ namespace Tests.CyteRen
             {
                 Building b = BeamsAndSlabs(program);
                 Form loads = FirstBeamsLoadsWithTwoCases(program, b);
-                DataGridView[] grids = ProgramWindow.Descendants(loads).OfType<DataGridView>().ToArray();
-                DataGridView cases = grids[0];
-                DataGridView distributed = grids.Single(g => g.Parent is TabPage && g.Parent.Text == "FK_tblLC_tblDistributed");
-                cases.CurrentCell = cases.Rows[1].Cells[0];
-                Application.DoEvents();
-                ClickBarItem(loads, "barButtonItemAddDistributed");
-                ((TabControl)distributed.Parent.Parent).SelectedTab = (TabPage)distributed.Parent;
+                DataGridView cases = ProgramWindow.Descendants(loads).OfType<DataGridView>().First();
+                DataGridView distributed = DistributedLoadAdded(loads, cases, 1);
                 InMessageLoop(program,
                     () => Click(distributed.Rows[0].Cells["colf22"]),
                     () => SendKeys.Send("abc"),
@@ -265,13 +260,8 @@ namespace Tests.CyteRen
             {
                 Building b = BeamsAndSlabs(program);
                 Form loads = FirstBeamsLoadsWithTwoCases(program, b);
-                DataGridView[] grids = ProgramWindow.Descendants(loads).OfType<DataGridView>().ToArray();
-                DataGridView cases = grids[0];
-                DataGridView distributed = grids.Single(g => g.Parent is TabPage && g.Parent.Text == "FK_tblLC_tblDistributed");
-                cases.CurrentCell = cases.Rows[0].Cells[0];
-                Application.DoEvents();
-                ClickBarItem(loads, "barButtonItemAddDistributed");
-                ((TabControl)distributed.Parent.Parent).SelectedTab = (TabPage)distributed.Parent;
+                DataGridView cases = ProgramWindow.Descendants(loads).OfType<DataGridView>().First();
+                DataGridView distributed = DistributedLoadAdded(loads, cases, 0);
                 LinearLoadingCase lc = Cases(b.Beams[0])[0];
                 string name = lc.Name;
                 InMessageLoop(program,
@@ -289,6 +279,17 @@ namespace Tests.CyteRen
                 Assert.Equal(0, cases.CurrentCell.RowIndex);
                 Assert.False(cases.IsCurrentCellInEditMode);
             }
+        }
+
+        /// <summary>A distributed load added to the case of the row, its page shown; its grid.</summary>
+        private static DataGridView DistributedLoadAdded(Form loads, DataGridView cases, int row)
+        {
+            DataGridView distributed = ProgramWindow.Descendants(loads).OfType<DataGridView>().Single(g => g.Parent is TabPage && g.Parent.Text == "FK_tblLC_tblDistributed");
+            cases.CurrentCell = cases.Rows[row].Cells[0];
+            Application.DoEvents();
+            ClickBarItem(loads, "barButtonItemAddDistributed");
+            ((TabControl)distributed.Parent.Parent).SelectedTab = (TabPage)distributed.Parent;
+            return distributed;
         }
 
         /// <summary>The first beam selected in the model view, its Loads form opened and two cases added there.</summary>

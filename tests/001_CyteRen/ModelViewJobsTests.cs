@@ -320,14 +320,9 @@ namespace Tests.CyteRen
         {
             using (ProgramWindow program = new ProgramWindow())
             {
-                PlanOfFirstGrid(program, "linkLabelAddCSect");
-                Add(program, "Steel column", new[] { 1000.0, 1000, 2000 });
+                ToolStripItem[] items = ColumnSelectedsBarItems(program);
                 Building b = Building(program);
-                program.ModelViewBar("barMVPmode", "Select");
-                program.PickInModelView(Only<LinearElement>(b.Columns));
-                ToolStripItem copyUp = ProgramWindow.Descendants(program.ModelView).OfType<ToolStrip>()
-                    .SelectMany(bar => bar.Items.Cast<ToolStripItem>()).Single(i => i.Text == "Copy up");
-                copyUp.PerformClick();
+                items.Single(i => i.Text == "Copy up").PerformClick();
                 Assert.True(ProgramWindow.Until(() => program.Form.MainMenuStrip.Enabled && b.Columns.NumberOfChildren == 2));
             }
         }
@@ -341,13 +336,8 @@ namespace Tests.CyteRen
         {
             using (ProgramWindow program = new ProgramWindow())
             {
-                PlanOfFirstGrid(program, "linkLabelAddCSect");
-                Add(program, "Steel column", new[] { 1000.0, 1000, 2000 });
+                ToolStripItem[] items = ColumnSelectedsBarItems(program);
                 Building b = Building(program);
-                program.ModelViewBar("barMVPmode", "Select");
-                program.PickInModelView(Only<LinearElement>(b.Columns));
-                ToolStripItem[] items = ProgramWindow.Descendants(program.ModelView).OfType<ToolStrip>()
-                    .SelectMany(bar => bar.Items.Cast<ToolStripItem>()).ToArray();
                 KeyboardFocus.Give(program.Form.Handle);
                 Assert.True(ProgramWindow.Until(() => Form.ActiveForm == program.Form));
                 ((ToolStripControlHost)items.Single(i => (i.Tag as DevExpress.XtraBars.BarItem)?.Name == "barEditItemCopyLevel")).Focus();
@@ -358,6 +348,17 @@ namespace Tests.CyteRen
                 Assert.Equal(new double[] { 2000, 4000, 6000 }, ((Composite)b.Columns).GetChildren().OfType<LinearElement>()
                     .Select(c => c.Line.SNode.Z).OrderBy(z => z));
             }
+        }
+
+        /// <summary>A steel column added at level 2 of the first grid and selected; the model view's bar items.</summary>
+        private static ToolStripItem[] ColumnSelectedsBarItems(ProgramWindow program)
+        {
+            PlanOfFirstGrid(program, "linkLabelAddCSect");
+            Add(program, "Steel column", new[] { 1000.0, 1000, 2000 });
+            program.ModelViewBar("barMVPmode", "Select");
+            program.PickInModelView(Only<LinearElement>(Building(program).Columns));
+            return ProgramWindow.Descendants(program.ModelView).OfType<ToolStrip>()
+                .SelectMany(bar => bar.Items.Cast<ToolStripItem>()).ToArray();
         }
     }
 }
