@@ -406,6 +406,54 @@ namespace Tests.CyteRen
             }
         }
 
+        [DllImport("__Internal")]
+        private static extern int mono_runtime_set_main_args(int argc, [MarshalAs(UnmanagedType.LPArray, ArraySubType = UnmanagedType.LPStr)] string[] argv);
+
+        /// <summary>
+        /// Full runs stopped at random moments, in the program as it starts (CyteRen.exe with its
+        /// config, in a domain of its own): the run saves its settings as it goes, and a Stop leaves
+        /// the settings file whole and no file of the run open, so a later run ends with its report.
+        /// </summary>
+        [Fact]
+        public void StopsLeaveTheSettingsWholeAndALaterRunEndsWithItsReport()
+        {
+            string bin = AppDomain.CurrentDomain.BaseDirectory;
+            string config = Path.Combine(bin, "CyteRen.exe.config");
+            string before = File.ReadAllText(config);
+            string[] commandLine = Environment.GetCommandLineArgs();
+            mono_runtime_set_main_args(1, new[] { Path.Combine(bin, "CyteRen.exe") });
+            AppDomain domain = AppDomain.CreateDomain("CyteRen", null, new AppDomainSetup { ApplicationBase = bin, ConfigurationFile = config });
+            try { domain.DoCallBack(StopRuns); }
+            finally
+            {
+                mono_runtime_set_main_args(commandLine.Length, commandLine);
+                AppDomain.Unload(domain);
+                File.WriteAllText(config, before);
+            }
+        }
+
+        private static void StopRuns()
+        {
+            string config = AppDomain.CurrentDomain.SetupInformation.ConfigurationFile;
+            Random random = new Random();
+            using (ProgramWindow program = new ProgramWindow())
+            {
+                string dir = Building(program);
+                MenuStrip menu = program.Form.Controls.OfType<MenuStrip>().Single();
+                ToolStripItem stop = program.Form.Controls.OfType<StatusStrip>().Single().Items.Cast<ToolStripItem>().Single(i => i.Text == "Stop");
+                for (int i = 0; i < 15; i++)
+                {
+                    program.Click("Run", "Full run");
+                    ProgramWindow.Until(() => false, random.Next(400));
+                    stop.PerformClick();
+                    Assert.True(ProgramWindow.Until(() => menu.Enabled));
+                    Assert.Contains("<GeneralInfo ", File.ReadAllText(config));
+                }
+                Assert.Equal("The run finished with errors.", Run(program, "Run", "Full run").Last());
+                Directory.Delete(dir, true);
+            }
+        }
+
         /// <summary>
         /// Stop pressed while the full run waits on the window: the slab it runs is being selected
         /// in the structure panel (a synchronous call to the window's thread, which handles no events

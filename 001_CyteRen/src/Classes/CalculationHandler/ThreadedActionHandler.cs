@@ -29,8 +29,8 @@ namespace CyteRen.Classes.CalculationHandler
         private Resourcer m_rm;
         private SynchronizationContext m_ui;
         private Thread m_thread;
-        /// <summary>Posts the end of the action last started.</summary>
-        private Action m_end;
+        /// <summary>The worker that is to stop at its next message.</summary>
+        private volatile Thread m_stop;
 
         public event OnFinishedGeneralActionDelegate OnFinishedGeneralAction;
         public event OnFinishedChecksDelegate OnFinishedChecks;
@@ -53,6 +53,7 @@ namespace CyteRen.Classes.CalculationHandler
         {
             m_rm = rm;
             m_ui = new WindowsFormsSynchronizationContext();
+            MessageBroadcaster.OnMessageBroadcasted += _stopAtMessage;
         }
 
         /// <summary>
@@ -61,20 +62,9 @@ namespace CyteRen.Classes.CalculationHandler
         /// </summary>
         private void _start(Func<bool> work, Action<bool> finished)
         {
-            bool ok = false, ended = false;
-            // Posted by the worker and by ExitRunThread; the first to run on the UI thread reports the end.
-            Action end = delegate ()
-            {
-                m_ui.Post(delegate
-                {
-                    if (ended) return;
-                    ended = true;
-                    finished(ok);
-                }, null);
-            };
-            m_end = end;
             m_thread = new Thread(delegate ()
             {
+                bool ok = false;
                 try
                 {
                     ok = work();
@@ -87,7 +77,7 @@ namespace CyteRen.Classes.CalculationHandler
                 {
                     MessageBroadcaster.AddMessage(e.Message, MESSAGE_TYPE.ERROR);
                 }
-                end();
+                m_ui.Post(delegate { finished(ok); }, null);
             });
             m_thread.IsBackground = true;
             m_thread.Start();
@@ -99,37 +89,26 @@ namespace CyteRen.Classes.CalculationHandler
         }
 
         /// <summary>
-        /// Stops the running action, which then reports its end as any other. An abort that comes
-        /// before the worker has entered its try ends the thread without running it (Mono), so the
-        /// end is also posted here once the thread is gone, or after a second if it is not; it is
-        /// reported once.
+        /// Stops the running action, which then reports its end as any other: its worker stops
+        /// itself at its next message, between two steps of the run. An abort from here would land
+        /// anywhere, also in a file the run writes, leaving it open, or in the save of the
+        /// settings, which empties the file as it opens it.
         /// </summary>
         public void ExitRunThread()
         {
-            Thread thread = m_thread;
-            Action end = m_end;
-            if (thread != null && thread.IsAlive)
-                _abort(thread, end, DateTime.Now.AddSeconds(1));
+            m_stop = m_thread;
         }
 
         /// <summary>
-        /// Aborts the worker from the UI thread's queue, not while it waits (for a second at most): a
-        /// worker aborted in a wait on the UI thread (Invoke) may stop in a message box of its own,
-        /// and each post lets the calls it waits on run first.
+        /// Listens to every message, on the thread that sends it, before it is written anywhere:
+        /// the worker that is to stop ends here.
         /// </summary>
-        private void _abort(Thread thread, Action end, DateTime until)
+        private void _stopAtMessage(object sender, MessageBroadCastedEventArgs e)
         {
-            m_ui.Post(delegate
-            {
-                if ((thread.ThreadState & ThreadState.WaitSleepJoin) != 0 && DateTime.Now < until)
-                {
-                    _abort(thread, end, until);
-                    return;
-                }
-                thread.Abort();
-                thread.Join(1000);
-                end();
-            }, null);
+            if (Thread.CurrentThread != m_stop)
+                return;
+            m_stop = null;
+            Thread.CurrentThread.Abort();
         }
 
         public void GeneralCall(GeneralActionDelegate dlgt)
