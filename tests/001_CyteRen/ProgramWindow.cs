@@ -222,6 +222,38 @@ namespace Tests.CyteRen
             return condition();
         }
 
+        /// <summary>
+        /// Each start run as the program runs: in a domain of its own with CyteRen.exe.config, the
+        /// process's main argument CyteRen.exe; the config and the arguments restored after. Gives
+        /// what each domain set as "result".
+        /// </summary>
+        public static object[] AsStarted(params CrossAppDomainDelegate[] starts)
+        {
+            string bin = AppDomain.CurrentDomain.BaseDirectory;
+            string config = System.IO.Path.Combine(bin, "CyteRen.exe.config");
+            string before = System.IO.File.ReadAllText(config);
+            string[] commandLine = Environment.GetCommandLineArgs();
+            mono_runtime_set_main_args(1, new[] { System.IO.Path.Combine(bin, "CyteRen.exe") });
+            try
+            {
+                return starts.Select(start =>
+                {
+                    AppDomain domain = AppDomain.CreateDomain("CyteRen", null, new AppDomainSetup { ApplicationBase = bin, ConfigurationFile = config });
+                    domain.DoCallBack(start);
+                    return domain.GetData("result");
+                }).ToArray();
+            }
+            finally
+            {
+                mono_runtime_set_main_args(commandLine.Length, commandLine);
+                System.IO.File.WriteAllText(config, before);
+            }
+        }
+
+        [System.Runtime.InteropServices.DllImport("__Internal")]
+        private static extern int mono_runtime_set_main_args(int argc, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPArray,
+            ArraySubType = System.Runtime.InteropServices.UnmanagedType.LPStr)] string[] argv);
+
         public void Dispose()
         {
             m_answerer.Stop();

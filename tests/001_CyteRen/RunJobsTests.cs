@@ -406,9 +406,6 @@ namespace Tests.CyteRen
             }
         }
 
-        [DllImport("__Internal")]
-        private static extern int mono_runtime_set_main_args(int argc, [MarshalAs(UnmanagedType.LPArray, ArraySubType = UnmanagedType.LPStr)] string[] argv);
-
         /// <summary>
         /// Full runs stopped at random moments, in the program as it starts (CyteRen.exe with its
         /// config, in a domain of its own): the run saves its settings as it goes, and a Stop leaves
@@ -417,19 +414,7 @@ namespace Tests.CyteRen
         [Fact]
         public void StopsLeaveTheSettingsWholeAndALaterRunEndsWithItsReport()
         {
-            string bin = AppDomain.CurrentDomain.BaseDirectory;
-            string config = Path.Combine(bin, "CyteRen.exe.config");
-            string before = File.ReadAllText(config);
-            string[] commandLine = Environment.GetCommandLineArgs();
-            mono_runtime_set_main_args(1, new[] { Path.Combine(bin, "CyteRen.exe") });
-            AppDomain domain = AppDomain.CreateDomain("CyteRen", null, new AppDomainSetup { ApplicationBase = bin, ConfigurationFile = config });
-            try { domain.DoCallBack(StopRuns); }
-            finally
-            {
-                mono_runtime_set_main_args(commandLine.Length, commandLine);
-                AppDomain.Unload(domain);
-                File.WriteAllText(config, before);
-            }
+            ProgramWindow.AsStarted(StopRuns);
         }
 
         private static void StopRuns()

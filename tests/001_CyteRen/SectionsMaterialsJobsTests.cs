@@ -216,32 +216,7 @@ namespace Tests.CyteRen
         [Fact]
         public void ADefaultNameTypedInTheNamesTabIsKeptAfterARestart()
         {
-            string bin = System.AppDomain.CurrentDomain.BaseDirectory;
-            string config = System.IO.Path.Combine(bin, "CyteRen.exe.config");
-            string before = System.IO.File.ReadAllText(config);
-            string[] commandLine = System.Environment.GetCommandLineArgs();
-            try
-            {
-                mono_runtime_set_main_args(1, new[] { System.IO.Path.Combine(bin, "CyteRen.exe") });
-                Assert.Equal("Column", Start(bin, config));
-                Assert.Equal("PIL", Start(bin, config));
-            }
-            finally
-            {
-                mono_runtime_set_main_args(commandLine.Length, commandLine);
-                System.IO.File.WriteAllText(config, before);
-            }
-        }
-
-        [System.Runtime.InteropServices.DllImport("__Internal")]
-        private static extern int mono_runtime_set_main_args(int argc, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPArray,
-            ArraySubType = System.Runtime.InteropServices.UnmanagedType.LPStr)] string[] argv);
-
-        private static string Start(string bin, string config)
-        {
-            System.AppDomain domain = System.AppDomain.CreateDomain("CyteRen", null, new System.AppDomainSetup { ApplicationBase = bin, ConfigurationFile = config });
-            domain.DoCallBack(TypeColumnName);
-            return (string)domain.GetData("name");
+            Assert.Equal(new object[] { "Column", "PIL" }, ProgramWindow.AsStarted(TypeColumnName, TypeColumnName));
         }
 
         /// <summary>Project > Names: the steel column's name shown, then PIL typed over it.</summary>
@@ -253,7 +228,7 @@ namespace Tests.CyteRen
                 Find<TabControl>(general, "xtraTabControl1").SelectedTab = Find<TabPage>(general, "xtraTabPageNames");
                 Application.DoEvents();
                 TextEdit column = Find<TextEdit>(general, "textEdit_Column");
-                System.AppDomain.CurrentDomain.SetData("name", column.Text);
+                System.AppDomain.CurrentDomain.SetData("result", column.Text);
                 column.Text = "PIL";
             }
         }
