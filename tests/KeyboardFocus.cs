@@ -5,7 +5,7 @@ namespace Tests
 {
     /// <summary>
     /// Gives a window the X keyboard focus, as a window manager gives it to the window clicked
-    /// (Xvfb runs none), so that SendKeys types into it.
+    /// (Xvfb runs none), so that SendKeys types into it; and uses the pointer and keys as a user does.
     /// </summary>
     public static class KeyboardFocus
     {
@@ -14,6 +14,12 @@ namespace Tests
             IntPtr display = XOpenDisplay(IntPtr.Zero);
             XSetInputFocus(display, window, 2, IntPtr.Zero); // RevertToParent, CurrentTime
             XCloseDisplay(display);
+        }
+
+        /// <summary>The pointer or keys used as a user's, on the X server (xdotool), e.g. "key Escape".</summary>
+        public static void Xdotool(string command)
+        {
+            System.Diagnostics.Process.Start("xdotool", command).WaitForExit();
         }
 
         [DllImport("libX11")]

@@ -233,7 +233,7 @@ namespace Tests.CyteRen
                     () =>
                     {
                         Assert.True(distributed.IsCurrentCellInEditMode);
-                        System.Diagnostics.Process.Start("xdotool", "key Escape").WaitForExit();
+                        KeyboardFocus.Xdotool("key Escape");
                     },
                     () =>
                     {

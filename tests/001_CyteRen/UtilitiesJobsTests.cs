@@ -334,7 +334,7 @@ namespace Tests.CyteRen
                         // OK, found by its caption, clicked with the pointer (xdotool) as a user clicks it.
                         Control ok = ProgramWindow.Descendants(f).Single(c => c.Text == "OK");
                         System.Drawing.Point at = ok.PointToScreen(new System.Drawing.Point(ok.Width / 2, ok.Height / 2));
-                        System.Diagnostics.Process.Start("xdotool", "mousemove " + at.X + " " + at.Y + " click 1").WaitForExit();
+                        KeyboardFocus.Xdotool("mousemove " + at.X + " " + at.Y + " click 1");
                         Assert.True(ProgramWindow.Until(() => f.DialogResult == DialogResult.OK, 5000));
                     }));
                     Assert.Equal(chosen.ToArgb() & 0xFFFFFF, drawn().Single().ToArgb() & 0xFFFFFF);

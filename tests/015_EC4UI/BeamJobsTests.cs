@@ -123,7 +123,7 @@ namespace Tests.EC4UI
         /// <summary>The pointer or keys used as a user's (xdotool), then the program's messages handled.</summary>
         private static void Xdotool(string command)
         {
-            System.Diagnostics.Process.Start("xdotool", command).WaitForExit();
+            KeyboardFocus.Xdotool(command);
             for (int i = 0; i < 10; i++)
             {
                 System.Threading.Thread.Sleep(50);
