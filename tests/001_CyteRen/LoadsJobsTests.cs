@@ -108,14 +108,12 @@ namespace Tests.CyteRen
             if (!cell.DataGridView.IsCurrentCellInEditMode) cell.DataGridView.BeginEdit(true);
         }
 
-        /// <summary>Clicks a cell with the mouse: the left button pressed and let go over it.</summary>
+        /// <summary>Clicks a cell with the X pointer (xdotool): the left button pressed and let go over it.</summary>
         private static void MouseClick(DataGridViewCell cell)
         {
             System.Drawing.Rectangle r = cell.DataGridView.GetCellDisplayRectangle(cell.ColumnIndex, cell.RowIndex, false);
-            IntPtr at = (IntPtr)((r.Y + r.Height / 2) << 16 | (r.X + r.Width / 2));
-            foreach (int message in new[] { 0x201, 0x202 }) // WM_LBUTTONDOWN, WM_LBUTTONUP
-                typeof(Control).GetMethod("WndProc", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
-                    .Invoke(cell.DataGridView, new object[] { Message.Create(cell.DataGridView.Handle, message, (IntPtr)1, at) });
+            System.Drawing.Point at = cell.DataGridView.PointToScreen(new System.Drawing.Point(r.X + r.Width / 2, r.Y + r.Height / 2));
+            KeyboardFocus.Xdotool("mousemove " + at.X + " " + at.Y + " click 1");
         }
 
         /// <summary>
@@ -249,12 +247,13 @@ namespace Tests.CyteRen
         }
 
         /// <summary>
-        /// A case's name cell clicked and left unchanged for its line load keeps the name; then the
-        /// first case renamed Snow, ended by Return, which leaves the focus on its cell (as DevExpress's
-        /// grid does) though the case isn't the last.
+        /// With the X pointer and keys: a case's name cell clicked and left for its line load's cell,
+        /// where -4 is typed and ended by Return, keeps the name and takes the value; then, on the form
+        /// closed and opened again, one click on the first case's name and Snow typed, ended by Return,
+        /// which leaves the focus on its cell (as DevExpress's grid does) though the case isn't the last.
         /// </summary>
         [Fact]
-        public void ACaseNameLeftUnchangedAndOneEndedByReturnAreKept()
+        public void ACaseNameLeftForALoadCellAndOneClickedOnTheReopenedFormAreKept()
         {
             using (ProgramWindow program = new ProgramWindow())
             {
@@ -263,17 +262,30 @@ namespace Tests.CyteRen
                 DataGridView cases = ProgramWindow.Descendants(loads).OfType<DataGridView>().First();
                 DataGridView distributed = DistributedLoadAdded(loads, cases, 0);
                 LinearLoadingCase lc = Cases(b.Beams[0])[0];
+                DistributedLoad load = Loads(lc).Single();
                 string name = lc.Name;
                 InMessageLoop(program,
-                    () => Click(cases.Rows[0].Cells[0]),
-                    () => Click(distributed.Rows[0].Cells["colf12"]),
+                    () => MouseClick(cases.Rows[0].Cells[0]),
                     () =>
                     {
-                        Assert.Equal(name, lc.Name);
-                        Click(cases.Rows[0].Cells[0]);
+                        Assert.True(cases.IsCurrentCellInEditMode);
+                        MouseClick(distributed.Rows[0].Cells["colf12"]);
                     },
-                    () => SendKeys.Send("Snow"),
-                    () => SendKeys.Send("{ENTER}"));
+                    () => KeyboardFocus.Xdotool("type -- -4"),
+                    () => KeyboardFocus.Xdotool("key Return"));
+                Assert.Equal(name, lc.Name);
+                Assert.Equal(-4.0, load.Height1, 9);
+                Assert.Equal("-4", distributed.Rows[0].Cells["colf12"].FormattedValue);
+
+                loads.Close();
+                program.PickInModelView(b.Beams[0]);
+                program.ModelViewBar("barButtonItemLoads");
+                loads = program.Form.MdiChildren.Single(f => f is ApplicationGUI.ApplicationForms.Structural.LoadingCases.XtraFormLoads);
+                cases = ProgramWindow.Descendants(loads).OfType<DataGridView>().First();
+                InMessageLoop(program,
+                    () => MouseClick(cases.Rows[0].Cells[0]),
+                    () => KeyboardFocus.Xdotool("type Snow"),
+                    () => KeyboardFocus.Xdotool("key Return"));
                 Assert.Equal("Snow", lc.Name);
                 Assert.Equal("Snow", cases.Rows[0].Cells[0].Value);
                 Assert.Equal(0, cases.CurrentCell.RowIndex);

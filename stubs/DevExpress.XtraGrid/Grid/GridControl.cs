@@ -95,6 +95,9 @@ namespace DevExpress.XtraGrid
             g.CellFormatting += OnGridCellFormatting;
             g.DataError += (s, e) => { e.ThrowException = false; };
             g.Enter += (s, e) => { focusedView = ViewOf(g); };
+            // Mono gives the focus to the control clicked only in a window that has it: a grid left with
+            // its editor open drops that editor, which has it, as the clicked grid is selected.
+            g.MouseDown += (s, e) => g.Focus();
             return g;
         }
 
@@ -176,9 +179,12 @@ namespace DevExpress.XtraGrid
         internal void RefreshView()
         {
             if (initializing > 0 || building) return;
+            int was = focusedRows[grid];
             building = true;
             try { Rebuild(); }
             finally { building = false; }
+            // As DevExpress's view, one whose focused row a rebind moved (to the first, from none) tells of it.
+            if (focusedRows[grid] != was) ((ColumnView)mainView).RaiseFocusedRowChanged(new FocusedRowChangedEventArgs(focusedRows[grid]));
         }
 
         private void Rebuild()
