@@ -22,6 +22,12 @@ namespace Tests
             System.Diagnostics.Process.Start("xdotool", command).WaitForExit();
         }
 
+        /// <summary>A click of the X pointer (xdotool) at a point of the screen.</summary>
+        public static void Click(System.Drawing.Point at)
+        {
+            Xdotool("mousemove " + at.X + " " + at.Y + " click 1");
+        }
+
         [DllImport("libX11")]
         private static extern IntPtr XOpenDisplay(IntPtr name);
 

@@ -112,8 +112,7 @@ namespace Tests.CyteRen
         private static void MouseClick(DataGridViewCell cell)
         {
             System.Drawing.Rectangle r = cell.DataGridView.GetCellDisplayRectangle(cell.ColumnIndex, cell.RowIndex, false);
-            System.Drawing.Point at = cell.DataGridView.PointToScreen(new System.Drawing.Point(r.X + r.Width / 2, r.Y + r.Height / 2));
-            KeyboardFocus.Xdotool("mousemove " + at.X + " " + at.Y + " click 1");
+            KeyboardFocus.Click(cell.DataGridView.PointToScreen(new System.Drawing.Point(r.X + r.Width / 2, r.Y + r.Height / 2)));
         }
 
         /// <summary>

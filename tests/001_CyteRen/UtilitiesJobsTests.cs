@@ -333,8 +333,7 @@ namespace Tests.CyteRen
                         ((DevExpress.XtraEditors.ColorEdit)f.Controls.Find("colorEdit_CompositeBeam", true).Single()).Color = chosen;
                         // OK, found by its caption, clicked with the pointer (xdotool) as a user clicks it.
                         Control ok = ProgramWindow.Descendants(f).Single(c => c.Text == "OK");
-                        System.Drawing.Point at = ok.PointToScreen(new System.Drawing.Point(ok.Width / 2, ok.Height / 2));
-                        KeyboardFocus.Xdotool("mousemove " + at.X + " " + at.Y + " click 1");
+                        KeyboardFocus.Click(ok.PointToScreen(new System.Drawing.Point(ok.Width / 2, ok.Height / 2)));
                         Assert.True(ProgramWindow.Until(() => f.DialogResult == DialogResult.OK, 5000));
                     }));
                     Assert.Equal(chosen.ToArgb() & 0xFFFFFF, drawn().Single().ToArgb() & 0xFFFFFF);

@@ -240,7 +240,7 @@ namespace DevExpress.XtraGrid
                 {
                     // An editor left open on a refused value is given up before the rebind: Mono's
                     // rebind would post it again, hand it the focus and drop it, leaving no control
-                    // focused (a click then focuses none).
+                    // focused.
                     g.CancelEdit();
                     g.DataSource = master == null ? null : master.CreateChildView(((GridLevelNode)g.Tag).RelationName);
                     focusedRows[g] = ((ColumnView)ViewOf(g)).FocusedRowHandle;
