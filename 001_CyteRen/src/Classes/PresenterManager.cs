@@ -323,7 +323,15 @@ namespace CyteRen.Classes
                     i--;
                 }
                 else if (presenter is IChecksResultsPresenter)
-                { (presenter as IChecksResultsPresenter).NotifyClose(); i--; }
+                {
+                    int refCount = m_presenterList.Count;
+                    (presenter as IChecksResultsPresenter).NotifyClose();
+                    //some check presenters remove themselves when closed; 
+                    //otherwise remove it here so it is removed only once
+                    if (refCount == m_presenterList.Count)
+                        m_presenterList.RemoveAt(i);
+                    i--;
+                }
             }
         }
 
@@ -342,12 +350,7 @@ namespace CyteRen.Classes
         }
         internal void CloseChecksPresenters_()
         {
-            for (int i = 0; i < m_presenterList.Count; i++)
-            {
-                object presenter = m_presenterList[i];
-                if (presenter is IChecksResultsPresenter)
-                { (presenter as IChecksResultsPresenter).NotifyClose(); i--; }
-            }
+            CloseChecksPresenters();
         }
         internal void CloseSnapPresenters()
         {
