@@ -459,6 +459,11 @@ namespace EC4_UI
             {
                 AddSupport(length / 2, ref slab, false);
             }
+            else if (nofspans == 3)
+            {
+                AddSupport(length / 3, ref slab, false);
+                AddSupport(2 * length / 3, ref slab, false);
+            }
 
             theSpace.SaveNewFile(jobtmp);
 
@@ -1173,8 +1178,8 @@ namespace EC4_UI
             m_maxiter = 100;
 
             int jobindex = 0;
-            // The construction run covers 1 to 3 spans, but FormSlabConstr places an interior
-            // support only for 2 spans. The 3-span case therefore has just the two end supports.
+            // The construction run covers 1 to 3 spans. FormSlabConstr places the interior
+            // supports for 2 and 3 spans.
             for (int spanno = 0; spanno <= 2; spanno++)
             {
                 m_t = 0.75;
