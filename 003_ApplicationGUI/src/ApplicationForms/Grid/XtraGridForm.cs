@@ -124,11 +124,11 @@ namespace ApplicationGUI.ApplicationForms.Grid
             DataRow row = ((GridView)sender).GetDataRow(rowIndex);
 
 
-            if (this.RequestChangeValue != null)
+            if (this.RequestChangeValue != null && e.Value != null && e.Value != DBNull.Value)
             {
                 // The new cell value is unboxed straight to double, so the bound column must hold
-                // doubles; a null or differently typed value makes this cast throw. The row handle
-                // is sent as the row index.
+                // doubles; an empty value is not sent, and a differently typed value makes this cast
+                // throw. The row handle is sent as the row index.
                 this.RequestChangeValue(this, new GridRowChangeEventArgs(Tbl_Kind.x, rowIndex, (double)e.Value));
             }
         }
@@ -143,7 +143,7 @@ namespace ApplicationGUI.ApplicationForms.Grid
             DataRow row = ((GridView)sender).GetDataRow(rowIndex);
 
 
-            if (this.RequestChangeValue != null)
+            if (this.RequestChangeValue != null && e.Value != null && e.Value != DBNull.Value)
             {
                 this.RequestChangeValue(this, new GridRowChangeEventArgs(Tbl_Kind.y, rowIndex, (double)e.Value));
             }
@@ -159,7 +159,7 @@ namespace ApplicationGUI.ApplicationForms.Grid
             DataRow row = ((GridView)sender).GetDataRow(rowIndex);
 
 
-            if (this.RequestChangeValue != null)
+            if (this.RequestChangeValue != null && e.Value != null && e.Value != DBNull.Value)
             {
                 this.RequestChangeValue(this, new GridRowChangeEventArgs(Tbl_Kind.z, rowIndex, (double)e.Value));
             }
