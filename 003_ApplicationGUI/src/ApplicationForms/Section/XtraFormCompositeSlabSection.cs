@@ -398,8 +398,8 @@ namespace ApplicationGUI.ApplicationForms.Section
 
         /// <summary>
         /// Only binds the catalogue to the lookup, with no getter. ID is both the text shown and
-        /// the value returned, so IDs must be unique for a pick to identify one row. The editor is
-        /// read-only, so a value can only be chosen from the popup.
+        /// the value returned, so IDs must be unique for a pick to identify one row. The text editor
+        /// is hidden, so a value can only be chosen from the popup.
         /// </summary>
         public dsSteelSheet.tblSteelSheetDataTable SheetData
         {
@@ -411,7 +411,7 @@ namespace ApplicationGUI.ApplicationForms.Section
                 gridLookUpEditSheetDB.Properties.DisplayMember = "ID";
                 gridLookUpEditSheetDB.Properties.ValueMember = "ID";
                 
-                gridLookUpEditSheetDB.Properties.ReadOnly = true;                
+                gridLookUpEditSheetDB.Properties.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.HideTextEditor;
             }
         }
 
