@@ -710,7 +710,7 @@ namespace ApplicationGUI.ApplicationForms.Structural.CompositeBeam
             if (this.RequestChangeValue != null)
             {
                 RequestChangeValue(this,
-                    new TempSuppRowChangeEventArgs(rowHandle, Convert.ToDouble(e.Value)));
+                    new TempSuppRowChangeEventArgs(Convert.ToInt32(dr[0]), Convert.ToDouble(e.Value)));
             }
         }
 

@@ -494,7 +494,7 @@ namespace ApplicationGUI.ApplicationForms.Structural.Slab
       int rowHandle = e.RowHandle;
       object row = ((GridView)sender).GetDataRow(rowHandle);
       if (RequestChangeValue != null) {
-        RequestChangeValue(this, new TempSuppRowChangeEventArgs(rowHandle, Convert.ToDouble(e.Value)));
+        RequestChangeValue(this, new TempSuppRowChangeEventArgs(Convert.ToInt32(((DataRow)row)[0]), Convert.ToDouble(e.Value)));
       }
 
     }
