@@ -1571,7 +1571,7 @@ namespace ApplicationGUI.ApplicationForms.Structural.LoadingCases
         /// </summary>
         public LCDataSet dataSet
         {
-            set { gridControlX.DataSource = value; }
+            set { gridControlX.DataSource = lCDataSet = value; }
         }
         /// <summary>
         /// The value must be a List&lt;string&gt;, because the cast throws for any other
