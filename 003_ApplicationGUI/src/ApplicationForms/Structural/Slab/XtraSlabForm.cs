@@ -169,6 +169,8 @@ namespace ApplicationGUI.ApplicationForms.Structural.Slab
     }
 
     private void calcEditAxialRotation_EditValueChanged(object sender, EventArgs e) {
+      if (m_silent)
+        return;
       if (DirectionUtilityAngle_Changed != null)
         DirectionUtilityAngle_Changed(this, new EventArgs());
     }
