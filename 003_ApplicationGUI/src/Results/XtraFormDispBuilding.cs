@@ -20,6 +20,7 @@ namespace ApplicationGUI.Results
         Thread afuckin_thread;
         private delegate void CloseFormDelegate();
         private static XtraFormDeserializationInfo _XtraFormDeserializationInfo;
+        private static ManualResetEvent _dialogReady;
         bool m_silent; 
         #endregion
 
@@ -46,11 +47,16 @@ namespace ApplicationGUI.Results
 
         public void _BeginThread()
         {
+            _dialogReady = new ManualResetEvent(false);
             this.afuckin_thread = new Thread(new ThreadStart(InitOpenForm));
             this.afuckin_thread.Start();
         }
         public void _EndThread()
         {
+            if (this.afuckin_thread != null)
+            {
+                _dialogReady.WaitOne();
+            }
             if (_XtraFormDeserializationInfo != null)
             {
                 // The dialog was created on the worker thread, so closing it must be marshalled
@@ -82,8 +88,17 @@ namespace ApplicationGUI.Results
         /// </summary>
         private static void InitOpenForm()
         {
-            _XtraFormDeserializationInfo = new XtraFormDeserializationInfo();
-            _XtraFormDeserializationInfo.ShowDialog();
+            ManualResetEvent ready = _dialogReady;
+            try
+            {
+                _XtraFormDeserializationInfo = new XtraFormDeserializationInfo();
+                _XtraFormDeserializationInfo.Shown += delegate { ready.Set(); };
+                _XtraFormDeserializationInfo.ShowDialog();
+            }
+            finally
+            {
+                ready.Set();
+            }
         }
         private void CloseFormDeserialize()
         {
