@@ -731,8 +731,9 @@ namespace ApplicationGUI.Utils
         void gridViewKolos_FocusedRowChanged(object sender, DevExpress.XtraGrid.Views.Base.FocusedRowChangedEventArgs e)
         {
             if (m_silent) return;
-            // With no data row at the new handle, rw is null and the cast below throws.
+            // With no data row at the new handle, rw is null and nothing is reported.
             System.Data.DataRow rw = this.gridViewKolos.GetDataRow(e.FocusedRowHandle);
+            if (rw == null) return;
                if(this.SelectedItemChange_Requested != null)
                     this.SelectedItemChange_Requested(this, new SelectionByNameEventArgs((string)rw[0]));
         }
