@@ -288,8 +288,12 @@ public class XtraFormEcceUtility : DevExpress.XtraEditors.XtraForm, IEccentricit
     }
 
     // On an invalid handle such as a negative one, GetDataRow returns null, and draw[0] would
-    // throw. Because of this, the handler relies on a real row always having focus.
+    // throw. Because of this, the handler returns without raising the request when no row is found.
     DataRow draw = this.gridViewKolos.GetDataRow(e.FocusedRowHandle);
+    if (draw == null)
+    {
+      return;
+    }
 
     if (this.SelectedItemChange_Requested != null)
     {
