@@ -867,6 +867,7 @@ namespace ApplicationGUI.Utils
             IList<string> names = new List<string>();
             for (int i = 0; i < gridViewKolos.SelectedRowsCount; i++)
             {
+                if (gridViewKolos.GetDataRow(gridViewKolos.GetSelectedRows()[i]) == null) continue;
                 string str = gridViewKolos.GetDataRow(gridViewKolos.GetSelectedRows()[i])[0].ToString();
                 // Repeated names are sent once. For example, rows A, B, A give the list A, B.
                 if (names.Contains(str) == false)

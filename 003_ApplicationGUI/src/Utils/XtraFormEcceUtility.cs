@@ -326,6 +326,7 @@ public class XtraFormEcceUtility : DevExpress.XtraEditors.XtraForm, IEccentricit
       {
         // The names are deduplicated before the filter request is raised. For example, rows A, B,
         // A produce the list [A, B].
+        if (this.gridViewKolos.GetDataRow(this.gridViewKolos.GetSelectedRows()[i]) == null) continue;
         string name = this.gridViewKolos.GetDataRow(this.gridViewKolos.GetSelectedRows()[i])[0].ToString();
         if (!names.Contains(name))
         {

@@ -208,6 +208,7 @@ namespace ApplicationGUI.Utils
             {
                 // GetSelectedRows returns visible row handles, so rows hidden by a grid filter are
                 // left out of the list.
+                if (gridViewKolos.GetDataRow(gridViewKolos.GetSelectedRows()[i]) == null) continue;
                 string curr = gridViewKolos.GetDataRow(gridViewKolos.GetSelectedRows()[i])[0].ToString();
                 if (!res.Contains(curr)) res.Add(curr);
             }

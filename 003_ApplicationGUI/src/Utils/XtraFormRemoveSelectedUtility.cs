@@ -187,6 +187,8 @@ namespace ApplicationGUI.Utils
             // Forwards the focused element's name so the controller can react to the row the user
             // is on. Suppressed while m_silent is set, as during a data source swap.
             System.Data.DataRow row = this.gridViewKolos.GetDataRow(e.FocusedRowHandle);
+            if (row == null)
+                return;
             if (this.selectedItemChange_Requested != null)
                 this.selectedItemChange_Requested(this, new SelectionByNameEventArgs((string)row[0]));            
         }
@@ -306,7 +308,11 @@ namespace ApplicationGUI.Utils
             System.Collections.Generic.IList<string> specSelection = new System.Collections.Generic.List<string>();
             for (int i = 0; i < this.gridViewKolos.SelectedRowsCount; i++)
             {
-                string tName = this.gridViewKolos.GetDataRow(this.gridViewKolos.GetSelectedRows()[i])[0].ToString();
+                System.Data.DataRow selRow = this.gridViewKolos.GetDataRow(this.gridViewKolos.GetSelectedRows()[i]);
+                // Group rows have no data row behind them.
+                if (selRow == null)
+                    continue;
+                string tName = selRow[0].ToString();
                 // Names are de-duplicated. Two visible rows with the same name yield one entry,
                 // e.g. rows A, B, A give [A, B].
                 if (!specSelection.Contains(tName))

@@ -287,6 +287,7 @@ namespace ApplicationGUI.Utils
       IList<string> col = new List<string>();
       for (int i = 0; i < gridViewKolos.SelectedRowsCount; i++)
       {
+        if (gridViewKolos.GetDataRow(gridViewKolos.GetSelectedRows()[i]) == null) continue;
         string name = gridViewKolos.GetDataRow(gridViewKolos.GetSelectedRows()[i])[0].ToString();
         // A name appearing on more than one row is passed on once.
         if (!col.Contains(name)) col.Add(name);

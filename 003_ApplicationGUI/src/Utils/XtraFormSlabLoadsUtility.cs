@@ -483,6 +483,7 @@ namespace ApplicationGUI.Utils
                 // order the rows appear. For example, rows A, B, A give the names A, B.
                 for (int i = 0; i < gridViewKolos.SelectedRowsCount; i++)
                 {
+                    if (gridViewKolos.GetDataRow(gridViewKolos.GetSelectedRows()[i]) == null) continue;
                     string s = gridViewKolos.GetDataRow(gridViewKolos.GetSelectedRows()[i])[0].ToString();
 
                     /// Add only unique names

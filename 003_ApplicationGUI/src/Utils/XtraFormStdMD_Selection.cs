@@ -638,6 +638,7 @@ namespace ApplicationGUI.Utils
             // element once even if rows repeat a name.
             for (int i = 0; i < gridView1.SelectedRowsCount; i++)
             {
+                if (gridView1.GetDataRow(gridView1.GetSelectedRows()[i]) == null) continue;
                 string l_name = gridView1.GetDataRow(gridView1.GetSelectedRows()[i])[0].ToString();
                 if (!l_names.Contains(l_name))
                 {

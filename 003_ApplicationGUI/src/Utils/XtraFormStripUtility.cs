@@ -208,6 +208,7 @@ namespace ApplicationGUI.Utils
 
             for (int i = 0; i < gridViewKolos.SelectedRowsCount; i++)
             {
+                if (gridViewKolos.GetDataRow(gridViewKolos.GetSelectedRows()[i]) == null) continue;
                 string name_from_row = gridViewKolos.GetDataRow(gridViewKolos.GetSelectedRows()[i])[0].ToString();
 
                 // Names are added once each, so a name that appears in several visible rows

@@ -326,6 +326,7 @@ namespace ApplicationGUI.Utils
             IList<string> vNames = new List<string>();
             for (int i = 0; i < this.gridViewKolos.SelectedRowsCount; i++)
             {
+                if (this.gridViewKolos.GetDataRow(this.gridViewKolos.GetSelectedRows()[i]) == null) continue;
                 string strName = this.gridViewKolos.GetDataRow(this.gridViewKolos.GetSelectedRows()[i])[0].ToString();
                 // A name can appear in more than one row. Each is sent only once.
                 if(!vNames.Contains(strName))

@@ -182,6 +182,7 @@ namespace ApplicationGUI.Utils
                 // GetSelectedRows is called again on each pass, building a fresh array each time.
                 // Each selected handle maps to its data row, and the row's first field is used as
                 // the name.
+                if (gridViewKolos.GetDataRow(gridViewKolos.GetSelectedRows()[i]) == null) continue;
                 string selname = gridViewKolos.GetDataRow(gridViewKolos.GetSelectedRows()[i])[0].ToString();
                 // Names are kept once each, in the order first seen. For visible rows A, B, A the
                 // request carries [A, B].

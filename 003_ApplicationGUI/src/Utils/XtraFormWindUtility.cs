@@ -186,6 +186,7 @@ namespace ApplicationGUI.Utils
             IList<string> namesSelected = new List<string>();
             for (int i = 0; i < this.gridViewKolos.SelectedRowsCount; i++)
             {
+                if (this.gridViewKolos.GetDataRow(this.gridViewKolos.GetSelectedRows()[i]) == null) continue;
                 string s = this.gridViewKolos.GetDataRow(this.gridViewKolos.GetSelectedRows()[i])[0].ToString();
                 // A name can appear on several rows, for example one per level, so each name is
                 // sent only once.

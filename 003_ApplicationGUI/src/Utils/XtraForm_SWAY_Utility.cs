@@ -166,6 +166,7 @@ namespace ApplicationGUI.Utils
             {
                 // GetSelectedRows is read on every pass; the loop relies on the selection staying
                 // unchanged until it ends.
+                if (this.gridViewKolos.GetDataRow(this.gridViewKolos.GetSelectedRows()[i]) == null) continue;
                 string name = this.gridViewKolos.GetDataRow(this.gridViewKolos.GetSelectedRows()[i])[0].ToString();
                 if (!spells.Contains(name)) spells.Add(name);
             }
