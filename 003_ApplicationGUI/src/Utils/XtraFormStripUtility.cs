@@ -181,6 +181,8 @@ namespace ApplicationGUI.Utils
                 return;
 
             System.Data.DataRow dr = gridViewKolos.GetDataRow(e.FocusedRowHandle);
+            if (dr == null)
+                return;
             if (SelectedItemChange_Requested != null)
                 SelectedItemChange_Requested(this, new SelectionByNameEventArgs((string)dr[0]));
         }
