@@ -284,6 +284,8 @@ namespace ApplicationGUI.Utils
 
             // The member name in column 0 identifies the row to the presenter.
             DataRow drw = gridViewKolos.GetDataRow(e.FocusedRowHandle);
+            if (drw == null)
+                return;
 
             if (SelectedItemChange_Requested != null)
             {
