@@ -111,9 +111,8 @@ namespace BuildingKernel.Database_Access
 			bool bolReturn = false;
 			string sectionTable = "Sections_" + sectionType;
 
-			// The table is looked up as "Sections_" + type. get_SectionTable renames the catalogue
-			// tables to the short type name, so after that call this lookup can fail and report
-			// false for a type that exists.
+			// The table is looked up as "Sections_" + type, the name get_SectionTable restores on
+			// the loaded table after copying it.
 			if (this.TotalBase.Tables.Contains(sectionTable))
 			{
 				int NumbSections = this.TotalBase.Tables[sectionTable].Rows.Count;
@@ -253,9 +252,11 @@ namespace BuildingKernel.Database_Access
 					throw new SectionData_Exception(sectionType + " " + BuildingKernel.Database_Access.DBAccess.m_Convertor.GetMessage("ID_EXCEPTION_GLOBAL_SectionTypeNotFound"));
 			}
 			// Only a copy is returned, so edits to it never reach TotalBase. The TableName set
-			// above is applied to the shared table before copying, so the loaded table itself is
-			// renamed to the short type name.
-			return sectionsTable.Copy();
+			// above is applied to the shared table before copying, and the loaded table gets its
+			// "Sections_" name back once the copy is made.
+			DataTable sectionsCopy = sectionsTable.Copy();
+			sectionsTable.TableName = "Sections_" + sectionType;
+			return sectionsCopy;
 		}
 		/// <summary>
 		/// Is there a table corresponding to this type of section in the main table?
@@ -267,8 +268,7 @@ namespace BuildingKernel.Database_Access
 			bool bolReturn = false;
 			string sectionTable = "Sections_" + sectionType;
 
-			// This uses the same "Sections_" name lookup as SectionExists, so it is affected by
-			// the renaming done in get_SectionTable in the same way.
+			// This uses the same "Sections_" name lookup as SectionExists.
 			if (this.TotalBase.Tables.Contains(sectionTable))
 			{
 				bolReturn = true;
