@@ -47,9 +47,9 @@ namespace BuildingKernel
             bool isEqual = false;
             if (val.GetType().IsArray)
             {
-                isEqual = true;
-                // Arrays are compared element by element over the new array's length; an old array
-                // shorter than that throws.
+                isEqual = ((Array)val).Length == ((Array)m_Value).Length;
+                // Arrays of different lengths are unequal; otherwise they are compared element by
+                // element.
                 int nValues = ((Array)val).Length;
                 Array arrNew = (Array)val;
                 Array arrOld = (Array)m_Value;
@@ -62,7 +62,7 @@ namespace BuildingKernel
                 foreach (object obj in arrOld)
                     alArrOld.Add(obj);
 
-                for (int n = 0; n < nValues; n++)
+                for (int n = 0; isEqual && n < nValues; n++)
                 {
                     object newV = alArrNew[n];
                     object oldV = alArrOld[n];
