@@ -86,7 +86,7 @@ namespace BuildingKernel.PropDescriptor
 			{
 				// Shares the cache with the filtered overload. Whichever overload runs first fills
 				// it.
-				PropertyDescriptorCollection baseProps=TypeDescriptor.GetProperties(this, true);
+				PropertyDescriptorCollection baseProps=TypeDescriptor.GetProperties(baseObject, true);
 				globalizedProps=new PropertyDescriptorCollection(null);
 
 				foreach(PropertyDescriptor baseProp in baseProps)
