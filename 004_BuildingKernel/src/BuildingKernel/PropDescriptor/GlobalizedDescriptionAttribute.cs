@@ -21,7 +21,7 @@ namespace BuildingKernel.PropDescriptor
 		{
 			get
 			{
-				return base.Description;
+				return GetLocalizedString(base.Description);
 			}
 		}
 
