@@ -339,6 +339,7 @@ namespace EC4.Tools.Tool_Column_Design_Design_Check.Designers
 		public override void Calculate(DataSet info)
 		{
 			this.SetInput(info);
+			this.InitialiseOutput();
 			this.Calculate();
 			this.FetchOutput(info);
 		}
