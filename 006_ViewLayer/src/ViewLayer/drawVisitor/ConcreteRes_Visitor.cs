@@ -472,7 +472,7 @@ namespace ViewLayer.drawVisitor
                 // CONCOM display uses the concom stirrup list and flags. Any other display uses
                 // the normal ones. The same choice is made when the lists are restored in the
                 // finally block.
-                bool optimum = (element.Display == SFMD_WebShearDisplay.CONCOM);
+                optimum = (element.Display == SFMD_WebShearDisplay.CONCOM);
                 List<SFMD_BendingBarLong> cc_barLongList = new List<SFMD_BendingBarLong>();
                 List<SFMD_BendingBarTrans> cc_barTransList = new List<SFMD_BendingBarTrans>();
                 List<SFMD_Stirrup> cc_stirrList = new List<SFMD_Stirrup>();
@@ -1402,7 +1402,7 @@ namespace ViewLayer.drawVisitor
                                 int _cnt_sw = 0;
                                 foreach (SWMD_Tsiggel tsiggel in flr_.tsiggel_list)
                                 {
-                                    string st_name = "tsiggel" + (++_cnt_sw).ToString();
+                                    string st_name = "tsiggel" + kof.ToString() + "-" + (++_cnt_sw).ToString();
 
                                     Mesh trans_ = new Mesh(_steel_Col);
                                     double z_1 = tsiggel.z1;
