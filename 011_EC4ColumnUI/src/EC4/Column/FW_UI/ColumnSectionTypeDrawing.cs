@@ -49,16 +49,22 @@ namespace EC4.Column.FW_UI
 
         /// <summary>
         /// Renders everything added so far as a 500 x 200 bitmap on a white background. The image
-        /// goes through a file at a fixed path, which is written and then loaded back into the
-        /// returned Bitmap.
+        /// goes through a new temporary file, which is written, loaded back into the returned
+        /// Bitmap and removed.
         /// </summary>
         public System.Drawing.Bitmap GetImage()
         {
             ImageWriter pW = new ImageWriter(this.m_drawing);
+            string path = System.IO.Path.GetTempFileName();
 
-            pW.Write("C:\\pic.bmp", 500, 200, System.Drawing.Color.White, System.Drawing.Imaging.ImageFormat.Bmp);
+            pW.Write(path, 500, 200, System.Drawing.Color.White, System.Drawing.Imaging.ImageFormat.Bmp);
 
-            System.Drawing.Bitmap loadedBmp = new System.Drawing.Bitmap("C:\\pic.bmp");
+            System.Drawing.Bitmap loadedBmp;
+            using (System.Drawing.Bitmap fileBmp = new System.Drawing.Bitmap(path))
+            {
+                loadedBmp = new System.Drawing.Bitmap(fileBmp);
+            }
+            System.IO.File.Delete(path);
 
             return loadedBmp;
         }
