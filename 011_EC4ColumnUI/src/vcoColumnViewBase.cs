@@ -294,22 +294,19 @@ namespace EC4_Column_UI
         }
 
         /// <summary>
-        /// Hiding the dialog ends its ShowDialog. When called off the UI thread, the method
-        /// re-queues itself on the main view. calcMsg must already exist, so SetCalculating has to
-        /// have run first.
+        /// Hiding the dialog ends its ShowDialog. The hide is always queued on the main view, so it
+        /// runs after any pending dialog-creation callback. SetCalculating has to have run first.
         /// </summary>
         protected void SetCalculatingFinished()
         {
             string calculatingString = Res.GetString("NAME_CALCULATING");
-            if (!calcMsg.InvokeRequired)
-            {
-                calcMsg.Hide();
-            }
-            else
-            {
-                MsgDelegate asyncDel = new MsgDelegate(SetCalculatingFinished);
-                ViewManager().GetMainView().BeginInvoke(asyncDel);
-            }
+            MsgDelegate asyncDel = new MsgDelegate(HideCalcMsg);
+            ViewManager().GetMainView().BeginInvoke(asyncDel);
+        }
+
+        private void HideCalcMsg()
+        {
+            calcMsg.Hide();
         }
         #endregion Calculating Message
 
