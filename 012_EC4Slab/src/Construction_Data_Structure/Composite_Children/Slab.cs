@@ -379,7 +379,7 @@ namespace EC4_Slab.Construction_Data_Structure.Composite_Children
 
 		public sub_region[] GetSortedSubRegions()
 		{
-			// The last section region's end is added as the final breakpoint, so with N regions
+			// The rightmost section region's end is added as the final breakpoint, so with N regions
 			// the sub-regions cover from the first region start to the last region end. Throws if
 			// there are no section regions, since index NumRegions-1 is then -1.
 			ArrayList Xs = new ArrayList() ;
@@ -390,7 +390,7 @@ namespace EC4_Slab.Construction_Data_Structure.Composite_Children
 				s = (SectionRegion)SectionRegions[i];
 				Xs.Add(s.Position.X);
 			}
-			s = (SectionRegion)SectionRegions[NumRegions-1];
+			s = (SectionRegion)Get_SortedRegions()[NumRegions-1];
 			Xs.Add(s.Position.X+s.Length);
 
 			int NumTempSupports= TempSupports.NumberOfChildren;
