@@ -282,8 +282,8 @@ namespace EC4_Slab.Construction_Data_Structure
             bool retVal = true;
             Component component = null;
             // A fresh component is built only when nothing was passed in and a node is selected.
-            // If nothing is selected and toAddIn is null, component stays null and retVal stays
-            // true, so the component.GetType() call below throws.
+            // If nothing is selected and toAddIn is null, component stays null and nothing is
+            // added or announced.
             if (Selected != null && toAddIn == null)
             {
 
@@ -446,7 +446,7 @@ namespace EC4_Slab.Construction_Data_Structure
                     case "TemporarySupport": if (ActiveSlab != null) ActiveSlab.TempSupports.Add(component); break;
                 }
             }
-            if (retVal)
+            if (retVal && component != null)
             {
                 returnComponent = component;
                 // Only a new slab changes the set of sub-roots, so only slabs trigger
