@@ -862,9 +862,8 @@ namespace EC4_Slab.Construction_Data_Structure.Leaf_Children
         public double GetHeightAt(double position)
         {
             double ret;
-            // Only positions past the right end give 0; positions left of Position.X are not
-            // clamped and extrapolate along the same line.
-            if (position > Position.X + Length)
+            // Positions left of Position.X or past the right end give 0.
+            if (position < Position.X || position > Position.X + Length)
                 return 0.0;
 
             ret = 0.0;
