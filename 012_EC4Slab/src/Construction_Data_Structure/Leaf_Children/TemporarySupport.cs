@@ -102,11 +102,10 @@ namespace EC4_Slab.Construction_Data_Structure.Leaf_Children
 			m_Dx = new FieldWithUndo(this);
 			m_Dy = new FieldWithUndo(this);
 			m_Rz = new FieldWithUndo(this);
-            // The copy does not take Dx, Dy and Rz from the source but resets them to the same
-            // fixed values as a new object.
-            m_Dx.Value = false;
-            m_Dy.Value = true;
-            m_Rz.Value = false;
+            // The copy takes Dx, Dy and Rz from the source.
+            m_Dx.Value = ts.Dx;
+            m_Dy.Value = ts.Dy;
+            m_Rz.Value = ts.Rz;
 			m_Position.Changed += new FieldWithUndoChangedEventHandler(m_Position_Changed);
 		}
 
@@ -133,6 +132,8 @@ namespace EC4_Slab.Construction_Data_Structure.Leaf_Children
                 m_Dy.Value = true;
                 m_Rz.Value = false;
             }
+
+			m_Position.Changed += new FieldWithUndoChangedEventHandler(m_Position_Changed);
         }
 
         #endregion
