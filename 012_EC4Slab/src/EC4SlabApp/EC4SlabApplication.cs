@@ -300,16 +300,16 @@ namespace EC4_Slab.EC4SlabApp
                     BatchDeleter.RemoveIsAutomaticConcentratedLoads(construction);
 
                     comands.AddRange(commands.ToArray());
-
-                    if (redraw)
-                        ((EC4_Slab_Mediator)(construction.Mediator)).Silent = false;
                 }
 
-                BatchCommand batchCommand = new BatchCommand(construction, comands);
-
-                m_CommandHandler.AddCommand(batchCommand);
-                m_CommandHandler.Commit();
+                if (redraw)
+                    ((EC4_Slab_Mediator)(construction.Mediator)).Silent = false;
             }
+
+            BatchCommand batchCommand = new BatchCommand(construction, comands);
+
+            m_CommandHandler.AddCommand(batchCommand);
+            m_CommandHandler.Commit();
 
             return results;
         }
