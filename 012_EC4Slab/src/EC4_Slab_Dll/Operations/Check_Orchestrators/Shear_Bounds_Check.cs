@@ -76,10 +76,10 @@ namespace EC4_Slab_Dll.Operations.Check_Orchestrators
             // value in u falls below it, this minimum is returned instead.
             double tMin = 0.035 * System.Math.Pow(k,1.5) * System.Math.Pow(fck,0.5);
             var C = 0.18/this.construction.gamma_c;
-            // Shear stress from the reinforcement ratio: (0.18 / gamma_c) * k * (100 * rho /
+            // Shear stress from the reinforcement ratio: (0.18 / gamma_c) * k * (100 * rho *
             // fck)^(1/3). Example: gamma_c = 1.5, k = 2, rho = 0.01, fck = 25 gives 0.12 * 2 *
-            // 0.04^(1/3), about 0.082.
-            double u = C * k *System.Math.Pow(100.0*rho/fck,0.3333333333333333);
+            // 25^(1/3), about 0.702.
+            double u = C * k *System.Math.Pow(100.0*rho*fck,0.3333333333333333);
             if (u < tMin)
             {
                 u = tMin;
@@ -132,9 +132,9 @@ namespace EC4_Slab_Dll.Operations.Check_Orchestrators
             {
                 d = d - this.get_currentSection(current_Section_ID).Armature1Pos;
             }
-            // Size factor k = 1 + sqrt(200 / d). Example: d = 200 gives k = 2. d must be positive
+            // Size factor k = 1 + sqrt(200 / d), capped at 2.0. Example: d = 200 gives k = 2. d must be positive
             // or the square root is NaN.
-            double result = 1.0 + System.Math.Pow(200.0 / d,0.5);
+            double result = System.Math.Min(1.0 + System.Math.Pow(200.0 / d,0.5), 2.0);
             return result;
         }
         public double get_VRd(int SlabRegionIndex, bool getSheet)
