@@ -763,9 +763,9 @@ namespace EC4_Slab.Kernel_Internals
 				if(after)
 				{
 					hc_hf = Hc1_plus_Hf(sector_.ID);
-					// Post-composite, the transverse width is widened by one hc1_hf only; it is
+					// Post-composite, the transverse width is widened by hc1_hf on each side; it is
 					// then both the divisor and the width cap.
-					bconlong = currentLoad.b_con_trans + hc_hf;
+					bconlong = currentLoad.b_con_trans + 2 * hc_hf;
 					h = currentLoad.Height / bconlong;
 					width = h * Math.Min(bwc + bwe, bconlong);				
 				}	
