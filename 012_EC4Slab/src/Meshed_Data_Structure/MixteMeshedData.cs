@@ -78,7 +78,7 @@ namespace EC4_Slab.Meshed_Data_Structure
 				{
 					supc++;
 				}
-				if ( i == Members.Length - 1 && Members[i].EndNode.HasSupport )
+				if ( i == Members.Length - 1 && Members[i].EndNode.HasSupport && supc != supNo )
 				{
 					supc++; isLast = true;
 				}
