@@ -336,6 +336,8 @@ namespace EC4_Slab.Mixte_Kernel_Facade
 			catch(Exception ex)
 			{
 				string ex2 = ex.Message;
+				LCreactions = new REACTIONS_REC[0,0];
+				return CALCULATION_END_RESULTS.KERNEL_EXECUTION_CRASHED;
 			}
 
 			System.IO.Directory.SetCurrentDirectory( m_WorkingFilePath );
