@@ -101,7 +101,7 @@ namespace EC4_Slab.Operation_Objects
 
 
             // Limit rows are added only for DEFORMATION combinations. For any other limit state
-            // the table stays empty, and the Dy fill below writes to rows that do not exist.
+            // the table stays empty.
             if (currentCombination.LimitState == LIMIT_STATE.SLS)
             {
                 double teoricalBaySpan;
@@ -152,13 +152,13 @@ namespace EC4_Slab.Operation_Objects
                         // child.
                         if (isBorderRegion)
                         {
-                            if (j == 0)
+                            if (j == 0 && m_MixedPhaseOpenings.NumberOfChildren > 1)
                             {
-                                // This needs at least two regions. With one region, j + 1 is out
-                                // of range.
+                                // This needs at least two regions. With one region, the region's
+                                // own length is kept.
                                 teoricalBaySpan = ((SectionRegion)m_MixedPhaseOpenings[j + 1]).Length / 2.0;
                             }
-                            else if (j == m_MixedPhaseOpenings.NumberOfChildren - 1)
+                            else if (j == m_MixedPhaseOpenings.NumberOfChildren - 1 && j > 0)
                             {
                                 // This means that j is last one.
                                 teoricalBaySpan = ((SectionRegion)m_MixedPhaseOpenings[j - 1]).Length / 2.0;
@@ -182,11 +182,11 @@ namespace EC4_Slab.Operation_Objects
 
                     }
                 }
+                // The Dy columns are filled after the limit rows exist, and the fill walks the rows in
+                // the same member and node order.
+                Generate_Dy_For_Combinations_Non_Permanent_Loads(ref currentCombination);
+                Generate_Dy_Member_Left_Right(ref currentCombination, out succeeded);
             }
-            // The Dy columns are filled after the limit rows exist, and the fill walks the rows in
-            // the same member and node order.
-            Generate_Dy_For_Combinations_Non_Permanent_Loads(ref currentCombination);
-            Generate_Dy_Member_Left_Right(ref currentCombination, out succeeded);
         }
         public void GenerateEnvelope()
         {
