@@ -42,8 +42,8 @@ namespace EC4_Slab.Operation_Objects
             }
 
             /// <summary>
-            /// Matches node coordinates with exact equality, so xpos must be the very value stored
-            /// on a mesh node; a position that differs by rounding returns -1.
+            /// Matches node coordinates within m_tol, so a position that differs from a mesh node
+            /// only by rounding still matches; a position off every node returns -1.
             /// </summary>
             private int GetMemberIndexAt(double xpos, bool starts_at)
             {
@@ -53,14 +53,14 @@ namespace EC4_Slab.Operation_Objects
                   {
                         if (starts_at)
                         {
-                              if (md.Members[i].StartNode.Coordinate == xpos)
+                              if (Math.Abs(md.Members[i].StartNode.Coordinate - xpos) <= m_tol)
                               {
                                     return i;
                               }
                         }
                         else
                         {
-                              if (md.Members[i].EndNode.Coordinate == xpos)
+                              if (Math.Abs(md.Members[i].EndNode.Coordinate - xpos) <= m_tol)
                               {
                                     return i;
                               }
@@ -108,7 +108,7 @@ namespace EC4_Slab.Operation_Objects
                         double xEnd = xStart + sr.Length;
                         int memb_start_index = GetMemberIndexAt(xStart, true);
                         int memb_end_index = GetMemberIndexAt(xEnd, false);
-                        // Both region ends must fall exactly on member nodes, otherwise the span
+                        // Both region ends must fall on member nodes, within m_tol, otherwise the span
                         // cannot be tied to the forces and the whole calculation stops.
                         if (memb_start_index == -1 || memb_end_index == -1)
                         {
