@@ -201,14 +201,14 @@ namespace EC4_Slab.Operation_Objects
                     {
                         Final_Load current = InitialLoads[r];
                         // Case where main starts inside current and ends beyond it: the merged
-                        // load begins at current's start and ends at the running end.
+                        // load begins at the further left of the two starts and ends at the running end.
                         if (main.StartPos >= current.StartPos && main.StartPos <= current.EndPos
                             && main.EndPos >= current.EndPos)
                         {
                             Final_Load temp1;
-                            temp1.StartPos = current.StartPos;
+                            temp1.StartPos = Math.Min(last.StartPos, current.StartPos);
                             temp1.EndPos = last.EndPos;
-                            temp1.Position_X_start = current.Position_X_start;
+                            temp1.Position_X_start = Math.Min(last.Position_X_start, current.Position_X_start);
                             temp1.Position_X_end = last.Position_X_end;
                             temp1.b_con_long = temp1.Position_X_end - temp1.Position_X_start;
                             temp1.b_con_trans = Math.Min(last.b_con_trans, current.b_con_trans);
@@ -230,10 +230,10 @@ namespace EC4_Slab.Operation_Objects
                             && main.EndPos <= current.EndPos)
                         {
                             Final_Load temp2;
-                            temp2.StartPos = current.StartPos;
-                            temp2.EndPos = current.EndPos;
-                            temp2.Position_X_start = current.Position_X_start;
-                            temp2.Position_X_end = current.Position_X_end;
+                            temp2.StartPos = Math.Min(last.StartPos, current.StartPos);
+                            temp2.EndPos = Math.Max(last.EndPos, current.EndPos);
+                            temp2.Position_X_start = Math.Min(last.Position_X_start, current.Position_X_start);
+                            temp2.Position_X_end = Math.Max(last.Position_X_end, current.Position_X_end);
                             temp2.b_con_long = temp2.Position_X_end - temp2.Position_X_start;
                             temp2.b_con_trans = Math.Min(last.b_con_trans, current.b_con_trans);
                             temp2.P = current.P + last.P;
@@ -253,9 +253,9 @@ namespace EC4_Slab.Operation_Objects
                         {
                             Final_Load temp3;
                             temp3.StartPos = last.StartPos;
-                            temp3.EndPos = current.EndPos;
+                            temp3.EndPos = Math.Max(last.EndPos, current.EndPos);
                             temp3.Position_X_start = last.Position_X_start;
-                            temp3.Position_X_end = current.Position_X_end;
+                            temp3.Position_X_end = Math.Max(last.Position_X_end, current.Position_X_end);
                             temp3.b_con_long = temp3.Position_X_end - temp3.Position_X_start;
                             temp3.b_con_trans = Math.Min(last.b_con_trans, current.b_con_trans);
                             temp3.P = current.P + last.P;
@@ -413,8 +413,8 @@ namespace EC4_Slab.Operation_Objects
         /// <returns>Array that contains the Concentrated Loads for a Combination</returns>
         private Final_Load[] get_Combination_Loads(int Combination_Index)
         {
-            // Adds up the loads of every case with a non-zero factor. P is the intensity as
-            // entered, not multiplied by the factor.
+            // Adds up the loads of every case with a non-zero factor. P is the intensity
+            // multiplied by the factor.
             Final_Load[] arr = new Final_Load[0];
             int tempLength = 0;
             for (int i = 0; i < noOfLCsWithCLs; i++)
@@ -424,6 +424,10 @@ namespace EC4_Slab.Operation_Objects
                 if (Factor != 0)
                 {
                     Final_Load[] LC_Loads = get_LC_Final_Loads(LCsWithCLs[i]);
+                    for (int k = 0; k < LC_Loads.Length; k++)
+                    {
+                        LC_Loads[k].P = LC_Loads[k].P * Factor;
+                    }
                     Final_Load[] temp = arr;
                     arr = new Final_Load[LC_Loads.Length + tempLength];
                     tempLength = arr.Length;
