@@ -245,7 +245,7 @@ namespace EC4_Slab.Operation_Objects
 					w_concentrated = (ConcentratedLoad)w_LoadingCase.Concentrated[j];
 					if (Math.Abs(w_concentrated.Intensity) > w_maxnonpermanetconsentrated)
 					{
-						w_maxnonpermanetconsentrated = w_concentrated.Intensity;
+						w_maxnonpermanetconsentrated = Math.Abs(w_concentrated.Intensity);
 					}
 				}
 			}
