@@ -236,11 +236,14 @@ namespace EC4_Slab.Operation_Objects
             FireCheckSectionInfo theFireSection;
             ArrayList resultingFire = new ArrayList();
 
-            // After a caught failure the Output rows are still there but hold DBNull, so the typed
-            // reads below can throw.
+            // After a caught failure the Output rows are still there but hold DBNull, so such rows
+            // are skipped before the typed reads below.
             int outputRowsCount = ((System.Data.DataTable)(p_data.Output)).Rows.Count;
             for (int i = 0; i < outputRowsCount; i++)
             {
+                DataRow outputRow = ((System.Data.DataTable)(p_data.Output)).Rows[i];
+                if (outputRow.IsNull("out_SectionID") || outputRow.IsNull("geo_check") || outputRow.IsNull("ti"))
+                    continue;
                 theFireSection.SectionID = p_data.Output[i].out_SectionID;
 
                 if (p_data.Output[i].geo_check)
