@@ -362,8 +362,8 @@ namespace EC4_Slab.Operation_Objects
 			comps2 = ((EC4_Slab.Construction_Data_Structure.Composite_Children.LoadingCase)lcs[LCIndex]).MomentZ;
 			for (q=0; q<len; q++)
 			{
-				// Moments are only checked against the start; no upper bound is applied.
-				if (comps2[q].Position.X<bX)
+				// Moments are checked against the start and the slab length.
+				if (comps2[q].Position.X<bX || comps2[q].Position.X>sLen)
 				{
 					return LOAD_VALIDITY_RESULTS.LOAD_IS_OUTSIDE;
 				}
