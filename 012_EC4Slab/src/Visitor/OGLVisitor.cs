@@ -334,20 +334,20 @@ namespace EC4_Slab.Visitor
 					Ca = r_DbFacade.GetReinforcementArea(section.ArmatureL1Designation);
 					d0L = r_DbFacade.GetReinforcementDiameter(section.ArmatureL1Designation);
 					// Bar spacing is single-bar area over required area per unit width; e.g. area
-					// 0.5 and As1 0.05 give spacing 10. Spacing 0 or below stops the loop from
-					// ever ending.
+					// 0.5 and As1 0.05 give spacing 10. Spacing 0 or below draws only the centre
+					// bar.
 					T = Ca / section.ArmatureAs1;
 					this.cyl1.Draw(d0L / 2 * m_OGLScaleFactor, (host.Length + r) * m_OGLScaleFactor);
 					GL.glPushMatrix();
 					// One bar at the centre, then bars stepped out each side until half the sheet
 					// width is reached, each side in its own push/pop.
-					for (double z = T; z < (((section.ISheet_bwe + section.ISheet_bwc + section.ISheet_tw) / 2)); z += T) {
+					for (double z = T; T > 0 && z < (((section.ISheet_bwe + section.ISheet_bwc + section.ISheet_tw) / 2)); z += T) {
 						GL.glTranslated(0, 0, -T * m_OGLScaleFactor);
 						this.cyl1.Draw(d0L / 2 * m_OGLScaleFactor, (host.Length + r) * m_OGLScaleFactor);
 					}
 					GL.glPopMatrix();
 					GL.glPushMatrix();
-					for (double z = T; z < (((section.ISheet_bwe + section.ISheet_bwc + section.ISheet_tw) / 2)); z += T) {
+					for (double z = T; T > 0 && z < (((section.ISheet_bwe + section.ISheet_bwc + section.ISheet_tw) / 2)); z += T) {
 						GL.glTranslated(0, 0, T * m_OGLScaleFactor);
 						this.cyl1.Draw(d0L / 2 * m_OGLScaleFactor, (host.Length + r) * m_OGLScaleFactor);
 					}
@@ -367,13 +367,13 @@ namespace EC4_Slab.Visitor
 					Dr = Ca / section.ArmatureAs2;
 					this.cyl1.Draw(d0L / 2 * m_OGLScaleFactor, (host.Length + r) * m_OGLScaleFactor);
 					GL.glPushMatrix();
-					for (double z = Dr; z < (((section.ISheet_bwe + section.ISheet_bwc + section.ISheet_tw) / 2)); z += Dr) {
+					for (double z = Dr; Dr > 0 && z < (((section.ISheet_bwe + section.ISheet_bwc + section.ISheet_tw) / 2)); z += Dr) {
 						GL.glTranslated(0, 0, -Dr * m_OGLScaleFactor);
 						this.cyl1.Draw(d0L / 2 * m_OGLScaleFactor, (host.Length + r) * m_OGLScaleFactor);
 					}
 					GL.glPopMatrix();
 					GL.glPushMatrix();
-					for (double z = Dr; z < (((section.ISheet_bwe + section.ISheet_bwc + section.ISheet_tw) / 2)); z += Dr) {
+					for (double z = Dr; Dr > 0 && z < (((section.ISheet_bwe + section.ISheet_bwc + section.ISheet_tw) / 2)); z += Dr) {
 						GL.glTranslated(0, 0, Dr * m_OGLScaleFactor);
 						this.cyl1.Draw(d0L / 2 * m_OGLScaleFactor, (host.Length + r) * m_OGLScaleFactor);
 					}
@@ -425,7 +425,7 @@ namespace EC4_Slab.Visitor
 					// Starts at the far end and steps back by Tr, so bars are placed from the end
 					// toward the start of the region.
 					GL.glTranslated(0, 0, host.Length * m_OGLScaleFactor);
-					for (C = 0; C < (host.Length - Tr); C += Tr) {
+					for (C = 0; Tr > 0 && C < (host.Length - Tr); C += Tr) {
 						GL.glTranslated(0, 0, -Tr * m_OGLScaleFactor);
 						this.cyl1.Draw(d0 / 2 * m_OGLScaleFactor, ((section.ISheet_bwe + section.ISheet_bwc + section.ISheet_tw) + r) * m_OGLScaleFactor);
 					}
@@ -445,7 +445,7 @@ namespace EC4_Slab.Visitor
 					Ct = Ca / section.ArmatureAt2;
 
 					GL.glTranslated(0, 0, host.Length * m_OGLScaleFactor);
-					for (Dt = 0; Dt < (host.Length - Ct); Dt += Ct) {
+					for (Dt = 0; Ct > 0 && Dt < (host.Length - Ct); Dt += Ct) {
 						GL.glTranslated(0, 0, -Ct * m_OGLScaleFactor);
 						this.cyl1.Draw(d0 / 2 * m_OGLScaleFactor, ((section.ISheet_bwe + section.ISheet_bwc + section.ISheet_tw) + r) * m_OGLScaleFactor);
 					}
