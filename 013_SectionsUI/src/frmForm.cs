@@ -388,8 +388,8 @@ namespace SectionsUI
         public override bool GetProfilePoints(VELRANEX.SectionsDBAccess.SectionData section)
         {            
             float d = (float)(double)section.GetValueFor("d");
-            // di is d minus one wall thickness. For example, d = 100 and t = 5 give di = 95.
-            float di = (float)(d - (double)section.GetValueFor("t"));
+            // di is d minus two wall thicknesses. For example, d = 100 and t = 5 give di = 90.
+            float di = (float)(d - 2 * (double)section.GetValueFor("t"));
 
             return SectionOutline.CHSProfile(d, di, ref outerPoints,ref innerPoints);
         }
