@@ -389,6 +389,9 @@ namespace EC4_Slab.Command
 					catch (System.IO.IOException ex)
 					{
 						string str = ex.Message ;
+						System.IO.Directory.SetCurrentDirectory(tmpDir);
+						r_AffectedSlab.HandleNameSet(oldName, false);
+						return false;
 					}
 				}
 				// The previous current directory is put back so other relative paths still

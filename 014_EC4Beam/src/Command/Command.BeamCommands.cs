@@ -181,8 +181,8 @@ namespace EC4_Beam.Command
 				string workingNewBeamFolder = m_WorkingFileName.Substring(0,m_WorkingFileName.Length-4) + @"\" + newName;
 				if (Directory.Exists(workingOldBeamFolder))
 				{
-					// A failed move leaves the folder under its old name while the beam keeps the
-					// new one; the command still reports success.
+					// A failed move gives the beam back its old name and the command reports
+					// failure.
 					try
 					{
 						// Move uses the working path plus the relative folder, so
@@ -193,6 +193,9 @@ namespace EC4_Beam.Command
 					catch (IOException ex)
 					{
 						string message = ex.Message;
+						Directory.SetCurrentDirectory(rootPath);
+						r_AffectedBeam.HandleNameSet( oldName, false);
+						return false;
 					}
 				}
 				// Restore the directory to the root path

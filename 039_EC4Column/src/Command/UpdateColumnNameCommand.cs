@@ -72,12 +72,15 @@ namespace EC4_Column.Command
                 {
                     try
                     {
-                        // A failed move is ignored, so the rename still succeeds and is announced
-                        // without the folder being moved.
+                        // A failed move gives the column back its old name and the command
+                        // reports failure.
                         Directory.Move(m_WorkingFilePath + pathString, m_WorkingFilePath + pathString2);
                     }
                     catch (IOException)
                     {
+                        Directory.SetCurrentDirectory(currentDirectory);
+                        r_AffectedColumn.HandleNameSet(oldName, false);
+                        return false;
                     }
                 }
                 Directory.SetCurrentDirectory(currentDirectory);
