@@ -667,6 +667,11 @@ namespace EC4_Beam.Construction_Data_Structure.Composite_Children
         this.m_BuildingType.Value = (BUILDING_TYPE)info.GetValue("m_BuildingType", typeof(BUILDING_TYPE));
         this.m_RoofType.Value = (ROOF_TYPE)info.GetValue("m_RoofType", typeof(ROOF_TYPE));
       }
+      else
+      {
+        this.m_BuildingType.Value = default(BUILDING_TYPE);
+        this.m_RoofType.Value = default(ROOF_TYPE);
+      }
 
       //Important to note that no new code is possible between version 1.6 and 1.7
 
