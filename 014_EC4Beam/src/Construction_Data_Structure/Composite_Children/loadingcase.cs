@@ -135,6 +135,7 @@ namespace EC4_Beam.Construction_Data_Structure.Composite_Children
 
             // copy field values from 'inLC' to this here
             m_IsMirror = inLC.m_IsMirror;
+            m_IsConcreteSelf = inLC.m_IsConcreteSelf;
             m_LoadType.Value = inLC.m_LoadType.Value;
             m_LoadApplicationPhase.Value = inLC.m_LoadApplicationPhase.Value;
         }
