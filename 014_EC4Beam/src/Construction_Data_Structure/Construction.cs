@@ -286,7 +286,7 @@ namespace EC4_Beam.Construction_Data_Structure
 							ActiveBeam.BeamULSCombinations.Add(toAdd);
 						break;
 					case "ConcentratedLoad":
-						if (ActiveBeam.BeamLoadingCases.SelectedChild != null)
+						if (ActiveBeam != null && ActiveBeam.BeamLoadingCases.SelectedChild != null)
 							(((LoadingCase)ActiveBeam.BeamLoadingCases.SelectedChild) as LoadingCase).Concentrated.Add(toAdd);
 						break;
 					case "ConnectorRegion":
@@ -294,14 +294,13 @@ namespace EC4_Beam.Construction_Data_Structure
 							ActiveBeam.ConnectorRegions.Add(toAdd);
 						break;
 					case "DistributedLoad":
-						// These three cases test the selection path through ActiveSubRoot, but add
-						// to the selected child of BeamLoadingCases. They work only when the
-						// active beam's selected child is its loading-case list.
-						if (ActiveSubRoot.SelectedChild.SelectedChild != null)
+						// These cases test and add to the selected child of the active beam's
+						// BeamLoadingCases.
+						if (ActiveBeam != null && ActiveBeam.BeamLoadingCases.SelectedChild != null)
 							(((LoadingCase)ActiveBeam.BeamLoadingCases.SelectedChild) as LoadingCase).Distributed.Add(toAdd);
 						break;
 					case "MomentZ":
-						if (ActiveSubRoot.SelectedChild.SelectedChild != null)
+						if (ActiveBeam != null && ActiveBeam.BeamLoadingCases.SelectedChild != null)
 							(((LoadingCase)ActiveBeam.BeamLoadingCases.SelectedChild) as LoadingCase).MomentZ.Add(toAdd);
 						break;
 					case "SectionRegion":
@@ -313,7 +312,7 @@ namespace EC4_Beam.Construction_Data_Structure
 							ActiveBeam.BeamSegments.Add(toAdd);
 						break;
 					case "Shrinkage":
-						if (ActiveSubRoot.SelectedChild.SelectedChild != null)
+						if (ActiveBeam != null && ActiveBeam.BeamLoadingCases.SelectedChild != null)
 							(((LoadingCase)ActiveBeam.BeamLoadingCases.SelectedChild) as LoadingCase).Shrinkage.Add(toAdd);
 						break;
 					case "Support":
@@ -321,7 +320,7 @@ namespace EC4_Beam.Construction_Data_Structure
 							ActiveBeam.BeamSupports.Add(toAdd);
 						break;
 					case "Temperature":
-						if (ActiveSubRoot.SelectedChild.SelectedChild != null)
+						if (ActiveBeam != null && ActiveBeam.BeamLoadingCases.SelectedChild != null)
 							(((LoadingCase)ActiveBeam.BeamLoadingCases.SelectedChild) as LoadingCase).Temperature.Add(toAdd);
 						break;
 					case "TemporarySupport":
@@ -342,7 +341,7 @@ namespace EC4_Beam.Construction_Data_Structure
 
 			// sws stays true whenever toAddIn was passed in, even if the switch found no place for
 			// it. In that case the mediator is still told of the add.
-			if (sws)
+			if (sws && toAdd != null)
 			{
 				
 				toReturn = toAdd;
