@@ -60,11 +60,11 @@ namespace EC4_Beam.Construction_Data_Structure.Leaf_Children
 		/// </summary>
 		public TemporarySupport(TemporarySupport ts) : base(ts)
 		{
-			// The flags are reset to the defaults rather than copied from the source.
+			// The flags are copied from the source.
 			CreateFieldsWithUndo();
-            m_Dx.Value = false;
-            m_Dy.Value = true;
-            m_Rz.Value = false;
+            m_Dx.Value = ts.Dx;
+            m_Dy.Value = ts.Dy;
+            m_Rz.Value = ts.Rz;
         }
 
 		private void CreateFieldsWithUndo()
