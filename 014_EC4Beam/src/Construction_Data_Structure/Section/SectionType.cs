@@ -1171,7 +1171,7 @@ namespace EC4_Beam.Construction_Data_Structure.Section
 			sectionType.ProfileStart = (SectionProfileBase)ProfileStart.Clone();
 
 			// ak to nieje pridane odinakovy ProfilStart a ProfileEnd - zbytocne sa ProfilEnd krati na 1-mu co spomaluje export XML
-			if(ProfileStart.GetType().Name == "SectionProfileWelded")
+			if(IsVariable)
 				sectionType.ProfileEnd = (SectionProfileBase)ProfileEnd.Clone();
 			else
 				sectionType.ProfileEnd = sectionType.ProfileStart;
