@@ -75,6 +75,12 @@ namespace EC4_Beam.EC4BeamApp
                 this.m_CommandHandler.Commit();
 
             }
+            else
+            {
+                BatchCommand mc_bc = new BatchCommand(m_Construction, mc_list_lcs);
+                this.m_CommandHandler.AddCommand(mc_bc);
+                this.m_CommandHandler.Commit();
+            }
 
             return mc_checkResults;
         }
