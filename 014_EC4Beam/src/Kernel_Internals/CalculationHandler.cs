@@ -79,7 +79,8 @@ namespace EC4_Beam.Kernel_Internals
 			// The second pass runs on the same worker thread as the first, straight after it,
 			// before Finished is raised.
 			if(e.Results==CALCULATION_END_RESULTS.SUCCEEDED)
-			{	res = this.PerformSecondRun(this.m_UseShearingFactor);
+			{	try { res = this.PerformSecondRun(this.m_UseShearingFactor); }
+				catch (IOException) { res = CALCULATION_END_RESULTS.KERNEL_RETURNED_FALSE; }
 			}
             //92_99
             //reset the culture info for the current thread (executed by a second thread)
@@ -166,7 +167,7 @@ namespace EC4_Beam.Kernel_Internals
 
             if ((fileSLSCrackCommand != "") && (fileSLSCrackStresses != ""))
             {
-                if (File.Exists(this.t_WorkingFilePath + c_WorkingFileName + "\\" + fileSLSCrackCommand))
+                if (File.Exists(this.t_WorkingFilePath + c_WorkingFileName + "\\" + "Temp" + "\\" + fileSLSCrackCommand))
                 {
                     File.Delete(this.t_WorkingFilePath + c_WorkingFileName + "\\" + fileSLSCrackCommand);
                     File.Move(this.t_WorkingFilePath + c_WorkingFileName + "\\" + "Temp" + "\\" + fileSLSCrackCommand,
