@@ -79,9 +79,9 @@ namespace EC4_Beam.Kernel_Internals
 			{
 				Meshed_Data_Structure.Panel panel = new Meshed_Data_Structure.Panel(1, 2, false, true);
 				
-				// A rib at the end of the panel exists only when at least two stiffener positions
-				// are known. With a single position, the panel runs to the last node.
-				if (0 < stiffenerPositions.Count - 1)
+				// A rib at the end of the panel exists whenever at least one stiffener position
+				// is known. Otherwise the panel runs to the last node.
+				if (0 < stiffenerPositions.Count)
 				{
 					panel.HasEndRib = true;
 					int nodeIndex = 0;
@@ -257,8 +257,8 @@ namespace EC4_Beam.Kernel_Internals
 						s.Centre_Of_Gravity = ((EC4_Beam.Construction_Data_Structure.Section.SectionProfileFromDB)sect.ProfileStart).CentreOfGravity;
 						s.H_Pure = ((EC4_Beam.Construction_Data_Structure.Section.SectionProfileFromDB)sect.ProfileStart).H_Pure;
 						// The plastic moment is W_pl_y multiplied by fy. Here fy is looked up for
-						// the steel grade and the web thickness tw.
-						double fy = r_DatabaseFacade.GetSteel_fy(r_Construction.ActiveBeam.Materials.SectionSteelGrade, sect.ProfileStart.tw);
+						// the steel grade and the largest of the web and flange thicknesses.
+						double fy = r_DatabaseFacade.GetSteel_fy(r_Construction.ActiveBeam.Materials.SectionSteelGrade, Math.Max(sect.ProfileStart.tw, Math.Max(sect.ProfileStart.tu, sect.ProfileStart.tl)));
 						s.m0 = ((EC4_Beam.Construction_Data_Structure.Section.SectionProfileFromDB)sect.ProfileStart).W_pl_y * fy;
 					}
 					else

@@ -763,8 +763,8 @@ namespace EC4_Beam.Operation_Objects
         private double Get_f_ad(ref SectionType sType)
         {
             // Steel yield strength depends on the grade and on thickness, looked up here with the
-            // start profile's web thickness. It is returned already divided by gamma_m0.
-            double outputResult = r_App.DatabaseAccess.GetSteel_fy(r_Construction.ActiveBeam.Materials.SectionSteelGrade, sType.ProfileStart.tw);
+            // start profile's largest plate thickness. It is returned already divided by gamma_m0.
+            double outputResult = r_App.DatabaseAccess.GetSteel_fy(r_Construction.ActiveBeam.Materials.SectionSteelGrade, Math.Max(sType.ProfileStart.tw, Math.Max(sType.ProfileStart.tu, sType.ProfileStart.tl)));
             return outputResult / r_Construction.gamma_m0;
         }
 

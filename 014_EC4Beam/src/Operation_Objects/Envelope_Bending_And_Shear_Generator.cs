@@ -309,9 +309,9 @@ namespace EC4_Beam.Operation_Objects
                 }
                 else
                 {
-                    // The steel yield strength is looked up from the grade and the web thickness
-                    // at the start profile. Both ends of the segment use the start profile.
-                    double d_sigmaAd = r_App.DatabaseAccess.GetSteel_fy(Beam.Materials.SectionSteelGrade, GetSectionType(m).ProfileStart.tw);
+                    // The steel yield strength is looked up from the grade and the largest plate
+                    // thickness at the start profile. Both ends of the segment use the start profile.
+                    double d_sigmaAd = r_App.DatabaseAccess.GetSteel_fy(Beam.Materials.SectionSteelGrade, Math.Max(GetSectionType(m).ProfileStart.tw, Math.Max(GetSectionType(m).ProfileStart.tu, GetSectionType(m).ProfileStart.tl)));
                     // Stress over design strength. For example, with fy 355 and gamma_m0 1.0, a
                     // stress of 177.5 gives 0.5.
                     double per_SigmaTopDeckTension = stressesRes[m].SIGMA[0] / (d_sigmaAd / r_Construction.gamma_m0);
@@ -359,7 +359,7 @@ namespace EC4_Beam.Operation_Objects
                 {
                     // The right end reads stress slots 4-7 and 10-11, where the left end reads 0-3
                     // and 8-9.
-                    double d_sigmaAd = r_App.DatabaseAccess.GetSteel_fy(Beam.Materials.SectionSteelGrade, GetSectionType(m).ProfileStart.tw);
+                    double d_sigmaAd = r_App.DatabaseAccess.GetSteel_fy(Beam.Materials.SectionSteelGrade, Math.Max(GetSectionType(m).ProfileStart.tw, Math.Max(GetSectionType(m).ProfileStart.tu, GetSectionType(m).ProfileStart.tl)));
                     double per_SigmaTopDeckTension = stressesRes[m].SIGMA[4] / (d_sigmaAd / r_Construction.gamma_m0);
                     double per_SigmaBottomDeckTension = stressesRes[m].SIGMA[5] / (d_sigmaAd / r_Construction.gamma_m0);
 
@@ -443,7 +443,7 @@ namespace EC4_Beam.Operation_Objects
                     // A new generator is built for each call, giving it the stress set of the
                     // current combination.
                     Mixte_Kernel_Results_Reader.VonMizesGenerator gen = new EC4_Beam.Mixte_Kernel_Results_Reader.VonMizesGenerator(r_Construction, stressesRes);
-                    double d_sigmaAd = r_App.DatabaseAccess.GetSteel_fy(Beam.Materials.SectionSteelGrade, GetSectionType(m).ProfileStart.tw);
+                    double d_sigmaAd = r_App.DatabaseAccess.GetSteel_fy(Beam.Materials.SectionSteelGrade, Math.Max(GetSectionType(m).ProfileStart.tw, Math.Max(GetSectionType(m).ProfileStart.tu, GetSectionType(m).ProfileStart.tl)));
                     // The third argument picks the segment end (false for left). The fourth picks
                     // between the two fibres whose ratios are compared below.
                     vonMizo = gen.GetVonMiza(Beam.MeshedModel.Members[m], stressesRes[m], false, false);
@@ -490,7 +490,7 @@ namespace EC4_Beam.Operation_Objects
                     double t1_ij = 0;
                     double t2_ij = 0;
                     Mixte_Kernel_Results_Reader.VonMizesGenerator gen = new EC4_Beam.Mixte_Kernel_Results_Reader.VonMizesGenerator(r_Construction, stressesRes);
-                    double d_sigmaAd = r_App.DatabaseAccess.GetSteel_fy(Beam.Materials.SectionSteelGrade, GetSectionType(m).ProfileStart.tw);
+                    double d_sigmaAd = r_App.DatabaseAccess.GetSteel_fy(Beam.Materials.SectionSteelGrade, Math.Max(GetSectionType(m).ProfileStart.tw, Math.Max(GetSectionType(m).ProfileStart.tu, GetSectionType(m).ProfileStart.tl)));
                     vonMizo = gen.GetVonMiza(Beam.MeshedModel.Members[m], stressesRes[m], true, false);
                     vonMizu = gen.GetVonMiza(Beam.MeshedModel.Members[m], stressesRes[m], true, true);
                     t1_ij = vonMizo / (d_sigmaAd / r_Construction.gamma_m0);

@@ -1203,10 +1203,10 @@ namespace EC4_Beam_UI.Views.Adapters
                                 for(int i=0; i<Beam.MeshedModel.Members.Length; i++)
                                 {
                                     sectionType=this.GetSectionType(i);
-                                    // fy depends on the steel grade and on the web thickness of
-                                    // the profile at the section start, so the limit can change
-                                    // from member to member.
-                                    fy=this.r_BeamApp.DatabaseAccess.GetSteel_fy(Beam.Materials.SectionSteelGrade, sectionType.ProfileStart.tw);
+                                    // fy depends on the steel grade and on the largest plate
+                                    // thickness of the profile at the section start, so the limit
+                                    // can change from member to member.
+                                    fy=this.r_BeamApp.DatabaseAccess.GetSteel_fy(Beam.Materials.SectionSteelGrade, Math.Max(sectionType.ProfileStart.tw, Math.Max(sectionType.ProfileStart.tu, sectionType.ProfileStart.tl)));
                                     drawingStress2[j].Y=(float)CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.UPRESSURE, (float)(fy/Construction.gamma_m0));
                                     j++;
                                     drawingStress2[j].Y=(float)CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.UPRESSURE, (float)(fy/Construction.gamma_m0));
