@@ -253,6 +253,7 @@ namespace EC4_Beam.Kernel_Internals
 			
             for (int i = 0; i < allNodes.Length; i++)
             {
+                accumulateSegLength = 0;
                 for (int j = 0; j < noSegs; j++)
                 {
                     accumulateSegLength += ((Leaf_Children.Segment)this.r_Construction.ActiveBeam.BeamSegments[j]).Length;
