@@ -795,9 +795,9 @@ namespace EC4_Beam.Operation_Objects
             double BlLocalAxis = m_ClassInput[MemberIndex].B_effective_of_Lower_Flange_Left_of_member;
             double BuLocalAxis = m_ClassInput[MemberIndex].B_effective_of_Upper_Flange_Left_of_member;
             // The effective area is each effective width times its plate thickness: the lower
-            // flange width times tu, the upper flange width times tl, and the effective web height
+            // flange width times tl, the upper flange width times tu, and the effective web height
             // times tw.
-            return BlLocalAxis * sType.ProfileStart.tu + BuLocalAxis * sType.ProfileStart.tl + HLocalAxis * sType.ProfileStart.tw;
+            return BlLocalAxis * sType.ProfileStart.tl + BuLocalAxis * sType.ProfileStart.tu + HLocalAxis * sType.ProfileStart.tw;
         }
 
         private bool CheckIfSectionHasBeenReduced(int MemberIndex, SectionType sType)
