@@ -82,6 +82,7 @@ namespace EC4_Beam.Operation_Objects
             {
                 for (int i = 0; i < r_Construction.ActiveBeam.MeshedModel.Members.Length; i++)
                 {
+                    bool enclosed = false;
                     for (int j = diff; j < m_MixedPhaseOpenings.Length; j++)
                     {
                         double length;
@@ -111,15 +112,27 @@ namespace EC4_Beam.Operation_Objects
                         double membstart = r_Construction.ActiveBeam.MeshedModel.Members[i].StartNode.Coordinate;
                         double membend = r_Construction.ActiveBeam.MeshedModel.Members[i].EndNode.Coordinate;
 
-                        // A member may be enclosed by more than one opening within tolerance. Each
-                        // match adds another pair of rows, which shifts the row indexing of the
-                        // later passes.
+                        // A member may be enclosed by more than one opening within tolerance. Only
+                        // the first match adds its pair of rows, so the row indexing of the later
+                        // passes stays at two rows per member.
                         if (this.CheckIfEnclosedTol(membstart, membend, xmin, xmax))
                         {
                             m_Results.Rows.Add(membstart, (length / limit_dmax), (length / limit_d2));
                             m_Results.Rows.Add(membend, (length / limit_dmax), (length / limit_d2));
                             diff = j;
+                            enclosed = true;
+                            break;
                         }
+                    }
+
+                    // A member enclosed by no opening takes the limits of the nearest scanned one.
+                    if (!enclosed)
+                    {
+                        double nearLength = m_MixedPhaseOpenings[diff].EndPosition - m_MixedPhaseOpenings[diff].StartPosition;
+                        double nearStart = r_Construction.ActiveBeam.MeshedModel.Members[i].StartNode.Coordinate;
+                        double nearEnd = r_Construction.ActiveBeam.MeshedModel.Members[i].EndNode.Coordinate;
+                        m_Results.Rows.Add(nearStart, (nearLength / limit_dmax), (nearLength / limit_d2));
+                        m_Results.Rows.Add(nearEnd, (nearLength / limit_dmax), (nearLength / limit_d2));
                     }
                 }
             }
