@@ -1358,7 +1358,7 @@ namespace EC4_Beam.Operation_Objects
 							this.r_Construction.ActiveBeam.MeshedModel.Members[mem].StartNode.Coordinate;
 
 						//store result
-						m_Envelope_Results.Rows[rowCounter]["Envelope"] = 0f;
+						m_Envelope_Results.Rows[rowCounter]["Envelope"] = maxGraph;
 					}
 				}
 
@@ -1429,7 +1429,7 @@ namespace EC4_Beam.Operation_Objects
 							this.r_Construction.ActiveBeam.MeshedModel.Members[mem].EndNode.Coordinate;
 
 						//store result
-						m_Envelope_Results.Rows[rowCounter]["Envelope"] = 0f;
+						m_Envelope_Results.Rows[rowCounter]["Envelope"] = maxGraph;
 					}
 				}
 
