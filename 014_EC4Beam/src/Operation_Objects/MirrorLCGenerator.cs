@@ -110,13 +110,15 @@ namespace EC4_Beam.Operation_Objects
 									if(members[members.Length-1].EndNode.Support_Name == support.Name)
 									{
 										supportIndex++;
+										alreadyGenerated = true;
 									}
 							}
 
 							// REAC[1] is the reaction component used as the load value. The mirror
 							// applies it with the sign reversed, and the source case gets it as
-							// is. If no node matched, the index comes from the count of supported
-							// nodes, which can be 0.
+							// is. A support that matched no node has no reaction and is skipped.
+							if(!alreadyGenerated)
+								continue;
 							mirrorLoadValue = LCreactions[combinationsIndex, supportIndex-1].REAC[1];
 							
 							if(createMirrors && sourceLoadingCase.LoadType == LOAD_TYPE.G)
