@@ -122,14 +122,14 @@ namespace EC4_Beam.Operation_Objects
 				openings[i].Section_ID = "-1";
 				openings[i].IsProvolo = false;
 
-				// With a single opening the else-if branch is skipped, so only the start
+				// With a single opening both checks apply, so the start and the end
 				// cantilever can be flagged.
 				if(i == 0)
 				{
 					if(startsprovolo)
 						openings[i].IsProvolo = true;
 				}
-				else if(i == openings.Length-1)
+				if(i == openings.Length-1)
 				{
 					if(endsprovolo)
 						openings[i].IsProvolo = true;
