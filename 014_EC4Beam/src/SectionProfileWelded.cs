@@ -33,8 +33,8 @@ namespace EC4_Beam
                     this.m_tl.Value = 10d;
                     this.m_tw.Value = 10d;
 
-                    // The default area is not computed here; only SetSectionProperties sets
-                    // m_Area.
+                    // The default area is computed from the default plate sizes.
+                    m_Area.Value = bu*tu + bl*tl + tw*(H-(tu+tl));
                     this.CalculateSteelPoints();
                 }
 
