@@ -71,7 +71,10 @@ namespace EC4_UI
             // Yes saves before starting, Cancel aborts, and No discards the changes.
             DialogResult result = SaveYesNoCancel();
             if (result == DialogResult.Yes)
-                Save();
+            {
+                if (!Save())
+                    return;
+            }
             else if (result == DialogResult.Cancel)
                 return;
 
@@ -86,7 +89,10 @@ namespace EC4_UI
             // Save current file if dirty
             DialogResult result = SaveYesNoCancel();
             if (result == DialogResult.Yes)
-                Save();
+            {
+                if (!Save())
+                    return;
+            }
             else if (result == DialogResult.Cancel)
                 return;
 
@@ -169,7 +175,10 @@ namespace EC4_UI
         {
             DialogResult result = SaveYesNoCancel();
             if (result == DialogResult.Yes)
-                Save();
+            {
+                if (!Save())
+                    return;
+            }
             else if (result == DialogResult.Cancel)
                 return;
 
