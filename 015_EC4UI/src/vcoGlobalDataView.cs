@@ -446,7 +446,7 @@ namespace EC4_UI
         }
 
         /// <summary>
-        /// Roof type is stored only in slab and column. It is read back from the beam in
+        /// Roof type is stored in beam, slab and column. It is read back from the beam in
         /// GetRoofType, so the beam's value is what the screen shows.
         /// </summary>
         public string Selected_Roof_Type
@@ -790,7 +790,7 @@ namespace EC4_UI
         }
 
         /// <summary>
-        /// The roof type is not written to the beam construction.
+        /// The roof type is written to the beam, slab and column constructions.
         /// </summary>
         private void SetRoofType()
         {
@@ -805,6 +805,7 @@ namespace EC4_UI
                 roof_type = ROOF_TYPE.I;
             }
 
+            BeamConstruction.SetRoofType(roof_type);
             SlabConstruction.SetRoofType(roof_type);
             ColumnConstruction.SetRoofType(roof_type);
             r_App.CommandHandler.Commit();
