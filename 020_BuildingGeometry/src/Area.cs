@@ -344,7 +344,7 @@ namespace BuildingGeometry
 
         public IEnumerator GetEnumerator()
         {
-            return ((IEnumerable)polygon).GetEnumerator();
+            return ((IEnumerable)Polygon).GetEnumerator();
         }
 
         #endregion
@@ -702,7 +702,8 @@ namespace BuildingGeometry
 
         #region drapershed
         /// <summary>
-        /// The point must lie exactly on the plane, with a distance of zero. The polygon and the
+        /// The point must lie on the plane, with a distance that rounds to zero at the high
+        /// tolerance. The polygon and the
         /// point are then moved so vertex 0 is at the origin and rotated together so the normal
         /// aligns with Z. A 2D point-in-polygon test follows. open is passed on to that test and
         /// selects whether boundary points count.
@@ -713,7 +714,7 @@ namespace BuildingGeometry
                 return false;
 
             // test if the point is in the polygon plane
-            if (Plane.GetDistanceToPlane(point.V) != 0)
+            if (Math.Round(Plane.GetDistanceToPlane(point.V), BuildingMath.Geometry._Decimals_Len_Hight_Tolerance) != 0)
                 return false;
 
             // arrange the polygons vertex in relative coordinate system, with the point in (0,0)
