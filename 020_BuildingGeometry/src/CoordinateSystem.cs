@@ -90,7 +90,7 @@ namespace BuildingGeometry
         }
 
         /// <summary>
-        /// point is not used, so this does the same as RotateToItsCenter.
+        /// Rotates the three axes as RotateToItsCenter does and rotates Center about point.
         /// </summary>
         public void RotateToPoint(BuildingMath.Math.Vector3D angles, BuildingMath.Math.Vector3D point)
         {
@@ -106,6 +106,10 @@ namespace BuildingGeometry
             newAxis = new BuildingMath.Math.Vector4F((float)this.Axis3.X, (float)this.Axis3.Y, (float)this.Axis3.Z, 1);
             newAxisM = myMatrix * newAxis;
             this.Axis3 = new BuildingMath.Math.Vector3D(newAxisM.X, newAxisM.Y, newAxisM.Z);
+
+            newAxis = new BuildingMath.Math.Vector4F((float)(this.Center.X - point.X), (float)(this.Center.Y - point.Y), (float)(this.Center.Z - point.Z), 1);
+            newAxisM = myMatrix * newAxis;
+            this.Center = point + new BuildingMath.Math.Vector3D(newAxisM.X, newAxisM.Y, newAxisM.Z);
         }
 
         /// <summary>
