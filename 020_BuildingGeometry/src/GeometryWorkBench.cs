@@ -28,7 +28,7 @@ namespace BuildingGeometry
             Matrix3D m = new Matrix3D(spaceN, 0, 0,
                     0, 1, 0,
                     0, 0, spaceN);
-            vector = m * vector + p1.V;
+            vector = m * vector;
 
             Vector3D lineMiddle = p1.V;
 
