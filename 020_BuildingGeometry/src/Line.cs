@@ -622,12 +622,8 @@ namespace BuildingGeometry
 		#region Implementaton for Generic.IComparer
 		int Generic.IComparer<IPoint>.Compare(IPoint x,IPoint y)
 		{
-			// Never returns 0, so equal distances sort as greater; points are ordered by distance
-			// from the start node.
-			if (x.distancePoint(this.sNode)>=y.distancePoint(this.sNode))
-				return 1;
-			else
-				return -1;
+			// Equal distances return 0; points are ordered by distance from the start node.
+			return x.distancePoint(this.sNode).CompareTo(y.distancePoint(this.sNode));
 		}
 		#endregion
 		#region Implementaton for Collections.IComparer
@@ -637,10 +633,7 @@ namespace BuildingGeometry
 			if ((x is IPoint) &&(y is IPoint))
 			{
 				// The arguments are cast to Point, so other IPoint implementations throw here.
-				if (((Point)x).distancePoint((Point)this.sNode)>=((Point)y).distancePoint((Point)this.sNode))
-					return 1;
-				else
-					return -1;
+				return ((Point)x).distancePoint((Point)this.sNode).CompareTo(((Point)y).distancePoint((Point)this.sNode));
 			}
 			else 
 				return 0;
@@ -816,12 +809,12 @@ namespace BuildingGeometry
             // Nodes are ordered by rising Z so that the pitch rotation about the Z = 0 crossing
             // point is consistent.
             if (SNode.Z <= ENode.Z){
-                startNodeOfLine = SNode.V;
-                endNodeOfLine = ENode.V;
+                startNodeOfLine = new Vector3D(SNode.V);
+                endNodeOfLine = new Vector3D(ENode.V);
             }
             else{
-                startNodeOfLine = ENode.V;
-                endNodeOfLine = SNode.V;
+                startNodeOfLine = new Vector3D(ENode.V);
+                endNodeOfLine = new Vector3D(SNode.V);
             }
             line = new Line(new Point(startNodeOfLine),new Point(endNodeOfLine));
 
@@ -852,7 +845,7 @@ namespace BuildingGeometry
         public static ILine GetCommonSegment(ILine aLine, ILine bLine){
             Vector3D aDirection = aLine.Direction.GetNormalized(), bDirection = bLine.Direction.GetNormalized();
             // Both lines are flattened into XY so that the 2D routine can find the overlap;
-            // lengths along c2 from its start map back onto aLine by distance.
+            // lengths along c2 map back onto aLine by distance from aLine's start node.
             if (!Vector3D.AreParallel(aDirection, bDirection)) return null;
             if (!((Line)aLine).Overlaps((Line) bLine)) return null;
 
@@ -863,6 +856,10 @@ namespace BuildingGeometry
 
                 double firstLen = c2.DistenceToSatrtNode(A);
                 double secondLen = c2.DistenceToSatrtNode(B);
+                if (aLine.SNode.Z > aLine.ENode.Z) {
+                    firstLen = c2.Length() - firstLen;
+                    secondLen = c2.Length() - secondLen;
+                }
                 IPoint node1 = ((Line)aLine).GetPointToDistanceAbsolute(firstLen);
                 IPoint node2 = ((Line)aLine).GetPointToDistanceAbsolute(secondLen);
 				if (node1!=null && node2!=null)
