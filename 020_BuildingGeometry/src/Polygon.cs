@@ -82,12 +82,12 @@ namespace BuildingGeometry
             //vector 
             List<BuildingMath.Math.Vector3D> vectors = new List<BuildingMath.Math.Vector3D>();
             //for every 3 points  in the polygon
-            for (int i = 0; i <= Count - 1 - 3; i+=3)
+            for (int i = 0; i < Count; i+=3)
             {
                 
                 BuildingMath.Math.Vector3D v1 = base[i].V;
-                BuildingMath.Math.Vector3D v2 = base[i+1].V;
-                BuildingMath.Math.Vector3D v3 = base[i+2].V;
+                BuildingMath.Math.Vector3D v2 = base[(i+1) % Count].V;
+                BuildingMath.Math.Vector3D v3 = base[(i+2) % Count].V;
                 //find aditional vector
                 BuildingMath.Math.Vector3D newV = BuildingMath.Math.Vector3D.CrossProduct((v2 - v1).GetNormalized(), (v3 - v1).GetNormalized());
                 //if any the 3 points ar on the same line return false
@@ -116,8 +116,9 @@ namespace BuildingGeometry
                 int index2 = 0;
                 foreach (var line in polyLines)
                 {
-                    // If there is a intersection
-                    if (thisLine.IntersectsLine(line, Type_of_Intersection.Segment_Segment) != null)
+                    int gap = (index2 - index + polyLines.Count) % polyLines.Count;
+                    // If there is a intersection between edges that share no vertex
+                    if (gap > 1 && gap < polyLines.Count - 1 && thisLine.IntersectsLine(line, Type_of_Intersection.Segment_Segment) != null)
                     {
                         return false;
                     }
@@ -130,10 +131,9 @@ namespace BuildingGeometry
                             return false;
                         if (line.ContainsPointClose(thisLine.SNode) && line.ContainsPointClose(thisLine.ENode))
                             return false;
-                        // index2 is only advanced for other lines, so after the self-pair it lags
-                        // one behind the position.
-                        index2++;
                     }
+                    // index2 is advanced for every line, so it matches the position.
+                    index2++;
                 }
                 index++;
             }
