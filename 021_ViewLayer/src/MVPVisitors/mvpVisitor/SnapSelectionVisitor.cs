@@ -469,10 +469,16 @@ namespace MVPVisitors.mvpVisitor
                 arPoints.Clear();
 
                 //must add here the three points for snap
-                this.AddSnaps(firstProfile, 0);
+                if (firstProfile != null)
+                {
+                    this.AddSnaps(firstProfile, 0);
+                }
                 // The end snaps are placed along the axis at 0 and at the element length. A null
-                // profile here (no section table, or a variable section) would fail in AddSnaps.
-                this.AddSnaps(lastProfile, linEl.Length());
+                // profile here (no section table, or a variable section) adds no snaps.
+                if (lastProfile != null)
+                {
+                    this.AddSnaps(lastProfile, linEl.Length());
+                }
 
                 System.Collections.ArrayList l = new System.Collections.ArrayList();
                 for (int p = 0; p < arPoints.Count; p++)
