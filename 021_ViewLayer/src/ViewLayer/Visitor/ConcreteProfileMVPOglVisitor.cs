@@ -41,7 +41,7 @@ namespace ViewLayer.Visitor
         #region Other
         /// <summary>
         /// Builds an arc from about 58.28 to 301.72 degrees in steps of 360/_segments (18 degrees
-        /// for 20). It stops at _segments points and then repeats the first to close the outline.
+        /// for 20). It stops at the arc end or at _segments points, then repeats the first to close the outline.
         /// </summary>
         protected override List<Point3F> GenerateCircleMeshData_Helper(float cx, float cy, float r)
         {
@@ -72,6 +72,9 @@ namespace ViewLayer.Visitor
                     break;
                 }
             }
+
+            if (run < _segments - 1)
+                listOut.Add(listOut[0]);
 
             return listOut;
         }
