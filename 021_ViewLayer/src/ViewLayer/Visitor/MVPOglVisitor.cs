@@ -391,16 +391,17 @@ namespace ViewLayer.Visitor
                 block = BlockCopy(contextObject);
             }
 
-            m_MVP.Blocks.Add(block);
-
             // Supports off the current grid plane are drawn in the fade colour and made
             // unselectable.
             bool fade = decideTofade(supp);
             if (fade)
             {
+                block = BlockCopy(block);
                 foreach (Entity entity in block.Entities)
                     entity.Color = IdentifySuppFadeColor();
             }
+
+            m_MVP.Blocks.Add(block);
 
             Transformation transformation = new Transformation();
             transformation.Reset();
@@ -605,18 +606,19 @@ namespace ViewLayer.Visitor
                 block = BlockCopy(contextObject);
             }
 
+            bool fade = decideTofade(elem);
+            if (fade)
+            {
+                block = BlockCopy(block);
+                foreach (Entity entity in block.Entities)
+                    entity.Color = IdentifySuppFadeColor();
+            }
+
             // Axis visibility is set on the block before copying so the copy drops hidden axes.
             for (int index = firstAxisIndex; index <= lastAxisIndex; index++)
                 (block.Entities[index] as Entity).Visible = m_showLocalAxis;
 
             m_MVP.Blocks.Add(BlockCopyVisible(block));
-
-            bool fade = decideTofade(elem);
-            if (fade)
-            {
-                foreach (Entity entity in block.Entities)
-                    entity.Color = IdentifySuppFadeColor();
-            }
 
             Transformation transformation = new Transformation();
             transformation.Reset();
@@ -932,9 +934,9 @@ namespace ViewLayer.Visitor
                 block = BlockCopy(contextObject);
             }
 
-            // Visibility indices assume a single region at index 0. A composite beam has axes at 1
-            // to 3 and temporary supports from 4. For other elements everything after index 0 is
-            // treated as an axis, so extra regions get hidden too.
+            // For a composite beam the visibility indices assume a single region at index 0, with
+            // axes at 1 to 3 and temporary supports from 4. For other elements the last three
+            // entities are the axes.
             int axisEnd;
             if (elem is BuildingStruct.CompositeBeam)
             {
@@ -949,7 +951,7 @@ namespace ViewLayer.Visitor
             else
             {
                 axisEnd = block.Entities.Count;
-                for (int i = 1; i < axisEnd; i++)
+                for (int i = axisEnd - 3; i < axisEnd; i++)
                     (block.Entities[i] as Entity).Visible = m_showLocalAxis;
             }
 
