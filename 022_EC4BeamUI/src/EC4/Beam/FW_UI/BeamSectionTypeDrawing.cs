@@ -51,17 +51,33 @@ namespace EC4.Beam.FW_UI
         #region Public Methods
 
         /// <summary>
-        /// Writes the drawing to a fixed file at 500 by 200 and loads it back, so every call
-        /// overwrites the same file. The returned Bitmap keeps that file open until it is disposed.
+        /// Writes the drawing to a new temporary file at 500 by 200 and loads it back, so calls
+        /// do not share a file. The returned Bitmap is an in-memory copy and the file is removed.
         /// </summary>
         public System.Drawing.Bitmap GetImage()
         {
             PriveVex.VectorGraphs.Serialization.Image.ImageWriter writer =
                 new PriveVex.VectorGraphs.Serialization.Image.ImageWriter(this.m_drawing);
-            writer.Write("C:\\pic.bmp", 500, 200, System.Drawing.Color.White,
-                System.Drawing.Imaging.ImageFormat.Bmp);
+            string path = System.IO.Path.Combine(System.IO.Path.GetTempPath(),
+                System.IO.Path.ChangeExtension(System.IO.Path.GetRandomFileName(), ".bmp"));
+            System.Drawing.Bitmap result;
+            try
+            {
+                writer.Write(path, 500, 200, System.Drawing.Color.White,
+                    System.Drawing.Imaging.ImageFormat.Bmp);
 
-            System.Drawing.Bitmap result = new System.Drawing.Bitmap("C:\\pic.bmp");
+                using (System.Drawing.Bitmap loaded = new System.Drawing.Bitmap(path))
+                {
+                    result = new System.Drawing.Bitmap(loaded);
+                }
+            }
+            finally
+            {
+                if (System.IO.File.Exists(path))
+                {
+                    System.IO.File.Delete(path);
+                }
+            }
 
             return result;
         }
