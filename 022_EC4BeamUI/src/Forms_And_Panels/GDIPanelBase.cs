@@ -216,10 +216,10 @@ namespace EC4_Beam_UI.Forms_And_Panels
 					float			temp	= 0;
 					pen.Width				= 2;
 
-					g.DrawRectangle(pen,0,0,e.ClipRectangle.Width,e.ClipRectangle.Height);
+					g.DrawRectangle(pen,0,0,this.ClientSize.Width,this.ClientSize.Height);
 
 					//		Initializing the origin point
-					g.TranslateTransform(e.ClipRectangle.Width/2,e.ClipRectangle.Height/4);
+					g.TranslateTransform(this.ClientSize.Width/2,this.ClientSize.Height/4);
 
 					//		Drawing the colors scale
 					float	bf			= (float)(r_Construction.ActiveBeam.Concretebe1 + r_Construction.ActiveBeam.Concretebe2);
