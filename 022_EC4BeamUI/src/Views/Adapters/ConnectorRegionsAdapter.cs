@@ -147,7 +147,7 @@ namespace EC4_Beam_UI.Views.Adapters
 			}
 
 			// During undo the connector-changed event is raised again so listeners catch up with
-			// the restored connector; it has no null check.
+			// the restored connector.
 			if (InUndo)
 			{
 				EnableHandlers();
@@ -229,7 +229,9 @@ namespace EC4_Beam_UI.Views.Adapters
 
 		private void EnableHandlers()
 		{
-			SelectedConnectorChanged(this, EventArgs.Empty);
+			EventHandler handler = SelectedConnectorChanged;
+			if (handler != null)
+				handler(this, EventArgs.Empty);
 		}
 
 		//Properties
