@@ -267,8 +267,8 @@ namespace EC4_Beam_UI.Views.Adapters
         public void Init()
         {
             // The list is rebuilt from the beam's times table on every call. The stored indices
-            // then pick the same positions back out, which assumes the table still has at least
-            // that many rows.
+            // then pick the same positions back out, falling back to the first row when the table
+            // has become shorter.
             this.m_TimesList.Clear();
             
             for (int i = 0; i <this.Beam.TimesTable.Rows.Count; i++)
@@ -279,6 +279,12 @@ namespace EC4_Beam_UI.Views.Adapters
             // With an empty times table, the selected times keep their earlier values.
             if (this.m_TimesList.Table.Rows.Count > 0)
             {
+                if (this.m_Selected_Time_Index >= this.m_TimesList.Table.Rows.Count)
+                    this.m_Selected_Time_Index = 0;
+                if (this.m_Selected_Time_LTB_Index >= this.m_TimesList.Table.Rows.Count)
+                    this.m_Selected_Time_LTB_Index = 0;
+                if (this.m_Selected_Time_Con_Index >= this.m_TimesList.Table.Rows.Count)
+                    this.m_Selected_Time_Con_Index = 0;
                 m_Selected_Time = (double)this.m_TimesList.Table.Rows[this.m_Selected_Time_Index]["code"];
                 m_Selected_Time_LTB = (double)this.m_TimesList.Table.Rows[this.m_Selected_Time_LTB_Index]["code"];
                 m_Selected_Time_Connectors = (double)this.m_TimesList.Table.Rows[this.m_Selected_Time_Con_Index]["code"];
