@@ -272,9 +272,8 @@ namespace EC4_Beam_UI.Views.Adapters
             r_BeamApp.Create();
             m_Table.Rows.Add(r_BeamApp.Document.Construction.Selected.Name);
             r_ActiveLC = (LoadingCase)r_BeamApp.Document.Construction.Selected;
-            // The field is set directly, so the child tables are not refilled for the new case
-            // here.
-            r_SelectedRow = Table.Rows[Table.Rows.Count - 1];
+            // Going through the property refills the child tables for the new case here.
+            SelectedRow = Table.Rows[Table.Rows.Count - 1];
 
         }
 
@@ -314,6 +313,7 @@ namespace EC4_Beam_UI.Views.Adapters
 
         public void InitTable()
         {
+            string selectedName = (r_SelectedRow != null && r_SelectedRow.RowState != DataRowState.Detached && r_SelectedRow.RowState != DataRowState.Deleted) ? (string)r_SelectedRow[0] : null;
             try
             {
                 if (m_Table == null)
@@ -348,23 +348,21 @@ namespace EC4_Beam_UI.Views.Adapters
             if (m_Table.Rows.Count > 0)
             {
                 // The previous selection is looked up by name in the rebuilt rows, since its old
-                // row object no longer belongs to the table; if the name is gone, the selection is
-                // left unchanged.
-                if (SelectedRow != null)
+                // row object no longer belongs to the table; if the name is gone, the first row is
+                // selected.
+                DataRow match = m_Table.Rows[0];
+                if (selectedName != null)
                 {
                     for (int i = 0; i < m_Table.Rows.Count; ++i)
                     {
-                        if((string)SelectedRow[0] == (string)m_Table.Rows[i][0])
+                        if(selectedName == (string)m_Table.Rows[i][0])
                         {
-                            SelectedRow = m_Table.Rows[i];
+                            match = m_Table.Rows[i];
                             break;
                         }
                     }
                 }
-                else
-                { 
-                    SelectedRow = m_Table.Rows[0];
-                }
+                SelectedRow = match;
             }
             else
             {
