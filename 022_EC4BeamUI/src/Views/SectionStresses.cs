@@ -1149,6 +1149,10 @@ namespace EC4_Beam_UI.Views
 			PriveVex.VectorGraphs.GDIDesigner.GDIPolyLine left;
 			PriveVex.VectorGraphs.GDIDesigner.GDIPolyLine concrete;
 			
+			// The drawing is renewed so that shapes of a previous draw do not remain.
+			m_drawing = new PriveVex.VectorGraphs.GDIDesigner.GDIDrawing();
+			surfaceContainer1.Initialize(m_drawing);
+
 			// The unit conversion is set on the surface before any shape is added.
 			surfaceContainer1.CommandExec(PriveVex.VectorGraphs.GraphicsSurface.SurfaceCommandType.SetConvertUnit);
 
@@ -1580,10 +1584,10 @@ namespace EC4_Beam_UI.Views
 			float top;
 			float bottom;
 
-			top = -(tu + (float) m_Top_Web_B_Eff);
+			top = -((float) r_SectionType.ConcreteHeight + tu + (float) m_Top_Web_B_Eff);
 			// These are chart depths of the ends of the effective top and bottom web parts. When
 			// they coincide, the whole web is effective and no red lines are drawn.
-			bottom = -(H - (float) m_Bottom_Web_B_Eff - tl);
+			bottom = -((float) r_SectionType.ConcreteHeight + H - (float) m_Bottom_Web_B_Eff - tl);
 			
 			if(top != bottom)
 			{
