@@ -107,9 +107,13 @@ namespace EC4_Beam_UI.Views
 		}
 		/// <summary>
 		/// Detaching works with new delegates because delegates compare equal by target and method.
-		/// Until this runs, the workspace events keep this controller reachable.
+		/// Until the view is closed, the workspace events keep this controller reachable.
 		/// </summary>
 		~ctlrOGLDesigner()
+		{
+			DetachWorkspaceEvents();
+		}
+		private void DetachWorkspaceEvents()
 		{
 			r_workspace.NotifyOpenCalled-= new EventHandler(pNotifyOpenCalled);
 			r_workspace.NotifyAddedCalled-= new EventHandler(pNotifyAddedCalled);
@@ -379,30 +383,29 @@ namespace EC4_Beam_UI.Views
 		}
 		private void r_workspace_DrawEvent(object sender, DrawEventArgs e)
 		{
-			// Chart draw events are ignored until m_NeedsInit is cleared. Only the OGL/REPORTS
-			// branch of Refresh clears it, so results arriving before the 3D panel has been
-			// initialised once are dropped.
-			if(!m_NeedsInit)
+			// Chart draw events are ignored until m_NeedsInit is cleared, except while the
+			// RESULTS task is shown. Only the OGL/REPORTS branch of Refresh clears it.
+			if(!m_NeedsInit || m_TaskName == "RESULTS")
 				Draw(e.Points, e.Color, e.Label, e.PlotType);
 		}
 		private void r_workspace_DrawClassAreaEvent(object sender, DrawEventArgs e)
 		{
-			if(!m_NeedsInit)
+			if(!m_NeedsInit || m_TaskName == "RESULTS")
 				DrawClassArea(e.Points, e.Color, e.Label, e.PlotType);
 		}
 		private void r_workspace_DrawReactionsEvent(object sender, DrawEventArgs e)
 		{
-			if(!m_NeedsInit)
+			if(!m_NeedsInit || m_TaskName == "RESULTS")
 				DrawReactions(e.Points, e.Color, e.Label);
 		}
 		private void r_workspace_DoBeforeDrawEvent(object sender, DoBeforeDrawEventArgs e)
 		{
-			if(!m_NeedsInit)
+			if(!m_NeedsInit || m_TaskName == "RESULTS")
 				DoBeforeDrawing(e.Label);
 		}
 		private void r_workspace_DoAfterDrawEvent(object sender, EventArgs e)
 		{
-			if(!m_NeedsInit)
+			if(!m_NeedsInit || m_TaskName == "RESULTS")
 				DoAfterDrawing();
 		}
 		private void Draw(PointF[] points, System.Drawing.Color color, string label, PLOT_TYPE plotType)
@@ -821,6 +824,7 @@ namespace EC4_Beam_UI.Views
 			base.removeViewWidget(_view);
 			_widgetBuilder				= null;
 			((EC4_Composite_UI_Workspace)ApplicationManager.MyApplication.GetMainWorkspace()).Site.getSelectionProvider().RemoveSelectionChangedListener(this);
+			DetachWorkspaceEvents();
 			// State is saved before the view is disposed because it is read from the panel.
 			SetOGLStateToWorkspace();
 			// The handler is only attached in the RESULTS task, so it is only detached then.
