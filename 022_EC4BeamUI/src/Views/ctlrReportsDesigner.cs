@@ -136,8 +136,10 @@ namespace EC4_Beam_UI.Views
         public void SelectionChanged(SelectionChangedEventArgs args)
         {
             // Expects the first selected object to be the beam application. An empty selection
-            // throws IndexOutOfRangeException.
+            // or any other object is ignored.
             object[] selObjects = ((IStructuredSelection)args.GetSelection()).ToArray();
+            if (selObjects.Length == 0 || !(selObjects[0] is EC4_Beam.EC4BeamApp.EC4BeamApplication))
+                return;
             r_BeamApp = (EC4_Beam.EC4BeamApp.EC4BeamApplication)selObjects[0];
 
             this.Paint();
@@ -151,6 +153,12 @@ namespace EC4_Beam_UI.Views
             EC4_Beam_UIWorkspace _Workspace = (EC4_Beam_UIWorkspace)PriveVex.Framework.ApplicationSystem.ApplicationManager.MyApplication.GetMainWorkspace();
             // Undoes the listener registration made in setTypedViewReference.
             _Workspace.Site.getSelectionProvider().RemoveSelectionChangedListener(this);
+
+            r_workspace.NotifyOpenCalled -= new EventHandler(pNotifyOpenCalled);
+            r_workspace.NotifyAddedCalled -= new EventHandler(pNotifyAddedCalled);
+            r_workspace.NotifyRemovedCalled -= new EventHandler(pNotifyRemovedCalled);
+            r_workspace.NotifySelectedCalled -= new EventHandler(pNotifySelectedCalled);
+            r_workspace.NotifyModifiedCalled -= new EventHandler(pNotifyModifiedCalled);
 
             if (_view != null)
             {
