@@ -708,6 +708,10 @@ namespace EC4_Beam_UI
             }
             else
             {
+                m_Connector_Check_Results = new DataTable();
+                m_Connector_Check_Results.Columns.Add("Check_Name", typeof(string));
+                m_Connector_Check_Results.Columns.Add("Check_Result", typeof(string));
+                m_Connector_Check_Results.Columns.Add("Check_Flag", typeof(bool));
                 NoConnectorCasesFound = true;
             }
                         

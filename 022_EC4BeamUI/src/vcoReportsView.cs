@@ -424,7 +424,7 @@ public class vcoReportsView : vcoBeamViewBase
         m_Connector_Check = new Connector_Check(this.r_App);
 
         // A false result means no non-fire service combination was found. In that case the
-        // connector tables are left empty, or keep their values from an earlier beam.
+        // connector tables are left empty.
         m_GotResults = PopulateConnectorResultsTables();
       }
 
@@ -649,6 +649,10 @@ public class vcoReportsView : vcoBeamViewBase
 		}
 		else
 		{
+			m_Connector_Check_Results = new DataTable();
+			m_Connector_Check_Results.Columns.Add("Check_Name", typeof(System.String));
+			m_Connector_Check_Results.Columns.Add("Check_Result", typeof(System.String));
+			m_Connector_Check_Results.Columns.Add("Check_Flag", typeof(System.Boolean));
 			err = true;
 		}
 
