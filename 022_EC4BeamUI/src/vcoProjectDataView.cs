@@ -86,6 +86,9 @@ namespace EC4_Beam_UI
 
         public override void Load()
         {
+            r_workspace.NotifyOpenCalled -= new EventHandler(r_workspace_NotifyOpenCalled);
+            r_workspace.NotifyUndoCalled -= new EventHandler(this.pNotifyUndoCalled);
+            r_workspace.NotifyRedoCalled -= new EventHandler(pNotifyRedoCalled);
             r_workspace.NotifyOpenCalled += new EventHandler(r_workspace_NotifyOpenCalled);
             r_workspace.NotifyUndoCalled += new EventHandler(this.pNotifyUndoCalled);
             r_workspace.NotifyRedoCalled += new EventHandler(pNotifyRedoCalled);
