@@ -451,11 +451,18 @@ public class vcoReportsView : vcoBeamViewBase
         m_Connector_Check_Envelope_Fire_Table = 
           new System.Data.DataTable[timeIndexes.Count];
 
+        if (!m_ReportTool.ReportVisibility.CheckResultVisibility.ShowChecksULS)
+        {
+          m_Envelope_Bending_And_Shear_Generator   = new Envelope_Bending_And_Shear_Generator(this.r_App as EC4_Beam.EC4BeamApp.EC4BeamApplication);
+          m_LTBCheck                               = new Lateral_Torsional_Buckling_Check(this.r_App as EC4_Beam.EC4BeamApp.EC4BeamApplication);
+          m_Connector_And_Shear_Cover_Adverse_And_Envelope_Generator = new Connector_And_Shear_Cover_Adverse_And_Envelope_Generator(this.r_App as EC4_Beam.EC4BeamApp.EC4BeamApplication);
+          m_Connector_Check = new Connector_Check(this.r_App);
+        }
+
         for (int j = 0; j < timeIndexes.Count; j++)
         {
           // The fire loop reuses the bending, LTB and connector generators that were created in
-          // the ULS block. If ULS checks are off while ULS fire checks are on, these fields hold
-          // whatever an earlier run left in them, or null on the first run.
+          // the ULS block. If ULS checks are off, they are created just before this loop.
           m_Envelope_Bending_And_Shear_Generator.Generate_Fire((int) timeIndexes[j]);
           m_Bending_And_Shear_Fire_Table[j] = m_Envelope_Bending_And_Shear_Generator.GetResults();
           
