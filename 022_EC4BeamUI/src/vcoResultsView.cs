@@ -42,9 +42,10 @@ namespace EC4_Beam_UI
 		    {
 				m_ResultsDataAdapter.SelectedSourceType = value;
                 ViewManager().Rebind("dsSources");
-				// Raised without a null check, so setting this with no subscriber throws; the
+				// Raised only when a handler is attached; the
 				// sources list is rebound first so handlers see the sources of the new type.
-				SelectedSourceTypeChanged(this, EventArgs.Empty);
+				if (SelectedSourceTypeChanged != null)
+					SelectedSourceTypeChanged(this, EventArgs.Empty);
 			}
 		}
 		public string SelectedSource
@@ -56,8 +57,9 @@ namespace EC4_Beam_UI
 			set 
 		    {
 				m_ResultsDataAdapter.SelectedSource = value;
-				// Raised without a null check, like SelectedSourceType.
-				SelectedSourceChanged(this, EventArgs.Empty);
+				// Raised only when a handler is attached, like SelectedSourceType.
+				if (SelectedSourceChanged != null)
+					SelectedSourceChanged(this, EventArgs.Empty);
 			}
 		}
 		public string SelectedForce 
