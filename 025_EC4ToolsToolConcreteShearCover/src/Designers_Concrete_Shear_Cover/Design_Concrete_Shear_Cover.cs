@@ -274,6 +274,8 @@ namespace EC4.Tools.Tool_Concrete_Shear_Cover.Designers_Concrete_Shear_Cover
             crafted_Info.Input[0].b2 = p_b2;
             crafted_Info.Input[0].b3 = p_b3;
             crafted_Info.Input[0].h = p_h;
+            crafted_Info.Input[0].f_sd = p_f_sd;
+            crafted_Info.Input[0].f_cd = p_f_cd;
             crafted_Info.Input[0].rho = p_rho;
             crafted_Info.Input[0].ConstructionMethod = (int)p_ConstructionMethod;
             crafted_Info.Input[0].Calculation_Method = (int)p_Calculation_Method;
