@@ -113,7 +113,7 @@ namespace BuildingShell.Classes.Elements
 
         public static double GetSlabTotalSnow(Construction m_con, Slab m_slab)
         {
-            return GetSlabSnow(m_con) + m_slab.XtraSn;
+            return GetSlabSnow(m_con, m_slab) + m_slab.XtraSn;
         }
     }
 }
