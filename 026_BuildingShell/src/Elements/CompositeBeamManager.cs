@@ -1211,6 +1211,9 @@ namespace BuildingShell.Elements
 				angle2 = Vector3D.Angle(m_beam.Line.Direction, v2);
 			}
 			angle1 = Vector3D.Angle(m_beam.Line.Direction, v1);
+			// A direction and its opposite lay the sheet the same way, so each angle is folded to 0..90.
+			angle1 = System.Math.Min(angle1, 180 - angle1);
+			angle2 = System.Math.Min(angle2, 180 - angle2);
 			// Both sides are present, so the larger of the two slab angles governs.
 			angle1 = System.Math.Max(angle1, angle2);
 			return angle1;
@@ -1223,10 +1226,10 @@ namespace BuildingShell.Elements
 		internal bool GetSheetIsLongitudinal(SlabRegion reg)
 		{
 			double angle = this.getAngleWithSlabs(reg);
-			// Angles are folded by 180. A sheet counts as longitudinal at 30 degrees or less.
-			if (angle >= 180)
+			// Angles above 90 are folded to 180 minus the angle. A sheet counts as longitudinal at 30 degrees or less.
+			if (angle > 90)
 			{
-				angle -= 180;
+				angle = 180 - angle;
 			}
 			const double LIMIT = 30.0;
 			if (angle <= LIMIT)
