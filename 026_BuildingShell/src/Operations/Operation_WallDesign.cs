@@ -46,14 +46,10 @@ namespace BuildingShell.Operations
             m_wall = wall;
             level_list = _getLevelCoords();
             m_can_run_wall = true;
-            // This runs before m_distance_list is built below, so inside _calculateHcrit the
-            // distance list is still null and CalcHcrit receives 0 for the first storey height and
-            // 0 for the storey count.
-            _calculateHcrit();
 
             m_distance_list = new List<double>();
-            // _calculateHcrit may have set m_can_run_wall to false; the distance list then stays
-            // empty.
+            // The distance list is built first so that _calculateHcrit can use it. If
+            // _calculateHcrit then sets m_can_run_wall to false, the distance list is emptied.
             if ( m_can_run_wall )
             {
                 ILine line = m_wall.GetEquivalentLine();
@@ -93,6 +89,9 @@ namespace BuildingShell.Operations
                 if ( m_distance_list.Count > 0 )
                     m_distance_list[m_distance_list.Count - 1] += tmp_dist;
             }
+            _calculateHcrit();
+            if ( !m_can_run_wall )
+                m_distance_list.Clear();
         }
 
         /// <summary>
