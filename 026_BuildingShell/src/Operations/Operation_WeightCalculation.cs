@@ -61,7 +61,12 @@ namespace BuildingShell.Operations
                 string steelProfileName = profileStart.Name;
                 // The area is looked up by catalog and profile name, so the start profile must be
                 // a SteelProfileRolled to supply a catalog.
-                string steelProfileCatalog = (profileStart as BuildingApp.BuildingStruct.Section.SteelProfiles.SteelProfileRolled).Catalog;
+                BuildingApp.BuildingStruct.Section.SteelProfiles.SteelProfileRolled rolledProfile = profileStart as BuildingApp.BuildingStruct.Section.SteelProfiles.SteelProfileRolled;
+                if (rolledProfile == null)
+                {
+                    return 0;
+                }
+                string steelProfileCatalog = rolledProfile.Catalog;
 
                 steelMetricAttribute = steelProfileAdapter.GetProfileAttribute(steelProfileCatalog, steelProfileName, BuildingApp.BuildingStruct.Section.ProfileAttribute.Ax);
 
