@@ -59,14 +59,15 @@ namespace BuildingShell.Run
 		/// <summary>
 		/// The checks run from cheapest to most expensive: beam row, sections, material, supports,
 		/// connectors, fire, then load cases. The first mismatch returns false, so later checks
-		/// never see a partial Mirror decision from an earlier failure. Mirror is not reset here;
-		/// it keeps its last value when the method is called again.
+		/// never see a partial Mirror decision from an earlier failure. Mirror is reset at the
+		/// start of each call.
 		/// </summary>
 		public bool EqualsTo(object obj)
 		{
 			if (!(obj is EC4CompositeProc.BeamProc.dsBeamCollectionEC4))
 				return base.Equals(obj);
 			EC4CompositeProc.BeamProc.dsBeamCollectionEC4 toCheck = obj as EC4CompositeProc.BeamProc.dsBeamCollectionEC4;
+			Mirror = false;
 			EC4CompositeProc.BeamProc.dsBeamCollectionEC4.tblBeamRow bRow = m_ds.tblBeam[0];
 			EC4CompositeProc.BeamProc.dsBeamCollectionEC4.tblBeamRow bRowCheck = toCheck.tblBeam[0];
 			// Effective widths may match directly or swapped, because be1 and be2 change sides
@@ -115,9 +116,9 @@ namespace BuildingShell.Run
 			}
 			if (i < joinedPartsCount)
 			{
-				// A symmetric layout that still fails the direct match cannot match when reversed
+				// A single-part layout that still fails the direct match cannot match when reversed
 				// either.
-				if (SymmBeamParts)
+				if (SymmBeamParts && joinedPartsCount == 1)
 					return false;
 				
 				// The reversed pass compares part lengths rather than xpos, because a mirrored
@@ -637,6 +638,11 @@ namespace BuildingShell.Run
 					}
 				}
 				if (!bFind && j == toCheck.tblLC.Rows.Count)
+					return false;
+			}
+			for (int i = 0; i < toCheck.tblLC.Rows.Count; i++)
+			{
+				if (!bLCUsed[i] && ((EC4CompositeProc.BeamProc.dsBeamCollectionEC4.tblLCRow)toCheck.tblLC.Rows[i]).type != "G")
 					return false;
 			}
 			return true; ;
