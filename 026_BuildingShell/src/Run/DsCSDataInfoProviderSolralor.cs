@@ -161,10 +161,8 @@ namespace BuildingShell.Run
             // SlabLen has to be set before CmpSupports and CmpTempSupports, because their mirror
             // test computes SlabLen minus xpos.
             SlabLen = SlabRow1.Length;
-            if (!CmpSupports(ds))
-                return false;
-
-            if (!CmpTempSupports(ds))
+            // All supports and temporary supports are matched directly, or all as mirror images
+            if ((!CmpSupports(ds, false) || !CmpTempSupports(ds, false)) && (!CmpSupports(ds, true) || !CmpTempSupports(ds, true)))
                 return false;
 
 
@@ -255,7 +253,7 @@ namespace BuildingShell.Run
         /// Every support must find an unused partner with the same dy and rz at the same xpos or at
         /// the mirrored position SlabLen minus xpos.
         /// </summary>
-        private bool CmpSupports(dsSlabCollectionEC4 toCheck)
+        private bool CmpSupports(dsSlabCollectionEC4 toCheck, bool mirror)
         {
             int cnt = m_ds.tblSlabSupports.Rows.Count;
             if (cnt != toCheck.tblSlabSupports.Rows.Count)
@@ -282,13 +280,13 @@ namespace BuildingShell.Run
                         if (ThisSupportRow.dy != ToSupportRow.dy || ThisSupportRow.rz != ToSupportRow.rz)	//These need to be the same
                             continue;
 
-                        if (fEqual(ThisSupportRow.xpos, ToSupportRow.xpos))
+                        if (!mirror && fEqual(ThisSupportRow.xpos, ToSupportRow.xpos))
                         {
                             //Same position
                             CheckFlags[j] = 1;
                             break;	//Ok Found
                         }
-                        else if (fEqual(ThisSupportRow.xpos, SlabLen - ToSupportRow.xpos))
+                        else if (mirror && fEqual(ThisSupportRow.xpos, SlabLen - ToSupportRow.xpos))
                         {
                             //Symmetric
                             CheckFlags[j] = 2;
@@ -325,7 +323,7 @@ namespace BuildingShell.Run
         /// Same pairing as CmpSupports, but temporary supports are matched on position only, with
         /// no dy or rz check.
         /// </summary>
-        private bool CmpTempSupports(dsSlabCollectionEC4 toCheck)
+        private bool CmpTempSupports(dsSlabCollectionEC4 toCheck, bool mirror)
         {
             int cnt = m_ds.tblSlabTempSupports.Rows.Count;
             if (cnt != toCheck.tblSlabTempSupports.Rows.Count)
@@ -346,13 +344,13 @@ namespace BuildingShell.Run
                     {
                         dsSlabCollectionEC4.tblSlabTempSupportsRow ToSupportRow = (dsSlabCollectionEC4.tblSlabTempSupportsRow)toCheck.tblSlabTempSupports.Rows[ToCompSorted[j].Ord];
 
-                        if (fEqual(ThisSupportRow.xpos, ToSupportRow.xpos))
+                        if (!mirror && fEqual(ThisSupportRow.xpos, ToSupportRow.xpos))
                         {
                             //Same position
                             CheckFlags[j] = 1;
                             break;	//Ok Found
                         }
-                        else if (fEqual(ThisSupportRow.xpos, SlabLen - ToSupportRow.xpos))
+                        else if (mirror && fEqual(ThisSupportRow.xpos, SlabLen - ToSupportRow.xpos))
                         {
                             //Symmetric
                             CheckFlags[j] = 2;
