@@ -135,6 +135,11 @@ namespace BuildingShell.Run
                             MessageBroadcaster.AddMessage(m_con.Mediator.ResourcesAccess.GetResourceString("MSG_RUNNING_ITEM") + " : " + slab.Name, MESSAGE_TYPE.INFORMATION);
                             m_rm.RequestSelection(slab.Name);
                             EC4CompositeProc.SlabProc.dsSlabCollectionEC4 dsSlab = PrepareSlabData(cs);
+                            if (dsSlab == null)
+                            {
+                                MessageBroadcaster.AddMessage(m_con.Mediator.ResourcesAccess.GetResourceString("MSG_UNABLETORUNELEM") + ":" + cs.Name, MESSAGE_TYPE.WARNING);
+                                continue;
+                            }
                             // check redundancy
                             IDsComparer comparer = DsComparerFactory.GenerateDsSlabComparer(dsSlab);
                             bool existIfRedundancy = false;
