@@ -184,7 +184,7 @@ namespace BuildingShell.Run
                         // the message is raised when the two disagree, and only while wipe is
                         // still false.
                         bool incompatible_presence = ((sup.Dz && strip.Ky == 0) || (!sup.Dz && strip.Ky > 0));
-                        if (!wipe && !incompatible_presence)
+                        if (!wipe && incompatible_presence)
                         {
                             MessageBroadcaster.AddMessage(m_res.GetResourceString("MSG_StripSupportIncompatible") + " : " + sup.Name, MESSAGE_TYPE.ERROR);
                             checkOk = false;
@@ -196,7 +196,7 @@ namespace BuildingShell.Run
                         modelPointsAffected++;
 
                         bool incompatible_presence = ((sup.Dz && strip.Ky == 0) || (!sup.Dz && strip.Ky > 0));
-                        if (!wipe && !incompatible_presence)
+                        if (!wipe && incompatible_presence)
                         {
                             MessageBroadcaster.AddMessage(m_res.GetResourceString("MSG_StripSupportIncompatible") + " : " + sup.Name, MESSAGE_TYPE.ERROR);
                             checkOk = false;
