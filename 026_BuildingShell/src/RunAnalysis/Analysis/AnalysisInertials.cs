@@ -33,8 +33,7 @@ namespace BuildingShell.RunAnalysis.Analysis
             // p's vertical projection.
             double netWallLength = 0;
 
-            // Only the first matching wall sets maxWallThickness, so the value comes from the
-            // first match and not from the largest wall.
+            // Every matching wall is checked, so maxWallThickness holds the largest wall thickness.
             bool isTopLocated = false;
 
             foreach (ShearWall w in con.ActiveBuilding.ShearWalls.GetChildren())
@@ -52,12 +51,9 @@ namespace BuildingShell.RunAnalysis.Analysis
                     {
                         double thickness = bottom.Length();
                         netWallLength = netWallLength + thickness;
-                        if (!isTopLocated)
-                        {
-                            isTopLocated = true;
-                            ShearWallSectionType wallSt = (ShearWallSectionType)con.Informer.GetSection(w.Section_ID);
-                            maxWallThickness = wallSt.Thickness;
-                        }
+                        isTopLocated = true;
+                        ShearWallSectionType wallSt = (ShearWallSectionType)con.Informer.GetSection(w.Section_ID);
+                        maxWallThickness = Math.Max(maxWallThickness, wallSt.Thickness);
                     }
                 }
             }
