@@ -165,9 +165,10 @@ namespace BuildingShell.RunAnalysis.Analysis
                 }
                 else
                 {
-                    // A wall whose end edges both miss the column's mid-point throws instead of
-                    // being measured.
-                    throw new Exception("Internal Error");
+                    // A wall whose end edges both miss the column's mid-point is reported and
+                    // every value stays 0.
+                    MessageBroadcaster.AddMessage("Unexpected Internal Error in Column Inertials Calculation:" + m_cc.Name, MESSAGE_TYPE.ERROR);
+                    return;
                 }
 
                 Line toStation = new Line(middlePoint, p_station);
