@@ -188,7 +188,7 @@ namespace BuildingShell.RunAnalysis
                 BuildingBasicStructuralElements.Node _node_1 = _collection[k];
 
                 //distance features////////////////////////////////////// 
-                for (int h = 0; h < k - 1; h++)
+                for (int h = 0; h < k; h++)
                 {
                     BuildingBasicStructuralElements.Node _node_2 = _collection[h];
 
