@@ -214,10 +214,9 @@ namespace BuildingShell.RunAnalysis.MD
         private bool compareAreEqual(object val1, object val2)
         {
             
-            // Unlike the concrete comparers there is no type check first, so a double against a
-            // DBNull throws on the cast instead of returning false.
+            // A double only matches another double; a double against a DBNull returns false.
             if (val1 is double)
-                return _compareDbl((double)val1, (double)val2);
+                return val2 is double && _compareDbl((double)val1, (double)val2);
             if (val1 is int)
             {
                 if ((int)val1 != (int)val2)
@@ -233,7 +232,7 @@ namespace BuildingShell.RunAnalysis.MD
                 if ((string)val1 != (string)val2)
                     return false;
             }
-            return true;
+            return object.Equals(val1, val2);
         }
 
         private bool _compareDbl(double a, double b)
