@@ -9,7 +9,7 @@ namespace BuildingShell.RunAnalysis.MD.Linked
 {
     /// <summary>
     /// Read side of cached member-design check results for one model component. It loads them from
-    /// the output XML only when they are current at construction time.
+    /// the output XML when they are current at construction time, or on first request once current.
     /// </summary>
     public class InstantMDResFacade
     {
@@ -37,8 +37,8 @@ namespace BuildingShell.RunAnalysis.MD.Linked
                 string file_path=DirectoriesManager.Instance.GetMemeberDesign_OutputFileName(this.m_component.Name);
                 // Read the dataset
                 InstantMemberDesign.MD_Output_DataSet ds = new InstantMemberDesign.MD_Output_DataSet();
-                // The dataset is read only in this branch. Otherwise m_provider stays null and
-                // GetCheckResult throws.
+                // The dataset is read here when current. Otherwise m_provider stays null until
+                // GetCheckResult finds the results current.
                 ds.ReadXml(file_path);
                 // provider
                 m_provider = new MD_ResultsInfoProvider(ds, this.instant_results_fac.Adapter as ResultsAdapter);
@@ -63,6 +63,12 @@ namespace BuildingShell.RunAnalysis.MD.Linked
         private bool m_shouldHave;
         public InstantMemberDesign.MD_Result GetCheckResult()
         {
+            if (m_provider == null && this.ResultsAreCurrent)
+            {
+                InstantMemberDesign.MD_Output_DataSet ds = new InstantMemberDesign.MD_Output_DataSet();
+                ds.ReadXml(DirectoriesManager.Instance.GetMemeberDesign_OutputFileName(this.m_component.Name));
+                m_provider = new MD_ResultsInfoProvider(ds, this.instant_results_fac.Adapter as ResultsAdapter);
+            }
             return m_provider.GetMaxResult();
         }
         /// <summary>
