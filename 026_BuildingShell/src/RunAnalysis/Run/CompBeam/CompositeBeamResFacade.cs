@@ -41,10 +41,9 @@ namespace BuildingShell.RunAnalysis.Run.CompBeam
 
         public bool ResultsAreCurrent {
             get {
-                // Re-queries the handler on each read and updates m_curr, so a facade built on
-                // stale results starts answering once they become current, but inDataSet and
-                // provider stay null.
-                m_curr = handler.ResultsAreCurrent( beam, true );
+                // Re-queries the handler on each read, so a stale facade reports false; its data
+                // is loaded only at construction, so results without it are not current here.
+                m_curr = handler.ResultsAreCurrent( beam, true ) && provider != null && inDataSet != null;
                 return m_curr;
             }
         }
@@ -227,11 +226,11 @@ namespace BuildingShell.RunAnalysis.Run.CompBeam
             double lastPos = (double)inDataSet.tblSupports.Rows[sNo - 1]["xpos"];
 
             // N supports bound N-1 inner spans; a first support past 0 adds a span before it, and
-            // a last support beyond the beam length adds one more span.
+            // a last support before the beam length adds one more span.
             int spNo = sNo - 1;
             if (firstPos > 0) spNo++;
-            // Example: supports at 2, 6 and 12 on a beam of length 10 give 2 + 1 + 1 = 4 spans.
-            if (lastPos > beam.Length()) spNo++;
+            // Example: supports at 2, 6 and 8 on a beam of length 10 give 2 + 1 + 1 = 4 spans.
+            if (lastPos < inDataSet.tblBeam[0].Length) spNo++;
 
             return spNo;
         }
