@@ -44,7 +44,7 @@ namespace BuildingShell.RunAnalysis.Run.CompSlab
             {
                 // Re-evaluated on each read, so a stale facade reports false, but its data is not
                 // reloaded.
-                m_curr = handler.ResultsAreCurrent(slab, true);
+                m_curr = handler.ResultsAreCurrent(slab, true) && provider != null && inDataSet != null;
                 return m_curr;
             }
         }
