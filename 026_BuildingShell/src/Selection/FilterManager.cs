@@ -713,10 +713,7 @@ namespace BuildingShell.Selection
             // plays no part, so a member whose start node is its top end sorts by that top height.
             BuildingStruct.LinearElement beam1 = x as BuildingStruct.LinearElement;
             BuildingStruct.LinearElement beam2 = y as BuildingStruct.LinearElement;
-            if (beam1.Line.SNode.Z >= beam2.Line.SNode.Z)
-                return 1;
-            else
-                return -1;
+            return beam1.Line.SNode.Z.CompareTo(beam2.Line.SNode.Z);
         }
     }
 }
