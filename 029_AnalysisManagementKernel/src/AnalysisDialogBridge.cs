@@ -516,7 +516,7 @@ namespace AnalysisManagementKernel {
 			this.percentageY = py;
 			this.percentageZ = pz;
 			this.image_path = path;
-			this.percentageZ = 0;
+			this.percentageRZ = 0;
 		}
 
 		public string Image_path {
