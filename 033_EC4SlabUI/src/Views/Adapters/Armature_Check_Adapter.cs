@@ -67,9 +67,10 @@ namespace EC4_Slab_UI.Views.Adapters
 		/// </summary>
 		public void Calculate()
 		{
-			// Only the detail table is cleared, so every call appends another full set of rows to
-			// the summary table.
+			// Both the detail and the summary table are cleared, so every call replaces the
+			// previous rows.
 			m_InDepthResults.Clear();
+			m_SectionArmatureResultsList.Clear();
 			m_ArmatureResults=m_Sections_Armature_Check.Check_Armature();		
 
 			// All arrays share the result count, so index i names the same section in each of
