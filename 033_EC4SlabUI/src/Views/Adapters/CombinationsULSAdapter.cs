@@ -210,6 +210,12 @@ namespace EC4_Slab_UI.Views.Adapters
 						args.ProposedValue = foundLC.Name;
 				}
 				
+				else if(args.ProposedValue == null || args.ProposedValue == DBNull.Value)
+				{
+					// An empty factor cell is not written to the model; the cell keeps its value.
+					args.ProposedValue = args.Row[args.Column];
+					return;
+				}
 				else
 					foundLC.ChangeCombinationTableRowWithUndo( args.Column.Caption ,Convert.ToDouble(args.ProposedValue));
 				
