@@ -328,9 +328,13 @@ namespace EC4_Slab_UI.Views.Adapters
 			}
 
 			m_Table.AcceptChanges();
-			l_LC.CommandHandler.Commit();
-			r_SlabApp.Document.Construction.Mediator.NotifyModification();
-			r_SlabApp.Document.Construction.Select( l_LC, true );
+
+			if ( l_LC != null )
+			{
+				l_LC.CommandHandler.Commit();
+				r_SlabApp.Document.Construction.Mediator.NotifyModification();
+				r_SlabApp.Document.Construction.Select( l_LC, true );
+			}
 		}
 
 		public void Add()
@@ -341,9 +345,9 @@ namespace EC4_Slab_UI.Views.Adapters
 			r_SlabApp.Create();
 			m_Table.Rows.Add( new Object[] { r_SlabApp.Document.Construction.Selected.Name } );
 			r_ActiveLC = ( LoadingCase )r_SlabApp.Document.Construction.Selected;
-			// Writes the field directly, so no selection event fires and the sub-adapters are not
-			// refilled for the new case.
-			this.r_SelectedRow = this.Table.Rows[this.Table.Rows.Count - 1];
+			// Goes through the property, so the sub-adapters and radios are refilled for the new
+			// case.
+			this.SelectedRow = this.Table.Rows[this.Table.Rows.Count - 1];
 		}
 
 		public void Remove()
