@@ -93,6 +93,12 @@ namespace EC4_Slab_UI.Views.Adapters
 				m_IronSheet_bwe.InternalValue = (double)matching["bwe"];
 				m_IronSheet_bwc.InternalValue = (double)matching["bwc"];
 				m_IronSheet_t.InternalValue = (double)matching["t"];
+				m_IronSheet_r.InternalValue = (double)matching["r"];
+				m_IronSheet_tmetal.InternalValue = (double)matching["tmetalic_coating"];
+				if ((IronSheet_rChanged != null))
+					IronSheet_rChanged(this, EventArgs.Empty);
+				if ((IronSheet_tmetalChanged != null))
+					IronSheet_tmetalChanged(this, EventArgs.Empty);
 				if ((IronSheet_HChanged != null))
 					IronSheet_HChanged(this, EventArgs.Empty);
 				if ((IronSheet_twChanged != null))
