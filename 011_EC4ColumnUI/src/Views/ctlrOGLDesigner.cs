@@ -100,7 +100,10 @@ namespace EC4_Column_UI.Views
         /// </summary>
         ~ctlrOGLDesigner()
         {
-
+            this.DetachWorkspaceEvents();
+        }
+        private void DetachWorkspaceEvents()
+        {
             this.r_workspace.NotifyOpenCalled -= new System.EventHandler(this.pNotifyOpenCalled);
             this.r_workspace.NotifyAddedCalled -= new System.EventHandler(this.pNotifyAddedCalled);
             this.r_workspace.NotifyRemovedCalled -= new System.EventHandler(this.pNotifyRemovedCalled);
@@ -640,6 +643,7 @@ namespace EC4_Column_UI.Views
             this._widgetBuilder = null;
 
             ((EC4_UI.EC4_Composite_UI_Workspace)PriveVex.Framework.ApplicationSystem.ApplicationManager.MyApplication.GetMainWorkspace()).Site.getSelectionProvider().RemoveSelectionChangedListener(this);
+            this.DetachWorkspaceEvents();
             this.SetOGLStateToWorkspace();
 
             if (this.m_TaskName == "RESULTS")

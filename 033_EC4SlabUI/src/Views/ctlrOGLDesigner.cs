@@ -89,6 +89,10 @@ namespace EC4_Slab_UI.Views
         /// </summary>
         ~ctlrOGLDesigner()
         {
+            DetachWorkspaceEvents();
+        }
+        private void DetachWorkspaceEvents()
+        {
             r_workspace.NotifyOpenCalled        -= new EventHandler(pNotifyOpenCalled);
             r_workspace.NotifyAddedCalled       -= new EventHandler(pNotifyAddedCalled);
             r_workspace.NotifyRemovedCalled     -= new EventHandler(pNotifyRemovedCalled);
@@ -1122,6 +1126,7 @@ namespace EC4_Slab_UI.Views
             // Remove lookup to the IWidgetBuilder instance
             _widgetBuilder = null;
             ((this.r_workspace as EC4_UI.EC4_Composite_UI_Workspace).Site.getSelectionProvider()).RemoveSelectionChangedListener(this);
+            DetachWorkspaceEvents();
             // The OGL state is stored before the view is disposed, because it is read from the
             // view's panel.
             this.SetOGLStateToWorkspace();
