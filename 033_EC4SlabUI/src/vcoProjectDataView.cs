@@ -107,10 +107,12 @@ namespace EC4_Slab_UI
         public override void Load()
         {
             // Set Event Listeners for Undo/Redo functions
+            r_workspace.NotifyOpenCalled -= new EventHandler(r_workspace_NotifyOpenCalled);
+            r_workspace.NotifyUndoCalled -= new EventHandler(pNotifyUndoCalled);
+            r_workspace.NotifyRedoCalled -= new EventHandler(pNotifyRedoCalled);
             r_workspace.NotifyOpenCalled += new EventHandler(r_workspace_NotifyOpenCalled);
-            // Load adds handlers again each time it runs, and the undo and redo handlers call
-            // Load, so one handler per event is only kept if a view close or page change removes
-            // them in between.
+            // Load removes any existing handlers before adding them, so one handler per event is
+            // kept however often it runs, including from the undo and redo handlers.
             r_workspace.NotifyUndoCalled += new EventHandler(pNotifyUndoCalled);
             r_workspace.NotifyRedoCalled += new EventHandler(pNotifyRedoCalled);
         }
