@@ -436,7 +436,8 @@ namespace ElleDor
 		{
 			// Rotate the camera along the horizontal
 			m_dragX = m_clickXpos - e.X;
-			// Drag distances are measured from the press point, not from the last move event.
+			// Drag distances are measured from the press point, not from the last move event;
+			// panning moves the press point along with the mouse after each step.
 			// Rotation is applied to the live position, so it builds up across move events.
 			m_dragY = m_clickYpos - e.Y;
 
@@ -483,6 +484,8 @@ namespace ElleDor
 					m_Camera.view.Z = m_Camera.view.Z +( m_Camera.rotAxis.X*Math.Sin(Math.PI/2)+m_Camera.rotAxis.Z*Math.Cos(Math.PI/2))*(m_dragY)/250;
 					m_Camera.position.X = m_Camera.position.X +(m_Camera.rotAxis.X*Math.Cos(Math.PI/2)-m_Camera.rotAxis.Z*Math.Sin(Math.PI/2))*(m_dragY)/250;
 					m_Camera.position.Z = m_Camera.position.Z + (m_Camera.rotAxis.X*Math.Sin(Math.PI/2)+ m_Camera.rotAxis.Z*Math.Cos(Math.PI/2))*(m_dragY)/250;
+					m_clickXpos = e.X;
+					m_clickYpos = e.Y;
 				}
 			}
 			Invalidate();
