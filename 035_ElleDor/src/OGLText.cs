@@ -132,6 +132,7 @@ namespace ElleDor
 			vecs[3].Z = 0;
 			ret_list = DrawTessSurface(vecs,scalefactor,false);
 			GL.glCallList(ret_list);
+			GL.glDeleteLists(ret_list, 1);
 		}
 
 		//--------------TESS END ------------------
