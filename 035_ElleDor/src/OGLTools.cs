@@ -43,8 +43,11 @@ namespace ElleDor
 
 		public void Dispose()
 		{
-			GLU.gluDeleteQuadric(obj1);
-			GLU.gluDeleteQuadric(obj2);
+			if (obj1 != IntPtr.Zero) GLU.gluDeleteQuadric(obj1);
+			if (obj2 != IntPtr.Zero) GLU.gluDeleteQuadric(obj2);
+			obj1 = IntPtr.Zero;
+			obj2 = IntPtr.Zero;
+			GC.SuppressFinalize(this);
 
 		}
 	}
