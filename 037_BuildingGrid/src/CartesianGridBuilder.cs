@@ -15,8 +15,8 @@ namespace BuildingGrid
         private int LinesZ;
 
         /// <summary>
-        /// Each read builds a new BindingList of new Distance wrappers. Editing a wrapper does not
-        /// write back into distancesX; it only triggers a recompute from the stored arrays.
+        /// Each read builds a new BindingList of new Distance wrappers. Editing a wrapper writes
+        /// back into distancesX and then triggers a recompute from the stored arrays.
         /// </summary>
         public System.Collections.IList DistancesX
         {
@@ -28,6 +28,8 @@ namespace BuildingGrid
                 {
                     double t = (double)d;
                     Distance dn = new Distance(t);
+                    int index = dbinding.Count;
+                    dn.PropertyChanged += delegate { distancesX[index] = dn.Distance1; };
                     dn.PropertyChanged += new PropertyChangedEventHandler(dis_PropertyChanged);
                     dbinding.Add(dn);
                 }
@@ -56,6 +58,8 @@ namespace BuildingGrid
                 {
                     double t = (double)d;
                     Distance dx = new Distance(t);
+                    int index = dbinding.Count;
+                    dx.PropertyChanged += delegate { distancesY[index] = dx.Distance1; };
                     dx.PropertyChanged += new PropertyChangedEventHandler(dis_PropertyChanged);
                     dbinding.Add(dx);
                 }
@@ -74,6 +78,8 @@ namespace BuildingGrid
                 {
                     double t = (double)d;
                     Distance dz = new Distance(t);
+                    int index = dbinding.Count;
+                    dz.PropertyChanged += delegate { distancesZ[index] = dz.Distance1; };
                     dz.PropertyChanged += new PropertyChangedEventHandler(dis_PropertyChanged);
                     dbinding.Add(dz);
                 }
@@ -211,6 +217,8 @@ namespace BuildingGrid
             double y = m_start.Y;
             double z = m_start.Z;
             GridPoint[, ,] points = (GridPoint[,,])grid.GridPoints;
+            BuildingMath.Math.Vector3D angles_ = new BuildingMath.Math.Vector3D(m_angles.X, m_angles.Y, m_angles.Z);
+            Point start = new Point(m_start.X, m_start.Y, m_start.Z);
             for (int k = 0; k <= Lines3; k++)						
             {
                 for (int j = 0; j <= Lines2; j++)					
@@ -218,6 +226,7 @@ namespace BuildingGrid
                     {   points[i, j, k].X = x;
                         points[i, j, k].Y = y;
                         points[i, j, k].Z = z;
+                        points[i, j, k].RotateToPoint((start), angles_);
                         if (i < Lines1)
                             x += Distance1[i];
                     }
@@ -313,7 +322,7 @@ namespace BuildingGrid
         public double Distance1
         {
             get { return distance; }
-            set { if (PropertyChanged != null) PropertyChanged(this, new PropertyChangedEventArgs("Distance1")); distance = value; }
+            set { distance = value; if (PropertyChanged != null) PropertyChanged(this, new PropertyChangedEventArgs("Distance1")); }
         }
         public event PropertyChangedEventHandler PropertyChanged;
     }
