@@ -263,6 +263,7 @@ namespace MVP_Ogl
 
             ReadyToDrawLine = false;
             StartAncorPointFound = false;
+            m_canCreate = false;
         }
 
         internal override Cursor GetCursor()
