@@ -224,6 +224,7 @@ namespace MVP_Ogl
             control.Refresh_Now();
             this.ReadyToDrawLine = false;
             StartAncorPointFound = false;
+            m_canCreate = false;
             restart = false;
 
 
