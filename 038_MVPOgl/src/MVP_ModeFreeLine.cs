@@ -71,6 +71,8 @@ namespace MVP_Ogl
             if (clicks == 2)
             {
                 clicks = 0;
+                if (m_moveTo == null)
+                    m_moveTo = control.ScreenToWorld(control.PointToClient(Control.MousePosition), control.Move_Plane as Plane);
                 control.RaiseLineEvent(m_MoveOrigin, m_moveTo);
                 this.Reset();
             }
@@ -198,6 +200,7 @@ namespace MVP_Ogl
             ReadyToDrawLine = false;
             StartAncorPointFound = false;
             m_canCreate = false;
+            m_moveTo = null;
         }
 
         private void ClearXtras()
