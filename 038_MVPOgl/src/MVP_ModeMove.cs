@@ -93,9 +93,9 @@ namespace MVP_Ogl
             if (entityIndex != -1)
             {
                 Entity ent = control.Entities[entityIndex] as Entity;
-                // m_moveTo is set only by mouse moves, so a press and release without any move
-                // reuses whatever value it last held.
-                Point3D delta = m_moveTo - m_MoveOrigin;
+                // m_moveFrom holds the last move point, or the press point when there was no move,
+                // so a press and release without any move reports a zero offset.
+                Point3D delta = m_moveFrom - m_MoveOrigin;
                 Vector v = new Vector(delta.X, delta.Y, delta.Z);
                 ent.Selected = false;
 
