@@ -64,11 +64,11 @@ namespace MVP_Ogl
 
             Point pt = control.PointToClient(Control.MousePosition);
 
-            // The click re-picks by position without the selectability check, so any entity under
-            // the cursor is reported.
+            // The click re-picks by position and only a selectable entity under the cursor is
+            // reported.
             entityIndex = control.GetEntityUnderMouseCursor(pt);
 
-            if (entityIndex != -1)
+            if (entityIndex != -1 && GetCanSelectEntity(control.Entities[entityIndex] as Entity))
             {
 
                 Entity ent = control.Entities[entityIndex] as Entity;
