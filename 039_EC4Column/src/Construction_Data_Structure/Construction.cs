@@ -275,7 +275,7 @@ namespace EC4_Column.Construction_Data_Structure
                 }
             }
 
-            if (singleFlag)
+            if (singleFlag && toadd != null)
             {
                 retVal = toadd;
                 // Only columns raise the sub-root notification.
