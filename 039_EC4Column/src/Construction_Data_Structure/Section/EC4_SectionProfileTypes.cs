@@ -708,6 +708,7 @@ namespace EC4_Column.Construction_Data_Structure.Section
             m_I_z.Value = I_z;
             m_r.Value = r;
             m_I_t.Value = I_t;
+            m_CentreOfGravity.Value = d / 2.0;
         }
 
         /// <summary>
@@ -731,6 +732,7 @@ namespace EC4_Column.Construction_Data_Structure.Section
             m_I_z.SetNewValue(I_z);
             m_r.SetNewValue(r);
             m_I_t.SetNewValue(I_t);
+            m_CentreOfGravity.SetNewValue(d / 2.0);
         }
 
         #endregion
