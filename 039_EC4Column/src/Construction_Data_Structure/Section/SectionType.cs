@@ -633,6 +633,7 @@ namespace EC4_Column.Construction_Data_Structure.Section {
 			this.m_b.Value = 100.0;
 			this.m_tf.Value = 10.0;
 			this.m_tw.Value = 10.0;
+			this.m_Area.Value = b * tf + b * tf + tw * (h - (tf + tf));
 			this.CalculateSteelPoints();
 		}
 
