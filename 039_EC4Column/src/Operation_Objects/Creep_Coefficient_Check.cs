@@ -61,9 +61,9 @@ namespace EC4_Column.Operation_Objects
                 // Mean concrete strength is taken as the characteristic strength plus 8, so a
                 // class with fck 30 gives f_cm 38.
                 dataSet.Input[0].f_cm = ActiveColumn.Materials.ConcreteStrengthClassfck + 8;
-                // u is twice the product of the two outer dimensions, not twice their sum; with
-                // 400 and 300 it is 240000.
-                dataSet.Input[0].u = h_c_max * b_c_max * 2;
+                // u is twice the sum of the two outer dimensions; with
+                // 400 and 300 it is 1400.
+                dataSet.Input[0].u = (h_c_max + b_c_max) * 2;
                 // Concrete area is the outer rectangle minus the steel profile area and the rebar
                 // area, built from one rod's area, pi times (d_s/2) squared.
                 dataSet.Input[0].A_c = h_c_max * b_c_max - steel_profile.Area - Get_As((Math.PI * Math.Pow(enclosed_profile.d_s / 2, 2)), enclosed_profile.Reinforcement_Rods);
@@ -91,7 +91,7 @@ namespace EC4_Column.Operation_Objects
                 double b_c_max = steel_profile.h;
 
                 dataSet.Input[0].f_cm = ActiveColumn.Materials.ConcreteStrengthClassfck + 8;
-                dataSet.Input[0].u = h_c_max * b_c_max * 2;
+                dataSet.Input[0].u = (h_c_max + b_c_max) * 2;
                 dataSet.Input[0].A_c = h_c_max * b_c_max - steel_profile.Area - Get_As((Math.PI * Math.Pow(piecewise_partially_enclosed_profile.d_s / 2, 2)), piecewise_partially_enclosed_profile.Reinforcement_Rods);
                 dataSet.Input[0].h_c_max = h_c_max;
                 dataSet.Input[0].b_c_max = b_c_max;
@@ -112,7 +112,7 @@ namespace EC4_Column.Operation_Objects
                 double b_c_max = tube.b - 2 * tube.t;
 
                 dataSet.Input[0].f_cm = ActiveColumn.Materials.ConcreteStrengthClassfck + 8;
-                dataSet.Input[0].u = h_c_max * b_c_max * 2;
+                dataSet.Input[0].u = (h_c_max + b_c_max) * 2;
                 dataSet.Input[0].A_c = tube.A_c;
                 dataSet.Input[0].h_c_max = h_c_max;
                 dataSet.Input[0].b_c_max = b_c_max;
