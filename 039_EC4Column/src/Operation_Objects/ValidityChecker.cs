@@ -72,8 +72,8 @@ namespace EC4_Column.Operation_Objects
                 {
                     al_ValidationResults.Add(COLUMN_VALIDITY_CHECK_RESULTS.INVALID_END_RELEASE_CONDITIONS);
                 }
-                // The XY factor must be strictly positive and finite. The XZ check below only
-                // rejects zero, so a negative XZ factor passes.
+                // The XY factor must be strictly positive and finite. The XZ check below applies
+                // the same rule.
                 if(col_ActiveColumn.End_ReleaseConditions_XY_Factor <= 0 ||
                    double.IsNaN(col_ActiveColumn.End_ReleaseConditions_XY_Factor) || 
                    col_ActiveColumn.End_ReleaseConditions_XY_Factor == double.NegativeInfinity ||
@@ -90,7 +90,7 @@ namespace EC4_Column.Operation_Objects
                     al_ValidationResults.Add(COLUMN_VALIDITY_CHECK_RESULTS.INVALID_END_RELEASE_CONDITIONS);
                 }
 
-                if(col_ActiveColumn.End_ReleaseConditions_XZ_Factor == 0 ||
+                if(col_ActiveColumn.End_ReleaseConditions_XZ_Factor <= 0 ||
                     double.IsNaN(col_ActiveColumn.End_ReleaseConditions_XZ_Factor) || 
                     col_ActiveColumn.End_ReleaseConditions_XZ_Factor == double.NegativeInfinity ||
                     col_ActiveColumn.End_ReleaseConditions_XZ_Factor == double.PositiveInfinity)
