@@ -7,8 +7,8 @@ using	EC4_Column.Construction_Data_Structure.Section;
 namespace EC4_Column.Visitor
 {
 	/// <summary>
-	/// Clears model update flags by setting CONeedsUpdate on leaf items only; the dispatch matches
-	/// the exact runtime class name.
+	/// Marks the model for a rebuild of its drawing by setting CONeedsUpdate on composites and leaf
+	/// items; the dispatch matches the exact runtime class name.
 	/// </summary>
 	public class ClearNeedsUpdateVisitor : VisitorBase
 	{
@@ -20,11 +20,10 @@ namespace EC4_Column.Visitor
 		{
 			switch  (host.GetType().Name)
 			{
-				// Composites, columns and the root are skipped, so their children are not visited
-				// and the Composite method is never reached from Visit.
+				// Composites, columns and the root are marked and their children are visited.
 				case    "Composite"	:
 				case    "Column"	:
-				case    "Root"	    :
+				case    "Root"	    :	Composite((Composite)host);
 					break;
 
 				case    "Leaf"		:	Leaf((Leaf)host);
