@@ -393,7 +393,7 @@ namespace ReportsGeneration
             if (pts.Count == 0) return res;
 
             double min = Math.Abs(pts[0].Y);
-            double max = 0;
+            double max = Math.Abs(pts[0].Y);
             for (int i = 1; i < pts.Count; i++)
             {
                 double val = Math.Abs(pts[i].Y);
@@ -588,33 +588,33 @@ namespace ReportsGeneration
                     double[] extrem = GetExtremeResults(fac, (col).MeshedData, cmb_name, RESULT_TYPE.Fx);
                     r_frc.sFx = extrem[0];
                     r_frc.eFx = extrem[1];
-                    r_frc.FxMax = extrem[2];
-                    r_frc.FxMin = extrem[3];
+                    r_frc.FxMax = extrem[3];
+                    r_frc.FxMin = extrem[2];
                     extrem = GetExtremeResults(fac, (col).MeshedData, cmb_name, RESULT_TYPE.Fy);
                     r_frc.sFy = extrem[0];
                     r_frc.eFy = extrem[1];
-                    r_frc.FyMax = extrem[2];
-                    r_frc.FyMin = extrem[3];
+                    r_frc.FyMax = extrem[3];
+                    r_frc.FyMin = extrem[2];
                     extrem = GetExtremeResults(fac, (col).MeshedData, cmb_name, RESULT_TYPE.Fz);
                     r_frc.sFz = extrem[0];
                     r_frc.eFz = extrem[1];
-                    r_frc.FzMax = extrem[2];
-                    r_frc.FzMin = extrem[3];
+                    r_frc.FzMax = extrem[3];
+                    r_frc.FzMin = extrem[2];
                     extrem = GetExtremeResults(fac, (col).MeshedData, cmb_name, RESULT_TYPE.Mx);
                     r_frc.sMx = extrem[0];
                     r_frc.eMx = extrem[1];
-                    r_frc.MxMax = extrem[2];
-                    r_frc.MxMin = extrem[3];
+                    r_frc.MxMax = extrem[3];
+                    r_frc.MxMin = extrem[2];
                     extrem = GetExtremeResults(fac, (col).MeshedData, cmb_name, RESULT_TYPE.My);
                     r_frc.sMy = extrem[0];
                     r_frc.eMy = extrem[1];
-                    r_frc.MyMax = extrem[2];
-                    r_frc.MyMin = extrem[3];
+                    r_frc.MyMax = extrem[3];
+                    r_frc.MyMin = extrem[2];
                     extrem = GetExtremeResults(fac, (col).MeshedData, cmb_name, RESULT_TYPE.Mz);
                     r_frc.sMz = extrem[0];
                     r_frc.eMz = extrem[1];
-                    r_frc.MzMax = extrem[2];
-                    r_frc.MzMin = extrem[3];
+                    r_frc.MzMax = extrem[3];
+                    r_frc.MzMin = extrem[2];
                     dataSet.tblBmForcesDtl.Rows.Add(r_frc);
                 }
 
