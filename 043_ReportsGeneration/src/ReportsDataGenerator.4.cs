@@ -881,7 +881,7 @@ namespace ReportsGeneration
                             {
                                 double crtVal = braceRes.Result;
 
-                                if (checkMaxMd == 0 || crtVal > extBestMax[i])
+                                if (extComblMax[i] == null || crtVal > extBestMax[i])
                                 {
                                     extBestMax[i] = crtVal;
                                     extComblMax[i] = braceRes;
@@ -901,7 +901,7 @@ namespace ReportsGeneration
                             {
                                 double crtVal = braceRes.Result;
 
-                                if (checkMaxMd == 0 || crtVal < extBestMin[i])
+                                if (extComblMin[i] == null || crtVal < extBestMin[i])
                                 {
                                     extBestMin[i] = crtVal;
                                     extComblMin[i] = braceRes;
@@ -965,6 +965,8 @@ namespace ReportsGeneration
                 {
                     for (int i = 0; i < 6; i++)
                     {
+                        if (extComblMax[i] == null || extComblMin[i] == null)
+                            continue;
                         tblForcesResultsRow forceRow = (tblForcesResultsRow)dataSet.tblForcesResults.NewRow();
                         forceRow.id = (++forcesId).ToString();
 
