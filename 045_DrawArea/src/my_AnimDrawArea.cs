@@ -238,12 +238,12 @@ namespace DrawArea
         #region IDisplacementsBuildingPlane Members
 
         /// <summary>
-        /// Explicit interface member that calls only the base StopAnimation, leaving the menu state
-        /// and visibility unchanged.
+        /// Explicit interface member that goes through the menu handler, so the menu state, the
+        /// shading and the visibility stay in step with the stopped state.
         /// </summary>
         void PassiveView.Results.IDisplacementsBuildingPlane.StopAnimation()
         {
-            base.StopAnimation();
+            selectAnimationEnd(this, new EventArgs());
         }
 
         #endregion
