@@ -105,8 +105,10 @@ namespace DrawArea
             {
                 this.Invoke(new RedrawDelegate(Redraw_Handler));
             }
-            catch (Exception e)
+            catch (InvalidOperationException)
             {
+                if (IsHandleCreated)
+                    throw;
                 // If the control's handle has not been created
                 // InvokeRequired can return false positive. This is due to the fact that 
                 //  InvokeRequired is not implemented to look at the control's actual handle 
