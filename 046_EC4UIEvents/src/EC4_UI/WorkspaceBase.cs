@@ -73,36 +73,33 @@ namespace EC4_UI
         /// <param name="e">data needed for drawing</param>
         public void Draw(object sender, DrawEventArgs e)
         {
-            // Raised without a null check, so calling Draw with no DrawEvent subscriber throws
-            // NullReferenceException; the same holds for the other draw and clear methods in this
-            // region.
-            DrawEvent(this, e);
+            if (DrawEvent != null) DrawEvent(this, e);
         }
 
         public void DrawClassArea(object sender, DrawEventArgs e)
         {
-            DrawClassAreaEvent(this, e);
+            if (DrawClassAreaEvent != null) DrawClassAreaEvent(this, e);
         }
         public void DrawReactions(object sender, DrawEventArgs e)
         {
-            DrawReactionsEvent(this, e);
+            if (DrawReactionsEvent != null) DrawReactionsEvent(this, e);
         }
         public void DrawReactionsLimits(object sender, DrawEventArgs e)
         {
-            DrawReactionsLimitsEvent(this, e);
+            if (DrawReactionsLimitsEvent != null) DrawReactionsLimitsEvent(this, e);
         }
 
         public void DoBeforeDraw(object sender, DoBeforeDrawEventArgs e)
         {
-            DoBeforeDrawEvent(this, e);
+            if (DoBeforeDrawEvent != null) DoBeforeDrawEvent(this, e);
         }
         public void DoAfterDraw(object sender, System.EventArgs e)
         {
-            DoAfterDrawEvent(this, e);
+            if (DoAfterDrawEvent != null) DoAfterDrawEvent(this, e);
         }
         public void ClearDrawing(object sender, System.EventArgs e)
         {
-            ClearDrawingEvent(this, e);
+            if (ClearDrawingEvent != null) ClearDrawingEvent(this, e);
         }
 
 
@@ -561,9 +558,14 @@ namespace EC4_UI
 	
 		public void removeListener(object listener)
 		{
-			// The cast throws for listeners that are not selection listeners, including property
-			// listeners added through addListener.
-			_selectionProvider.RemoveSelectionChangedListener((ISelectionChangedListener)listener);
+			if(listener is ISelectionChangedListener)
+			{
+				_selectionProvider.RemoveSelectionChangedListener((ISelectionChangedListener)listener);
+			}
+			else if(listener is IPropertyChangedListener && _propertyChangeProvider != null)
+			{
+				_propertyChangeProvider.RemovePropertyChangedListener((IPropertyChangedListener)listener);
+			}
 		}
 
     public IListenerProvider getDefaultProvider()
