@@ -318,7 +318,7 @@ namespace EC4.Tools.Tool_Iron_Sheet_Moment_Of_Inertia.Designers_Iron_Sheet_Momen
 		{
 			// (b1 + b3) / 1000 turns the value for one profile into a value per metre, so b1 and
 			// b3 are taken in millimetres. The smaller of the two bending directions governs.
-			return (Math.Min((I_e_plus * ((b1 + b3) / 1000)), (I_e_minus * ((b1 + b3) / 1000))));
+			return (Math.Min((I_e_plus / ((b1 + b3) / 1000)), (I_e_minus / ((b1 + b3) / 1000))));
 		}		
 	}
 }
