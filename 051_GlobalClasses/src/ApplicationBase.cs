@@ -302,6 +302,7 @@ namespace Global_Classes
         {
             m_WorkingFileName = "";
             m_WorkingFilePath = "";
+            m_CommandHandler.Clear(); //make sure the new document does not have any previous commands to undo
             DoBeforeDocumentSet();
             m_Document = m_Factory.GetNewDocument();
             DoAfterDocumentSet();
@@ -388,10 +389,9 @@ namespace Global_Classes
                     m_Document.ObserverStateData.Add(inVStateKeys[i], inVStates[i]);
                 }
 
-                m_Document.Construction.Mediator.Dirty = false;
-
                 //Serialize in Stream                
                 bf.Serialize(stm, m_Document);
+                m_Document.Construction.Mediator.Dirty = false;
 
                 //Close Stream
                 stm.Flush();

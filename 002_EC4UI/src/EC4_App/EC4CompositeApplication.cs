@@ -595,11 +595,11 @@ namespace EC4_App
                 }
 
 
+                // store the file in binary form using formmater
+                formatter.Serialize(outStream, m_Document);
                 m_SlabApp.Document.Construction.Mediator.Dirty = false;
                 m_BeamApp.Document.Construction.Mediator.Dirty = false;
                 m_ColumnApp.Document.Construction.Mediator.Dirty = false;
-                // store the file in binary form using formmater
-                formatter.Serialize(outStream, m_Document);
 
                 // close the stream
                 outStream.Flush();

@@ -463,9 +463,8 @@ namespace BuildingKernel
 					this.m_Document.ObserverStateData.Add(inVStateKeys[i], inVStates[i]);
 				}
 
-                m_Document.Construction.Mediator.Dirty = false;
-
 				t_BinaryFormatter.Serialize(t_FileOutputStream, this.m_Document);
+                m_Document.Construction.Mediator.Dirty = false;
 				t_FileOutputStream.Flush();t_FileOutputStream.Close();
 			}
 			catch (Exception)
