@@ -82,11 +82,11 @@ namespace Global_Classes
             {
                 if (m_UnitType != DERIVATIVE_PHYSICAL_UNITS.UNDEFINED)
                 {
-                    m_InternalValue = CCS_UNITS.U_E2I(m_UnitType,value);
+                    InternalValue = CCS_UNITS.U_E2I(m_UnitType,value);
                 }
                 else
                 {
-                    m_InternalValue = value;
+                    InternalValue = value;
                 }
             }			
         }
@@ -98,7 +98,7 @@ namespace Global_Classes
         {
             m_InternalValue = 0;
             m_UnitDescriptionHeader = "";
-            m_UnitType = unitType;
+            UnitType = unitType;
         }
         #endregion
     }
