@@ -176,43 +176,32 @@ namespace Global_Classes.Database_Access
 
         public DataTable get_SectionTable(string sectionType)
         {
-            // Each case renames the shared catalogue table before copying it, so the copy and its
+            // Each case copies the catalogue table and names the copy, so the copy and its
             // name are independent of later edits by the caller.
             switch (sectionType)
             {
                 case "IPE":
-                    TotalBase.Sections_IPE.TableName = "IPE";
-                    return TotalBase.Sections_IPE.Copy();
+                    return CopyAs(TotalBase.Sections_IPE, "IPE");
                 case "IPE_A":
-                    TotalBase.Sections_IPE_A.TableName = "IPE_A";
-                    return TotalBase.Sections_IPE_A.Copy();
+                    return CopyAs(TotalBase.Sections_IPE_A, "IPE_A");
                 case "UB":
-                    TotalBase.Sections_UB.TableName = "UB";
-                    return TotalBase.Sections_UB.Copy();
+                    return CopyAs(TotalBase.Sections_UB, "UB");
                 case "IPE_R":
-                    TotalBase.Sections_IPE_R.TableName = "IPE_R";
-                    return TotalBase.Sections_IPE_R.Copy();
+                    return CopyAs(TotalBase.Sections_IPE_R, "IPE_R");
                 case "HEA":
-                    TotalBase.Sections_HEA.TableName = "HEA";
-                    return TotalBase.Sections_HEA.Copy();
+                    return CopyAs(TotalBase.Sections_HEA, "HEA");
                 case "HEA_A":
-                    TotalBase.Sections_HEA_A.TableName = "HEA_A";
-                    return TotalBase.Sections_HEA_A.Copy();
+                    return CopyAs(TotalBase.Sections_HEA_A, "HEA_A");
                 case "HEB":
-                    TotalBase.Sections_HEB.TableName = "HEB";
-                    return TotalBase.Sections_HEB.Copy();
+                    return CopyAs(TotalBase.Sections_HEB, "HEB");
                 case "HEM":
-                    TotalBase.Sections_HEM.TableName = "HEM";
-                    return TotalBase.Sections_HEM.Copy();
+                    return CopyAs(TotalBase.Sections_HEM, "HEM");
                 case "CHS":
-                    TotalBase.Sections_CHS.TableName = "CHS";
-                    return TotalBase.Sections_CHS.Copy();
+                    return CopyAs(TotalBase.Sections_CHS, "CHS");
                 case "RHS":
-                    TotalBase.Sections_RHS.TableName = "RHS";
-                    return TotalBase.Sections_RHS.Copy();
+                    return CopyAs(TotalBase.Sections_RHS, "RHS");
                 case "SHS":
-                    TotalBase.Sections_SHS.TableName = "SHS";
-                    return TotalBase.Sections_SHS.Copy();
+                    return CopyAs(TotalBase.Sections_SHS, "SHS");
                 default:
                     // The French message puts the section type inside the lookup key, while other
                     // languages append the message after the type.
@@ -226,6 +215,13 @@ namespace Global_Classes.Database_Access
                             + " " + m_Convertor.GetMessage("ID_EXCEPTION_GLOBAL_SectionTypeNotFound"));
                     }
             }
+        }
+
+        private static DataTable CopyAs(DataTable source, string name)
+        {
+            DataTable copy = source.Copy();
+            copy.TableName = name;
+            return copy;
         }
 
         public bool SectionTableExists(string sectionType)
