@@ -88,9 +88,10 @@ namespace Global_Classes
 				foreach(object o in mvls)
 					ml.Add(o);
 
-				// Only the length of the new array is checked; if m_Value is shorter, the indexing
-				// throws.
-				for(int i=0; i<length; i++)
+				// Arrays of different lengths are never equal; elements are compared only when the
+				// lengths match.
+				equal = (ml.Count == length);
+				for(int i=0; equal && i<length; i++)
 				{
 					object objA = al[i];
 					object objM = ml[i];
