@@ -184,6 +184,35 @@ namespace Tests.CyteRen
         }
 
         /// <summary>
+        /// Down in the upper grid adds a case only from the last case: with two cases, Down on the
+        /// first (its name's editor left with Escape, on the X keyboard) moves to the second and adds
+        /// none; Down on the second adds the third.
+        /// </summary>
+        [Fact]
+        public void DownAddsALoadingCaseOnlyFromTheLastCase()
+        {
+            using (ProgramWindow program = new ProgramWindow())
+            {
+                Building b = BeamsAndSlabs(program);
+                Form loads = FirstBeamsLoadsWithTwoCases(program, b);
+                DataGridView cases = ProgramWindow.Descendants(loads).OfType<DataGridView>().First();
+                InMessageLoop(program,
+                    () => Click(cases.Rows[0].Cells[0]),
+                    () => KeyboardFocus.Xdotool("key Escape"),
+                    () => KeyboardFocus.Xdotool("key Down"),
+                    () =>
+                    {
+                        Assert.Equal(2, Cases(b.Beams[0]).Length);
+                        Assert.Equal(1, cases.CurrentCell.RowIndex);
+                        Click(cases.Rows[1].Cells[0]);
+                    },
+                    () => KeyboardFocus.Xdotool("key Escape"),
+                    () => KeyboardFocus.Xdotool("key Down"));
+                Assert.Equal(3, Cases(b.Beams[0]).Length);
+            }
+        }
+
+        /// <summary>
         /// A case renamed to a name in use (another beam's: a name is one component's in the whole
         /// model) is refused by the model: the case keeps its name in the grid and in the model, and
         /// the program runs on.
