@@ -105,6 +105,32 @@ namespace Tests.CyteRen
             }
         }
 
+        /// <summary>
+        /// A distance cleared in the grid form's X table (the cell left empty) is not sent: the form
+        /// stays, and its change button keeps the grid's 11 lines in X.
+        /// </summary>
+        [Fact]
+        public void AGridDistanceClearedInItsFormIsNotSent()
+        {
+            using (ProgramWindow program = new ProgramWindow())
+            {
+                program.Click("View", "Grids");
+                BuildingApp.Informer informer = ((BuildingApp.Construction)program.Supervisor.Document.Construction).Informer;
+                string name = informer.GetGridNameList().Single();
+                Form form = Application.OpenForms.OfType<ApplicationGUI.ApplicationForms.Grid.XtraGridForm>().Single();
+                DataGridView xs = ProgramWindow.Descendants(form.Controls.Find("gridControlX", true).Single()).OfType<DataGridView>().First();
+                xs.Rows[1].Cells.Cast<DataGridViewCell>().Single(c => c.OwningColumn.DataPropertyName == "Dx").Value = System.DBNull.Value;
+                ProgramWindow.Descendants(form).OfType<ToolStrip>().SelectMany(bar => bar.Items.Cast<ToolStripItem>())
+                    .Single(item => (item.Tag as DevExpress.XtraBars.BarItem)?.Name == "barButtonItemRChange").PerformClick();
+                Application.DoEvents();
+
+                Assert.False(form.IsDisposed);
+                int x = 0, y = 0, z = 0;
+                informer.GetBasicGridLevels(name, ref x, ref y, ref z);
+                Assert.Equal(new[] { 11, 11, 4 }, new[] { x, y, z });
+            }
+        }
+
         [Fact]
         public void TypicalBuildingWizardBuildsItsStoreysInTheModelUnits()
         {
