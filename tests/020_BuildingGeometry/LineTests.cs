@@ -32,6 +32,19 @@ namespace Tests.BuildingGeometryPart
         }
 
         [Fact]
+        public void CommonSegmentOfADescendingLineIsWhereTheyOverlap()
+        {
+            // a falls from z = 10 to z = 0; b lies on the same line from (5,0,5) on, past a's end.
+            Line a = new Line(new Point(0, 0, 10), new Point(10, 0, 0));
+            Line b = new Line(new Point(5, 0, 5), new Point(15, 0, -5));
+            ILine c = Line.GetCommonSegment(a, b);
+            Assert.True((Point)c.SNode == new Point(5, 0, 5) || (Point)c.SNode == new Point(10, 0, 0));
+            Assert.True((Point)c.ENode == new Point(5, 0, 5) || (Point)c.ENode == new Point(10, 0, 0));
+            Assert.Equal(50, c.Length() * c.Length(), 6);
+            Assert.True((Point)a.SNode == new Point(0, 0, 10) && (Point)b.ENode == new Point(15, 0, -5));
+        }
+
+        [Fact]
         public void ProjectionOnLine()
         {
             IPoint p = L(0, 0, 10, 0).ProjectionOnLine(new Point(3, 4, 0));
