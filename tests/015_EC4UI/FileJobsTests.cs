@@ -107,6 +107,24 @@ namespace Tests.EC4UI
         }
 
         [Fact]
+        public void ANewJobWhoseSaveIsCancelled_KeepsTheChangedJob()
+        {
+            AppDomain program = Ec4Program.Run(NewSaveCancelled);
+
+            Assert.Equal("Unsaved", program.GetData("job"));
+        }
+
+        /// <summary>Yes to saving the changes, then Cancel in the Save As dialog.</summary>
+        private static void NewSaveCancelled()
+        {
+            Ec4Program.Task(@"Project\Project data");
+            Ec4Program.Enter(Ec4Program.View("tskProjectData"), "txtProject_Name", "Unsaved");
+            Ec4Program.Answer(form => { Ec4Program.Press(form, form.Text == "Save As" ? "Cancel" : "Yes"); return false; });
+            Ec4Program.Click("File", "New");
+            AppDomain.CurrentDomain.SetData("job", Ec4Program.Workspace.App.Document.Project_Name);
+        }
+
+        [Fact]
         public void OpenOfAFileThatIsNoJob_ReportsTheErrorAndKeepsTheJob()
         {
             AppDomain program = Ec4Program.Run(OpenNoJob);
