@@ -38,6 +38,27 @@ namespace Tests.EC4UI
         }
 
         [Fact]
+        public void ARoofTypeChosenInTheProjectDataView_IsStoredForBeamsSlabsAndColumns()
+        {
+            AppDomain program = Ec4Program.Run(ChooseRoofType);
+
+            Assert.Equal(new[] { "I", "I", "I" }, program.GetData("stored"));
+        }
+
+        private static void ChooseRoofType()
+        {
+            Ec4Program.Task(@"Project\Project data");
+            Form view = Ec4Program.View("tskProjectData");
+            ComboBox roofType = (ComboBox)view.Controls.Find("cboRoof_Type", true).Single();
+            Ec4Program.Enter(view, "cboRoof_Type", roofType.GetItemText(roofType.Items[1]));
+            EC4_App.EC4CompositeApplication app = Ec4Program.Workspace.App;
+            EC4_Beam.Construction_Data_Structure.Construction beam = (EC4_Beam.Construction_Data_Structure.Construction)app.BeamApp.Document.Construction;
+            EC4_Slab.Construction_Data_Structure.Construction slab = (EC4_Slab.Construction_Data_Structure.Construction)app.SlabApp.Document.Construction;
+            EC4_Column.Construction_Data_Structure.Construction column = (EC4_Column.Construction_Data_Structure.Construction)app.ColumnApp.Document.Construction;
+            AppDomain.CurrentDomain.SetData("stored", new[] { beam.RoofType.ToString(), slab.RoofType.ToString(), column.RoofType.ToString() });
+        }
+
+        [Fact]
         public void ProjectTree_AddsCopiesAndRemovesMembersAndSectionTypes()
         {
             AppDomain program = Ec4Program.Run(EditProjectTree);
