@@ -60,6 +60,31 @@ namespace Tests.EC4UI
         }
 
         [Fact]
+        public void TheResultsViewsForces_AreDrawnInItsChart()
+        {
+            AppDomain program = Ec4Program.Run(ChartForces);
+
+            Assert.NotEqual(0, program.GetData("series"));
+        }
+
+        private static void ChartForces()
+        {
+            string job = Path.Combine(Path.GetTempPath(), "ec4_beamjobs_" + Guid.NewGuid().ToString("N") + ".cmp");
+            Beam beam = Calculated(job);
+            WriteSectionResults(job, beam);
+            BeamChecksTests.WriteKernelFiles(job, beam);
+            BeamChecksTests.WriteShear(job, beam);
+            Ec4Program.Task(@"Beam\Results");
+            Form view = Ec4Program.View("tskBeamResults");
+            TabControl tabs = (TabControl)view.Controls.Find("tabResults", true).Single();
+            tabs.SelectedIndex = tabs.TabPages.IndexOfKey("pgForces");
+            Application.DoEvents();
+            EC4_Beam_UI.Views.frmOGLDesigner designer = (EC4_Beam_UI.Views.frmOGLDesigner)view.Controls.Find("frmBeamOGL", true).Single();
+            AppDomain.CurrentDomain.SetData("series", designer.c1Chart1.ChartGroups.Group0.ChartData.SeriesList.Count);
+            Delete(job);
+        }
+
+        [Fact]
         public void ACombinationChosenWithTheMouse_IsTheOneWhoseForcesAreShown()
         {
             AppDomain program = Ec4Program.Run(ClickShearOfACombination);
