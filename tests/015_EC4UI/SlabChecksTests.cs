@@ -182,6 +182,27 @@ namespace Tests.EC4UI
             Assert.EndsWith("reinforcement is not sufficient", shown[3]);
         }
 
+        [Fact]
+        public void TheReinforcementCheck_DoneTwice_ListsEachSectionOnce()
+        {
+            AppDomain program = null;
+            SlabJobsTests.InJobFolder(() => program = Ec4Program.Run(CheckReinforcementTwice));
+
+            Assert.Equal(new object[] { "Section type 0" }, program.GetData("listed"));
+        }
+
+        private static void CheckReinforcementTwice()
+        {
+            Calculated(globalData => { });
+            Ec4Program.Task(@"Slab\Checks");
+            Form checks = Ec4Program.View("tskSlabChecks");
+            Choose(checks, "pgSLSArmatureCheck", null);
+            Ec4Program.Press(checks, "Reinforcement check");
+            Ec4Program.Press(checks, "Reinforcement check");
+            DataGridView list = (DataGridView)checks.Controls.Find("dgArmatureResult", true).Single();
+            AppDomain.CurrentDomain.SetData("listed", list.Rows.Cast<DataGridViewRow>().Select(row => row.Cells[0].Value).ToArray());
+        }
+
         /// <summary>
         /// A second section type, of concrete 120 mm thick, under the second span of the slab on a
         /// third support at 0.5 m (the first sheet's inertia calculated before).
