@@ -1,7 +1,11 @@
 using System;
+using System.Data;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
+using EC4_Slab.Construction_Data_Structure;
+using EC4_Slab.Construction_Data_Structure.Composite_Children;
+using EC4_Slab.Construction_Data_Structure.Leaf_Children;
 using Xunit;
 
 namespace Tests.EC4UI
@@ -284,6 +288,32 @@ namespace Tests.EC4UI
                     for (int value = 0; value < 13; value++)
                         sections.Write(1f);
                 }
+        }
+
+        [Fact]
+        public void ClearedFactorOfAULSCombination_KeepsItsValue()
+        {
+            AppDomain program = Ec4Program.Run(ClearFactor);
+
+            // The cell and the combination keep the factor the combination was made with.
+            object[] factor = (object[])program.GetData("factor");
+            Assert.IsType<double>(factor[0]);
+            Assert.Equal(new[] { factor[0], factor[0] }, new[] { factor[1], factor[2] });
+        }
+
+        /// <summary>A ULS combination added to the slab's one loading case, its factor's cell then cleared.</summary>
+        private static void ClearFactor()
+        {
+            Form view = NewSlabWithLoads(true);
+            Page(view, "pgCombinationsULS");
+            Ec4Program.Find<Button>(view).Single(b => b.Name == "btnAddCombinationULS").PerformClick();
+            Application.DoEvents();
+            Control grid = view.Controls.Find("dgCombinationsULS", true).Single();
+            DataTable table = (DataTable)grid.GetType().GetProperty("DataSource").GetValue(grid, null);
+            object made = table.Rows[0][1];
+            table.Rows[0][1] = DBNull.Value;
+            Slab slab = ((Construction)Ec4Program.Workspace.App.SlabApp.Document.Construction).ActiveSlab;
+            AppDomain.CurrentDomain.SetData("factor", new object[] { made, table.Rows[0][1], ((Combination)slab.ULSCombinations[0]).CombinationTable.Rows[0][1] });
         }
 
         /// <summary>
