@@ -23,7 +23,8 @@ namespace Tests.AnalysisManagementKernel
                 File.WriteAllText(Path.Combine(dir, "job.RES"),
                     "LOAD LC G 1\nLOAD LC Q 4\nLOAD SLS S1 0\nLOAD ULS U1 0\nLOAD ULS U2 0\n" +
                     "NRES G 7 0.001 0 -0.002 0 0 0 0 0 125.5 0 0 0\n" +
-                    "SWAY ST1 -0.08 0.01 0.02 500 40 50\n");
+                    "SWAY ST1 -0.08 0.01 0.02 500 40 50\n" +
+                    "MODE 0 0.42 7 2 3\n");
                 ResultsAdapter a = new ResultsAdapter(xml, t3l, dir, "job");
                 Assert.True(a.Results_are_current);
                 Assert.Equal("N1", a.ConstructionDataset.Tables["Node"].Rows[0]["Id"]);
@@ -45,6 +46,10 @@ namespace Tests.AnalysisManagementKernel
                 Assert.Equal(0.08, s.Theta, 6);
                 Assert.Equal(0.02, s.Delta, 6);
                 Assert.Equal(50, s.Sv, 6);
+
+                // The eigen mode's mass parts along X, Y and Z, as the solver wrote them.
+                Instant_EigenResult mode = a.GetEigenResults()[0];
+                Assert.Equal(new[] { 7d, 2, 3 }, new[] { mode.PercentageX, mode.PercentageY, mode.PercentageZ });
             }
             finally { Directory.Delete(dir, true); }
         }
