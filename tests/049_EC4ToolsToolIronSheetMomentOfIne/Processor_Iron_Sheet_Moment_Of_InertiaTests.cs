@@ -38,7 +38,7 @@ namespace Tests.EC4ToolsToolIronSheetMomentOfIne
             double minus = I(49, web, 1, 40, rhoBot * 100);
             Assert.Equal(rhoTop * 40, ds.Output[0].b_top_eff, 9);
             Assert.Equal(rhoBot * 100, ds.Output[0].b_bot_eff, 9);
-            Assert.Equal(Math.Min(plus, minus) * 250 / 1000, ds.Output[0].I_p, 6);
+            Assert.Equal(Math.Min(plus, minus) * 1000 / 250, ds.Output[0].I_p, 6);
         }
     }
 }
