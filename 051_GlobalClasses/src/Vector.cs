@@ -133,6 +133,8 @@ namespace Global_Classes
 
 		public static bool operator == (Vector v1, Vector v2)
 		{
+			if ((object)v1 == null || (object)v2 == null)
+				return (object)v1 == (object)v2;
 			if (CCS_Math.CompareDouble(v1.X, v2.X, DERIVATIVE_PHYSICAL_UNITS.ULENGTH) == COMPARISON.EQUAL && CCS_Math.CompareDouble(v1.Y, v2.Y, Global_Classes.DERIVATIVE_PHYSICAL_UNITS.ULENGTH) == COMPARISON.EQUAL && CCS_Math.CompareDouble(v1.Z, v2.Z, DERIVATIVE_PHYSICAL_UNITS.ULENGTH) == COMPARISON.EQUAL)
 				return true;
 			else
@@ -141,6 +143,8 @@ namespace Global_Classes
 
 		public static bool operator != (Vector v1, Vector v2)
 		{	
+			if ((object)v1 == null || (object)v2 == null)
+				return (object)v1 != (object)v2;
 			if (CCS_Math.CompareDouble(v1.X, v2.X, DERIVATIVE_PHYSICAL_UNITS.ULENGTH) == COMPARISON.EQUAL && CCS_Math.CompareDouble(v1.Y, v2.Y, Global_Classes.DERIVATIVE_PHYSICAL_UNITS.ULENGTH) == COMPARISON.EQUAL && CCS_Math.CompareDouble(v1.Z, v2.Z, DERIVATIVE_PHYSICAL_UNITS.ULENGTH) == COMPARISON.EQUAL)
 				return false;
 			else
@@ -149,7 +153,7 @@ namespace Global_Classes
 
 		public override bool Equals(object  o)
 		{
-			if (this == (Vector) o)
+			if (this == (o as Vector))
 				return true;
 			else
 				return false;
