@@ -564,10 +564,10 @@ namespace PriveVex.Framework.ApplicationSystem
 
 
 
-            // The dialog margins are in hundredths of an inch. Converting them to thousandths and
-            // dividing by 10 rounds them back to whole hundredths, so 98 becomes 980 and then 98
-            // again.
-            newMargins = System.Drawing.Printing.PrinterUnitConvert.Convert(pageSetupDialog.PageSettings.Margins, System.Drawing.Printing.PrinterUnit.Display,System.Drawing.Printing.PrinterUnit.ThousandthsOfAnInch );
+            // The dialog margins are read back with the same scale used above. Metric regions
+            // divide them by 10; other regions convert them to tenths of a millimetre and divide
+            // by 10, so 98 becomes 249 and then 25 again.
+            newMargins = System.Drawing.Printing.PrinterUnitConvert.Convert(pageSetupDialog.PageSettings.Margins, System.Drawing.Printing.PrinterUnit.Display, regionInfo.IsMetric ? System.Drawing.Printing.PrinterUnit.Display : System.Drawing.Printing.PrinterUnit.TenthsOfAMillimeter);
 
             reportSettings.LeftMargin = (int)System.Math.Round(newMargins.Left / 10.0);
             reportSettings.RightMargin = (int) System.Math.Round(newMargins.Right / 10.0);
