@@ -42,9 +42,9 @@ namespace PriveVex.Framework.ApplicationSystem.ApplicationManager {
 		}
 
 		public static void RemoveWorkspace(string workSpaceKey) {
-			// The list holds workspaces, so removing by a key string matches no entry and leaves
+			// Looks up the workspace with this key and removes it; an unknown key leaves
 			// the list unchanged.
-			m_workspaces.Remove(workSpaceKey);	
+			m_workspaces.Remove(GetWorkspace(workSpaceKey));	
 		}
 
 		public static WorkspaceBase GetWorkspace(string workspaceKey) {
