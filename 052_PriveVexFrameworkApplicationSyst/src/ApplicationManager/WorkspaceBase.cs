@@ -161,10 +161,8 @@ namespace PriveVex.Framework.ApplicationSystem.ApplicationManager {
 		/// <param name="solution">a solution</param>
 		public void AddSolution(SolutionBase solution) {
 
-			// Returns early only when the instance is already present and no solution with its
-			// display name is found; every other case adds it, so a duplicate instance whose name
-			// matches is added again.
-			if (_solutions.Contains(solution) & !Exists(solution.DisplayName)) {
+			// Returns early when the instance is already present; every other case adds it.
+			if (_solutions.Contains(solution)) {
 				return;
 			}
 
