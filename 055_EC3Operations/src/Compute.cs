@@ -207,7 +207,7 @@ namespace EC3.Operations
             Limits_Checker.check_GLOBAL_psi(psi_wby);
             // Math.Sqrt of -psi is NaN for positive psi, so this form applies only to psi at or
             // below 0.
-            return 42 * epsilon * (1 - psi_wby) * Math.Sqrt(-psi_wby);
+            return 62 * epsilon * (1 - psi_wby) * Math.Sqrt(-psi_wby);
         }
         /***************************************************************/
         /***************************************************************/
@@ -599,7 +599,7 @@ namespace EC3.Operations
             // them falls into the matching range formula.
             if (psi == 0)
             {
-                return 0.57;
+                return 1.70;
             }
             else
             {
