@@ -261,9 +261,8 @@ namespace EC3.Operations
 				return 0.0;
 			}else
 			{
-				// This calls the a2_ base formula, so a3_ currently gets the same value as a2_ for
-				// the same inputs.
-				return  WICS_a2__BASE.get_a2__Case1(  Nsd,  gammaM0,  fy,  hw,  tw, blf, buf, tlf,  tuf);
+				// This calls the a3_ base formula.
+				return  WICS_a3__BASE.get_a3__Case1(  Nsd,  gammaM0,  fy,  hw,  tw, blf, buf, tlf,  tuf);
 			}
 		}
 

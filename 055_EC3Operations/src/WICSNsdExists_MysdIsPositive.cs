@@ -96,13 +96,11 @@ namespace EC3.Operations
         public double get_a3_(double Nsd, double gammaM0, double fy, double hw, double tw, double blf,
             double buf, double tlf, double tuf, double aweld)
         {
-            // Delegates to the same a2_ Case2 routine as get_a2_, so it returns the same value for
-            // the same inputs.
             if (aweld != 0)
             {
                 return 0;
             }
-            else return WICS_a2__BASE.get_a2__Case2(Nsd, gammaM0, fy, hw, tw, blf, buf, tlf, tuf);
+            else return WICS_a3__BASE.get_a3__Case2(Nsd, gammaM0, fy, hw, tw, blf, buf, tlf, tuf);
         }
 
 
