@@ -53,7 +53,7 @@ namespace EC3.Operations
 				if(a1<=1.0){return 0.0;}
 				else
 				{
-					if(0< a2 && a2 <=1.0){ return 1.0;}
+					if(0< a2 && a2 <=1.0){ return 0.0;}
 					else
 					{
 						if(0 < a3 && a3 <=1.0){ return a3;}
@@ -103,7 +103,7 @@ namespace EC3.Operations
 					if( 0< a2_ && a2_<=1.0){return a2_;}
 					else
 					{
-						if(1.0<= a3_){return 0.0;}
+						if(a3_<=1.0){return 0.0;}
 						else
 						{
 							BaseTypes.Limits_Checker.check_GLOBAL_aw_OutOfRange();
@@ -205,9 +205,9 @@ namespace EC3.Operations
 					}
 					else
 					{
-						// In the no-weld path this returns an area product rather than a ratio, so
-						// the result is not limited to [0, 1].
-						return ((tuf * buf - tlf * blf) / 2) * hw * tw  + 0.0;
+						// In the no-weld path the ratio follows from the flange areas and the
+						// web area.
+						return ((tuf * buf - tlf * blf) / 2) / (hw * tw)  + 0.5;
 					}
 					// Reached only when aweld is nonzero and zanp falls in none of the bands.
 					BaseTypes.Limits_Checker.check_GLOBAL_aw_OutOfRange();
@@ -295,7 +295,7 @@ namespace EC3.Operations
 					}
 					else
 					{
-						return ((tlf * blf - tuf * buf) / 2) * hw * tw + 0.0;
+						return ((tlf * blf - tuf * buf) / 2) / (hw * tw) + 0.5;
 					}
 				}
 				else
