@@ -58,9 +58,9 @@ namespace EC3.Operations
             Limits_Checker.check_GLOBAL_tlf(tlf);
             Limits_Checker.check_GLOBAL_hw(hw);
 
-            // Any zanp below the upper mid-thickness, including negative values, returns tlf;
-            // there is no lower band here unlike get_c_Case2.
-            if (zanp < hw + tlf + tuf / 2)
+            // A zanp from the lower mid-thickness up to below the upper mid-thickness returns tlf;
+            // below tlf / 2 the c/t rule applies, as in get_c_Case2.
+            if (zanp >= tlf / 2 && zanp < hw + tlf + tuf / 2)
             {
                 return tlf;
             }
@@ -85,8 +85,8 @@ namespace EC3.Operations
             Limits_Checker.check_GLOBAL_tlf(tlf);
             Limits_Checker.check_GLOBAL_hw(hw);
 
-            // Any zanp above tlf / 2 returns tuf, with no upper limit at hw + tlf + tuf / 2.
-            if (zanp > tlf / 2)
+            // Any zanp above tlf / 2 returns tuf, up to the upper limit at hw + tlf + tuf / 2.
+            if (zanp > tlf / 2 && zanp <= hw + tlf + tuf / 2)
             {
                 return tuf;
             }
