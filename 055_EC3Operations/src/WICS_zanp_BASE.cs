@@ -122,13 +122,13 @@ namespace EC3.Operations
 			{
 
 
-				if(a1_>=0){return hw + tlf * (1.0 - a1_);}
+				if(a1_>=0){return tlf + hw + tuf * a1_;}
 				else
 				{
 					if(0< a2_ && a2_<=1.0){ return tlf + hw* a2_;}
 					else
 					{
-						if(a3_<=0){return tlf * a3_;}
+						if(a3_<=1.0){return tlf * a3_;}
 						else
 						{
 							BaseTypes.Limits_Checker.check_GLOBAL_zanp_OutOfRange();
@@ -147,7 +147,7 @@ namespace EC3.Operations
 
 				else
 				{
-					if(0< a2 && a2 <=1.0){ return tlf + aweld * Math.Sqrt(2) * (1.0 - a2) +  d;}
+					if(0< a2 && a2 <=1.0){ return tlf + aweld * Math.Sqrt(2) * (1.0 + a2) +  d;}
 					else
 					{
 						if(0 < a3 && a3 <=1.0){ return tlf + aweld * Math.Sqrt(2) + d * a3;}
@@ -256,10 +256,10 @@ namespace EC3.Operations
 			}
 			else
 			{
-				// Same zone tests as Case3; only the sign of the web offset is reversed.
+				// Same zone tests and web offset as Case3.
 				if(buf * tuf == A /2 && blf * tlf < A / 2 || buf * tuf < A /2 && blf * tlf <= A / 2 )
 				{
-					return (blf * tlf - buf * tuf) / (2 * tw) + hw / 2 +tlf;
+					return (buf * tuf - blf * tlf) / (2 * tw) + hw / 2 +tlf;
 				}
 				else
 				{
