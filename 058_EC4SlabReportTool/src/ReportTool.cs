@@ -1864,7 +1864,7 @@ namespace EC4_Slab.ReportTool
                     // positions elsewhere in this report.
                     values[0] = (double)m_tblLonShear.Rows[i]["Coordinate"] / 1000;
                     values[1] = m_tblLonShear.Rows[i]["Ratio"];
-                    values[2] = GetCombinationName(comb);
+                    values[2] = comb != null ? GetCombinationName(comb) : "";
                     data.Tables["Data"].Rows.Add(values);
                 }
                     
@@ -1936,7 +1936,7 @@ namespace EC4_Slab.ReportTool
                     }
                     values[0] = (double)m_tblRFy.Rows[i]["Coordinate"] / 1000;
                     values[1] = m_tblRFy.Rows[i]["Ratio"];
-                    values[2] = GetCombinationName(comb);
+                    values[2] = comb != null ? GetCombinationName(comb) : "";
                     data.Tables["Data"].Rows.Add(values);
                 }
                                 
@@ -1979,7 +1979,7 @@ namespace EC4_Slab.ReportTool
 
                     values[0] = (double)m_tblInterRFyM.Rows[i]["Coordinate"] / 1000;
                     values[1] = m_tblInterRFyM.Rows[i]["Ratio"];
-                    values[2] = GetCombinationName(comb);
+                    values[2] = comb != null ? GetCombinationName(comb) : "";
                     data.Tables["Data"].Rows.Add(values);
                 }
                     
@@ -2062,7 +2062,7 @@ namespace EC4_Slab.ReportTool
 					}
 				}
                 values[0] = m_PunchingShearCheckResults.Rows[i]["Result"].ToString();
-				values[1] = GetCombinationName(comb);
+				values[1] = comb != null ? GetCombinationName(comb) : "";
 				data.Tables["Data"].Rows.Add(values);
 			}
 
