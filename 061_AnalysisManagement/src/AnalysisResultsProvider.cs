@@ -284,10 +284,10 @@ namespace AnalysisManagement
                 IList<BasicOperations.Point2D.Point2D> list = this.GetMeshedModelResults(linear_model, c.Name, res);
                 if (list == null || list.Count == 0)
                 {
-                    // An empty result for any combination stops the search, so later combinations
-                    // are skipped; with none found the result has a null combination, position -1
+                    // An empty result for a combination is skipped and the search goes on; with
+                    // none found the result has a null combination, position -1
                     // and the default point.
-                    break;
+                    continue;
                 }
                 if (!flag)
                 {
