@@ -18,10 +18,10 @@ namespace MergeReplace
                 return "NotFound";
                
             }
+            System.Drawing.Image temp_img = null;
             try 
 	        {	
                     byte[] arrBytes;
-                    System.Drawing.Image temp_img;
                     String strBytes;
                     using (MemoryStream ms = new MemoryStream())
                     {
@@ -35,12 +35,17 @@ namespace MergeReplace
                     // gives 2000 characters.
                     strBytes = BitConverter.ToString(arrBytes, 0).Replace("-", string.Empty);
 
-                    img_rtf = "{\\pict\\pngblip\\picw" + temp_img.Width.ToString() + "\\pich" + temp_img.Height.ToString() + "\\picwgoa5000\\pichgoa5000\\hex " + strBytes + "}";
+                    img_rtf = "{\\pict\\jpegblip\\picw" + temp_img.Width.ToString() + "\\pich" + temp_img.Height.ToString() + "\\picwgoa5000\\pichgoa5000\\hex " + strBytes + "}";
 	        }
 	        catch 	
 	        {
 		        return "NotFound";	
 	        }	
+	        finally
+	        {
+		        if (temp_img != null)
+		            temp_img.Dispose();
+	        }
 
             return img_rtf;
         }
