@@ -122,8 +122,8 @@ namespace MergeReplace
                 if (find2.start > -1)
                     find2.start = find2.start + 2;
                 find2.end = rtf_string.IndexOf("V$", int.Parse(DataSet.Merge_Indexes.Rows[i - 1].ItemArray[2].ToString())+2);
-                // end is never offset, so a missing "V$" leaves -1, not -2.
-                if (find2.start == -1 || find2.end == -2)
+                // end is never offset, so a missing "V$" leaves -1.
+                if (find2.start == -1 || find2.end == -1)
                 {
                     flag = false;
                 }
@@ -218,7 +218,7 @@ namespace MergeReplace
                     find2.Start += 1;
                     find2.End = rtfcode.IndexOf("_$", prev_end) + 1;
                 }
-                if (find2.Start == -1 || find2.End ==-1)
+                if (find2.Start == -1 || find2.End == 0)
                 {
                     flag = false;
                 }
