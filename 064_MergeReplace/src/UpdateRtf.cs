@@ -276,6 +276,7 @@ namespace MergeReplace
                     start_new += startRow;
 
                     startRow = start_new;
+                    first_column = startRow;
                     //remove selected table row
                     newSource = newSource.Remove(startRow, childStartRow);
                 }
@@ -338,12 +339,12 @@ namespace MergeReplace
                         }
 
                         // When no dependency matches the column, the last one is used for
-                        // conversion and format; an empty if_IDs would throw here.
+                        // conversion and format; an empty if_IDs gives no conversion or format.
                         if (cnt >= if_IDs.Length && if_IDs.Length != 0)
                             cnt--;
 
                         string rtfText = ReplaceResult(tempor, testing.Tables[ChildLoopName].Columns[jj].ToString(), nn[j].ItemArray[jj].ToString(),
-                                                    if_IDs[cnt].ItemArray[6].ToString(), if_IDs[cnt].ItemArray[7].ToString());
+                                                    if_IDs.Length != 0 ? if_IDs[cnt].ItemArray[6].ToString() : "", if_IDs.Length != 0 ? if_IDs[cnt].ItemArray[7].ToString() : "");
                         
                         NewText = NewText.Remove(en, end_pos - en);
                         NewText = NewText.Insert(en, rtfText);
@@ -445,7 +446,7 @@ namespace MergeReplace
                                     cnt--;
 
                                 string rtfText = ReplaceResult(tempor, testing.Tables["Default"].Columns[coll].ToString(), testing.Tables["Default"].Rows[0].ItemArray[coll].ToString(),
-                                                            if_IDs[cnt].ItemArray[6].ToString(), if_IDs[cnt].ItemArray[7].ToString());
+                                                            if_IDs.Length != 0 ? if_IDs[cnt].ItemArray[6].ToString() : "", if_IDs.Length != 0 ? if_IDs[cnt].ItemArray[7].ToString() : "");
 
                                 rtfcode = rtfcode.Insert(en, rtfText);
                             }
@@ -655,15 +656,16 @@ namespace MergeReplace
                     // bookmark id; a missing bookmark throws here.
                     FatherId = int.Parse(Dataset.BookMarks.Select("Name = '" + CleanName(value) + "'")[0].ItemArray[0].ToString());
 
+                    int childLvl = lvl;
                     if (!value.Contains("_IF"))
                     {
                         children.Add(FatherId);
                         Level.Add(lvl);
                     }
-                    else if(lvl > 1)//lvl - if row are not added, but are counted
-                        lvl--;
+                    else//lvl - if row are not added, but are counted
+                        childLvl--;
 
-                    FindChildren(ref children, ref Level, Dataset, FatherId, lvl);
+                    FindChildren(ref children, ref Level, Dataset, FatherId, childLvl);
                 }
             }
         }
@@ -684,7 +686,7 @@ namespace MergeReplace
             int rowStart = rtfcode.IndexOf("#R");
             if (rowStart > 0)
                 //case when place holder is in word table
-                rowStart = rtfcode.IndexOf(@"\trowd", rowStart);
+                rowStart = rtfcode.LastIndexOf(@"\trowd", rowStart);
 
             //find row end
             int rowEnd = rtfcode.IndexOf("#ER");
