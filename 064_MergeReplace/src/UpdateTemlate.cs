@@ -192,6 +192,9 @@ namespace MergeReplace
 
                                         id = testing.Tables[tableName].Rows[ii].ItemArray[0].ToString();
 
+                                        if (ii == 0 && new_row_end >= 0)
+                                            first_column = new_row_end;
+
                                         for (int tt = 0; tt < children.Count; tt++)
                                         {
                                             DataRow[] ChildName = DataSet.BookMarks.Select("id ='" + children[tt] + "'" + "And NOT Type = 'IF'");
