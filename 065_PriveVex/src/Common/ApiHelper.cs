@@ -106,7 +106,7 @@ namespace PriveVex.Common{
 		internal static extern int AllocateAndInitializeSid(ref SID_IDENTIFIER_AUTHORITY pIdentifierAuthority, byte nSubAuthorityCount, int nSubAuthority0, int nSubAuthority1, int nSubAuthority2, int nSubAuthority3, int nSubAuthority4, int nSubAuthority5, int nSubAuthority6, int nSubAuthority7, ref IntPtr lpPSid);
 			
 		[DllImport("advapi32.dll", CharSet=CharSet.Ansi, SetLastError=true, ExactSpelling=true)]
-		internal static extern int GetLengthSid(ref IntPtr pSid);
+		internal static extern int GetLengthSid(IntPtr pSid);
 
 		[DllImport("advapi32.dll", CharSet=CharSet.Ansi, SetLastError=true, ExactSpelling=true)]
 		internal static extern int IsValidSid(IntPtr pSid);
@@ -129,7 +129,7 @@ namespace PriveVex.Common{
 		internal static extern int CreateMutex(ref SECURITY_ATTRIBUTES lpMutexAttributes, int bInitialOwner, [MarshalAs(UnmanagedType.VBByRefStr)] ref string lpName);
 
 		[DllImport("advapi32.dll", CharSet=CharSet.Ansi, SetLastError=true, ExactSpelling=true)]
-		internal static extern void FreeSid(ref IntPtr pSid);
+		internal static extern void FreeSid(IntPtr pSid);
 
 		[DllImport("advapi32.dll", CharSet=CharSet.Ansi, SetLastError=true, ExactSpelling=true)]
 		internal static extern IntPtr GetSidIdentifierAuthority(ref IntPtr pSid);
