@@ -34,16 +34,14 @@ namespace PriveVex.Common {
         
 		// Overloads
 		public static int Ascan2(System.Array arr, int dimension, object value, int start, int length) {
-			// The rank check compares against dimension+1, but GetValue(dimension, i) uses
-			// dimension as a row index. Any row index works on a rank-2 array as long as it is
-			// within bounds.
-			if (arr.Rank < (dimension + 1)) {
+			// GetValue(dimension, i) uses dimension as a row index, so it is checked against
+			// the row bound.
+			if (dimension > arr.GetUpperBound(0)) {
 				return -1;
 			}
 			if (length <= 0) {
-				// length<=0 means "to the end": last = start + upperBound, so a nonzero start runs
-				// past the bound and throws.
-				length = arr.GetUpperBound(1);
+				// length<=0 means "to the end": last becomes the upper bound of the columns.
+				length = arr.GetUpperBound(1) - Math.Max(start, 0);
 			}
 			if (start < 0) {
 				start = 0;
@@ -64,11 +62,11 @@ namespace PriveVex.Common {
 		// Overloads
 		public static int Ascan2(System.Array arr, int dimension, string value, int start, int length, bool ignoreCase, System.Globalization.CultureInfo culture)
 		{
-			if (arr.Rank < (dimension + 1)) {
+			if (dimension > arr.GetUpperBound(0)) {
 				return -1;
 			}
 			if (length <= 0) {
-				length = arr.GetUpperBound(1);
+				length = arr.GetUpperBound(1) - Math.Max(start, 0);
 			}
 			if (start < 0) {
 				start = 0;
@@ -101,11 +99,11 @@ namespace PriveVex.Common {
 
 		// Overloads
 		public static int Ascan2(System.Array arr, int dimension, int value, int start, int length) {
-			if (arr.Rank < (dimension + 1)) {
+			if (dimension > arr.GetUpperBound(0)) {
 				return -1;
 			}
 			if (length <= 0) {
-				length = arr.GetUpperBound(1);
+				length = arr.GetUpperBound(1) - Math.Max(start, 0);
 			}
 			if (start < 0) {
 				start = 0;
@@ -124,11 +122,11 @@ namespace PriveVex.Common {
 		}
 		// Overloads
 		public static int Ascan2(System.Array arr, int dimension, System.Guid value, int start, int length) {
-			if (arr.Rank < (dimension + 1)) {
+			if (dimension > arr.GetUpperBound(0)) {
 				return -1;
 			}
 			if (length <= 0) {
-				length = arr.GetUpperBound(1);
+				length = arr.GetUpperBound(1) - Math.Max(start, 0);
 			}
 			if (start < 0) {
 				start = 0;
