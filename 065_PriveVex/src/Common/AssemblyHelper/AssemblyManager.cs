@@ -159,6 +159,10 @@ namespace PriveVex.Common.AssemblyHelper
                         }
                     }
                 }
+                if (assem == null)
+                {
+                    throw new FileNotFoundException(string.Format("Assembly '{0}' not found.", key), url);
+                }
             }
             else
             {
@@ -266,6 +270,10 @@ namespace PriveVex.Common.AssemblyHelper
             if (!(m_assemblies.Contains(m_dataAssemblyName)) && (AssemblySettingsConfiguration.Config == null))
             {
                 throw new ConfigurationException(AssemblyResource.ResourceManager.FormatMessage("RES_ExceptionAssemblySettingsConfigNotFound"));
+            }
+            if (!(m_assemblies.Contains(m_dataAssemblyName)))
+            {
+                return new Assembly[0];
             }
             return (Assembly[])((ArrayList)m_assemblies[m_dataAssemblyName]).ToArray(typeof(Assembly));
         }
