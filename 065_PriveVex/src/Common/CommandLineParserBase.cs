@@ -88,8 +88,6 @@ namespace PriveVex.Common
 			{
 				if( m_args.Length < 2 )
 					return String.Empty;
-				if( Microsoft.VisualBasic.Information.IsReference( m_args[ 1 ] ) )
-					return m_args[ 1 ];
 
 				try
 				{
