@@ -357,6 +357,8 @@ namespace PriveVex.Common.Cryptography
 			hashedValue = m_Hash.ComputeHash( originalValue );
 			// Resets the hash object after use.
 			m_Hash.Clear();
+			m_Hash = null;
+			pSetHash( );
 
 			// return encrypted value
 			return Convert.ToBase64String(hashedValue);		
@@ -386,7 +388,7 @@ namespace PriveVex.Common.Cryptography
 			fileLength = checked( (int)inFStream.Length );
 
 			// read entire file
-			buffer = new byte[fileLength + 1];
+			buffer = new byte[fileLength];
 			int bytesRead;
 			do
 			{
