@@ -65,9 +65,9 @@ namespace PriveVex.Common
 			//Read the value back from the registry.
 			if (Microsoft.Win32.Registry.LocalMachine.OpenSubKey(registryKey) != null)
 			{
-				// Opens the key writable under HKLM, which needs admin rights. An empty value is
-				// written back as "".
-				rk = Microsoft.Win32.Registry.LocalMachine.OpenSubKey(registryKey, true);
+				// Opens the key read-only under HKLM. An empty value is written back as "" when
+				// the user has rights to write the key.
+				rk = Microsoft.Win32.Registry.LocalMachine.OpenSubKey(registryKey);
 
 				if (Strings.StrComp(Convert.ToString(rk.GetValue("Email", string.Empty)), string.Empty, CompareMethod.Binary) != 0)
 				{
@@ -75,7 +75,18 @@ namespace PriveVex.Common
 				}
 				else
 				{
-					rk.SetValue("Email", string.Empty);
+					try
+					{
+						rk.Close();
+						rk = Microsoft.Win32.Registry.LocalMachine.OpenSubKey(registryKey, true);
+						rk.SetValue("Email", string.Empty);
+					}
+					catch (UnauthorizedAccessException)
+					{
+					}
+					catch (System.Security.SecurityException)
+					{
+					}
 				}
 				rk.Close();
 			}
