@@ -103,9 +103,8 @@ namespace PriveVex.Common.IO {
 
           fi = new FileInfo(fileName);
 
-          // The comparison is case-sensitive, so "Data.TXT" does not match a provider that lists
-          // "txt".
-          if (string.Compare(fi.Extension, extension, false) == 0) {
+          // The comparison ignores case, so "Data.TXT" matches a provider that lists "txt".
+          if (string.Compare(fi.Extension, extension, StringComparison.OrdinalIgnoreCase) == 0) {
             provider.Read(fileName);
             return;
           }
