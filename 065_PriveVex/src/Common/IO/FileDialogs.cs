@@ -69,7 +69,7 @@ namespace PriveVex.Common.IO {
       int i;
       string caption;
       StringBuilder buf;
-      char[] delimiters = { ';', '|' };
+      char[] delimiters = extension.IndexOf('|') >= 0 ? new char[] { '|' } : new char[] { ';', '|' };
 
       arr = extension.Split(delimiters);
 
