@@ -213,10 +213,10 @@ namespace PriveVex.Common.IO {
       buffer = aElems[0].Trim();
       for (i = 1; i <= aElems.Length - 1; i++) {
         aElems[i] = aElems[i].Trim();
-        // An element wrapped in backslashes loses its first two characters so Path.Combine does
+        // An element wrapped in backslashes loses its leading backslash so Path.Combine does
         // not treat it as rooted and drop the earlier parts.
         if (aElems[i].EndsWith("\\") && aElems[i].StartsWith("\\")) {
-          buffer = Path.Combine(buffer, aElems[i].Substring(2));
+          buffer = Path.Combine(buffer, aElems[i].Substring(1));
         } else {
           buffer = Path.Combine(buffer, aElems[i]);
         }
