@@ -62,12 +62,12 @@ namespace PriveVex.Common.IO {
         // wrote.
         m_displayName = new string(shinfo.szDisplayName).Trim(new char[] { '\0' });
         m_typeName = new string(shinfo.szTypeName).Trim(new char[] { '\0' });
-        m_fileIcon = Icon.FromHandle(shinfo.hIcon);
+        m_fileIcon = TakeIcon(shinfo.hIcon);
 
         // The second call reuses shinfo; only hIcon is read from it afterwards, so the small icon
         // replaces the large handle.
         res = WindowsAPI.SHGetFileInfo(ref m_fileName, 0, ref shinfo, cbFileInfo, (int)(Flags | SHGetFileInfoConstants.SHGFI_SMALLICON));
-        m_smallFileIcon = Icon.FromHandle(shinfo.hIcon);
+        m_smallFileIcon = TakeIcon(shinfo.hIcon);
 
       } catch (Exception) {
 
@@ -130,7 +130,7 @@ namespace PriveVex.Common.IO {
 
         // A failure leaves hIcon zero, and Icon.FromHandle then throws, so null is returned.
         res = WindowsAPI.SHGetFileInfo(ref filename, 0, ref shinfo, cbFileInfo, (int)(Flags | SHGetFileInfoConstants.SHGFI_SMALLICON));
-        icon = Icon.FromHandle(shinfo.hIcon);
+        icon = TakeIcon(shinfo.hIcon);
       } catch (Exception) {
       }
 
@@ -151,12 +151,27 @@ namespace PriveVex.Common.IO {
         // SHGFI_LARGEICON is zero, so OR-ing it leaves the flags unchanged and the default large
         // icon is returned.
         res = WindowsAPI.SHGetFileInfo(ref filename, 0, ref shinfo, cbFileInfo, (int)(Flags | SHGetFileInfoConstants.SHGFI_LARGEICON));
-        icon = Icon.FromHandle(shinfo.hIcon);
+        icon = TakeIcon(shinfo.hIcon);
       } catch (Exception) {
       }
 
       return icon;
 
+    }
+
+    [DllImport("user32.dll")]
+    private static extern bool DestroyIcon(IntPtr hIcon);
+
+    private static Icon TakeIcon(IntPtr hIcon) {
+      try {
+        using (Icon temp = Icon.FromHandle(hIcon)) {
+          return (Icon)temp.Clone();
+        }
+      } finally {
+        if (hIcon != IntPtr.Zero) {
+          DestroyIcon(hIcon);
+        }
+      }
     }
 
     public void Dispose() {
