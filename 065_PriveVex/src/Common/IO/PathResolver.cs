@@ -491,9 +491,8 @@ namespace PriveVex.Common.IO
       // Res_Libraries is a space-separated list of library names. Each name gets its own folder
       // under FrameworkBinPath.
       string[] libs = CommonResource.ResourceManager["Res_Libraries"].Split(new char[]{ ' ' });
-      // The array has one more slot than there are libraries. That last slot is never assigned in
-      // the loop and stays null.
-      string[] libsPaths = new string[libs.Length + 1];
+      // The array has exactly one slot per library.
+      string[] libsPaths = new string[libs.Length];
 
       for (int iLib = 00; iLib <= (libs.Length - 1); iLib++) {
         libsPaths[iLib] = FrameworkBinPath + libs[iLib] + @"\";
