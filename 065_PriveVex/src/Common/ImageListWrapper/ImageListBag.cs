@@ -78,10 +78,10 @@ namespace PriveVex.Common.ImageListWrapper {
         //## 圖檔或圖示 搜尋資源 Index 索引號
         public int FindImageIndex(string key, Size size) {
             foreach(ImageListLibraryGroup imageListLibraryGroup in m_imageListLibraryGroups.Values) {
-                // Every group must have a library of this size; a group without one gives null
-                // here and ContainsItem throws.
+                // A group without a library of this size gives null
+                // here and is skipped.
                 ImageListLibraryGroup.ImageListLibrary imgLib = imageListLibraryGroup.GetImageListLibrary(size);
-                if(imgLib.ContainsItem(key)){
+                if(imgLib != null && imgLib.ContainsItem(key)){
                     return imgLib.GetIndex(key);
                 }
             }
@@ -105,7 +105,7 @@ namespace PriveVex.Common.ImageListWrapper {
             Image img;
             foreach(ImageListLibraryGroup imageListLibraryGroup in m_imageListLibraryGroups.Values) {
                 ImageListLibraryGroup.ImageListLibrary imgLib = imageListLibraryGroup.GetImageListLibrary(size);
-                if(imgLib.ContainsItem(key)){
+                if(imgLib != null && imgLib.ContainsItem(key)){
                     img = imgLib.GetImage(key);
                     return img;
                 }
