@@ -547,12 +547,10 @@ namespace PriveVex.Common
 									}
 									else
 									{
-										if (Strings.StrComp(sArg, "Date", CompareMethod.Binary) == 0)
+										if (Strings.StrComp(sArg, "Date", CompareMethod.Binary) == 0 | Strings.StrComp(sArg, "DateTime", CompareMethod.Binary) == 0)
 										{
-											// The type name here is "Date", while a DateTime type
-											// has the name "DateTime". That means DateTime
-											// requests fall through to the final branch and return
-											// the raw string.
+											// A DateTime type has the name "DateTime", so both
+											// names are matched here.
 											returnVal = DateType.FromString(sBuf);
 										}
 										else
@@ -578,9 +576,9 @@ namespace PriveVex.Common
 													{
 														return null;
 													}
-													// The delim parameter is not used here. The split
-													// always uses a comma, so "a,b" gives {"a","b"}.
-													string[] s = Strings.Split(sBuf, DEFAULT_DELIMITER, -1, CompareMethod.Binary);
+													// The split uses the delim parameter, so with a
+													// comma "a,b" gives {"a","b"}.
+													string[] s = Strings.Split(sBuf, delim, -1, CompareMethod.Binary);
 													if (s.Length == 1)
 													{
 														s = new string[] { sBuf };
@@ -677,7 +675,7 @@ namespace PriveVex.Common
 									}
 									else
 									{
-										if (Strings.StrComp(sArg, "Date", CompareMethod.Binary) == 0)
+										if (Strings.StrComp(sArg, "Date", CompareMethod.Binary) == 0 | Strings.StrComp(sArg, "DateTime", CompareMethod.Binary) == 0)
 										{
 											returnVal = DateType.FromString(sBuf);
 										}
@@ -702,10 +700,9 @@ namespace PriveVex.Common
 													{
 														return null;
 													}
-													// An empty delimiter makes Split return the whole
-													// string as one element, so this branch always
-													// produces a single-element array.
-													string[] s = Strings.Split(sBuf, "", -1, CompareMethod.Binary);
+													// The value is split on the default delimiter,
+													// as in GetValue.
+													string[] s = Strings.Split(sBuf, DEFAULT_DELIMITER, -1, CompareMethod.Binary);
 													if (s.Length == 1)
 													{
 														s = new string[] { sBuf };
@@ -853,16 +850,16 @@ namespace PriveVex.Common
 			else
 			{
 				string sBuf = Strings.Space(BUFF_SIZE);
-				// This passes the text "0", not a null pointer. It therefore looks up a key
-				// literally named "0" rather than listing all keys.
-				string sEntry = StringType.FromInteger(0);
+				// A 0 key makes the API return all key names in the section.
+				string sFileName = "WIN.INI";
 				string sDefault = "";
-				lSize = (short) WindowsAPI.GetProfileString(
+				lSize = (short) WindowsAPI.GetPrivateProfileString(
 					ref m_CurWinSection, 
-					ref sEntry, 
+					0, 
 					ref sDefault, 
 					ref sBuf, 
-					(int) Strings.Len(sBuf));
+					(int) Strings.Len(sBuf),
+					ref sFileName);
 				return Strings.Left(sBuf, lSize + 1);
 			}
 
@@ -1012,13 +1009,10 @@ namespace PriveVex.Common
 		public void WinIniFlushCache()
 		{
 			string s;
-			string s1, s2;
-			// These are the texts "0", not null pointers, so this writes a key "0"=0 under section
-			// "0" instead of flushing the cache.
-			s1 = StringType.FromInteger(0);
-			s2 = StringType.FromInteger(0);
-			s = StringType.FromInteger(0);
-			WindowsAPI.WriteProfileString(ref s1 ,ref s2, ref s);
+			// All-zero section, key and value ask the API to write its cached WIN.INI data to
+			// disk.
+			s = "WIN.INI";
+			WindowsAPI.FlushPrivateProfileString(0, 0, 0, ref s);
 		}
 
 		public void WinIniRegister(string sectionName)
