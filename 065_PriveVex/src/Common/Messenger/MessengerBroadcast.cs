@@ -122,6 +122,11 @@ namespace PriveVex.Common.Messenger
         {
             if (m_messageListeners.Contains(key))
             {
+                object listener = m_messageListeners[key];
+                if (listener != null)
+                {
+                    m_messageGroupListeners.Remove(listener);
+                }
                 m_messageListeners.Remove(key);
             }
         }
