@@ -82,11 +82,25 @@ namespace PriveVex.Common.Net
                 byte[] recvBuff = new byte[256];
                 // ReceiveFrom blocks for at most the receive timeout set above; a timeout throws a
                 // SocketException, which the catch below turns into false.
-                nBytes = socket.ReceiveFrom(recvBuff, 256, 0, ref epFrom);
-
-                if ((nBytes == SOCKET_ERROR) || (nBytes == 0))
+                int start = Environment.TickCount;
+                while (true)
                 {
-                    return false;
+                    nBytes = socket.ReceiveFrom(recvBuff, 256, 0, ref epFrom);
+
+                    if ((nBytes == SOCKET_ERROR) || (nBytes == 0))
+                    {
+                        return false;
+                    }
+
+                    if (IsEchoReply(recvBuff, nBytes, epFrom, ep))
+                    {
+                        break;
+                    }
+
+                    if (unchecked(Environment.TickCount - start) >= timeout)
+                    {
+                        return false;
+                    }
                 }
             }
             catch (Exception)
@@ -101,6 +115,16 @@ namespace PriveVex.Common.Net
             }
 
             return true;
+        }
+
+        static bool IsEchoReply(byte[] buff, int length, EndPoint from, EndPoint target)
+        {
+            int headerLength = (buff[0] & 0x0F) * 4;
+            if (length <= headerLength || buff[headerLength] != 0)
+            {
+                return false;
+            }
+            return ((IPEndPoint)from).Address.Equals(((IPEndPoint)target).Address);
         }
 
         static IPEndPoint GetEndPoint(string hostName)
