@@ -207,9 +207,9 @@ namespace PriveVex.Common.Net
                     }
                     else
                     {
-                        // A full 1024 byte read still decodes 1025 bytes, so the unused final
-                        // buffer byte is appended as well.
-                        state.RqstData.Append(str);
+                        // A full 1024 byte read still decodes 1025 bytes, so only the bytes
+                        // read are appended.
+                        state.RqstData.Append(str.Substring(0, iRead));
                     }
                     //Asynchronous read until all data is returned from the server
                     stream.BeginRead(state.StreamBuffer, 0, 1024, new AsyncCallback(this.ReadStream), state);
