@@ -683,11 +683,12 @@ namespace PriveVex.Common.PlugIns
 
             private XmlNode pGetConfigurationContent(XmlNode node)
             {
-                // Goes down through config or configuration wrappers whose first child has at most
-                // one attribute, stopping at the first node that is not such a wrapper.
-                if ((Strings.LCase(node.Name).EndsWith(NODE_NAME_CONFIGURATION) | Strings.LCase(node.Name).EndsWith(NODE_NAME_CONFIG)) && node.ChildNodes.Count > 0 && (node.ChildNodes[0].Attributes.Count <= 1 | node.ChildNodes.Count == 0))
+                // Goes down through config or configuration wrappers whose first child element has
+                // at most one attribute, stopping at the first node that is not such a wrapper.
+                XmlNode firstChild = node.SelectSingleNode("*");
+                if ((Strings.LCase(node.Name).EndsWith(NODE_NAME_CONFIGURATION) | Strings.LCase(node.Name).EndsWith(NODE_NAME_CONFIG)) && firstChild != null && (firstChild.Attributes.Count <= 1 | node.ChildNodes.Count == 0))
                 {
-                    XmlNode contentNode = this.pGetConfigurationContent(node.ChildNodes[0]);
+                    XmlNode contentNode = this.pGetConfigurationContent(firstChild);
                     if (contentNode != null)
                         return contentNode;
                 }
