@@ -484,9 +484,9 @@ namespace PriveVex.Common.Properties
                     {
                         pd = new PropertyLabelDescriptor(aProp.Name, (ILabelProvider)_typeProvider);
                     }
-                    // Properties with no text or index -1 are left out. Unfilled slots stay null,
-                    // and two properties with the same index overwrite each other, so the last one
-                    // wins.
+                    // Properties with no text or index -1 are left out. Unfilled slots are dropped
+                    // below, and two properties with the same index overwrite each other, so the
+                    // last one wins.
                     if (!string.IsNullOrEmpty(tText) && index != -1) newProps[index] = pd;
                 }
             }
@@ -500,7 +500,7 @@ namespace PriveVex.Common.Properties
                     index++;
                 }
             }
-            return new PropertyDescriptorCollection(newProps);
+            return new PropertyDescriptorCollection(Array.FindAll(newProps, delegate(PropertyLabelDescriptor p) { return p != null; }));
         }
     }
 }
