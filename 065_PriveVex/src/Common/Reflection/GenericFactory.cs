@@ -54,11 +54,10 @@ namespace PriveVex.Common.Reflection
 			}
 			try
 			{
-				// Only the first constructor returned by reflection is checked. If it takes no
-				// parameters, args are dropped and the parameterless constructor is used. If the
-				// type has no public constructor, the indexing throws and the error surfaces as
-				// the "can't create" exception.
-				if (args != null && type.GetConstructors()[0].GetParameters().Length > 0)
+				// All public constructors are checked. If none takes parameters, args are dropped
+				// and the parameterless constructor is used. If the type has no public constructor,
+				// creation throws and the error surfaces as the "can't create" exception.
+				if (args != null && Array.Exists(type.GetConstructors(), c => c.GetParameters().Length > 0))
 				{
 					created = Activator.CreateInstance(type, args);
 				}
