@@ -72,8 +72,11 @@ namespace PriveVex.Common.Reflection
 		private static void pInitialize()
 		{
 			// Only direct references of the entry assembly are collected. GetEntryAssembly is null
-			// when no managed entry point exists, and the static constructor then fails.
-			AssemblyName[] referencedAssemblies = Assembly.GetEntryAssembly().GetReferencedAssemblies();
+			// when no managed entry point exists, and the pool then starts empty.
+			Assembly entryAssembly = Assembly.GetEntryAssembly();
+			if (entryAssembly == null)
+				return;
+			AssemblyName[] referencedAssemblies = entryAssembly.GetReferencedAssemblies();
 
 			foreach (AssemblyName tmpAssem in referencedAssemblies)
 			{
