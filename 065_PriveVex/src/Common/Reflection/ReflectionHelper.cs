@@ -109,10 +109,19 @@ namespace PriveVex.Common.Reflection
 		}
 		public static Stream GetFileAsStream(Assembly assem, string filename)
 		{
-			// The namespace comes from the first type returned by reflection, which is an
-			// arbitrary choice when the assembly has several namespaces.
-			string nmspc = assem.GetTypes()[0].Namespace;
-			return GetFileAsStream(assem, nmspc, filename);
+			// Each namespace found among the assembly's types is tried in turn, and the first
+			// one that yields an existing resource is used.
+			Stream s = null;
+			foreach (Type t in assem.GetTypes())
+			{
+				string nmspc = t.Namespace;
+				s = GetFileAsStream(assem, nmspc, filename);
+				if (s != null)
+				{
+					return s;
+				}
+			}
+			return s;
 
 		}
 
@@ -120,10 +129,17 @@ namespace PriveVex.Common.Reflection
 		{
 			//the namespace used in [Namespace.ResourceName]
 			Assembly assem = Assembly.GetEntryAssembly();
-			string nmspc = assem.GetTypes()[0].Namespace;
-
-			//the stream of the actual manifest resource
-			Stream s = assem.GetManifestResourceStream(string.Format("{0}.{1}", nmspc, resourceName));
+			Stream s = null;
+			// Each namespace found among the assembly's types is tried in turn, as above.
+			foreach (Type t in assem.GetTypes())
+			{
+				//the stream of the actual manifest resource
+				s = assem.GetManifestResourceStream(string.Format("{0}.{1}", t.Namespace, resourceName));
+				if (s != null)
+				{
+					return s;
+				}
+			}
 			return s;
 		}
 
