@@ -54,11 +54,11 @@ namespace PriveVex.Common
 			m_rm = null;
 			m_culture = null;
 			// Strings.Split returns one more part than there are dots. A name with no dot, such as
-			// "Text", gives one part and is appended straight to this class's namespace with no
-			// separator, so the name must supply its own leading dot to form a valid base name.
+			// "Text", gives one part and is appended to this class's namespace with a dot
+			// separator to form a valid base name.
 			if (Microsoft.VisualBasic.Strings.Split(resourceFileName, ".", -1, Microsoft.VisualBasic.CompareMethod.Binary).Length < 2)
 			{
-				m_rm = new System.Resources.ResourceManager(this.GetType().Namespace + resourceFileName, System.Reflection.Assembly.GetCallingAssembly());
+				m_rm = new System.Resources.ResourceManager(this.GetType().Namespace + "." + resourceFileName, System.Reflection.Assembly.GetCallingAssembly());
 			}
 			else if (Microsoft.VisualBasic.Strings.Split(resourceFileName, ".", -1, Microsoft.VisualBasic.CompareMethod.Binary).Length == 2 && resourceFileName.StartsWith("."))
 			{
@@ -98,7 +98,7 @@ namespace PriveVex.Common
 			//   to get the fully qualified resource name of namespace.using.like.name
 			else if (Microsoft.VisualBasic.Strings.Split(name, ".", -1, Microsoft.VisualBasic.CompareMethod.Binary).Length == 3 && name.StartsWith("."))
 			{
-				return System.Reflection.Assembly.GetCallingAssembly().GetManifestResourceStream(this.GetType().Namespace + "." + name);
+				return System.Reflection.Assembly.GetCallingAssembly().GetManifestResourceStream(this.GetType().Namespace + name);
 			}
 			else
 			{
