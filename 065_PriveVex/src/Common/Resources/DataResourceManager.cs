@@ -83,7 +83,7 @@ namespace PriveVex.Common.Resources
 			//
 			// Try and resolve it or find it in the current apps structure
 			//
-			if(stream != null)
+			if(stream == null)
 			{
 				fname = PathResolver.Resolve(filename);
 
