@@ -125,11 +125,11 @@ namespace PriveVex.Common.Resources
 			ResourceLibrary resourceLibrary;
 			string resourceKey = (string)this.m_resourceItems[itemKey];
 			
-			// Both branches read m_resourceLibraries by itemKey; the m_resourceItems entry only
-			// decides whether an unknown key throws.
+			// A mapped item reads m_resourceLibraries by itemKey, falling back to its resourceKey;
+			// an unknown key throws.
 			if (resourceKey != null)
 			{
-				resourceLibrary = (ResourceLibrary)this.m_resourceLibraries[itemKey];
+				resourceLibrary = (ResourceLibrary)(this.m_resourceLibraries[itemKey] ?? this.m_resourceLibraries[resourceKey]);
 			}
 			else if(this.m_resourceLibraries.Contains(itemKey))
 			{
