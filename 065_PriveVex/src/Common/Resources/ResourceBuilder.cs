@@ -523,7 +523,7 @@ namespace PriveVex.Common.Resources
 							resultStr = objNode.Attributes["url"].Value;
 							string[] arrayResultStr = resultStr.Split('\\');
 							resultStr = arrayResultStr[arrayResultStr.Length - 1];
-							for (int i = 0 ; i <= arrayResultStr.Length - 1 ; i++)
+							for (int i = 1 ; i <= arrayResultStr.Length - 1 ; i++)
 							{
 								resultStr = arrayResultStr[arrayResultStr.Length - 1 - i] + @"\" + resultStr;
 								if (System.IO.Directory.Exists(@"..\" + resultStr))
@@ -561,7 +561,7 @@ namespace PriveVex.Common.Resources
 								resultStr = objNode.Attributes["url"].Value;
 								string[] arrayResultStr = resultStr.Split('\\');
 								resultStr = arrayResultStr[arrayResultStr.Length - 1];
-								for (int i = 0 ; i <= arrayResultStr.Length - 1 ; i++)
+								for (int i = 1 ; i <= arrayResultStr.Length - 1 ; i++)
 								{
 									resultStr = arrayResultStr[arrayResultStr.Length - 1 - i] + @"\" + resultStr;
 									if (System.IO.Directory.Exists(@"..\" + resultStr))
