@@ -95,7 +95,7 @@ namespace PriveVex.Common.Resources
 		    get
 			{
 				// The reader runs again whenever the count is still zero or below. Once entries
-				// are loaded, this returns 0, not the loaded count.
+				// are loaded, this returns the loaded count.
 				if(base.Count <= 0)
 				{
 					InitializeReader(false);
@@ -103,7 +103,7 @@ namespace PriveVex.Common.Resources
 				}
 				else
 				{
-					return 0;
+					return base.Count;
 				}
 			}
 		}
@@ -115,7 +115,7 @@ namespace PriveVex.Common.Resources
 		{
 		    get
 			{
-				// Once entries are loaded, this returns null, not the keys.
+				// Once entries are loaded, this returns the keys.
 				if(base.Count <= 0)
 				{					
 					InitializeReader(false);
@@ -123,7 +123,7 @@ namespace PriveVex.Common.Resources
 				}
 				else
 				{
-					return null;
+					return base.Keys;
 				}
 			}
 		}
@@ -135,7 +135,7 @@ namespace PriveVex.Common.Resources
 		{
 		    get
 			{
-				// Values are read only when empty, and then null is returned on later calls.
+				// Values are read only when empty, and the loaded values are returned on later calls.
 				if(base.Values == null || base.Values.Count == 0)
 				{
 					InitializeReader(true);
@@ -143,7 +143,7 @@ namespace PriveVex.Common.Resources
 				}
 				else
 				{
-					return null;
+					return base.Values;
 				}
 			}
 		}
