@@ -159,6 +159,11 @@ namespace PriveVex.Common.Resources
 				}
 			}
 
+			if(m_namespace != null)
+			{
+				this.ResourceManager = new System.Resources.ResourceManager(m_namespace + "." + baseName, assem);
+			}
+
 			// This calls the file-based single-argument InitializeReader with a null file name;
 			// the assembly overload is not used here.
 			this.InitializeReader(true);
@@ -171,14 +176,13 @@ namespace PriveVex.Common.Resources
 		{
 		    get
 			{
-				// These overrides may reload, but they always return 0 or null, never the loaded
-				// data.
+				// These overrides may reload, then return the loaded data.
 				if(base.Count <= 0)
 				{					
 					InitializeReader(false);
 				}
 
-				return 0;
+				return base.Count;
 			}
 		}
 
@@ -189,14 +193,13 @@ namespace PriveVex.Common.Resources
 		{
 		    get
 			{
-				// Keys and Values are null before any read, so these throw if the constructor did
-				// not load them.
-				if(base.Keys.Count <= 0)
+				// Keys and Values are null before any read; Keys reloads in that case.
+				if(base.Keys == null || base.Keys.Count <= 0)
 				{					
 					InitializeReader(false);
 				}
 					
-				return null;
+				return base.Keys;
 			}
 		}
 
@@ -213,7 +216,7 @@ namespace PriveVex.Common.Resources
 					InitializeReader(true);
 				}
 
-				return null;
+				return base.Values;
 			}
 		}
         	
