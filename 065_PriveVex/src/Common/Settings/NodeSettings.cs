@@ -258,9 +258,10 @@ namespace PriveVex.Common.Settings
             node.Attributes.Append(otherAtt);
             //set 'value' attribute
             otherAtt = m_doc.CreateAttribute("value");
-            // The value is normalised to use the currency group separator as the decimal mark
-            // before storing, so the file does not depend on the reader's decimal comma.
-            otherAtt.Value = pFormatNumericToString(value);
+            // Values other than strings, dates and characters are normalised to use the currency
+            // group separator as the decimal mark before storing, so the file does not depend on
+            // the reader's decimal comma.
+            otherAtt.Value = (type == TypeCode.String.ToString() || type == TypeCode.DateTime.ToString() || type == TypeCode.Char.ToString()) ? value : pFormatNumericToString(value);
             node.Attributes.Append(otherAtt);
             //set 'type' attribute
             otherAtt = m_doc.CreateAttribute("type");
@@ -282,10 +283,12 @@ namespace PriveVex.Common.Settings
             {
                 case TypeCode.Boolean:
                 case TypeCode.String:
+                case TypeCode.DateTime:
+                case TypeCode.Char:
                     break;
                 default:
-                    // Booleans and strings are converted as is; every other type code, including
-                    // DateTime and Char, goes through numeric normalisation first.
+                    // Booleans, strings, dates and characters are converted as is; every other
+                    // type code goes through numeric normalisation first.
                     value = pFormatStringToNumeric(value); 
                     break;
             }
