@@ -20,7 +20,7 @@ namespace PriveVex.Common
 		#endregion //Constructors and Destructors
 
 		#region Members
-		public const string PREFIX_URL = "http:\\\\";
+		public const string PREFIX_URL = "http://";
 
 		/// <summary>
 		/// This will automatically fire the url using browser specified for the URL string
