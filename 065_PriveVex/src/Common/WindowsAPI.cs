@@ -69,12 +69,12 @@ namespace PriveVex.Common {
 		public static extern int GetPrivateProfileString([MarshalAs(UnmanagedType.VBByRefStr)]ref string lpApplicationName, int lpKeyName, [MarshalAs(UnmanagedType.VBByRefStr)]ref string lpDefault, [MarshalAs(UnmanagedType.VBByRefStr)]ref string lpReturnedString, int nSize, [MarshalAs(UnmanagedType.VBByRefStr)]ref string lpFileName);
 
 		/// <summary>
-		/// The declared object return does not match the int the API returns, so do not rely on
-		/// this result. Read the section entries from lpReturnedString as null-separated
+		/// The return value is the count of characters copied into lpReturnedString. Read the
+		/// section entries from lpReturnedString as null-separated
 		/// "key=value" pairs.
 		/// </summary>
 		[DllImport("kernel32", EntryPoint = "GetPrivateProfileSectionA", ExactSpelling = true, CharSet = CharSet.Ansi, SetLastError = true)]
-		public static extern object GetPrivateProfileSection([MarshalAs(UnmanagedType.VBByRefStr)]ref string lpAppName, [MarshalAs(UnmanagedType.VBByRefStr)]ref string lpReturnedString, int nSize, [MarshalAs(UnmanagedType.VBByRefStr)]ref string lpFileName);
+		public static extern int GetPrivateProfileSection([MarshalAs(UnmanagedType.VBByRefStr)]ref string lpAppName, [MarshalAs(UnmanagedType.VBByRefStr)]ref string lpReturnedString, int nSize, [MarshalAs(UnmanagedType.VBByRefStr)]ref string lpFileName);
 
 		[DllImport("kernel32", EntryPoint = "GetProfileStringA", ExactSpelling = true, CharSet = CharSet.Ansi, SetLastError = true)]
 		public static extern int GetProfileString([MarshalAs(UnmanagedType.VBByRefStr)]ref string lpAppName, [MarshalAs(UnmanagedType.VBByRefStr)]ref string lpKeyName, [MarshalAs(UnmanagedType.VBByRefStr)]ref string lpDefault, [MarshalAs(UnmanagedType.VBByRefStr)]ref string lpReturnedString, int nSize);
@@ -157,10 +157,10 @@ namespace PriveVex.Common {
 
 		/// <summary>
 		/// The API is called first with a null buffer to get the required size, then again with a
-		/// buffer of that size. bufferSize is ushort, which limits the output to 65,535 bytes.
+		/// buffer of that size. bufferSize is uint, matching the 32-bit size the API uses.
 		/// </summary>
 		[DllImport("gdiplus.Dll", CharSet = CharSet.Auto, SetLastError = true)]
-		public static extern ushort GdipEmfToWmfBits(IntPtr hEmf, ushort bufferSize, byte[] buffer, int mappingMode, WindowsAPI.EmfToWmfBitsFlags flags);
+		public static extern uint GdipEmfToWmfBits(IntPtr hEmf, uint bufferSize, byte[] buffer, int mappingMode, WindowsAPI.EmfToWmfBitsFlags flags);
 
 		[DllImport("wininet.dll", ExactSpelling = true, SetLastError = true)]
 		public static extern bool InternetGetConnectedState(int connectionDescription, int reserved);
