@@ -193,8 +193,8 @@ namespace PriveVex.Polis.PolisManager
         /// <summary>
         /// AppPath may hold a file path, and then its directory is used. An ExeName without a full
         /// stop gets ".exe". If that file is absent, a "bin" subfolder is tried and its path is
-        /// returned without checking it exists. The "bin" concatenation assumes the path ends in a
-        /// backslash.
+        /// returned without checking it exists. The "bin" folder is joined to the path whether or
+        /// not it ends in a backslash.
         /// </summary>
         public static string GetProgFullName(string progKeyName)
         {
@@ -213,7 +213,7 @@ namespace PriveVex.Polis.PolisManager
             exePath = System.IO.Path.Combine(pgPath, pgName);
             if (!File.Exists(exePath))
             {
-                pgPath = pgPath + "bin" + "\\";
+                pgPath = System.IO.Path.Combine(pgPath, "bin");
                 exePath = System.IO.Path.Combine(pgPath, pgName);
             }
             return exePath;
@@ -231,14 +231,16 @@ namespace PriveVex.Polis.PolisManager
                 pgPath = Path.GetDirectoryName(pgPath);
             }
             pgName = GetProgAttribute(progKeyName, "ExeName");
-            // ".exe.config" is added only when the name has no full stop; a name like "tool.exe"
-            // is returned unchanged, pointing at the executable itself.
+            // ".exe.config" is added when the name has no full stop; a name like "tool.exe"
+            // gets ".config", giving "tool.exe.config".
             if (Strings.InStr(pgName, MASKTEXT_FULLSTOP, 0) == 0)
                 pgName += ".exe.config";
+            else
+                pgName += ".config";
             exePath = System.IO.Path.Combine(pgPath, pgName);
             if (!File.Exists(exePath))
             {
-                pgPath = pgPath + "bin" + "\\";
+                pgPath = System.IO.Path.Combine(pgPath, "bin");
                 exePath = System.IO.Path.Combine(pgPath, pgName);
             }
             return exePath;
@@ -288,7 +290,7 @@ namespace PriveVex.Polis.PolisManager
 
         /// <summary>
         /// Returns an empty string when the root or program key is missing. A missing value inside
-        /// an existing key makes GetValue return null, so ToString throws.
+        /// an existing key also gives an empty string.
         /// </summary>
         public static string GetProgAttribute(string progKeyName, string propertyName)
         {
@@ -302,7 +304,7 @@ namespace PriveVex.Polis.PolisManager
                 RegistryKey skey = rkey.OpenSubKey(progKeyName);
                 if (skey != null)
                 {
-                    sAttrib = skey.GetValue(propertyName).ToString();
+                    sAttrib = skey.GetValue(propertyName, string.Empty).ToString();
                     skey.Close();
                 }
                 rkey.Close();
@@ -321,7 +323,7 @@ namespace PriveVex.Polis.PolisManager
             rkey = rkey.OpenSubKey(sKey);
             if (rkey != null)
             {
-                sAttrib = rkey.GetValue(propertyName).ToString();
+                sAttrib = rkey.GetValue(propertyName, string.Empty).ToString();
                 rkey.Close();
             }
             if (sAttrib == null)
@@ -439,7 +441,7 @@ namespace PriveVex.Polis.PolisManager
                 keyProgram = keyPolis.OpenSubKey(progKeyName);
                 if (keyProgram != null)
                 {
-                    sAttrib = keyProgram.GetValue(".Net").ToString();
+                    sAttrib = keyProgram.GetValue(".Net", string.Empty).ToString();
                     keyProgram.Close();
                 }
                 keyPolis.Close();
@@ -844,12 +846,12 @@ namespace PriveVex.Polis.PolisManager
             // The item name is stripped of the program's default extension, so each extdel entry
             // is appended to the bare item name; "Plan1.dwg" with DefaultExt "dwg" becomes
             // "Plan1".
-            if (projectFileName.EndsWith(defaultExt))
+            if (StringType.StrCmp(defaultExt, string.Empty, false) != 0 && projectFileName.EndsWith(defaultExt))
             {
-                projectFileName = Strings.Replace(projectFileName, MASKTEXT_FULLSTOP + defaultExt, string.Empty, 1, -1, CompareMethod.Binary);
-                // Runs after the dotted form is gone, so any bare extension text still left
-                // anywhere in the name is removed as well.
-                projectFileName = Strings.Replace(projectFileName, defaultExt, string.Empty, 1, -1, CompareMethod.Binary);
+                projectFileName = projectFileName.Substring(0, projectFileName.Length - defaultExt.Length);
+                // The full stop before the extension, if any, is removed as well.
+                if (projectFileName.EndsWith(MASKTEXT_FULLSTOP))
+                    projectFileName = projectFileName.Substring(0, projectFileName.Length - 1);
             }
 
             StreamReader extdel = null;
@@ -971,12 +973,12 @@ namespace PriveVex.Polis.PolisManager
                 try
                 {
                     // Rolls back by copying from the temp folder to each collected path. It looks
-                    // for the same relative name under the temp folder, without the "backup_"
+                    // for the same relative name under the temp folder, with the "backup_"
                     // prefix. With no backup, arrBackupFiles is null and the foreach throws, which
                     // the inner catch swallows.
                     foreach (string backupFile in arrBackupFiles)
                     {
-                        string origFileName = Strings.Replace(backupFile, projectPath, tempPath, 1, -1, CompareMethod.Binary);
+                        string origFileName = tempPath + TEMP_DELETED_FILENAME_PREFIX + Strings.Replace(backupFile, projectPath, "", 1, -1, CompareMethod.Binary);
                         if (File.Exists(origFileName))
                         {
                             File.Copy(origFileName, backupFile, true);
@@ -1231,9 +1233,9 @@ namespace PriveVex.Polis.PolisManager
                 }
                 try
                 {
-                    // Writes only on change to avoid a needless registry write; GetValue returns
-                    // null when DataPath is absent, so ToString throws.
-                    if (StringType.StrCmp(path, rkey.GetValue("DataPath").ToString(), false) != 0)
+                    // Writes only on change to avoid a needless registry write; an absent
+                    // DataPath counts as empty.
+                    if (StringType.StrCmp(path, rkey.GetValue("DataPath", string.Empty).ToString(), false) != 0)
                     {
                         rkey.SetValue("DataPath", path);
                     }
