@@ -165,8 +165,9 @@ namespace PriveVex.Polis.PolisManager
             }
             else
             {
-                // The area keeps its extension; for example, when the marker starts at position 5
-                // of a path, the area is the first 4 characters plus the marker.
+                // The area keeps its extension and the separator after it; for example, when the
+                // marker starts at position 5 of a path, the area is the first 4 characters plus
+                // the marker and one more character.
                 m_area = Strings.Left(tmp, pos + Strings.Len(PolisInfo.DefaultExtensions.FAK_X_EXT));
                 m_areaName = System.IO.Path.GetFileNameWithoutExtension(FileHelper.DenormalizePath(m_area));
             }
@@ -217,10 +218,11 @@ namespace PriveVex.Polis.PolisManager
             }
 
             // Look for the program key value ending with a "\" and not necessarily having an extension.
-            m_programKey = tmp.Substring(0, tmp.IndexOf("\\"));
+            int sep = tmp.IndexOf("\\");
+            m_programKey = sep < 0 ? string.Empty : tmp.Substring(0, sep);
 
             // Remove the program key if present from projectItem
-            tmp = tmp.Substring(m_programKey.Length + 1);
+            tmp = sep < 0 ? tmp : tmp.Substring(sep + 1);
 
             m_projectItem = tmp;
             // The extension includes its leading dot, so the item name is the item with that many
@@ -294,7 +296,7 @@ namespace PriveVex.Polis.PolisManager
             {
                 // The project is left empty when its name trims to nothing, so Format then gets no
                 // project part.
-                m_project = project + PolisInfo.DefaultExtensions.FAK_EXT;
+                m_project = m_projectName + PolisInfo.DefaultExtensions.FAK_EXT;
             }
             else
             {
