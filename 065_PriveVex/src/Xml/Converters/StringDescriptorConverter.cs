@@ -8,10 +8,12 @@ namespace PriveVex.Xml.Converters
 	public class StringDescriptorConverter : System.ComponentModel.StringConverter
 	{
 		/// <summary>
-		/// Holds text typed in the grid until the next ConvertTo, which writes it into the
-		/// descriptor.
+		/// Holds text typed in the grid until the next ConvertTo for the same context, which
+		/// writes it into the descriptor.
 		/// </summary>
 		private string m_value = "";
+		
+		private ITypeDescriptorContext m_context = null;
 		
 		
 		public StringDescriptorConverter()
@@ -27,10 +29,11 @@ namespace PriveVex.Xml.Converters
 				AttributeDescriptor attributeDescriptor = (AttributeDescriptor) value;
 				// An empty edit is never written back, so a value cannot be cleared through this
 				// path.
-				if (m_value != "")
+				if (m_value != "" && context == m_context)
 				{
 					attributeDescriptor.Value = m_value;
 					m_value = "";
+					m_context = null;
 				}
 				return attributeDescriptor.Value;
 			}
@@ -51,6 +54,7 @@ namespace PriveVex.Xml.Converters
 		{
 			// A null input becomes an empty string and is therefore ignored by ConvertTo.
 			m_value = Convert.ToString(value);
+			m_context = context;
 			return m_value;
 		}
 	}
