@@ -20,7 +20,7 @@ namespace PriveVex.Xml.Converters
 
 		/// <summary>
 		/// The first value converted is cast to AttributeDescriptor and cached; later string values
-		/// are written into that cached descriptor.
+		/// are returned as text without changing that cached descriptor.
 		/// </summary>
 		public override object ConvertTo(ITypeDescriptorContext context, System.Globalization.CultureInfo culture, object value, System.Type destinationType)
 		{
@@ -33,7 +33,7 @@ namespace PriveVex.Xml.Converters
 			
 			if (value.GetType() == typeof (string))
 			{
-				m_AttributeDescriptor.Value = (string) value;
+				return (string) value;
 			}
 			
 			return m_AttributeDescriptor.Value;
