@@ -137,15 +137,19 @@ namespace PriveVex.Xml.NodeDescriptors {
                 bool changed;
 
                 changed = false;
+                XmlText lastText = null;
                 //clem descriptor will update its value
                 if (m_xmlnode != null && Strings.StrComp(value, "") != 0) {
                     foreach (XmlNode childNode in m_xmlnode.ChildNodes) {
-                        // Every XmlText child gets the same new value, so mixed content ends up
-                        // with the text repeated in each text segment.
+                        // Only the last XmlText child, the one shown as the display value,
+                        // receives the new value.
                         if (Strings.StrComp(childNode.GetType().Name, "XmlText") == 0) {
-                            ((XmlText)childNode).Value = m_displayValue;
+                            lastText = (XmlText)childNode;
                             changed = true;
                         }
+                    }
+                    if (lastText != null) {
+                        lastText.Value = m_displayValue;
                     }
 
                     //If the value wasn't changed the value will be created
