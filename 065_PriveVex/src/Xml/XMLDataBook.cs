@@ -589,7 +589,7 @@ namespace PriveVex.Xml
                 return;
             }
 
-            dsAtDisk.ReadXmlSchema(m_schemaFullPathName);
+            if (m_hasSchema) dsAtDisk.ReadXmlSchema(m_schemaFullPathName);
             dsAtDisk.ReadXml(m_fullPathName);
 
             // Edits go onto the current disk copy, so rows another writer added since Load are
@@ -615,6 +615,7 @@ namespace PriveVex.Xml
             xmlDoc.Save(m_fullPathName);
 
             m_GUID = tmpTimeStamp;
+            m_dataSet.AcceptChanges();
         }
 
         /// <summary>
