@@ -334,10 +334,14 @@ namespace PriveVex.Xml.XmlClient
 			}
 			else
 			{
-				// A reader is returned only when TableNames holds at least one key. The key itself
+				// A reader is returned when TableNames is null or holds at least one key. The key itself
 				// is never used, and the reader always covers the book and sheet set through
 				// BookName and TableName. An empty TableNames falls through to the null return
 				// below.
+				if (this.TableNames == null)
+				{
+					return new XMLDataReader(m_bookName, m_tableName, m_connection) as IDataReader;
+				}
 				foreach (object key in this.TableNames.Keys)
 				{
 					return new XMLDataReader(m_bookName, m_tableName, m_connection) as IDataReader;
