@@ -77,7 +77,9 @@ namespace PriveVex.Xml.XmlClient
 		}
 		public IDbCommand CreateCommand() 
 		{
-            return new XMLCommand();
+            IDbCommand cmd = new XMLCommand();
+            cmd.Connection = this;
+            return cmd;
         }
         /// <summary>
         /// Maps each data book key to its folder URL in m_paths and its file URL in m_files. A
