@@ -569,7 +569,7 @@ namespace PriveVex.Xml.XmlClient
 				if (Operators.CompareString(e.Column.DataType.Name, "String", false) == 0)
 				{
 					// An empty string is rejected for columns that do not allow DBNull.
-					if (!e.Column.AllowDBNull & Operators.CompareString(Conversions.ToString(e.ProposedValue), "", false) == 0)
+					if (!e.Column.AllowDBNull && Operators.CompareString(Conversions.ToString(e.ProposedValue), "", false) == 0)
 					{
 						Interaction.MsgBox("Το πεδίο είναι υποχρεωτικό.", MsgBoxStyle.Exclamation, "");
 						throw new Exception("Update was canceled.");
@@ -578,7 +578,7 @@ namespace PriveVex.Xml.XmlClient
 					// A MaxLength of -1 means no limit, so the length check applies only when a
 					// limit is set. For example, with MaxLength 10, an 11-character value is
 					// rejected.
-					if (Strings.Len(e.ProposedValue) > e.Column.MaxLength & e.Column.MaxLength > -1)
+					if (Strings.Len(Convert.ToString(e.ProposedValue)) > e.Column.MaxLength & e.Column.MaxLength > -1)
 					{
 						Interaction.MsgBox("Η τιμή που εισάγατε πρέπει να έχει " + e.Column.MaxLength.ToString() + " χαρακτήρες.", MsgBoxStyle.Exclamation, "");
 						throw new Exception("Update was canceled.");
