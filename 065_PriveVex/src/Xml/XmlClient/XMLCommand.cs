@@ -379,12 +379,9 @@ namespace PriveVex.Xml.XmlClient
 				throw new InvalidOperationException("XMLCommand: The book " + m_bookName + " does not contain sheet " + m_tableName + " in the connection xml file.");
 			}
 			
-			// CloseConnection alone takes the constructor without a behavior argument. Every other
-			// value, including combined flags, is passed on to the reader.
-			if (behavior == CommandBehavior.CloseConnection)
-				return new XMLDataReader(m_bookName, m_tableName, m_connection);
-			else
-				return new XMLDataReader(m_bookName, m_tableName, m_connection, behavior);
+			// The behavior is passed on to the reader, so with CloseConnection closing or disposing
+			// the reader also closes the connection.
+			return new XMLDataReader(m_bookName, m_tableName, m_connection, behavior);
 		}
 
 		///<!--<Summary>-->

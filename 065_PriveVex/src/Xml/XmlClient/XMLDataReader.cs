@@ -321,11 +321,13 @@ namespace PriveVex.Xml.XmlClient
 		}
 
 		/// <summary>
-		/// Only logs. Close is what releases the file and the connection.
+		/// Calls Close if the reader is still open, which releases the file and the connection.
 		/// </summary>
 		public void Dispose()
 		{
 			Console.WriteLine("DataReader:Dispose");
+			if (m_fOpen)
+				Close();
 		}
 	}
 }
