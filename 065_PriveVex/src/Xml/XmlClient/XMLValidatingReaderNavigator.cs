@@ -223,6 +223,7 @@ namespace PriveVex.Xml.XmlClient
 			if(CurrentRow == 0) // First
 			{
 				result = this.ExecuteReader(CommandBehavior.SequentialAccess);
+				this.m_fetchKeyInfo = false;
 
 				if(result == 1) // 1 = succesfull
 				{
@@ -231,6 +232,7 @@ namespace PriveVex.Xml.XmlClient
 			}
 			else if(CurrentRow == 1) // Second
 			{
+				this.m_fetchKeyInfo = false;
 				return this.m_rowValues;
 			}
 			else if(this.CurrentRow > 1) // After second
@@ -238,6 +240,7 @@ namespace PriveVex.Xml.XmlClient
 				this.ReOpen();
 
 				result = this.ExecuteReader(CommandBehavior.SequentialAccess);
+				this.m_fetchKeyInfo = false;
 
 				if(result == 1) // 1 = succesfull
 				{
@@ -316,14 +319,12 @@ namespace PriveVex.Xml.XmlClient
 		/// <summary>
 		/// Reads on to the next element whose name matches TableName ordinally (case-sensitive) and
 		/// has attributes, then loads it. Returns 1 for a loaded row and 0 at end of file. A
-		/// matching element without attributes is counted and skipped, so a row found after one
-		/// returns 2. The behavior argument is not consulted.
+		/// matching element without attributes is skipped. The behavior argument is not consulted.
 		/// </summary>
 		private int ExecuteReader(CommandBehavior behavior)
 		{
 			int rowNum = -1;
 			int fieldNumber = 0;
-			int nCountRecords = 0;
 
 			try
 			{
@@ -335,8 +336,6 @@ namespace PriveVex.Xml.XmlClient
 						{
 							if(string.CompareOrdinal(m_reader.Name, m_tableName) == 0)
 							{
-								nCountRecords++;
-
 								if (m_reader.HasAttributes)
 								{
 									rowNum = 0;
@@ -396,7 +395,7 @@ namespace PriveVex.Xml.XmlClient
 										}
 									}
 									m_currentRow++;
-									return nCountRecords;
+									return 1;
 								}
 							}
 							
@@ -407,12 +406,12 @@ namespace PriveVex.Xml.XmlClient
 			}
 			catch (Exception ex)
 			{
-				// Errors go to a message box and are swallowed. The caller sees only the count
-				// reached so far.
+				// Errors go to a message box and are swallowed. The caller sees them as the end of
+				// the file.
 				Microsoft.VisualBasic.Interaction.MsgBox(ex.Message, Microsoft.VisualBasic.MsgBoxStyle.OkOnly, null);
 			}
 
-			return nCountRecords;
+			return 0;
 		}
 
         #endregion
