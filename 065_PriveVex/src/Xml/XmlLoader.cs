@@ -77,6 +77,10 @@ namespace PriveVex.Xml
 				{
 					return null;
 				}
+				finally
+				{
+					validatingReader.Close();
+				}
 				
 				// A document that parses but breaks the schema is still discarded, returning null.
 				if (m_isValid)
