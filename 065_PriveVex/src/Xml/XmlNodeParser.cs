@@ -33,8 +33,7 @@ namespace PriveVex.Xml
         /// </summary>
         private ArrayList m_strings;
         /// <summary>
-        /// Once set, this is never cleared, so each later Start returns right after the first node
-        /// it visits.
+        /// Cleared at the beginning of each Start, so a stop only ends the walk that was running.
         /// </summary>
         private bool m_stopParser;
         private HybridDictionary m_observers;
@@ -113,6 +112,7 @@ namespace PriveVex.Xml
         {
             XmlNode node = m_xmlRoot;
             XPathNavigator xPathNav = node.CreateNavigator();
+            m_stopParser = false;
 
             if (this.m_onlyValues)
             {
@@ -152,6 +152,7 @@ namespace PriveVex.Xml
         public void Start(string mode)
         {
             XPathNavigator xPathNav = m_xmlRoot.CreateNavigator();
+            m_stopParser = false;
 
             if (m_strings == null)
             {
@@ -169,8 +170,8 @@ namespace PriveVex.Xml
 
         /// <summary>
         /// Recursive sibling loop. It descends into the children, then returns the navigator to
-        /// this level before moving on. An element is reported to an observer only if its local
-        /// name is in the merged list and its qualified name is in that observer's own list.
+        /// this level before moving on. An element is reported to an observer only if its qualified
+        /// name is in the merged list and in that observer's own list.
         /// </summary>
         private void pNavLoopThroughChildren(XPathNavigator xPathNav, string mode)
         {
@@ -181,7 +182,7 @@ namespace PriveVex.Xml
                 // and moves past them.
                 if (xPathNav.LocalName != "")
                 {
-                    if (((IHasXmlNode)xPathNav).GetNode().NodeType == XmlNodeType.Element && m_strings.Contains(xPathNav.LocalName))
+                    if (((IHasXmlNode)xPathNav).GetNode().NodeType == XmlNodeType.Element && m_strings.Contains(xPathNav.Name))
                     {
                         foreach (string skey in m_parserStrings.Keys)
                         {
@@ -198,8 +199,8 @@ namespace PriveVex.Xml
                         }
                     }
                     // The stop check sits after the callbacks, so a handler that calls StopParser
-                    // ends the walk here. The return only leaves the current recursion level, and
-                    // each caller still moves to its next sibling.
+                    // ends the walk here. The return leaves the current recursion level, and each
+                    // caller then stops as well.
                     if (m_stopParser)
                     {
                         return;
@@ -214,7 +215,7 @@ namespace PriveVex.Xml
                     // among the children.
                     xPathNav.MoveToParent();
                 }
-                if (xPathNav.MoveToNext() == false)
+                if (m_stopParser || ((IHasXmlNode)xPathNav).GetNode() == m_xmlRoot || xPathNav.MoveToNext() == false)
                 { break; }
             }
         }
@@ -226,7 +227,7 @@ namespace PriveVex.Xml
             {
                 if (xPathNav.LocalName != "")
                 {
-                    if (((IHasXmlNode)xPathNav).GetNode().NodeType == XmlNodeType.Element && m_strings.Contains(xPathNav.LocalName))
+                    if (((IHasXmlNode)xPathNav).GetNode().NodeType == XmlNodeType.Element && m_strings.Contains(xPathNav.Name))
                     {
                         foreach (string skey in m_parserStrings.Keys)
                         {
@@ -252,7 +253,7 @@ namespace PriveVex.Xml
                     this.pNavLoopThroughChildren(xPathNav);
                     xPathNav.MoveToParent();
                 }
-                if (xPathNav.MoveToNext() == false)
+                if (m_stopParser || ((IHasXmlNode)xPathNav).GetNode() == m_xmlRoot || xPathNav.MoveToNext() == false)
                 { break; }
             }
         }
@@ -291,7 +292,7 @@ namespace PriveVex.Xml
                     this.pNavLoopThroughChildrenOnlyValuesWithOutStrings(xPathNav);
                     xPathNav.MoveToParent();
                 }
-                if (xPathNav.MoveToNext() == false)
+                if (m_stopParser || ((IHasXmlNode)xPathNav).GetNode() == m_xmlRoot || xPathNav.MoveToNext() == false)
                 { break; }
             }
         }
@@ -307,7 +308,7 @@ namespace PriveVex.Xml
             {
                 if (xPathNav.LocalName != "")
                 {
-                    if (((IHasXmlNode)xPathNav).GetNode().NodeType == XmlNodeType.Element && m_strings.Contains(xPathNav.LocalName))
+                    if (((IHasXmlNode)xPathNav).GetNode().NodeType == XmlNodeType.Element && m_strings.Contains(xPathNav.Name))
                     {
                         foreach (string skey in m_observers.Keys)
                         {
@@ -333,7 +334,7 @@ namespace PriveVex.Xml
                     this.pNavLoopThroughChildrenOnlyValues(xPathNav);
                     xPathNav.MoveToParent();
                 }
-                if (xPathNav.MoveToNext() == false)
+                if (m_stopParser || ((IHasXmlNode)xPathNav).GetNode() == m_xmlRoot || xPathNav.MoveToNext() == false)
                 { break; }
             }
         }
@@ -369,7 +370,7 @@ namespace PriveVex.Xml
                     this.pNavLoopThroughChildrenWithOutStrings(xPathNav);
                     xPathNav.MoveToParent();
                 }
-                if (xPathNav.MoveToNext() == false)
+                if (m_stopParser || ((IHasXmlNode)xPathNav).GetNode() == m_xmlRoot || xPathNav.MoveToNext() == false)
                 { break; }
             }
         }
@@ -402,7 +403,7 @@ namespace PriveVex.Xml
                     this.pNavLoopThroughChildrenWithOutStrings(xPathNav, mode);
                     xPathNav.MoveToParent();
                 }
-                if (xPathNav.MoveToNext() == false)
+                if (m_stopParser || ((IHasXmlNode)xPathNav).GetNode() == m_xmlRoot || xPathNav.MoveToNext() == false)
                 { break; }
             }
         }
@@ -431,8 +432,7 @@ namespace PriveVex.Xml
         }
 
         /// <summary>
-        /// Clears the merged name list first. It is not rebuilt from the remaining registrations,
-        /// so after this, Start runs the unfiltered walks.
+        /// Clears the merged name list first and rebuilds it from the remaining registrations.
         /// </summary>
         public void Unregister(IXmlNodeParser observer)
         {
@@ -470,9 +470,9 @@ namespace PriveVex.Xml
                         m_onlyValueHandlers.Remove(skey);
                     }
                 }
-                else
+                else if (m_parserStrings[skey] != null)
                 {
-                    ArrayList.Adapter(((ArrayList)m_parserStrings[skey]).ToArray());
+                    m_strings.AddRange(ArrayList.Adapter(((ArrayList)m_parserStrings[skey]).ToArray()));
                 }
             }
         }
