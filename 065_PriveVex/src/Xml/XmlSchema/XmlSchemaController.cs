@@ -111,7 +111,7 @@ namespace PriveVex.Xml.XmlSchema
 
                     if (((XmlSchemaComplexType)((XmlSchemaElement)schemaObject).SchemaType).Particle != null)
                     {
-                        control = (GroupBox)control;
+                        if (!(control is GroupBox)) control = new GroupBox();
                         string str = ((XmlSchemaComplexType)((XmlSchemaElement)schemaObject).SchemaType).Particle.GetType().Name;
                         if (str == "XmlSchemaChoice")
                         {
@@ -191,15 +191,16 @@ namespace PriveVex.Xml.XmlSchema
                 string enumerator = ((XmlSchemaAttribute)schemaObject).SchemaType.GetType().Name;
                 if (enumerator == "XmlSchemaSimpleType")
                 {
-                    // Assumes the attribute's simple type is a restriction. Each facet, such as an
+                    // Only a restriction supplies facets. Each facet, such as an
                     // enumeration, becomes one combo-box item.
-                    xmlSchemaObjectCollection = ((XmlSchemaSimpleTypeRestriction)((XmlSchemaAttribute)schemaObject).SchemaType.Content).Facets;
+                    XmlSchemaSimpleTypeRestriction restriction = ((XmlSchemaAttribute)schemaObject).SchemaType.Content as XmlSchemaSimpleTypeRestriction;
+                    xmlSchemaObjectCollection = restriction != null ? restriction.Facets : null;
                     if (xmlSchemaObjectCollection != null)
                     {
                         if (xmlSchemaObjectCollection.Count > 0)
                         {
 
-                            control = (ComboBox)control;
+                            if (!(control is ComboBox)) control = new ComboBox();
                             foreach (XmlSchemaObject obj in xmlSchemaObjectCollection)
                             {
                                 xmlSchemaObject = obj;
