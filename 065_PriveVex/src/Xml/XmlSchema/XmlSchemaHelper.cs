@@ -94,10 +94,9 @@ namespace PriveVex.Xml.XmlSchema
                     case XmlSchemaHelper_SchemaType.XmlSchemaSimpleType:
                         if (((System.Xml.Schema.XmlSchemaType)((System.Xml.Schema.XmlSchemaSimpleType)(this.m_schemaType))).BaseSchemaType != null)
                         {
-                            // Casts the base schema type to XmlSchemaDatatype, so a base of any
-                            // other type throws InvalidCastException.
+                            // Reads the value type from the datatype of the base schema type.
                             functionReturnValue =
-                                ((System.Xml.Schema.XmlSchemaDatatype)((System.Xml.Schema.XmlSchemaType)((System.Xml.Schema.XmlSchemaSimpleType)(this.m_schemaType))).BaseSchemaType).ValueType;
+                                ((System.Xml.Schema.XmlSchemaType)((System.Xml.Schema.XmlSchemaSimpleType)(this.m_schemaType))).BaseXmlSchemaType.Datatype.ValueType;
                         }
                         break;
                     case XmlSchemaHelper_SchemaType.XmlSchemaComplexType:
