@@ -119,12 +119,17 @@ namespace PriveVex.Xml
 				while (validatingReader.Read() && m_isValid) { }
 				// If Read() reads a bad data, then throw exception
 			} catch (Exception ex) {
-				// Malformed XML ends up here; GetLastError then holds only a schema error raised
-				// before the failure, or null.
+				// Malformed XML ends up here; GetLastError then holds a schema error raised
+				// before the failure, or the read failure itself.
+				m_isValid = false;
+				if (m_XmlSchemaException == null) {
+					m_XmlSchemaException = new XmlSchemaException(ex.Message, ex);
+				}
+				validatingReader.Close();
 				return false;
 			}
 			
-			// The reader is closed only on the success path; an exception leaves it open.
+			// The reader is closed on both the success and the failure path.
 			validatingReader.Close();
 			return m_isValid;
 		}
