@@ -7,7 +7,7 @@ namespace BasicOperations.Configuration
 {
     /// <summary>
     /// ConvertTo defers to the base class while ConvertFrom parses the "Color [A=.., R=.., G=..,
-    /// B=..]" text form.
+    /// B=..]" text form and the "Color [Red]" form of a named colour.
     /// </summary>
     class Color_Converter:TypeConverter
     {
@@ -25,7 +25,7 @@ namespace BasicOperations.Configuration
             string input = value as string;
 
             // Input that is not a string becomes null and throws here; named colours such as
-            // "Color [Red]" fail at the index or number parsing below.
+            // "Color [Red]" are read back by name below.
             string input1 = input.Replace("Color [", "");
             input1 = input1.Replace("]", "");
             input1 = input1.Replace("A=", "");
@@ -33,6 +33,8 @@ namespace BasicOperations.Configuration
             input1 = input1.Replace("G=", "");
             input1 = input1.Replace("B=", "");
             String[] strArray = input1.Split(',');
+            if (strArray.Length == 1)
+                return Color.FromName(strArray[0].Trim());
             iA = Convert.ToInt32(strArray[0]);
             iR = Convert.ToInt32(strArray[1]);
             iG = Convert.ToInt32(strArray[2]);
