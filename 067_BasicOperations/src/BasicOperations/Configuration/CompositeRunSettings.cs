@@ -174,7 +174,7 @@ namespace BasicOperations.Configuration
 			}
 			catch (Exception)
 			{
-				return;
+				sett = new CompositeRunSettings();
 			}
 		}
 		public double FireTimeIntervalForProtectedBeam
