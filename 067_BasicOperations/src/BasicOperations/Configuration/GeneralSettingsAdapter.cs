@@ -33,7 +33,7 @@ namespace BasicOperations.Configuration
             }
             catch (Exception)
             {
-
+                sett = new GeneralSettings();
             }
             
         }
