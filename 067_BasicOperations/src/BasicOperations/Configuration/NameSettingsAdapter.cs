@@ -44,7 +44,7 @@ namespace BasicOperations.Configuration
             }
             catch (Exception)
             {
-
+                _sett = new NameSettings();
             }
         }
 
