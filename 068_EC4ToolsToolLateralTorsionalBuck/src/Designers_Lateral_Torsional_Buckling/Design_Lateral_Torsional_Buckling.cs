@@ -543,7 +543,11 @@ namespace EC4.Tools.Tool_Lateral_Torsional_Buckling.Designers_Lateral_Torsional_
             
             //From the enumeratiors of the design tool have to be converted to database enumerators.
             inputData.Input[0].Construction_Phase = (int)p_Phase;
-            // Section_Type, A, I_y and I_z are read in SetInput but not written back here.
+            // Section_Type, A, I_y and I_z are written back as they are read in SetInput.
+            inputData.Input[0].Section_Type = (int)p_Section_Type;
+            inputData.Input[0].A = p_A;
+            inputData.Input[0].I_y = p_I_y;
+            inputData.Input[0].I_z = p_I_z;
             inputData.Input[0].Beam_Iron_Sheet_Connection = (int)p_TableIndex;
             inputData.Input[0].Iron_Sheet_Continuity = (int)p_Iron_sheet_continuity;
             inputData.Input[0].Beam_Placement = (int)p_Beam_placement;
