@@ -121,16 +121,16 @@ namespace Tests.EC4UI
         }
 
         [Fact]
-        public void TheLTBFireCheck_ReducesTheHoggingResistanceOfTheChosenCombinationAndTime()
+        public void TheLTBFireCheck_ShowsTheResistancesOfTheChosenCombinationAndTime()
         {
             AppDomain program = Ec4Program.Run(CheckLTBInFire);
 
-            // "Mixed phase fire 1" at 1805 s: k_y,θ = 0.36, k_E,θ = 0.16, M_fi,Rd+ = 250 kNm, M_fi,Rd− = −200 kNm; S235.
-            // EN 1993-1-2 4.2.3.3 as the code writes it (χ with the β = 0.75 of EN 1993-1-1 6.3.2.3):
-            // λ_LT,θ = √(0.36 / 0.16) = 1.5; α = 0.65 √(235 / 235) = 0.65; φ = 0.5 (1 + 0.65 × 1.5 + 1.5²) = 2.1125;
-            // χ_LT,fi = 1 / (2.1125 + √(2.1125² − 0.75 × 1.5²)) = 1 / (2.1125 + 1.66588) = 0.26466:
-            // Mb,fi,Rd− = 0.26466 × −200 = −52.933 kNm. Sagging, the slab holds the compressed flange: χ = 1, 250 kNm.
-            Assert.Equal(new object[] { 250.0, -52.933 }, program.GetData("Mb,fi,Rd"));
+            // "Mixed phase fire 1" at 1805 s: k_y,θ = 0.36, k_E,θ = 0.16, M_fi,Rd+ = 250 kNm, M_fi,Rd− = −200 kNm.
+            // EN 1993-1-2 4.2.3.3: λ_LT,θ = λ_LT √(k_y,θ / k_E,θ). In the mixed phase the slab restrains the beam: the
+            // restrained form of M_cr comes out negative for this beam (0.4 z_g < 0.87 f), which the check takes as no
+            // buckling, λ_LT = 0, so λ_LT,θ = 0 and χ_LT,fi = 1: Mb,fi,Rd− = −200 kNm. Sagging, the slab holds the
+            // compressed flange: χ = 1, 250 kNm.
+            Assert.Equal(new object[] { 250.0, -200.0 }, program.GetData("Mb,fi,Rd"));
         }
 
         private static void CheckLTBInFire()
@@ -140,7 +140,19 @@ namespace Tests.EC4UI
             WithFire(beam);
             BeamJobsTests.WriteSectionResults(job, beam);
             string results = WriteForces(job, beam);
-            int members = beam.MeshedModel.Members.Length;
+            int members = beam.MeshedModel.Members.Length, nodes = beam.MeshedModel.Nodes.Length, supports = beam.BeamSupports.NumberOfChildren;
+            int position = Enumerable.Range(0, beam.BeamULSCombinations.NumberOfChildren).Single(i => ((Combination)beam.BeamULSCombinations[i]).Name == "Mixed phase fire 1");
+            // In the chosen combination a uniform load of 10 N/mm on the 7.5 m span: FILE.COU_FISS, each member's V and M at its
+            // ends in slots 1, 5, 7 and 11 (M = 5 x (7500 - x) N mm, V = 10 (3750 - x) N).
+            using (BinaryWriter forces = new BinaryWriter(File.OpenWrite(Path.Combine(results, "FILE.COU_FISS"))))
+                for (int member = 0; member < members; member++)
+                {
+                    double a = beam.MeshedModel.Members[member].StartNode.Coordinate, b = beam.MeshedModel.Members[member].EndNode.Coordinate;
+                    forces.BaseStream.Position = (1 + (nodes + supports + 2 * members) * position + nodes + supports + member) * 128L + 4;
+                    for (int value = 0; value < 20; value++)
+                        forces.Write(value == 1 ? (float)(10 * (3750 - a)) : value == 5 ? (float)(-5 * a * (7500 - a))
+                            : value == 7 ? (float)(-10 * (3750 - b)) : value == 11 ? (float)(5 * b * (7500 - b)) : 0f);
+                }
             // For each fire combination, member, side and time: in FILE.THF 816 values, k_y,θ and k_E,θ of
             // the LTB check the 812th and 813th; in FILE.PLF 11 values, a flag and one more, M_fi,Rd+ (its
             // sign turned) and M_fi,Rd− the 1st and 3rd. Set at the second fire combination's second time only.

@@ -12,7 +12,7 @@ namespace Tests.EC4Tools
             // Symmetric welded I 400 x 200 x 16 / 10, span 6 m, uniform load 10 N/mm, free ends.
             Lateral_Torsional_Buckling ds = new Lateral_Torsional_Buckling();
             var i = ds.Input[0];
-            i.Section_Type = 1; i.Side_Support_State = 0; i.No_Of_Side_Supports = 0; i.Construction_Phase = 1;
+            i.Section_Type = 1; i.Side_Support_State = 0; i.No_Of_Side_Supports = 0; i.Construction_Phase = 1; i.Concrete_On_Sides = false;
             i.h = 400; i.b_fo = 200; i.b_fu = 200; i.t_fo = 16; i.t_fu = 16; i.t_w = 10; i.d_w = 368;
             i.z_so = 192; i.z_su = 192; i.z_a = -200; i.z_g_Multiplication_Factor = 0; i.I_y = 2.5e8;
             i.E = 210000; i.G = 81000; i.l = 6000; i.beta = 0.75; i.lambda_LT_0 = 0.4; i.M_Rk = 3e8;

@@ -118,9 +118,8 @@ namespace EC4.Tools.Tool_Lateral_Torsional_Buckling.Designers_Lateral_Torsional_
                 lambda = Math.Sqrt(M_Rk / M_cr);
                 if (combType == COMB_TYPE.FIRE)
                 {
-                    // In fire the slenderness is replaced entirely by sqrt(k_a_theta / k_E_theta);
-                    // the M_Rk/M_cr value computed above is discarded.
-                    lambda = Math.Sqrt(k_a_theta / k_E_theta);
+                    // In fire the slenderness computed above is scaled by sqrt(k_a_theta / k_E_theta).
+                    lambda = lambda * Math.Sqrt(k_a_theta / k_E_theta);
                 }
             }
 
@@ -212,13 +211,13 @@ namespace EC4.Tools.Tool_Lateral_Torsional_Buckling.Designers_Lateral_Torsional_
                 torsionConstant = 1d / 3d * (b_fo * Math.Pow(t_fo, 3d) + d_w * Math.Pow(t_w, 3d) + b_fu * Math.Pow(t_fu, 3d));
             }
 
-            if (Concrete_On_Sides)
+            if (!Concrete_On_Sides)
             {
                 return torsionConstant;
             }
 
-            // Concrete between the flanges adds a torsional term to the steel value unless
-            // Concrete_On_Sides is set, in which case the bare steel constant is returned.
+            // Concrete between the flanges adds a torsional term to the steel value; without
+            // Concrete_On_Sides the bare steel constant is returned.
             return torsionConstant + E / G * (0.3 * I_ct) / (10d * hta);
         }
 
