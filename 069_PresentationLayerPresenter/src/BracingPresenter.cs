@@ -184,6 +184,7 @@ namespace PresentationLayer.Presenter
         {
             i_am_responsible = true;
             m_elem.Material_ID = newName; //no children restraints data property
+            m_elem.Mediator.NotifyModification(m_elem);
             i_am_responsible = false;
             return true;
         }
