@@ -169,6 +169,7 @@ namespace PresentationLayer.Presenter
 
             myView.Thickness = thickness.ExternalValue;
             myView.FloorCoverThickness = Hf.ExternalValue;
+            myView.PredalleThickness = Hpredalle.ExternalValue;
             myView.Sheet_H = H.ExternalValue;
             myView.Sheet_tw = tw.ExternalValue;
             myView.Sheet_bwc = bwc.ExternalValue;
