@@ -601,7 +601,7 @@ using DERIVATIVE_PHYSICAL_UNITS = Global_Classes.DERIVATIVE_PHYSICAL_UNITS;
                 NotifyOpen();
             // A removed section or material can invalidate the choices in the combo lists, so the
             // lists are rebuilt before the model is shown again.
-            if (component is BeamSectionType || component is MaterialBase)
+            if (component is ConcreteColumnSection || component is MaterialBase)
             {
                 _regenDBLists();
                 ShowModel(); //it's the same, the view is responsible for the filtering
