@@ -824,7 +824,7 @@ namespace PresentationLayer.Presenter
             ApplyVisibility(typeof(ConcreteBeam),m_showConcreteBeams);
             ApplyVisibility(typeof(BuildingCreature.Linear.SteelColumn),m_showSteelColumns);
             ApplyVisibility(typeof(ConcreteColumn),m_showConcreteColumns);
-            ApplyVisibility(typeof(Deck),m_showSlabs);
+            ApplyVisibility(typeof(Slab),m_showSlabs);
             ApplyVisibility(typeof(CompositeSlab),m_showCompositeSlabs);
             ApplyVisibility(typeof(ShearWall),m_showShearWalls);
             ApplyVisibility(typeof(Bracing),m_showBracings);
