@@ -215,9 +215,8 @@ namespace PresentationLayer.Presenter.Materials
 
         public bool Dirty
         {
-            // This compares references and never compares values. m_InitMat is a separate clone,
-            // so it differs from m_mat no matter what was edited.
-            get { return !object.ReferenceEquals(m_mat,m_InitMat); }
+            // MaterialSoil.Equals compares the edited values with those of the clone taken at the start.
+            get { return !m_mat.Equals(m_InitMat); }
         }
 
         public object Source
