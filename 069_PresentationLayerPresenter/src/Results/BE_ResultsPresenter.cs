@@ -40,6 +40,8 @@ namespace PresentationLayer.Presenter.Results
         private DataSetConcrete_BE_Results m_dataSet;
         private bool i_am_rsponsible;
         private string m_sel_name;
+        private bool m_results_ready;
+        private bool m_units_change_pending;
 
         #endregion
 
@@ -293,11 +295,18 @@ namespace PresentationLayer.Presenter.Results
             // The environment is disabled before the background run starts so the user cannot
             // select footings while the result dictionaries are still being filled.
             m_view.EnableEnvironment = false;
+            m_results_ready = false;
             hndlr.Run(__init);
         }
 
         void hndlr_OnFinished(EventArgs args)
         {
+            m_results_ready = true;
+            if (m_units_change_pending)
+            {
+                m_units_change_pending = false;
+                regenerateDataSet();
+            }
             m_view.EnableEnvironment = true;
         }
 
@@ -339,6 +348,11 @@ namespace PresentationLayer.Presenter.Results
         
         public void OnUnitsChanged(object anObj, EventArgs args)
         {
+            if (!m_results_ready)
+            {
+                m_units_change_pending = true;
+                return;
+            }
             regenerateDataSet();            
         }
         
