@@ -61,6 +61,9 @@ namespace PresentationLayer.Presenter.Results
         private DataSetConcrete_CC_Results          m_dataSet;
         private string                              m_sel_name;
 
+        private bool                                m_results_ready;
+        private bool                                m_units_pending;
+
 
 
 
@@ -314,11 +317,18 @@ namespace PresentationLayer.Presenter.Results
         private void _initialize()
         {
             m_view.EnableEnvironment = false;
+            m_results_ready = false;
             hndlr.Run(__init);
         }
 
         private void hndlr_OnFinished(EventArgs args)
         {
+            m_results_ready = true;
+            if (m_units_pending)
+            {
+                m_units_pending = false;
+                regenerateDataSet();
+            }
             m_view.EnableEnvironment = true;
         }
 
@@ -364,6 +374,11 @@ namespace PresentationLayer.Presenter.Results
 
         public void OnUnitsChanged( Object anObj, EventArgs args)
         {
+            if (!m_results_ready)
+            {
+                m_units_pending = true;
+                return;
+            }
             regenerateDataSet();
         }
 
