@@ -413,8 +413,9 @@ namespace PresentationLayer.Presenter.Results
             // and labels match.
             unit_helper.UpdateStrings();
 
-            // This reuses the last generated name list, so it needs _generate to have run at least
-            // once.
+            // This reuses the last generated name list, so there is nothing to refresh until
+            // _generate has run at least once.
+            if (total_name_list == null) return;
             GenerateViewDataSource(total_name_list);
             // The previous selection is restored after the table is rebuilt. Regen runs only when
             // the view reports success.
