@@ -1153,8 +1153,7 @@ namespace PresentationLayer.Presenter.Results
             // Vertical spacing of bars in the band left by the previous steps. min_y is still the
             // left-flange limit and max_y the right-flange limit, so this band is the full width.
             // obj_z still holds the right flange's bottom row. Bars whose z matches first_z within
-            // tol still bump num but add no distance. Two bars at equal z can therefore leave num
-            // at 2 with dist still at 2*height.
+            // tol are not counted in num and add no distance.
             if (true)
             {
                 int num = 0;
@@ -1173,6 +1172,7 @@ namespace PresentationLayer.Presenter.Results
                         }
                         else if (System.Math.Abs(first_z - (bar.z)) < tol)
                         {
+                            num--;
                         }
                         else if (num == 2)
                         {
