@@ -431,7 +431,7 @@ namespace PresentationLayer.Presenter.Results
                 c_facade = new BuildingShell.RunAnalysis.Run.CompBeam.CompositeBeamResFacade(m_model as CompositeBeam, BmCalcHandler);
                 if (c_facade != null)
                 {
-                    // s_facade is created only when composite results are stale.
+                    // s_facade is always created here; it decides currency only when composite results are stale.
                     // regenSecondaryCompositeBeam then chooses its source by
                     // CanRunBeam_WithUserXtras instead, so the stand-alone path assumes s_facade
                     // exists from this branch.
@@ -446,6 +446,8 @@ namespace PresentationLayer.Presenter.Results
                     {
                         // Current composite results count as presentable without consulting member
                         // design.
+                        STD_MD_Handler = new BuildingShell.RunAnalysis.MD.StandAlone.StandAloneMemberDesignCalculationHandler(m_construction, m_reqman);
+                        s_facade = new BuildingShell.RunAnalysis.MD.StandAlone.StandAloneMDResFacade(m_model as Beam, STD_MD_Handler);
                         rals = true;
                     }
                 }
