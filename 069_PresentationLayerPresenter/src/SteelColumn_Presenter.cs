@@ -537,6 +537,8 @@ namespace PresentationLayer.Presenter
             i_am_responsible = true;
 
             m_elem.Material_ID = newName;
+
+            m_elem.Mediator.NotifyModification(m_elem);
             
             i_am_responsible = false;
 
