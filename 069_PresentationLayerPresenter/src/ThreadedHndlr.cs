@@ -26,8 +26,10 @@ namespace PresentationLayer.Presenter
         {
             runDelegate aRunDelegate = (runDelegate)ar.AsyncState;
             aRunDelegate.EndInvoke(ar);
-            // This throws if nothing has subscribed to OnFinished.
-            OnFinished(new EventArgs());
+            // Nothing is raised if nothing has subscribed to OnFinished.
+            OnFinishedDelegate handler = OnFinished;
+            if (handler != null)
+                handler(new EventArgs());
         }
         public event OnFinishedDelegate OnFinished;
         public bool Run(callbackDelegate dlgt)
