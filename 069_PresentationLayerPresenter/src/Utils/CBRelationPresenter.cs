@@ -59,9 +59,9 @@ namespace PresentationLayer.Presenter.Utils
 
         void m_View_RestoreRequested(object sender, EventArgs e)
         {
-            // The working dictionary now refers to the proposed dictionary object itself. Later
-            // Source reads clear and refill that same instance.
-            m_dictionary = m_proposed_dictionary;
+            // The working dictionary becomes a copy of the proposed dictionary, so later
+            // Source reads clear and refill the copy only.
+            m_dictionary = new Dictionary<string, string>(m_proposed_dictionary);
             DictionaryToDataSet();
             ShowModel();
         }
@@ -238,6 +238,7 @@ namespace PresentationLayer.Presenter.Utils
             foreach (DataSetCBRelations.tblNodeRow childRow in childs)
             {
                 m_dataSet.tblNodeList.Rows.Add(childRow.id, childRow.description, childRow.length);
+                m_dataSet.tblNode.Rows.Remove(childRow);
             }
             // add to list
             m_dataSet.tblNodeList.Rows.Add(nodeRow.id, nodeRow.description, nodeRow.length);
@@ -282,6 +283,10 @@ namespace PresentationLayer.Presenter.Utils
             DataSetCBRelations.tblNodeRow nodeRow = m_dataSet.tblNode.FindByid(id);
             if (nodeRow != null)
             {
+                if (m_dataSet.tblNode.Select("parentId ='" + id.Replace("'", "''") + "'").Length > 0)
+                {
+                    return false;
+                }
                 nodeRow.parentId = pId;
         
             }
