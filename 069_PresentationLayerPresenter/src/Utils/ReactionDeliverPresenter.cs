@@ -229,8 +229,8 @@ namespace PresentationLayer.Presenter.Utils
             var lastName = "";
             var relationTable = m_dataSet.BeamsRelations;
 
-            double rightCoefficient = 1;
-            double leftCoefficient = 1;
+            decimal rightCoefficient = 1;
+            decimal leftCoefficient = 1;
 
             var cont = 0;
             var rows = relationTable.Rows.Count;
@@ -243,11 +243,11 @@ namespace PresentationLayer.Presenter.Utils
                 {
                     if (beamRelRow.Position == "R")
                     {
-                        rightCoefficient += beamRelRow.Coeff;
+                        rightCoefficient += (decimal) beamRelRow.Coeff;
                     }
                     else if (beamRelRow.Position == "L")
                     {
-                        leftCoefficient += beamRelRow.Coeff;
+                        leftCoefficient += (decimal) beamRelRow.Coeff;
                     }
                 }
 
