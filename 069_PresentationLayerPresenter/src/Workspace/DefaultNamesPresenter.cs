@@ -53,8 +53,7 @@ namespace PresentationLayer.Presenter.Workspace
             m_view.StripName_Changed += new EventHandler(m_view_StripName_Changed);
             m_view.SupportName_Changed += new EventHandler(m_view_SupportName_Changed);
             m_view.WallName_Changed += new EventHandler(m_view_WallName_Changed);
-            // The ground part name is saved on change, but Present() never writes it back to the
-            // view.
+            // The ground part name is saved on change, and Present() writes it back to the view.
             m_view.GroundPartName_Changed += new EventHandler(m_view_GroundPartName_Changed);
             
             m_view.Restore_Requested += new EventHandler(m_view_Restore_Requested);
@@ -231,7 +230,7 @@ namespace PresentationLayer.Presenter.Workspace
         }
         
         /// <summary>
-        /// Writes twelve names from NameAdapter into the view; GroundPartName is not among them.
+        /// Writes thirteen names from NameAdapter into the view, GroundPartName among them.
         /// </summary>
         private void Present()
         {
@@ -247,6 +246,7 @@ namespace PresentationLayer.Presenter.Workspace
             m_view.StripName = NameAdapter.StripName;
             m_view.SupportName = NameAdapter.SupportName;
             m_view.WallName = NameAdapter.ShearWallName;
+            m_view.GroundPartName = NameAdapter.GroundPartName;
         }
 
         private void m_view_Restore_Requested(object sender, EventArgs e)
