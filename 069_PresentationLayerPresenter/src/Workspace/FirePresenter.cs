@@ -65,7 +65,7 @@ namespace PresentationLayer.Presenter.Workspace
             m_view.Lp_Changed += new EventHandler(m_view_Lp_Changed);
             m_view.Pp_Changed += new EventHandler(m_view_Pp_Changed);
             m_view.ProtectionType_Changed += new EventHandler(m_view_ProtectionType_Changed);
-            // Catalogue selection is handled without its own modification notice here; DataFromDB
+            // Catalogue selection reports a modification like the other edits; DataFromDB
             // writes the values through the same Change methods.
             m_view.SelectFromDB_Requested += new SelectFromDBHandler(m_view_SelectFromDB_Requested);
             m_view.Time_Changed += new EventHandler(m_view_Time_Changed);
@@ -97,6 +97,7 @@ namespace PresentationLayer.Presenter.Workspace
         void m_view_SelectFromDB_Requested(object sender, SelectionByNameEventArgs args)
         {
             DataFromDB(args.name);
+            m_construction.Mediator.NotifyModification(m_construction.ActiveBuilding);
         }
 
         void m_view_ProtectionType_Changed(object sender, EventArgs e)
