@@ -159,11 +159,12 @@ namespace PresentationLayer.Presenter.Workspace
         }
 
         /// <summary>
-        /// Units are subscribed here rather than in the constructor. Every Loaded adds one more
-        /// handler, and Disposed removes only one.
+        /// Units are subscribed here rather than in the constructor. Any earlier subscription is
+        /// removed first, so repeated Loaded events leave only one handler.
         /// </summary>
         void m_view_Loaded(object sender, EventArgs e)
         {
+            CCS_UNITS.OnUnitsChanged -= new UnitsChangedEventHandler(OnUnitsChanged);
             CCS_UNITS.OnUnitsChanged += new UnitsChangedEventHandler(OnUnitsChanged);
             Present();
         }
@@ -360,6 +361,8 @@ namespace PresentationLayer.Presenter.Workspace
         /// </summary>
         private void ChangeZone(string str)
         {
+            if (Con.ActiveBuilding == null)
+                return;
             ZONE zone = Con.ActiveBuilding.Zone;
             if (str == NAME_ZONE_1)
                 zone = ZONE.ZONE_1;
@@ -373,11 +376,13 @@ namespace PresentationLayer.Presenter.Workspace
         }
 
         /// <summary>
-        /// Unlike ChangeZone, this sends no NotifyModification, so listeners are not told about a
+        /// Like ChangeZone, this sends NotifyModification, so listeners are told about a
         /// building type change.
         /// </summary>
         private void ChangeBT(string str)
         {
+            if (Con.ActiveBuilding == null)
+                return;
             BuildingStruct.Building_Type bt = Con.ActiveBuilding.Building_type;
             if (str == NAME_BT_A)
                 bt = Building_Type.A;
@@ -395,6 +400,7 @@ namespace PresentationLayer.Presenter.Workspace
                 bt = Building_Type.G;
 
             Con.ActiveBuilding.Building_type = bt;
+            Con.Mediator.NotifyModification(Con.ActiveBuilding);
         }
 
         /// <summary>
@@ -403,6 +409,8 @@ namespace PresentationLayer.Presenter.Workspace
         /// </summary>
         private void ChangeAltitude(double val)
         {
+            if (Con.ActiveBuilding == null)
+                return;
             altitude.ExternalValue = val;
             Con.ActiveBuilding.Altitude = altitude.InternalValue;
             Con.Mediator.NotifyModification(Con.ActiveBuilding);
