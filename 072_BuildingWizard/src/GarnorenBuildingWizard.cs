@@ -238,7 +238,7 @@ namespace BuildingWizard
 
                             if (addY)
                             {
-                                AddPrimaryBeam(x, y1, z2, x, y2, z2, MyBeamSecTypePrim.ID, Con);
+                                AddPrimaryBeam(x, y1, z2, x, y2, z2, MyBeamSecTypeSec.ID, Con);
                             }
                             #region deck
                             if (addX && addY)
