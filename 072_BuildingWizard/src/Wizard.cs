@@ -104,6 +104,7 @@ namespace BuildingWizard
 
             ckCustomX.Checked = m_wz.Geometry.CustomX;
             ckCustomY.Checked = m_wz.Geometry.CustomY;
+            ckCustomFloors.Checked = m_wz.Geometry.CustomFloors;
 
             btnPrimarySection.Text = m_wz.PrimaryBeam.Section.GetSectionName();
             btnSecondarySection.Text = m_wz.SecondaryBeam.Section.GetSectionName();
@@ -280,7 +281,7 @@ namespace BuildingWizard
                     {
                         // set transformation : translation + scale
                         g.ScaleTransform(fScale, fScale);
-                        g.TranslateTransform(rc.Width - rcUsable.Width / 2, rc.Height - rcUsable.Height / 2);
+                        g.TranslateTransform((float)((rcUsable.Width / fScale - dX) / 2), (float)((rcUsable.Height / fScale - dY) / 2));
 
                         g.DrawLine(penGrid, new Point(0, 0), new Point(0, (int)dY));
 
@@ -315,8 +316,7 @@ namespace BuildingWizard
         {
  	        base.OnPaint(e);
             Graphics g = e.Graphics;
-            DrawPlanView(g, e.ClipRectangle);
-            g.Dispose();
+            DrawPlanView(g, pnlView.ClientRectangle);
         }
 
         //---------------------------------------------------------------------------
@@ -325,7 +325,8 @@ namespace BuildingWizard
             // The new span count must be read into the model before the array is regenerated from
             // it.
             GetControlsData();
-            RegenXGrid();
+            if (!m_wz.Geometry.CustomX)
+                RegenXGrid();
             UpdateControls();
         }
 
@@ -342,7 +343,8 @@ namespace BuildingWizard
         private void seY_EditValueChanged(object sender, EventArgs e)
         {
             GetControlsData();
-            RegenYGrid();
+            if (!m_wz.Geometry.CustomY)
+                RegenYGrid();
             UpdateControls();
         }
 
