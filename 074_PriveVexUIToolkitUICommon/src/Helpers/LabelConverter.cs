@@ -111,7 +111,7 @@ namespace PriveVex.UIToolkit.UICommon.Helpers
                     foreach (string s in m_words.Keys)
                     {
                         word = Strings.Replace(word, s, Convert.ToString(m_words[s]), 1, -1,
-                                               CompareMethod.Binary);
+                                               CompareMethod.Binary) ?? string.Empty;
                     }
                 }
                 //move all chars in word String to make original label string
