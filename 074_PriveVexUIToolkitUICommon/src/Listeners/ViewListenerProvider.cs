@@ -12,12 +12,10 @@ namespace PriveVex.UIToolkit.UICommon.Listeners {
 
         private ListenerList _listeners;
         private INotification _lastSelection;
-        private bool _eventFired;
 
         public ViewListenerProvider() : base() {
             _listeners = new ListenerList(10);
             _lastSelection = null;
-            _eventFired = false;
         }
 
         #region IListenerProvider Members
@@ -46,21 +44,20 @@ namespace PriveVex.UIToolkit.UICommon.Listeners {
 
             ViewListenerEventArgs selectionArgs = new ViewListenerEventArgs(new ViewListenerElement(elements.GetObject()));
             FireSelection fireSelection = new FireSelection(fireNotification);
-            // Set before BeginInvoke so the wait loop cannot miss a fast completion that clears
-            // the flag.
-            _eventFired = true;
-            fireSelection.BeginInvoke(selectionArgs, null, null);
-            // Blocks the caller until fireNotification clears the flag, pumping messages so
+            // Each call waits on its own async result, so a nested call cannot end this wait.
+            IAsyncResult result = fireSelection.BeginInvoke(selectionArgs, null, null);
+            // Blocks the caller until fireNotification completes, pumping messages so
             // listeners that marshal back to the UI thread do not deadlock.
-            while (_eventFired)
+            while (!result.IsCompleted)
                 System.Windows.Forms.Application.DoEvents();
+            fireSelection.EndInvoke(result);
         }
 
         protected void fireNotification(ViewListenerEventArgs args) {
             object[] listeners = _listeners.GetListeners();
             for (int i = 0; i <= listeners.Length - 1; i++) {
-                // A subscriber that is not an IViewListener makes the cast throw outside the try.
-                IViewListener l = (IViewListener) listeners[i];
+                // A subscriber that is not an IViewListener is skipped.
+                IViewListener l = listeners[i] as IViewListener;
                 try {
                     if (l != null) {
                         l.Receive(args);
@@ -70,8 +67,6 @@ namespace PriveVex.UIToolkit.UICommon.Listeners {
                     _listeners.Remove(l);
                 }
             }
-            // Cleared after all listeners ran; NotifyAsync waits on this flag.
-            _eventFired = false;
         }
 
         public void Reset() {
