@@ -81,9 +81,9 @@ namespace PriveVex.UIToolkit.UICommon {
             // now attach any following events onto the
             // progress form
             ps = new ProgressViewShow(pShowProgressView);
-            // Runs on a pool thread and sets m_isAlive and m_activeView there, so StartProgress
-            // returns before they are set.
-            ps.BeginInvoke(m_args, null, null);
+            // Runs on the calling thread and sets m_isAlive and m_activeView there, so they are
+            // set before StartProgress returns.
+            ps(m_args);
         }
 
         private void pSetProgressViewType(Type type) {
