@@ -422,12 +422,11 @@ namespace PriveVex.UIToolkit.UICommon.States {
                 }
                 else {
                     // Falls back to a "Properties" member whose object carries MaxLength; the code
-                    // takes the second match, which throws IndexOutOfRangeException if only one is
-                    // found.
+                    // takes the last match.
                     mi = sender.GetType().GetMember("Properties");
 
                     if (mi.Length != 0) {
-                        Object obj = ((PropertyInfo) mi[1]).GetValue(sender, null);
+                        Object obj = ((PropertyInfo) mi[mi.Length - 1]).GetValue(sender, null);
 
                         if ((obj != null) && (obj.GetType().GetProperty("MaxLength") != null))
                             obj.GetType().GetProperty("MaxLength").SetValue(obj, args.ViewState.MaxLength, null);
@@ -450,7 +449,7 @@ namespace PriveVex.UIToolkit.UICommon.States {
             mi = sender.GetType().GetMember("Properties");
 
             if (mi.Length != 0) {
-                Object obj = ((PropertyInfo) mi[1]).GetValue(sender, null);
+                Object obj = ((PropertyInfo) mi[mi.Length - 1]).GetValue(sender, null);
                 if ((obj != null) && (obj.GetType().GetProperty("ReadOnly") != null)) {
                     obj.GetType().GetProperty("ReadOnly").SetValue(obj, args.ViewState.Locked, null);
                     return null;
