@@ -123,7 +123,8 @@ namespace PriveVex.UIToolkit.UICommon.Styles
 
 		/// <summary>
 		/// The first call loads every configured style into the cache and returns the one matching
-		/// id, or null if none matches. Later calls only look up the cache.
+		/// id, or null if none matches (a default style when none are configured). Later calls only
+		/// look up the cache.
 		/// </summary>
 		public ViewStyle CreateStyle(string id, bool isContainerStyle)
 		{
@@ -150,6 +151,9 @@ namespace PriveVex.UIToolkit.UICommon.Styles
 					// default, even when a container style was asked for.
 					return m_defaultStyle;
 				}
+
+				if(iter.Count == 0)
+					return isContainerStyle ? m_defaultContainerStyle : m_defaultStyle;
 
 				if(iter.Count > 0)
 				{
@@ -183,11 +187,12 @@ namespace PriveVex.UIToolkit.UICommon.Styles
 							temp.BackColor2 = GetColor(_backColor2);
 						else temp.BackColor2 = temp.BackColor;
 						temp.ForeColor = GetColor(_foreColor);
-						temp.GradientEnabled = BooleanType.FromString(_gradientEnabled);
+						temp.GradientEnabled = _gradientEnabled != string.Empty && BooleanType.FromString(_gradientEnabled);
 						temp.ShadeColor = GetColor(_shadeColor);
-						// An empty or non-numeric shadeWidth throws here, and the exception leaves
-						// the loop, so the remaining styles are never loaded.
-						temp.ShadeWidth = Convert.ToInt32(_shadeWidth);
+						// An empty shadeWidth leaves the width at 0. A non-numeric one throws here,
+						// and the exception leaves the loop, so the remaining styles are never loaded.
+						if(_shadeWidth != string.Empty)
+							temp.ShadeWidth = Convert.ToInt32(_shadeWidth);
 
 						// On a duplicate id the first entry stays in the cache, but the id check
 						// below still returns the later duplicate on this call.
@@ -208,8 +213,8 @@ namespace PriveVex.UIToolkit.UICommon.Styles
 			}
 			else
 			{
-				// Reached only when loading found no ViewStyle nodes; isContainerStyle is ignored
-				// on every other path.
+				// Reached only when loading found no ViewStyle nodes; isContainerStyle is otherwise
+				// used only on the first call when no ViewStyle nodes are found.
 				if(isContainerStyle)
 					return m_defaultContainerStyle;
 				else return m_defaultStyle;
