@@ -50,8 +50,8 @@ namespace PriveVex.UIToolkit.UICommon
     }
 
     /// <summary>
-    /// Error data raised by a view. Description and EventType start out null because the
-    /// constructor copies them from their own unset fields.
+    /// Error data raised by a view. Description starts out as the error text; EventType starts
+    /// out null because the constructor copies it from its own unset field.
     /// </summary>
     public class ViewErrorEventArgs : System.EventArgs
     {
@@ -87,14 +87,15 @@ namespace PriveVex.UIToolkit.UICommon
         }
 
         /// <summary>
-        /// The errorText argument is not stored anywhere.
+        /// The errorText argument is stored as the error text and the description.
         /// </summary>
         public ViewErrorEventArgs(string id, object args, string errorText)
         {
             m_id = id;
             m_eventType = this.EventType;
             m_eventArgs = args;
-            m_description = this.Description;
+            m_errorText = errorText;
+            m_description = errorText;
         }
     }
 }
