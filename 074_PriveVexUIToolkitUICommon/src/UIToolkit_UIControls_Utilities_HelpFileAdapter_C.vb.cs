@@ -65,8 +65,8 @@ namespace PriveVex.UIToolkit.UICommon
                 if (System.IO.File.Exists(filepath.ToString()))
                     appHelpFile = filepath.ToString();
             }
-            // Resolving happens only when the path is null or empty.
-            if (string.IsNullOrEmpty(appHelpFile))
+            // Resolving happens only when the path is non-empty.
+            if (!string.IsNullOrEmpty(appHelpFile))
                 appHelpFile = PathResolver.Resolve(appHelpFile);
             helpFile = PathResolver.Resolve(helpFile);
 
