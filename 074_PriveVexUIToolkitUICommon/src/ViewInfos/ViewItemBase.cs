@@ -770,12 +770,12 @@ namespace PriveVex.UIToolkit.UICommon.ViewInfos
         {
             EventInfo eventInfo = Control.GetType().GetEvent(eventName);
             // Unlike AddEventHandler, this does not check for an existing entry. A second default
-            // handler for the same event is attached to the control first, and then
-            // HybridDictionary.Add throws on the duplicate key.
+            // handler for the same event makes HybridDictionary.Add throw on the duplicate key
+            // before the handler is attached to the control.
             if (eventInfo != null && eventInfo.EventHandlerType == (Type)handler.GetType())
             {
-                eventInfo.AddEventHandler(this.Control, handler);
                 _defaultHandlers.Add(eventInfo, handler);
+                eventInfo.AddEventHandler(this.Control, handler);
             }
         }
         #endregion
@@ -903,9 +903,12 @@ namespace PriveVex.UIToolkit.UICommon.ViewInfos
 				}
 
 				m_viewItem = viewItem;
-				viewItem.Control.LocationChanged += new EventHandler(pLocateChanged);
-				viewItem.Control.EnabledChanged += new EventHandler(pEnabledChanged);
-				viewItem.Control.Disposed += new EventHandler( pDisposed );
+				if (viewItem != null)
+				{
+					viewItem.Control.LocationChanged += new EventHandler(pLocateChanged);
+					viewItem.Control.EnabledChanged += new EventHandler(pEnabledChanged);
+					viewItem.Control.Disposed += new EventHandler( pDisposed );
+				}
 			}
   
             /// <summary>
@@ -1082,7 +1085,10 @@ namespace PriveVex.UIToolkit.UICommon.ViewInfos
 					lbl.Left = this.m_viewItem.Left - 9 - lbl.Width;
 				}
 
-				lbl.BackColor = this.m_viewItem.Control.Parent.BackColor;
+				if (this.m_viewItem.Control.Parent != null)
+				{
+					lbl.BackColor = this.m_viewItem.Control.Parent.BackColor;
+				}
 
 				lbl = null;
 			}
@@ -1225,7 +1231,7 @@ namespace PriveVex.UIToolkit.UICommon.ViewInfos
 				set 
 				{
 					this.m_alignment = value;
-					this.m_lbl.TextAlign = value;
+					if (this.m_lbl != null) this.m_lbl.TextAlign = value;
 				}
 			}
 
