@@ -298,12 +298,16 @@ namespace PriveVex.UIToolkit.UICommon
             finally { controller.Dispose(); }
         }
         /// <summary>
-        /// The details argument is accepted but never passed to the dialog in this overload.
+        /// The details are passed to the dialog when they are not empty.
         /// </summary>
         public static MessageResult Show(string τίτλος, string περιγραφή, string λεπτομέρειες, frmMessageType type, DialogMessageIcon icon, string case1, string case2)
         {
             ctlrMessage controller = new ctlrMessage(τίτλος, περιγραφή, type, icon, case1, case2);
             controller.Initialize();
+            if (Microsoft.VisualBasic.CompilerServices.StringType.StrCmp(λεπτομέρειες, string.Empty, false) != 0)
+            {
+                controller.SetDetails(λεπτομέρειες);
+            }
             MessageResult result = (MessageResult)(Microsoft.VisualBasic.CompilerServices.IntegerType.FromObject(controller.ShowDialog()));
             controller.Dispose();
             return result;
@@ -312,6 +316,10 @@ namespace PriveVex.UIToolkit.UICommon
         {
             ctlrMessage controller = new ctlrMessage(τίτλος, περιγραφή, type, icon);
             controller.Initialize();
+            if (Microsoft.VisualBasic.CompilerServices.StringType.StrCmp(λεπτομέρειες, string.Empty, false) != 0)
+            {
+                controller.SetDetails(λεπτομέρειες);
+            }
             MessageResult result = (MessageResult)(Microsoft.VisualBasic.CompilerServices.IntegerType.FromObject(controller.ShowDialog()));
             controller.Dispose();
             return result;
@@ -626,9 +634,9 @@ namespace PriveVex.UIToolkit.UICommon
                         this.m_frm.getBtnCase().Visible = true;
                         this.m_frm.setNoDialogResult(DialogResult.Retry);
                         this.m_frm.setCaseDialogResult(DialogResult.Cancel);
-                        // Escape goes to the second button, so it gives CaseElse, not the Cancel
+                        // Escape goes to the Cancel button, so it gives Cancel, not the second
                         // button's result.
-                        this.m_frm.setCancelButton(this.m_frm.getBtnNo());
+                        this.m_frm.setCancelButton(this.m_frm.getBtnCase());
                         this.m_frm.setAcceptButton(this.m_frm.getBtnYes());
                         break;
                     }
