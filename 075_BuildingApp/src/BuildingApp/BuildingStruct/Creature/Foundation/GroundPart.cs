@@ -153,6 +153,7 @@ namespace BuildingApp.BuildingStruct.Creature.Foundation
             get{return _area.Polygon;}
             set{
                 _area.Polygon = value;
+                edges = null;
                 CONeedsUpdate = true;}
         }
         /// <summary>
