@@ -206,7 +206,7 @@ namespace BuildingApp.BuildingStruct.Section.ConcreteBeams.ConcreteProfiles.CPAd
             Iy = Iz;
             //2. Moment - torsionsintertia
 
-            Ix = 0.5*Iz;
+            Ix = 2.0*Iz;
         }
         /**
          * accessor of sectionprofile data
