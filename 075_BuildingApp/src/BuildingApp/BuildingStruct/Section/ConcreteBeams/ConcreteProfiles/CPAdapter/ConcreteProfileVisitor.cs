@@ -103,10 +103,9 @@ namespace BuildingApp.BuildingStruct.Section.ConcreteBeams.ConcreteProfiles.CPAd
 
       float ofset = 0;
 
-      // Only half the radius is used here, so the circle's centre sits at r/2 rather than at the
-      // origin.
+      // The circle is already drawn around the origin, so centralized needs no shift.
       if (m_centralized)
-        ofset = r / 2;
+        ofset = 0;
 
       double step = 2 * Math.PI / 20;
       double t = 0; 
