@@ -15,7 +15,7 @@ namespace BuildingApp.BuildingStruct.Section.SteelProfiles
     private double tp;
     public override double GetProfileWidth()
     {
-      return base.GetProfileWidth();
+      return 2 * b + tp;
     }
 
     public double H
