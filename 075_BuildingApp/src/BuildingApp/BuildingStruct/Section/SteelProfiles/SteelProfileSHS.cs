@@ -21,7 +21,7 @@ namespace BuildingApp.BuildingStruct.Section.SteelProfiles {
     /// </summary>
     /// <returns>The profile width for SHS profiles</returns>
     public override double GetProfileWidth() {
-      return base.GetProfileWidth();
+      return h;
     }
 
     /// <summary>
