@@ -182,15 +182,17 @@ namespace BuildingApp.Quake
 
         #region Equality
         /// <summary>
-        /// A null c1 is not handled by either operator.
+        /// Two null references are equal; a null and a non-null reference are not.
         /// </summary>
         public static bool operator ==(QuakeDataEC8 c1, QuakeDataEC8 c2)
         {
+            if (object.ReferenceEquals(c1, null)) return object.ReferenceEquals(c2, null);
             return c1.Equals(c2);
         }
 
         public static bool operator !=(QuakeDataEC8 c1, QuakeDataEC8 c2)
         {
+            if (object.ReferenceEquals(c1, null)) return !object.ReferenceEquals(c2, null);
             return !(c1.Equals(c2));
         }
 
