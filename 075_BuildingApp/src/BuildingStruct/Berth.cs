@@ -199,9 +199,9 @@ namespace BuildingStruct
             // supports are added into the clone's own collection rather than being shared with the
             // source slab.
             CopyData(inSlab, this);
-            // Assigned straight to the field, so the run line built by the constructor from the
-            // default direction is not rebuilt from this copied direction.
-            this.direction = new Vector(inSlab.Direction);
+            // Assigned through _Direction, so the run line is rebuilt from this copied direction
+            // without notifying the mediator.
+            this._Direction = new Vector(inSlab.Direction);
             CopyTemporarySupports(inSlab);
         }
 
