@@ -182,17 +182,17 @@ namespace BuildingStruct
                 BracingElement be1 = (BracingElement)BracingElements[0];
                 BracingElement be2 = (BracingElement)BracingElements[1];
 
-                // The first test catches an intersection counted with endpoints included; a hit
+                // The first test catches an intersection inside both segments; a hit
                 // here is taken as CROSS.
-                IPoint ip = ((Line)(be1.Line)).IntersectsLine(be2.Line, Type_of_Intersection.BOTHinclusive);
+                IPoint ip = ((Line)(be1.Line)).IntersectsLine(be2.Line, Type_of_Intersection.CORRECT);
                 if (ip != null)
                 {
                     Type = BasicEnums.BRACING_TYPE.X;
                     return;
                 }
 
-                // This runs only when the inclusive test found nothing; a SEGMENT hit means V, and
-                // no hit at all falls back to INV_V.
+                // This runs only when the members do not cross inside; a SEGMENT hit (end points
+                // included) means V, and no hit at all falls back to INV_V.
                 ip = ((Line)(be1.Line)).IntersectsLine(be2.Line, Type_of_Intersection.SEGMENT);
                 if (ip != null)
                 {
@@ -369,13 +369,19 @@ namespace BuildingStruct
 
 			if (String.Compare(version, "1.1") >= 0)
 			{
-				// InstantRunData is read under the 1.1 gate, so files from 1.0 leave it null.
+				// InstantRunData is read under the 1.2 gate; older files get a default.
 				this.sV = (Vector)info.GetValue("SnapVector", typeof(Vector));
 				m_type = (BasicEnums.BRACING_TYPE)info.GetValue("m_type", typeof(BasicEnums.BRACING_TYPE));
+			}
+
+			if (String.Compare(version, "1.2") >= 0)
+			{
 
 				this.InstantRunData = (Linked_Instant_MD_Info) info.GetValue("InstantRunData",
 				                                                             typeof (Linked_Instant_MD_Info));
 			}
+			else
+				InitializeRunData();
 		}
 
         #endregion
