@@ -557,7 +557,7 @@ namespace BuildingStruct
         {
             foreach (LinearElement e in arElements)
             {
-                if (Line.Overlaps(e.Line)) return e;
+                if (!ReferenceEquals(e, this) && Line.Overlaps(e.Line)) return e;
             }
             return null;
         }
