@@ -20,10 +20,10 @@ namespace BuildingStruct.Material
             m_designation.Value = designation;
         }
         /// <summary>
-        /// Copy constructor passes G through the first constructor, so a copy's G is recomputed
-        /// from E and N and a custom G set through the property is not carried over.
+        /// Copy constructor chains to the first constructor and then copies G from the source,
+        /// so a custom G set through the property is carried over.
         /// </summary>
-        public MaterialSteel(MaterialSteel data) : this(data.ID, data.Designation, data.E, data.N, data.aT, data.ro, data.CommandHandler, data.Factory) { }
+        public MaterialSteel(MaterialSteel data) : this(data.ID, data.Designation, data.E, data.N, data.aT, data.ro, data.CommandHandler, data.Factory) { m_g.Value = data.G; }
 
         double CalcG(double E, double N)
         {
