@@ -98,10 +98,10 @@ namespace BuildingStruct.Material {
 			return new MaterialSteelSheet(this);
 		}
 		/// <summary>
-		/// A null left operand throws instead of returning false.
+		/// A null left operand equals only another null.
 		/// </summary>
-		public static bool operator ==(MaterialSteelSheet c1, MaterialSteelSheet c2) {return c1.Equals(c2);}
-		public static bool operator !=(MaterialSteelSheet c1, MaterialSteelSheet c2) {return !c1.Equals(c2);}
+		public static bool operator ==(MaterialSteelSheet c1, MaterialSteelSheet c2) {return ReferenceEquals(c1, null) ? ReferenceEquals(c2, null) : c1.Equals(c2);}
+		public static bool operator !=(MaterialSteelSheet c1, MaterialSteelSheet c2) {return ReferenceEquals(c1, null) ? !ReferenceEquals(c2, null) : !c1.Equals(c2);}
 		/// <summary>
 		/// Grade is compared first, then the base material values.
 		/// </summary>
