@@ -72,16 +72,16 @@ namespace BuildingStruct.Section
 
         #region Equality
         /// <summary>
-        /// Neither operator handles a null left operand; they simply call Equals on c1.
+        /// A null left operand equals only null; otherwise both operators call Equals on c1.
         /// </summary>
         public static bool operator ==(BaseElementSection c1, BaseElementSection c2)
         {
-            return c1.Equals(c2);
+            return ReferenceEquals(c1, null) ? ReferenceEquals(c2, null) : c1.Equals(c2);
         }
 
         public static bool operator !=(BaseElementSection c1, BaseElementSection c2)
         {
-            return !c1.Equals(c2);
+            return !(c1 == c2);
         }
 
         public override bool Equals(object obj)
