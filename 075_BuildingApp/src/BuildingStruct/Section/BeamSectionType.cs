@@ -58,7 +58,7 @@ namespace BuildingStruct.Section
             if(IsVariable)
                 ProfileEnd = end;
             else
-                ProfileEnd = ProfileStart;
+                m_ProfileEnd.Value = ProfileStart;
         }
 
         /// <summary>
@@ -138,7 +138,7 @@ namespace BuildingStruct.Section
             {
                 // Variable start gets an independent copy so later edits to one end do not change
                 // the other.
-                ProfileEnd = (SteelProfile)ProfileStart.Clone();
+                m_ProfileEnd.Value = (SteelProfile)ProfileStart.Clone();
             }
             // if we have set it from variable to uniform
             else if( inIsVariable == false)
@@ -179,9 +179,11 @@ namespace BuildingStruct.Section
                 m_ProfileStart.Value = (SteelProfile)info.GetValue("ProfileStart", typeof(SteelProfile));
                 m_IsVariable.Value = info.GetBoolean("m_IsVariable");
                 // ProfileEnd is stored only for variable sections, so a uniform section loads with
-                // its end field unset.
+                // its end field sharing the start profile.
                 if ((bool)m_IsVariable.Value)
                     m_ProfileEnd.Value = (SteelProfile)info.GetValue("ProfileEnd", typeof(SteelProfile));
+                else
+                    m_ProfileEnd.Value = m_ProfileStart.Value;
             }
         }
 
