@@ -837,7 +837,7 @@ namespace BuildingStruct.Section
 
 
             // slice monolite
-            if (string.Compare(version, "1.1") > 0)
+            if (string.Compare(version, "1.1") >= 0)
             {
                 m_ConcreteConstructionMethod.Value = (CONSTRUCTION_METHOD)info.GetValue("m_ConcreteConstructionMethod", typeof(CONSTRUCTION_METHOD));
 
