@@ -21,10 +21,10 @@ namespace BuildingStruct.Section {
 		}
 
         /// <summary>
-        /// Calls Equals on the left operand, so a null left side throws instead of returning false.
+        /// Calls Equals on the left operand; a null left side is equal only to another null.
         /// </summary>
-        public static bool operator == (PlateSectionType c1, PlateSectionType c2) {return c1.Equals(c2);}
-        public static bool operator != (PlateSectionType c1, PlateSectionType c2) {return !c1.Equals(c2);}
+        public static bool operator == (PlateSectionType c1, PlateSectionType c2) {if ((object)c1 == null) return (object)c2 == null; return c1.Equals(c2);}
+        public static bool operator != (PlateSectionType c1, PlateSectionType c2) {return !(c1 == c2);}
 		public override bool Equals(object obj) {
 			if (obj is PlateSectionType) {
 				PlateSectionType ld = obj as PlateSectionType;
