@@ -242,12 +242,12 @@ namespace BuildingStruct.Section
         #region Override equals and ==
         public static bool operator ==(ShearWallSectionType c1, ShearWallSectionType c2)
         {
-            return c1.Equals(c2);
+            return object.Equals(c1, c2);
         }
 
         public static bool operator !=(ShearWallSectionType c1, ShearWallSectionType c2)
         {
-            return !c1.Equals(c2);
+            return !object.Equals(c1, c2);
         }
 
         public override bool Equals(object obj)
