@@ -175,6 +175,7 @@ namespace BuildingStruct
             m_cover_web = inWall.Cover_web;
             m_cover_columns = inWall.Cover_columns;
             m_wall_type = inWall.Wall_type;
+            m_is_inner_right = inWall.Is_inner_right;
         }
 
         #endregion
