@@ -169,8 +169,9 @@ namespace BuildingStruct
                 foreach (object point in value)
                 {
                     if (point is IPoint)
-                        (_area.Polygon as List<IPoint>).Add(point as IPoint);
+                        (_area.Polygon as List<IPoint>).Add((point is Node) ? point as IPoint : (IPoint)Node.CreateNode(point as IPoint));
                 }
+                edges = null;
                 this.CONeedsUpdate = true;
 			}
 		}
@@ -207,6 +208,7 @@ namespace BuildingStruct
 			set
 			{
                 _area.Polygon = value;
+                edges = null;
                 this.CONeedsUpdate = true;
 			}
 		}
