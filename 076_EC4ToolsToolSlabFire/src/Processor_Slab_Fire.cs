@@ -72,8 +72,8 @@ namespace EC4.Tools.Tool_Slab_Fire
             }
 
             #region Call Calculate
-            // The row count comes from Input, but row_idx indexes every table, so each table needs
-            // at least as many rows as Input.
+            // The row count comes from Input, but row_idx indexes every table, so a table with fewer
+            // rows than Input gets a copy of the fresh instance's default row.
             for (int row_idx = 0, row_cny = ((Slab_Fire)m_data).Input.Count; row_idx < row_cny; row_idx++)
             {
                 // The copy relies on the fresh instance having the same table and column order as
@@ -82,6 +82,8 @@ namespace EC4.Tools.Tool_Slab_Fire
                 int tbl_cny = m_data.Tables.Count;
                 for (int tbl_idx = 0; tbl_idx < tbl_cny; tbl_idx++)
                 {
+                    if (m_data.Tables[tbl_idx].Rows.Count <= row_idx)
+                        m_data.Tables[tbl_idx].ImportRow(sgl_ds.Tables[tbl_idx].Rows[0]);
                     int col_cny = m_data.Tables[tbl_idx].Columns.Count;
                     for (int col_idx = 0; col_idx < col_cny; col_idx++)
                         sgl_ds.Tables[tbl_idx].Rows[0][col_idx] = m_data.Tables[tbl_idx].Rows[row_idx][col_idx];
