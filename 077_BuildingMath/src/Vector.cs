@@ -48,7 +48,14 @@ namespace BuildingMath
 
 		public override int GetHashCode()
 		{
-			return base.GetHashCode();
+			// Rounded like Equals, so vectors that compare equal share a hash code; adding 0.0 folds -0 into 0.
+			double x = System.Math.Round(X, Geometry._Decimals_Len_Tolerance) + 0.0;
+			double y = System.Math.Round(Y, Geometry._Decimals_Len_Tolerance) + 0.0;
+			double z = System.Math.Round(Z, Geometry._Decimals_Len_Tolerance) + 0.0;
+			unchecked
+			{
+				return (x.GetHashCode() * 397 ^ y.GetHashCode()) * 397 ^ z.GetHashCode();
+			}
 		}
 
 		/// <summary>
