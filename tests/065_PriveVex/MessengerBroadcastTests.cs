@@ -59,6 +59,26 @@ namespace Tests.PriveVex065
 			}
 		}
 
+		[Fact]
+		public void RemovedGroupListener_GetsNoGroupMessagesAndCanRegisterAgain()
+		{
+			Listener list = new Listener();
+			MessengerBroadcast.AddMessageListener("pvx065-g3", "calc", list);
+			MessengerBroadcast.RemoveMessageListener("pvx065-g3");
+			MessengerBroadcast.AddMessage("calc", new Block("after removal"));
+			Assert.Empty(list.Messages);
+			try
+			{
+				MessengerBroadcast.AddMessageListener("pvx065-g3", "calc", list);
+				MessengerBroadcast.AddMessage("calc", new Block("again"));
+				Assert.Equal("again", Assert.Single(list.Messages).Message.Text);
+			}
+			finally
+			{
+				MessengerBroadcast.RemoveMessageListener("pvx065-g3");
+			}
+		}
+
 		private class Block : IMessengerBlock
 		{
 			public Block(string text) { Text = text; }
