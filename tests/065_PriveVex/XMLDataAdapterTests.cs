@@ -1,7 +1,9 @@
 using System;
+using System.Collections;
 using System.Data;
 using System.IO;
 using System.Xml;
+using PriveVex.Xml;
 using PriveVex.Xml.XmlClient;
 using Xunit;
 
@@ -118,6 +120,66 @@ namespace Tests.PriveVex065
 			cnn.Open();
 			cmd.TableName = "Order";
 			Assert.Throws<InvalidOperationException>(() => cmd.ExecuteScalar());
+		}
+
+		private XMLDataBook OpenBook()
+		{
+			XMLConnection cnn = new XMLConnection(m_base);
+			XMLVolume volume = new XMLVolume(cnn.Paths);
+			volume.Files = new Hashtable { { "Shop", "Shop.xml" } };
+			volume.BaseObject = cnn.ConnectionObject;
+			volume.InitBase();
+			volume.OpenBase();
+			return volume.XMLDataBooks["Shop"];
+		}
+
+		[Fact]
+		public void Book_SavedTwice_WritesAnAddedRowOnce()
+		{
+			XMLDataBook book = OpenBook();
+			DataTable item = book.DataSet.Tables["Item"];
+			DataRow added = item.NewRow();
+			added["GUID"] = "g3"; added["Name"] = "Washer";
+			item.Rows.Add(added);
+			book.Save();
+			book.Save();
+
+			Assert.Equal(3, NewAdapter().Fill(new DataSet()));
+		}
+
+		[Fact]
+		public void ClearingANullableTextCell_IsAccepted()
+		{
+			DataSet ds = new DataSet();
+			NewAdapter().Fill(ds);
+			DataRow row = ds.Tables["Item"].Select("GUID = 'g1'")[0];
+			row["Price"] = DBNull.Value;
+			Assert.Equal(DBNull.Value, row["Price"]);
+		}
+
+		[Fact]
+		public void Reader_FromCreateCommand_ReadsEachRowOnce()
+		{
+			File.WriteAllText(Path.Combine(m_dir, "Rows.xsd"),
+				"<xs:schema xmlns:xs='http://www.w3.org/2001/XMLSchema'><xs:element name='Shop'><xs:complexType><xs:sequence>" +
+				"<xs:element name='Item' minOccurs='0' maxOccurs='unbounded'><xs:complexType>" +
+				"<xs:attribute name='GUID' type='xs:string'/><xs:attribute name='Name' type='xs:string'/></xs:complexType></xs:element>" +
+				"</xs:sequence><xs:attribute name='TimeStamp' type='xs:string'/></xs:complexType></xs:element></xs:schema>");
+			File.WriteAllText(Path.Combine(m_dir, "Shop.xml"),
+				"<Shop TimeStamp='T0' xmlns:xsi='http://www.w3.org/2001/XMLSchema-instance' xsi:noNamespaceSchemaLocation='Rows.xsd'>" +
+				"<Item GUID='g1' Name='Bolt'/><Item/><Item GUID='g2' Name='Nut'/><Item/></Shop>");
+			XMLConnection cnn = new XMLConnection(m_base);
+			cnn.Open();
+			IDbCommand cmd = cnn.CreateCommand();
+			((XMLCommand)cmd).BookName = "Shop";
+			((XMLCommand)cmd).TableName = "Item";
+			IDataReader reader = cmd.ExecuteReader();
+			string names = "";
+			while (reader.Read())
+				names += reader.GetName(1) + "=" + reader.GetValue(1) + ";";
+			reader.Close();
+
+			Assert.Equal("Name=Bolt;Name=Nut;", names);
 		}
 	}
 }
