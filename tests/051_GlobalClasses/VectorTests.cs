@@ -35,5 +35,15 @@ namespace Tests.GlobalClasses
             Assert.True(new Vector(1, 2, 3) != new Vector(1, 2.001, 3));
             Assert.False(new Vector(1, 2, 3).Equals(new Vector(1, 2, 3.001)));
         }
+
+        [Fact]
+        public void ComparedWithNull_IsUnequal()
+        {
+            Vector v = new Vector(1, 2, 3), none = null;
+            Assert.False(v == null);
+            Assert.True(v != null);
+            Assert.True(none == null);
+            Assert.False(v.Equals(null));
+        }
     }
 }
