@@ -1,4 +1,7 @@
+using System;
+using EC4.BaseTypes;
 using EC4.Tools.Tool_Lateral_Torsional_Buckling;
+using EC4.Tools.Tool_Lateral_Torsional_Buckling.Designers_Lateral_Torsional_Buckling;
 using EC4.Tools.Tool_Lateral_Torsional_Buckling.Objects_Lateral_Torsional_Buckling;
 using Xunit;
 
@@ -31,6 +34,25 @@ namespace Tests.EC4Tools
             Assert.InRange(o.M_cr, 394e6, 398e6);
             Assert.Equal(0.87, o.lambda_LT, 2);
             Assert.Equal(0.72, o.X_LT, 2);
+        }
+
+        [Fact]
+        public void FireSlendernessIsTheNormalOneScaledByTheTemperatureFactors()
+        {
+            // EN 1993-1-2 4.2.3.3: λ_LT,θ = λ_LT √(k_y,θ / k_E,θ) = √(300 / 400) · √(0.36 / 0.16) = 0.866 · 1.5 = 1.299.
+            double lambda = LateralTorsionalBuckling.Get_lambda_LT(3e8, 4e8, SIDE_SUPPORT_STATE.BEAM_WITHOUT_SIDE_SUP_OR_POINT_SIDE_SUP,
+                CONSTRUCTION_PHASE.CONSTRUCTION, COMB_TYPE.FIRE, 0.36, 0.16);
+            Assert.Equal(1.299, lambda, 3);
+        }
+
+        [Fact]
+        public void ConcreteBetweenTheFlangesAddsItsTorsionalStiffness()
+        {
+            // The welded I above with concrete between its flanges, b_1 = 95, h_1 = 368: I_ct = 2·368·95³/3 = 210.343e6 mm⁴;
+            // n = 15: I_t = 668 800 + E/G · 0.3 I_ct / (10 n) = 668 800 + 1 090 666 = 1 759 466 mm⁴.
+            double I_t = LateralTorsionalBuckling.Get_I_t(200, 16, 368, 10, 200, 16, true, 210000, 81000, 2 * 368 * Math.Pow(95, 3) / 3, 15,
+                SECTION_TYPE.WELDED, 0);
+            Assert.Equal(1759466, I_t, 0);
         }
     }
 }
