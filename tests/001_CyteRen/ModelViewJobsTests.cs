@@ -152,6 +152,11 @@ namespace Tests.CyteRen
                 Assert.Equal(new double[] { 0, 0, 0, 0, 0, 2000 }, column.Line.SNode.V.XYZ.Concat(column.Line.ENode.V.XYZ));
                 BuildingGeometry.IPoint[] deck = ((Composite)building.Slabs).GetChildren().OfType<Slab>().First().Area.Cast<BuildingGeometry.IPoint>().ToArray();
                 Assert.Equal(new double[] { 2500, 1000, 2000 }, new[] { deck.Max(p => p.X), deck.Max(p => p.Y), deck.Max(p => p.Z) });
+                // The wizard makes a section type for its primary beams, in X, and another for its secondary beams, in Y.
+                LinearElement[] beams = ((Composite)building.Beams).GetChildren().OfType<LinearElement>().ToArray();
+                string x = beams.Where(b => b.Line.SNode.V.XYZ[1] == b.Line.ENode.V.XYZ[1]).Select(b => b.Section_ID).Distinct().Single();
+                string y = beams.Where(b => b.Line.SNode.V.XYZ[0] == b.Line.ENode.V.XYZ[0]).Select(b => b.Section_ID).Distinct().Single();
+                Assert.NotEqual(x, y);
             }
         }
 
