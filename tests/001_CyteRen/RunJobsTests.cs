@@ -201,6 +201,38 @@ namespace Tests.CyteRen
             }
         }
 
+        /// <summary>
+        /// Expert relations: a proposed beam moved to the list takes the beam that shares its input
+        /// along, and each of the two then runs on its own, as does the other pair's first beam.
+        /// </summary>
+        [Fact]
+        public void ABeamMovedToTheListTakesItsRelatedBeamAlongAndBothRun()
+        {
+            using (ProgramWindow program = new ProgramWindow())
+            {
+                string dir = Building(program);
+                string[] moved = null;
+                program.Answer(f =>
+                {
+                    if (moved != null) { f.DialogResult = DialogResult.OK; return true; }
+                    ProgramWindow.Descendants(f).OfType<DevExpress.XtraEditors.CheckEdit>().Single().Checked = true;
+                    DevExpress.XtraTreeList.TreeList tree = ProgramWindow.Descendants(f).OfType<DevExpress.XtraTreeList.TreeList>().Single(t => t.Name == "treeList_tree");
+                    DevExpress.XtraTreeList.Nodes.TreeListNode root = tree.Nodes.Cast<DevExpress.XtraTreeList.Nodes.TreeListNode>().First(n => n.Nodes.Count > 0);
+                    moved = new[] { (string)root.Tag, (string)root.Nodes[0].Tag };
+                    tree.FocusedNode = root;
+                    ProgramWindow.Descendants(f).OfType<DevExpress.XtraEditors.SimpleButton>().Single(b => b.Name == "simpleButtonMoveToList").PerformClick();
+                    return false;
+                });
+                try
+                {
+                    string[] running = Run(program, "Run", "Composite beams").Where(m => m.StartsWith("Running : ")).ToArray();
+                    Assert.Equal(3, running.Length);
+                    Assert.Subset(new HashSet<string>(running), new HashSet<string>(moved.Select(b => "Running : " + b)));
+                }
+                finally { Directory.Delete(dir, true); }
+            }
+        }
+
         [Fact]
         public void SteelMemberDesignWritesItsModelAndEndsInItsErrorReportWithoutTheEngine()
         {
