@@ -208,6 +208,23 @@ namespace Tests.CyteRen
             }
         }
 
+        [Fact]
+        public void RestoringTheDefaultNamesShowsTheGroundPartsNameToo()
+        {
+            using (ProgramWindow program = new ProgramWindow())
+            {
+                Control general = program.ShowPanel("GeneralInfoView");
+                Find<TabControl>(general, "xtraTabControl1").SelectedTab = Find<TabPage>(general, "xtraTabPageNames");
+                Application.DoEvents();
+                TextEdit ground = Find<TextEdit>(general, "textEdit_gp");
+                ground.Text = "Ground 2";
+                Find<SimpleButton>(general, "simpleButtonApply").PerformClick();
+                Application.DoEvents();
+                Assert.NotEqual("Ground 2", global::BasicOperations.ConfigurationAdapter.NameAdapter.GroundPartName);
+                Assert.Equal(global::BasicOperations.ConfigurationAdapter.NameAdapter.GroundPartName, ground.Text);
+            }
+        }
+
         /// <summary>
         /// A default name typed in the Names tab is written to the program's config and shown again
         /// after a restart; each start runs as the program does, in a domain of its own with
