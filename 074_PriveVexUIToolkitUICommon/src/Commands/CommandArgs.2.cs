@@ -1,7 +1,0 @@
-using PriveVex.Common;
-using PriveVex.UIToolkit.UICommon.ViewInfos;
-using PriveVex.UIToolkit.UICommon.Actions;
-
-namespace PriveVex.UIToolkit.UICommon.Commands
-{
-}
