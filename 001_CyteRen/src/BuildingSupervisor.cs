@@ -431,7 +431,7 @@ namespace CyteRen
             if (args.model == null)
                 return;
 
-            ApplicationGUI.ISnapForm vco = ApplicationGUI.Factories.ViewFactory.GenerateSnapView() as ApplicationGUI.ISnapForm;
+            ApplicationGUI.ISnapForm vco = ApplicationGUI.Factories.ViewFactory.GenerateSnapView();
             ISnapPresenter presenter = new PresentationLayer.Presenter.SnapPresenter(vco, args.model as BuildingKernel.ModelComponent);
             m_presenterManager.Append(presenter);
             m_work.AddView(vco);

@@ -262,7 +262,7 @@ namespace CyteRen
       {
                 // The bracing dialog must be confirmed before anything is created. Cancel returns
                 // with no message and no component.
-                ApplicationGUI.IAddBracingForm ignored = (IAddBracingForm)ViewFactory.GenerateAddBracingForm();
+                ApplicationGUI.IAddBracingForm ignored = ViewFactory.GenerateAddBracingForm();
                 SupervisingController.ApplicationManagement.Structural.IAddBracingPresenter presenter = new AddBracingPresenter(ignored as PassiveView.StructuralForms.IAddBracingVco);                
                 DialogResult dlgRet = (ignored as IApplicationForm).ShowDialog();
                 if (dlgRet != DialogResult.OK)
@@ -1169,7 +1169,7 @@ namespace CyteRen
 
     private void mvp_OnRemoveElementRequested(object obj, MVP_RemoveElementRequestEventArgs args)
     {
-      RequestRemove((object)args.element);
+      RequestRemove(args.element);
     }
 
     private void mvp_OnPointRequested(object obj, MVP_PointRequestEventArgs args)
