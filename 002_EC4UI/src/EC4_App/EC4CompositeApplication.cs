@@ -567,30 +567,30 @@ namespace EC4_App
                 for (int i = 0; i < inVStates.Length; i++)
                 {
                     // beam
-                    if (m_BeamApp.Document.ObserverStateData.ContainsKey(inVStateKeys[i] as string) == true)
-                        m_BeamApp.Document.ObserverStateData.Remove(inVStateKeys[i] as string);
+                    if (m_BeamApp.Document.ObserverStateData.ContainsKey(inVStateKeys[i]) == true)
+                        m_BeamApp.Document.ObserverStateData.Remove(inVStateKeys[i]);
 
-                    m_BeamApp.Document.ObserverStateData.Add(inVStateKeys[i] as string,
+                    m_BeamApp.Document.ObserverStateData.Add(inVStateKeys[i],
                                                              inVStates[i]);
                 }
 
                 for (int i = 0; i < inVStates.Length; i++)
                 {
                     // slab
-                    if (m_SlabApp.Document.ObserverStateData.ContainsKey(inVStateKeys[i] as string) == true)
-                        m_SlabApp.Document.ObserverStateData.Remove(inVStateKeys[i] as string);
+                    if (m_SlabApp.Document.ObserverStateData.ContainsKey(inVStateKeys[i]) == true)
+                        m_SlabApp.Document.ObserverStateData.Remove(inVStateKeys[i]);
 
-                    m_SlabApp.Document.ObserverStateData.Add(inVStateKeys[i] as string,
+                    m_SlabApp.Document.ObserverStateData.Add(inVStateKeys[i],
                                                              inVStates[i]);
                 }
 
                 for (int i = 0; i < inVStates.Length; i++)
                 {
                     // column
-                    if (m_ColumnApp.Document.ObserverStateData.ContainsKey(inVStateKeys[i] as string) == true)
-                        m_ColumnApp.Document.ObserverStateData.Remove(inVStateKeys[i] as string);
+                    if (m_ColumnApp.Document.ObserverStateData.ContainsKey(inVStateKeys[i]) == true)
+                        m_ColumnApp.Document.ObserverStateData.Remove(inVStateKeys[i]);
 
-                    m_ColumnApp.Document.ObserverStateData.Add(inVStateKeys[i] as string,
+                    m_ColumnApp.Document.ObserverStateData.Add(inVStateKeys[i],
                                                              inVStates[i]);
                 }
 
