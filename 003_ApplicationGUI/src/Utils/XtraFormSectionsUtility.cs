@@ -41,7 +41,7 @@ namespace ApplicationGUI.Utils
     {
       set
       {
-        ((DevExpress.XtraVerticalGrid.Rows.EditorRow)editorRowSection).Properties.Value = value;
+        editorRowSection.Properties.Value = value;
       }
     }
 
@@ -321,7 +321,7 @@ namespace ApplicationGUI.Utils
     {
       set
       {
-        ((DevExpress.XtraVerticalGrid.Rows.EditorRow)editorRowAngle).Properties.Value = value;
+        editorRowAngle.Properties.Value = value;
       }
     }
 
