@@ -284,7 +284,7 @@ namespace BuildingKernel
             info.AddValue("ConstructionBaseVersion", "1.0");
             info.AddValue("m_Sections", this.m_Sections);
             info.AddValue("m_Materials", this.m_Materials);
-            info.AddValue("m_rootObject", (object) m_rootObject);
+            info.AddValue("m_rootObject", m_rootObject);
 		}
 
         public void SelectDefault()

@@ -120,7 +120,7 @@ namespace BuildingKernel
                     throw new Exception ("no unsetting from here mr developer ! @#__%!@#$&@##$%% cock");
                 if(HashCONeedsUpdate != null)
                 {
-                    bool needsUpdate = (bool)value;
+                    bool needsUpdate = value;
                     foreach(object key in VisitorContextObjects.Keys)
                     {
                         HashCONeedsUpdate[key] = needsUpdate;

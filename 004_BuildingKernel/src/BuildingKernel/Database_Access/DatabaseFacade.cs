@@ -382,40 +382,40 @@ namespace BuildingKernel.Database_Access
                 case BasicEnums.PSI_SOURCE_SELECTOR.A:
                     // Find returns null for a category missing from the table, and reading the Psi
                     // column then throws.
-                    iRow = (DataRow)Base.Psi_Values.Rows.Find("A");
+                    iRow = Base.Psi_Values.Rows.Find("A");
                     break;
                 case BasicEnums.PSI_SOURCE_SELECTOR.B:
-                    iRow = (DataRow)Base.Psi_Values.Rows.Find("B");
+                    iRow = Base.Psi_Values.Rows.Find("B");
                     break;
                 case BasicEnums.PSI_SOURCE_SELECTOR.C:
-                    iRow = (DataRow)Base.Psi_Values.Rows.Find("C");
+                    iRow = Base.Psi_Values.Rows.Find("C");
                     break;
                 case BasicEnums.PSI_SOURCE_SELECTOR.D:
-                    iRow = (DataRow)Base.Psi_Values.Rows.Find("D");
+                    iRow = Base.Psi_Values.Rows.Find("D");
                     break;
                 case BasicEnums.PSI_SOURCE_SELECTOR.E:
-                    iRow = (DataRow)Base.Psi_Values.Rows.Find("E");
+                    iRow = Base.Psi_Values.Rows.Find("E");
                     break;
                 case BasicEnums.PSI_SOURCE_SELECTOR.F:
-                    iRow = (DataRow)Base.Psi_Values.Rows.Find("F");
+                    iRow = Base.Psi_Values.Rows.Find("F");
                     break;
                 case BasicEnums.PSI_SOURCE_SELECTOR.G:
-                    iRow = (DataRow)Base.Psi_Values.Rows.Find("G");
+                    iRow = Base.Psi_Values.Rows.Find("G");
                     break;
                 case BasicEnums.PSI_SOURCE_SELECTOR.Roof:
-                    iRow = (DataRow)Base.Psi_Values.Rows.Find("Roof");
+                    iRow = Base.Psi_Values.Rows.Find("Roof");
                     break;
                 case BasicEnums.PSI_SOURCE_SELECTOR.Snow_Above_1000:
-                    iRow = (DataRow)Base.Psi_Values.Rows.Find("Snow_Above_1000");
+                    iRow = Base.Psi_Values.Rows.Find("Snow_Above_1000");
                     break;
                 case BasicEnums.PSI_SOURCE_SELECTOR.Snow_Below_1000:
-                    iRow = (DataRow)Base.Psi_Values.Rows.Find("Snow_Below_1000");
+                    iRow = Base.Psi_Values.Rows.Find("Snow_Below_1000");
                     break;
                 case BasicEnums.PSI_SOURCE_SELECTOR.Wind:
-                    iRow = (DataRow)Base.Psi_Values.Rows.Find("Wind");
+                    iRow = Base.Psi_Values.Rows.Find("Wind");
                     break;
                 case BasicEnums.PSI_SOURCE_SELECTOR.Temperature:
-                    iRow = (DataRow)Base.Psi_Values.Rows.Find("Temperature");
+                    iRow = Base.Psi_Values.Rows.Find("Temperature");
                     break;
                 // An unmapped source returns 0 before the row is used, so iRow is always assigned
                 // when it is read below.
