@@ -931,7 +931,7 @@ namespace ViewLayer.drawVisitor
                 BuildingApp.BuildingStruct.Section.ConcreteBeams.ConcreteProfiles.ConcreteProfileORTH)
             {
                 BuildingApp.BuildingStruct.Section.ConcreteBeams.ConcreteProfiles.ConcreteProfileORTH prfile_ =
-                    (BuildingApp.BuildingStruct.Section.ConcreteBeams.ConcreteProfiles.ConcreteProfileORTH)(
+                    (
                     cpf_ as
                     BuildingApp.BuildingStruct.Section.ConcreteBeams.ConcreteProfiles.ConcreteProfileORTH
                     );
@@ -944,7 +944,7 @@ namespace ViewLayer.drawVisitor
                 BuildingApp.BuildingStruct.Section.ConcreteBeams.ConcreteProfiles.ConcreteProfileTAU)
             {
                 BuildingApp.BuildingStruct.Section.ConcreteBeams.ConcreteProfiles.ConcreteProfileTAU prfile_ =
-                    (BuildingApp.BuildingStruct.Section.ConcreteBeams.ConcreteProfiles.ConcreteProfileTAU)(
+                    (
                     cpf_ as
                     BuildingApp.BuildingStruct.Section.ConcreteBeams.ConcreteProfiles.ConcreteProfileTAU
                     );
@@ -994,7 +994,7 @@ namespace ViewLayer.drawVisitor
                 BuildingApp.BuildingStruct.Section.ConcreteBeams.ConcreteProfiles.ConcreteProfileORTH)
             {
                 BuildingApp.BuildingStruct.Section.ConcreteBeams.ConcreteProfiles.ConcreteProfileORTH prfile_ =
-                    (BuildingApp.BuildingStruct.Section.ConcreteBeams.ConcreteProfiles.ConcreteProfileORTH)(
+                    (
                     cpf_ as
                     BuildingApp.BuildingStruct.Section.ConcreteBeams.ConcreteProfiles.ConcreteProfileORTH
                     );
@@ -1009,7 +1009,7 @@ namespace ViewLayer.drawVisitor
                 BuildingApp.BuildingStruct.Section.ConcreteBeams.ConcreteProfiles.ConcreteProfileTAU)
             {
                 BuildingApp.BuildingStruct.Section.ConcreteBeams.ConcreteProfiles.ConcreteProfileTAU prfile_ =
-                    (BuildingApp.BuildingStruct.Section.ConcreteBeams.ConcreteProfiles.ConcreteProfileTAU)(
+                    (
                     cpf_ as
                     BuildingApp.BuildingStruct.Section.ConcreteBeams.ConcreteProfiles.ConcreteProfileTAU
                     );
