@@ -241,7 +241,7 @@ namespace EC4_Column_UI
                 case "dsLoadingCases":
                     // Only position changes on dsLoadingCases drive the adapter's selection. Other
                     // data sources are ignored.
-                    m_LCAdapter.SelectedRow = (DataRow)args.NewRow;
+                    m_LCAdapter.SelectedRow = args.NewRow;
                     break;
             }
         }
