@@ -131,8 +131,7 @@ namespace CyteRen
         return false;
       }
       theApp.Document.Construction.Select(comp as ModelComponent, false );
-      bool bret =  theApp.MoveSelected(v);
-      return bret;
+      return theApp.MoveSelected(v);
 
     }
 
@@ -827,8 +826,7 @@ namespace CyteRen
        );
 
       theApp.Document.Construction.Select(parent as ModelComponent, false );
-      bool me=RequestAddition(comp);
-      return me;
+      return RequestAddition(comp);
     }
 
     
