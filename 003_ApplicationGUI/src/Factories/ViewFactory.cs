@@ -417,10 +417,7 @@ namespace ApplicationGUI.Factories
         public static ISF_ResultsForm GenerateSF_ResultsForm()
         {
             _doBeforeGen();
-            // Held in a local before it is returned; the result is the same as returning the new
-            // form directly.
-            XtraForm_SF_Results _form = new XtraForm_SF_Results();
-            return _form;
+            return new XtraForm_SF_Results();
         }
 
 
