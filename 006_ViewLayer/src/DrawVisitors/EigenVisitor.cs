@@ -164,8 +164,7 @@ namespace DrawVisitors
             // that null node.
             Node startNode = nodeCollection.Find(_node => _node.Id.ToString() == sNode);
             Node endNode = nodeCollection.Find(_node => _node.Id.ToString() == eNode);
-            Line line = MakeLine(analModel, startNode, endNode, color);
-            return line;
+            return MakeLine(analModel, startNode, endNode, color);
         }
 
         private Line MakeLine(IEigenModel analModel, Node startNode, Node endNode, Color color)

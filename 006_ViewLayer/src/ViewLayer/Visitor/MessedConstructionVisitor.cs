@@ -265,8 +265,7 @@ namespace ViewLayer.Visitor
             // node.
             Node startNode = nodeCollection.Find(_node => _node.Id.ToString() == sNode);
             Node endNode = nodeCollection.Find(_node => _node.Id.ToString() == eNode);            
-            Line line = MakeLine(analModel, startNode, endNode, color, isXtra);
-            return line;
+            return MakeLine(analModel, startNode, endNode, color, isXtra);
         }
 
         private Line MakeLine(IDisplacedAnalysisModel analModel, Node startNode, Node endNode, Color color, bool isXtra)
