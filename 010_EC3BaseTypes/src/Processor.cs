@@ -25,8 +25,7 @@ namespace EC3.BaseTypes
 		public virtual DataSet GetData(){
 			// The base returns a new empty DataSet rather than null, so callers of an unoverridden
 			// processor can read it without a null check.
-			DataSet myDataSet = new DataSet();
-			return myDataSet;
+			return new DataSet();
 		}
 
 
