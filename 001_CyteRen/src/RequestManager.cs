@@ -261,9 +261,9 @@ namespace CyteRen
       {
                 // The bracing dialog must be confirmed before anything is created. Cancel returns
                 // with no message and no component.
-                ApplicationGUI.IAddBracingForm ignored = ViewFactory.GenerateAddBracingForm();
-                SupervisingController.ApplicationManagement.Structural.IAddBracingPresenter presenter = new AddBracingPresenter(ignored as PassiveView.StructuralForms.IAddBracingVco);                
-                DialogResult dlgRet = (ignored as IApplicationForm).ShowDialog();
+                ApplicationGUI.IAddBracingForm bracingForm = ViewFactory.GenerateAddBracingForm();
+                SupervisingController.ApplicationManagement.Structural.IAddBracingPresenter presenter = new AddBracingPresenter(bracingForm as PassiveView.StructuralForms.IAddBracingVco);                
+                DialogResult dlgRet = (bracingForm as IApplicationForm).ShowDialog();
                 if (dlgRet != DialogResult.OK)
                 {
                     return;
