@@ -2687,18 +2687,18 @@ namespace ViewLayer.drawVisitor
                         _data.b_list.Add(_block);
                         for (int cnt = 0; cnt < element.VerificationResults.bar_list_1.Count; cnt++)
                         {
-                            double aa = element.VerificationResults.bar_list_1[cnt].y + y_0;
-                            double bb = element.VerificationResults.bar_list_1[cnt].z - z_0;
+                            double bar_y = element.VerificationResults.bar_list_1[cnt].y + y_0;
+                            double bar_z = element.VerificationResults.bar_list_1[cnt].z - z_0;
                             tr_.Reset();
                             // The rotation is applied before the translation. The cached redraw
                             // uses the same order, reading from rot_hash and then trans_hash.
                             tr_.RotateZ(_b_element.RotationAngle);
-                            tr_.Translate(aa, 0, bb);
+                            tr_.Translate(bar_y, 0, bar_z);
                             BlockReference re_ = new BlockReference(tr_, "long_bar");
                             re_.Selectable = false;
                             m_Area.Entities.Add(re_);
                             _data.re_list.Add(re_);
-                            _data.trans_hash.Add(re_, new Vector(aa, 0, bb));
+                            _data.trans_hash.Add(re_, new Vector(bar_y, 0, bar_z));
                             _data.rot_hash.Add(re_, new Vector(0, 0, _b_element.RotationAngle));
                         }
                     }
@@ -2721,26 +2721,26 @@ namespace ViewLayer.drawVisitor
                         _block.Entities.Add(trans_);
                         m_Area.Blocks.Add(_block);
                         _data.b_list.Add(_block);
-                        double bb = 0;
+                        double lift = 0;
                         // Transverse bars are lifted onto the longitudinal bars by half of each
                         // diameter, less the mean of diamMax and diamMin. This applies only when
                         // the optimum field is set.
                         double midddle = (element.VerificationResults.diamMax + element.VerificationResults.diamMin) / 2.0;
                         double add_le = element.VerificationResults.bending_Diam_1 / 2.0 + element.VerificationResults.bending_Diam_2 / 2.0;
-                        bb = -midddle + add_le;
-                        if (!optimum) bb = 0;
+                        lift = -midddle + add_le;
+                        if (!optimum) lift = 0;
                         for (int cnt = 0; cnt < element.VerificationResults.bar_list_2.Count; cnt++)
                         {
-                            double aa = element.VerificationResults.bar_list_2[cnt].y - y_0;
-                            double bbb = element.VerificationResults.bar_list_2[cnt].z - z_0 + bb;
+                            double bar_y = element.VerificationResults.bar_list_2[cnt].y - y_0;
+                            double bar_z = element.VerificationResults.bar_list_2[cnt].z - z_0 + lift;
                             tr_.Reset();
                             tr_.RotateZ(_b_element.RotationAngle);
-                            tr_.Translate(0, aa, bbb);
+                            tr_.Translate(0, bar_y, bar_z);
                             BlockReference re_ = new BlockReference(tr_, "trans_bar");
                             re_.Selectable = false;
                             m_Area.Entities.Add(re_);
                             _data.re_list.Add(re_);
-                            _data.trans_hash.Add(re_, new Vector(0, aa, bbb));
+                            _data.trans_hash.Add(re_, new Vector(0, bar_y, bar_z));
                             _data.rot_hash.Add(re_, new Vector(0, 0, _b_element.RotationAngle));
                         }
                     }
