@@ -617,14 +617,14 @@ namespace EC4_Column_UI.Views
         /// </summary>
         public void SelectionChanged(SelectionChangedEventArgs args)
         {
-            object[] oo = (args.GetSelection() as IStructuredSelection).ToArray();
-            this.m_TaskName = (string)oo[0];
-            this.m_Init = (bool)oo[2];
-            this.r_ColumnApp = (EC4_Column.EC4ColumnApp.EC4ColumnApplication)oo[1];
-            this.m_SelectedLCName = (string)oo[3];
-            if (this.m_TaskName == "REPORTS" && oo[4] != null)
+            object[] selection = (args.GetSelection() as IStructuredSelection).ToArray();
+            this.m_TaskName = (string)selection[0];
+            this.m_Init = (bool)selection[2];
+            this.r_ColumnApp = (EC4_Column.EC4ColumnApp.EC4ColumnApplication)selection[1];
+            this.m_SelectedLCName = (string)selection[3];
+            if (this.m_TaskName == "REPORTS" && selection[4] != null)
             {
-                DevExpress.XtraReports.UI.XtraReport theReport = oo[4] as DevExpress.XtraReports.UI.XtraReport;
+                DevExpress.XtraReports.UI.XtraReport theReport = selection[4] as DevExpress.XtraReports.UI.XtraReport;
                 this.m_Report = theReport;
             }
             ((frmOGLDesigner)_view).uclReport1.RDLC_Visible = false;
@@ -687,14 +687,14 @@ namespace EC4_Column_UI.Views
 
         private void c1Chart1_MouseDown(object sender, MouseEventArgs e)
         {
-            double xx = 0;
+            double x = 0;
             double y = 0;
             // Turns the pixel position into group 0 data coordinates, then converts both from
             // display units to internal length units before reporting the pick.
-            this.Chart.ChartGroups.Group0.CoordToDataCoord(e.X, e.Y, ref xx, ref y);
+            this.Chart.ChartGroups.Group0.CoordToDataCoord(e.X, e.Y, ref x, ref y);
 
 
-            this.r_workspace.PickInChart(CCS_UNITS.U_E2I(DERIVATIVE_PHYSICAL_UNITS.ULENGTH, (float)xx), CCS_UNITS.U_E2I(DERIVATIVE_PHYSICAL_UNITS.ULENGTH, (float)y));
+            this.r_workspace.PickInChart(CCS_UNITS.U_E2I(DERIVATIVE_PHYSICAL_UNITS.ULENGTH, (float)x), CCS_UNITS.U_E2I(DERIVATIVE_PHYSICAL_UNITS.ULENGTH, (float)y));
         }
 
         /// <summary>
