@@ -182,7 +182,7 @@ namespace EC4.Tools.Tool_Slab_Punching_Shear.Designers_Slab_Punching_Shear
         public Design_Slab_Punching_Shear(DataSet newInput)
         {
             Initialise();
-            SetInput((Slab_Punching_Shear)(object)newInput);
+            SetInput((Slab_Punching_Shear)newInput);
         }
 
         #endregion
@@ -245,7 +245,7 @@ namespace EC4.Tools.Tool_Slab_Punching_Shear.Designers_Slab_Punching_Shear
         public override void SetInput(DataSet newinput)
         {
             // Only row 0 is read. An empty Input table throws, and extra rows are ignored.
-            Slab_Punching_Shear typedInfo = (Slab_Punching_Shear)(object)newinput;
+            Slab_Punching_Shear typedInfo = (Slab_Punching_Shear)newinput;
 
             this.p_C_load = typedInfo.Input[0].C_load;
 
@@ -298,7 +298,7 @@ namespace EC4.Tools.Tool_Slab_Punching_Shear.Designers_Slab_Punching_Shear
         /// </summary>
         public override void Calculate(DataSet info)
         {
-            SetInput((Slab_Punching_Shear)(object)info);
+            SetInput((Slab_Punching_Shear)info);
 
             Calculate();
 
@@ -308,7 +308,7 @@ namespace EC4.Tools.Tool_Slab_Punching_Shear.Designers_Slab_Punching_Shear
         public override void FetchOutput(DataSet info)
         {
             // Writes to Output row 0, which must already exist. This method does not add a row.
-            Slab_Punching_Shear typedInfo = (Slab_Punching_Shear)(object)info;
+            Slab_Punching_Shear typedInfo = (Slab_Punching_Shear)info;
 
             typedInfo.Output[0].V_p_Rd = this.m_V_p_Rd;
 
@@ -330,7 +330,7 @@ namespace EC4.Tools.Tool_Slab_Punching_Shear.Designers_Slab_Punching_Shear
         /// </summary>
         public override void FetchInput(DataSet info)
         {
-            Slab_Punching_Shear typedInfo = (Slab_Punching_Shear)(object)info;
+            Slab_Punching_Shear typedInfo = (Slab_Punching_Shear)info;
 
             typedInfo.Input[0].C_load = this.p_C_load;
 
