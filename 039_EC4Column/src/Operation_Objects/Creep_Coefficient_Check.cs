@@ -50,8 +50,8 @@ namespace EC4_Column.Operation_Objects
             SectionType st = (SectionType)r_App.Document.Construction.Sections[ActiveColumn.Section_ID];
             if (st.Type == COLUMN_SECTION_TYPE.I_ENCLOSED)
             {
-                I_Enclosed_ColumnProfile enclosed_profile = (I_Enclosed_ColumnProfile)(object)st.SectionProfile;
-                I_SectionProfileFromDB steel_profile = (I_SectionProfileFromDB)(object)st.SteelProfile;
+                I_Enclosed_ColumnProfile enclosed_profile = (I_Enclosed_ColumnProfile)st.SectionProfile;
+                I_SectionProfileFromDB steel_profile = (I_SectionProfileFromDB)st.SteelProfile;
 
                 // The results cross over: h_c_max is taken from Get_b_c_max with the steel width
                 // and c_y, and b_c_max from Get_h_c_max with the steel height and c_z.
@@ -82,8 +82,8 @@ namespace EC4_Column.Operation_Objects
             }
             else if (st.Type == COLUMN_SECTION_TYPE.I_PARTIALLY_ENCLOSED)
             {
-                I_Partially_Enclosed_ColumnProfile piecewise_partially_enclosed_profile = (I_Partially_Enclosed_ColumnProfile)(object)st.SectionProfile;
-                I_SectionProfileFromDB steel_profile = (I_SectionProfileFromDB)(object)st.SteelProfile;
+                I_Partially_Enclosed_ColumnProfile piecewise_partially_enclosed_profile = (I_Partially_Enclosed_ColumnProfile)st.SectionProfile;
+                I_SectionProfileFromDB steel_profile = (I_SectionProfileFromDB)st.SteelProfile;
 
                 // For partially enclosed profiles the concrete fills the steel envelope, so its
                 // outer size is the steel width and height, again crossed over between h and b.
