@@ -44,7 +44,7 @@ namespace EC4_Slab_UI
 
         protected EC4.BaseTypes.Resourcer Res
         {
-            get { return (EC4.BaseTypes.Resourcer) r_workspace.App.SlabApp.Document.Construction.Mediator.Resources; }
+            get { return r_workspace.App.SlabApp.Document.Construction.Mediator.Resources; }
         }
 
         protected EC4_Slab.Construction_Data_Structure.Construction Construction

@@ -204,16 +204,16 @@ namespace EC4_Slab_UI.Views.Adapters
 			for(int i=0; i<SectionID.Length; i++)
 			{
 				DataRow row=m_InDepthResults.NewRow();
-				row["section_ID"]=(string)m_SectionID[i];
-				row["long_1"]=(string)m_d_s_long_1_check_result[i];
-				row["long_2"]=(string)m_d_s_long_2_check_result[i];
-				row["trans_1"]=(string)m_d_s_trans_1_check_result[i];
-				row["trans_2"]=(string)m_d_s_trans_2_check_result[i];
-				row["max_d_s"]=(double)m_max_permissable_d_s[i];
-				row["rho_s_min"]=(double)m_rho_s_min[i];
-				row["rho_s_t_min"]=(double)m_rho_s_t_min[i];
-				row["suf_long"]=(string)m_sufficient_long_armature[i];
-				row["suf_trans"]=(string)m_sufficient_trans_armature[i];		
+				row["section_ID"]=m_SectionID[i];
+				row["long_1"]=m_d_s_long_1_check_result[i];
+				row["long_2"]=m_d_s_long_2_check_result[i];
+				row["trans_1"]=m_d_s_trans_1_check_result[i];
+				row["trans_2"]=m_d_s_trans_2_check_result[i];
+				row["max_d_s"]=m_max_permissable_d_s[i];
+				row["rho_s_min"]=m_rho_s_min[i];
+				row["rho_s_t_min"]=m_rho_s_t_min[i];
+				row["suf_long"]=m_sufficient_long_armature[i];
+				row["suf_trans"]=m_sufficient_trans_armature[i];		
 				// Column max_ds_value is never set here and stays DBNull in every row.
 				m_InDepthResults.Rows.Add(row);
 			}
@@ -221,8 +221,8 @@ namespace EC4_Slab_UI.Views.Adapters
 			for(int i=0; i<SectionID.Length; i++)
 			{
 				DataRow row=m_SectionArmatureResultsList.NewRow();
-				row["section_ID"]=(string)m_SectionID[i];
-				row["result"]=(string)m_check[i];		
+				row["section_ID"]=m_SectionID[i];
+				row["result"]=m_check[i];		
 				m_SectionArmatureResultsList.Rows.Add(row);
 			}
 

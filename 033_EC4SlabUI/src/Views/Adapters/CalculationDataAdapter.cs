@@ -22,7 +22,7 @@ namespace EC4_Slab_UI.Views.Adapters
         protected EC4_Slab.EC4SlabApp.EC4SlabApplication r_SlabApp;
         private EC4.BaseTypes.Resourcer Res
         {
-            get { return (EC4.BaseTypes.Resourcer) r_SlabApp.Document.Construction.Mediator.Resources; } 
+            get { return r_SlabApp.Document.Construction.Mediator.Resources; } 
         }      
         /// <summary>
         /// The yes/no strings are localized resource text, and selections are compared against them

@@ -92,7 +92,7 @@ namespace EC4_Slab_UI.Views.Adapters
 				{
 					// Rows are matched to model combinations by name only, so names have to stay
 					// unique. The primary key on column 0 enforces this inside the table.
-					if(Slab.ULSCombinations[i].Name == (string)r_SelectedRow[(int)0])
+					if(Slab.ULSCombinations[i].Name == (string)r_SelectedRow[0])
 					{
 						r_SlabApp.Document.Construction.Select(Slab.ULSCombinations[i], true);
 						r_SlabApp.DeleteSelected();
@@ -193,7 +193,7 @@ namespace EC4_Slab_UI.Views.Adapters
 			for(int i = 0; i < Slab.ULSCombinations.NumberOfChildren; i++)
 			{
 				// There is no break, so if two entries share a name, the last one wins.
-				if(Slab.ULSCombinations[i].Name == (string)args.Row[(int)0])
+				if(Slab.ULSCombinations[i].Name == (string)args.Row[0])
 				{
 					foundLC = (Combination)Slab.ULSCombinations[i];
 				}

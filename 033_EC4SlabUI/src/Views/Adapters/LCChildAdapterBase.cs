@@ -85,7 +85,7 @@ namespace EC4_Slab_UI.Views.Adapters
         protected virtual void SelectFirstRow()
 		{
 			if(m_Table.Table.Rows.Count > 0)
-				r_SelectedRow = m_Table.Table.Rows[(int)0];
+				r_SelectedRow = m_Table.Table.Rows[0];
 			else
 				r_SelectedRow = null;
 		}

@@ -60,7 +60,7 @@ namespace EC4_Slab_UI.Views.Adapters
 			{
 				for(int i = 0; i < r_LC.Concentrated.NumberOfChildren; i++)
 				{
-					if(r_LC.Concentrated[i].Name == (string)r_SelectedRow[(int)0])
+					if(r_LC.Concentrated[i].Name == (string)r_SelectedRow[0])
 					{
 						r_SlabApp.Document.Construction.Select(r_LC.Concentrated[i], true);
 						r_SlabApp.DeleteSelected();
@@ -108,7 +108,7 @@ namespace EC4_Slab_UI.Views.Adapters
             // construction with a loading case.
             for (int i = 0; i < r_LC.Concentrated.NumberOfChildren; i++)
             {
-                if (r_LC.Concentrated[i].Name == (string)args.Row[(int)0])
+                if (r_LC.Concentrated[i].Name == (string)args.Row[0])
                 {
                     foundLC = (ConcentratedLoad)r_LC.Concentrated[i];
                 }

@@ -56,7 +56,7 @@ namespace EC4_Slab_UI.Views.Adapters
 			{
 				for(int i = 0; i < r_LC.Distributed.NumberOfChildren; i++)
 				{
-					if(r_LC.Distributed[i].Name == (string)r_SelectedRow[(int)0])
+					if(r_LC.Distributed[i].Name == (string)r_SelectedRow[0])
 					{
 						r_SlabApp.Document.Construction.Select(r_LC.Distributed[i], true);
 						r_SlabApp.DeleteSelected();
@@ -96,7 +96,7 @@ namespace EC4_Slab_UI.Views.Adapters
 			DistributedLoad foundLC = null;
 			for(int i = 0; i < r_LC.Distributed.NumberOfChildren; i++)
 			{
-				if(r_LC.Distributed[i].Name == (string)args.Row[(int)0])
+				if(r_LC.Distributed[i].Name == (string)args.Row[0])
 				{
 					foundLC = (DistributedLoad)r_LC.Distributed[i];
 				}
