@@ -1467,10 +1467,10 @@ namespace EC4_Beam.ReportTool
             {
                 Global_Classes.SECTION_PROPERTIES_REC secProps = secsProps[i];
                 table[i, 0] = id;
-                table[i, 1] = (double)secProps.M_Value;
-                table[i, 2] = (double)secProps.EFW_1_RIGHT_A / 100;
-                table[i, 3] = (double)secProps.EFW_1_RIGHT_I / 10000;
-                table[i, 4] = (double)secProps.EFW_1_RIGHT_ycg;
+                table[i, 1] = secProps.M_Value;
+                table[i, 2] = secProps.EFW_1_RIGHT_A / 100;
+                table[i, 3] = secProps.EFW_1_RIGHT_I / 10000;
+                table[i, 4] = secProps.EFW_1_RIGHT_ycg;
             }
             return table;
         }
@@ -1486,10 +1486,10 @@ namespace EC4_Beam.ReportTool
             {
                 Global_Classes.SECTION_PROPERTIES_REC secProps = secsProps[i];
                 table[i, 0] = id;
-                table[i, 1] = (double)secProps.M_Value;
-                table[i, 2] = (double)secProps.EFW_2_RIGHT_A / 100;
-                table[i, 3] = (double)secProps.EFW_2_RIGHT_I / 10000;
-                table[i, 4] = (double)secProps.EFW_2_RIGHT_ycg;
+                table[i, 1] = secProps.M_Value;
+                table[i, 2] = secProps.EFW_2_RIGHT_A / 100;
+                table[i, 3] = secProps.EFW_2_RIGHT_I / 10000;
+                table[i, 4] = secProps.EFW_2_RIGHT_ycg;
             }
             return table;
         }
@@ -1506,10 +1506,10 @@ namespace EC4_Beam.ReportTool
             {
                 Global_Classes.SECTION_PROPERTIES_REC secProps = secsProps[i];
                 table[i, 0] = id;
-                table[i, 1] = (double)secProps.M_Value;
-                table[i, 2] = (double)secProps.EFW_1_LEFT_A / 100;
-                table[i, 3] = (double)secProps.EFW_1_LEFT_I / 10000;
-                table[i, 4] = (double)secProps.EFW_1_LEFT_ycg;
+                table[i, 1] = secProps.M_Value;
+                table[i, 2] = secProps.EFW_1_LEFT_A / 100;
+                table[i, 3] = secProps.EFW_1_LEFT_I / 10000;
+                table[i, 4] = secProps.EFW_1_LEFT_ycg;
             }
             return table;
         }
@@ -1524,10 +1524,10 @@ namespace EC4_Beam.ReportTool
             {
                 Global_Classes.SECTION_PROPERTIES_REC secProps = secsProps[i];
                 table[i, 0] = id;
-                table[i, 1] = (double)secProps.M_Value;
-                table[i, 2] = (double)secProps.EFW_2_LEFT_A / 100;
-                table[i, 3] = (double)secProps.EFW_2_LEFT_I / 10000;
-                table[i, 4] = (double)secProps.EFW_2_LEFT_ycg;
+                table[i, 1] = secProps.M_Value;
+                table[i, 2] = secProps.EFW_2_LEFT_A / 100;
+                table[i, 3] = secProps.EFW_2_LEFT_I / 10000;
+                table[i, 4] = secProps.EFW_2_LEFT_ycg;
             }
             return table;
         }
