@@ -25,7 +25,7 @@ namespace MergeReplace
                     String strBytes;
                     using (MemoryStream ms = new MemoryStream())
                     {
-                        temp_img = (System.Drawing.Image)System.Drawing.Image.FromFile(Path);
+                        temp_img = System.Drawing.Image.FromFile(Path);
                         // The image is re-encoded as JPEG whatever its source format, so the bytes
                         // written are JPEG data.
                         temp_img.Save(ms, System.Drawing.Imaging.ImageFormat.Jpeg);
