@@ -88,7 +88,7 @@ namespace PriveVex.Framework.ApplicationSystem
             }
             catch (ApplicationExitException ApplicationExitEx)
             {
-                ApplicationExitException appExitEx = (ApplicationExitException)(ApplicationExitEx);
+                ApplicationExitException appExitEx = ApplicationExitEx;
 
                 appContext.StopSplashScreen();
                 if (appExitEx.Title != string.Empty && appExitEx.Message != string.Empty)
@@ -99,7 +99,7 @@ namespace PriveVex.Framework.ApplicationSystem
             }
             catch (Exception ex)
             {
-                Exception ex1 = (Exception)(ex);
+                Exception ex1 = ex;
                 PriveVex.UIToolkit.UICommon.ctlrMessage.ShowCritical("Παράμετροι εκκίνησης", ex1.Message);
                 appContext.ExitProgram(true);
                 return;
@@ -112,7 +112,7 @@ namespace PriveVex.Framework.ApplicationSystem
             }
             catch (ApplicationExitException ApplicationExitEx)
             {
-                ApplicationExitException appExitEx = (ApplicationExitException)(ApplicationExitEx);
+                ApplicationExitException appExitEx = ApplicationExitEx;
 
                 appContext.StopSplashScreen();
                 if (appExitEx.Title != string.Empty && appExitEx.Message != string.Empty)
@@ -123,7 +123,7 @@ namespace PriveVex.Framework.ApplicationSystem
             }
             catch (Exception ex)
             {
-                Exception ex1 = (Exception)(ex);
+                Exception ex1 = ex;
                 PriveVex.UIToolkit.UICommon.ctlrMessage.ShowCritical("Έλεγχος συστήματος", ex1.Message);
                 appContext.ExitProgram(true);
                 return;
@@ -136,7 +136,7 @@ namespace PriveVex.Framework.ApplicationSystem
             }
             catch (Exception ex)
             {
-                Exception ex1 = (Exception)(ex);
+                Exception ex1 = ex;
                 PriveVex.UIToolkit.UICommon.ctlrMessage.ShowCritical("Αρχικοποίηση προγράμματος", ex1.Message);
                 appContext.ExitProgram(true);
                 return;
@@ -150,7 +150,7 @@ namespace PriveVex.Framework.ApplicationSystem
             }
             catch (ApplicationExitException ApplicationExitEx)
             {
-                ApplicationExitException appExitEx = (ApplicationExitException)(ApplicationExitEx);
+                ApplicationExitException appExitEx = ApplicationExitEx;
 
                 appContext.StopSplashScreen();
                 if (appExitEx.Title != string.Empty && appExitEx.Message != string.Empty)
@@ -161,7 +161,7 @@ namespace PriveVex.Framework.ApplicationSystem
             }
             catch (Exception ex)
             {
-                Exception ex1 = (Exception)(ex);
+                Exception ex1 = ex;
                 appContext.StopSplashScreen();
                 PriveVex.UIToolkit.UICommon.ctlrMessage.ShowCritical("Ανάγνωση αρχικών τιμών", ex1.Message);
                 appContext.ExitProgram(true);
@@ -176,7 +176,7 @@ namespace PriveVex.Framework.ApplicationSystem
             }
             catch (ApplicationExitException ApplicationExitEx)
             {
-                ApplicationExitException appExitEx = (ApplicationExitException)(ApplicationExitEx);
+                ApplicationExitException appExitEx = ApplicationExitEx;
 
                 appContext.StopSplashScreen();
                 if (appExitEx.Title != string.Empty && appExitEx.Message != string.Empty)
@@ -187,7 +187,7 @@ namespace PriveVex.Framework.ApplicationSystem
             }
             catch (Exception ex)
             {
-                Exception ex1 = (Exception)(ex);
+                Exception ex1 = ex;
                 PriveVex.UIToolkit.UICommon.ctlrMessage.ShowCritical("Έλεγχος των φακέλων της εφαρμογής.", ex1.Message);
                 appContext.ExitProgram(true);
                 return;
@@ -200,7 +200,7 @@ namespace PriveVex.Framework.ApplicationSystem
             }
             catch (ApplicationExitException ApplicationExitEx)
             {
-                ApplicationExitException appExitEx = (ApplicationExitException)(ApplicationExitEx);
+                ApplicationExitException appExitEx = ApplicationExitEx;
 
                 appContext.StopSplashScreen();
                 if (appExitEx.Title != string.Empty && appExitEx.Message != string.Empty)
@@ -211,7 +211,7 @@ namespace PriveVex.Framework.ApplicationSystem
             }
             catch (Exception ex)
             {
-                Exception ex1 = (Exception)(ex);
+                Exception ex1 = ex;
                 PriveVex.UIToolkit.UICommon.ctlrMessage.ShowCritical(ex1.Message, ex1.Message);
                 appContext.ExitProgram(true);
                 return;
@@ -224,7 +224,7 @@ namespace PriveVex.Framework.ApplicationSystem
             }
             catch (ApplicationExitException ApplicationExitEx)
             {
-                ApplicationExitException appExitEx = (ApplicationExitException)(ApplicationExitEx);
+                ApplicationExitException appExitEx = ApplicationExitEx;
 
                 appContext.StopSplashScreen();
                 if (appExitEx.Title != string.Empty && appExitEx.Message != string.Empty)
@@ -235,7 +235,7 @@ namespace PriveVex.Framework.ApplicationSystem
             }
             catch (Exception ex)
             {
-                Exception ex1 = (Exception)(ex);
+                Exception ex1 = ex;
                 PriveVex.UIToolkit.UICommon.ctlrMessage.ShowCritical("Έλεγχος Microsoft .NET Framework 1.1 SP1", ex1.Message);
                 appContext.ExitProgram(true);
                 return;
@@ -248,7 +248,7 @@ namespace PriveVex.Framework.ApplicationSystem
             }
             catch (ApplicationExitException ApplicationExitEx)
             {
-                ApplicationExitException appExitEx = (ApplicationExitException)(ApplicationExitEx);
+                ApplicationExitException appExitEx = ApplicationExitEx;
 
                 appContext.StopSplashScreen();
                 if (appExitEx.Title != string.Empty && appExitEx.Message != string.Empty)
@@ -259,7 +259,7 @@ namespace PriveVex.Framework.ApplicationSystem
             }
             catch (Exception ex)
             {
-                Exception ex1 = (Exception)(ex);
+                Exception ex1 = ex;
                 PriveVex.UIToolkit.UICommon.ctlrMessage.ShowCritical("Έλεγχος μοναδικής ύπαρξης της εφαρμογής.", ex1.Message);
                 appContext.ExitProgram(true);
                 return;
@@ -273,7 +273,7 @@ namespace PriveVex.Framework.ApplicationSystem
             }
             catch (ApplicationExitException ApplicationExitEx)
             {
-                ApplicationExitException appExitEx = (ApplicationExitException)(ApplicationExitEx);
+                ApplicationExitException appExitEx = ApplicationExitEx;
 
                 appContext.StopSplashScreen();
                 if (appExitEx.Title != string.Empty && appExitEx.Message != string.Empty)
@@ -284,7 +284,7 @@ namespace PriveVex.Framework.ApplicationSystem
             }
             catch (Exception ex)
             {
-                Exception ex1 = (Exception)(ex);
+                Exception ex1 = ex;
                 PriveVex.UIToolkit.UICommon.ctlrMessage.ShowCritical("Έλεγχος Πόλης για Windows", ex1.Message);
                 appContext.ExitProgram(true);
                 return;
@@ -298,7 +298,7 @@ namespace PriveVex.Framework.ApplicationSystem
             }
             catch (ApplicationExitException ApplicationExitEx)
             {
-                ApplicationExitException appExitEx = (ApplicationExitException)(ApplicationExitEx);
+                ApplicationExitException appExitEx = ApplicationExitEx;
 
                 appContext.StopSplashScreen();
                 if (appExitEx.Title != string.Empty && appExitEx.Message != string.Empty)
@@ -309,7 +309,7 @@ namespace PriveVex.Framework.ApplicationSystem
             }
             catch (Exception ex)
             {
-                Exception ex1 = (Exception)(ex);
+                Exception ex1 = ex;
                 PriveVex.UIToolkit.UICommon.ctlrMessage.ShowCritical("Έλεγχος αρχείων δεδομένων", ex1.Message);
                 appContext.ExitProgram(true);
                 return;
@@ -322,7 +322,7 @@ namespace PriveVex.Framework.ApplicationSystem
             }
             catch (ApplicationExitException ApplicationExitEx)
             {
-                ApplicationExitException appExitEx = (ApplicationExitException)(ApplicationExitEx);
+                ApplicationExitException appExitEx = ApplicationExitEx;
 
                 appContext.StopSplashScreen();
                 if (appExitEx.Title != string.Empty && appExitEx.Message != string.Empty)
@@ -333,7 +333,7 @@ namespace PriveVex.Framework.ApplicationSystem
             }
             catch (Exception ex)
             {
-                Exception ex1 = (Exception)(ex);
+                Exception ex1 = ex;
                 PriveVex.UIToolkit.UICommon.ctlrMessage.ShowCritical("Έλεγχος αρχείων δεδομένων", ex1.Message);
                 appContext.ExitProgram(true);
                 return;
@@ -385,7 +385,7 @@ namespace PriveVex.Framework.ApplicationSystem
             }
             catch (ApplicationExitException ApplicationExitEx)
             {
-                ApplicationExitException appExitEx = (ApplicationExitException)(ApplicationExitEx);
+                ApplicationExitException appExitEx = ApplicationExitEx;
 
                 appContext.StopSplashScreen();
                 if (appExitEx.Title != string.Empty && appExitEx.Message != string.Empty)
@@ -409,7 +409,7 @@ namespace PriveVex.Framework.ApplicationSystem
             }
             catch (ApplicationExitException ApplicationExitEx)
             {
-                ApplicationExitException appExitEx = (ApplicationExitException)(ApplicationExitEx);
+                ApplicationExitException appExitEx = ApplicationExitEx;
 
                 appContext.StopSplashScreen();
                 if (appExitEx.Title != string.Empty && appExitEx.Message != string.Empty)
@@ -433,7 +433,7 @@ namespace PriveVex.Framework.ApplicationSystem
             }
             catch (ApplicationExitException ApplicationExitEx)
             {
-                ApplicationExitException appExitEx = (ApplicationExitException)(ApplicationExitEx);
+                ApplicationExitException appExitEx = ApplicationExitEx;
 
                 appContext.StopSplashScreen();
                 if (appExitEx.Title != string.Empty && appExitEx.Message != string.Empty)
@@ -465,7 +465,7 @@ namespace PriveVex.Framework.ApplicationSystem
             }
             catch (ApplicationExitException ApplicationExitEx)
             {
-                ApplicationExitException appExitEx = (ApplicationExitException)(ApplicationExitEx);
+                ApplicationExitException appExitEx = ApplicationExitEx;
 
                 appContext.StopSplashScreen();
                 if (appExitEx.Title != string.Empty && appExitEx.Message != string.Empty)
@@ -495,7 +495,7 @@ namespace PriveVex.Framework.ApplicationSystem
             }
             catch (ApplicationExitException ApplicationExitEx)
             {
-                ApplicationExitException appExitEx = (ApplicationExitException)(ApplicationExitEx);
+                ApplicationExitException appExitEx = ApplicationExitEx;
 
                 appContext.StopSplashScreen();
                 if (appExitEx.Title != string.Empty && appExitEx.Message != string.Empty)
