@@ -274,136 +274,136 @@ namespace EC4.BaseTypes
                 // part stays empty.
                 for (int j = 0; j < this.InvalidSectionRegionsNames.Length; j++)
                 {
-                    string str2 = "";
+                    string message = "";
                     switch (this.InvalidSectionRegionsErrors[j])
                     {
                         case SECTION_REGION_VALIDITY_RESULTS.SECTION_REGION_IS_OUTSIDE:
-                            str2 = Res.GetString("MSG_SECTION_REGION_IS_OUTSIDE");
+                            message = Res.GetString("MSG_SECTION_REGION_IS_OUTSIDE");
                             break;
 
                         case SECTION_REGION_VALIDITY_RESULTS.SECTION_REGION_OVERLAPS:
-                            str2 = Res.GetString("MSG_SECTION_REGION_OVERLAPS");
+                            message = Res.GetString("MSG_SECTION_REGION_OVERLAPS");
                             break;
 
                         // This key is shared with the connector-region
                         // LENGTH_MUST_BE_LARGER_THAN_0 case, so both show the same text.
                         case SECTION_REGION_VALIDITY_RESULTS.LENGTH_MUST_BE_LARGER_THAN_0:
-                            str2 = Res.GetString("MSG_LENGTH_MUST_BE_LARGER_THAN_0");
+                            message = Res.GetString("MSG_LENGTH_MUST_BE_LARGER_THAN_0");
                             break;
                     }
-                    list.Add(this.InvalidSectionRegionsNames[j] + ": " + str2);
+                    list.Add(this.InvalidSectionRegionsNames[j] + ": " + message);
                 }
                 for (int k = 0; k < this.InvalidSectionTypesNames.Length; k++)
                 {
-                    string str3 = "";
+                    string message = "";
                     switch (this.InvalidSectionTypesErrors[k])
                     {
                         case SECTION_TYPE_VALIDITY_RESULTS.AS1_IS_BELOW_AS2:
-                            str3 = Res.GetString("MSG_AS1_IS_BELOW_AS2");
+                            message = Res.GetString("MSG_AS1_IS_BELOW_AS2");
                             break;
 
                         case SECTION_TYPE_VALIDITY_RESULTS.START_PROFILE_AREA_IS_0:
-                            str3 = Res.GetString("MSG_START_PROFILE_AREA_IS_0");
+                            message = Res.GetString("MSG_START_PROFILE_AREA_IS_0");
                             break;
 
                         case SECTION_TYPE_VALIDITY_RESULTS.END_PROFILE_AREA_IS_0:
-                            str3 = Res.GetString("MSG_END_PROFILE_AREA_IS_0");
+                            message = Res.GetString("MSG_END_PROFILE_AREA_IS_0");
                             break;
 
                         case SECTION_TYPE_VALIDITY_RESULTS.STEEL_SHEET_AREA_IS_0:
-                            str3 = Res.GetString("MSG_STEEL_SHEET_AREA_IS_0");
+                            message = Res.GetString("MSG_STEEL_SHEET_AREA_IS_0");
                             break;
                     }
-                    list.Add(this.InvalidSectionTypesNames[k] + ": " + str3);
+                    list.Add(this.InvalidSectionTypesNames[k] + ": " + message);
                 }
                 for (int m = 0; m < this.InvalidSupportsNames.Length; m++)
                 {
-                    string str4 = "";
+                    string message = "";
                     switch (this.InvalidSupportsErrors[m])
                     {
                         case SUPPORT_VALIDITY_RESULTS.SUPPORT_IS_OUTSIDE:
-                            str4 = Res.GetString("MSG_SUPPORT_IS_OUTSIDE");
+                            message = Res.GetString("MSG_SUPPORT_IS_OUTSIDE");
                             break;
 
                         case SUPPORT_VALIDITY_RESULTS.SUPPORT_OVERLAPS_OTHER_SUPPORT:
-                            str4 = Res.GetString("MSG_SUPPORT_OVERLAPS_OTHER_SUPPORT");
+                            message = Res.GetString("MSG_SUPPORT_OVERLAPS_OTHER_SUPPORT");
                             break;
                     }
-                    list.Add(this.InvalidSupportsNames[m] + ": " + str4);
+                    list.Add(this.InvalidSupportsNames[m] + ": " + message);
                 }
                 // SLS and ULS combinations use the same enum and the same message keys. Only the
                 // name shows which limit state a line belongs to.
                 for (int n = 0; n < this.Invalid_SLS_Combination_Names.Length; n++)
                 {
-                    string str5 = "";
+                    string message = "";
                     switch (this.Invalid_SLS_Combination_Errors[n])
                     {
                         case COMBINATION_VALIDITY_RESULTS.ALL_FACTORS_ARE_SET_TO_0:
-                            str5 = Res.GetString("MSG_ALL_FACTORS_ARE_SET_TO_0");
+                            message = Res.GetString("MSG_ALL_FACTORS_ARE_SET_TO_0");
                             break;
 
                         case COMBINATION_VALIDITY_RESULTS.THERE_ARE_MORE_THAN_50_LCS:
-                            str5 = Res.GetString("MSG_THERE_ARE_MORE_THAN_50_LCS");
+                            message = Res.GetString("MSG_THERE_ARE_MORE_THAN_50_LCS");
                             break;
                     }
-                    list.Add(this.Invalid_SLS_Combination_Names[n] + ": " + str5);
+                    list.Add(this.Invalid_SLS_Combination_Names[n] + ": " + message);
                 }
                 for (int num6 = 0; num6 < this.Invalid_ULS_Combination_Names.Length; num6++)
                 {
-                    string str6 = "";
+                    string message = "";
                     switch (this.Invalid_ULS_Combination_Errors[num6])
                     {
                         case COMBINATION_VALIDITY_RESULTS.ALL_FACTORS_ARE_SET_TO_0:
-                            str6 = Res.GetString("MSG_ALL_FACTORS_ARE_SET_TO_0");
+                            message = Res.GetString("MSG_ALL_FACTORS_ARE_SET_TO_0");
                             break;
 
                         case COMBINATION_VALIDITY_RESULTS.THERE_ARE_MORE_THAN_50_LCS:
-                            str6 = Res.GetString("MSG_THERE_ARE_MORE_THAN_50_LCS");
+                            message = Res.GetString("MSG_THERE_ARE_MORE_THAN_50_LCS");
                             break;
                     }
-                    list.Add(this.Invalid_ULS_Combination_Names[num6] + ": " + str6);
+                    list.Add(this.Invalid_ULS_Combination_Names[num6] + ": " + message);
                 }
                 for (int num7 = 0; num7 < this.Invalid_LC_Names.Length; num7++)
                 {
-                    string str7 = "";
+                    string message = "";
                     switch (this.Invalid_LC_Errors[num7])
                     {
                         case LOADING_CASE_VALIDITY_RESULTS.SHRINKAGE_HAS_TO_BE_ALONE_IN_LC:
-                            str7 = Res.GetString("MSG_SHRINKAGE_HAS_TO_BE_ALONE_IN_LC");
+                            message = Res.GetString("MSG_SHRINKAGE_HAS_TO_BE_ALONE_IN_LC");
                             break;
 
                         case LOADING_CASE_VALIDITY_RESULTS.TEMPERATURE_HAS_TO_BE_ALONE_IN_LC:
-                            str7 = Res.GetString("MSG_TEMPERATURE_HAS_TO_BE_ALONE_IN_LC");
+                            message = Res.GetString("MSG_TEMPERATURE_HAS_TO_BE_ALONE_IN_LC");
                             break;
                     }
-                    list.Add(this.Invalid_LC_Names[num7] + ": " + str7);
+                    list.Add(this.Invalid_LC_Names[num7] + ": " + message);
                 }
                 for (int num8 = 0; num8 < this.Invalid_Connector_Region_Names.Length; num8++)
                 {
-                    string str8 = "";
+                    string message = "";
                     switch (this.Invalid_Connector_Region_Errors[num8])
                     {
                         case CONNECTOR_REGION_VALIDITY_RESULTS.DISTANCE_BETWEEN_CONNECTORS_CANNOT_BE_0:
-                            str8 = Res.GetString("MSG_DISTANCE_BETWEEN_CONNECTORS_CANNOT_BE_0");
+                            message = Res.GetString("MSG_DISTANCE_BETWEEN_CONNECTORS_CANNOT_BE_0");
                             break;
 
                         case CONNECTOR_REGION_VALIDITY_RESULTS.LENGTH_MUST_BE_LARGER_THAN_0:
-                            str8 = Res.GetString("MSG_LENGTH_MUST_BE_LARGER_THAN_0");
+                            message = Res.GetString("MSG_LENGTH_MUST_BE_LARGER_THAN_0");
                             break;
 
                         case CONNECTOR_REGION_VALIDITY_RESULTS.CONNECTOR_DISTANCE_ALONG_BEAM_NOT_SAME_AS_IRON_SHEET_VALLEYS:
-                            str8 = Res.GetString("MSG_CONNECTOR_DISTANCE_ALONG_BEAM_NOT_SAME_AS_IRON_SHEET_VALLEYS");
+                            message = Res.GetString("MSG_CONNECTOR_DISTANCE_ALONG_BEAM_NOT_SAME_AS_IRON_SHEET_VALLEYS");
                             break;
 
                         case CONNECTOR_REGION_VALIDITY_RESULTS.CONNECTOR_REGION_IS_OUTSIDE:
-                            str8 = Res.GetString("MSG_CONNECTOR_REGION_IS_OUTSIDE");
+                            message = Res.GetString("MSG_CONNECTOR_REGION_IS_OUTSIDE");
                             break;
 
                         case CONNECTOR_REGION_VALIDITY_RESULTS.CONNECTOR_REGION_OVERLAPS:
-                            str8 = Res.GetString("MSG_CONNECTOR_REGION_OVERLAPS");
+                            message = Res.GetString("MSG_CONNECTOR_REGION_OVERLAPS");
                             break;
                     }
-                    list.Add(this.Invalid_Connector_Region_Names[num8] + ": " + str8);
+                    list.Add(this.Invalid_Connector_Region_Names[num8] + ": " + message);
                 }
             }
             return list;
