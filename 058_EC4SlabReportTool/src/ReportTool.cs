@@ -1474,18 +1474,18 @@ namespace EC4_Slab.ReportTool
 			// distributed, line and moment rows.
 			for (i = 0; i < Slab.LoadingCases.NumberOfChildren; i++)
 			{
-				LoadingCase temp = (LoadingCase)Slab.LoadingCases[i];
+				LoadingCase loadingCase = (LoadingCase)Slab.LoadingCases[i];
 				values[0] = i;
-				values[1] = temp.Name;
-				values[2] = GetLoadType(temp.LoadType);
-				values[3] = GetLoadPhase(temp.LoadApplicationPhase);
+				values[1] = loadingCase.Name;
+				values[2] = GetLoadType(loadingCase.LoadType);
+				values[3] = GetLoadPhase(loadingCase.LoadApplicationPhase);
 				data.Tables["Data"].Rows.Add(values);
 
-				CreateConcentratesLoads(data, temp, i);
-				CreateDistributedLoads(data, temp, i);
-				CreateTransLinearLoads(data, temp, i);
-				CreateLongLinearLoads(data, temp, i);
-				CreateConcentratesMoments(data, temp, i);
+				CreateConcentratesLoads(data, loadingCase, i);
+				CreateDistributedLoads(data, loadingCase, i);
+				CreateTransLinearLoads(data, loadingCase, i);
+				CreateLongLinearLoads(data, loadingCase, i);
+				CreateConcentratesMoments(data, loadingCase, i);
 			}
 
 
@@ -1719,12 +1719,12 @@ namespace EC4_Slab.ReportTool
 			int i;
 			for (i = 0; i < Slab.SLSCombinations.NumberOfChildren; i++)
 			{
-				Combination temp = (Combination)Slab.SLSCombinations[i];
+				Combination combination = (Combination)Slab.SLSCombinations[i];
 				// Combinations are numbered from 1, while load cases above use their zero-based
 				// index.
 				values[0] = i+1;
-				values[1] = GetCombinationName(temp);
-				values[2] = temp.Name;
+				values[1] = GetCombinationName(combination);
+				values[2] = combination.Name;
 				data.Tables["Data"].Rows.Add(values);
 			}
 
@@ -1750,10 +1750,10 @@ namespace EC4_Slab.ReportTool
 			int i;
 			for (i = 0; i < Slab.ULSCombinations.NumberOfChildren; i++)
 			{
-				Combination temp = (Combination)Slab.ULSCombinations[i];
+				Combination combination = (Combination)Slab.ULSCombinations[i];
 				values[0] = i+1;
 				values[1] = GetCombinationName((Combination)Slab.ULSCombinations[i]);
-				values[2] = temp.Name;
+				values[2] = combination.Name;
 				data.Tables["Data"].Rows.Add(values);
 			}
 
