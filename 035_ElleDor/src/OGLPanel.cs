@@ -30,7 +30,7 @@ namespace ElleDor
 		private double m_orthoZoom = 0.4f;
 		private double m_oldOrthoZoom = 0.4f;
 		private OGL_MOUSE_MODE m_Mouse_Mode;
-		private Global_Classes.Vector temp = new Global_Classes.Vector(0,0,0);
+		private Global_Classes.Vector m_PointAboveView = new Global_Classes.Vector(0,0,0);
 
 		EC4.BaseTypes.Resourcer m_RM; 
 
@@ -411,13 +411,13 @@ namespace ElleDor
 			m_oldOrthoZoom = m_orthoZoom;
 
 			// The third point sits straight above the view target at height 100, so the normal of
-			// (view, position, temp) is horizontal and at right angles to the line of sight.
+			// (view, position, m_PointAboveView) is horizontal and at right angles to the line of sight.
 			// Vertical orbit and pan both use it as their axis.
-			temp[0] = 	m_Camera.view[0];
-			temp[1] =	100;
-			temp[2] = 	m_Camera.view[2]; 
+			m_PointAboveView[0] = 	m_Camera.view[0];
+			m_PointAboveView[1] =	100;
+			m_PointAboveView[2] = 	m_Camera.view[2]; 
 
-			m_Camera.rotAxis = MelrezoMath.CalculateNormal(ref m_Camera.view,ref m_Camera.position,ref temp);
+			m_Camera.rotAxis = MelrezoMath.CalculateNormal(ref m_Camera.view,ref m_Camera.position,ref m_PointAboveView);
 
 			// The menu opens only for an unmodified right click, because Control+right-drag is the
 			// zoom gesture.

@@ -9,19 +9,19 @@ namespace ElleDor
 	/// </summary>
 	public class Cone : IDisposable
 	{
-		private IntPtr obj1 = IntPtr.Zero;
-		private IntPtr obj2 = IntPtr.Zero;
+		private IntPtr sideQuadric = IntPtr.Zero;
+		private IntPtr baseQuadric = IntPtr.Zero;
 		
 		public Cone()
 		{
-			obj1 = GLU.gluNewQuadric();
-			obj2 = GLU.gluNewQuadric();									
+			sideQuadric = GLU.gluNewQuadric();
+			baseQuadric = GLU.gluNewQuadric();									
 		}
 
 		~Cone() 
 		{			
- 			GLU.gluDeleteQuadric(obj1);
-			GLU.gluDeleteQuadric(obj2);
+ 			GLU.gluDeleteQuadric(sideQuadric);
+			GLU.gluDeleteQuadric(baseQuadric);
 		}
 
 		public void Draw(double radius,double height)
@@ -30,23 +30,23 @@ namespace ElleDor
 			// GLU builds quadrics along +Z, so this turns the shape to stand along +Y.
 			GL.glRotated(-90,1,0,0);								
 
-			GLU.gluQuadricOrientation(obj1,GLU.GLU_OUTSIDE);
-			GLU.gluQuadricNormals(obj1,GLU.GLU_SMOOTH);
-			GLU.gluCylinder(obj1,radius,0.0,height,20,10);
+			GLU.gluQuadricOrientation(sideQuadric,GLU.GLU_OUTSIDE);
+			GLU.gluQuadricNormals(sideQuadric,GLU.GLU_SMOOTH);
+			GLU.gluCylinder(sideQuadric,radius,0.0,height,20,10);
 
 			// The base uses inside orientation so its normals face away from the tip.
-			GLU.gluQuadricOrientation(obj2,GLU.GLU_INSIDE);
-			GLU.gluQuadricNormals(obj2,GLU.GLU_SMOOTH);
-			GLU.gluDisk(obj2,0,radius,20,1);
+			GLU.gluQuadricOrientation(baseQuadric,GLU.GLU_INSIDE);
+			GLU.gluQuadricNormals(baseQuadric,GLU.GLU_SMOOTH);
+			GLU.gluDisk(baseQuadric,0,radius,20,1);
 			GL.glPopMatrix();
 		}
 
 		public void Dispose()
 		{
-			if (obj1 != IntPtr.Zero) GLU.gluDeleteQuadric(obj1);
-			if (obj2 != IntPtr.Zero) GLU.gluDeleteQuadric(obj2);
-			obj1 = IntPtr.Zero;
-			obj2 = IntPtr.Zero;
+			if (sideQuadric != IntPtr.Zero) GLU.gluDeleteQuadric(sideQuadric);
+			if (baseQuadric != IntPtr.Zero) GLU.gluDeleteQuadric(baseQuadric);
+			sideQuadric = IntPtr.Zero;
+			baseQuadric = IntPtr.Zero;
 			GC.SuppressFinalize(this);
 
 		}
@@ -54,22 +54,22 @@ namespace ElleDor
 
 	public class Cylinder 
 	{  
-        IntPtr obj1 = IntPtr.Zero;
-        IntPtr obj2 = IntPtr.Zero;
-        IntPtr obj3 = IntPtr.Zero;
+        IntPtr sideQuadric = IntPtr.Zero;
+        IntPtr baseQuadric = IntPtr.Zero;
+        IntPtr topQuadric = IntPtr.Zero;
 
 		public Cylinder()
 		{
-			obj1 = GLU.gluNewQuadric();
-			obj2 = GLU.gluNewQuadric();				
-			obj3 = GLU.gluNewQuadric();				
+			sideQuadric = GLU.gluNewQuadric();
+			baseQuadric = GLU.gluNewQuadric();				
+			topQuadric = GLU.gluNewQuadric();				
 		}
 
 		~Cylinder() 
 		{			
- 			GLU.gluDeleteQuadric(obj1);
-			GLU.gluDeleteQuadric(obj2);
-			GLU.gluDeleteQuadric(obj3);
+ 			GLU.gluDeleteQuadric(sideQuadric);
+			GLU.gluDeleteQuadric(baseQuadric);
+			GLU.gluDeleteQuadric(topQuadric);
 		}
 
 		public void Draw(double radius,double height)
@@ -77,20 +77,20 @@ namespace ElleDor
 			GL.glPushMatrix();	
 			GL.glRotated(-90,1,0,0);
 
-			GLU.gluQuadricOrientation(obj1,GLU.GLU_OUTSIDE);
-			GLU.gluQuadricNormals(obj1,GLU.GLU_SMOOTH);
+			GLU.gluQuadricOrientation(sideQuadric,GLU.GLU_OUTSIDE);
+			GLU.gluQuadricNormals(sideQuadric,GLU.GLU_SMOOTH);
 			// The side has 12 slices and one stack, and the ends are drawn as separate disks.
-			GLU.gluCylinder(obj1,radius,radius,height,12,1);
+			GLU.gluCylinder(sideQuadric,radius,radius,height,12,1);
 
-			GLU.gluQuadricOrientation(obj2,GLU.GLU_INSIDE);
-			GLU.gluQuadricNormals(obj2,GLU.GLU_SMOOTH);
-			GLU.gluDisk(obj2,0,radius,12,1);
+			GLU.gluQuadricOrientation(baseQuadric,GLU.GLU_INSIDE);
+			GLU.gluQuadricNormals(baseQuadric,GLU.GLU_SMOOTH);
+			GLU.gluDisk(baseQuadric,0,radius,12,1);
 
 			// The top disk is moved to the far end and faces outward, opposite to the base.
 			GL.glTranslated(0,0,height);
-			GLU.gluQuadricOrientation(obj3,GLU.GLU_OUTSIDE);
-			GLU.gluQuadricNormals(obj3,GLU.GLU_SMOOTH);
-			GLU.gluDisk(obj3,0,radius,12,1);
+			GLU.gluQuadricOrientation(topQuadric,GLU.GLU_OUTSIDE);
+			GLU.gluQuadricNormals(topQuadric,GLU.GLU_SMOOTH);
+			GLU.gluDisk(topQuadric,0,radius,12,1);
 
 			GL.glPopMatrix();
 		}
