@@ -159,7 +159,7 @@ namespace PriveVex.Framework.ApplicationSystem
         public virtual void ShowAboutBox(System.Windows.Forms.IWin32Window parentForm, bool topMost)
         {
             PriveVex.Windows.Forms.frmAboutBox aboutBox = new PriveVex.Windows.Forms.frmAboutBox();
-            string text1, text2;
+            string linkText, extraText;
             SystemIO.StreamReader fileReader;
             string appSupportInfo;
             SystemIO.StreamReader fileReader2;
@@ -191,9 +191,9 @@ namespace PriveVex.Framework.ApplicationSystem
             if (SystemIO.File.Exists(PathResolver.ApplicationOptionsPath + "extra.opt"))
             {
                 fileReader = new SystemIO.StreamReader(PathResolver.ApplicationOptionsPath + "extra.opt", System.Text.Encoding.Default);
-                text2 = fileReader.ReadToEnd();
+                extraText = fileReader.ReadToEnd();
                 fileReader.Close();
-                aboutBox.AppCopyright = CommandsResource.ResourceManager[RES_COPYRIGHT] + "\r\n" + text2;
+                aboutBox.AppCopyright = CommandsResource.ResourceManager[RES_COPYRIGHT] + "\r\n" + extraText;
             }
             else
             {
@@ -218,8 +218,8 @@ namespace PriveVex.Framework.ApplicationSystem
 
             // The link ranges below are character offsets into this exact string. Any change to
             // its wording or spacing must shift the start and length values with it.
-            text1 = "Η PriveVex στο Internet: Κεντρική σελίδα  shop.firm.example  forums.firm.example";
-            aboutBox.lnkWeb.Text = text1;
+            linkText = "Η PriveVex στο Internet: Κεντρική σελίδα  shop.firm.example  forums.firm.example";
+            aboutBox.lnkWeb.Text = linkText;
 
             // Each link is (start, length, target) within lnkWeb.Text; the targets come from the
             // same resources the WebHome, WebShop and WebForums commands open.

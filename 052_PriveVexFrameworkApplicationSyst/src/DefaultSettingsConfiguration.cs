@@ -62,8 +62,8 @@ namespace PriveVex.Framework.ApplicationSystem
                     // from the Attributes lookup, which is null for non-element nodes.
                     if ((StringType.StrCmp(current.Name, "defaultSetting", false) == 0) && (current.Attributes["name"] != null))
                     {
-                        string str3 = current.Attributes["name"].Value;
-                        if (StringType.StrCmp(str3, "progStartupPath", false) == 0)
+                        string settingName = current.Attributes["name"].Value;
+                        if (StringType.StrCmp(settingName, "progStartupPath", false) == 0)
                         {
                             // A blank or whitespace-only value falls back to the executable's
                             // folder. A missing value attribute gives null here, and calling Trim
@@ -73,54 +73,54 @@ namespace PriveVex.Framework.ApplicationSystem
                                 appInfo.Properties.ProgStartupPath = this.pGetSettingValue(current);
                                 continue;
                             }
-                            string str4 = Application.StartupPath;
+                            string startupPath = Application.StartupPath;
                             // Strips a trailing "\bin" so that, for example, "C:\App\bin" becomes
                             // "C:\App", one folder up.
-                            if (str4.EndsWith(@"\bin"))
+                            if (startupPath.EndsWith(@"\bin"))
                             {
-                                str4 = FileHelper.DirUp(str4, 1, @"\");
+                                startupPath = FileHelper.DirUp(startupPath, 1, @"\");
                             }
-                            appInfo.Properties.ProgStartupPath = str4;
+                            appInfo.Properties.ProgStartupPath = startupPath;
                             continue;
                         }
-                        if (StringType.StrCmp(str3, "progDescription", false) == 0)
+                        if (StringType.StrCmp(settingName, "progDescription", false) == 0)
                         {
                             appInfo.Properties.ProgDescription = this.pGetSettingValue(current);
                             continue;
                         }
-                        if (StringType.StrCmp(str3, "progDisplayName", false) == 0)
+                        if (StringType.StrCmp(settingName, "progDisplayName", false) == 0)
                         {
                             appInfo.Properties.ProgDisplayName = this.pGetSettingValue(current);
                             continue;
                         }
-                        if (StringType.StrCmp(str3, "progInfoExtension", false) == 0)
+                        if (StringType.StrCmp(settingName, "progInfoExtension", false) == 0)
                         {
-                            string str5 = this.pGetSettingValue(current);
+                            string infoExtension = this.pGetSettingValue(current);
                             // Adds a leading dot when it is missing, so "xyz" becomes ".xyz"; an
                             // empty value stays empty.
-                            if ((StringType.StrCmp(str5, string.Empty, false) != 0) && !str5.StartsWith("."))
+                            if ((StringType.StrCmp(infoExtension, string.Empty, false) != 0) && !infoExtension.StartsWith("."))
                             {
-                                str5 = "." + str5;
+                                infoExtension = "." + infoExtension;
                             }
-                            appInfo.Properties.ProgInfoExtension = str5;
+                            appInfo.Properties.ProgInfoExtension = infoExtension;
                             continue;
                         }
-                        if (StringType.StrCmp(str3, "progMainExtension", false) == 0)
+                        if (StringType.StrCmp(settingName, "progMainExtension", false) == 0)
                         {
-                            string str6 = this.pGetSettingValue(current);
-                            if ((StringType.StrCmp(str6, string.Empty, false) != 0) && !str6.StartsWith("."))
+                            string mainExtension = this.pGetSettingValue(current);
+                            if ((StringType.StrCmp(mainExtension, string.Empty, false) != 0) && !mainExtension.StartsWith("."))
                             {
-                                str6 = "." + str6;
+                                mainExtension = "." + mainExtension;
                             }
-                            appInfo.Properties.ProgMainExtension = str6;
+                            appInfo.Properties.ProgMainExtension = mainExtension;
                             continue;
                         }
-                        if (StringType.StrCmp(str3, "progFileVersion", false) == 0)
+                        if (StringType.StrCmp(settingName, "progFileVersion", false) == 0)
                         {
                             appInfo.Properties.ProgFileVersion = this.pGetSettingValue(current);
                             continue;
                         }
-                        if (StringType.StrCmp(str3, "progMaxInstances", false) == 0)
+                        if (StringType.StrCmp(settingName, "progMaxInstances", false) == 0)
                         {
                             // Convert.ToInt32 returns 0 for a missing (null) value, and throws
                             // FormatException for text that is not a number, which aborts
@@ -128,44 +128,44 @@ namespace PriveVex.Framework.ApplicationSystem
                             appInfo.Properties.ProgMaxInstances = Convert.ToInt32(this.pGetSettingValue(current));
                             continue;
                         }
-                        if (StringType.StrCmp(str3, "progIniFilename", false) == 0)
+                        if (StringType.StrCmp(settingName, "progIniFilename", false) == 0)
                         {
                             appInfo.Properties.ProgIniFilename = this.pGetSettingValue(current);
                             continue;
                         }
-                        if (StringType.StrCmp(str3, "tempPath", false) == 0)
+                        if (StringType.StrCmp(settingName, "tempPath", false) == 0)
                         {
                             appInfo.Properties.TempPath = this.pGetSettingValue(current);
                             continue;
                         }
-                        if (StringType.StrCmp(str3, "tempPrefix", false) == 0)
+                        if (StringType.StrCmp(settingName, "tempPrefix", false) == 0)
                         {
                             appInfo.Properties.TempPrefix = this.pGetSettingValue(current);
                             continue;
                         }
-                        if (StringType.StrCmp(str3, "helpFilename", false) == 0)
+                        if (StringType.StrCmp(settingName, "helpFilename", false) == 0)
                         {
                             // The help file name is always stored relative to the parent folder,
                             // so "app.chm" becomes "..\app.chm".
                             appInfo.Properties.ProgHelpFilename = @"..\" + this.pGetSettingValue(current);
                             continue;
                         }
-                        if (StringType.StrCmp(str3, "helpPath", false) == 0)
+                        if (StringType.StrCmp(settingName, "helpPath", false) == 0)
                         {
                             appInfo.Properties.HelpPath = this.pGetSettingValue(current);
                             continue;
                         }
-                        if (StringType.StrCmp(str3, "workPath", false) == 0)
+                        if (StringType.StrCmp(settingName, "workPath", false) == 0)
                         {
                             appInfo.Properties.WorkPath = this.pGetSettingValue(current);
                             continue;
                         }
-                        if (StringType.StrCmp(str3, "dataPath", false) == 0)
+                        if (StringType.StrCmp(settingName, "dataPath", false) == 0)
                         {
                             appInfo.Properties.DataPath = this.pGetSettingValue(current);
                             continue;
                         }
-                        if (StringType.StrCmp(str3, "polisRing", false) == 0)
+                        if (StringType.StrCmp(settingName, "polisRing", false) == 0)
                         {
                             string polisRingName = this.pGetSettingValue(current);
                             // The ring name is turned into a PolisInfo ring value and stored as
@@ -173,27 +173,27 @@ namespace PriveVex.Framework.ApplicationSystem
                             appInfo.Properties.PolisRing = (int) PolisInfo.GetPolisRing(polisRingName);
                             continue;
                         }
-                        if (StringType.StrCmp(str3, "polisCategory", false) == 0)
+                        if (StringType.StrCmp(settingName, "polisCategory", false) == 0)
                         {
                             appInfo.Properties.PolisCategory = this.pGetSettingValue(current);
                             continue;
                         }
-                        if (StringType.StrCmp(str3, "polisDisplayName", false) == 0)
+                        if (StringType.StrCmp(settingName, "polisDisplayName", false) == 0)
                         {
                             appInfo.Properties.PolisDisplayName = this.pGetSettingValue(current);
                             continue;
                         }
-                        if (StringType.StrCmp(str3, "emailErrors", false) == 0)
+                        if (StringType.StrCmp(settingName, "emailErrors", false) == 0)
                         {
                             appInfo.Properties.EmailErrors = this.pGetSettingValue(current);
                             continue;
                         }
-                        if (StringType.StrCmp(str3, "emailQuestions", false) == 0)
+                        if (StringType.StrCmp(settingName, "emailQuestions", false) == 0)
                         {
                             appInfo.Properties.EmailQuestions = this.pGetSettingValue(current);
                             continue;
                         }
-                        if (StringType.StrCmp(str3, "webNewVersions", false) == 0)
+                        if (StringType.StrCmp(settingName, "webNewVersions", false) == 0)
                         {
                             appInfo.Properties.WebNewVersions = this.pGetSettingValue(current);
                         }

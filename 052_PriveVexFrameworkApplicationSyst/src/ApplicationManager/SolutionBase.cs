@@ -253,8 +253,8 @@ namespace PriveVex.Framework.ApplicationSystem.ApplicationManager
                     return true;
                 }
             }
-            int num3 = this._groups.Count - 1;
-            for (int j = 0; j <= num3; j++)
+            int lastIndex = this._groups.Count - 1;
+            for (int j = 0; j <= lastIndex; j++)
             {
                 if (((ProjectGroupBase) this._groups[j]).IsDirty())
                 {
@@ -358,8 +358,8 @@ namespace PriveVex.Framework.ApplicationSystem.ApplicationManager
             if (group != null)
             {
                 group.ProjectGroupChanged -= new EventHandler(this.pProjectChanged);
-                int num3 = this.Projects.Count - 1;
-                for (int j = 0; j <= num3; j++)
+                int lastIndex = this.Projects.Count - 1;
+                for (int j = 0; j <= lastIndex; j++)
                 {
                     ProjectBase base3 = (ProjectBase) this.Projects[j];
                     if (object.Equals(base3.ProjectGroupId, group.Id))
@@ -384,8 +384,8 @@ namespace PriveVex.Framework.ApplicationSystem.ApplicationManager
                 ProjectBase project = (ProjectBase) this._projects[i];
                 project.Reset();
             }
-            int num3 = this._groups.Count - 1;
-            for (int j = 0; j <= num3; j++)
+            int lastIndex = this._groups.Count - 1;
+            for (int j = 0; j <= lastIndex; j++)
             {
                 ProjectGroupBase group = (ProjectGroupBase) this._groups[j];
                 group.Reset();

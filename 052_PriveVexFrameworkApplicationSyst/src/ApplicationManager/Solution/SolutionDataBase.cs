@@ -231,9 +231,9 @@ namespace PriveVex.Framework.ApplicationSystem.ApplicationManager.Solution
                         if (this._applicationDataList.Count > 0)
                         {
                             int index = 0;
-                            int num2 = this._applicationDataList.Count - 1;
+                            int lastIndex = this._applicationDataList.Count - 1;
                             index = 0;
-                            while (index <= num2)
+                            while (index <= lastIndex)
                             {
                                 manager.AddItem(this._pathInfo[index]);
                                 index++;

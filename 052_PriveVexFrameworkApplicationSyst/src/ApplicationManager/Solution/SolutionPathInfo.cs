@@ -154,18 +154,18 @@ namespace PriveVex.Framework.ApplicationSystem.ApplicationManager.Solution
                 builder.Append(".data");
                 // Example: with a count of 3, the names are ".data0", ".data1" and ".data2"
                 // appended after the extension.
-                string[] local1 = new string[dataFilesCount - 1 + 1];
+                string[] dataFileNames = new string[dataFilesCount - 1 + 1];
                 string str = builder.ToString();
                 int index = 0;
-                int num3 = dataFilesCount - 1;
-                for (index = 0; index <= num3; index++)
+                int lastIndex = dataFilesCount - 1;
+                for (index = 0; index <= lastIndex; index++)
                 {
                     builder.Remove(0, builder.Length);
                     builder.Append(str);
                     builder.Append(index.ToString());
-                    local1[index] = builder.ToString();
+                    dataFileNames[index] = builder.ToString();
                 }
-                this.m_appDataFileNames = local1;
+                this.m_appDataFileNames = dataFileNames;
             }
         }
 
