@@ -1009,83 +1009,83 @@ namespace ReportsGeneration
            checks[0].compositeBeamModelId = cbm.id;
            checks[0].AcceptChanges();
 
-           ReportsDataSet.tblCompositeBeamChecksRow res2 = (ReportsDataSet.tblCompositeBeamChecksRow)this.dataSet.tblCompositeBeamChecks.NewRow();
-           res2.id = cbm.id;
+           ReportsDataSet.tblCompositeBeamChecksRow checksRow = (ReportsDataSet.tblCompositeBeamChecksRow)this.dataSet.tblCompositeBeamChecks.NewRow();
+           checksRow.id = cbm.id;
 
            var ans1 = res.GetMaxConnectorsResults();
            var ans2 = res.GetMaxConnectorsCheckResults();
            var geomChecks = res.GetGeomConnectorChecks();
            // Geometric connector checks pass only if every single check passes; the loop stops at
            // the first failure.
-           res2.connectorsGeomChecksPass = true;
+           checksRow.connectorsGeomChecksPass = true;
            foreach (EC4CompositeProc.EC4_GeomConnectorCheck check in geomChecks)
            {
                if (!check.Pass)
                {
-                   res2.connectorsGeomChecksPass = false;
+                   checksRow.connectorsGeomChecksPass = false;
                    break;
                }
            }
            // The connector ratio is Needed / User. For example, 12 needed over 10 placed gives
            // 1.2. A ratio of 1.0 or more is stored as all checks passing. With User = 0 the double
            // division gives infinity or NaN.
-           res2.connectorsRatio = ans2.Needed / ans2.User;
-           res2.connectorsAllChecksPass = res2.connectorsRatio >= 1.0;
-           res2.connectors_aa_bb = ans1.Result;
-           res2.connectors_aa_bb_CombinationId = Get_Mixte_CombinID(ans1);
+           checksRow.connectorsRatio = ans2.Needed / ans2.User;
+           checksRow.connectorsAllChecksPass = checksRow.connectorsRatio >= 1.0;
+           checksRow.connectors_aa_bb = ans1.Result;
+           checksRow.connectors_aa_bb_CombinationId = Get_Mixte_CombinID(ans1);
 
            if (res.HasFire())
            {
                // ans2 is reused for the fire connector results after the normal ratio has already
                // been stored.
                ans2 = res.GetFireMaxConnectorsCheckResults();
-               res2.fire_connectorsRatio = ans2.Needed / ans2.User;
-               res2.fire_checked = true;
+               checksRow.fire_connectorsRatio = ans2.Needed / ans2.User;
+               checksRow.fire_checked = true;
            }
            else
            {
-               res2.fire_connectorsRatio = 0.0;
-               res2.fire_checked = false;
+               checksRow.fire_connectorsRatio = 0.0;
+               checksRow.fire_checked = false;
            }
            ans1 = res.GetMaxLTBConstructionResults();
-           res2.ltb_construction = ans1.Result;
-           res2.ltb_construction_CombinationId = Get_Constr_Beam_CombinID(ans1);
+           checksRow.ltb_construction = ans1.Result;
+           checksRow.ltb_construction_CombinationId = Get_Constr_Beam_CombinID(ans1);
 
            var ans3 = res.GetMaxReinforcementsResistanceResults();
-           res2.needed_reinforcement = ans3.Needed_reinf;
-           res2.existent_reinforcement = ans3.Existent_reinf;
+           checksRow.needed_reinforcement = ans3.Needed_reinf;
+           checksRow.existent_reinforcement = ans3.Existent_reinf;
 
            var ans4 = res.GetMaxBendingAndShearResults();
-           res2.ratio_mixte = ans4.Kappa_Delta;
-           res2.ratio_mixte_CombinationId = Get_Mixte_CombinID(ans4);
+           checksRow.ratio_mixte = ans4.Kappa_Delta;
+           checksRow.ratio_mixte_CombinationId = Get_Mixte_CombinID(ans4);
 
            ans1 = res.GetMaxDeformationConstructionResults();
-           res2.deformations_construction = ans1.Result;
-           res2.deformations_construction_CombinationId = Get_Constr_Beam_CombinID(ans1);
+           checksRow.deformations_construction = ans1.Result;
+           checksRow.deformations_construction_CombinationId = Get_Constr_Beam_CombinID(ans1);
 
            ans1 = res.GetMaxDeformationMixteResults();
-           res2.deformations_mixte = ans1.Result;
-           res2.deformations_mixte_CombinationsId = Get_Mixte_CombinID(ans1);
+           checksRow.deformations_mixte = ans1.Result;
+           checksRow.deformations_mixte_CombinationsId = Get_Mixte_CombinID(ans1);
 
            if (res.HasFire())
            {
                ans1 = res.GetFireMaxLTBMixteResults();
-               res2.fire_ltb = ans1.Result;
-               res2.fire_ltb_CombinationId = Get_Mixte_CombinID(ans1);
+               checksRow.fire_ltb = ans1.Result;
+               checksRow.fire_ltb_CombinationId = Get_Mixte_CombinID(ans1);
 
                var ans5 = res.GetFireMaxBendingAndShearResults();
-               res2.fire_ratio = ans5.Kappa_Delta;
-               res2.fire_ratio_CombinationId = Get_Mixte_CombinID(ans5);
+               checksRow.fire_ratio = ans5.Kappa_Delta;
+               checksRow.fire_ratio_CombinationId = Get_Mixte_CombinID(ans5);
            }
            else
            {
                // Without fire results, the fire ratios are 0 and their combination ids are empty
                // strings.
-               res2.fire_ltb = res2.fire_ratio = 0.0;
-               res2.fire_ltb_CombinationId = res2.fire_ratio_CombinationId = "";
+               checksRow.fire_ltb = checksRow.fire_ratio = 0.0;
+               checksRow.fire_ltb_CombinationId = checksRow.fire_ratio_CombinationId = "";
            }
 
-           this.dataSet.tblCompositeBeamChecks.Rows.Add(res2);
+           this.dataSet.tblCompositeBeamChecks.Rows.Add(checksRow);
        }
 #endregion 
 
