@@ -41,8 +41,8 @@ namespace MergeReplace
             int p = 0;
             int i = 1;
             bool flag = true;
-            string tmp;
-            string tmp_format;
+            string bareName;
+            string suffix;
             FieldsSet.Merge_IndexesRow find;
             FieldsSet.Merge_IndexesRow find2;
 
@@ -60,43 +60,43 @@ namespace MergeReplace
                 if (find.Name.Contains("#"))
                 {
                     p = find.Name.IndexOf("#");
-                    tmp = find.Name.Substring(0, p);
-                    tmp_format = find.Name.Substring(p);
+                    bareName = find.Name.Substring(0, p);
+                    suffix = find.Name.Substring(p);
 
                     // Tests run in order and stop at the first match, so a suffix containing "m"
                     // or "c" anywhere takes that code even if a longer code follows.
-                    if (tmp_format.Contains("m"))
+                    if (suffix.Contains("m"))
                         find.Convert_to = "m";
-                    else if (tmp_format.Contains("c"))
+                    else if (suffix.Contains("c"))
                         find.Convert_to = "c";
-                    else if (tmp_format.Contains("kN"))
+                    else if (suffix.Contains("kN"))
                         find.Convert_to = "kN";
-                    else if (tmp_format.Contains("tN"))
+                    else if (suffix.Contains("tN"))
                         find.Convert_to = "tN";
-                    else if (tmp_format.Contains("oN"))
+                    else if (suffix.Contains("oN"))
                         find.Convert_to = "oN";
-                    else if (tmp_format.Contains("In"))
+                    else if (suffix.Contains("In"))
                         find.Convert_to = "In";
-                    else if (tmp_format.Contains("Su"))
+                    else if (suffix.Contains("Su"))
                         find.Convert_to = "Su";
-                    else if (tmp_format.Contains("ICn"))
+                    else if (suffix.Contains("ICn"))
                         find.Convert_to = "ICn";
-                    else if (tmp_format.Contains("SCu"))
+                    else if (suffix.Contains("SCu"))
                         find.Convert_to = "SCu";
-                    else if (tmp_format.Contains("Ang"))
+                    else if (suffix.Contains("Ang"))
                         find.Convert_to = "Ang";
-                    else if (tmp_format.Contains("I6n"))
+                    else if (suffix.Contains("I6n"))
                         find.Convert_to = "I6n";
                     
 
-                    if (tmp_format.Contains("f2"))
+                    if (suffix.Contains("f2"))
                         find.Format = "f2";
-                    else if(tmp_format.Contains("f3"))
+                    else if(suffix.Contains("f3"))
                         find.Format = "f3";
-                    else if(tmp_format.Contains("f1"))
+                    else if(suffix.Contains("f1"))
                         find.Format = "f1";
                     
-                    find.Name = tmp;
+                    find.Name = bareName;
                 }
                 // A name containing "if(" in any case is marked as a conditional field.
                 if (find.Name.ToLower().Contains("if("))
@@ -133,40 +133,40 @@ namespace MergeReplace
                     if (find2.Name.Contains("#"))
                     {
                         p = find2.Name.IndexOf("#");
-                        tmp = find2.Name.Substring(0, p);
-                        tmp_format = find2.Name.Substring(p);
+                        bareName = find2.Name.Substring(0, p);
+                        suffix = find2.Name.Substring(p);
                         #region convert
-                        if (tmp_format.Contains("m"))
+                        if (suffix.Contains("m"))
                             find2.Convert_to = "m";
-                        else if (tmp_format.Contains("c"))
+                        else if (suffix.Contains("c"))
                             find2.Convert_to = "c";
-                        else if (tmp_format.Contains("kN"))
+                        else if (suffix.Contains("kN"))
                             find2.Convert_to = "kN";
-                        else if (tmp_format.Contains("tN"))
+                        else if (suffix.Contains("tN"))
                             find2.Convert_to = "tN";
-                        else if (tmp_format.Contains("oN"))
+                        else if (suffix.Contains("oN"))
                             find2.Convert_to = "oN";
-                        else if (tmp_format.Contains("In"))
+                        else if (suffix.Contains("In"))
                             find2.Convert_to = "In";
-                        else if (tmp_format.Contains("Su"))
+                        else if (suffix.Contains("Su"))
                             find2.Convert_to = "Su";
-                        else if (tmp_format.Contains("ICn"))
+                        else if (suffix.Contains("ICn"))
                             find2.Convert_to = "ICn";
-                        else if (tmp_format.Contains("SCu"))
+                        else if (suffix.Contains("SCu"))
                             find2.Convert_to = "SCu";
-                        else if (tmp_format.Contains("Ang"))
+                        else if (suffix.Contains("Ang"))
                             find2.Convert_to = "Ang";
-                        else if (tmp_format.Contains("I6n"))
+                        else if (suffix.Contains("I6n"))
                             find2.Convert_to = "I6n";
 
                         #endregion
-                        if (tmp_format.Contains("f2"))
+                        if (suffix.Contains("f2"))
                             find2.Format = "f2";
-                        else if(tmp_format.Contains("f3"))
+                        else if(suffix.Contains("f3"))
                             find2.Format = "f3";
-                        else if(tmp_format.Contains("f1"))
+                        else if(suffix.Contains("f1"))
                             find2.Format = "f1";
-                        find2.Name = tmp;
+                        find2.Name = bareName;
                     }
                     if (find2.Name.ToLower().Contains("if("))
                         find2.IfState = true;
@@ -239,9 +239,9 @@ namespace MergeReplace
             string Tag;
             for (int j = 0; j < DataSet.Bookmarks_Indexes.Rows.Count; j++)
             {
-                string tmp = DataSet.Bookmarks_Indexes.Rows[j].ItemArray[3].ToString();
+                string bookmarkName = DataSet.Bookmarks_Indexes.Rows[j].ItemArray[3].ToString();
                 // Closing and "_ELSE" markers add no row; only a closing marker lowers the level.
-                if (!tmp.Contains("_END_") && !tmp.Contains("_ELSE"))
+                if (!bookmarkName.Contains("_END_") && !bookmarkName.Contains("_ELSE"))
                 {
                     FieldsSet.BookMarksRow row = DataSet.BookMarks.NewBookMarksRow();
                     row.id = int.Parse(DataSet.Bookmarks_Indexes.Rows[j].ItemArray[0].ToString());
@@ -271,7 +271,7 @@ namespace MergeReplace
                     DataSet.BookMarks.Rows.Add(row);
                     DataSet.AcceptChanges();
                 }
-                else if (!tmp.Contains("_ELSE"))
+                else if (!bookmarkName.Contains("_ELSE"))
                 {
                     level--;
                 }
