@@ -18,21 +18,21 @@ namespace Global_Classes
 		/// </summary>
 		public DateTime FromInnerStringToDate(string indate)
 		{
-			string[] str1=new string[3];
-			string[] str2=new string[2];
+			string[] dateParts=new string[3];
+			string[] dateAndTime=new string[2];
 			string delimiter = "/";
 			string delimiter2 = " ";
 
 			// Only the text before the first space is kept, so "5/3/2020 10:00" parses as
 			// "5/3/2020".
-			str2 = indate.Split(delimiter2.ToCharArray(),2);
-			string day = str2[0];
+			dateAndTime = indate.Split(delimiter2.ToCharArray(),2);
+			string day = dateAndTime[0];
 
-			str1 = day.Split(delimiter.ToCharArray(),3);
+			dateParts = day.Split(delimiter.ToCharArray(),3);
 
 			try 
 			{
-				DateTime tempTime = new DateTime(Convert.ToInt32(str1[2]),Convert.ToInt32(str1[1]), Convert.ToInt32(str1[0]));
+				DateTime tempTime = new DateTime(Convert.ToInt32(dateParts[2]),Convert.ToInt32(dateParts[1]), Convert.ToInt32(dateParts[0]));
 				return tempTime;
 			}
 			catch 
@@ -41,7 +41,7 @@ namespace Global_Classes
 				{
 					// Tried when day-first fails, for example "3/25/2020": month 25 is invalid, so
 					// it is read as March 25.
-					DateTime tempTime = new DateTime(Convert.ToInt32(str1[2]),Convert.ToInt32(str1[0]), Convert.ToInt32(str1[1]));
+					DateTime tempTime = new DateTime(Convert.ToInt32(dateParts[2]),Convert.ToInt32(dateParts[0]), Convert.ToInt32(dateParts[1]));
 					return tempTime;
 				}
 				catch 
