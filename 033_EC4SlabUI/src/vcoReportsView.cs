@@ -396,7 +396,7 @@ namespace EC4_Slab_UI
         ///<param name="timeIndexes">The indexes of the selected fire times.</param>
         private void ShowReport(ArrayList beams, ArrayList timeIndexes)
         {
-            bool b1 = false, b2 = false;
+            bool sectionPropertiesRead = false, efwRead = false;
             // The user's data page and legend choices are cached here because the loop overwrites
             // both properties. They are restored after the loop so the view keeps showing what the
             // user picked.
@@ -434,8 +434,8 @@ namespace EC4_Slab_UI
                     // calls would report the wrong slab's data.
                     r_SlabApp.Document.Construction.Select(
                         (Global_Classes.Component)beams[i1], true);
-                    this.m_SectionProperties = this.ResReader.GetSectionProperties(out b1);
-                    this.m_efw = this.ResReader.GetEFWResults(out b2);
+                    this.m_SectionProperties = this.ResReader.GetSectionProperties(out sectionPropertiesRead);
+                    this.m_efw = this.ResReader.GetEFWResults(out efwRead);
                     if (i1 == 0)
                     {
                         Generate_Report_Data_Page = generateDatapage;

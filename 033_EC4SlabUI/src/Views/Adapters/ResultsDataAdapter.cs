@@ -516,8 +516,8 @@ namespace EC4_Slab_UI.Views.Adapters
             m_Grid.Columns.Add(RM.GetString("NAME_SPROP_YCG"), typeof(double));
 
 
-            bool o1 = false;
-            PointF[] efwPoints = Res.PlotEFW(EFW.EFW2, out o1);
+            bool succeeded = false;
+            PointF[] efwPoints = Res.PlotEFW(EFW.EFW2, out succeeded);
             int cnt2 = 0;
             // Reset so that a position with no matching member reports zero rather than the
             // previous point's width.
