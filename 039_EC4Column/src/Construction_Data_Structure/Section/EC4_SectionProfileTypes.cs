@@ -388,8 +388,7 @@ namespace EC4_Column.Construction_Data_Structure.Section
         /// </summary>
         public override object Clone()
         {
-            Rectangular_SectionProfileFromDB cl = new Rectangular_SectionProfileFromDB(this);
-            return cl;
+            return new Rectangular_SectionProfileFromDB(this);
         }
 
         #endregion
@@ -759,8 +758,7 @@ namespace EC4_Column.Construction_Data_Structure.Section
         /// </summary>
         public override object Clone()
         {
-            Round_SectionProfileFromDB cl = new Round_SectionProfileFromDB(this);
-            return cl;
+            return new Round_SectionProfileFromDB(this);
         }
 
         #endregion

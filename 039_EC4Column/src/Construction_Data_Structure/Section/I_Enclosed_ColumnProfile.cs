@@ -143,8 +143,7 @@ namespace EC4_Column.Construction_Data_Structure.Section
         #region CLONE METHOD
         public override object Clone()
         {
-            I_Enclosed_ColumnProfile newType = new I_Enclosed_ColumnProfile(this);
-            return newType;
+            return new I_Enclosed_ColumnProfile(this);
         }
         #endregion
 

@@ -114,8 +114,7 @@ namespace EC4_Column.Construction_Data_Structure.Section
         #region CLONE METHOD
         public override object Clone()
         {
-            Rectangular_ColumnProfile newType = new Rectangular_ColumnProfile(this);
-            return newType;
+            return new Rectangular_ColumnProfile(this);
         }
         #endregion
 

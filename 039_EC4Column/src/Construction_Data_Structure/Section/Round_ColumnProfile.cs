@@ -83,8 +83,7 @@ namespace EC4_Column.Construction_Data_Structure.Section
         #region CLONE METHOD
         public override object Clone()
         {
-            Round_ColumnProfile newType = new Round_ColumnProfile(this);
-            return newType;
+            return new Round_ColumnProfile(this);
         }
         #endregion
 

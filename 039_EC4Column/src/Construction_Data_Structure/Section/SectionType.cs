@@ -577,8 +577,7 @@ namespace EC4_Column.Construction_Data_Structure.Section {
 		}
 		#region ICloneable Members
 		public override object Clone() {
-			I_SectionProfileFromDB buffer	= new I_SectionProfileFromDB(this);
-			return buffer;
+			return new I_SectionProfileFromDB(this);
 		}
 		#endregion
 
@@ -706,8 +705,7 @@ namespace EC4_Column.Construction_Data_Structure.Section {
 		}
 		#region ICloneable Members
 		public override object Clone() {
-			I_SectionProfileWelded buffer = new I_SectionProfileWelded(this);
-			return buffer;
+			return new I_SectionProfileWelded(this);
 		}
 		#endregion
 
