@@ -294,8 +294,7 @@ namespace BuildingGrid.planes
             Vector3F vector1 = new Vector3F((float)plane[0,0].X, (float)plane[0, 0].Y, (float)plane[0, 0].Z);
             Vector3F vector2 = new Vector3F((float)plane[1,0].X, (float)plane[1, 0].Y, (float)plane[1, 0].Z);
             Vector3F vector3 = new Vector3F((float)plane[0, 1].X, (float)plane[0, 1].Y, (float)plane[0, 1].Z);
-            Geometry3D.Plane myPlane = new Geometry3D.Plane(vector1, vector2, vector3);
-            return myPlane;
+            return new Geometry3D.Plane(vector1, vector2, vector3);
         }
 
         /// <summary>
