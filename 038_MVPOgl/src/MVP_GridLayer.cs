@@ -481,8 +481,7 @@ namespace MVP_Ogl
 
         internal override Viewport.actionType GetActionType()
         {
-            Viewport.actionType res = base.GetActionType();
-            return res;
+            return base.GetActionType();
         }
 
         internal override bool GetCanSelectEntity(Entity entity)

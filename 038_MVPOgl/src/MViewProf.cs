@@ -424,8 +424,7 @@ namespace MVP_Ogl
         }
 
         internal object CreateAncorPoint(Point3D p3d) {
-            Joint j = new Joint(p3d, GetDrawJointRadius(), 2, this.m_temp_objectsColor);
-            return j;
+            return new Joint(p3d, GetDrawJointRadius(), 2, this.m_temp_objectsColor);
         }
 
         #endregion Snap Helpers
