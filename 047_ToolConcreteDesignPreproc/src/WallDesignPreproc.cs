@@ -123,8 +123,7 @@ namespace Tool_ConcreteDesign_Preproc
 
         public IList<double> GetIntermediatePoints()
         {
-            List<double> res = new List<double>();
-            return res;
+            return new List<double>();
         }
 
 
