@@ -160,8 +160,7 @@ namespace AnalysisManagement
         private BuildingStaticAnalysis.T3L.Node _makeNode(ConstructionDataSet ds, string p)
         {
             ConstructionDataSet.NodeRow nodeRow = ds.Node.FindById(p);
-            BuildingStaticAnalysis.T3L.Node n = new BuildingStaticAnalysis.T3L.Node(nodeRow.X, nodeRow.Y, nodeRow.Z, nodeRow.Id);
-            return n;
+            return new BuildingStaticAnalysis.T3L.Node(nodeRow.X, nodeRow.Y, nodeRow.Z, nodeRow.Id);
         }
 
         /// <summary>
