@@ -32,8 +32,7 @@ namespace Global_Classes
 
 			try 
 			{
-				DateTime tempTime = new DateTime(Convert.ToInt32(dateParts[2]),Convert.ToInt32(dateParts[1]), Convert.ToInt32(dateParts[0]));
-				return tempTime;
+				return new DateTime(Convert.ToInt32(dateParts[2]),Convert.ToInt32(dateParts[1]), Convert.ToInt32(dateParts[0]));
 			}
 			catch 
 			{
@@ -41,15 +40,13 @@ namespace Global_Classes
 				{
 					// Tried when day-first fails, for example "3/25/2020": month 25 is invalid, so
 					// it is read as March 25.
-					DateTime tempTime = new DateTime(Convert.ToInt32(dateParts[2]),Convert.ToInt32(dateParts[0]), Convert.ToInt32(dateParts[1]));
-					return tempTime;
+					return new DateTime(Convert.ToInt32(dateParts[2]),Convert.ToInt32(dateParts[0]), Convert.ToInt32(dateParts[1]));
 				}
 				catch 
 				{
 					// Any other failure, including fewer than three parts, returns DateTime.Now,
 					// time of day included.
-					DateTime tempTime = System.DateTime.Now;
-					return tempTime;
+					return System.DateTime.Now;
 				}
 			}
 		}
