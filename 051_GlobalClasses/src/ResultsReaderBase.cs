@@ -124,7 +124,7 @@ namespace Global_Classes
 				// ReadBytes is used to skip forward. If the file is shorter, it returns fewer
 				// bytes without throwing, and the later reads then throw EndOfStreamException,
 				// which the callers catch.
-				binaryReader.ReadBytes((int)lseekIt);
+				binaryReader.ReadBytes(lseekIt);
 		
 				for (int i = 0; i<noNodes; i++)
 				{
@@ -174,7 +174,7 @@ namespace Global_Classes
 				// and one block per member. Example: 10 nodes, 2 supports, 9 members and whichRec
 				// 0 give (1 + 0 + 10 + 2 + 9)*128 = 2816 bytes.
 				lseekIt=(1+(noNodes+noSups+2*noMembers)*whichRec+noNodes+noSups+noMembers)*128;
-				binaryReader.ReadBytes((int)lseekIt);
+				binaryReader.ReadBytes(lseekIt);
 		
 				for (int i = 0; i<noMembers; i++)
 				{
@@ -638,7 +638,7 @@ namespace Global_Classes
 				// second.
 				lseekIt=(1+(noNodes+noSups+2*noMembers)*whichRec+noNodes+noSups)*128;
 
-                binaryReader.ReadBytes((int)lseekIt);
+                binaryReader.ReadBytes(lseekIt);
                 for (int i = 0; i < noMembers; i++)
                 {
                     forces[i].MEMBER_NUM = binaryReader.ReadInt32();
@@ -1537,7 +1537,7 @@ namespace Global_Classes
 				// Within the chosen set, reactions come straight after the node blocks. There is
 				// one 128-byte block per support.
 				lseekIt=(1+(noNodes+noSups+2*noMembers)*whichRec+noNodes)*128;
-				binaryReader.ReadBytes((int)lseekIt);
+				binaryReader.ReadBytes(lseekIt);
 			
 				// Any read error is swallowed here. Supports read before the error are kept, and
 				// the rest stay default with a null REAC.
