@@ -23,7 +23,7 @@ namespace EC4.Tools.Tool_Compression_Resistance_and_Bending_Coefficients {
         public override void Process() {
             // The switch is on the runtime type name, so a subclass or any other DataSet type
             // skips the clearing step and goes straight to Calculate.
-            string name = (((DataSet)m_data)).GetType().Name;
+            string name = m_data.GetType().Name;
             switch (name) {
                 case "Compression_Resistance_and_Bending_Coefficients":
                     ((EC4.Tools.Tool_Column_Compression_Resistance_and_Bending_Coefficients.Objects.Compression_Resistance_and_Bending_Coefficients)m_data).Output.InitVars();
