@@ -384,7 +384,7 @@ namespace EC4_Slab_UI
 				case "dsGrid":
 					// The workspace plot is updated for every row change, before the grid-specific
 					// work; a grid being cleared for a new check has no row.
-					DataRow dr = (DataRow)args.NewRow;
+					DataRow dr = args.NewRow;
 					if (dr == null)
 						break;
 					string sUl = (string)dr[0];

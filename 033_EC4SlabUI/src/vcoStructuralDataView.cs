@@ -274,13 +274,13 @@ namespace EC4_Slab_UI
             {
 				case "dsSupports":
 					// Grid navigation sets the adapter selection, which Remove depends on.
-					m_SupportsAdapter.SelectedRow = args.NewRow as DataRow;
+					m_SupportsAdapter.SelectedRow = args.NewRow;
 					break;
 				case "dsTempSupports":
-					m_TempSupportsAdapter.SelectedRow = args.NewRow as DataRow;
+					m_TempSupportsAdapter.SelectedRow = args.NewRow;
 					break;
 				case "dsSectionRegions":
-					m_SectionRegionsAdapter.SelectedRow = args.NewRow as DataRow;
+					m_SectionRegionsAdapter.SelectedRow = args.NewRow;
 					break;
 				default:
 					break;
