@@ -39,7 +39,7 @@ namespace PriveVex.Framework.ApplicationSystem
             if (HelpHelper.ApplicationHelpFile != string.Empty && SystemIO.File.Exists(HelpHelper.ApplicationHelpFile))
             {
                 HelpHelper helper = new HelpHelper(HelpHelper.ApplicationHelpFile);
-                helper.ShowHelp((System.Windows.Forms.Form)TaskManager.MainView);
+                helper.ShowHelp(TaskManager.MainView);
             }
 
         }
@@ -49,7 +49,7 @@ namespace PriveVex.Framework.ApplicationSystem
             if (HelpHelper.ApplicationHelpFile != string.Empty && SystemIO.File.Exists(HelpHelper.ApplicationHelpFile))
             {
                 HelpHelper helper = new HelpHelper(HelpHelper.ApplicationHelpFile);
-                helper.ShowHelpIndex((System.Windows.Forms.Form)TaskManager.MainView);
+                helper.ShowHelpIndex(TaskManager.MainView);
             }
 
         }
@@ -59,7 +59,7 @@ namespace PriveVex.Framework.ApplicationSystem
             if (HelpHelper.ApplicationHelpFile != string.Empty && SystemIO.File.Exists(HelpHelper.ApplicationHelpFile))
             {
                 HelpHelper helper = new HelpHelper(HelpHelper.ApplicationHelpFile);
-                helper.ShowHelpSearch((System.Windows.Forms.Form)TaskManager.MainView);
+                helper.ShowHelpSearch(TaskManager.MainView);
             }
 
         }
@@ -242,7 +242,7 @@ namespace PriveVex.Framework.ApplicationSystem
 
         public virtual void ExitApplication()
         {
-            ((System.Windows.Forms.Form)TaskManager.MainView).Close();
+            TaskManager.MainView.Close();
         }
 
 
