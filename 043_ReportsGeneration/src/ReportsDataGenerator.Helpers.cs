@@ -490,7 +490,7 @@ namespace ReportsGeneration
                 MxtCombins++;
                 if (state == INSTANT_LIMIT_STATE.SLS)
                 {
-                    ReportsDataSet.tblCombinationSLS_MixteRow rw = (ReportsDataSet.tblCombinationSLS_MixteRow)((ReportsDataSet.tblCombinationSLS_MixteDataTable)dataSet.tblCombinationSLS_Mixte).NewRow();
+                    ReportsDataSet.tblCombinationSLS_MixteRow rw = (ReportsDataSet.tblCombinationSLS_MixteRow)dataSet.tblCombinationSLS_Mixte.NewRow();
                     string n = "INST_SLS_";
                     rw.name = n + MxtCombins.ToString();
                     rw.id = MxtCombins.ToString();
@@ -505,11 +505,11 @@ namespace ReportsGeneration
                     rw.hasWind = false;
                     // hasSW is true only for a non-zero SW factor.
                     rw.hasSW = (G1 == 0 ? false : true);
-                    ((ReportsDataSet.tblCombinationSLS_MixteDataTable)dataSet.tblCombinationSLS_Mixte).Rows.Add(rw);
+                    dataSet.tblCombinationSLS_Mixte.Rows.Add(rw);
                 }
                 else
                 {
-                    ReportsDataSet.tblCombinationULS_MixteRow rw = (ReportsDataSet.tblCombinationULS_MixteRow)((ReportsDataSet.tblCombinationULS_MixteDataTable)dataSet.tblCombinationULS_Mixte).NewRow();
+                    ReportsDataSet.tblCombinationULS_MixteRow rw = (ReportsDataSet.tblCombinationULS_MixteRow)dataSet.tblCombinationULS_Mixte.NewRow();
                     // Fire rows keep the combination's own name, because Get_Instant_CombinID
                     // finds fire rows by name. The other rows get a generated INST_ULS_n name.
                     rw.name = (state == INSTANT_LIMIT_STATE.ULA ? col[j].Name.TrimEnd() : "INST_ULS_" + MxtCombins.ToString());
@@ -527,7 +527,7 @@ namespace ReportsGeneration
                     rw.Wy = Wind_y;
                     rw.hasWind = false;
                     rw.hasSW = (G1 == 0 ? false : true);
-                    ((ReportsDataSet.tblCombinationULS_MixteDataTable)dataSet.tblCombinationULS_Mixte).Rows.Add(rw);
+                    dataSet.tblCombinationULS_Mixte.Rows.Add(rw);
                 }
             }
         }
