@@ -209,7 +209,7 @@ namespace EC4_Column.Construction_Data_Structure
 
             bool singleFlag = true;
 
-            Column temp = null;
+            Column newColumn = null;
             Global_Classes.Component toadd = null;
 
             if ((Selected != null) && (toAddIn==null))
@@ -236,9 +236,9 @@ namespace EC4_Column.Construction_Data_Structure
                     }
 
                     // A new column starts at the origin with length 1000.0.
-                    temp = new Column(ProcessName(rstr.GetString("NAME_COLUMN")), new Vector(0, 0, 0), this.m_Mediator,
+                    newColumn = new Column(ProcessName(rstr.GetString("NAME_COLUMN")), new Vector(0, 0, 0), this.m_Mediator,
                                       1000.0, DefaultName);
-                    toadd = temp;
+                    toadd = newColumn;
                 }
 
                 else if (test == "Loading Cases")
