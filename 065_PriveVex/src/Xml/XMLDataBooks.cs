@@ -34,7 +34,7 @@ namespace PriveVex.Xml
                 {
                     return (XMLDataBook)base[key];
                 }
-                Interaction.MsgBox("Item " + key.ToString() + " does not exist.", (Microsoft.VisualBasic.MsgBoxStyle) (Microsoft.VisualBasic.MsgBoxStyle.OkOnly | Microsoft.VisualBasic.MsgBoxStyle.Critical), "XMLDataBooks");
+                Interaction.MsgBox("Item " + key.ToString() + " does not exist.", Microsoft.VisualBasic.MsgBoxStyle.OkOnly | Microsoft.VisualBasic.MsgBoxStyle.Critical, "XMLDataBooks");
                 XMLDataBook local = default(XMLDataBook);
                 return local;
             }
@@ -62,7 +62,7 @@ namespace PriveVex.Xml
                 {
                     // A duplicate key shows a message and returns null, leaving the existing book
                     // in place.
-                    Interaction.MsgBox("Key already exists.", (Microsoft.VisualBasic.MsgBoxStyle) (Microsoft.VisualBasic.MsgBoxStyle.OkOnly | Microsoft.VisualBasic.MsgBoxStyle.Critical), "XMLDataBooks");
+                    Interaction.MsgBox("Key already exists.", Microsoft.VisualBasic.MsgBoxStyle.OkOnly | Microsoft.VisualBasic.MsgBoxStyle.Critical, "XMLDataBooks");
                 }
                 else
                 {

@@ -33,7 +33,7 @@ namespace PriveVex.Xml
                 {
                     // A duplicate table name shows a message and returns null. The first sheet
                     // stays registered.
-                    Interaction.MsgBox("Key already exists.", (Microsoft.VisualBasic.MsgBoxStyle) (Microsoft.VisualBasic.MsgBoxStyle.OkOnly | Microsoft.VisualBasic.MsgBoxStyle.Critical), "XMLDataSheets");
+                    Interaction.MsgBox("Key already exists.", Microsoft.VisualBasic.MsgBoxStyle.OkOnly | Microsoft.VisualBasic.MsgBoxStyle.Critical, "XMLDataSheets");
                 }
                 else
                 {
@@ -71,7 +71,7 @@ namespace PriveVex.Xml
                 }
 
                 // An unknown name shows a message box and returns null instead of throwing.
-                Interaction.MsgBox("Item " + key.ToString() + " does not exist.", (Microsoft.VisualBasic.MsgBoxStyle)(Microsoft.VisualBasic.MsgBoxStyle.OkOnly | Microsoft.VisualBasic.MsgBoxStyle.Critical), "XMLDatasheets");
+                Interaction.MsgBox("Item " + key.ToString() + " does not exist.", Microsoft.VisualBasic.MsgBoxStyle.OkOnly | Microsoft.VisualBasic.MsgBoxStyle.Critical, "XMLDatasheets");
                 return DT;
             }
         }

@@ -57,7 +57,7 @@ namespace PriveVex.Common.ImageListWrapper {
             // The node is cloned so that later edits to the caller's document do not change what
             // Create reads. A null configNode throws here, so the null check below never sees
             // null.
-            this.m_imageGroupNode = (XmlNode)configNode.Clone();
+            this.m_imageGroupNode = configNode.Clone();
             if(this.m_imageGroupNode!=null){
                 if(this.m_imageGroupNode.Attributes["assemblyName"]!=null){
                     this.m_assemblyName = this.m_imageGroupNode.Attributes["assemblyName"].Value;
@@ -236,7 +236,7 @@ namespace PriveVex.Common.ImageListWrapper {
                         size = sizeTmp;
                     }
                     
-                    ImageListLibraryGroup.ImageListLibrary groupLibItemTmp =  (ImageListLibraryGroup.ImageListLibrary)m_imageGroupLibItems[(object)groupImageLibId];
+                    ImageListLibraryGroup.ImageListLibrary groupLibItemTmp =  (ImageListLibraryGroup.ImageListLibrary)m_imageGroupLibItems[groupImageLibId];
                     ImageListLibraryGroup.ImageListLibrary.ImageGroup imageGroup = groupLibItemTmp.AddNewGroup(groupImageId);
                     m_groups.Add(groupImageId, imageGroup);
 

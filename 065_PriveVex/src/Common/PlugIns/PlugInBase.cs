@@ -405,7 +405,7 @@ namespace PriveVex.Common.PlugIns
 						childNodes	= docDataElement.ChildNodes;
 						for (int j = 0; j <= childNodes.Count - 1; j++)
 						{
-							docChildElement = (XmlNode) childNodes.Item(j);
+							docChildElement = childNodes.Item(j);
 							
 							if (docChildElement.NodeType == XmlNodeType.Element)
 							{

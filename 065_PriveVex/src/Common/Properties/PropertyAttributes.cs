@@ -377,7 +377,7 @@ namespace PriveVex.Common.Properties
         public PropertyLabelTypeDescriptor(IPropertyLabelProvider typeProvider,
             object owner)
         {
-            _typeProvider = (IPropertyLabelProvider)typeProvider;
+            _typeProvider = typeProvider;
             _owner = owner;
         }
 

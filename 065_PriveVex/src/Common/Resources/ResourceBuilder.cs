@@ -74,7 +74,7 @@ namespace PriveVex.Common.Resources
 		{		
 			// The node is cloned so later XPath reads see a fixed copy; a null configNode throws
 			// on Clone before the null test below is reached.
-			m_resourceGroupNode = (XmlNode)configNode.Clone();
+			m_resourceGroupNode = configNode.Clone();
 			if (m_resourceGroupNode != null && m_resourceGroupNode.Attributes["assemblyName"] != null)
 			{
 				m_assemblyName = m_resourceGroupNode.Attributes["assemblyName"].Value;

@@ -225,7 +225,7 @@ namespace PriveVex.Common.Resources
 				{
 					throw new NullReferenceException();
 				}
-				return (Icon) obj;
+				return obj;
 			}
 			catch (NullReferenceException n)
 			{
@@ -253,7 +253,7 @@ namespace PriveVex.Common.Resources
 			// Enumerates DictionaryEntry pairs of key and loaded value.
 			IEnumerator iEnums = m_hash.GetEnumerator();
             
-			return ((IEnumerator)iEnums);
+			return iEnums;
 		}
 
         /// <summary>

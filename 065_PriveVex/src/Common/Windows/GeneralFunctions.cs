@@ -188,7 +188,7 @@ namespace PriveVex.Common.Windows
 			}
 			catch(System.Exception exception)
 			{
-				ProjectData.SetProjectError((System.Exception)exception);
+				ProjectData.SetProjectError(exception);
 				System.Exception e = exception;
 				ProjectData.ClearProjectError();
 				// Any registry failure returns false, leaves keys written before it in place and
@@ -243,7 +243,7 @@ namespace PriveVex.Common.Windows
 			}
 			catch(System.Exception exception)
 			{
-				ProjectData.SetProjectError((System.Exception)exception);
+				ProjectData.SetProjectError(exception);
 				System.Exception e = exception;
 				ProjectData.ClearProjectError();
 			}
@@ -309,7 +309,7 @@ namespace PriveVex.Common.Windows
 			}
 			catch(System.Exception exception)
 			{
-				ProjectData.SetProjectError((System.Exception)exception);
+				ProjectData.SetProjectError(exception);
 				System.Exception e = exception;
 				result = false;
 				ProjectData.ClearProjectError();

@@ -40,7 +40,7 @@ namespace PriveVex.Xml.NodeDescriptors
 		
 		public override object GetValue(object component)
 		{
-			if (((NodeDescriptorBase) (m_collection[m_index])).GetType().Name == "ElementDescriptor")
+			if (m_collection[m_index].GetType().Name == "ElementDescriptor")
 			{
 				// A non-empty DisplayValue is copied into Value before the element is returned, so
 				// reading the row updates the element.
@@ -106,7 +106,7 @@ namespace PriveVex.Xml.NodeDescriptors
 		{
 			get
 			{
-				NodeDescriptorBase collection = (NodeDescriptorBase) m_collection[m_index];
+				NodeDescriptorBase collection = m_collection[m_index];
 				return collection.DisplayName;
 			}
 		}
@@ -116,7 +116,7 @@ namespace PriveVex.Xml.NodeDescriptors
 			get
 			{
 				string attrName = null;
-				NodeDescriptorBase collection = (NodeDescriptorBase) m_collection;
+				NodeDescriptorBase collection = m_collection;
 				return attrName;
 			}
 		}

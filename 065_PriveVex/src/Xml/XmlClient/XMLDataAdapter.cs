@@ -341,7 +341,7 @@ namespace PriveVex.Xml.XmlClient
                 if (Operators.CompareString(Conversions.ToString(ds.Tables[table.TableName].ExtendedProperties["DataAdapterType"]), "XML", false) == 0 && table.Rows.Count > 0)
                 {
                     key = Conversions.ToString(ds.Tables[table.TableName].ExtendedProperties["key"]);
-                    objBook = (XMLDataBook)this.XMLDataBooks[key];
+                    objBook = this.XMLDataBooks[key];
                     foreach (var tempLoopVar_row in table.Rows)
                     {
                         row = (DataRow)tempLoopVar_row;
@@ -390,7 +390,7 @@ namespace PriveVex.Xml.XmlClient
                 if (Operators.CompareString(Conversions.ToString(ds.Tables[table.TableName].ExtendedProperties["DataAdapterType"]), "XML", false) == 0 && table.Rows.Count > 0)
                 {
                     key = Conversions.ToString(ds.Tables[table.TableName].ExtendedProperties["key"]);
-                    objBook = (XMLDataBook)this.XMLDataBooks[key];
+                    objBook = this.XMLDataBooks[key];
                     foreach (var tempLoopVar_row in table.Rows)
                     {
                         row = (DataRow)tempLoopVar_row;
@@ -423,7 +423,7 @@ namespace PriveVex.Xml.XmlClient
                 {
                     DataRow toRow;
                     key = Conversions.ToString(ds.Tables[table.TableName].ExtendedProperties["key"]);
-                    objBook = (XMLDataBook)this.XMLDataBooks[key];
+                    objBook = this.XMLDataBooks[key];
                     foreach (var tempLoopVar_row in table.Rows)
                     {
                         row = (DataRow)tempLoopVar_row;
