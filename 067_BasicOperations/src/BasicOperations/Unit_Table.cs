@@ -132,7 +132,7 @@ namespace BasicOperations
         /// </summary>
         public void ClearColumns()
         {
-            // MT_Reports:3805: Following added to fix dataTable column
+            // Following added to fix dataTable column
             // cannot be cleared due to primary key defined
             try
             {
