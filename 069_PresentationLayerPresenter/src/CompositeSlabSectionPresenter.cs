@@ -707,7 +707,7 @@ namespace PresentationLayer.Presenter
         {
             // Rows.Find relies on the primary key set on ID in InitUnits. An ID that is not in the
             // table returns false and leaves both the model and the view unchanged.
-            DataRow row = this.tableSheet.Table.Rows.Find(str) as DataRow;
+            DataRow row = this.tableSheet.Table.Rows.Find(str);
 
             if (row == null)
             {

@@ -310,7 +310,7 @@ namespace PresentationLayer.Presenter.Grid
             IList<string> list = (IList<string>)m_gridInfoProvider.GetGridNameList();
             if (list.Count > 0)
             {
-                string name = (string)list[0];
+                string name = list[0];
                 ActivateItem(name);
             }
             else
@@ -677,7 +677,7 @@ namespace PresentationLayer.Presenter.Grid
             set
             {
                 // A new provider reloads the grid list and resets the generator fields.
-                m_gridInfoProvider = (IGridInfoProvider)value;
+                m_gridInfoProvider = value;
                 Initialize();
             }
         }
@@ -1024,7 +1024,7 @@ namespace PresentationLayer.Presenter.Grid
         {
             set
             {
-                m_RM = (Resourcer)value;
+                m_RM = value;
             }
         }
 

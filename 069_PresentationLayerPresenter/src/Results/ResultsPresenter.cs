@@ -739,7 +739,7 @@ namespace PresentationLayer.Presenter.Results
 
             for (int i = 0; i < inList.Count; i++)
             {
-                temp[i] = ((Point2D.Point2D)inList[i]).X;
+                temp[i] = inList[i].X;
             }
             return temp;
         }

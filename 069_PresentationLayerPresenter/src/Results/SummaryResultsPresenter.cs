@@ -721,7 +721,7 @@ namespace PresentationLayer.Presenter.Results
         private bool addSFD_Res_to_dataTable(PassiveView.Results.DataSetChecksResults.tblCheckResultDataTable dataTable, string name)
         {
             BuildingShell.RunAnalysis.ConcreteDesign.Strips.StripDesignRes_Facade ln_facade =
-                stripFoundation_facade as BuildingShell.RunAnalysis.ConcreteDesign.Strips.StripDesignRes_Facade;
+                stripFoundation_facade;
 
             bool res = false;
 
@@ -821,7 +821,7 @@ namespace PresentationLayer.Presenter.Results
         private bool addBED_Res_to_dataTable(PassiveView.Results.DataSetChecksResults.tblCheckResultDataTable dataTable, string name)
         {
             BuildingShell.RunAnalysis.ConcreteDesign.BaseElements.BaseElementsDesignRes_Facade ln_facade =
-                baseElements_facade as BuildingShell.RunAnalysis.ConcreteDesign.BaseElements.BaseElementsDesignRes_Facade;
+                baseElements_facade;
 
             bool res = false;
 
@@ -926,7 +926,7 @@ namespace PresentationLayer.Presenter.Results
         private bool addCCD_Res_to_dataTable(PassiveView.Results.DataSetChecksResults.tblCheckResultDataTable dataTable, string name)
         {
             BuildingShell.RunAnalysis.ConcreteDesign.CC.CC_Res_Facade ln_facade =
-                CC_facade as BuildingShell.RunAnalysis.ConcreteDesign.CC.CC_Res_Facade;
+                CC_facade;
 
             bool res = false;
 
@@ -965,7 +965,7 @@ namespace PresentationLayer.Presenter.Results
         private bool addSWD_Res_to_dataTable(PassiveView.Results.DataSetChecksResults.tblCheckResultDataTable dataTable, string name)
         {
             BuildingShell.RunAnalysis.ConcreteDesign.Walls.ShearWallDesignRes_Facade ln_facade =
-                shearWall_facade as BuildingShell.RunAnalysis.ConcreteDesign.Walls.ShearWallDesignRes_Facade;
+                shearWall_facade;
 
             bool res = false;
 
@@ -1609,7 +1609,7 @@ namespace PresentationLayer.Presenter.Results
             // The section is looked up by the slab's Section_ID and cast. It must exist and be a
             // CompositeSlabSectionType, or the cast throws before any row is built.
             BuildingStruct.Section.CompositeSlabSectionType ctyp =
-            (BuildingStruct.Section.CompositeSlabSectionType)m_construction.Sections[(object)cs.Section_ID];
+            (BuildingStruct.Section.CompositeSlabSectionType)m_construction.Sections[cs.Section_ID];
 
             bool hasReinfLong1 = ctyp.HasReinfLong1;
             bool hasReinfLong2 = ctyp.HasReinfLong2;

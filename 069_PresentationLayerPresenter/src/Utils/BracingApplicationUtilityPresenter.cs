@@ -262,13 +262,13 @@ namespace PresentationLayer.Presenter.Utils
         {
             ModelComponent mc = informer.GetConstructionItem(str); 
 
-            if (mc is CompositeBeam && ((CompositeBeam)(mc as CompositeBeam)).BeamType == BEAM_TYPE.PRIMARY)
+            if (mc is CompositeBeam && (mc as CompositeBeam).BeamType == BEAM_TYPE.PRIMARY)
                 return strCompositeBeamRootPrimary;
-            else if (mc is CompositeBeam && ((CompositeBeam)(mc as CompositeBeam)).BeamType == BEAM_TYPE.SECONDARY)
+            else if (mc is CompositeBeam && (mc as CompositeBeam).BeamType == BEAM_TYPE.SECONDARY)
                 return strCompositeBeamRootSecondary;
-            else if (mc is SteelBeam && ((SteelBeam)(mc as SteelBeam)).BeamType == BEAM_TYPE.PRIMARY)
+            else if (mc is SteelBeam && (mc as SteelBeam).BeamType == BEAM_TYPE.PRIMARY)
                 return strBeamRootPrimary;
-            else if (mc is SteelBeam && ((SteelBeam)(mc as SteelBeam)).BeamType == BEAM_TYPE.SECONDARY)
+            else if (mc is SteelBeam && (mc as SteelBeam).BeamType == BEAM_TYPE.SECONDARY)
                 return strBeamRootSecondary;
 
             // Components that are neither primary nor secondary composite or steel beams get an

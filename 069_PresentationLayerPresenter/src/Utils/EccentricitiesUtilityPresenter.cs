@@ -172,7 +172,7 @@ namespace PresentationLayer.Presenter.Utils
             DataSetConnectorUtility.tblTargetItemDataTable table = null;
             if (m_view.TargetList != null)
             {
-                table = m_view.TargetList as DataSetConnectorUtility.tblTargetItemDataTable;
+                table = m_view.TargetList;
                 foreach (string str in inlist)
                 {
                     table.Rows.Find(str)[1] = insellist.Contains(str);

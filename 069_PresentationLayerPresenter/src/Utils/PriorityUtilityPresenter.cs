@@ -321,11 +321,11 @@ namespace PresentationLayer.Presenter.Utils
             switch(eType)
             {
                 case ELEM_TYPE.CompositeBeam:
-                    total_name_list = (IList<string>)BuildingShell.Operations.Operations.GetListOfModelComponentNames(m_construction, typeof(CompositeBeam));
+                    total_name_list = BuildingShell.Operations.Operations.GetListOfModelComponentNames(m_construction, typeof(CompositeBeam));
                     m_type = typeof(CompositeBeam);
                     break;
                 case ELEM_TYPE.SteelBeam:
-                    total_name_list = (IList<string>)BuildingShell.Operations.Operations.GetListOfModelComponentNames(m_construction, typeof(SteelBeam));
+                    total_name_list = BuildingShell.Operations.Operations.GetListOfModelComponentNames(m_construction, typeof(SteelBeam));
                     m_type = typeof(SteelBeam);
                     break;
                 default:

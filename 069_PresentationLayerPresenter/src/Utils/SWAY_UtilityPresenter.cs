@@ -408,7 +408,7 @@ namespace PresentationLayer.Presenter.Utils
             set
             {
 
-                requestManager.RequestSelection((string)value);
+                requestManager.RequestSelection(value);
             }
         }
 

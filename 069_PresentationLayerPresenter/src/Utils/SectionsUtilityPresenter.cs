@@ -673,7 +673,7 @@ namespace PresentationLayer.Presenter.Utils
 			List<string> acceptableList = _formAnAcceptableList(m_type);
 			foreach (string eachname in acceptableList)
 			{
-				ModelComponent tempcomp = (ModelComponent)this.informer.GetConstructionItem(eachname);
+				ModelComponent tempcomp = this.informer.GetConstructionItem(eachname);
 				{
 					if (tempcomp != null)
 					{

@@ -207,7 +207,7 @@ namespace PresentationLayer.Presenter.Workspace
 			
 			// Child ids are renumbered from MaxCategoryId + 1 on every fill, so ids do not stay
 			// fixed across refreshes; rows are found by name.
-			int Id = (int)(MaxCategoryId + 1);
+			int Id = MaxCategoryId + 1;
 			string defaultMat = m_MaterialInfoProvider.GetDefaultSteelMaterial();
 			foreach (string str in m_MaterialInfoProvider.GetMaterialsSteel())
 			{
