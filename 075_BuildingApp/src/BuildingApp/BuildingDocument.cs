@@ -122,10 +122,10 @@ namespace BuildingApp
         m_Engineer_Name = new FieldWithUndo(Construction.Root);
         m_Date = new FieldWithUndo(Construction.Root);
         
-        m_Project_Name.Value = (string)info.GetString ("m_Project_Name");
-        m_Project_Description.Value = (string)info.GetString("m_Project_Description");
-        m_Engineer_Name.Value = (string)info.GetString("m_Engineer_Name");
-        m_Date.Value = (string)info.GetString("m_Date");
+        m_Project_Name.Value = info.GetString ("m_Project_Name");
+        m_Project_Description.Value = info.GetString("m_Project_Description");
+        m_Engineer_Name.Value = info.GetString("m_Engineer_Name");
+        m_Date.Value = info.GetString("m_Date");
         #endregion
       
        #region Version Stuff

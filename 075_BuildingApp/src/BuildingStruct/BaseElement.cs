@@ -125,7 +125,7 @@ namespace BuildingStruct
 					this.SnapPoint = (Vector)snapPoint;
 				}
 
-				m_rotationAngle.Value = (double)value;
+				m_rotationAngle.Value = value;
 				CONeedsUpdate = true;
 			}
 		}

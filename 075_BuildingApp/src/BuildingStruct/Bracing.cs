@@ -363,8 +363,8 @@ namespace BuildingStruct
 			// digit; for example "1.10" compares lower than "1.2".
 			if (String.Compare(version, "1.0") >= 0)
 			{
-				this.m_Section_ID.Value = (string)info.GetString("m_Section_ID");
-				this.m_material_ID.Value = (string)info.GetString("m_material_ID");
+				this.m_Section_ID.Value = info.GetString("m_Section_ID");
+				this.m_material_ID.Value = info.GetString("m_material_ID");
 			}
 
 			if (String.Compare(version, "1.1") >= 0)

@@ -189,7 +189,7 @@ namespace BuildingStruct
                     v.RotateSegment(da, this.Line.SNode.V, this.Line.Direction);
                     (this as ISnapContainer).SnapPoint = (BuildingMath.Vector)v;
                 }
-                m_rotationAngle.Value = (double)value;
+                m_rotationAngle.Value = value;
                 CONeedsUpdate = true;
             }
         }
@@ -447,7 +447,7 @@ namespace BuildingStruct
                     }
                     else
                     {
-                        BuildingBasicStructuralElements.Node op = (BuildingBasicStructuralElements.Node)point;
+                        BuildingBasicStructuralElements.Node op = point;
                         addSucc = Line.Add(op);
                     }
 

@@ -42,7 +42,7 @@ namespace BuildingStruct
             bool res = base.Move(v);
             if (res)
             {
-                NodeLine line = (NodeLine)GetEquivalentLine();
+                NodeLine line = GetEquivalentLine();
                 double z1 = line.SNode.Z;
                 double z2 = line.ENode.Z;
                 if (z1 > 0.0 || (z2 > 0.0 && Wall_type == PLACEMENT_TYPE.BASE))
@@ -98,7 +98,7 @@ namespace BuildingStruct
             // created just above.
             try
             {
-                IPoint p = (IPoint)_a.Polygon[0];
+                IPoint p = _a.Polygon[0];
                 sV = new Vector(p.X, p.Y, p.Z);
             }
             catch (Exception)
@@ -227,8 +227,8 @@ namespace BuildingStruct
             {
                 return false;
             }
-            Line line1 = new Line((IPoint)Area.Polygon[0], (IPoint)Area.Polygon[1]);
-            Line line2 = new Line((IPoint)Area.Polygon[3], (IPoint)Area.Polygon[2]);
+            Line line1 = new Line(Area.Polygon[0], Area.Polygon[1]);
+            Line line2 = new Line(Area.Polygon[3], Area.Polygon[2]);
             if (!line1.IsVertical())
             {
                 return false;
@@ -237,8 +237,8 @@ namespace BuildingStruct
             {
                 return false;
             }
-            line1 = new Line((IPoint)Area.Polygon[1], (IPoint)Area.Polygon[2]);
-            line2 = new Line((IPoint)Area.Polygon[3], (IPoint)Area.Polygon[0]);
+            line1 = new Line(Area.Polygon[1], Area.Polygon[2]);
+            line2 = new Line(Area.Polygon[3], Area.Polygon[0]);
             if (!line1.IsHorizontal())
             {
                 return false;
@@ -260,8 +260,8 @@ namespace BuildingStruct
             }
             // The equivalent line joins the midpoints of the bottom and top edges, and is null
             // unless that joining line is vertical.
-            Line topLine = new Line((IPoint)Area.Polygon[1], (IPoint)Area.Polygon[2]);
-            Line botLine = new Line((IPoint)Area.Polygon[3], (IPoint)Area.Polygon[0]);
+            Line topLine = new Line(Area.Polygon[1], Area.Polygon[2]);
+            Line botLine = new Line(Area.Polygon[3], Area.Polygon[0]);
             IPoint top = topLine.GetMiddle();
             IPoint bot = botLine.GetMiddle();
             Line line = new Line(bot, top);
@@ -423,8 +423,8 @@ namespace BuildingStruct
                 return 0.0;
             }
 
-            Line top = new Line((IPoint)Area.Polygon[2],
-                (IPoint)Area.Polygon[1]);
+            Line top = new Line(Area.Polygon[2],
+                Area.Polygon[1]);
             
             //	Возвращена DTS-длина линии.
             return top.Length();
@@ -437,8 +437,8 @@ namespace BuildingStruct
                 return null;
             }
         
-            Line line = new Line((IPoint)Area.Polygon[2],
-                (IPoint)Area.Polygon[1]);
+            Line line = new Line(Area.Polygon[2],
+                Area.Polygon[1]);
 
             return line;
         }
@@ -453,8 +453,8 @@ namespace BuildingStruct
             // The bottom edge is flipped when needed so it runs in the same direction as the top
             // line. Distances measured from the start of both lines then land on the same vertical
             // cut, which the column and web areas rely on.
-            Line line = new Line((IPoint)(Area.Polygon[0]),
-                (IPoint)(Area.Polygon[3]));
+            Line line = new Line(Area.Polygon[0],
+                Area.Polygon[3]);
 
             Line top = (Line)GetTopLine();
 
@@ -465,8 +465,8 @@ namespace BuildingStruct
             if(topDir.GetNormalized()!=botDir.GetNormalized())
             {
                 //Поменять концы линии местами.
-                line = new Line((IPoint)Area.Polygon[3],
-                    (IPoint)Area.Polygon[0]);
+                line = new Line(Area.Polygon[3],
+                    Area.Polygon[0]);
             }
         
             return line;
@@ -479,8 +479,8 @@ namespace BuildingStruct
                  return 0.0;
             }
         
-            Line line = new Line((IPoint)Area.Polygon[2],
-                (IPoint)Area.Polygon[1]);
+            Line line = new Line(Area.Polygon[2],
+                Area.Polygon[1]);
 
             double angle=line.Direction.AngleInXY();
             // Folds the direction angle into 0 to 180. Example: 200 becomes 180 - 200 = -20, then

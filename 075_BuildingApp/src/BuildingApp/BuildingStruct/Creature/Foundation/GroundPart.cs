@@ -111,7 +111,7 @@ namespace BuildingApp.BuildingStruct.Creature.Foundation
                 }
                 //this only happens with points from data conversion:
                 if (item is IPoint)
-                    _a.Add(Node.CreateNode((IPoint)item));
+                    _a.Add(Node.CreateNode(item));
             }
             return _a;
         }

@@ -16,14 +16,14 @@ namespace BuildingApp.BuildingStruct.Creature.Loadings
     public class SurfaceDistributedLoad : Leaf, ISerializable, ICloneable,ILoadFamily
     {
         private FieldWithUndo m_intensity;
-        public double Intensity { get { return (double)m_intensity.Value; } set { m_intensity.Value = (double)value; } }
+        public double Intensity { get { return (double)m_intensity.Value; } set { m_intensity.Value = value; } }
         // Constructor
 
         public SurfaceDistributedLoad(string name, double intensity, MediatorBase inMediator)
             : base(name, inMediator)
         {
             CreateFieldsWithUndo();
-            m_intensity.Value = (double)intensity;
+            m_intensity.Value = intensity;
             RegisterHandlers();
         }
         /// <summary>
@@ -79,7 +79,7 @@ namespace BuildingApp.BuildingStruct.Creature.Loadings
             // Older versions below "1.0" would leave intensity at the field's default.
             if (String.Compare(strVersion, "1.0") >= 0)
             {
-                m_intensity.Value = (double)info.GetDouble("m_intensity");
+                m_intensity.Value = info.GetDouble("m_intensity");
              }
             // Handlers are attached after the fields are loaded so deserialization raises no
             // change events.
@@ -118,22 +118,22 @@ namespace BuildingApp.BuildingStruct.Creature.Loadings
     public class TemperatureLoad : Leaf, ISerializable, ICloneable, ILoadFamily
     {
         private FieldWithUndo m_Length;
-        public double Length { get { return (double)m_Length.Value; } set { m_Length.Value = (double)value; } }
+        public double Length { get { return (double)m_Length.Value; } set { m_Length.Value = value; } }
 
         private FieldWithUndo m_position;
-        public Vector Position { get { return (Vector)m_position.Value; } set { m_position.Value = (Vector)value; } }
+        public Vector Position { get { return (Vector)m_position.Value; } set { m_position.Value = value; } }
 
         private FieldWithUndo m_Temperature;
-        public double TemperatureValue { get { return (double)m_Temperature.Value; } set { m_Temperature.Value = (double)value; } }
+        public double TemperatureValue { get { return (double)m_Temperature.Value; } set { m_Temperature.Value = value; } }
         // Constructor
 
         public TemperatureLoad(string name,Vector position, double length,double temp, MediatorBase inMediator)
             : base(name, inMediator)
         {
             CreateFieldsWithUndo();
-            m_position.Value = (Vector)position;
-            m_Length.Value = (double)length;
-            m_Temperature.Value = (double)temp;
+            m_position.Value = position;
+            m_Length.Value = length;
+            m_Temperature.Value = temp;
             RegisterHandlers();
         }
 
@@ -190,8 +190,8 @@ namespace BuildingApp.BuildingStruct.Creature.Loadings
             {
                 // Keys must match those in GetObjectData; note the position key is "m_Position"
                 // with a capital P.
-                m_Temperature.Value = (double)info.GetDouble("m_Temperature");
-                m_Length.Value = (double)info.GetDouble("m_Length");
+                m_Temperature.Value = info.GetDouble("m_Temperature");
+                m_Length.Value = info.GetDouble("m_Length");
                 m_position.Value = (Vector)info.GetValue("m_Position", typeof(Vector));
             }
             RegisterHandlers();

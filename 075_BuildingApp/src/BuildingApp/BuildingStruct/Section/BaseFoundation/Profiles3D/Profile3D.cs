@@ -49,7 +49,7 @@ namespace BuildingApp.BuildingStruct.Section.BaseFoundation.Profiles3D
 			// Always true once the newer-version check has passed, so Name is always read.
 			if (string.Compare(myVersion, "1.0") >= 0)
 			{
-				m_name = (string)info.GetString("Name");
+				m_name = info.GetString("Name");
 			}
 
 		}
