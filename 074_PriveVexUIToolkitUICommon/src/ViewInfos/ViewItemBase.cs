@@ -732,7 +732,7 @@ namespace PriveVex.UIToolkit.UICommon.ViewInfos
             EventInfo eventInfo = Control.GetType().GetEvent(eventName);
             // Only one tracked handler is kept per event. A second call for an event already held
             // in _handlers does nothing.
-            if (eventInfo != null && _handlers.Contains(eventInfo) == false && eventInfo.EventHandlerType == (Type) handler.GetType())
+            if (eventInfo != null && _handlers.Contains(eventInfo) == false && eventInfo.EventHandlerType == handler.GetType())
             {
                 eventInfo.AddEventHandler(this.Control, handler);
                 _handlers.Add(eventInfo, handler);
@@ -772,7 +772,7 @@ namespace PriveVex.UIToolkit.UICommon.ViewInfos
             // Unlike AddEventHandler, this does not check for an existing entry. A second default
             // handler for the same event makes HybridDictionary.Add throw on the duplicate key
             // before the handler is attached to the control.
-            if (eventInfo != null && eventInfo.EventHandlerType == (Type)handler.GetType())
+            if (eventInfo != null && eventInfo.EventHandlerType == handler.GetType())
             {
                 _defaultHandlers.Add(eventInfo, handler);
                 eventInfo.AddEventHandler(this.Control, handler);
@@ -1066,7 +1066,7 @@ namespace PriveVex.UIToolkit.UICommon.ViewInfos
 						g = lbl.CreateGraphics();
 					}
 
-					lbl.Width = (int)Convert.ToInt32(g.MeasureString(lbl.Text, lbl.Font).Width);
+					lbl.Width = Convert.ToInt32(g.MeasureString(lbl.Text, lbl.Font).Width);
 
                     if (UICache.GetCache().Graphics == null)
                     {
@@ -1374,7 +1374,7 @@ namespace PriveVex.UIToolkit.UICommon.ViewInfos
 				lbl.Height = this.m_viewItem.Height;
 				// Because the label was just given the control's height, the centring works out to
 				// the control's top. For example, 40 + 24/2.0 - 24/2.0 = 40.
-				lbl.Top = (int)Convert.ToInt32(this.m_viewItem.Top + this.m_viewItem.Height/2.0 - lbl.Height/2.0);
+				lbl.Top = Convert.ToInt32(this.m_viewItem.Top + this.m_viewItem.Height/2.0 - lbl.Height/2.0);
 
 				if (this.m_viewItem.HasHelpProvider == false)
 				{
