@@ -71,7 +71,7 @@ namespace BuildingWizard
         {
             ERROR_TYPE CreationError = ERROR_TYPE.NO_ERROR;
 
-            Beam b = (Beam)StructuralElementsFactory.CreatePrimaryBeam(Con, new BuildingBasicStructuralElements.Node(x1, y1, z1), new BuildingBasicStructuralElements.Node(x2, y2, z2), ref CreationError);
+            Beam b = StructuralElementsFactory.CreatePrimaryBeam(Con, new BuildingBasicStructuralElements.Node(x1, y1, z1), new BuildingBasicStructuralElements.Node(x2, y2, z2), ref CreationError);
 
             if (b != null)
             {
