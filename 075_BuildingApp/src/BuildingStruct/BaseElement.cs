@@ -482,8 +482,7 @@ namespace BuildingStruct
 
 		public override object Clone()
 		{
-			BaseElement BaseElementClone= new BaseElement(this);
-			return BaseElementClone;
+			return new BaseElement(this);
 		}
 
 		#region IFixable Members

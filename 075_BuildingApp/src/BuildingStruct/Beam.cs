@@ -215,8 +215,7 @@ namespace BuildingStruct
 
         public override object Clone()
         {
-            SteelBeam new_beam = new SteelBeam(this);
-            return new_beam;
+            return new SteelBeam(this);
         }
         #endregion
 

@@ -672,8 +672,7 @@ namespace BuildingStruct
         /// <returns>Возвращает копию этого объекта</returns>
         public override object Clone()
         {
-            CompositeBeam clone = new CompositeBeam(this);
-            return clone;
+            return new CompositeBeam(this);
         }
 
         #region + methods : serialization

@@ -60,8 +60,7 @@ namespace BuildingStruct
 
 		public override object Clone()
 		{
-			ConcreteBeam clonedBeam = new ConcreteBeam(this);
-			return clonedBeam;
+			return new ConcreteBeam(this);
 		}
 
 		#endregion

@@ -160,8 +160,7 @@ namespace BuildingStruct
 
 		override public object Clone()
 		{
-			ConcreteColumn ret = new ConcreteColumn(this);
-			return ret;
+			return new ConcreteColumn(this);
 		}
 
 		#endregion

@@ -111,8 +111,7 @@ namespace BuildingStruct
         #region Override ICloneable interface
         public override object Clone()
         {
-            BracingElement cloned = new BracingElement(this);
-            return cloned;
+            return new BracingElement(this);
         }
         #endregion Overrides of ICloneable
    }

@@ -263,8 +263,7 @@ namespace BuildingStruct
         /// </summary>
 		public override Object Clone()
 		{
-			Slab s = new Slab(this);
-			return s;
+			return new Slab(this);
 		}
 
 		#region ISnapContainer Members

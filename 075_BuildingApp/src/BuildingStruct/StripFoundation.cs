@@ -202,8 +202,7 @@ namespace BuildingStruct
 
 		public override object Clone()
 		{
-			StripFoundation strip = new StripFoundation(this);
-			return strip;
+			return new StripFoundation(this);
 		}
 
 		#endregion

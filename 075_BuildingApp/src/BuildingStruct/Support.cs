@@ -333,8 +333,7 @@ namespace BuildingStruct
 
 		public override object Clone()
 		{
-			Support Supportlone = new Support(this);
-			return Supportlone;
+			return new Support(this);
 		}
 
 		public static bool operator ==(Support suport1, Support suport2)

@@ -224,8 +224,7 @@ namespace BuildingStruct
 			#region ICloneable Members
 			public override Object Clone()
 			{
-				TemporarySupport s = new TemporarySupport(this);
-				return s;
+				return new TemporarySupport(this);
 			}
 			#endregion
 			#region functionalitati sectiune

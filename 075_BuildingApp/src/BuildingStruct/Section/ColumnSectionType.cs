@@ -96,8 +96,7 @@ namespace BuildingStruct.Section
 
 		public override object Clone()
 		{
-			ColumnSectionType cloned = new ColumnSectionType(this);
-			return cloned;
+			return new ColumnSectionType(this);
 		}
 
 		#endregion

@@ -106,8 +106,7 @@ namespace BuildingApp.BuildingStruct.Creature.Loadings
         /// </summary>
         public override object Clone()
         {
-            SurfaceDistributedLoad a = new SurfaceDistributedLoad(this);
-            return a;
+            return new SurfaceDistributedLoad(this);
         }
 
     }
@@ -219,8 +218,7 @@ namespace BuildingApp.BuildingStruct.Creature.Loadings
         /// </summary>
         public override object Clone()
         {
-            TemperatureLoad a = new TemperatureLoad(this);
-            return a;
+            return new TemperatureLoad(this);
         }
 
     }
