@@ -109,8 +109,7 @@ namespace PresentationLayer.Presenter.Utils
         private double getItemDescription(string str)
         {
             ModelComponent element = m_informer.GetConstructionItem(str);
-            double result = CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.ULENGTH, m_informer.GetLevelOf(element));
-            return result;
+            return CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.ULENGTH, m_informer.GetLevelOf(element));
         }
         private double getItemLength(string str)
         {
@@ -118,8 +117,7 @@ namespace PresentationLayer.Presenter.Utils
             // Rounds the length in internal units before the unit conversion. The cast assumes
             // every element is a LinearElement; for any other type the cast gives null and
             // Length() throws.
-            double result = CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.ULENGTH, Math.Round((element as BuildingStruct.LinearElement).Length()));
-            return result;
+            return CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.ULENGTH, Math.Round((element as BuildingStruct.LinearElement).Length()));
         }
 
         

@@ -194,8 +194,7 @@ namespace PresentationLayer.Presenter.Utils
         private double getItemDescription(string str)
         {
             Slab s = (Slab)informer.GetConstructionItem(str);
-            double levelVal = CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.ULENGTH, informer.GetLevelOf(s));
-            return levelVal;
+            return CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.ULENGTH, informer.GetLevelOf(s));
         }
 
         private void InitUnits()

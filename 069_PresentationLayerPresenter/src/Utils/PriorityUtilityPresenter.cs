@@ -248,8 +248,7 @@ namespace PresentationLayer.Presenter.Utils
         double getItemDescription(string str)
         {
             ModelComponent anObj = informer.GetConstructionItem(str);
-            double z = CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.ULENGTH, informer.GetLevelOf(anObj));
-            return z;
+            return CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.ULENGTH, informer.GetLevelOf(anObj));
         }
         private void InitUnits()
         {

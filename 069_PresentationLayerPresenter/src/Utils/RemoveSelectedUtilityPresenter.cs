@@ -280,8 +280,7 @@ namespace PresentationLayer.Presenter.Utils
 
             // The level is stored in internal units and turned into the display elevation unit, so
             // the grid has to be rebuilt when units change.
-            double val = CCS_UNITS.U_I2E( DERIVATIVE_PHYSICAL_UNITS.ULENGTH, informer.GetLevelOf(node));
-            return val;
+            return CCS_UNITS.U_I2E( DERIVATIVE_PHYSICAL_UNITS.ULENGTH, informer.GetLevelOf(node));
         }
 
         private void InitUnits()

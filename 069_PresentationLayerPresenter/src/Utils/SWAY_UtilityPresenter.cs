@@ -293,8 +293,7 @@ namespace PresentationLayer.Presenter.Utils
             double val = informer.GetLevelOf(sc);
             // Converted to external length units on each call, which is why a units change
             // rebuilds the table.
-            double invariant = CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.ULENGTH, val);
-            return invariant;
+            return CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.ULENGTH, val);
         }
 
         #endregion

@@ -372,8 +372,7 @@ namespace PresentationLayer.Presenter.Utils
 		private double getItemDescription(string str)
 		{
 			ModelComponent comp = this.informer.GetConstructionItem(str);
-			double dGeoHeight = CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.ULENGTH, this.informer.GetLevelOf(comp));
-			return dGeoHeight;
+			return CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.ULENGTH, this.informer.GetLevelOf(comp));
 		}
 		#region Managers of units
 		private void InitUnits()

@@ -176,8 +176,7 @@ namespace PresentationLayer.Presenter.Utils
         private double getItemDescription(string str)
         {
             ModelComponent elm = this.informer.GetConstructionItem(str);
-            double level_double = CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.ULENGTH, informer.GetLevelOf(elm)); 
-            return level_double;
+            return CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.ULENGTH, informer.GetLevelOf(elm)); 
         }
 
         private void InitUnits()

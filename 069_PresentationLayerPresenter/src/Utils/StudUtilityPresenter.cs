@@ -215,8 +215,7 @@ namespace PresentationLayer.Presenter.Utils
             double level_double = this.informer.GetLevelOf(elm);
             // The beam level is turned from internal millimetres into the current display unit for
             // the description column.
-            double result = CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.ULENGTH, level_double); 
-            return result;
+            return CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.ULENGTH, level_double); 
         }
 
 		private void InitUnits()

@@ -229,8 +229,7 @@ namespace PresentationLayer.Presenter.Utils
         {
             Column col = (Column)informer.GetConstructionItem(str);
 
-            double tmp = CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.ULENGTH, informer.GetLevelOf(col));
-            return tmp;
+            return CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.ULENGTH, informer.GetLevelOf(col));
         }
         #endregion
 

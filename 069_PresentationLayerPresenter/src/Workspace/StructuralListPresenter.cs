@@ -169,8 +169,7 @@ namespace PresentationLayer.Presenter.Workspace
 		/// </summary>
 		private double getItemDescription(ModelComponent component)
 		{
-			double rsp =  CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.ULENGTH, m_informer.GetLevelOf(component));
-			return rsp;
+			return CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.ULENGTH, m_informer.GetLevelOf(component));
 		}
 
 		private void m_view_Disposed(object sender, EventArgs e)
