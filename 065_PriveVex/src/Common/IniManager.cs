@@ -881,7 +881,7 @@ namespace PriveVex.Common
 				string sValue;
 				short lSize;
 				short l = 0;
-				string s = Strings.Space(8192);
+				string s = Strings.Space(BUFF_SIZE);
 				string sDefault = "";
 				string sFileName = "WIN.INI";
 				lSize = (short) WindowsAPI.GetPrivateProfileString(
