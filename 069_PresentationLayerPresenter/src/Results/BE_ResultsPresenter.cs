@@ -199,12 +199,12 @@ namespace PresentationLayer.Presenter.Results
                 double y = Math.Round(CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.ULENGTH, p.Y), decimals);
                 double z = Math.Round(CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.ULENGTH, p.Z), decimals);
 
-                string str1 = "x = " + x + " , y = " + y + " , z = " + z;
+                string pointText = "x = " + x + " , y = " + y + " , z = " + z;
                 string configstring = m_RM.GetResourceString("INFO_SELECT_END_POINT");
                 // The hard-coded English text is used only when the resource lookup returns null;
                 // it keeps the {0} slot for the point text.
                 if (configstring == null) configstring = "Selected point at {0}. Select end point.";
-                infostring = String.Format(configstring, str1);
+                infostring = String.Format(configstring, pointText);
 
             }
             else

@@ -392,9 +392,9 @@ namespace PresentationLayer.Presenter.Utils
             }
         }
 
-        private string _strFromBool(bool ccc)
+        private string _strFromBool(bool value)
         {
-            if (!ccc) return strNO;
+            if (!value) return strNO;
             return strYES;
         }
         #endregion
