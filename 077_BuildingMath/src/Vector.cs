@@ -130,7 +130,7 @@ namespace BuildingMath
 
 		public double Length()
 		{
-			double result = (double)System.Math.Sqrt(m_Xyz[0]*m_Xyz[0]+ 
+			double result = System.Math.Sqrt(m_Xyz[0]*m_Xyz[0]+ 
 				m_Xyz[1]*m_Xyz[1] + 
 				m_Xyz[2]*m_Xyz[2] );
 			return result;
