@@ -130,10 +130,9 @@ namespace BuildingMath
 
 		public double Length()
 		{
-			double result = System.Math.Sqrt(m_Xyz[0]*m_Xyz[0]+ 
+			return System.Math.Sqrt(m_Xyz[0]*m_Xyz[0]+ 
 				m_Xyz[1]*m_Xyz[1] + 
 				m_Xyz[2]*m_Xyz[2] );
-			return result;
 		}
 
 		public static BuildingMath.Vector operator + ( BuildingMath.Vector v1, BuildingMath.Vector v2 ) 
@@ -212,16 +211,14 @@ namespace BuildingMath
 
 		public override string ToString()
 		{
-			string output =  "X: "+this.X +" Y "+ this.Y +" Z " + this.Z;
-			return output;
+			return "X: "+this.X +" Y "+ this.Y +" Z " + this.Z;
 		}
 
 		public string ToString(int decimals)
 		{
 			// "N" formatting follows the current culture and inserts group separators.
 			string format = "N"+decimals;
-			string output =  "X: "+this.X.ToString(format) +" Y "+ this.Y.ToString(format) +" Z " + this.Z.ToString(format);
-			return output;
+			return "X: "+this.X.ToString(format) +" Y "+ this.Y.ToString(format) +" Z " + this.Z.ToString(format);
 		}
 
 		/// <summary>
@@ -266,8 +263,7 @@ namespace BuildingMath
 
 		public static explicit operator BuildingMath.Math.Vector3D(BuildingMath.Vector v)
 		{
-			BuildingMath.Math.Vector3D result = new BuildingMath.Math.Vector3D(v.X, v.Y, v.Z);
-			return result;
+			return new BuildingMath.Math.Vector3D(v.X, v.Y, v.Z);
 		}
 
 		#endregion
