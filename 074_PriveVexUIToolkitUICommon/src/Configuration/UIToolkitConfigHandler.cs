@@ -34,8 +34,7 @@ namespace PriveVex.UIToolkit.UICommon.Configuration
 			if(section == null)	
 				return null;
 
-			UIToolkitConfigSettings return_obj	= new UIToolkitConfigSettings(section);
-			return return_obj;
+			return new UIToolkitConfigSettings(section);
 		}
 
 		protected override string getSectionName()

@@ -61,8 +61,7 @@ namespace PriveVex.Common.AssemblyHelper
                 ValidateSchema(section);
             }
 
-            AssemblySettings config = new AssemblySettings(section);
-            return config;
+            return new AssemblySettings(section);
         }
 
         private void ValidateSchema(XmlNode section)
