@@ -122,23 +122,23 @@ namespace EC4_Slab.Operation_Objects
                         // Check if the TS is in the edge of the slab (x = 0 or x = L)
                         if (thisSectionRegion.Position.X == 0)
                         {
-                            for (int xxx = m_activeSlab.Supports.NumberOfChildren, iiii = 0; iiii < xxx; iiii++)
+                            for (int supportCount = m_activeSlab.Supports.NumberOfChildren, s = 0; s < supportCount; s++)
                             {
-                                if (((Support)m_activeSlab.Supports[iiii]).Position.X == 0)
+                                if (((Support)m_activeSlab.Supports[s]).Position.X == 0)
                                 {
                                     isBorderRegion = false;
-                                    iiii = xxx;
+                                    s = supportCount;
                                 }
                             }
                         }
                         else if (thisSectionRegion.Position.X + teoricalBaySpan == m_activeSlab.Length)
                         {
-                            for (int xxx = m_activeSlab.Supports.NumberOfChildren, iiii = 0; iiii < xxx; iiii++)
+                            for (int supportCount = m_activeSlab.Supports.NumberOfChildren, s = 0; s < supportCount; s++)
                             {
-                                if (((Support)m_activeSlab.Supports[iiii]).Position.X == m_activeSlab.Length)
+                                if (((Support)m_activeSlab.Supports[s]).Position.X == m_activeSlab.Length)
                                 {
                                     isBorderRegion = false;
-                                    iiii = xxx;
+                                    s = supportCount;
                                 }
                             }
                         }
