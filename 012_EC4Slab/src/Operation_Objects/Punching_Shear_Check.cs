@@ -205,113 +205,113 @@ namespace EC4_Slab.Operation_Objects
                         if (main.StartPos >= current.StartPos && main.StartPos <= current.EndPos
                             && main.EndPos >= current.EndPos)
                         {
-                            Final_Load temp1;
-                            temp1.StartPos = Math.Min(last.StartPos, current.StartPos);
-                            temp1.EndPos = last.EndPos;
-                            temp1.Position_X_start = Math.Min(last.Position_X_start, current.Position_X_start);
-                            temp1.Position_X_end = last.Position_X_end;
-                            temp1.b_con_long = temp1.Position_X_end - temp1.Position_X_start;
-                            temp1.b_con_trans = Math.Min(last.b_con_trans, current.b_con_trans);
-                            temp1.P = current.P + last.P;
+                            Final_Load combined;
+                            combined.StartPos = Math.Min(last.StartPos, current.StartPos);
+                            combined.EndPos = last.EndPos;
+                            combined.Position_X_start = Math.Min(last.Position_X_start, current.Position_X_start);
+                            combined.Position_X_end = last.Position_X_end;
+                            combined.b_con_long = combined.Position_X_end - combined.Position_X_start;
+                            combined.b_con_trans = Math.Min(last.b_con_trans, current.b_con_trans);
+                            combined.P = current.P + last.P;
                             // Section properties always come from the running merged load, which
                             // at first is main, so they reflect the first load's section.
-                            temp1.hc1 = last.hc1;
-                            temp1.b1 = last.b1;
-                            temp1.b3 = last.b3;
-                            temp1.heff = last.heff;
-                            temp1.Ap = last.Ap;
-                            temp1.Ast1 = last.Ast1;
-                            temp1.Ast2 = last.Ast2;
-                            last = temp1;
+                            combined.hc1 = last.hc1;
+                            combined.b1 = last.b1;
+                            combined.b3 = last.b3;
+                            combined.heff = last.heff;
+                            combined.Ap = last.Ap;
+                            combined.Ast1 = last.Ast1;
+                            combined.Ast2 = last.Ast2;
+                            last = combined;
 
                             merged.Add(r);
                         }
                         else if (main.StartPos >= current.StartPos && main.StartPos <= current.EndPos
                             && main.EndPos <= current.EndPos)
                         {
-                            Final_Load temp2;
-                            temp2.StartPos = Math.Min(last.StartPos, current.StartPos);
-                            temp2.EndPos = Math.Max(last.EndPos, current.EndPos);
-                            temp2.Position_X_start = Math.Min(last.Position_X_start, current.Position_X_start);
-                            temp2.Position_X_end = Math.Max(last.Position_X_end, current.Position_X_end);
-                            temp2.b_con_long = temp2.Position_X_end - temp2.Position_X_start;
-                            temp2.b_con_trans = Math.Min(last.b_con_trans, current.b_con_trans);
-                            temp2.P = current.P + last.P;
-                            temp2.hc1 = last.hc1;
-                            temp2.b1 = last.b1;
-                            temp2.b3 = last.b3;
-                            temp2.heff = last.heff;
-                            temp2.Ap = last.Ap;
-                            temp2.Ast1 = last.Ast1;
-                            temp2.Ast2 = last.Ast2;
-                            last = temp2;
+                            Final_Load combined;
+                            combined.StartPos = Math.Min(last.StartPos, current.StartPos);
+                            combined.EndPos = Math.Max(last.EndPos, current.EndPos);
+                            combined.Position_X_start = Math.Min(last.Position_X_start, current.Position_X_start);
+                            combined.Position_X_end = Math.Max(last.Position_X_end, current.Position_X_end);
+                            combined.b_con_long = combined.Position_X_end - combined.Position_X_start;
+                            combined.b_con_trans = Math.Min(last.b_con_trans, current.b_con_trans);
+                            combined.P = current.P + last.P;
+                            combined.hc1 = last.hc1;
+                            combined.b1 = last.b1;
+                            combined.b3 = last.b3;
+                            combined.heff = last.heff;
+                            combined.Ap = last.Ap;
+                            combined.Ast1 = last.Ast1;
+                            combined.Ast2 = last.Ast2;
+                            last = combined;
 
                             merged.Add(r);
                         }
                         else if (main.StartPos <= current.StartPos && main.StartPos <= current.EndPos
                             && main.EndPos >= current.StartPos && main.EndPos <= current.EndPos)
                         {
-                            Final_Load temp3;
-                            temp3.StartPos = last.StartPos;
-                            temp3.EndPos = Math.Max(last.EndPos, current.EndPos);
-                            temp3.Position_X_start = last.Position_X_start;
-                            temp3.Position_X_end = Math.Max(last.Position_X_end, current.Position_X_end);
-                            temp3.b_con_long = temp3.Position_X_end - temp3.Position_X_start;
-                            temp3.b_con_trans = Math.Min(last.b_con_trans, current.b_con_trans);
-                            temp3.P = current.P + last.P;
-                            temp3.hc1 = last.hc1;
-                            temp3.b1 = last.b1;
-                            temp3.b3 = last.b3;
-                            temp3.heff = last.heff;
-                            temp3.Ap = last.Ap;
-                            temp3.Ast1 = last.Ast1;
-                            temp3.Ast2 = last.Ast2;
-                            last = temp3;
+                            Final_Load combined;
+                            combined.StartPos = last.StartPos;
+                            combined.EndPos = Math.Max(last.EndPos, current.EndPos);
+                            combined.Position_X_start = last.Position_X_start;
+                            combined.Position_X_end = Math.Max(last.Position_X_end, current.Position_X_end);
+                            combined.b_con_long = combined.Position_X_end - combined.Position_X_start;
+                            combined.b_con_trans = Math.Min(last.b_con_trans, current.b_con_trans);
+                            combined.P = current.P + last.P;
+                            combined.hc1 = last.hc1;
+                            combined.b1 = last.b1;
+                            combined.b3 = last.b3;
+                            combined.heff = last.heff;
+                            combined.Ap = last.Ap;
+                            combined.Ast1 = last.Ast1;
+                            combined.Ast2 = last.Ast2;
+                            last = combined;
 
                             merged.Add(r);
                         }
 
                         else if (main.StartPos <= current.StartPos && main.EndPos >= current.EndPos)
                         {
-                            Final_Load temp4;
-                            temp4.StartPos = last.StartPos;
-                            temp4.EndPos = last.EndPos;
-                            temp4.Position_X_start = last.Position_X_start;
-                            temp4.Position_X_end = last.Position_X_end;
-                            temp4.b_con_long = temp4.Position_X_end - temp4.Position_X_start;
-                            temp4.b_con_trans = Math.Min(last.b_con_trans, current.b_con_trans);
-                            temp4.P = current.P + last.P;
-                            temp4.hc1 = last.hc1;
-                            temp4.b1 = last.b1;
-                            temp4.b3 = last.b3;
-                            temp4.heff = last.heff;
-                            temp4.Ap = last.Ap;
-                            temp4.Ast1 = last.Ast1;
-                            temp4.Ast2 = last.Ast2;
-                            last = temp4;
+                            Final_Load combined;
+                            combined.StartPos = last.StartPos;
+                            combined.EndPos = last.EndPos;
+                            combined.Position_X_start = last.Position_X_start;
+                            combined.Position_X_end = last.Position_X_end;
+                            combined.b_con_long = combined.Position_X_end - combined.Position_X_start;
+                            combined.b_con_trans = Math.Min(last.b_con_trans, current.b_con_trans);
+                            combined.P = current.P + last.P;
+                            combined.hc1 = last.hc1;
+                            combined.b1 = last.b1;
+                            combined.b3 = last.b3;
+                            combined.heff = last.heff;
+                            combined.Ap = last.Ap;
+                            combined.Ast1 = last.Ast1;
+                            combined.Ast2 = last.Ast2;
+                            last = combined;
 
                             merged.Add(r);
                         }
                     }
                 }
-                ArrayList temp5 = new ArrayList();
+                ArrayList newLoads = new ArrayList();
                 // Order is kept: loads before the merge point, then the merged load, then the
                 // loads that were not absorbed. This is what makes the recursive index step valid.
                 for (int i = 0; i < mergeElement; i++)
                 {
-                    temp5.Add(InitialLoads[i]);
+                    newLoads.Add(InitialLoads[i]);
                 }
-                temp5.Add(last);
+                newLoads.Add(last);
                 for (int i = mergeElement + 1; i < noOfLoads; i++)
                 {
                     if (!merged.Contains(i))
                     {
-                        temp5.Add(InitialLoads[i]);
+                        newLoads.Add(InitialLoads[i]);
                     }
                 }
                 // Each step makes the next index the new anchor, so the recursion depth grows with
                 // the number of loads.
-                return get_Merged_Final_Loads(temp5.ToArray(typeof(Final_Load)) as Final_Load[], mergeElement + 1);
+                return get_Merged_Final_Loads(newLoads.ToArray(typeof(Final_Load)) as Final_Load[], mergeElement + 1);
             }
             else
             {
@@ -374,34 +374,34 @@ namespace EC4_Slab.Operation_Objects
                 double Ap = ISection.ISheet_Aeff;
                 double Ast1 = ISection.ArmatureAt1;
                 double Ast2 = ISection.ArmatureAt2;
-                Final_Load temp1;
+                Final_Load load;
 
-                temp1.P = CL.Intensity;
+                load.P = CL.Intensity;
 
-                temp1.b_con_long = CL.b_con_long;
-                temp1.b_con_trans = CL.b_con_trans;
+                load.b_con_long = CL.b_con_long;
+                load.b_con_trans = CL.b_con_trans;
                 // The critical zone spreads the contact length by hc1 on each side, clipped to the
                 // slab between 0 and its length. The contact positions themselves are not clipped.
-                temp1.StartPos = CL.Position.X - CL.b_con_long / 2 - hc1;
-                temp1.EndPos = CL.Position.X + CL.b_con_long / 2 + hc1;
-                temp1.Position_X_start = CL.Position.X - CL.b_con_long / 2;
-                temp1.Position_X_end = CL.Position.X + CL.b_con_long / 2;
-                temp1.hc1 = hc1;
-                temp1.b1 = b1;
-                temp1.b3 = b3;
-                temp1.heff = heff;
-                temp1.Ap = Ap;
-                temp1.Ast1 = Ast1;
-                temp1.Ast2 = Ast2;
-                if (temp1.StartPos < 0)
+                load.StartPos = CL.Position.X - CL.b_con_long / 2 - hc1;
+                load.EndPos = CL.Position.X + CL.b_con_long / 2 + hc1;
+                load.Position_X_start = CL.Position.X - CL.b_con_long / 2;
+                load.Position_X_end = CL.Position.X + CL.b_con_long / 2;
+                load.hc1 = hc1;
+                load.b1 = b1;
+                load.b3 = b3;
+                load.heff = heff;
+                load.Ap = Ap;
+                load.Ast1 = Ast1;
+                load.Ast2 = Ast2;
+                if (load.StartPos < 0)
                 {
-                    temp1.StartPos = 0;
+                    load.StartPos = 0;
                 }
-                if (temp1.EndPos > activeSlab.Length)
+                if (load.EndPos > activeSlab.Length)
                 {
-                    temp1.EndPos = activeSlab.Length;
+                    load.EndPos = activeSlab.Length;
                 }
-                temp.Add(temp1);
+                temp.Add(load);
             }
             return temp.ToArray(typeof(Final_Load)) as Final_Load[];
 
