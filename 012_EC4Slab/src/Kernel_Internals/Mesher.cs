@@ -56,7 +56,7 @@ namespace EC4_Slab.Kernel_Internals
 		private void FillSectorList(ArrayList arRegions,double xstart, double xend,ArrayList arRes)
 		{
 			Slab _Slab = r_Construction.ActiveSlab;
-			int count_ = (int)_Slab.SectionRegions.NumberOfChildren;
+			int count_ = _Slab.SectionRegions.NumberOfChildren;
 
 			int ind_start=-1;
 			int ind_end=-1;
@@ -65,8 +65,8 @@ namespace EC4_Slab.Kernel_Internals
 			for (i=0;i<count_;i++)
 			{
 				SectionRegion sr_= (SectionRegion)(arRegions[i]);
-				double _start_ = (double)sr_.Position.X;
-				double _end_ = (double)(sr_.Position.X + sr_.Length);
+				double _start_ = sr_.Position.X;
+				double _end_ = sr_.Position.X + sr_.Length;
 
 				// Picks the region holding xstart (half-open [start, end)) and the region holding
 				// xend (half-open (start, end]); the loop stops at the end region.
@@ -111,8 +111,8 @@ namespace EC4_Slab.Kernel_Internals
 				// Each region adds its overlap with [xstart, xend]. Example: regions [0,2) and
 				// [2,5), load 1..3: the first adds min(2, 1) = 1 and the second adds min(2, 1) =
 				// 1, so end = 3.
-				end+=Math.Min(Math.Min((double)xend-(double)xstart,(double)sr_.Position.X+(double)sr_.Length -(double)xstart),
-				Math.Min((double)sr_.Length,(double)xend - (double)sr_.Position.X));
+				end+=Math.Min(Math.Min(xend-xstart,sr_.Position.X+sr_.Length -xstart),
+				Math.Min(sr_.Length,xend - sr_.Position.X));
 				
 			}
 			
@@ -128,7 +128,7 @@ namespace EC4_Slab.Kernel_Internals
 		private bool BalconyExists(bool left)
 		{
 			Slab s0lab = r_Construction.ActiveSlab;
-			int supCount = (int)s0lab.Supports.NumberOfChildren;
+			int supCount = s0lab.Supports.NumberOfChildren;
 			for (int i=0; i<supCount; i++)
 			{
 				// A support at 0 means there is no left cantilever, and one at Length means there
@@ -215,7 +215,7 @@ namespace EC4_Slab.Kernel_Internals
 		{
 			Slab _slab = r_Construction.ActiveSlab;
 
-			double l = (double)_slab.Length;
+			double l = _slab.Length;
 			double hc1_hf = 0;
 
 			double load,width;
@@ -274,7 +274,7 @@ namespace EC4_Slab.Kernel_Internals
 		private void AddCombinedConcToDistr(string lsectype, string rsectype, double xsup, double hc1_hf_red, ConcentratedLoad currentLoad, ArrayList arDistr, bool after)
 		{
 			Slab _slab = r_Construction.ActiveSlab;
-			double l = (double)_slab.Length;
+			double l = _slab.Length;
 			double bcontrans = currentLoad.b_con_trans + 2 * hc1_hf_red;
 			double load, height;
 			double bconlong;
@@ -302,12 +302,12 @@ namespace EC4_Slab.Kernel_Internals
 			// xsup, the right part from xsup with its length clamped to the slab end. Example:
 			// X=2, bconlong=1, xsup=1.8 gives l1 = 0.3 and l2 = 0.7.
 			start_ = currentLoad.Position.X - bconlong / 2;			
-			l1 = (double)xsup - start_;
-			end1 = (double)xsup;
+			l1 = xsup - start_;
+			end1 = xsup;
 			l2 = bconlong - l1;
 
-			start_ = (double)Math.Max((double)0, start_);
-			l2 = (double)Math.Min((double) l - end1, l2);
+			start_ = Math.Max((double)0, start_);
+			l2 = Math.Min(l - end1, l2);
 
 			start1 = start_;
 			start2 = end1;
@@ -550,7 +550,7 @@ namespace EC4_Slab.Kernel_Internals
 		
 			Slab _slab = r_Construction.ActiveSlab;
 
-			double l = (double)_slab.Length;
+			double l = _slab.Length;
 			double hc1_hf = 0;
 			double h;
 			double width;
@@ -596,7 +596,7 @@ namespace EC4_Slab.Kernel_Internals
 		private void AddCombinedTransToDistr(string lsectype, string rsectype, double xsup, double hc1_hf_red, TransLinearLoad currentLoad, ArrayList arDistr, bool after)
 		{
 			Slab _slab = r_Construction.ActiveSlab;
-			double l = (double)_slab.Length;
+			double l = _slab.Length;
 
 			double bcontrans = currentLoad.b_con_trans;
 			double width, h;
@@ -614,12 +614,12 @@ namespace EC4_Slab.Kernel_Internals
 			
 			double start_, l1, end1, start1, l2, end2, start2;
 			start_ = currentLoad.Position.X - bconlong / 2;			
-			l1 = (double)xsup- start_;
-			end1 = (double)xsup;
+			l1 = xsup- start_;
+			end1 = xsup;
 			l2 = bconlong - l1;
 
-			start_ = (double)Math.Max((double)0, start_);
-			l2 = (double)Math.Min((double) l - end1, l2);
+			start_ = Math.Max((double)0, start_);
+			l2 = Math.Min(l - end1, l2);
 
 			start1 = start_;
 			start2 = end1;
@@ -799,7 +799,7 @@ namespace EC4_Slab.Kernel_Internals
 		{	
 			Slab _slab = r_Construction.ActiveSlab;
 			
-			int supCount = (int)_slab.Supports.NumberOfChildren;
+			int supCount = _slab.Supports.NumberOfChildren;
 			// With no supports there is no mesh to load, so null is returned instead of an empty
 			// array.
 			if (supCount == 0)
@@ -828,25 +828,25 @@ namespace EC4_Slab.Kernel_Internals
 				bool after_ = _loadingCase.LoadApplicationPhase == LOAD_APPLICATION_PHASE.AFTER_CONCRETE_APPLICATION;
 						
 				int count2;
-				count2 = (int)_loadingCase.Distributed.NumberOfChildren;
+				count2 = _loadingCase.Distributed.NumberOfChildren;
 				for (int i = 0; i< count2; i++)
 				{
 					DistributedLoad dl = (DistributedLoad)(_loadingCase.Distributed[i]);
 					AddDistToDist(arRegions,dl,arList);
 				}
 
-				count2 = (int)_loadingCase.Concentrated.NumberOfChildren;
+				count2 = _loadingCase.Concentrated.NumberOfChildren;
 
 				for (int i = 0; i < count2; i++)
 				{
 					ConcentratedLoad cl = (ConcentratedLoad)(_loadingCase.Concentrated[i]);
 					// Concentrated loads whose long spread reaches past either slab end, or that
 					// sit exactly on an end, are skipped and do not become distributed loads.
-					if  ((cl.Position.X - (double)cl.b_con_long/2 ) < 0)
+					if  ((cl.Position.X - cl.b_con_long/2 ) < 0)
 					{
 						continue;
 					}
-					if  ((cl.Position.X + (double)cl.b_con_long/2 ) > (double)r_Construction.ActiveSlab.Length)
+					if  ((cl.Position.X + cl.b_con_long/2 ) > r_Construction.ActiveSlab.Length)
 					{
 						continue;
 					}
@@ -854,7 +854,7 @@ namespace EC4_Slab.Kernel_Internals
 					{
 						continue;
 					}
-					if (cl.Position.X == (double)r_Construction.ActiveSlab.Length)
+					if (cl.Position.X == r_Construction.ActiveSlab.Length)
 					{
 						continue;
 					}
@@ -884,7 +884,7 @@ namespace EC4_Slab.Kernel_Internals
 					AddConcToDist(arRegions,cl,arList, after_);
 				}
 
-				count2 = (int)_loadingCase.LongLinear.NumberOfChildren;
+				count2 = _loadingCase.LongLinear.NumberOfChildren;
 				for (int i = 0; i< count2; i++)
 				{
 					LongLinearLoad ll = (LongLinearLoad)(_loadingCase.LongLinear[i]);
@@ -893,15 +893,15 @@ namespace EC4_Slab.Kernel_Internals
 
 				}
 
-				count2 = (int)_loadingCase.TransLinear.NumberOfChildren;
+				count2 = _loadingCase.TransLinear.NumberOfChildren;
 				for (int i = 0; i< count2; i++)
 				{
 					TransLinearLoad tl = (TransLinearLoad)(_loadingCase.TransLinear[i]);
-					if  ((tl.Position.X - (double)tl.b_con_long/2 ) < 0)
+					if  ((tl.Position.X - tl.b_con_long/2 ) < 0)
 					{
 						continue;
 					}
-					if  ((tl.Position.X + (double)tl.b_con_long/2 ) > (double)r_Construction.ActiveSlab.Length)
+					if  ((tl.Position.X + tl.b_con_long/2 ) > r_Construction.ActiveSlab.Length)
 					{
 						continue;
 					}
@@ -909,7 +909,7 @@ namespace EC4_Slab.Kernel_Internals
 					{
 						continue;
 					}
-					if (tl.Position.X == (double)r_Construction.ActiveSlab.Length)
+					if (tl.Position.X == r_Construction.ActiveSlab.Length)
 					{
 						continue;
 					}
@@ -938,10 +938,10 @@ namespace EC4_Slab.Kernel_Internals
 		private NewConcentratedLoad  Concentrated2NewConcentrated(ConcentratedLoad source)
 		{
 			NewConcentratedLoad retVal = new NewConcentratedLoad(); 
-			retVal.Position = (double)source.Position.X;
-			retVal.Value = (double)source.Intensity;
+			retVal.Position = source.Position.X;
+			retVal.Value = source.Intensity;
 			retVal.IsAutomatic = source.IsAutomatic;
-			retVal.IsMirror = (bool)source.Is_Mirror;
+			retVal.IsMirror = source.Is_Mirror;
 			retVal.IsAction = source.Is_Action;
 			return  retVal; 
 		}
@@ -1109,7 +1109,7 @@ namespace EC4_Slab.Kernel_Internals
 		{
 			Slab _slab = r_Construction.ActiveSlab;
 			
-			int supCount = (int)_slab.Supports.NumberOfChildren;
+			int supCount = _slab.Supports.NumberOfChildren;
 			if (supCount == 0)
 				return null;
 
@@ -1131,8 +1131,8 @@ namespace EC4_Slab.Kernel_Internals
 
 				LoadingCase _loadingCase = (LoadingCase)(r_Construction.ActiveSlab.LoadingCases[j]);
 				
-				int transCount = (int)_loadingCase.TransLinear.NumberOfChildren;
-				int concCount = (int)_loadingCase.Concentrated.NumberOfChildren;
+				int transCount = _loadingCase.TransLinear.NumberOfChildren;
+				int concCount = _loadingCase.Concentrated.NumberOfChildren;
 
 				bool after = _loadingCase.LoadApplicationPhase == LOAD_APPLICATION_PHASE.AFTER_CONCRETE_APPLICATION;
 				if (_loadingCase.IsMirror == true)
@@ -1300,8 +1300,8 @@ namespace EC4_Slab.Kernel_Internals
 			, ref Meshed_Data_Structure.Section[] sections,
 			bool OnlyConstPhaseLCsWTempSup)
 		{
-			int numTempSup = (int)this.r_Construction.ActiveSlab.TempSupports.NumberOfChildren;
-			int numSup = (int)this.r_Construction.ActiveSlab.Supports.NumberOfChildren;
+			int numTempSup = this.r_Construction.ActiveSlab.TempSupports.NumberOfChildren;
+			int numSup = this.r_Construction.ActiveSlab.Supports.NumberOfChildren;
 			inMember.EndNode.HasSupport = false;
 			inMember.StartNode.HasSupport = false;
 			if (OnlyConstPhaseLCsWTempSup)
@@ -1358,7 +1358,7 @@ namespace EC4_Slab.Kernel_Internals
 				}
 			}
 
-			int numSectionRegions = (int)r_Construction.ActiveSlab.SectionRegions.NumberOfChildren;
+			int numSectionRegions = r_Construction.ActiveSlab.SectionRegions.NumberOfChildren;
 			double currentRegionBegin_X;
 			double currentRegionEnd_X;
 
@@ -1388,7 +1388,7 @@ namespace EC4_Slab.Kernel_Internals
 				}
 			}
 
-			int numLoadingCase = (int)r_Construction.ActiveSlab.LoadingCases.NumberOfChildren;
+			int numLoadingCase = r_Construction.ActiveSlab.LoadingCases.NumberOfChildren;
 			int numCL, numMZ;
 			bool useThisLC = false;
 			// One CL and one MZ object are reused for every match; if these are reference types,
@@ -1409,7 +1409,7 @@ namespace EC4_Slab.Kernel_Internals
 				else useThisLC = true;
 				if (useThisLC)
 				{
-					numCL = (int)((LoadingCase)r_Construction.ActiveSlab.LoadingCases[i]).Concentrated.NumberOfChildren;
+					numCL = ((LoadingCase)r_Construction.ActiveSlab.LoadingCases[i]).Concentrated.NumberOfChildren;
 					for (int j = 0; j < numCL; j++)
 					{
 						curCL = (ConcentratedLoad)((LoadingCase)r_Construction.ActiveSlab.LoadingCases[i]).Concentrated[j];
@@ -1428,7 +1428,7 @@ namespace EC4_Slab.Kernel_Internals
 							inMember.EndNode.ConcentratedLoads.Add(newCL);
 						}
 					}
-					numMZ = (int)((LoadingCase)r_Construction.ActiveSlab.LoadingCases[i]).MomentZ.NumberOfChildren;
+					numMZ = ((LoadingCase)r_Construction.ActiveSlab.LoadingCases[i]).MomentZ.NumberOfChildren;
 					for (int j = 0; j < numMZ; j++)
 					{
 						curMZ = (MomentZ)((LoadingCase)r_Construction.ActiveSlab.LoadingCases[i]).MomentZ[j];
@@ -1756,16 +1756,16 @@ namespace EC4_Slab.Kernel_Internals
 
 			ArrayList t = new ArrayList();
 
-			for (int i = 0; i < (int)s.SectionRegions.NumberOfChildren; i++)
+			for (int i = 0; i < s.SectionRegions.NumberOfChildren; i++)
 			{
 				r = (SectionRegion)(s.SectionRegions[i]);
 
-				t.Add((double)r.Position.X);
+				t.Add(r.Position.X);
 
 			}
 			// Only the last region's end is added, which relies on the regions being contiguous.
 			// With no regions, r is null and this throws.
-			t.Add((double)(r.Position.X + r.Length));
+			t.Add(r.Position.X + r.Length);
 			t.Sort();
 
 			return t;
@@ -1778,7 +1778,7 @@ namespace EC4_Slab.Kernel_Internals
 
 			for (int i = 0; i < s.Supports.NumberOfChildren; i++)
 			{
-				t.Add((double)((Support)s.Supports[i]).Position.X);
+				t.Add(((Support)s.Supports[i]).Position.X);
 			}
 
 			t.Sort();
@@ -1793,7 +1793,7 @@ namespace EC4_Slab.Kernel_Internals
 
 			for (int i = 0; i < s.TempSupports.NumberOfChildren; i++)
 			{
-				t.Add((double)((TemporarySupport)s.TempSupports[i]).Position.X);
+				t.Add(((TemporarySupport)s.TempSupports[i]).Position.X);
 			}
 
 			t.Sort();
@@ -1820,7 +1820,7 @@ namespace EC4_Slab.Kernel_Internals
 				}
 				if (OnlyThisLC)
 				{
-					int numOfConcParses = (int)((LoadingCase)s.LoadingCases[j]).Concentrated.NumberOfChildren;
+					int numOfConcParses = ((LoadingCase)s.LoadingCases[j]).Concentrated.NumberOfChildren;
 					for (int i = 0; i < numOfConcParses; i++)
 					{
 						if (!concParsesNodes.Contains(((LoadingCase)s.LoadingCases[j]).Concentrated[i].Position.X))
@@ -1850,7 +1850,7 @@ namespace EC4_Slab.Kernel_Internals
 				}
 				if (OnlyThisLC)
 				{
-					int numOfMomentZS = (int)((LoadingCase)s.LoadingCases[j]).MomentZ.NumberOfChildren;
+					int numOfMomentZS = ((LoadingCase)s.LoadingCases[j]).MomentZ.NumberOfChildren;
 					for (int i = 0; i < numOfMomentZS; i++)
 					{
 						if (!momentZNodes.Contains(((LoadingCase)s.LoadingCases[j]).MomentZ[i].Position.X))
