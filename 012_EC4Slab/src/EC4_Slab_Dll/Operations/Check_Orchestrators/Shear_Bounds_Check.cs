@@ -16,8 +16,8 @@ namespace EC4_Slab_Dll.Operations.Check_Orchestrators
         public Shear_Bounds_Check(EC4_Slab.EC4SlabApp.EC4SlabApplication app)
             : base(app)
         {
-            this.activeSlab = (Slab)(object)app.Document.Construction.ActiveSubRoot;
-            this.construction = (Construction)(object)app.Document.Construction;
+            this.activeSlab = (Slab)app.Document.Construction.ActiveSubRoot;
+            this.construction = (Construction)app.Document.Construction;
             this.m_Res = app.KernelFacade.Results;
         }
         #region Utilities
@@ -58,7 +58,7 @@ namespace EC4_Slab_Dll.Operations.Check_Orchestrators
         }
         public double get_h_eff(int SlabRegionIndex)
         {
-            var current_Section_ID = ((SectionRegion)(object)((Component)this.activeSlab.SectionRegions)[SlabRegionIndex]).Section_ID;
+            var current_Section_ID = ((SectionRegion)((Component)this.activeSlab.SectionRegions)[SlabRegionIndex]).Section_ID;
             double b1 = this.get_b1(current_Section_ID);
             double b2 = this.get_b2(current_Section_ID);
             double b3 = this.get_b3(current_Section_ID);
@@ -88,7 +88,7 @@ namespace EC4_Slab_Dll.Operations.Check_Orchestrators
         }
         public double get_rho(int SlabRegionIndex, bool getSheet)
         {
-            var current_Section_ID = ((SectionRegion)(object)((Component)this.activeSlab.SectionRegions)[SlabRegionIndex]).Section_ID;
+            var current_Section_ID = ((SectionRegion)((Component)this.activeSlab.SectionRegions)[SlabRegionIndex]).Section_ID;
             double Ae = 0.0;
             if (getSheet)
             {
@@ -120,7 +120,7 @@ namespace EC4_Slab_Dll.Operations.Check_Orchestrators
         }
         public double get_kv(int SlabRegionIndex, bool getSheet)
         {
-            var current_Section_ID = ((SectionRegion)(object)((Component)this.activeSlab.SectionRegions)[SlabRegionIndex]).Section_ID;
+            var current_Section_ID = ((SectionRegion)((Component)this.activeSlab.SectionRegions)[SlabRegionIndex]).Section_ID;
             double h_c1 = this.get_h_c1(current_Section_ID);
             double h_c2 = this.get_h_c2(current_Section_ID);
             double d = h_c1 + h_c2;
@@ -139,7 +139,7 @@ namespace EC4_Slab_Dll.Operations.Check_Orchestrators
         }
         public double get_VRd(int SlabRegionIndex, bool getSheet)
         {
-            var current_Section_ID = ((SectionRegion)(object)((Component)this.activeSlab.SectionRegions)[SlabRegionIndex]).Section_ID;
+            var current_Section_ID = ((SectionRegion)((Component)this.activeSlab.SectionRegions)[SlabRegionIndex]).Section_ID;
             double h_c1 = this.get_h_c1(current_Section_ID);
             double h_c2 = this.get_h_c2(current_Section_ID);
             double d = h_c1 + h_c2;
@@ -165,8 +165,8 @@ namespace EC4_Slab_Dll.Operations.Check_Orchestrators
             // both ends. Otherwise it stays 0.
             if (((Component)this.activeSlab.Supports).NumberOfChildren == 2)
             {
-                var support1 = (Support)(object)((Component)this.activeSlab.Supports)[0];
-                var support2 = (Support)(object)((Component)this.activeSlab.Supports)[1];
+                var support1 = (Support)((Component)this.activeSlab.Supports)[0];
+                var support2 = (Support)((Component)this.activeSlab.Supports)[1];
                 if ((support1.Position.X == 0.0 && support2.Position.X == this.activeSlab.Length) || (support2.Position.X == 0.0 && support1.Position.X == this.activeSlab.Length))
                 {
                     reactionCriticalDistance = 10.0;
