@@ -444,8 +444,8 @@ namespace EC4_Beam.Operation_Objects
                 double length_object_dist_from_end = r_Construction.ActiveBeam.MeshedModel.Members[i].EndNode.Coordinate - m_Data[Index].Input[0].StartCoordinate;
                 double startRatio = length_object_dist_from_start / Length_INPUT;
                 double endRatio = length_object_dist_from_end / Length_INPUT;
-                double start = m_Data[Index].Output[0].N_left + (double)(m_Data[Index].Output[0].N_right - m_Data[Index].Output[0].N_left) * startRatio;
-                double end = m_Data[Index].Output[0].N_left + (double)(m_Data[Index].Output[0].N_right - m_Data[Index].Output[0].N_left) * endRatio;
+                double start = m_Data[Index].Output[0].N_left + (m_Data[Index].Output[0].N_right - m_Data[Index].Output[0].N_left) * startRatio;
+                double end = m_Data[Index].Output[0].N_left + (m_Data[Index].Output[0].N_right - m_Data[Index].Output[0].N_left) * endRatio;
                 distributionPoints[index].X = Convert.ToSingle(r_Construction.ActiveBeam.MeshedModel.Members[i].StartNode.Coordinate);
                 distributionPoints[index].Y = Convert.ToSingle(start);
                 index++;

@@ -125,7 +125,7 @@ namespace EC4_Beam_UI.Views.Adapters
                 }
                 else if (args.Column.Caption == Res.GetString("NAME_FORCE"))
                 {
-                    concLoad.SetIntensity((double)System.Convert.ToDouble(args.ProposedValueInternal));
+                    concLoad.SetIntensity(System.Convert.ToDouble(args.ProposedValueInternal));
                 }
                 // Commit, accept and notify run for every edited column, so each cell edit is
                 // committed on its own.
