@@ -251,8 +251,7 @@ namespace EC4_Beam
 
                 public override object Clone()
                 {
-                    SectionProfileFromDB newProf = new SectionProfileFromDB(this);
-                    return newProf;
+                    return new SectionProfileFromDB(this);
                 }
 
                 #endregion

@@ -142,8 +142,7 @@ namespace EC4_Beam
 
                 public override object Clone()
                 {
-                    SectionProfileWelded newProf = new SectionProfileWelded(this);
-                    return newProf;
+                    return new SectionProfileWelded(this);
                 }
 
                 #endregion

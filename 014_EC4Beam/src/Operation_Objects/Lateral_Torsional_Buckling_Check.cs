@@ -1171,8 +1171,7 @@ namespace EC4_Beam.Operation_Objects
 
 		private double Get_f_ak(ref SectionType sType)
 		{
-			double result = r_App.DatabaseAccess.GetSteel_fy(r_Construction.ActiveBeam.Materials.SectionSteelGrade, Math.Max(sType.ProfileStart.tw, Math.Max(sType.ProfileStart.tu, sType.ProfileStart.tl)));
-			return result;
+			return r_App.DatabaseAccess.GetSteel_fy(r_Construction.ActiveBeam.Materials.SectionSteelGrade, Math.Max(sType.ProfileStart.tw, Math.Max(sType.ProfileStart.tu, sType.ProfileStart.tl)));
 		}
 
 		/// <summary>

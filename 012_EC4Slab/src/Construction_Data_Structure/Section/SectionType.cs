@@ -809,8 +809,7 @@ namespace EC4_Slab.Construction_Data_Structure.Section
         {
             // The copy constructor gives the clone its own fields but the same handler and factory
             // as this object.
-            SectionType st = new SectionType(this);
-            return st;
+            return new SectionType(this);
         }
 
         #endregion

@@ -134,8 +134,7 @@ namespace EC4_Slab_Dll.Operations.Check_Orchestrators
             }
             // Size factor k = 1 + sqrt(200 / d), capped at 2.0. Example: d = 200 gives k = 2. d must be positive
             // or the square root is NaN.
-            double result = System.Math.Min(1.0 + System.Math.Pow(200.0 / d,0.5), 2.0);
-            return result;
+            return System.Math.Min(1.0 + System.Math.Pow(200.0 / d,0.5), 2.0);
         }
         public double get_VRd(int SlabRegionIndex, bool getSheet)
         {
