@@ -410,8 +410,7 @@ namespace BuildingShell.Operations
                 m_data.CDD_Norm == BuildingApp.ConcreteDesign.CDD_Norm.EC ? Tool_ConcreteDesign_Preproc.DESIGN_RULE.EC : Tool_ConcreteDesign_Preproc.DESIGN_RULE.EKOS,
             useQuake);
 
-            WALL_DESIGN_ERROR rect = wdp.CheckWall();
-            return rect;
+            return wdp.CheckWall();
 
         }
 

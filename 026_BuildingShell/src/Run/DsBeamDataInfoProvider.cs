@@ -30,8 +30,7 @@ namespace BuildingShell.Run
             {
                 EC4CompositeProc.BeamProc.dsBeamCollectionEC4.tblGeneralInfoRow general_row =
                     (EC4CompositeProc.BeamProc.dsBeamCollectionEC4.tblGeneralInfoRow)m_ds.tblGeneralInfo.Rows[0];
-                string the_res_path = (String)general_row[0];
-                return the_res_path;
+                return (String)general_row[0];
             }
             return "";
         }
@@ -46,8 +45,7 @@ namespace BuildingShell.Run
             {
                 EC4CompositeProc.BeamProc.dsBeamCollectionEC4.tblGeneralInfoRow general_row =
                     (EC4CompositeProc.BeamProc.dsBeamCollectionEC4.tblGeneralInfoRow)m_ds.tblGeneralInfo.Rows[0];
-                string the_res_beam_name = (String)general_row[1];
-                return the_res_beam_name;
+                return (String)general_row[1];
             }
             return "";
         }

@@ -31,8 +31,7 @@ namespace BuildingShell.Run
 			// empty string, not an exception.
 			if (m_ds.tblGeneralInfo.Rows.Count != 0)
 			{
-				string path = (string)m_ds.tblGeneralInfo.Rows[0][0];
-				return path;
+				return (string)m_ds.tblGeneralInfo.Rows[0][0];
 			}
 			return "";
 		}
@@ -41,8 +40,7 @@ namespace BuildingShell.Run
 		{
 			if (m_ds.tblGeneralInfo.Rows.Count != 0)
 			{
-				string name = (string)m_ds.tblGeneralInfo.Rows[0][1];
-				return name;
+				return (string)m_ds.tblGeneralInfo.Rows[0][1];
 			}
 			return "";
 		}

@@ -26,8 +26,7 @@ namespace BuildingShell.Run
         {
             if (m_ds.tblGeneralInfo.Rows.Count != 0)
             {
-                string res = (string)m_ds.tblGeneralInfo.Rows[0][0];
-                return res;
+                return (string)m_ds.tblGeneralInfo.Rows[0][0];
             }
             return "";
         }
@@ -39,8 +38,7 @@ namespace BuildingShell.Run
         {
             if (m_ds.tblGeneralInfo.Rows.Count != 0)
             {
-                string res = (string)m_ds.tblGeneralInfo.Rows[0][1];
-                return res;
+                return (string)m_ds.tblGeneralInfo.Rows[0][1];
             }
             return "";
         }

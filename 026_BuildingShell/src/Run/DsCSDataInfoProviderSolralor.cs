@@ -42,8 +42,7 @@ namespace BuildingShell.Run
             // gives an empty string.
             if (m_ds.tblGeneralInfo.Rows.Count != 0)
             {
-                string s = (string)m_ds.tblGeneralInfo.Rows[0][0];
-                return s;
+                return (string)m_ds.tblGeneralInfo.Rows[0][0];
             }
             return "";
         }
@@ -53,8 +52,7 @@ namespace BuildingShell.Run
         {
             if (m_ds.tblGeneralInfo.Rows.Count != 0)
             {
-                string s = (string)m_ds.tblGeneralInfo.Rows[0][1];
-                return s;
+                return (string)m_ds.tblGeneralInfo.Rows[0][1];
             }
             return "";
         }

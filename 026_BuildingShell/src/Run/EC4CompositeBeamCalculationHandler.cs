@@ -223,8 +223,7 @@ namespace BuildingShell.Run
         /// </summary>
         public IList<CrackedInfoX> GetCrackedInfo(CompositeBeam beam)
         {
-            IList<CrackedInfoX> list = new List<CrackedInfoX>();
-            return list;
+            return new List<CrackedInfoX>();
         }
     }
 }

@@ -78,8 +78,7 @@ namespace BuildingShell.RunAnalysis.MD.StandAlone
             {
                 return "";
             }
-            String name = handler.GetReportsName(beam);
-            return name;
+            return handler.GetReportsName(beam);
         }
     }
 }
