@@ -50,7 +50,7 @@ namespace EC4_Beam.Mixte_Kernel_Results_Reader
 			#region Declarations
 
 			Combination theCombination;
-			bool tmp, tmp2;
+			bool forcesRead, webBucklingRead;
 			FORCES_REC[] forces;
 			WEBBUCKLING_REC[] webBuckling;
 
@@ -60,7 +60,7 @@ namespace EC4_Beam.Mixte_Kernel_Results_Reader
 			{
 				// Web buckling records are read by loop index i, while forces are read by list
 				// position, so both lists must stay in the same order for the records to pair up.
-				webBuckling = Res.GetWebbuckling(out tmp2, i);
+				webBuckling = Res.GetWebbuckling(out webBucklingRead, i);
 				#region Find combinations
 
 				theCombination = (Combination) Beam.BeamULSCombinations[i];
@@ -68,7 +68,7 @@ namespace EC4_Beam.Mixte_Kernel_Results_Reader
 				{
 					forces = Res.GetForcesRecULS(
 						r_Construction.ActiveBeam.BeamULSCombinations.GetPositionInList(theCombination),
-						                     out tmp);
+						                     out forcesRead);
 				}
 				else
 				{
@@ -113,7 +113,7 @@ namespace EC4_Beam.Mixte_Kernel_Results_Reader
 
 			Combination theCombination;
 
-			bool tmp1, tmp2;
+			bool forcesRead, classificationRead;
 			FORCES_REC[] forces;
 			CLASSIFEC4_REC[] results;
 
@@ -128,9 +128,9 @@ namespace EC4_Beam.Mixte_Kernel_Results_Reader
 					int pos = r_Construction.ActiveBeam.BeamULSCombinations.GetPositionInList(theCombination);
 					forces = Res.GetForcesRecULS(
 						 pos,
-						                     out tmp1);
+						                     out forcesRead);
 					results = Res.GetClassificationRecULS(
-						 pos, out tmp2);
+						 pos, out classificationRead);
 				}
 				else
 				{

@@ -331,9 +331,9 @@ namespace EC4_Beam.Operation_Objects
         {
             int k = 0;
             int j = 0;
-            double dummy;
-            double mx;
-            double mn;
+            double nodeCoordinate;
+            double memberStart;
+            double memberEnd;
             DISPLACEMENTS_REC[] displacements = Res.GetDisplacementsResults(r_Construction.ActiveBeam.BeamSLSCombinations.GetPositionInList(currentCombination), RESULT_SOURCE.Comb_SLS, out succeeded);
 
             for (int i = 0; i < r_Construction.ActiveBeam.MeshedModel.Members.Length; i++)
@@ -343,17 +343,17 @@ namespace EC4_Beam.Operation_Objects
                 // start.
                 for (int p = j; p < r_Construction.ActiveBeam.MeshedModel.Nodes.Length; p++)
                 {
-                    dummy = r_Construction.ActiveBeam.MeshedModel.Nodes[p];
-                    mx = r_Construction.ActiveBeam.MeshedModel.Members[i].StartNode.Coordinate;
-                    mn = r_Construction.ActiveBeam.MeshedModel.Members[i].EndNode.Coordinate;
+                    nodeCoordinate = r_Construction.ActiveBeam.MeshedModel.Nodes[p];
+                    memberStart = r_Construction.ActiveBeam.MeshedModel.Members[i].StartNode.Coordinate;
+                    memberEnd = r_Construction.ActiveBeam.MeshedModel.Members[i].EndNode.Coordinate;
 
-                    if (dummy == mx)
+                    if (nodeCoordinate == memberStart)
                     {
                         this.m_Results.Rows[k]["Dy_Member_Left_Right"] = displacements[p].DISPLACEMENTS[(int)DISPLACEMENTS_SELECTOR.DY];
                         j = p;
                         k++;
                     }
-                    else if (dummy == mn)
+                    else if (nodeCoordinate == memberEnd)
                     {
                         this.m_Results.Rows[k]["Dy_Member_Left_Right"] = displacements[p].DISPLACEMENTS[(int)DISPLACEMENTS_SELECTOR.DY];
                         j = p;
@@ -373,9 +373,9 @@ namespace EC4_Beam.Operation_Objects
             int k = 0;
             int j = 0;
 
-            double dummy;
-            double mx;
-            double mn;
+            double nodeCoordinate;
+            double memberStart;
+            double memberEnd;
 
             PointF[] dy = new PointF[r_Construction.ActiveBeam.MeshedModel.Nodes.Length];
 
@@ -413,17 +413,17 @@ namespace EC4_Beam.Operation_Objects
             {
                 for (int q = j; q < r_Construction.ActiveBeam.MeshedModel.Nodes.Length; q++)
                 {
-                    dummy = r_Construction.ActiveBeam.MeshedModel.Nodes[q];
-                    mx = r_Construction.ActiveBeam.MeshedModel.Members[p].StartNode.Coordinate;
-                    mn = r_Construction.ActiveBeam.MeshedModel.Members[p].EndNode.Coordinate;
+                    nodeCoordinate = r_Construction.ActiveBeam.MeshedModel.Nodes[q];
+                    memberStart = r_Construction.ActiveBeam.MeshedModel.Members[p].StartNode.Coordinate;
+                    memberEnd = r_Construction.ActiveBeam.MeshedModel.Members[p].EndNode.Coordinate;
 
-                    if (dummy == mx)
+                    if (nodeCoordinate == memberStart)
                     {
                         this.m_Results.Rows[k]["Generated_dy"] = dy[q].Y;
                         j = q;
                         k++;
                     }
-                    else if (dummy == mn)
+                    else if (nodeCoordinate == memberEnd)
                     {
                         this.m_Results.Rows[k]["Generated_dy"] = dy[q].Y;
                         j = q;
