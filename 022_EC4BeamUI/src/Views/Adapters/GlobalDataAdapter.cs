@@ -715,38 +715,38 @@ namespace EC4_Beam_UI.Views.Adapters
         private void SetBuildingType()
         {
 
-            BUILDING_TYPE dummy = Beam.BuildingType;
+            BUILDING_TYPE buildingType = Beam.BuildingType;
 
             if (m_Selected_Building_Type == NAME_BUILDING_TYPE_A1)
-                dummy = BUILDING_TYPE.A1; // 0;
+                buildingType = BUILDING_TYPE.A1; // 0;
             else if (m_Selected_Building_Type == NAME_BUILDING_TYPE_A2)
-                dummy = BUILDING_TYPE.A2; // 1;
+                buildingType = BUILDING_TYPE.A2; // 1;
             else if (m_Selected_Building_Type == NAME_BUILDING_TYPE_A3)
-                dummy = BUILDING_TYPE.A3; // 2;
+                buildingType = BUILDING_TYPE.A3; // 2;
             else if (m_Selected_Building_Type == NAME_BUILDING_TYPE_B)
-                dummy = BUILDING_TYPE.B; // 3;
+                buildingType = BUILDING_TYPE.B; // 3;
             else if (m_Selected_Building_Type == NAME_BUILDING_TYPE_C1)
-                dummy = BUILDING_TYPE.C1; // 4;
+                buildingType = BUILDING_TYPE.C1; // 4;
             else if (m_Selected_Building_Type == NAME_BUILDING_TYPE_C2)
-                dummy = BUILDING_TYPE.C2; // 5;
+                buildingType = BUILDING_TYPE.C2; // 5;
             else if (m_Selected_Building_Type == NAME_BUILDING_TYPE_C3)
-                dummy = BUILDING_TYPE.C3; // 6;
+                buildingType = BUILDING_TYPE.C3; // 6;
             else if (m_Selected_Building_Type == NAME_BUILDING_TYPE_C4)
-                dummy = BUILDING_TYPE.C4; // 7;
+                buildingType = BUILDING_TYPE.C4; // 7;
             else if (m_Selected_Building_Type == NAME_BUILDING_TYPE_C5)
-                dummy = BUILDING_TYPE.C5; // 8;
+                buildingType = BUILDING_TYPE.C5; // 8;
             else if (m_Selected_Building_Type == NAME_BUILDING_TYPE_D1)
-                dummy = BUILDING_TYPE.D1; // 9;
+                buildingType = BUILDING_TYPE.D1; // 9;
             else if (m_Selected_Building_Type == NAME_BUILDING_TYPE_D2)
-                dummy = BUILDING_TYPE.D2; // 10;
+                buildingType = BUILDING_TYPE.D2; // 10;
             else if (m_Selected_Building_Type == NAME_BUILDING_TYPE_E)
-                dummy = BUILDING_TYPE.E; // 11;
+                buildingType = BUILDING_TYPE.E; // 11;
             else if (m_Selected_Building_Type == NAME_BUILDING_TYPE_F)
-                dummy = BUILDING_TYPE.F; // 12;
+                buildingType = BUILDING_TYPE.F; // 12;
             else if (m_Selected_Building_Type == NAME_BUILDING_TYPE_G)
-                dummy = BUILDING_TYPE.G; // 13;
+                buildingType = BUILDING_TYPE.G; // 13;
             
-            Beam.SetBuildingType(dummy);
+            Beam.SetBuildingType(buildingType);
             Beam.CommandHandler.Commit();
         }
 
@@ -755,14 +755,14 @@ namespace EC4_Beam_UI.Views.Adapters
         /// </summary>
         private void SetRoofType()
         {
-            ROOF_TYPE dummy = Beam.RoofType;
+            ROOF_TYPE roofType = Beam.RoofType;
 
             if (m_Selected_Roof_Type == NAME_ROOF_TYPE_H)
-                dummy = ROOF_TYPE.H; 
+                roofType = ROOF_TYPE.H; 
             else if (m_Selected_Roof_Type == NAME_ROOF_TYPE_I)
-                dummy = ROOF_TYPE.I; 
+                roofType = ROOF_TYPE.I; 
             
-            Beam.SetRoofType(dummy);
+            Beam.SetRoofType(roofType);
             Beam.CommandHandler.Commit();
         }
 

@@ -423,7 +423,7 @@ namespace EC4.Beam.FW_UI
             float byvodwi = (float)(r_SectionType.ISheet_bwe + r_SectionType.ISheet_bwc);
 
             GDIPolyLine polImp;
-            float rrr = (float)(stzhNat / 2.0);
+            float startShift = (float)(stzhNat / 2.0);
             float l = 0f;
 
             polImp = new GDIPolyLine(px, py, 0f, System.Drawing.Color.Transparent,
@@ -433,21 +433,21 @@ namespace EC4.Beam.FW_UI
             // serve only as templates.
             GDIPolyLine polImp2 = ((GDIPolyLine)polImp.Clone());
             m_drawing.Add(polImp2);
-            polImp2.Move(rrr + offset, 0);
+            polImp2.Move(startShift + offset, 0);
 
             GDIPolyLine poly1 = new GDIPolyLine(plx, ply, 0f, System.Drawing.Color.Transparent,
                 System.Drawing.Drawing2D.DashStyle.Solid, System.Drawing.Color.Gray);
 
             GDIPolyLine poly2 = ((GDIPolyLine)poly1.Clone());
             m_drawing.Add(poly2);
-            poly2.Move(rrr + offset, 0);
+            poly2.Move(startShift + offset, 0);
 
             GDIPolyLine poly3 = new GDIPolyLine(x1, y1, 1f, System.Drawing.Color.Black,
                 System.Drawing.Drawing2D.DashStyle.Solid, System.Drawing.Color.Green);
 
             GDIPolyLine poly4 = ((GDIPolyLine)poly3.Clone());
             m_drawing.Add(poly4);
-            poly4.Move(rrr + offset, 0);
+            poly4.Move(startShift + offset, 0);
 
             // A zero pitch would make the loop endless, so repetition is skipped and only the
             // first rib is drawn. Repetition starts at half the flange width and stops two pitches
@@ -459,31 +459,31 @@ namespace EC4.Beam.FW_UI
                     l += byvodwi;
                     GDIPolyLine mm1B = (GDIPolyLine)poly1.Clone();
                     m_drawing.Add(mm1B);
-                    mm1B.Move(l + rrr + offset, 0);
+                    mm1B.Move(l + startShift + offset, 0);
                     GDIPolyLine poly2a = (GDIPolyLine)poly4.Clone();
                     m_drawing.Add(poly2a);
-                    // poly4 has already been shifted by rrr + offset, so its copies need only the
+                    // poly4 has already been shifted by startShift + offset, so its copies need only the
                     // accumulated pitch l.
                     poly2a.Move(l, 0);
                 }
             }
 
             // The mirrored pass starts at minus half the flange width and steps leftward.
-            rrr = (float)-(stzhNat / 2.0);
+            startShift = (float)-(stzhNat / 2.0);
             l = 0f;
 
             poly1 = new GDIPolyLine(plx2, ply, 0f, System.Drawing.Color.Transparent,
                 System.Drawing.Drawing2D.DashStyle.Solid, System.Drawing.Color.Gray);
             poly2 = (GDIPolyLine)poly1.Clone();
             m_drawing.Add(poly2);
-            poly2.Move(rrr + offset, 0);
+            poly2.Move(startShift + offset, 0);
 
             poly3 = new GDIPolyLine(x2, y1, 1f, System.Drawing.Color.Black,
                 System.Drawing.Drawing2D.DashStyle.Solid, System.Drawing.Color.Green);
 
             poly4 = (GDIPolyLine)poly3.Clone();
             m_drawing.Add(poly4);
-            poly4.Move(rrr + offset, 0);
+            poly4.Move(startShift + offset, 0);
 
             if (byvodwi != 0)
             {
@@ -492,7 +492,7 @@ namespace EC4.Beam.FW_UI
                     l -= byvodwi;
                     GDIPolyLine mm1B = (GDIPolyLine)poly1.Clone();
                     m_drawing.Add(mm1B);
-                    mm1B.Move(l + rrr + offset, 0);
+                    mm1B.Move(l + startShift + offset, 0);
                     GDIPolyLine poly2a = (GDIPolyLine)poly4.Clone();
                     m_drawing.Add(poly2a);
                     poly2a.Move(l, 0);
