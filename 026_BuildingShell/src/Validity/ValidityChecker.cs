@@ -1310,12 +1310,12 @@ namespace BuildingShell.Validity
 
         private bool checkColumnToShearWallPositionIsLegal(Column column, ShearWall wall)
         {
-            bool foo=false;
-            IList<IPoint> inter = wall.Area.GetIntersections(column.Line , ref foo );
+            bool onBorder=false;
+            IList<IPoint> inter = wall.Area.GetIntersections(column.Line , ref onBorder );
             
             // When the geometry call raises this flag, the position is accepted without looking at
             // the points.
-            if (foo) return true;
+            if (onBorder) return true;
 
             // Two or more intersection points mean the column passes through the wall area. One
             // point, which is a touch, or no points are legal.
@@ -1326,10 +1326,10 @@ namespace BuildingShell.Validity
         private bool checkPrimaryBeamToSlabPositionIsLegal(Slab slab, Beam beam)
         {
 
-            bool foo = false;
-            IList<IPoint> inter = slab.Area.GetIntersections(beam.Line, ref foo);
+            bool onBorder = false;
+            IList<IPoint> inter = slab.Area.GetIntersections(beam.Line, ref onBorder);
             
-            if (foo) return true;
+            if (onBorder) return true;
             
             // Unlike the column case there is no null test. GetIntersections must return a list
             // whenever the flag is not set.

@@ -984,16 +984,16 @@ namespace MVPVisitors.mvpVisitor
                 ISnapContainer snap = elem as ISnapContainer;
                 BuildingMath.Math.Vector3D ii = l2.MoveToLocal((BuildingMath.Math.Vector3D)snap.SnapPoint, coordinateSystem.RotationX);
                 this.AddPossibleSnap((BuildingMath.Vector)ii, snap.SnapPoint, true);
-                BuildingMath.Vector iii=new BuildingMath.Vector();
+                BuildingMath.Vector localPoint=new BuildingMath.Vector();
                 if ((BuildingMath.Vector)elem.Line.SNode.V != snap.SnapPoint)
                 {
-                    iii = (BuildingMath.Vector)l2.MoveToLocal(elem.Line.SNode.V, coordinateSystem.RotationX);
-                    this.AddPossibleSnap(iii, Transformer.IPoint_2_Vector(elem.Line.SNode), false);
+                    localPoint = (BuildingMath.Vector)l2.MoveToLocal(elem.Line.SNode.V, coordinateSystem.RotationX);
+                    this.AddPossibleSnap(localPoint, Transformer.IPoint_2_Vector(elem.Line.SNode), false);
                 }
                 if ((BuildingMath.Vector)elem.Line.ENode.V != snap.SnapPoint)
                 {
-                    iii = (BuildingMath.Vector)l2.MoveToLocal(elem.Line.ENode.V, coordinateSystem.RotationX);
-                    this.AddPossibleSnap(iii, Transformer.IPoint_2_Vector(elem.Line.ENode), false);
+                    localPoint = (BuildingMath.Vector)l2.MoveToLocal(elem.Line.ENode.V, coordinateSystem.RotationX);
+                    this.AddPossibleSnap(localPoint, Transformer.IPoint_2_Vector(elem.Line.ENode), false);
                 }
 
                 if (m_add_extra_points)
@@ -1002,10 +1002,10 @@ namespace MVPVisitors.mvpVisitor
                     {
                         BuildingMath.Vector ld = (BuildingMath.Vector)o2;
                         ii = elem.Line.MoveToGlobal((BuildingMath.Math.Vector3D)ld, elem.RotationAngle);
-                        iii = (BuildingMath.Vector)l2.MoveToLocal(ii, coordinateSystem.RotationX);
+                        localPoint = (BuildingMath.Vector)l2.MoveToLocal(ii, coordinateSystem.RotationX);
                         if ((BuildingMath.Vector)ii != snap.SnapPoint)
                         {
-                            this.AddPossibleSnap(iii, (BuildingMath.Vector)ii, false);
+                            this.AddPossibleSnap(localPoint, (BuildingMath.Vector)ii, false);
                         }
 
                     }
