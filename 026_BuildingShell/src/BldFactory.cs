@@ -49,8 +49,7 @@ namespace BuildingShell
     {
         #region Mediator reference traversal
         /// <summary>
-        /// Να προσέξετε να είναι περασμένος ο σωστός Mediator στα fixed στοιχεία του φορέα. Το αντίστοιχο πρόβλημα
-        /// είχε προκαλέσει το Bug #41269
+        /// Να προσέξετε να είναι περασμένος ο σωστός Mediator στα fixed στοιχεία του φορέα.
         /// </summary>
         /// <param name="comp"></param>
         /// <param name="m"></param>
