@@ -491,7 +491,7 @@ namespace EC4_Beam.Construction_Data_Structure
       m_gamma_fire_reinf = new FieldWithUndo(Root);
       #endregion
 
-      string conVersion = (string)info.GetString("ConstructionVersion");
+      string conVersion = info.GetString("ConstructionVersion");
       // Versions are compared as strings with culture-aware String.Compare, not numerically, so
       // "1.10" sorts below "1.8" and also passes this check. Any file whose version string sorts
       // above "1.8" is rejected before any field is read.
@@ -504,10 +504,10 @@ namespace EC4_Beam.Construction_Data_Structure
 			// constructor defaults for the rest.
 			if (String.Compare(conVersion, "1.8") >= 0)
 			{
-				m_deformation_d2_factor_floor.Value = (double)info.GetDouble("m_deformation_d2_factor_floor");
-				m_deformation_dmax_factor_floor.Value = (double)info.GetDouble("m_deformation_dmax_factor_floor");
-				m_deformation_d2_factor_roof.Value = (double)info.GetDouble("m_deformation_d2_factor_roof");
-				m_deformation_dmax_factor_roof.Value = (double)info.GetDouble("m_deformation_dmax_factor_roof");
+				m_deformation_d2_factor_floor.Value = info.GetDouble("m_deformation_d2_factor_floor");
+				m_deformation_dmax_factor_floor.Value = info.GetDouble("m_deformation_dmax_factor_floor");
+				m_deformation_d2_factor_roof.Value = info.GetDouble("m_deformation_d2_factor_roof");
+				m_deformation_dmax_factor_roof.Value = info.GetDouble("m_deformation_dmax_factor_roof");
 			}
 			#region Init
 			else
@@ -526,7 +526,7 @@ namespace EC4_Beam.Construction_Data_Structure
 
       #region INIT v1.6
       if (String.Compare(conVersion, "1.6") >= 0)
-        m_gamma_fire_v.Value = (double)info.GetDouble("m_gamma_fire_v");
+        m_gamma_fire_v.Value = info.GetDouble("m_gamma_fire_v");
       else
         m_gamma_fire_v.Value = 1.0;
       #endregion
@@ -534,9 +534,9 @@ namespace EC4_Beam.Construction_Data_Structure
       #region INIT v1.5
       if (String.Compare(conVersion,"1.5")>=0)
       {
-        m_gamma_fire_steel.Value = (double)info.GetDouble("m_gamma_fire_steel");
-        m_gamma_fire_concrete.Value = (double)info.GetDouble("m_gamma_fire_concrete");
-        m_gamma_fire_reinf.Value = (double)info.GetDouble("m_gamma_fire_reinf");
+        m_gamma_fire_steel.Value = info.GetDouble("m_gamma_fire_steel");
+        m_gamma_fire_concrete.Value = info.GetDouble("m_gamma_fire_concrete");
+        m_gamma_fire_reinf.Value = info.GetDouble("m_gamma_fire_reinf");
       }
       else
       {
@@ -548,7 +548,7 @@ namespace EC4_Beam.Construction_Data_Structure
       #region INIT v1.4
       if (String.Compare(conVersion,"1.4")>=0)
       {
-	      m_Altitude.Value = (double)info.GetDouble("m_Altitude");
+	      m_Altitude.Value = info.GetDouble("m_Altitude");
         m_Zone.Value = (ZONE)info.GetValue("m_Zone", typeof(ZONE));
       }
       else
@@ -577,9 +577,9 @@ namespace EC4_Beam.Construction_Data_Structure
 
       #region INIT v 1.2
       if (String.Compare(conVersion,"1.2")>=0)
-	      m_gamma_v.Value = (double)info.GetDouble("m_gamma_v");
+	      m_gamma_v.Value = info.GetDouble("m_gamma_v");
       else if (String.Compare(conVersion,"1.1")>=0)
-	      m_gamma_v.Value=(double)info.GetDouble("m_gamma_ni");
+	      m_gamma_v.Value=info.GetDouble("m_gamma_ni");
       else
 	      m_gamma_v.Value = 1.25;
       #endregion
@@ -590,10 +590,10 @@ namespace EC4_Beam.Construction_Data_Structure
       // are not applied on this path.
       if(String.Compare(conVersion, "1.0")>=0)
       {
-        m_gamma_m0.Value = (double)info.GetDouble("m_gamma_m0");
-        m_gamma_m1.Value = (double)info.GetDouble("m_gamma_m1");
-        m_gamma_c.Value = (double)info.GetDouble("m_gamma_c");
-        m_gamma_s.Value = (double)info.GetDouble("m_gamma_s");
+        m_gamma_m0.Value = info.GetDouble("m_gamma_m0");
+        m_gamma_m1.Value = info.GetDouble("m_gamma_m1");
+        m_gamma_c.Value = info.GetDouble("m_gamma_c");
+        m_gamma_s.Value = info.GetDouble("m_gamma_s");
       }
       #endregion
 

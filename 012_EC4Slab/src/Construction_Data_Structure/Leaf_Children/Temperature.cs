@@ -104,7 +104,7 @@ public class Temperature : Leaf, ISerializable, ICloneable
 			
 			// Only "1.0" is accepted; anything greater throws and anything smaller leaves both
 			// fields null.
-			string file_VersNr = (string)info.GetString("TemperatureVersion");
+			string file_VersNr = info.GetString("TemperatureVersion");
 
             if (String.Compare(file_VersNr, "1.0") > 0)
             {

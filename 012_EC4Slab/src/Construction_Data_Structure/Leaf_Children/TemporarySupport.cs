@@ -114,7 +114,7 @@ namespace EC4_Slab.Construction_Data_Structure.Leaf_Children
 		/// </summary>
 		protected TemporarySupport(SerializationInfo info, StreamingContext context) : base(info, context) 
 		{
-			string file_VersNr = (string)info.GetString("TemporarySupportVersion");
+			string file_VersNr = info.GetString("TemporarySupportVersion");
 
             // Any version above "1.0" throws; one below it leaves the fields null.
             if (String.Compare(file_VersNr, "1.0") > 0)

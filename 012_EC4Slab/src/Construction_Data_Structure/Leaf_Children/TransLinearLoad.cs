@@ -122,7 +122,7 @@ namespace EC4_Slab.Construction_Data_Structure.Leaf_Children
         private TransLinearLoad(SerializationInfo info, StreamingContext context) : base(info, context)
         {
 
-			string file_VersNr = (string)info.GetString("TransLinearLoadVersion");
+			string file_VersNr = info.GetString("TransLinearLoadVersion");
 
             // Versions above "1.0" throw; below "1.0" all fields stay null.
             if (String.Compare(file_VersNr, "1.0") > 0)

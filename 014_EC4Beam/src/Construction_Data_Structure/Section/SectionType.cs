@@ -1308,7 +1308,7 @@ namespace EC4_Beam.Construction_Data_Structure.Section
 			// after "1.0". For an older label these fields are not assigned by this constructor.
 			if(String.Compare(ver, "1.0") >= 0)
 			{
-				m_SectionTypeID.Value = (string)info.GetString("m_SectionTypeID");
+				m_SectionTypeID.Value = info.GetString("m_SectionTypeID");
 
 				m_Type.Value = (SECTION_TYPE)info.GetValue("m_Type", typeof(SECTION_TYPE));
 				
