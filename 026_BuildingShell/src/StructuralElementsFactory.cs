@@ -1486,8 +1486,7 @@ namespace BuildingShell
 		{
 			StructuralInfoProvider provider = new StructuralInfoProvider(construction.ActiveBuilding);
 			IList<ILine> lines = provider.GetAllBorderLinesAt(vector.Z);
-			BuildingGeometry.Polygon p = BeamGeometry2D.GetPolygonAroundPoint(lines, (BuildingGeometry.Point)vector);
-			return p;
+			return BeamGeometry2D.GetPolygonAroundPoint(lines, (BuildingGeometry.Point)vector);
 		}
 
 		public static ModelComponent CreateDeckNodal(IXtraSectionInfoProvider iXtraSectionInfoProvider, IXtraMaterialInfoProvider iXtraMaterialInfoProvider, Construction con, Vector vector, ref ERROR_TYPE etype)

@@ -423,8 +423,7 @@ namespace BuildingBasicStructuralElements {
         public override object Clone() {
             // Only the end nodes are copied, as new Node objects; intermediate nodes, constraints
             // and parents are not carried over.
-            NodeLine nline = NodeLine.Create(new Node(this.sNode), new Node(this.eNode));
-            return nline;
+            return NodeLine.Create(new Node(this.sNode), new Node(this.eNode));
         }
     }
 

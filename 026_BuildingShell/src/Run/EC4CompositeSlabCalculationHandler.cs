@@ -529,8 +529,7 @@ namespace BuildingShell.Run
 
         bool IsRoofSlab(CompositeSlab cs)
         {            
-            bool isroof = ((Slab)cs).Roof_Or_Floor == ROOF_OR_FLOOR.ROOF;
-            return isroof;
+            return ((Slab)cs).Roof_Or_Floor == ROOF_OR_FLOOR.ROOF;
         }
 
         private ILine FillSlabInfo(EC4CompositeProc.SlabProc.dsSlabCollectionEC4 dataSet, CompositeSlab cs, Building building, CompositeSlabManager man, int materialId)

@@ -357,8 +357,7 @@ namespace MVPVisitors.mvpVisitor
 
         private object createLine(BuildingMath.Math.Vector3D start, BuildingMath.Math.Vector3D end, System.Drawing.Color color)
         {
-            ConicBar bar = new ConicBar(start.X, start.Y, start.Z, end.X, end.Y, end.Z, 10.0, 10.0, 10, color);
-            return bar;
+            return new ConicBar(start.X, start.Y, start.Z, end.X, end.Y, end.Z, 10.0, 10.0, 10, color);
         }
 
         /// <summary>

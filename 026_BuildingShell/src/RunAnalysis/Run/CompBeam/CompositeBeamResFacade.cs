@@ -205,8 +205,7 @@ namespace BuildingShell.RunAnalysis.Run.CompBeam
         private double getTime() {
             IList<double> timeList = provider.GetTimeList();
             if (timeList.Count == 1) {
-                double tima = timeList[0];
-                return tima;
+                return timeList[0];
             }
             else {
                 return 0;
