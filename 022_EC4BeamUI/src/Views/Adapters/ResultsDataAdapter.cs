@@ -1546,11 +1546,11 @@ namespace EC4_Beam_UI.Views.Adapters
                     EC4L.Combination cmbo=this.GetSelectedULSCombinationObject(m_SelectedSource);
                     int cmbIndex=this.Beam.BeamULSCombinations.GetPositionInList(cmbo);
             
-                    bool b1, b2, b3, b4;
-                    STRESSES_REC[] stressesRec=this.Res.GetStressesResults(selectedIndex, resultSource, out b1);
-                    CLASSIFEC4_REC[] classRec=this.Res.GetClassificationRecULS(cmbIndex, out b2);
-                    FORCES_REC[] forcesRec=this.Res.GetForcesRecULS(cmbIndex, out b3);
-                    EFW_RESULTS efwResults=this.Res.GetEFWResults(out b4);
+                    bool stressesRead, classificationRead, forcesRead, efwRead;
+                    STRESSES_REC[] stressesRec=this.Res.GetStressesResults(selectedIndex, resultSource, out stressesRead);
+                    CLASSIFEC4_REC[] classRec=this.Res.GetClassificationRecULS(cmbIndex, out classificationRead);
+                    FORCES_REC[] forcesRec=this.Res.GetForcesRecULS(cmbIndex, out forcesRead);
+                    EFW_RESULTS efwResults=this.Res.GetEFWResults(out efwRead);
 
                     // One details form is reused across clicks. It is recreated only after the
                     // user closes it.
