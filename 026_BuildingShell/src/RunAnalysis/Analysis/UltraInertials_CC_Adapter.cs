@@ -267,9 +267,9 @@ namespace BuildingShell.RunAnalysis.Analysis
             // Init PolyTree
             PolyTree s1 = new PolyTree();
 
-            bool b1 = c.Execute(ClipperLib.ClipType.ctUnion, s1);
+            bool unionSucceeded = c.Execute(ClipperLib.ClipType.ctUnion, s1);
 
-            if (!b1)
+            if (!unionSucceeded)
             {
                 MessageBroadcaster.AddMessage("Unexpected Internal Error in Column Inertials Calculation:" + m_cc.Name, MESSAGE_TYPE.ERROR);
                 return;

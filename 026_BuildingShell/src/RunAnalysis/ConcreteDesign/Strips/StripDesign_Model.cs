@@ -587,9 +587,9 @@ namespace BuildingShell.RunAnalysis.ConcreteDesign.Strips
 					continue;
 
 				dsStripDesignInput stripDs = null;
-				bool ok1 = checkResultsAreCurrent(strip, ref stripDs);
+				bool resultsAreCurrent = checkResultsAreCurrent(strip, ref stripDs);
 
-				if (ok1)
+				if (resultsAreCurrent)
 				{
 					MessageBroadcaster.AddMessage(m_con.Mediator.ResourcesAccess.GetResourceString("MSG_RUNNING_ITEM") + " : " + strip.Name, MESSAGE_TYPE.INFORMATION);
 					arUnchangedWallsNames.Add(strip.Name);
