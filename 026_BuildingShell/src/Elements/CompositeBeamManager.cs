@@ -396,9 +396,9 @@ namespace BuildingShell.Elements
 
 			// SupportInfo is written back after it is modified, which means it behaves as a value
 			// copy. Without the reassignment the dx flag would be lost.
-			SupportInfo temp1 = supportsList[0];
-			temp1.dx = true;
-			supportsList[0] = temp1;
+			SupportInfo firstSupport = supportsList[0];
+			firstSupport.dx = true;
+			supportsList[0] = firstSupport;
 
 			// A fixed end node sets rz only when a support lies exactly at that node's position.
 			if (m_beam.GetConstraintOnStartNode().isFixed())

@@ -77,13 +77,13 @@ namespace BuildingShell.Classes.Elements
     
         public static double GetSlabSnow(Construction m_con, Slab slab)
         {
-            double temp1 = GetSlabSnow(m_con);
+            double snow = GetSlabSnow(m_con);
             // Floor slabs take no snow, but the snow value is still worked out first.
             if (slab.Roof_Or_Floor == BasicEnums.ROOF_OR_FLOOR.FLOOR)
             {
                 return 0.0;
             }
-            return temp1;
+            return snow;
         }
 
         public static double GetSlabSnow(Construction m_con)
@@ -106,9 +106,9 @@ namespace BuildingShell.Classes.Elements
 
             // An altitude of 0 in the cold zone gives 0.42-0.03=0.39, then -0.8*0.39/1000 =
             // -0.000312. An unknown zone gives a constant of 0 and a small negative value.
-            double temp1 = ( 0.42*constetSarma - 0.03)*( 1 + Math.Pow(hkm/917, 2));
-            temp1 = -0.8 * temp1 / 1000; //! 0.8 Coefficient affected by the angle of slanting roof. And 1/1000 is for switching from kg/m2 to ton/m2
-            return temp1;
+            double snow = ( 0.42*constetSarma - 0.03)*( 1 + Math.Pow(hkm/917, 2));
+            snow = -0.8 * snow / 1000; //! 0.8 Coefficient affected by the angle of slanting roof. And 1/1000 is for switching from kg/m2 to ton/m2
+            return snow;
         }
 
         public static double GetSlabTotalSnow(Construction m_con, Slab m_slab)
