@@ -65,16 +65,16 @@ namespace EC4.Tools.Tool_Column_Creep_Coefficient.Designers_Column_Creep_Coeffic
 
 		public static double Get_alpha(COLUMN_CONCRETE_HARDENING HT)
 		{ ///From Table E.11.2 15A - 16B
-	// Example: -1 for normal hardening, 0 for rapid hardening and 1 for slow hardening. With alpha
+	// Example: -1 for slow hardening, 0 for normal hardening and 1 for rapid hardening. With alpha
 	// = 0 the power term is 1, so the loading age stays unchanged.
 	switch (HT)
 		{
 			case COLUMN_CONCRETE_HARDENING.N:		///No heat treatment
-				return -1.0;
-			case COLUMN_CONCRETE_HARDENING.R:		///Rapid hardening cements
 				return 0.0;
-			case COLUMN_CONCRETE_HARDENING.S:
+			case COLUMN_CONCRETE_HARDENING.R:		///Rapid hardening cements
 				return 1.0;
+			case COLUMN_CONCRETE_HARDENING.S:
+				return -1.0;
 			default:
 				throw new Exception("Get_alpha");
 		}
