@@ -77,7 +77,7 @@ namespace Tests.EC4Slab
         }
 
         /// <summary>The default slab of a new slab document, on supports at 0 and 1000 mm.</summary>
-        static void InSlab(Action<EC4SlabApplication, Construction, Slab> test)
+        internal static void InSlab(Action<EC4SlabApplication, Construction, Slab> test)
         {
             string src = Shipped();
             string dir = Path.Combine(Path.GetTempPath(), "shear012-" + Guid.NewGuid().ToString("N"));

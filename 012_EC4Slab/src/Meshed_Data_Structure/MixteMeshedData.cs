@@ -104,9 +104,9 @@ namespace EC4_Slab.Meshed_Data_Structure
 		{
 			string version = info.GetString("MeshedDataVersion");
 
-			// The writer stores "1.0", so the "1.1" branch below never runs for files it writes.
-			// Openings then default to empty and the crack check defaults to true.
-			if ( string.Compare( version, "1.0" ) > 0 )
+			// Streams newer than the writer's "1.1" are rejected. Older "1.0" streams have no
+			// openings or crack check: these then default to empty and to true.
+			if ( string.Compare( version, "1.1" ) > 0 )
 			{
 				throw new Exception("Invalid file version!");
 			}
@@ -153,7 +153,7 @@ namespace EC4_Slab.Meshed_Data_Structure
 		public void GetObjectData( SerializationInfo info, StreamingContext context )
 		{
 			// update also at the top of this function
-			info.AddValue("MeshedDataVersion", "1.0");
+			info.AddValue("MeshedDataVersion", "1.1");
 
 			info.AddValue("SelfLoadsComputation", SelfLoadsComputation );
 
