@@ -1074,7 +1074,7 @@ namespace EC4_Slab.Lanrevan.Calculations
 			PointF[] V_res = new PointF[nsupp];
 
 			error = false;
-			PointF[] V_kernel = m_Res.GetForces(RESULT_SOURCE.Comb_ULS, FORCES_SELECTOR.FY, index, out error);
+			PointF[] V_kernel = m_Res.GetForces(RESULT_SOURCE.Comb_ULS, FORCES_SELECTOR.MZ, index, out error);
 
 			//Mel results
 			PointF[] Mpos = this.GetMelResults(SLAB_MEL_SELECTOR.M_Positive, true);
@@ -1097,8 +1097,8 @@ namespace EC4_Slab.Lanrevan.Calculations
 					if(Math.Abs(r_res[i].Y) > m_tol)
 						ratio = Math.Abs(r_kernel[i].Y / r_res[i].Y);
 
-					// Positive shear is paired with the negative moment resistance, and other
-					// shear with the positive one.
+					// A positive (hogging) design moment is paired with the negative moment
+					// resistance, and any other with the positive one.
 					if(V_kernel[posMel].Y > 0.0)
 					{
 						if(Math.Abs(Mneg[posMel].Y) > m_tol)
