@@ -154,9 +154,10 @@ namespace EC4_Slab_Dll.Operations
                     finished = true;
                     }
                 }
-            // small is the last load that passed all checks; it is kept only locally and is not
-            // part of the stored result.
+            // small is the last load that passed all checks: the slab is run once more at it, so
+            // its live load and results are those of the largest load found, not of the last try.
             qval = small;
+            this.RerunSlab(ref slab, qval);
             HandleReturn(BATCHRUN_RESULT.MIXTE_FINISHED);
 
             }
