@@ -842,7 +842,6 @@ namespace EC4_Beam.Operation_Objects
                     new Global_Classes.Vector(0, 0, 0), EC4.BaseTypes.LIMIT_STATE.SLS, rConstruction.Mediator);
                 command = new Global_Classes.AddCommandBase(rConstruction, combination, false);
                 command.Execute();
-                commands.Add(command);
                 combination.Phase = EC4.BaseTypes.CONSTRUCTION_PHASE.CONSTRUCTION;
                 combination.Type = EC4.BaseTypes.COMB_TYPE.BASIC;
                 for (int k = 0; k < count; k++)
@@ -867,9 +866,8 @@ namespace EC4_Beam.Operation_Objects
                         }
                     }
                 }
-                // Duplicates are checked against SLS combinations only. Here the command has
-                // already been added to the list once above, so a kept combination shows up twice
-                // in the list.
+                // Duplicates are checked against SLS combinations only. Only a kept combination's
+                // command goes into the list.
                 if (!Check_If_SLS_Combination_Is_Unique(ref rConstruction, ref combination))
                 {
                     //Delete
