@@ -336,8 +336,8 @@ namespace EC4_Beam.Operation_Objects
             {
                 result[index].X = (float)Global_Classes.CCS_UNITS.U_I2E(Global_Classes.DERIVATIVE_PHYSICAL_UNITS.ULENGTH, Math.Round(Convert.ToSingle(t.Rows[index]["Coordinate"]), Global_Classes.CCS_Number.X_Plot_mm_Decimals));
                 // The diameter is converted with the same length unit conversion as the
-                // coordinate.
-                result[index].Y = (float)Global_Classes.CCS_UNITS.U_I2E(Global_Classes.DERIVATIVE_PHYSICAL_UNITS.ULENGTH, Convert.ToSingle(t.Rows[index]["Current_Top_Longitudinal_Rod_Diameter"]));
+                // coordinate. It is the third column of either table, whose names differ.
+                result[index].Y = (float)Global_Classes.CCS_UNITS.U_I2E(Global_Classes.DERIVATIVE_PHYSICAL_UNITS.ULENGTH, Convert.ToSingle(t.Rows[index][2]));
             }
             return result;
         }
@@ -358,7 +358,7 @@ namespace EC4_Beam.Operation_Objects
             for (int index = 0; index < t.Rows.Count; index++)
             {
                 result[index].X = Convert.ToSingle(t.Rows[index]["Coordinate"]);
-                result[index].Y = Convert.ToSingle(t.Rows[index]["Current_Top_Longitudinal_Rod_Diameter"]);
+                result[index].Y = Convert.ToSingle(t.Rows[index][2]);
             }
             return result;
         }
