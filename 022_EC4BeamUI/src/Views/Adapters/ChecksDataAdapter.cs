@@ -1148,16 +1148,13 @@ namespace EC4_Beam_UI.Views.Adapters
 
 		private void pCheckAdverseTextChanged(object sender, EventArgs e)
 		{
-			// Raises CheckTextChanged although this handler is wired to the child's
-			// CheckAdverseTextChanged. The handler on line 1086 does the reverse, so each outward
-			// event fires when the other child text changes.
-			if (CheckTextChanged != null)
-				CheckTextChanged(this, EventArgs.Empty);
+			if (CheckAdverseTextChanged != null)
+				CheckAdverseTextChanged(this, EventArgs.Empty);
 		}
 		private void pCheckTextChanged(object sender, EventArgs e)
 		{
-			if (CheckAdverseTextChanged != null)
-				CheckAdverseTextChanged(this, EventArgs.Empty);
+			if (CheckTextChanged != null)
+				CheckTextChanged(this, EventArgs.Empty);
 		}
 
 		#endregion Events serving
