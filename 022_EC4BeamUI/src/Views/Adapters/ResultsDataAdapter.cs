@@ -1169,10 +1169,10 @@ namespace EC4_Beam_UI.Views.Adapters
                                 PointF[] drawingStress=new PointF[2];
                                 drawingStress[0].X=stresses[0].X;
                                 drawingStress[1].X=stresses[stresses.Length-1].X;
-                                // The limit is fck times 0.85 times gamma_c, converted to external
+                                // The limit is fck times 0.85 over gamma_c, converted to external
                                 // stress units.
-                                drawingStress[0].Y=(float)CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.UPRESSURE, (float)(this.Beam.Materials.ConcreteStrengthClassfck*0.85*this.Construction.gamma_c));
-                                drawingStress[1].Y=(float)CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.UPRESSURE, (float)(this.Beam.Materials.ConcreteStrengthClassfck*0.85*this.Construction.gamma_c));
+                                drawingStress[0].Y=(float)CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.UPRESSURE, (float)(this.Beam.Materials.ConcreteStrengthClassfck*0.85/this.Construction.gamma_c));
+                                drawingStress[1].Y=(float)CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.UPRESSURE, (float)(this.Beam.Materials.ConcreteStrengthClassfck*0.85/this.Construction.gamma_c));
                                 this.Draw(drawingStress, Color.Red, this.RM.GetString("NAME_DRAWING_STRESS"), EC4_UI.Events.PLOT_TYPE.GRAPH);
                                 break;
                             case STRESSES_SELECTOR.REINFORCEMENT_LOWER:
