@@ -317,8 +317,8 @@ namespace EC4_Beam.Operation_Objects
                     double per_SigmaTopDeckTension = stressesRes[m].SIGMA[0] / (d_sigmaAd / r_Construction.gamma_m0);
                     double per_SigmaBottomDeckTension = stressesRes[m].SIGMA[1] / (d_sigmaAd / r_Construction.gamma_m0);
 
-                    double per_SigmaTopConcreteTension = stressesRes[m].SIGMA[2] / (Beam.Materials.ConcreteStrengthClassfck * 0.85 * r_Construction.gamma_c);
-                    double per_SigmaBottomConcreteTension = stressesRes[m].SIGMA[3] / (Beam.Materials.ConcreteStrengthClassfck * 0.85 * r_Construction.gamma_c);
+                    double per_SigmaTopConcreteTension = stressesRes[m].SIGMA[2] / (Beam.Materials.ConcreteStrengthClassfck * 0.85 / r_Construction.gamma_c);
+                    double per_SigmaBottomConcreteTension = stressesRes[m].SIGMA[3] / (Beam.Materials.ConcreteStrengthClassfck * 0.85 / r_Construction.gamma_c);
 
                     // The divisor is negative, so a compressive (negative) reinforcement stress
                     // gives a positive ratio.
@@ -363,8 +363,8 @@ namespace EC4_Beam.Operation_Objects
                     double per_SigmaTopDeckTension = stressesRes[m].SIGMA[4] / (d_sigmaAd / r_Construction.gamma_m0);
                     double per_SigmaBottomDeckTension = stressesRes[m].SIGMA[5] / (d_sigmaAd / r_Construction.gamma_m0);
 
-                    double per_SigmaTopConcreteTension = stressesRes[m].SIGMA[6] / (Beam.Materials.ConcreteStrengthClassfck * 0.85 * r_Construction.gamma_c);
-                    double per_SigmaBottomConcreteTension = stressesRes[m].SIGMA[7] / (Beam.Materials.ConcreteStrengthClassfck * 0.85 * r_Construction.gamma_c);
+                    double per_SigmaTopConcreteTension = stressesRes[m].SIGMA[6] / (Beam.Materials.ConcreteStrengthClassfck * 0.85 / r_Construction.gamma_c);
+                    double per_SigmaBottomConcreteTension = stressesRes[m].SIGMA[7] / (Beam.Materials.ConcreteStrengthClassfck * 0.85 / r_Construction.gamma_c);
 
                     double per_SigmaTopReinforcementCompression = stressesRes[m].SIGMA[10] / (-Beam.Materials.ConcreteReinforcingSteelGradefsk / r_Construction.gamma_s);
                     double per_SigmaBottomReinforcementCompression = stressesRes[m].SIGMA[11] / (-Beam.Materials.ConcreteReinforcingSteelGradefsk / r_Construction.gamma_s);
@@ -451,8 +451,8 @@ namespace EC4_Beam.Operation_Objects
                     t1_ij = vonMizo / (d_sigmaAd / r_Construction.gamma_m0);
                     t2_ij = vonMizu / (d_sigmaAd / r_Construction.gamma_m0);
 
-                    double per_SigmaTopConcreteTension = stressesRes[m].SIGMA[2] / (Beam.Materials.ConcreteStrengthClassfck * 0.85 * r_Construction.gamma_c);
-                    double per_SigmaBottomConcreteTension = stressesRes[m].SIGMA[3] / (Beam.Materials.ConcreteStrengthClassfck * 0.85 * r_Construction.gamma_c);
+                    double per_SigmaTopConcreteTension = stressesRes[m].SIGMA[2] / (Beam.Materials.ConcreteStrengthClassfck * 0.85 / r_Construction.gamma_c);
+                    double per_SigmaBottomConcreteTension = stressesRes[m].SIGMA[3] / (Beam.Materials.ConcreteStrengthClassfck * 0.85 / r_Construction.gamma_c);
 
                     double per_SigmaTopReinforcementCompression = stressesRes[m].SIGMA[8] / (-Beam.Materials.ConcreteReinforcingSteelGradefsk / r_Construction.gamma_s);
                     double per_SigmaBottomReinforcementCompression = stressesRes[m].SIGMA[9] / (-Beam.Materials.ConcreteReinforcingSteelGradefsk / r_Construction.gamma_s);
@@ -496,8 +496,8 @@ namespace EC4_Beam.Operation_Objects
                     t1_ij = vonMizo / (d_sigmaAd / r_Construction.gamma_m0);
                     t2_ij = vonMizu / (d_sigmaAd / r_Construction.gamma_m0);
 
-                    double per_SigmaTopConcreteTension = stressesRes[m].SIGMA[6] / (Beam.Materials.ConcreteStrengthClassfck * 0.85 * r_Construction.gamma_c);
-                    double per_SigmaBottomConcreteTension = stressesRes[m].SIGMA[7] / (Beam.Materials.ConcreteStrengthClassfck * 0.85 * r_Construction.gamma_c);
+                    double per_SigmaTopConcreteTension = stressesRes[m].SIGMA[6] / (Beam.Materials.ConcreteStrengthClassfck * 0.85 / r_Construction.gamma_c);
+                    double per_SigmaBottomConcreteTension = stressesRes[m].SIGMA[7] / (Beam.Materials.ConcreteStrengthClassfck * 0.85 / r_Construction.gamma_c);
 
                     double per_SigmaTopReinforcementCompression = stressesRes[m].SIGMA[10] / (-Beam.Materials.ConcreteReinforcingSteelGradefsk / r_Construction.gamma_s);
                     double per_SigmaBottomReinforcementCompression = stressesRes[m].SIGMA[11] / (-Beam.Materials.ConcreteReinforcingSteelGradefsk / r_Construction.gamma_s);
