@@ -26,18 +26,21 @@ namespace EC4_Slab_UI.Views.Adapters
             // The name column is the primary key, so two regions with the same name cannot both be
             // loaded into the table.
             m_Table.PrimaryKey = new DataColumn[] {m_Table.Table.Columns[0]};
+            // The regions are the spans between the supports, rebuilt from them, so only the
+            // section type is edited here; name, position and length are shown only.
+            m_Table.Table.Columns[0].ReadOnly = m_Table.Table.Columns[1].ReadOnly = m_Table.Table.Columns[2].ReadOnly = true;
 		}
 		#endregion
 
 		#region Methods
         public override void Add()
         {
-            //Cannot add an actual SectionRegion, can only modify static section length.
+            //Cannot add an actual SectionRegion, can only modify its section type.
         }
 
         public override void Remove()
         {
-            //Cannot remove an actual SectionRegion, can only modify static section length.
+            //Cannot remove an actual SectionRegion, can only modify its section type.
         }
 		#endregion
 
@@ -100,8 +103,7 @@ namespace EC4_Slab_UI.Views.Adapters
 
                 if (args.Column.Caption == Res.GetString("NAME_SECTION_TYPE"))
                 {
-                    // Only the section type column is written back; edits to other columns are
-                    // committed but never change the model.
+                    // Only the section type column is written back; the other columns are read-only.
                     region.SetSection_ID(args.ProposedValue.ToString());
 
                 }
