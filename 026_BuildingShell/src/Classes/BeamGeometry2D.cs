@@ -976,10 +976,10 @@ namespace BuildingShell.Classes
 
                         while (true)
                         {
-                            // Each piece runs to the end of the current region or to the end of
-                            // the beam interval, whichever is shorter. For example, with currX
-                            // 1.2, a region of length 3 and dist_22 2.5, nextX is 2.5.
-                            nextX = currX + System.Math.Min(currSlab.length, dist_22 - currX);
+                            // Each piece runs to the end of region j or to the end of the beam
+                            // interval, whichever comes first. For example, with currX 1.2, a
+                            // region from 0 to 3 and dist_22 2.5, nextX is 2.5.
+                            nextX = System.Math.Min(slabList[j].x + slabList[j].length, dist_22);
 
                             currSlab = slabList[j];
                             // взял всегда слева
