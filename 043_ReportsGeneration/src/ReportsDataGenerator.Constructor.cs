@@ -1027,10 +1027,10 @@ namespace ReportsGeneration
                }
            }
            // The connector ratio is Needed / User. For example, 12 needed over 10 placed gives
-           // 1.2. A ratio of 1.0 or more is stored as all checks passing. With User = 0 the double
-           // division gives infinity or NaN.
+           // 1.2, which fails; only a ratio of 1.0 or less is stored as all checks passing, as in
+           // the results views. With User = 0 the double division gives infinity or NaN, which fails.
            checksRow.connectorsRatio = ans2.Needed / ans2.User;
-           checksRow.connectorsAllChecksPass = checksRow.connectorsRatio >= 1.0;
+           checksRow.connectorsAllChecksPass = checksRow.connectorsRatio <= 1.0;
            checksRow.connectors_aa_bb = ans1.Result;
            checksRow.connectors_aa_bb_CombinationId = Get_Mixte_CombinID(ans1);
 
