@@ -111,6 +111,17 @@ namespace Tests.PriveVexFrameworkApplicationSyst
         }
 
         [Fact]
+        public void ProjectGroupsReadsTheGroupsTableNotTheProjects()
+        {
+            StudyData data = new StudyData();
+            DataSet solution = data.Solution.DataSet;
+            DataTable projects = solution.Tables.Add("Projects");
+            DataTable groups = solution.Tables.Add("ProjectGroups");
+            Assert.Same(projects, data.Project);
+            Assert.Same(groups, data.ProjectGroups);
+        }
+
+        [Fact]
         public void MissingFileLeavesTheStudyEmpty()
         {
             string dir = NewFolder();

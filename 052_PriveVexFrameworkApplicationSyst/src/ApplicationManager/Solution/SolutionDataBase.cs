@@ -365,7 +365,7 @@ namespace PriveVex.Framework.ApplicationSystem.ApplicationManager.Solution
         {
             get
             {
-                return this._solutionData.Tables["Projects"];
+                return this._solutionData.Tables["ProjectGroups"];
             }
         }
     }
