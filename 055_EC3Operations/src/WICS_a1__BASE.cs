@@ -43,8 +43,8 @@ namespace EC3.Operations
             Limits_Checker.check_GLOBAL_hw(hw);
 
             // Worked example: Nsd*gammaM0/fy = 10000, hw*tw = 6000, blf*tlf = buf*tuf = 4000 gives
-            // (10000 - 6000) / 8000 = 0.5.
-            double result = (Nsd * gammaM0 / fy - hw * tw + blf * tlf - buf * tuf) / (2 * buf * tuf);
+            // (10000 + 6000 + 8000) / 8000 = 3.
+            double result = (Nsd * gammaM0 / fy + hw * tw + blf * tlf + buf * tuf) / (2 * buf * tuf);
 
             return result;
         }
@@ -70,8 +70,8 @@ namespace EC3.Operations
             Limits_Checker.check_GLOBAL_tuf(tuf);
             Limits_Checker.check_GLOBAL_tlf(tlf);
 
-            // The flange and web terms carry opposite signs to Case1, so the two cases are not
-            // interchangeable.
+            // The web and lower flange areas are subtracted here, where Case1 adds them, so the two
+            // cases are not interchangeable.
             double result = (Nsd * gammaM0 / fy - blf * tlf + buf * tuf - hw * tw) / (2 * buf * tuf);
 
             return result;

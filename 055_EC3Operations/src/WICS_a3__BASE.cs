@@ -38,8 +38,7 @@ namespace EC3.Operations
             Limits_Checker.check_GLOBAL_tlf(tlf);
             Limits_Checker.check_GLOBAL_hw(hw);
 
-            // The numerator matches a1 Case1; only the denominator differs, so a3 Case1 equals a1
-            // Case1 times buf*tuf / (blf*tlf).
+            // The numerator matches a1_ Case2 with the flanges swapped.
             double result = (Nsd * gammaM0 / fy - hw * tw + blf * tlf - buf * tuf) / (2 * tlf * blf);
 
             return result;
@@ -66,7 +65,7 @@ namespace EC3.Operations
             Limits_Checker.check_GLOBAL_tuf(tuf);
             Limits_Checker.check_GLOBAL_tlf(tlf);
 
-            // Every term is added here, unlike the other cases.
+            // Every term is added here, as in a1_ Case1.
             double result = (Nsd * gammaM0 / fy + blf * tlf + buf * tuf + hw * tw) / (2 * tlf * blf);
 
             return result;
