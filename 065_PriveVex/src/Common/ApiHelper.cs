@@ -174,11 +174,14 @@ namespace PriveVex.Common{
 		{
 		}
 
-		internal static int VarPtr(object o)
+		/// <summary>
+		/// The object stays pinned, so the address stays valid, until the caller frees handle once
+		/// the native code is done with it.
+		/// </summary>
+		internal static System.IntPtr VarPtr(object o, out System.Runtime.InteropServices.GCHandle handle)
 		{
-			System.Runtime.InteropServices.GCHandle handle = System.Runtime.InteropServices.GCHandle.Alloc(o,System.Runtime.InteropServices.GCHandleType.Pinned);
-			int iRtn =  ((System.IntPtr) handle.AddrOfPinnedObject()).ToInt32();
-			handle.Free();
+			handle = System.Runtime.InteropServices.GCHandle.Alloc(o,System.Runtime.InteropServices.GCHandleType.Pinned);
+			System.IntPtr iRtn =  handle.AddrOfPinnedObject();
 			return iRtn;
 		}
 
