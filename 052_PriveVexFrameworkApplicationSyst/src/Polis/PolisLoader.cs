@@ -135,9 +135,9 @@ namespace PriveVex.Framework.ApplicationSystem.Polis
 					"Ελέγξτε το δίκτυό σας και ξαναδοκιμάστε." + "\r\n";
 				ctlrMessage.MessageResult result = ctlrMessage.ShowQuestion("Διαχείριση φακέλων Πόλης", msg,
 				                                                            ctlrMessage.frmMessageType.mRetryCancel);
-				// OK is answered with a second Yes/No question: Yes continues with whatever path
+				// Cancel is answered with a second Yes/No question: Yes continues with whatever path
 				// the lookup gave, No returns empty.
-				if (result == ctlrMessage.MessageResult.OK)
+				if (result == ctlrMessage.MessageResult.Cancel)
 				{
 					msg = "Η πρόσβαση στη περιοχή [" + sNetPath + "] δεν είναι εφικτή. " + "\r\n" +
 						"Επιλέξτε Ναι για συνέχεια του προγράμματος σε τοπική περιοχή ή Όχι για διακοπή του προγράμματος";
@@ -148,7 +148,7 @@ namespace PriveVex.Framework.ApplicationSystem.Polis
 					}
 					return string.Empty;
 				}
-				// Any other answer, such as Cancel, leaves the loop with the current result.
+				// Any other answer but Retry leaves the loop with the current result.
 				if (result != ctlrMessage.MessageResult.CaseElse)
 				{
 					break;
