@@ -326,7 +326,7 @@ namespace Global_Classes
 
             FileStream stm = new FileStream(filePath + fileName, FileMode.Open, FileAccess.Read);
             BinaryFormatter bf = new BinaryFormatter();
-            bf.Binder=binder;
+            bf.Binder=new DocumentTypesBinder(binder);
             
             try
             {
