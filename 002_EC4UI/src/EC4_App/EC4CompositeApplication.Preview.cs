@@ -29,7 +29,7 @@ namespace EC4_App
             {
                 inStream = new FileStream(fullFilePath, FileMode.Open, FileAccess.Read);
                 BinaryFormatter formatter = new BinaryFormatter();
-                formatter.Binder = binder;
+                formatter.Binder = new DocumentTypesBinder(binder);
                 CompositeDocument doc = (CompositeDocument)formatter.Deserialize(inStream);
                 EC4_Beam.Document beamDoc = doc.GetBeamDocument();
 

@@ -428,7 +428,7 @@ namespace EC4_App
                                                  FileMode.Open, FileAccess.Read);
             // formatter to perform deserialization into composite document
             BinaryFormatter formatter = new BinaryFormatter();
-            formatter.Binder = binder;
+            formatter.Binder = new DocumentTypesBinder(binder);
             try
             {
                 // deserialize the stream into a composite document
@@ -496,7 +496,7 @@ namespace EC4_App
                                                  FileMode.Open);
             // formatter to perform deserialization into beam document
             BinaryFormatter formatter = new BinaryFormatter();
-            formatter.Binder = binder;
+            formatter.Binder = new DocumentTypesBinder(binder);
 
             doc.SlabDocument = (EC4_Slab.Document)m_SlabApp.Document;
             doc.ColumnDocument = (EC4_Column.Document)m_ColumnApp.Document;
