@@ -10,7 +10,8 @@ namespace Tests.EC4UI002
     /// <summary>
     /// The composite program reads only the types that a job holds, as it opens a file through
     /// File > Open... or File > Open beam file..., and as it previews one: a file that holds an
-    /// object of another type is not opened, and that object is never made.
+    /// object of another type is not opened, and that object is never made. A beam file is
+    /// opened for reading only.
     /// </summary>
     [Collection("EC4_UI program")]
     public class OpenDocumentTests
@@ -61,6 +62,35 @@ namespace Tests.EC4UI002
             string previewed = Ec4Program.Workspace.PreviewDocument(other).ProjectName;
             AppDomain.CurrentDomain.SetData("job, read", new object[] { opened, openRead, beamOpened, beamRead, previewed, AppDomain.CurrentDomain.GetData("read") });
             File.Delete(other);
+        }
+
+        [Fact]
+        public void ABeamFileThatAnotherProgramHoldsOpenForReading_OpensAsTheBeamFile()
+        {
+            AppDomain program = Ec4Program.Run(OpenBeamHeldOpen);
+
+            Assert.Equal("Beam job", program.GetData("beam"));
+        }
+
+        /// <summary>Open beam file only reads the file, as another reader of it lets it.</summary>
+        private static void OpenBeamHeldOpen()
+        {
+            string beamFile = Path.Combine(Path.GetTempPath(), "ec4_heldopen_" + Guid.NewGuid().ToString("N") + ".bem");
+            Ec4Program.Workspace.App.Document.GetBeamDocument().Project_Name = "Beam job";
+            using (FileStream stream = File.Create(beamFile))
+                new BinaryFormatter().Serialize(stream, Ec4Program.Workspace.App.Document.GetBeamDocument());
+            Ec4Program.Answer(form =>
+            {
+                if (form.Text == "Open")
+                    Ec4Program.ChooseFile(form, beamFile);
+                else
+                    Ec4Program.Press(form, "No");
+                return false;
+            });
+            using (new FileStream(beamFile, FileMode.Open, FileAccess.Read, FileShare.Read))
+                Ec4Program.Click("File", "Open beam file...");
+            AppDomain.CurrentDomain.SetData("beam", Ec4Program.Workspace.App.Document.GetBeamDocument().Project_Name);
+            File.Delete(beamFile);
         }
     }
 }

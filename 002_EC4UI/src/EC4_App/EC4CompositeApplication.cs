@@ -493,7 +493,7 @@ namespace EC4_App
 
             // fill for deserializing the file in binary form
             FileStream inStream = new FileStream(filePath + fileName,
-                                                 FileMode.Open);
+                                                 FileMode.Open, FileAccess.Read);
             // formatter to perform deserialization into beam document
             BinaryFormatter formatter = new BinaryFormatter();
             formatter.Binder = new DocumentTypesBinder(binder);
