@@ -394,7 +394,7 @@ namespace BuildingKernel
 
 			// Construct De-Serializer
 			System.Runtime.Serialization.Formatters.Binary.BinaryFormatter t_BinaryFormatter = new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter();
-            t_BinaryFormatter.Binder = new DocumentTypesBinder(binder);
+            t_BinaryFormatter.Binder = new Global_Classes.DocumentTypesBinder(binder);
 
             // De-Serialize the file
 			try
