@@ -29,26 +29,7 @@ namespace Tests.EC4Beam
         private static void GenerateUndoAndRedo()
         {
             string job = Path.Combine(Path.GetTempPath(), "ec4_combinations_" + Guid.NewGuid().ToString("N") + ".cmp");
-            Form toolBox = Ec4Program.View("ToolBox");
-            Ec4Program.Press(toolBox, "Add beam section type");
-            Ec4Program.Press(toolBox, "Add beam");
-            Beam beam = (Beam)Ec4Program.Workspace.App.BeamApp.Document.Construction.ActiveSubRoot;
-            Form view = Ec4Program.View("tskBeamGlobalData");
-            BeamJobsTests.Add(view, "btnAddSegment");
-            BeamJobsTests.Type(view, "dgSegments", 0, "7.5");
-            BeamJobsTests.Add(view, "btnAddSupport");
-            BeamJobsTests.Add(view, "btnAddSupport");
-            BeamJobsTests.Type(view, "dgSupports", 0, "0");
-            BeamJobsTests.Type(view, "dgSupports", 1, "7.5");
-            BeamJobsTests.Add(view, "btnAddSectionRegion");
-            BeamJobsTests.Add(view, "btnAddConnectorRegion");
-            BeamJobsTests.Add(view, "btnAddLoadingCase");
-            BeamJobsTests.Add(view, "btnAddDistributedLoad");
-            Ec4Program.Answer(form => { Ec4Program.ChooseFile(form, job); return false; });
-            Ec4Program.Click("File", "Save as...");
-            Ec4Program.Answer(form => { if (form.Text.StartsWith("Warning")) Ec4Program.Press(form, "OK"); return true; });
-            BeamJobsTests.Add(view, "btnGenerateLoadingCases");
-            BeamJobsTests.Add(view, "btnGenerateCombinations");
+            Beam beam = ProjectTreeCopyTests.Combined(job);
             AppDomain.CurrentDomain.SetData("generated", SLSCombinations(beam));
             Ec4Program.Click("Edit", "Undo");
             AppDomain.CurrentDomain.SetData("undone", SLSCombinations(beam));

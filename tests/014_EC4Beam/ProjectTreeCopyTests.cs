@@ -29,11 +29,27 @@ namespace Tests.EC4Beam
         private static void CopyAndCombine()
         {
             string job = Path.Combine(Path.GetTempPath(), "ec4_treecopy_" + Guid.NewGuid().ToString("N") + ".cmp");
+            Beam beam = Combined(job);
+            Form toolBox = Ec4Program.View("ToolBox");
+            EC4_Beam.EC4BeamApp.EC4BeamApplication app = Ec4Program.Workspace.App.BeamApp;
+            AppDomain.CurrentDomain.SetData("source", SelfWeightFactors(beam));
+            Ec4Program.Press(toolBox, "Copy");
+            Beam copy = (Beam)app.Document.Construction.ActiveSubRoot;
+            app.GenerateAutomaticCombinations(false);
+            AppDomain.CurrentDomain.SetData("copy", copy == beam ? null : SelfWeightFactors(copy));
+            BeamJobsTests.Delete(job);
+        }
+
+        /// <summary>
+        /// A 7.5 m beam on two supports, with a loading case and its line load, saved as the job,
+        /// and its automatic loading cases and combinations generated in its views.
+        /// </summary>
+        internal static Beam Combined(string job)
+        {
             Form toolBox = Ec4Program.View("ToolBox");
             Ec4Program.Press(toolBox, "Add beam section type");
             Ec4Program.Press(toolBox, "Add beam");
-            EC4_Beam.EC4BeamApp.EC4BeamApplication app = Ec4Program.Workspace.App.BeamApp;
-            Beam beam = (Beam)app.Document.Construction.ActiveSubRoot;
+            Beam beam = (Beam)Ec4Program.Workspace.App.BeamApp.Document.Construction.ActiveSubRoot;
             Form view = Ec4Program.View("tskBeamGlobalData");
             BeamJobsTests.Add(view, "btnAddSegment");
             BeamJobsTests.Type(view, "dgSegments", 0, "7.5");
@@ -50,12 +66,7 @@ namespace Tests.EC4Beam
             Ec4Program.Answer(form => { if (form.Text.StartsWith("Warning")) Ec4Program.Press(form, "OK"); return true; });
             BeamJobsTests.Add(view, "btnGenerateLoadingCases");
             BeamJobsTests.Add(view, "btnGenerateCombinations");
-            AppDomain.CurrentDomain.SetData("source", SelfWeightFactors(beam));
-            Ec4Program.Press(toolBox, "Copy");
-            Beam copy = (Beam)app.Document.Construction.ActiveSubRoot;
-            app.GenerateAutomaticCombinations(false);
-            AppDomain.CurrentDomain.SetData("copy", copy == beam ? null : SelfWeightFactors(copy));
-            BeamJobsTests.Delete(job);
+            return beam;
         }
 
         /// <summary>The factor of every loading case of the concrete's self weight in each ULS combination, in order.</summary>

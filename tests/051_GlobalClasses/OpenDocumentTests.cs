@@ -1,6 +1,5 @@
 using System;
 using System.IO;
-using System.Runtime.CompilerServices;
 using System.Runtime.Serialization;
 using System.Runtime.Serialization.Formatters.Binary;
 using EC4_Column.EC4ColumnApp;
@@ -30,23 +29,10 @@ namespace Tests.GlobalClasses
             }
         }
 
-        static string Shipped([CallerFilePath] string here = "")
-        {
-            return Path.Combine(Path.GetDirectoryName(here), "..", "..", "051_GlobalClasses", "src", "DataBase") + Path.DirectorySeparatorChar;
-        }
-
         [Fact]
         public void ASavedDocumentOpensBack_AFileHoldingAnotherTypeIsNotOpenedAndNoneOfItRead()
         {
-            string src = Shipped();
-            string dir = Path.Combine(Path.GetTempPath(), "openbinder-" + Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(Path.Combine(dir, "DataBase"));
-            File.Copy(src + "SteelDataSet.xml", Path.Combine(dir, "DataBase", "SteelDataSet.xml"));
-            foreach (string name in new string[] { "DataBase.xml", "DataBase_en.xml", "DataBase_fr.xml" })
-                File.Copy(src + "DataBase.xml", Path.Combine(dir, "DataBase", name));
-            string old = Directory.GetCurrentDirectory();
-            Directory.SetCurrentDirectory(dir);
-            try
+            SteelGradeTests.InDataBaseFolder("openbinder-", dir =>
             {
                 EC4ColumnApplication app = new EC4ColumnApplication(new IObserver[0], new CommandHandler(10));
                 ((EC4_Column.Document)app.Document).Project_Name = "Saved";
@@ -63,12 +49,7 @@ namespace Tests.GlobalClasses
                 Assert.NotNull(app.OpenDocument(other));
                 Assert.False(Other.Read);
                 Assert.Equal("Saved", ((EC4_Column.Document)app.Document).Project_Name);
-            }
-            finally
-            {
-                Directory.SetCurrentDirectory(old);
-                Directory.Delete(dir, true);
-            }
+            });
         }
     }
 }

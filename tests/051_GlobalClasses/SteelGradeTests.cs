@@ -24,8 +24,19 @@ namespace Tests.GlobalClasses
         [Fact]
         public void SteelYieldStrengthFollowsTheThicknessBand()
         {
+            InDataBaseFolder("fy051-", dir =>
+            {
+                DatabaseFacade db = new DatabaseFacade();
+                Assert.Equal(355.0, db.GetSteel_fy("S355", 16.0));
+                Assert.Equal(345.0, db.GetSteel_fy("S355", 16.5));
+            });
+        }
+
+        /// <summary>Runs the test in a new working folder that holds the shipped data files under DataBase.</summary>
+        internal static void InDataBaseFolder(string prefix, Action<string> test)
+        {
             string src = Shipped();
-            string dir = Path.Combine(Path.GetTempPath(), "fy051-" + Guid.NewGuid().ToString("N"));
+            string dir = Path.Combine(Path.GetTempPath(), prefix + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(Path.Combine(dir, "DataBase"));
             File.Copy(src + "SteelDataSet.xml", Path.Combine(dir, "DataBase", "SteelDataSet.xml"));
             foreach (string name in new string[] { "DataBase.xml", "DataBase_en.xml", "DataBase_fr.xml" })
@@ -34,9 +45,7 @@ namespace Tests.GlobalClasses
             Directory.SetCurrentDirectory(dir);
             try
             {
-                DatabaseFacade db = new DatabaseFacade();
-                Assert.Equal(355.0, db.GetSteel_fy("S355", 16.0));
-                Assert.Equal(345.0, db.GetSteel_fy("S355", 16.5));
+                test(dir);
             }
             finally
             {
