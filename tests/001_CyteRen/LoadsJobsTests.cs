@@ -73,7 +73,9 @@ namespace Tests.CyteRen
         /// <summary>
         /// Runs the steps one a tick of a message loop of the program's kind (Application.Run), so
         /// that the keys a step types go through its key handling (Mono's DoEvents hands them to the
-        /// control untranslated: no Return) before the next step. The main window first gets the
+        /// control untranslated: no Return) before the next step; the tick is counted from the end of
+        /// a step, so that what the pointer or keys of a slow step (xdotool's start) send is handled
+        /// before the next step, which else comes at once. The main window first gets the
         /// keyboard focus, as a window manager gives it to the window clicked (Xvfb runs none), for
         /// SendKeys types into the active window.
         /// </summary>
@@ -91,8 +93,10 @@ namespace Tests.CyteRen
                 timer.Tick += delegate
                 {
                     if (next == steps.Length || failed != null) { loop.ExitThread(); return; }
+                    timer.Stop();
                     try { steps[next++](); }
                     catch (Exception e) { failed = e; }
+                    timer.Start();
                 };
                 timer.Start();
                 Application.Run(loop);
