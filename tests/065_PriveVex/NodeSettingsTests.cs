@@ -38,5 +38,13 @@ namespace Tests.PriveVex065
 			DateTime saved = new DateTime(2024, 3, 5, 14, 30, 0);
 			Assert.Equal(saved, StoreAndRead(s => s.SetValue("Solution", "Value", (object)saved)));
 		}
+
+		[Fact]
+		public void InMemorySettings_SetValue_ReadsBack()
+		{
+			NodeSettings settings = new NodeSettings();
+			settings.SetValue("Solution", "Value", "text");
+			Assert.Equal("text", settings.GetValue("Solution", "Value"));
+		}
 	}
 }

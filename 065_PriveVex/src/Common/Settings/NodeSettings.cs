@@ -121,8 +121,9 @@ namespace PriveVex.Common.Settings
 
                 pFillValueNode(valueNode, key, value, type.ToString());
             }
-            // Every set writes the whole file; batching many settings means many disk writes.
-            Save();
+            // Every set writes the whole file, when there is one (the parameterless constructor
+            // keeps the settings in memory); batching many settings means many disk writes.
+            if (m_filename != string.Empty) Save();
         }
 
         /// <summary>
