@@ -163,7 +163,7 @@ namespace PriveVex.Common {
 		public static extern uint GdipEmfToWmfBits(IntPtr hEmf, uint bufferSize, byte[] buffer, int mappingMode, WindowsAPI.EmfToWmfBitsFlags flags);
 
 		[DllImport("wininet.dll", ExactSpelling = true, SetLastError = true)]
-		public static extern bool InternetGetConnectedState(int connectionDescription, int reserved);
+		public static extern bool InternetGetConnectedState(out int connectionDescription, int reserved);
 
 	} //class
 
