@@ -27,8 +27,8 @@ namespace PresentationLayer.Presenter
         /// </summary>
         private CCS_Number x1, y1, z1;
         /// <summary>
-        /// Translational spring stiffnesses are tracked with the ACCELERATION unit kind and
-        /// rotational ones with ANGULAR_ACCELERATION. Those kinds decide the display conversion.
+        /// Translational spring stiffnesses are tracked with the FORCE/LENGTH unit kind and
+        /// rotational ones with MOMENT/ANGLE. Those kinds decide the display conversion.
         /// </summary>
         private CCS_Number kdx, kdy, kdz, krx, kry, krz;
         #endregion
@@ -220,12 +220,12 @@ namespace PresentationLayer.Presenter
             x1 = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.ULENGTH);
             y1 = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.ULENGTH);
             z1 = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.ULENGTH);
-            kdx = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.UACCELAR);
-            kdy = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.UACCELAR);
-            kdz = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.UACCELAR);
-            krx = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.UANGACC);
-            kry = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.UANGACC);
-            krz = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.UANGACC );
+            kdx = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.UFORLEN);
+            kdy = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.UFORLEN);
+            kdz = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.UFORLEN);
+            krx = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.UMOMANG);
+            kry = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.UMOMANG);
+            krz = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.UMOMANG );
             
         }
         /// <summary>

@@ -1,0 +1,46 @@
+using System.Linq;
+using System.Windows.Forms;
+using BuildingKernel;
+using BuildingStruct;
+using Tests.CyteRen;
+using Xunit;
+
+namespace Tests.PresentationLayerPresenter
+{
+    /// <summary>
+    /// The building program's presenters as its main window joins them: a support's property form and
+    /// the materials panel (lengths shown in m, forces in kN, angles in degrees, as the program starts;
+    /// the model keeps mm, N and radians).
+    /// </summary>
+    [Collection("BasicOperations units")]
+    public class UnitsAndMaterialsJobsTestsC
+    {
+        /// <summary>
+        /// A support's property form takes spring stiffnesses in the units shown (kN/m, kN*m/deg); the model keeps N/mm
+        /// and N*mm/rad: 5 kN/m is 5 N/mm, 1 kN*m/deg is 1e6 / (pi/180) N*mm/rad.
+        /// </summary>
+        [Fact]
+        public void SupportFormStoresSpringStiffnessesTypedInStiffnessUnits()
+        {
+            using (ProgramWindow program = new ProgramWindow())
+            {
+                ModelViewJobsTests.PlanOfFirstGrid(program);
+                program.ModelViewBar("barLevelList", "0");
+                ModelViewJobsTests.Add(program, "Support", new[] { 3000.0, 3000, 0 });
+                Support support = ((Composite)((Building)program.Supervisor.Document.Construction.ActiveSubRoot).Supports).GetChildren().OfType<Support>().Single();
+                program.ModelViewBar("barMVPmode", "Select");
+                program.PickInModelView(support);
+                program.ModelViewBar("barLargeButtonModifySelected");
+                PassiveView.StructuralForms.ISupportVco form = program.Form.MdiChildren.OfType<PassiveView.StructuralForms.ISupportVco>().Single();
+                form.Dx = false;
+                form.Rx = false;
+                form.KDx = 5;
+                form.KRx = 1;
+                ProgramWindow.RaiseViewEvent(form, "KDx_Changed");
+                Assert.Equal(5.0, support.KDx, 6);
+                Assert.Equal(1e6 / 0.0174532925, support.KRx, 3);
+            }
+        }
+
+    }
+}
