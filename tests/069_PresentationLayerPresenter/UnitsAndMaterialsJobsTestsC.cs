@@ -42,5 +42,18 @@ namespace Tests.PresentationLayerPresenter
             }
         }
 
+        /// <summary>A user-defined material that the job holds is listed in the materials panel under "User materials".</summary>
+        [Fact]
+        public void AUserMaterialIsListedInTheMaterialsPanel()
+        {
+            using (ProgramWindow program = new ProgramWindow())
+            {
+                string name = program.Supervisor.GenerateMaterialOperationsAdapter().AddMaterialUser();
+                Control panel = program.ShowPanel("MaterialViewNew");
+                DevExpress.XtraTreeList.TreeList tree = ProgramWindow.Descendants(panel).OfType<DevExpress.XtraTreeList.TreeList>().Single();
+                DevExpress.XtraTreeList.Nodes.TreeListNode users = tree.Nodes.Cast<DevExpress.XtraTreeList.Nodes.TreeListNode>().Single(n => (string)n[0] == "User materials");
+                Assert.Equal(new[] { name }, users.Nodes.Cast<DevExpress.XtraTreeList.Nodes.TreeListNode>().Select(n => (string)n[0]));
+            }
+        }
     }
 }

@@ -187,8 +187,9 @@ namespace PresentationLayer.Presenter.Workspace
 			MatSteelReinfRootNode= (tblTreeNodeRow)tree.Rows.Add(3, SteelReinfRoot, -1,false);
 			MatConcreteRootNode = (tblTreeNodeRow)tree.Rows.Add(4, ConcreteRoot, -1,false);
 			MatSoilRootNode = (tblTreeNodeRow)tree.Rows.Add(5, SoilRoot, -1,false);
+			MatUserRootNode = (tblTreeNodeRow)tree.Rows.Add(6, UserRoot, -1,false);
 			
-			MaxCategoryId = 5;
+			MaxCategoryId = 6;
 
 			// fill with data
 			FillTree();
@@ -204,6 +205,7 @@ namespace PresentationLayer.Presenter.Workspace
 			DeleteChildRows(MatSteelReinfRootNode.id);
 			DeleteChildRows(MatConcreteRootNode.id);
 			DeleteChildRows(MatSoilRootNode.id);
+			DeleteChildRows(MatUserRootNode.id);
 			
 			// Child ids are renumbered from MaxCategoryId + 1 on every fill, so ids do not stay
 			// fixed across refreshes; rows are found by name.
@@ -243,6 +245,10 @@ namespace PresentationLayer.Presenter.Workspace
 			foreach (string str in m_MaterialInfoProvider.GetMaterialsSoil())
 			{
 				tree.Rows.Add(Id++, str,MatSoilRootNode.id, false,true);
+			}
+			foreach (string str in m_MaterialInfoProvider.GetMaterialsUsers())
+			{
+				tree.Rows.Add(Id++, str,MatUserRootNode.id, false,true);
 			}
 			m_view.TreeTable = tree;
 			// After a rebuild no editor is shown; the previous one may refer to a row that no
