@@ -219,29 +219,29 @@ namespace PresentationLayer.Presenter
 
 
 		/// <summary>
-		/// Every coordinate uses the ANGLE unit kind and only the rotation uses ROTATIONANGLE, so
+		/// Every coordinate uses the LENGTH unit kind and only the rotation uses ANGLE, so
 		/// unit changes and rounding follow those kinds.
 		/// </summary>
 		void InitUnits()
 		{
-			xg = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.UANGLE);
-			yg = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.UANGLE);
-			zg = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.UANGLE);
-			xu = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.UANGLE);
-			yu = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.UANGLE);
-			zu = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.UANGLE);
-			xug = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.UANGLE);
-			yug = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.UANGLE);
-			zug = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.UANGLE);
-			xl = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.UANGLE);
-			yl = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.UANGLE);
-			zl = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.UANGLE);
-			x1 = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.UANGLE);
-			y1 = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.UANGLE);
-			z1 = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.UANGLE);
-			x2 = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.UANGLE);
-			y2 = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.UANGLE);
-			z2 = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.UANGLE);
+			xg = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.ULENGTH);
+			yg = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.ULENGTH);
+			zg = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.ULENGTH);
+			xu = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.ULENGTH);
+			yu = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.ULENGTH);
+			zu = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.ULENGTH);
+			xug = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.ULENGTH);
+			yug = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.ULENGTH);
+			zug = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.ULENGTH);
+			xl = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.ULENGTH);
+			yl = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.ULENGTH);
+			zl = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.ULENGTH);
+			x1 = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.ULENGTH);
+			y1 = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.ULENGTH);
+			z1 = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.ULENGTH);
+			x2 = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.ULENGTH);
+			y2 = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.ULENGTH);
+			z2 = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.ULENGTH);
 			angleX = new CCS_Number(DERIVATIVE_PHYSICAL_UNITS.UANGLE);
 		}
 
@@ -412,9 +412,9 @@ namespace PresentationLayer.Presenter
 				xg.InternalValue = ne.X; yg.InternalValue = ne.Y; zg.InternalValue = ne.Z;
 				xl.InternalValue = ns.X; yl.InternalValue = ns.Y; zl.InternalValue = ns.Z;
 
-				// The coordinates are rounded to the number of digits configured for the ANGLE
+				// The coordinates are rounded to the number of digits configured for the LENGTH
 				// unit.
-				int digits = CCS_UNITS.U_Format (DERIVATIVE_PHYSICAL_UNITS.UANGLE);
+				int digits = CCS_UNITS.U_Format (DERIVATIVE_PHYSICAL_UNITS.ULENGTH);
 
 				m_view.globalSnap = new Vector(Math.Round(xg.ExternalValue, digits), Math.Round(yg.ExternalValue, digits), Math.Round(zg.ExternalValue, digits));
 				// The local snap is only updated for linear elements and otherwise keeps its
