@@ -90,9 +90,8 @@ namespace BuildingStruct.Section
             {
                 BaseElementSection _sec=obj as BaseElementSection;
 
-                // Compares references, so equal-sized but separately cloned profiles do not count
-                // as equal; use DimEquals to compare dimensions.
-                bool bRet = ((object)_sec.Profile == (object)this.Profile);
+                // Compares the profiles' values, so a clone equals its source.
+                bool bRet = object.Equals(_sec.Profile, this.Profile);
                 
                 return bRet;
             }

@@ -1,0 +1,16 @@
+using BuildingApp.BuildingStruct.Section.BaseFoundation.Profiles3D;
+using BuildingStruct.Section;
+using Xunit;
+
+namespace Tests.BuildingAppPart
+{
+    public class SectionEqualityTests
+    {
+        [Fact]
+        public void ABaseElementSectionEqualsItsCopy()
+        {
+            BaseElementSection section = new BaseElementSection("B1", new Profile3D_Tau("B1"));
+            Assert.True(section.Equals(section.Clone()));
+        }
+    }
+}
