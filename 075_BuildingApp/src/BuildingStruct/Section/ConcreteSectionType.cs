@@ -104,15 +104,14 @@ namespace BuildingStruct.Section
         }
 
         /// <summary>
-        /// Operands are typed ConcreteProfile, so == here compares profile references unless a
-        /// derived operator is selected; two separately cloned equal profiles compare unequal.
+        /// Compares the profiles' values, so a clone equals its source.
         /// </summary>
         public override bool Equals(object obj)
         {
             if (obj is ConcreteBeamSectionTypeBase)
             {
                 ConcreteBeamSectionTypeBase cbs = obj as ConcreteBeamSectionTypeBase;
-                bool bres = (cbs.Profile == this.Profile);
+                bool bres = object.Equals(cbs.Profile, this.Profile);
                 return bres;
             }
             else
