@@ -23,7 +23,7 @@ namespace BuildingStruct
 		private FieldWithUndo m_reinfMaterial_ID;
 
 		public ConcreteBeam(string sid, string mat, string reinfMat, Node sNode, Node eNode, string name, double rotAngle, MediatorBase med)
-			: base(BEAM_TYPE.CONCRETE_BEAM, sid, mat, sNode, eNode, name, med)
+			: base(BEAM_TYPE.CONCRETE_BEAM, sid, mat, sNode, eNode, name, rotAngle, med)
 		{
 			// The undo field must exist before the assignment below, or the setter dereferences
 			// null.
