@@ -116,8 +116,8 @@ namespace EC4_Slab.Construction_Data_Structure.Leaf_Children
 		{
 			string file_VersNr = info.GetString("TemporarySupportVersion");
 
-            // Any version above "1.0" throws; one below it leaves the fields null.
-            if (String.Compare(file_VersNr, "1.0") > 0)
+            // Any version above "1.1" throws; one below "1.0" leaves the fields null.
+            if (String.Compare(file_VersNr, "1.1") > 0)
             {
                 throw new Exception("Invalid file version!");
             }
@@ -126,11 +126,10 @@ namespace EC4_Slab.Construction_Data_Structure.Leaf_Children
                 m_Dx = new FieldWithUndo(this);
                 m_Dy = new FieldWithUndo(this);
                 m_Rz = new FieldWithUndo(this);
-                // Dx, Dy and Rz are not read from the file; GetObjectData writes none of them, so
-                // edits to them are lost on save and load.
-                m_Dx.Value = false;
-                m_Dy.Value = true;
-                m_Rz.Value = false;
+                // Files of version "1.0" carry no Dx, Dy and Rz; they load with the defaults.
+                m_Dx.Value = String.Compare(file_VersNr, "1.0") > 0 ? info.GetBoolean("m_Dx") : false;
+                m_Dy.Value = String.Compare(file_VersNr, "1.0") > 0 ? info.GetBoolean("m_Dy") : true;
+                m_Rz.Value = String.Compare(file_VersNr, "1.0") > 0 ? info.GetBoolean("m_Rz") : false;
             }
 
 			m_Position.Changed += new FieldWithUndoChangedEventHandler(m_Position_Changed);
@@ -148,9 +147,11 @@ namespace EC4_Slab.Construction_Data_Structure.Leaf_Children
 		{
 			
             base.GetObjectData(info, context);
-            // Only the version is written for this class; position and name come from the base
-            // class.
-            info.AddValue("TemporarySupportVersion", "1.0");
+            // Position and name come from the base class.
+            info.AddValue("TemporarySupportVersion", "1.1");
+            info.AddValue("m_Dx", m_Dx.Value);
+            info.AddValue("m_Dy", m_Dy.Value);
+            info.AddValue("m_Rz", m_Rz.Value);
 
 		}
 
