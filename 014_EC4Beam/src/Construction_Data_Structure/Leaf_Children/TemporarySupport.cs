@@ -94,25 +94,27 @@ namespace EC4_Beam.Construction_Data_Structure.Leaf_Children
 			System.Runtime.Serialization.StreamingContext context) : base(info, context)
 		{
 			string version = info.GetString("TemporarySupportVersion");
-			if (String.Compare(version, "1.0") > 0) throw new Exception("Invalid file version!");
+			if (String.Compare(version, "1.1") > 0) throw new Exception("Invalid file version!");
 
-			// The flags are not read from the file; they are restored to the defaults, and
-			// GetObjectData writes only the version.
+			// Files of version "1.0" carry no flags; they are restored to the defaults.
 			if (String.Compare(version, "1.0") >= 0)
 			{
 				m_Dx = new FieldWithUndo(this);
 				m_Dy = new FieldWithUndo(this);
                 m_Rz = new FieldWithUndo(this);
-                m_Dx.Value = false;
-                m_Dy.Value = true;
-                m_Rz.Value = false;
+                m_Dx.Value = String.Compare(version, "1.0") > 0 ? info.GetBoolean("m_Dx") : false;
+                m_Dy.Value = String.Compare(version, "1.0") > 0 ? info.GetBoolean("m_Dy") : true;
+                m_Rz.Value = String.Compare(version, "1.0") > 0 ? info.GetBoolean("m_Rz") : false;
             }
 		}
 
 		public override void GetObjectData(System.Runtime.Serialization.SerializationInfo info, System.Runtime.Serialization.StreamingContext context)
 		{
 			base.GetObjectData(info, context);
-			info.AddValue("TemporarySupportVersion", "1.0");
+			info.AddValue("TemporarySupportVersion", "1.1");
+			info.AddValue("m_Dx", m_Dx.Value);
+			info.AddValue("m_Dy", m_Dy.Value);
+			info.AddValue("m_Rz", m_Rz.Value);
 		}
 		
 		/// <summary>
