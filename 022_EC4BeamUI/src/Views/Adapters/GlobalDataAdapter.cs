@@ -613,7 +613,7 @@ namespace EC4_Beam_UI.Views.Adapters
                 r_BeamApp.Document.Construction.Select(Beam, true);
 
                 double lTime =(double)r_SelectedTimeRow[0];
-                double dMemb_TimeVal = CCS_UNITS.U_E2I(DERIVATIVE_PHYSICAL_UNITS.UTIME, (float)lTime);
+                double dMemb_TimeVal = CCS_UNITS.U_E2I(DERIVATIVE_PHYSICAL_UNITS.UTIME, lTime);
                 Beam.RemoveTimesTableRowWithUndo(dMemb_TimeVal);
                 Beam.CommandHandler.Commit();
 
