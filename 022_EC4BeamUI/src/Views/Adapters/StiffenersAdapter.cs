@@ -133,7 +133,7 @@ namespace EC4_Beam_UI.Views.Adapters
 				double pos = (double)r_SelectedRow[(int)StiffenerTableColumns.position];
 				// Grid positions are in display units; the model table is looked up by the
 				// internal value.
-				double i_pos = Global_Classes.CCS_UNITS.U_E2I(DERIVATIVE_PHYSICAL_UNITS.ULENGTH, (float)pos);
+				double i_pos = Global_Classes.CCS_UNITS.U_E2I(DERIVATIVE_PHYSICAL_UNITS.ULENGTH, pos);
 				Beam.Stiffeners.RemoveStiffenerTableRowWithUndo(i_pos);
 				Beam.CommandHandler.Commit();
 
@@ -149,7 +149,7 @@ namespace EC4_Beam_UI.Views.Adapters
 			{
 				// Change the row with undo
 				double pos = (double)args.Row[(int)StiffenerTableColumns.position];
-				double i_pos = Global_Classes.CCS_UNITS.U_E2I(DERIVATIVE_PHYSICAL_UNITS.ULENGTH, (float)pos);
+				double i_pos = Global_Classes.CCS_UNITS.U_E2I(DERIVATIVE_PHYSICAL_UNITS.ULENGTH, pos);
 				Beam.Stiffeners.ChangeStiffenerTableRowWithUndo(i_pos, (double)args.ProposedValueInternal);
 				Beam.CommandHandler.Commit();
 			}
