@@ -280,7 +280,7 @@ namespace BuildingShell.RunAnalysis.ConcreteDesign.BaseElements
             // F_Q. The loop stops once both are found. A missing type leaves its force at 0.
             foreach (Instant_LoadingCase lc in load_list)
             {
-                if (lc.LcType == INSTANT_LOAD_TYPE.G)
+                if (lc.LcType == INSTANT_LOAD_TYPE.G && !bFG)
                 {
                     List<Point2D> resAx = m_fac.GetMeshedModelResults(meshed, lc.Name, RESULT_TYPE.Fz);
                     if (resAx.Count != 1)
@@ -294,7 +294,7 @@ namespace BuildingShell.RunAnalysis.ConcreteDesign.BaseElements
                     bFG = true;
                 }
 
-                if (lc.LcType == INSTANT_LOAD_TYPE.Q)
+                if (lc.LcType == INSTANT_LOAD_TYPE.Q && !bFQ)
                 {
                     List<Point2D> resAx = m_fac.GetMeshedModelResults(meshed, lc.Name, RESULT_TYPE.Fz);
                     if (resAx.Count != 1)
