@@ -271,7 +271,7 @@ namespace BuildingShell.RunAnalysis.ConcreteDesign.Strips
 			// results leaves its moment at 0.
 			foreach (Instant_LoadingCase lc in load_list)
 			{
-				if (lc.LcType == INSTANT_LOAD_TYPE.G)
+				if (lc.LcType == INSTANT_LOAD_TYPE.G && !G_found)
 				{
 					List<Point2D> moment_y = m_fac.GetMeshedModelResults(meshes, lc.Name, RESULT_TYPE.My) as List<Point2D>;
 					if (moment_y != null && moment_y.Count > 0)
@@ -281,7 +281,7 @@ namespace BuildingShell.RunAnalysis.ConcreteDesign.Strips
 					}
 					G_found = true;
 				}
-				if (lc.LcType == INSTANT_LOAD_TYPE.Q)
+				if (lc.LcType == INSTANT_LOAD_TYPE.Q && !Q_found)
 				{
 					List<Point2D> moment_y = m_fac.GetMeshedModelResults(meshes, lc.Name, RESULT_TYPE.My) as List<Point2D>;
 					if (moment_y != null && moment_y.Count > 0)
