@@ -395,9 +395,9 @@ namespace EC4_Slab_UI.Views.Adapters
             m_efw = Res.GetEFWResults(out res);
             m_SectionProperties = Res.GetSectionProperties(out res);
             PopulateSourceTable();
-            // Keeps the user's source across reloads; only an unset source falls back to the first
-            // entry.
-            if (SelectedSource == null)
+            // Keeps the user's source across reloads; an unset source, or one no longer listed (a
+            // renamed or removed combination), falls back to the first entry.
+            if (SelectedSource == null || SourcesList.Select("code = '" + SelectedSource.Replace("'", "''") + "'").Length == 0)
             {
                 SelectedSource = (string)SourcesList.Rows[0]["code"];
             }
