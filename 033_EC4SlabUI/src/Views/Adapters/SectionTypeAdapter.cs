@@ -199,8 +199,8 @@ namespace EC4_Slab_UI.Views.Adapters
 			}
 			catch(Exception ex)
 			{
-				// On failure the adapter's effective properties keep their earlier values; only
-				// the local dataset records the error.
+				// On failure the adapter's effective properties keep their earlier values; the
+				// local dataset records the error, which is shown to the user below.
 				dataSet.Tables["Error"].Rows[0]["flag"]=true;
 
 				if (ex.InnerException != null)
@@ -231,6 +231,7 @@ namespace EC4_Slab_UI.Views.Adapters
 				}
 				catch(Exception){}
 				//do not rethrow the Exception
+				System.Windows.Forms.MessageBox.Show((string)dataSet.Tables["Error"].Rows[0]["ExceptionMessage"], "EC4 Composite", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Warning);
 
 			}
 			finally
