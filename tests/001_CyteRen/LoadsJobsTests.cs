@@ -79,7 +79,7 @@ namespace Tests.CyteRen
         /// keyboard focus, as a window manager gives it to the window clicked (Xvfb runs none), for
         /// SendKeys types into the active window.
         /// </summary>
-        private static void InMessageLoop(ProgramWindow program, params Action[] steps)
+        internal static void InMessageLoop(ProgramWindow program, params Action[] steps)
         {
             KeyboardFocus.Give(program.Form.Handle);
             Assert.True(ProgramWindow.Until(() => Form.ActiveForm == program.Form));
