@@ -13,7 +13,7 @@ namespace Tests.PresentationLayerPresenter
     /// the model keeps mm, N and radians).
     /// </summary>
     [Collection("BasicOperations units")]
-    public class UnitsAndMaterialsJobsTestsC
+    public class SupportAndMaterialJobsTests
     {
         /// <summary>
         /// A support's property form takes spring stiffnesses in the units shown (kN/m, kN*m/deg); the model keeps N/mm
