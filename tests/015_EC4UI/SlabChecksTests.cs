@@ -279,7 +279,7 @@ namespace Tests.EC4UI
         }
 
         /// <summary>Types a value into a cell of a grid, as a user does, and leaves it.</summary>
-        private static void Type(DataGridView grid, int row, int column, string text)
+        internal static void Type(DataGridView grid, int row, int column, string text)
         {
             grid.CurrentCell = grid.Rows[row].Cells[column];
             grid.Focus();
@@ -293,7 +293,7 @@ namespace Tests.EC4UI
         /// Brings a control's page to the front, and chooses an entry of it when it is a list, as a
         /// user does, leaving it.
         /// </summary>
-        private static void Choose(Form view, string control, object entry)
+        internal static void Choose(Form view, string control, object entry)
         {
             Control found = view.Controls.Find(control, true).Single();
             for (Control page = found; page != null; page = page.Parent)

@@ -1,5 +1,4 @@
 using System;
-using System.Data;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -39,33 +38,16 @@ namespace Tests.EC4SlabUI
             File.WriteAllBytes(Path.Combine(results, "FILE.RNR_NFISS"), new byte[(1 + slab.MeshedModel.Nodes.Length + slab.Supports.NumberOfChildren + 2 * slab.MeshedModel.Members.Length) * 128]);
             Ec4Program.Task(@"Slab\Global data");
             Form data = Ec4Program.View("tskSlabGlobalData");
-            Choose(data, "dgCombinationsULS", null);
-            Control grid = data.Controls.Find("dgCombinationsULS", true).Single();
-            ((DataTable)grid.GetType().GetProperty("DataSource").GetValue(grid, null)).Rows[1][0] = "Renamed";
+            SlabChecksTests.Choose(data, "dgCombinationsULS", null);
+            SlabChecksTests.Type(Ec4Program.Find<DataGridView>(data.Controls.Find("dgCombinationsULS", true).Single()).First(), 1, 0, "Renamed");
             Ec4Program.Task(@"Slab\Results");
             Form view = Ec4Program.View("tskSlabResults");
-            Choose(view, "pgForces", null);
-            Choose(view, "rdSourceTypes", "Source type comb ULS");
-            Choose(view, "rdSources", "Renamed");
-            Choose(view, "cboForce", "Mz");
+            SlabChecksTests.Choose(view, "pgForces", null);
+            SlabChecksTests.Choose(view, "rdSourceTypes", "Source type comb ULS");
+            SlabChecksTests.Choose(view, "rdSources", "Renamed");
+            SlabChecksTests.Choose(view, "cboForce", "Mz");
             Ec4Program.Click("Edit", "Undo");
             AppDomain.CurrentDomain.SetData("source", view.Controls.Find("rdSources", true).Single().Text);
-        }
-
-        /// <summary>Brings a control's page to the front, and chooses an entry of it when it is a list, as a user does.</summary>
-        private static void Choose(Form view, string control, object entry)
-        {
-            Control found = view.Controls.Find(control, true).Single();
-            for (Control page = found; page != null; page = page.Parent)
-                if (page is TabPage)
-                    ((TabControl)page.Parent).SelectedTab = (TabPage)page;
-            Application.DoEvents();
-            if (entry == null)
-                return;
-            found.Focus();
-            ((ComboBox)found).SelectedValue = entry;
-            view.ValidateChildren();
-            Application.DoEvents();
         }
     }
 }
