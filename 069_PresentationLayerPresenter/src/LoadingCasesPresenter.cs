@@ -763,7 +763,7 @@ namespace PresentationLayer.Presenter
                 }
                 // The cell holds the end position, so the start is taken off to get the new
                 // length. The end-of-span cell is shown as start plus length.
-                double differenceEnd = CCS_UNITS.U_E2I(DERIVATIVE_PHYSICAL_UNITS.ULENGTH, (Double)value - load.Position.X);
+                double differenceEnd = CCS_UNITS.U_E2I(DERIVATIVE_PHYSICAL_UNITS.ULENGTH, (Double)value) - load.Position.X;
                 load.Length = differenceEnd;
                 bool ret = assertValid(load);
                 if (!ret)

@@ -325,6 +325,33 @@ namespace Tests.CyteRen
             }
         }
 
+        /// <summary>
+        /// A line load's span is typed in m, the length unit shown (mm in the model): start 1, then
+        /// end 4, each ended by Return, puts the load from 1000 mm on, 3000 mm long.
+        /// </summary>
+        [Fact]
+        public void ALineLoadsEndTypedInTheShownUnitSetsItsLength()
+        {
+            using (ProgramWindow program = new ProgramWindow())
+            {
+                Building b = BeamsAndSlabs(program);
+                Form loads = FirstBeamsLoadsWithTwoCases(program, b);
+                DataGridView cases = ProgramWindow.Descendants(loads).OfType<DataGridView>().First();
+                DataGridView distributed = DistributedLoadAdded(loads, cases, 0);
+                DistributedLoad load = Loads(Cases(b.Beams[0])[0]).Single();
+                InMessageLoop(program,
+                    () => Click(distributed.Rows[0].Cells["colx13"]),
+                    () => SendKeys.Send("1"),
+                    () => SendKeys.Send("{ENTER}"),
+                    () => Click(distributed.Rows[0].Cells["colx23"]),
+                    () => SendKeys.Send("4"),
+                    () => SendKeys.Send("{ENTER}"));
+                Assert.Equal(1000.0, load.Position.X, 6);
+                Assert.Equal(3000.0, load.Length, 6);
+                Assert.Equal("4", distributed.Rows[0].Cells["colx23"].FormattedValue);
+            }
+        }
+
         /// <summary>A distributed load added to the case of the row, its page shown; its grid.</summary>
         private static DataGridView DistributedLoadAdded(Form loads, DataGridView cases, int row)
         {
