@@ -40,6 +40,8 @@ namespace PresentationLayer.Presenter.Results
 		List<string> m_elem_list;
 
 		private SWMD_WebShearReinforcement_DisplayPriority m_priority;
+		private bool m_results_ready;
+		private bool m_units_change_pending;
 
 		#endregion
 
@@ -359,12 +361,19 @@ namespace PresentationLayer.Presenter.Results
 		private void _initialize()
 		{
 			m_view.EnableEnvironment = false;
+			m_results_ready = false;
 
 			hndlr.Run(new callbackDelegate(__init));
 		}
 
 		private void hndlr_OnFinished(EventArgs args)
 		{
+			m_results_ready = true;
+			if (m_units_change_pending)
+			{
+				m_units_change_pending = false;
+				regenerateDataSet();
+			}
 			m_view.EnableEnvironment = true;
 		}
 
@@ -400,6 +409,11 @@ namespace PresentationLayer.Presenter.Results
 
 		public void OnUnitsChanged(object anObj, EventArgs args)
 		{
+			if (!m_results_ready)
+			{
+				m_units_change_pending = true;
+				return;
+			}
 			regenerateDataSet();
 		}
 
