@@ -42,6 +42,8 @@ namespace PresentationLayer.Presenter.Results
         private IDictionary<string, Object> m_res_dic;
         private DataSetConcrete_SF_Results m_dataSet;
         private string m_sel_name;
+        private bool m_results_ready;
+        private bool m_units_change_pending;
 
         #region Strings
 
@@ -385,11 +387,18 @@ namespace PresentationLayer.Presenter.Results
         private void _initialize()
         {
             m_view.EnableEnvironment = false;
+            m_results_ready = false;
             hndlr.Run(__init);
         }
 
         private void hndlr_OnFinished(EventArgs args)
         {
+            m_results_ready = true;
+            if (m_units_change_pending)
+            {
+                m_units_change_pending = false;
+                regenerateDataSet();
+            }
             m_view.EnableEnvironment = true;
         }
 
@@ -427,6 +436,11 @@ namespace PresentationLayer.Presenter.Results
 
         public void OnUnitsChanged(Object anObj, EventArgs args)
         {
+            if (!m_results_ready)
+            {
+                m_units_change_pending = true;
+                return;
+            }
             //reinterpret all values
             regenerateDataSet();
         }
@@ -462,8 +476,8 @@ namespace PresentationLayer.Presenter.Results
                                                                                Newtbl_SF_TargetItemRow();
 
                 item_row.name = item_key;
-                // Throws if m_run_dic was not filled by __init for this key. A units change before
-                // loading finishes would hit an empty or partial dictionary.
+                // Throws if m_run_dic was not filled by __init for this key; a units change before
+                // the run has finished waits for it in OnUnitsChanged.
                 StripDesignRes_Facade res_facade = m_run_dic[item_key];
 
                 item_row.hasResults = res_facade.ResultsAreCurrent;
