@@ -1,3 +1,4 @@
+using System;
 using System.Linq;
 using System.Windows.Forms;
 using BuildingKernel;
@@ -31,12 +32,19 @@ namespace Tests.PresentationLayerPresenter
                 program.ModelViewBar("barMVPmode", "Select");
                 program.PickInModelView(support);
                 program.ModelViewBar("barLargeButtonModifySelected");
-                PassiveView.StructuralForms.ISupportVco form = program.Form.MdiChildren.OfType<PassiveView.StructuralForms.ISupportVco>().Single();
-                form.Dx = false;
-                form.Rx = false;
-                form.KDx = 5;
-                form.KRx = 1;
-                ProgramWindow.RaiseViewEvent(form, "KDx_Changed");
+                Assert.True(support.Dx && support.Rx);
+                Form form = program.Form.MdiChildren.Single(f => f is PassiveView.StructuralForms.ISupportVco);
+                // the fixed X movement and rotation unticked (which frees their spring fields), then the springs typed
+                Func<string, Action> click = name => () =>
+                {
+                    Control c = form.Controls.Find(name, true).Single();
+                    KeyboardFocus.Click(c.PointToScreen(new System.Drawing.Point(8, c.Height / 2)));
+                };
+                LoadsJobsTests.InMessageLoop(program,
+                    click("checkEdit_Dx"), click("checkEdit_Rx"),
+                    click("calcEdit_KDx"), () => KeyboardFocus.Xdotool("key End BackSpace type 5"), () => KeyboardFocus.Xdotool("key Tab"),
+                    click("calcEdit_KRx"), () => KeyboardFocus.Xdotool("key End BackSpace type 1"), () => KeyboardFocus.Xdotool("key Tab"));
+                Assert.False(support.Dx || support.Rx);
                 Assert.Equal(5.0, support.KDx, 6);
                 Assert.Equal(1e6 / 0.0174532925, support.KRx, 3);
             }
@@ -48,6 +56,7 @@ namespace Tests.PresentationLayerPresenter
         {
             using (ProgramWindow program = new ProgramWindow())
             {
+                // No control adds one: the panel (MaterialViewNew) never raises AddMaterialUser_Request, and a job file is binary.
                 string name = program.Supervisor.GenerateMaterialOperationsAdapter().AddMaterialUser();
                 Control panel = program.ShowPanel("MaterialViewNew");
                 DevExpress.XtraTreeList.TreeList tree = ProgramWindow.Descendants(panel).OfType<DevExpress.XtraTreeList.TreeList>().Single();
