@@ -31,6 +31,15 @@ namespace Tests.EC4Slab
             support.SetDy(false);
             support.SetRz(true);
             support.CommandHandler.Commit();
+            SaveAsAndOpenBack(job);
+            support = (TemporarySupport)((Slab)Ec4Program.Workspace.App.SlabApp.Document.Construction.Root[0]).TempSupports[0];
+            AppDomain.CurrentDomain.SetData("Dx, Dy, Rz", new[] { support.Dx, support.Dy, support.Rz });
+            BeamJobsTests.Delete(job);
+        }
+
+        /// <summary>File > Save as... to the job, then File > Open... of it, the job in hand not saved again.</summary>
+        internal static void SaveAsAndOpenBack(string job)
+        {
             Ec4Program.Answer(form => { Ec4Program.ChooseFile(form, job); return false; });
             Ec4Program.Click("File", "Save as...");
             Ec4Program.Answer(form =>
@@ -42,9 +51,6 @@ namespace Tests.EC4Slab
                 return false;
             });
             Ec4Program.Click("File", "Open...");
-            support = (TemporarySupport)((Slab)Ec4Program.Workspace.App.SlabApp.Document.Construction.Root[0]).TempSupports[0];
-            AppDomain.CurrentDomain.SetData("Dx, Dy, Rz", new[] { support.Dx, support.Dy, support.Rz });
-            BeamJobsTests.Delete(job);
         }
     }
 }

@@ -33,17 +33,7 @@ namespace Tests.EC4Beam
             support.SetDy(false);
             support.SetRz(true);
             support.CommandHandler.Commit();
-            Ec4Program.Answer(form => { Ec4Program.ChooseFile(form, job); return false; });
-            Ec4Program.Click("File", "Save as...");
-            Ec4Program.Answer(form =>
-            {
-                if (form.Text == "Open")
-                    Ec4Program.ChooseFile(form, job);
-                else
-                    Ec4Program.Press(form, "No");
-                return false;
-            });
-            Ec4Program.Click("File", "Open...");
+            Tests.EC4Slab.TemporarySupportSaveTests.SaveAsAndOpenBack(job);
             support = (TemporarySupport)((Beam)Ec4Program.Workspace.App.BeamApp.Document.Construction.Root[0]).BeamTempSupports[0];
             AppDomain.CurrentDomain.SetData("Dx, Dy, Rz", new[] { support.Dx, support.Dy, support.Rz });
             BeamJobsTests.Delete(job);

@@ -26,19 +26,8 @@ namespace Tests.BuildingShell
                 string dir = RunJobsTests.Building(program);
                 try
                 {
-                    program.ClickLink("SectionView", "linkLabelAddSF_Ortho");
-                    program.ModelViewBar("barMVPmode", "Add element");
-                    program.ModelViewBar("barLevelList", "0");
-                    program.ModelViewBar("barEditItemElementSelection", "Strip foundation");
-                    program.ClickModelView(new[] { 0d, 0, 0 }, new[] { 4000d, 0, 0 });
-                    BuildingStruct.StripFoundation strip = ((BuildingKernel.Composite)RunJobsTests.Model(program).StripFoundations)
-                        .GetChildren().Cast<BuildingStruct.StripFoundation>().Single();
-                    strip.Ky = strip.Kz = 0.06;
+                    BuildingStruct.StripFoundation strip = RunChecksTests.AddStrip(program);
                     BuildingApp.Construction con = (BuildingApp.Construction)program.Supervisor.Document.Construction;
-                    BuildingApp.BuildingStruct.Section.ConcreteBeams.ConcreteProfiles.ConcreteProfileORTH profile = (BuildingApp.BuildingStruct.Section.ConcreteBeams.ConcreteProfiles.ConcreteProfileORTH)
-                        ((BuildingStruct.Section.ConcreteStripFoundationSection)con.Informer.GetSection(strip.Section_ID)).Profile;
-                    profile.Width = 400;
-                    profile.Height = 800;
                     con.QuakeInfo.UseQuake = false;
 
                     RunJobsTests.Run(program, "File", "Export T3L");

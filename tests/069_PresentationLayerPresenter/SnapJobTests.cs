@@ -3,7 +3,6 @@ using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using ApplicationGUI.ApplicationForms.Snap;
-using BuildingKernel;
 using BuildingStruct;
 using DevExpress.XtraBars.Docking;
 using Tests.CyteRen;
@@ -27,12 +26,7 @@ namespace Tests.PresentationLayerPresenter
         {
             using (ProgramWindow program = new ProgramWindow())
             {
-                ModelViewJobsTests.PlanOfFirstGrid(program);
-                program.ModelViewBar("barLevelList", "0");
-                ModelViewJobsTests.Add(program, "Support", new[] { 3000.0, 3000, 0 });
-                Support support = ((Composite)((Building)program.Supervisor.Document.Construction.ActiveSubRoot).Supports).GetChildren().OfType<Support>().Single();
-                program.ModelViewBar("barMVPmode", "Select");
-                program.PickInModelView(support);
+                Support support = SupportAndMaterialJobsTests.SelectedSupport(program);
                 program.ModelViewBar("barButtonItemSnap");
                 XtraSnapForm snap = program.Form.MdiChildren.OfType<XtraSnapForm>().Single();
                 // The form's design keeps its coordinate panels closed, and the bars' stand-in has no menu

@@ -25,12 +25,7 @@ namespace Tests.PresentationLayerPresenter
         {
             using (ProgramWindow program = new ProgramWindow())
             {
-                ModelViewJobsTests.PlanOfFirstGrid(program);
-                program.ModelViewBar("barLevelList", "0");
-                ModelViewJobsTests.Add(program, "Support", new[] { 3000.0, 3000, 0 });
-                Support support = ((Composite)((Building)program.Supervisor.Document.Construction.ActiveSubRoot).Supports).GetChildren().OfType<Support>().Single();
-                program.ModelViewBar("barMVPmode", "Select");
-                program.PickInModelView(support);
+                Support support = SelectedSupport(program);
                 program.ModelViewBar("barLargeButtonModifySelected");
                 Assert.True(support.Dx && support.Rx);
                 Form form = program.Form.MdiChildren.Single(f => f is PassiveView.StructuralForms.ISupportVco);
@@ -63,6 +58,18 @@ namespace Tests.PresentationLayerPresenter
                 DevExpress.XtraTreeList.Nodes.TreeListNode users = tree.Nodes.Cast<DevExpress.XtraTreeList.Nodes.TreeListNode>().Single(n => (string)n[0] == "User materials");
                 Assert.Equal(new[] { name }, users.Nodes.Cast<DevExpress.XtraTreeList.Nodes.TreeListNode>().Select(n => (string)n[0]));
             }
+        }
+
+        /// <summary>A support added at (3, 3, 0) m on the first grid's plan and picked in the model view.</summary>
+        internal static Support SelectedSupport(ProgramWindow program)
+        {
+            ModelViewJobsTests.PlanOfFirstGrid(program);
+            program.ModelViewBar("barLevelList", "0");
+            ModelViewJobsTests.Add(program, "Support", new[] { 3000.0, 3000, 0 });
+            Support support = ((Composite)((Building)program.Supervisor.Document.Construction.ActiveSubRoot).Supports).GetChildren().OfType<Support>().Single();
+            program.ModelViewBar("barMVPmode", "Select");
+            program.PickInModelView(support);
+            return support;
         }
     }
 }
