@@ -34,15 +34,10 @@ namespace Tests.PresentationLayerPresenter
                 DockManager panels = (DockManager)typeof(XtraSnapForm).GetField("dockManager1", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(snap);
                 foreach (string title in new[] { "User coordinates", "Global coordinates" })
                     panels.HiddenPanels.Single(p => p.Text == title).Visibility = DockVisibility.Visible;
-                Func<string, Action> click = name => () =>
-                {
-                    Control field = snap.Controls.Find(name, true).Single();
-                    KeyboardFocus.Click(field.PointToScreen(new System.Drawing.Point(field.Width / 3, field.Height / 2)));
-                };
                 LoadsJobsTests.InMessageLoop(program,
-                    click("calcEditX"), () => KeyboardFocus.Xdotool("key End BackSpace type 1"),
-                    click("calcEditY"), () => KeyboardFocus.Xdotool("key End BackSpace type 2"),
-                    click("calcEditZ"), () => KeyboardFocus.Xdotool("key End BackSpace type 3"),
+                    SupportAndMaterialJobsTests.Click(snap, "calcEditX"), () => KeyboardFocus.Xdotool("key End BackSpace type 1"),
+                    SupportAndMaterialJobsTests.Click(snap, "calcEditY"), () => KeyboardFocus.Xdotool("key End BackSpace type 2"),
+                    SupportAndMaterialJobsTests.Click(snap, "calcEditZ"), () => KeyboardFocus.Xdotool("key End BackSpace type 3"),
                     () => KeyboardFocus.Xdotool("key Tab Return"));
                 Assert.Equal(new double[] { 1000, 2000, 3000 }, support.SnapPoint.XYZ);
             }

@@ -30,15 +30,10 @@ namespace Tests.PresentationLayerPresenter
                 Assert.True(support.Dx && support.Rx);
                 Form form = program.Form.MdiChildren.Single(f => f is PassiveView.StructuralForms.ISupportVco);
                 // the fixed X movement and rotation unticked (which frees their spring fields), then the springs typed
-                Func<string, Action> click = name => () =>
-                {
-                    Control c = form.Controls.Find(name, true).Single();
-                    KeyboardFocus.Click(c.PointToScreen(new System.Drawing.Point(8, c.Height / 2)));
-                };
                 LoadsJobsTests.InMessageLoop(program,
-                    click("checkEdit_Dx"), click("checkEdit_Rx"),
-                    click("calcEdit_KDx"), () => KeyboardFocus.Xdotool("key End BackSpace type 5"), () => KeyboardFocus.Xdotool("key Tab"),
-                    click("calcEdit_KRx"), () => KeyboardFocus.Xdotool("key End BackSpace type 1"), () => KeyboardFocus.Xdotool("key Tab"));
+                    Click(form, "checkEdit_Dx"), Click(form, "checkEdit_Rx"),
+                    Click(form, "calcEdit_KDx"), () => KeyboardFocus.Xdotool("key End BackSpace type 5"), () => KeyboardFocus.Xdotool("key Tab"),
+                    Click(form, "calcEdit_KRx"), () => KeyboardFocus.Xdotool("key End BackSpace type 1"), () => KeyboardFocus.Xdotool("key Tab"));
                 Assert.False(support.Dx || support.Rx);
                 Assert.Equal(5.0, support.KDx, 6);
                 Assert.Equal(1e6 / 0.0174532925, support.KRx, 3);
@@ -70,6 +65,16 @@ namespace Tests.PresentationLayerPresenter
             program.ModelViewBar("barMVPmode", "Select");
             program.PickInModelView(support);
             return support;
+        }
+
+        /// <summary>A step that clicks a form's named control near its left edge (a tick box's box, a field's text).</summary>
+        internal static Action Click(Form form, string name)
+        {
+            return () =>
+            {
+                Control c = form.Controls.Find(name, true).Single();
+                KeyboardFocus.Click(c.PointToScreen(new System.Drawing.Point(8, c.Height / 2)));
+            };
         }
     }
 }
