@@ -33,12 +33,12 @@ namespace Tests.BasicOperations
             "UMOMENT 2 5 1 1 1\n" +
             "UPRESSURE 2 5 1 1 -2\n";
 
-        internal static void LoadUnits()
+        internal static void LoadUnits(string cfg = Cfg)
         {
             string dir = Path.Combine(Path.GetTempPath(), "basicops-units");
             Directory.CreateDirectory(dir);
             // The reader appends "\PHYUNITS.CFG" to the folder; the file is written at that path.
-            File.WriteAllText(dir + "\\PHYUNITS.CFG", Cfg);
+            File.WriteAllText(dir + "\\PHYUNITS.CFG", cfg);
             Assert.Equal(5, CCS_UNITS.U_ReadUnitsFile(dir));
         }
 
@@ -78,6 +78,15 @@ namespace Tests.BasicOperations
             CCS_UNITS.SetCurrUnit(ELEMENTARY_PHYSICAL_UNITS.PQLENGTH, "ft");
             Assert.Equal("m", CCS_UNITS.GetCurrUnit(ELEMENTARY_PHYSICAL_UNITS.PQLENGTH));
             Assert.Equal(4, CCS_UNITS.U_Format(DERIVATIVE_PHYSICAL_UNITS.ULENGTH));
+        }
+
+        [Fact]
+        public void AUnitOfEightAlternativesTakesItsFirstByName()
+        {
+            LoadUnits(Cfg.Replace("LENGTH 3 0 1 m 1 cm 100 mm 1000",
+                "LENGTH 8 0 1 m 1 cm 100 mm 1000 dm 10 km 0.001 in 39.37 ft 3.2808 yd 1.0936"));
+            CCS_UNITS.SetCurrUnit(ELEMENTARY_PHYSICAL_UNITS.PQLENGTH, "m");
+            Assert.Equal("m", CCS_UNITS.GetCurrUnit(ELEMENTARY_PHYSICAL_UNITS.PQLENGTH));
         }
 
         [Fact]

@@ -287,7 +287,7 @@ namespace BasicOperations
 
         private static short GetConvIdx(ELEMENTARY_PHYSICAL_UNITS iUnit, string szConvName)
         {
-            for (int i = 1; i <= UArr[(int)(Int16)iUnit].cc; i++)
+            for (int i = 1; i < UArr[(int)(Int16)iUnit].cc; i++)
             {
                 if (szConvName.CompareTo(UArr[(int)(Int16)iUnit].conv[i].name) == 0)
                     return (Int16)i;
