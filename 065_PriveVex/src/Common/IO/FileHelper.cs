@@ -45,8 +45,8 @@ namespace PriveVex.Common.IO {
 
       try {
 
-        // Returns true both when the directory exists and when creation fails; failures are only
-        // written to the console.
+        // Returns true when the directory exists or is created, false when creation fails; the
+        // failure is written to the console.
         if (Directory.Exists(path)) {
 
           Console.WriteLine("That path exists already.");
@@ -60,6 +60,7 @@ namespace PriveVex.Common.IO {
 
       } catch (Exception e) {
         Console.WriteLine("The process failed: {0}.", e.ToString());
+        return false;
       }
 
       return true;
