@@ -63,8 +63,8 @@ namespace PriveVex.Common.Net
         public event EndProcessEventHandler EndProcess;
 
         /// <summary>
-        /// One State object is shared by every Process call on this instance, so responses from
-        /// repeated calls accumulate in the same builder.
+        /// The State of the last Process call; each call starts a new one, so its reply is kept
+        /// apart from earlier ones.
         /// </summary>
         private State m_aState;
         private string m_sUrl;
@@ -131,6 +131,7 @@ namespace PriveVex.Common.Net
                 stream.Close();
                 // Stored before BeginGetResponse so the callback can reach the request and call
                 // EndGetResponse.
+                this.m_aState = new State();
                 this.m_aState.HttpRequest = request;
                 //Start the asynchronous response that uses a callback function to receive the response
                 request.BeginGetResponse(new AsyncCallback(this.ReceiveResponse), this.m_aState);
