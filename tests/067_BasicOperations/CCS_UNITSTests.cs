@@ -90,6 +90,14 @@ namespace Tests.BasicOperations
         }
 
         [Fact]
+        public void AQuantityWithNoUnitFactorsKeepsItsValue()
+        {
+            LoadUnits(Cfg.Replace("UFORCE 1 5 1", "UFORCE 0"));
+            Assert.Equal(7.0, CCS_UNITS.U_E2I(DERIVATIVE_PHYSICAL_UNITS.UFORCE, 7.0));
+            Assert.Equal(7.0, CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.UFORCE, 7.0));
+        }
+
+        [Fact]
         public void AMissingUnitsFileThrows()
         {
             string dir = Path.Combine(Path.GetTempPath(), "basicops-no-units");

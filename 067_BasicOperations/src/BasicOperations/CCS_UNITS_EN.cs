@@ -205,9 +205,9 @@ namespace BasicOperations
             // The enum value indexes the loaded quantities directly, so the enum order must match
             // the order of the file.
             PQVAL_REC pqv = PhQuArr[(int)(Int16) uidx];
-            // A quantity with no factors returns 1.0 and ignores the input value.
+            // A quantity with no factors returns the value unconverted.
             if (pqv.Pq == 0)
-                return lValue;
+                return value;
 
             for (int i = 1; i <= pqv.Pq; i++)
             {
@@ -244,7 +244,7 @@ namespace BasicOperations
             double lValue = 1.0;
             PQVAL_REC pqv = PhQuArr[(int)(Int16)uidx];
             if (pqv.Pq == 0)
-                return lValue;
+                return value;
 
             for (int i = 1; i <= pqv.Pq; i++)
             {
