@@ -19,13 +19,20 @@ namespace PresentationLayer.Presenter
             dlgt();
         }
         /// <summary>
-        /// EndInvoke rethrows any exception from the callback here. If that happens, OnFinished is
-        /// not raised.
+        /// EndInvoke rethrows any exception from the callback here. It is reported as an error
+        /// message, and OnFinished is raised as after any other run.
         /// </summary>
         private void FinishedCallback(IAsyncResult ar)
         {
             runDelegate aRunDelegate = (runDelegate)ar.AsyncState;
-            aRunDelegate.EndInvoke(ar);
+            try
+            {
+                aRunDelegate.EndInvoke(ar);
+            }
+            catch (Exception e)
+            {
+                BasicOperations.MessageBroadcaster.AddMessage(e.Message, BasicOperations.MESSAGE_TYPE.ERROR);
+            }
             // Nothing is raised if nothing has subscribed to OnFinished.
             OnFinishedDelegate handler = OnFinished;
             if (handler != null)
