@@ -373,12 +373,14 @@ namespace PresentationLayer.Presenter.Results
         /// <summary>
         /// Level rows are the only rows added with parent id -1, and their name is the level shown
         /// in the current length unit. E2I_Level is keyed by that same text, so the old key must be
-        /// read before the row is renamed. It is then removed and re-added under the new text. For
-        /// example, if a level of 3 is shown as "3000" after a unit change, the key "3" is replaced
-        /// by "3000". Both keys still map to the internal value 3.
+        /// read before the row is renamed. The new keys go into a new table that replaces the old
+        /// one at the end, as a level's new text may be another level's old one. For example, if a
+        /// level of 3 is shown as "3000" after a unit change, the key "3" is replaced by "3000".
+        /// Both keys still map to the internal value 3.
         /// </summary>
         private void FixTreeUnits()
         {
+            Dictionary<string, double> newLevels = new Dictionary<string, double>();
             for (int i = 0; i < tree.Rows.Count; i++)
             {
                 tblResultNodeRow row = (tblResultNodeRow)tree.Rows[i];
@@ -388,11 +390,11 @@ namespace PresentationLayer.Presenter.Results
                     double level = E2I_Level[leveloldKey];
                     string newkey = CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.ULENGTH,level).ToString();
                     row.name = newkey;
-                    E2I_Level.Remove(leveloldKey);
-                    E2I_Level.Add(newkey, level);
+                    newLevels.Add(newkey, level);
                 }
 
             }
+            E2I_Level = newLevels;
 
             m_view.ElementTable = tree;
         }
