@@ -268,8 +268,8 @@ namespace PresentationLayer.Presenter.Grid
         {
             m_iam_responsible = true;
             bool ok = m_requestManager.RequestModify(m_grid.Name, m_grid.Clone());
-            // Dirty is cleared even when the request fails.
-            m_view.Dirty = false;
+            // Dirty is cleared only when the request succeeds; a refused change stays to be applied.
+            m_view.Dirty = !ok;
 
             if (ok)
             {
