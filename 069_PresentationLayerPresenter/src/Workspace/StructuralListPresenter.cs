@@ -164,7 +164,7 @@ namespace PresentationLayer.Presenter.Workspace
 
 		/// <summary>
 		/// Despite its name, this returns a number: the component's level converted from internal
-		/// to display units as a MOMENT quantity. That value is written into each row's description
+		/// to display units as a length. That value is written into each row's description
 		/// column.
 		/// </summary>
 		private double getItemDescription(ModelComponent component)
