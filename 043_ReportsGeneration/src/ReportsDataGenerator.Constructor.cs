@@ -369,16 +369,15 @@ namespace ReportsGeneration
            dataSet.tblFireData.Rows.Add(firerow);
        }
 
-       // The building row gets "0" for the Greek norm and "1" for Eurocode 2. The enumeration rows
-       // above use "1" and "2", so these ids do not line up with them one to one. Any other norm
-       // leaves concreteRegulationId unset.
+       // The building row points to the enumeration row of its norm above: "1" for the Greek
+       // norm and "2" for Eurocode 2. Any other norm leaves concreteRegulationId unset.
        if (m_con.ConcreteDesignData.CDD_Norm == BuildingApp.ConcreteDesign.CDD_Norm.EKOS)
        {
-           buildingRow.concreteRegulationId = "0";
+           buildingRow.concreteRegulationId = "1";
        }
        else if (m_con.ConcreteDesignData.CDD_Norm == BuildingApp.ConcreteDesign.CDD_Norm.EC)
        {
-           buildingRow.concreteRegulationId = "1";
+           buildingRow.concreteRegulationId = "2";
        }
 
 #endregion

@@ -81,5 +81,29 @@ namespace Tests.ReportsGenerationPart
             }
             finally { Directory.Delete(dir, true); }
         }
+
+        /// <summary>The building points to its concrete norm's row: Eurocode 2 as a new job has it, or the Greek one.</summary>
+        [Fact]
+        public void TheBuildingsConcreteNormIsItsRegulationRow()
+        {
+            string dir = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
+            Directory.CreateDirectory(dir);
+            try
+            {
+                Databases();
+                BuildingApplication app = new BuildingApplication("1", new IObserver[0], new CommandHandler(10));
+                app.NewDocument();
+                app.WorkingFilePath = dir + Path.DirectorySeparatorChar;
+                app.WorkingFileName = "job.bld";
+                foreach (var norm in new[] { BuildingApp.ConcreteDesign.CDD_Norm.EC, BuildingApp.ConcreteDesign.CDD_Norm.EKOS })
+                {
+                    ((Construction)app.Document.Construction).ConcreteDesignData.CDD_Norm = norm;
+                    ReportsData.ReportsDataSet data = new ReportsDataGenerator(Path.Combine(dir, "rep.xml"), (BuildingDocument)app.Document, null, false, "en").DataSet;
+                    Assert.Equal(norm == BuildingApp.ConcreteDesign.CDD_Norm.EC ? "Euro 2" : "Greek",
+                        data.tblConcreteRegulation.Select("id='" + data.tblBuilding[0].concreteRegulationId + "'")[0]["name"]);
+                }
+            }
+            finally { Directory.Delete(dir, true); }
+        }
     }
 }
