@@ -492,8 +492,7 @@ namespace ReportsGeneration
                     {
                         MD_Result crtMemRes = mdModelResFacade.GetCheckResult();
                         // maxMemberResult is a running maximum over the section, seeded when ii is
-                        // 0. Each column's design row holds the largest result met so far in the
-                        // section, not necessarily its own.
+                        // 0. Each column's design row holds its own check result.
                         if (ii == 0 || crtMemRes > maxMemberResult)
                         {
                             maxMemberResult = crtMemRes;
@@ -502,32 +501,32 @@ namespace ReportsGeneration
                         tblMemeberDesignResultsRow mdRow = (tblMemeberDesignResultsRow)dataSet.tblMemeberDesignResults.NewRow();
                         mdRow.id = (++multId).ToString();
                         mdRow.MemberType = (Byte)1;
-                        mdRow.combinationULS_id = maxMemberResult.Combination.Name;
-                        mdRow.class_rank = (short)maxMemberResult.Section_class;
+                        mdRow.combinationULS_id = crtMemRes.Combination.Name;
+                        mdRow.class_rank = (short)crtMemRes.Section_class;
                         // The section criterion is the largest of five checks. Example: tension
                         // 0.4, bending 0.7, shear y 0.2, shear z 0.1, N M V 0.65 gives 0.7.
                         mdRow.section_check_criterion = System.Math.Max(
-                            maxMemberResult.Section_check_tension,
+                            crtMemRes.Section_check_tension,
                             System.Math.Max(
-                                maxMemberResult.Section_check_bending_compression,
+                                crtMemRes.Section_check_bending_compression,
                                 System.Math.Max(
-                                            maxMemberResult.Section_check_shear_y,
+                                            crtMemRes.Section_check_shear_y,
                                             System.Math.Max(
-                                                maxMemberResult.Section_check_shear_z,
-                                                maxMemberResult.Section_check_N_M_V)
+                                                crtMemRes.Section_check_shear_z,
+                                                crtMemRes.Section_check_N_M_V)
                                                 )
                                         )
                             );
-                        mdRow.bending_tension_criterion = maxMemberResult.Section_check_bending_compression;
-                        mdRow.LTB_bending_tension_criterion = maxMemberResult.Ltb_check_bending_tension;
-                        mdRow.LTB_Bending_compression_criterion = maxMemberResult.Ltb_check_bending_compression;
-                        mdRow.ShearY = maxMemberResult.Section_check_shear_y;
-                        mdRow.ShearZ = maxMemberResult.Section_check_shear_z;
-                        mdRow.Mysd = maxMemberResult.Mysd;
-                        mdRow.Mzsd = maxMemberResult.Mzsd;
-                        mdRow.Nsd = maxMemberResult.Nsd;
-                        mdRow.Vysd = maxMemberResult.Vysd;
-                        mdRow.Vzsd = maxMemberResult.Vzsd;
+                        mdRow.bending_tension_criterion = crtMemRes.Section_check_bending_compression;
+                        mdRow.LTB_bending_tension_criterion = crtMemRes.Ltb_check_bending_tension;
+                        mdRow.LTB_Bending_compression_criterion = crtMemRes.Ltb_check_bending_compression;
+                        mdRow.ShearY = crtMemRes.Section_check_shear_y;
+                        mdRow.ShearZ = crtMemRes.Section_check_shear_z;
+                        mdRow.Mysd = crtMemRes.Mysd;
+                        mdRow.Mzsd = crtMemRes.Mzsd;
+                        mdRow.Nsd = crtMemRes.Nsd;
+                        mdRow.Vysd = crtMemRes.Vysd;
+                        mdRow.Vzsd = crtMemRes.Vzsd;
                         dataSet.tblMemeberDesignResults.Rows.Add(mdRow);
                         // connect mdRow to the current column
                         var selectedRow = (ReportsData.ReportsDataSet.tblColumnRow[])DataSet.tblColumn.Select("Name='" + EscapeFilterValue(col.Name) + "'");
@@ -677,6 +676,8 @@ namespace ReportsGeneration
                     {
                         // ZONE beams use the linked instant design facade. All other steel or
                         // composite beams use the stand-alone check.
+                        // The beam's own check result, which its design row holds.
+                        MD_Result memberResult;
                         if (beam.BeamType == BasicEnums.BEAM_TYPE.PRIMARY)
                         {
                             var mdModelResFacade = new BuildingShell.RunAnalysis.MD.Linked.InstantMDResFacade(beam, mdModel, resFacade);
@@ -685,6 +686,7 @@ namespace ReportsGeneration
                             if (!mdModelResFacade.ResultsAreCurrent)
                                 continue;
                             MD_Result crtMemRes = mdModelResFacade.GetCheckResult();
+                            memberResult = crtMemRes;
                             if (ii == 0 || crtMemRes > maxMemberResult)
                             {
                                 maxMemberResult = crtMemRes;
@@ -697,26 +699,27 @@ namespace ReportsGeneration
                                 continue;
                             STD_MD_Result crtMemRes = stdModelResFacade.GetCheckResult();
                             
+                            // The stand-alone result is rebuilt as an MD_Result. Both paths then
+                            // feed the same running maximum and the same row fields. The last two
+                            // arguments are passed as 0.
+                            var max_comb = new Instant_Combination(crtMemRes.Combination.Name, (INSTANT_LIMIT_STATE)crtMemRes.Combination.LimitState);
+
+                            memberResult = new MD_Result(crtMemRes.MemberId,max_comb,crtMemRes.Section_class,
+                                crtMemRes.Section_check_tension,
+                                crtMemRes.Section_check_bending_compression,
+                                crtMemRes.Section_check_N_M_V,
+                                crtMemRes.Section_check_shear_y,
+                                crtMemRes.Section_check_shear_z,
+                                crtMemRes.Member_check_result,
+                                crtMemRes.Ltb_check_bending_compression,
+                                crtMemRes.Ltb_check_bending_tension,
+                                crtMemRes.N,
+                                crtMemRes.Q,
+                                crtMemRes.Q,
+                                0,0);
                             if (ii == 0 || _greaterThan(crtMemRes, maxMemberResult))
                             {
-                                // The stand-alone result is rebuilt as an MD_Result. Both paths
-                                // then feed the same running maximum and the same row fields. The
-                                // last two arguments are passed as 0.
-                                var max_comb = new Instant_Combination(crtMemRes.Combination.Name, (INSTANT_LIMIT_STATE)crtMemRes.Combination.LimitState);
-
-                                maxMemberResult = new MD_Result(crtMemRes.MemberId,max_comb,crtMemRes.Section_class,
-                                    crtMemRes.Section_check_tension,
-                                    crtMemRes.Section_check_bending_compression,
-                                    crtMemRes.Section_check_N_M_V,
-                                    crtMemRes.Section_check_shear_y,
-                                    crtMemRes.Section_check_shear_z,
-                                    crtMemRes.Member_check_result,
-                                    crtMemRes.Ltb_check_bending_compression,
-                                    crtMemRes.Ltb_check_bending_tension,
-                                    crtMemRes.N,
-                                    crtMemRes.Q,
-                                    crtMemRes.Q,
-                                    0,0);
+                                maxMemberResult = memberResult;
                             }
                         }
 
@@ -726,34 +729,34 @@ namespace ReportsGeneration
                         // All beam design rows are marked MemberType 2, including those from
                         // MemberType 4 sections.
                         mdRow.MemberType = (Byte)2;
-                        // combinationULS_id defaults to empty because maxMemberResult may still be
-                        // the default instance with no combination.
+                        // combinationULS_id defaults to empty because the result may hold no
+                        // combination.
                         mdRow.combinationULS_id = "";
-                        if (maxMemberResult.Combination != null)
-                            mdRow.combinationULS_id = maxMemberResult.Combination.Name;
-                        mdRow.class_rank = (short)maxMemberResult.Section_class;
+                        if (memberResult.Combination != null)
+                            mdRow.combinationULS_id = memberResult.Combination.Name;
+                        mdRow.class_rank = (short)memberResult.Section_class;
                         mdRow.section_check_criterion = System.Math.Max(
-                            maxMemberResult.Section_check_tension,
+                            memberResult.Section_check_tension,
                             System.Math.Max(
-                                maxMemberResult.Section_check_bending_compression,
+                                memberResult.Section_check_bending_compression,
                                 System.Math.Max(
-                                            maxMemberResult.Section_check_shear_y,
+                                            memberResult.Section_check_shear_y,
                                             System.Math.Max(
-                                                maxMemberResult.Section_check_shear_z,
-                                                maxMemberResult.Section_check_N_M_V)
+                                                memberResult.Section_check_shear_z,
+                                                memberResult.Section_check_N_M_V)
                             )
                         )
                     );
-                        mdRow.bending_tension_criterion = maxMemberResult.Section_check_bending_compression;
-                        mdRow.LTB_bending_tension_criterion = maxMemberResult.Ltb_check_bending_tension;
-                        mdRow.LTB_Bending_compression_criterion = maxMemberResult.Ltb_check_bending_compression;
-                        mdRow.ShearY = maxMemberResult.Section_check_shear_y;
-                        mdRow.ShearZ = maxMemberResult.Section_check_shear_z;
-                        mdRow.Mysd = maxMemberResult.Mysd;
-                        mdRow.Mzsd = maxMemberResult.Mzsd;
-                        mdRow.Nsd = maxMemberResult.Nsd;
-                        mdRow.Vysd = maxMemberResult.Vysd;
-                        mdRow.Vzsd = maxMemberResult.Vzsd;
+                        mdRow.bending_tension_criterion = memberResult.Section_check_bending_compression;
+                        mdRow.LTB_bending_tension_criterion = memberResult.Ltb_check_bending_tension;
+                        mdRow.LTB_Bending_compression_criterion = memberResult.Ltb_check_bending_compression;
+                        mdRow.ShearY = memberResult.Section_check_shear_y;
+                        mdRow.ShearZ = memberResult.Section_check_shear_z;
+                        mdRow.Mysd = memberResult.Mysd;
+                        mdRow.Mzsd = memberResult.Mzsd;
+                        mdRow.Nsd = memberResult.Nsd;
+                        mdRow.Vysd = memberResult.Vysd;
+                        mdRow.Vzsd = memberResult.Vzsd;
                         dataSet.tblMemeberDesignResults.Rows.Add(mdRow);
                         // connect mdRow to the current beam
                         var selectedRow = (ReportsData.ReportsDataSet.tblBeamRow[])DataSet.tblBeam.Select("Name='" + EscapeFilterValue(beam.Name) + "'");
@@ -927,30 +930,30 @@ namespace ReportsGeneration
                         mdRow.id = (++multId).ToString();
                         // Bracing design rows use MemberType 3, matching the section filter.
                         mdRow.MemberType = (Byte)3;
-                        mdRow.combinationULS_id = maxMemberResult.Combination.Name;
-                        mdRow.class_rank = (short)maxMemberResult.Section_class;
+                        mdRow.combinationULS_id = crtMemRes.Combination.Name;
+                        mdRow.class_rank = (short)crtMemRes.Section_class;
                         mdRow.section_check_criterion = System.Math.Max(
-                            maxMemberResult.Section_check_tension,
+                            crtMemRes.Section_check_tension,
                             System.Math.Max(
-                                maxMemberResult.Section_check_bending_compression,
+                                crtMemRes.Section_check_bending_compression,
                                 System.Math.Max(
-                                            maxMemberResult.Section_check_shear_y,
+                                            crtMemRes.Section_check_shear_y,
                                             System.Math.Max(
-                                                maxMemberResult.Section_check_shear_z,
-                                                maxMemberResult.Section_check_N_M_V)
+                                                crtMemRes.Section_check_shear_z,
+                                                crtMemRes.Section_check_N_M_V)
                                                 )
                                         )
                             );
-                        mdRow.bending_tension_criterion = maxMemberResult.Section_check_bending_compression;
-                        mdRow.LTB_bending_tension_criterion = maxMemberResult.Ltb_check_bending_tension;
-                        mdRow.LTB_Bending_compression_criterion = maxMemberResult.Ltb_check_bending_compression;
-                        mdRow.ShearY = maxMemberResult.Section_check_shear_y;
-                        mdRow.ShearZ = maxMemberResult.Section_check_shear_z;
-                        mdRow.Mysd = maxMemberResult.Mysd;
-                        mdRow.Mzsd = maxMemberResult.Mzsd;
-                        mdRow.Nsd = maxMemberResult.Nsd;
-                        mdRow.Vysd = maxMemberResult.Vysd;
-                        mdRow.Vzsd = maxMemberResult.Vzsd;
+                        mdRow.bending_tension_criterion = crtMemRes.Section_check_bending_compression;
+                        mdRow.LTB_bending_tension_criterion = crtMemRes.Ltb_check_bending_tension;
+                        mdRow.LTB_Bending_compression_criterion = crtMemRes.Ltb_check_bending_compression;
+                        mdRow.ShearY = crtMemRes.Section_check_shear_y;
+                        mdRow.ShearZ = crtMemRes.Section_check_shear_z;
+                        mdRow.Mysd = crtMemRes.Mysd;
+                        mdRow.Mzsd = crtMemRes.Mzsd;
+                        mdRow.Nsd = crtMemRes.Nsd;
+                        mdRow.Vysd = crtMemRes.Vysd;
+                        mdRow.Vzsd = crtMemRes.Vzsd;
                         dataSet.tblMemeberDesignResults.Rows.Add(mdRow);
                         // connect mdRow to the current bracing
                         var selectedRow = (ReportsData.ReportsDataSet.tblBracingRow[])DataSet.tblBracing.Select("Name='" + EscapeFilterValue(brace.Name) + "'");
