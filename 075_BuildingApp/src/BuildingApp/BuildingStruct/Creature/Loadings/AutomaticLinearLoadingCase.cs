@@ -78,12 +78,12 @@ namespace BuildingApp.BuildingStruct.Creature.Loadings
 		}
 
 		/// <summary>
-		/// The copy keeps name, kind and mediator only; other state of the source is rebuilt by the
-		/// constructors, not copied.
+		/// The copy keeps name, kind, mediator and load type, and a copy of each load of the source.
 		/// </summary>
 		public AutomaticLinearLoadingCase(AutomaticLinearLoadingCase inLC):
-			this(inLC.Name, inLC.Auto_type, inLC.Mediator)
+			base(inLC)
 		{
+			auto_type = inLC.auto_type;
 		}
 
 		override public BasicEnums.LOAD_TYPE LoadType

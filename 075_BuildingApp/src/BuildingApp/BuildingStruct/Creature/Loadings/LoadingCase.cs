@@ -148,11 +148,11 @@ namespace BuildingApp.BuildingStruct.Creature.Loadings
 		}
 
 		/// <summary>
-		/// Builds an empty case with the same name, flag and mediator. Neither the load type nor
-		/// any child loads of inLC are copied.
+		/// Builds a case with the same name, flag, mediator and load type, holding a copy of each
+		/// load container of inLC with its loads.
 		/// </summary>
 		public LinearLoadingCase(LoadingCase inLC)
-			: this(inLC.Name, inLC.Automatic, inLC.Mediator)
+			: base(inLC)
 		{
 		}
 		#region Properties
