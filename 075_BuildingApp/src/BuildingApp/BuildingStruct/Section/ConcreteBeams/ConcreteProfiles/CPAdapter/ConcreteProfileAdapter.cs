@@ -54,9 +54,9 @@ namespace BuildingApp.BuildingStruct.Section.ConcreteBeams.ConcreteProfiles.CPAd
 
         private void _generateTAU(ConcreteProfileTAU prof)
         {
-            // Exact floating equality: the T shape is used only if the two flange overhangs plus
-            // the web exactly make up the flange width; otherwise every property stays zero.
-            if ((2.0 * prof.B2 + prof.Bw) != prof.Bf)
+            // The T shape is used only with its web in the middle of the flange, the two flange
+            // overhangs equal (as Centralize leaves them); otherwise every property stays zero.
+            if (prof.B1 != prof.B2)
                 return;
 
             double h = prof.H;
