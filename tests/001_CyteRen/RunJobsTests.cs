@@ -371,6 +371,48 @@ namespace Tests.CyteRen
             }
         }
 
+        /// <summary>
+        /// A secondary composite beam across the floor, which its composite design runs, is listed
+        /// by the stand-alone design's selection under Not solvable.
+        /// </summary>
+        [Fact]
+        public void StandAloneSelectionListsARunnableCompositeBeamAsNotSolvable()
+        {
+            using (ProgramWindow program = new ProgramWindow())
+            {
+                string dir = Building(program);
+                string[] shown = null;
+                program.Answer(f =>
+                {
+                    ProgramWindow.Descendants(f).OfType<RadioButton>().Single(b => b.Text == "Not solvable").PerformClick();
+                    shown = ((System.Data.DataTable)ProgramWindow.Descendants(f).OfType<DevExpress.XtraGrid.GridControl>().Single().DataSource)
+                        .Rows.Cast<System.Data.DataRow>().Select(r => (string)r[0]).ToArray();
+                    return true;
+                });
+                try
+                {
+                    program.ModelViewBar("barDirList", "Plan");
+                    program.ModelViewBar("barMVPmode", "Add element");
+                    program.ModelViewBar("barLevelList", "3");
+                    program.ModelViewBar("barEditItemElementSelection", "Secondary composite beam");
+                    program.ClickModelView(new[] { 2000.0, 0, 3000 }, new[] { 2000.0, 3000, 3000 });
+                    // the floor's slab is drawn again as two, one each side of the beam
+                    program.ModelViewBar("barMVPmode", "Remove");
+                    program.PickInModelView(Model(program).Slabs[0]);
+                    program.ModelViewBar("barMVPmode", "Add element");
+                    foreach (double x in new[] { 0.0, 4000 })
+                    {
+                        program.ModelViewBar("barEditItemElementSelection", "Composite slab");
+                        program.ClickModelView(new[] { x, 0, 3000 }, new[] { 2000.0, 0, 3000 }, new[] { 2000.0, 3000, 3000 }, new[] { x, 3000, 3000 });
+                    }
+                    Assert.Equal(2, Model(program).Slabs.NumberOfChildren);
+                    Run(program, "Run", "Member design (stand alone)");
+                    Assert.Equal(new[] { Beams(program).Last() }, shown);
+                }
+                finally { Directory.Delete(dir, true); }
+            }
+        }
+
         [Fact]
         public void DesignRunsWithNoExportedDataFileSayThereAreNoCurrentResults()
         {

@@ -958,6 +958,10 @@ namespace BuildingShell.RunAnalysis.MD.StandAlone
 						{
 							m_runable_list.Add(beam.Name);
 						}
+						else
+						{
+							m_non_runable_list.Add(beam.Name);
+						}
 					}
 				}
 			}
