@@ -9,12 +9,11 @@ namespace BuildingGeometry
     public class GeometryLibrary
     {
         /// <summary>
-        /// typeOfIntersection is ignored; this always uses the infinite-line test of
-        /// LineLineIntersect.
+        /// The intersection of line1 with line2 in the given mode, as line1's IntersectsLine finds it.
         /// </summary>
         public static IPoint IntersectsLine(ILine line1, ILine line2, Type_of_Intersection typeOfIntersection)
         {
-            return LineLineIntersect(line1, line2);
+            return line1.IntersectsLine(line2, typeOfIntersection);
         }
 
         [Obsolete("use LineLineIntersect",true)]

@@ -24,6 +24,14 @@ namespace Tests.BuildingGeometryPart
         }
 
         [Fact]
+        public void LibraryIntersectionKeepsTheGivenMode()
+        {
+            // The lines meet at (6,0), off the first segment.
+            Assert.Null(GeometryLibrary.IntersectsLine(L(0, 0, 4, 0), L(6, -1, 6, 1), TI.Segment_Segment));
+            Assert.NotNull(GeometryLibrary.IntersectsLine(L(0, 0, 4, 0), L(6, -1, 6, 1), TI.Line_Line));
+        }
+
+        [Fact]
         public void SharedEndPointIsNoCrossingForSegmentSegment()
         {
             Assert.Null(L(0, 0, 4, 0).IntersectsLine(L(4, 0, 4, 4), TI.Segment_Segment));
