@@ -222,7 +222,7 @@ namespace BuildingGrid
         }
 
         /// <summary>
-        /// Reads LinesN from the Y-direction planes, one line per plane, so the result holds LinesY
+        /// Reads LinesM from the Y-direction planes, one line per plane, so the result holds LinesY
         /// entries.
         /// </summary>
         public GridLine[] getLinesM(int k, int l)
@@ -230,7 +230,7 @@ namespace BuildingGrid
             GridLine[] iLines = new GridLine[this.LinesY];
             for (int i = 0; i < this.LinesY; i++)
             {
-                iLines[i] = this.Planebuilder.getPlane2(i).LinesN[k, l];
+                iLines[i] = this.Planebuilder.getPlane2(i).LinesM[k, l];
             }
             return iLines;
         }

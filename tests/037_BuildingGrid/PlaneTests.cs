@@ -19,6 +19,15 @@ namespace Tests.BuildingGridPart
         }
 
         [Fact]
+        public void LinesMAreTheYPlanesMLines()
+        {
+            CartesianGridBuilder builder = new CartesianGridBuilder("G1", null, new[] { 4000d }, new[] { 3000d }, new[] { 3000d }, true);
+            builder.BuildGrid(new BuildingMath.Vector(), new BuildingMath.Vector());
+            Grid grid = builder.GetGrid();
+            Assert.Same(grid.getPlane2(0).LinesM[0, 1], grid.getLinesM(0, 1)[0]);
+        }
+
+        [Fact]
         public void CoplanarPointsLieWithin0001()
         {
             GridPlane plane = new GridPlane();
