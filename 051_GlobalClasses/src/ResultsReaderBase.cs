@@ -42,8 +42,8 @@ namespace Global_Classes
 
 			try
 			{
-				// Any exception sets succeeded to false and returns an empty array. A missing file
-				// returns default records with succeeded left true.
+				// Any exception, a missing file's too, sets succeeded to false and returns an empty
+				// array.
 				return ReadDisplacements(GetPath(run_tag, source), NodesLength, NoOfSupports, MembersLength, posInList);
 			}
 			catch(Exception)
@@ -109,9 +109,7 @@ namespace Global_Classes
 			BinaryReader binaryReader;
 			DISPLACEMENTS_REC[] displacements = new DISPLACEMENTS_REC[noNodes];
 
-			// When the file is missing, the method returns an array of default records and does
-			// not throw, so callers still report success. In that case DISPLACEMENTS is null, and
-			// plotting such a record throws outside the try.
+			// A missing file throws FileNotFoundException, which the callers catch.
 			if(File.Exists(FILE_NAME))
 			{
 				fileStream = new FileStream(FILE_NAME, FileMode.Open, FileAccess.Read);
@@ -141,6 +139,8 @@ namespace Global_Classes
 				binaryReader.Close();
 				fileStream.Close();
 			}
+			else
+				throw new FileNotFoundException(null, FILE_NAME);
 			
 			return displacements;
 		}
@@ -190,6 +190,8 @@ namespace Global_Classes
 				binaryReader.Close();
 				fileStream.Close();
 			}
+			else
+				throw new FileNotFoundException(null, FILE_NAME);
 			
 			return stresses;
 		}
@@ -653,6 +655,8 @@ namespace Global_Classes
 				binaryReader.Close();
 				fileStream.Close();
 			}
+			else
+				throw new FileNotFoundException(null, FILE_NAME);
 			
 			return forces;
 		}
@@ -1567,6 +1571,8 @@ namespace Global_Classes
 					fileStream.Close();
 				}
 			}
+			else
+				throw new FileNotFoundException(null, FILE_NAME);
 			
 			return reactions;
 		}
@@ -1620,7 +1626,7 @@ namespace Global_Classes
 				}
 
 			// An unknown selection gives an empty path. File.Exists then fails, and the reader
-			// returns default records.
+			// throws FileNotFoundException.
 			if (selection == RESULT_SOURCE.LC_SLS)
 				return pathRNF + "_SLS";
 			else if (selection == RESULT_SOURCE.LC_ULS)

@@ -127,6 +127,43 @@ namespace Tests.EC4UI
             Delete(job);
         }
 
+        [Fact]
+        public void TheResultsPagesOfKernelFilesNotThere_ReportTheFilesUnread()
+        {
+            AssertReportedUnread(Ec4Program.Run(ShowPagesOfFilesNotThere));
+        }
+
+        /// <summary>No unexpected error shown, and the results file reported unread in the task list.</summary>
+        private static void AssertReportedUnread(AppDomain program)
+        {
+            Assert.DoesNotContain((string[])program.GetData("shown"), form => form.Contains("An unexpected error occurred"));
+            Assert.Contains((string[])program.GetData("task list"), row => row.Contains("The results file could not be read."));
+        }
+
+        private static void ShowPagesOfFilesNotThere()
+        {
+            ShowPages(null, "pgDisplacements", "pgForces", "pgStresses", "pgReactions");
+        }
+
+        /// <summary>The results view of a calculated beam with its section results and what write adds in its results folder, its pages clicked open.</summary>
+        private static void ShowPages(Action<string, Beam> write, params string[] pages)
+        {
+            string job = Path.Combine(Path.GetTempPath(), "ec4_beamjobs_" + Guid.NewGuid().ToString("N") + ".cmp");
+            Beam beam = Calculated(job);
+            WriteSectionResults(job, beam);
+            if (write != null)
+                write(Path.Combine(Path.ChangeExtension(job, null), beam.Name), beam);
+            Ec4Program.Task(@"Beam\Results");
+            TabControl tabs = (TabControl)Ec4Program.View("tskBeamResults").Controls.Find("tabResults", true).Single();
+            foreach (string page in pages)
+            {
+                System.Drawing.Rectangle tab = tabs.GetTabRect(tabs.TabPages.IndexOfKey(page));
+                MouseClick(tabs.PointToScreen(new System.Drawing.Point(tab.X + tab.Width / 2, tab.Y + tab.Height / 2)));
+            }
+            AppDomain.CurrentDomain.SetData("task list", Ec4Program.TaskList());
+            Delete(job);
+        }
+
         /// <summary>
         /// Chooses an entry of a list of the view with the mouse, as a user does: a click on the
         /// list opens its drop-down, a click on the entry there chooses it.
