@@ -298,6 +298,8 @@ namespace Global_Classes
 				binaryReader.Close();
 				fileStream.Close();
 			}
+			else
+				throw new FileNotFoundException(null, FILE_NAME);
 			
 			return effWstruc;
 		}

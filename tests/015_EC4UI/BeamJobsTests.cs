@@ -145,6 +145,17 @@ namespace Tests.EC4UI
             ShowPages(null, "pgDisplacements", "pgForces", "pgStresses", "pgReactions");
         }
 
+        [Fact]
+        public void TheEffectiveWidthsPageOfAKernelFileNotThere_ReportsItUnread()
+        {
+            AssertReportedUnread(Ec4Program.Run(ShowEffectiveWidthsOfAFileNotThere));
+        }
+
+        private static void ShowEffectiveWidthsOfAFileNotThere()
+        {
+            ShowPages((results, beam) => File.Delete(Path.Combine(results, "FILE.EFW")), "pgEFW");
+        }
+
         /// <summary>The results view of a calculated beam with its section results and what write adds in its results folder, its pages clicked open.</summary>
         private static void ShowPages(Action<string, Beam> write, params string[] pages)
         {
