@@ -1545,8 +1545,7 @@ namespace Global_Classes
 				lseekIt=(1+(noNodes+noSups+2*noMembers)*whichRec+noNodes)*128;
 				binaryReader.ReadBytes(lseekIt);
 			
-				// Any read error is swallowed here. Supports read before the error are kept, and
-				// the rest stay default with a null REAC.
+				// A read error, as of a file cut short, is passed on once the streams are closed.
 				try
 				{
 					for (int i = 0; i<noSups; i++)
@@ -1566,6 +1565,7 @@ namespace Global_Classes
 				catch(Exception ex)
 				{
 					string message = ex.Message;
+					throw;
 				}
 				finally
 				{

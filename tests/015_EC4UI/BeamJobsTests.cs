@@ -156,6 +156,22 @@ namespace Tests.EC4UI
             ShowPages((results, beam) => File.Delete(Path.Combine(results, "FILE.EFW")), "pgEFW");
         }
 
+        [Fact]
+        public void TheReactionsPageOfAKernelFileCutShort_ReportsItUnread()
+        {
+            AssertReportedUnread(Ec4Program.Run(ShowReactionsOfAFileCutShort));
+        }
+
+        /// <summary>The loading cases' displacements and reactions (FILE.RNR_FISS_SLS, FILE.RNR_NFISS_SLS) cut short after the first support's reactions.</summary>
+        private static void ShowReactionsOfAFileCutShort()
+        {
+            ShowPages((results, beam) =>
+            {
+                foreach (string name in new[] { "FILE.RNR_FISS_SLS", "FILE.RNR_NFISS_SLS" })
+                    File.WriteAllBytes(Path.Combine(results, name), new byte[(1 + beam.MeshedModel.Nodes.Length + 1) * 128]);
+            }, "pgReactions");
+        }
+
         /// <summary>The results view of a calculated beam with its section results and what write adds in its results folder, its pages clicked open.</summary>
         private static void ShowPages(Action<string, Beam> write, params string[] pages)
         {
