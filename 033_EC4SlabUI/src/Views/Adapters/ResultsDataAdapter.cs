@@ -246,9 +246,9 @@ namespace EC4_Slab_UI.Views.Adapters
             {
                 m_SelectedSourceType = value;
                 PopulateSourceTable();
-                // Picks the first source of the new type, which throws if the slab has no loading
-                // cases or combinations of that type.
-                SelectedSource = (string)SourcesList.Rows[0]["code"];
+                // Picks the first source of the new type; with no loading cases or combinations of
+                // that type there is no source, and nothing is plotted.
+                SelectedSource = SourcesList.Rows.Count > 0 ? (string)SourcesList.Rows[0]["code"] : null;
             }
         }
 
@@ -371,8 +371,8 @@ namespace EC4_Slab_UI.Views.Adapters
             // Lists must be filled before SelectedSourceType is set, because its setter reads the
             // first source row.
             PopulateControls();
-            // Setting the source type also sets the source and redraws, so the slab must already
-            // have at least one loading case.
+            // Setting the source type also sets the source (none while the slab has no loading
+            // case) and redraws.
             SelectedSourceType = SOURCE_TYPE_LC_ULS;
             Selected_Result_Type = RESULT_TYPES.Section_Properties;
             SelectedReaction = REACT_FX;
@@ -396,10 +396,11 @@ namespace EC4_Slab_UI.Views.Adapters
             m_SectionProperties = Res.GetSectionProperties(out res);
             PopulateSourceTable();
             // Keeps the user's source across reloads; an unset source, or one no longer listed (a
-            // renamed or removed combination), falls back to the first entry.
+            // renamed or removed combination), falls back to the first entry, or to none when no
+            // entry is left.
             if (SelectedSource == null || SourcesList.Select("code = '" + SelectedSource.Replace("'", "''") + "'").Length == 0)
             {
-                SelectedSource = (string)SourcesList.Rows[0]["code"];
+                SelectedSource = SourcesList.Rows.Count > 0 ? (string)SourcesList.Rows[0]["code"] : null;
             }
             m_SPPositions.Rows.Clear();
             for (int i = 0; i < Slab.MeshedModel.Nodes.Length; i++)
@@ -692,7 +693,12 @@ namespace EC4_Slab_UI.Views.Adapters
 
             bool overall = true;
             m_Drew = false;
-            if (Selected_Result_Type == RESULT_TYPES.Displacements)
+            // Without a source (none of the chosen type) nothing is plotted, and the plot and grid
+            // are cleared below.
+            if (m_SelectedSource == null)
+            {
+            }
+            else if (Selected_Result_Type == RESULT_TYPES.Displacements)
             {
                 // Displacements are not plotted for ULS combinations; m_Drew stays false and the
                 // plot and grid are cleared below.
