@@ -130,10 +130,10 @@ namespace EC4_Beam_UI.Views.Adapters
 			{
 				r_BeamApp.Document.Construction.Select(Beam.Stiffeners, true);
 
-				double pos = (double)r_SelectedRow[(int)StiffenerTableColumns.position];
-				// Grid positions are in display units; the model table is looked up by the
-				// internal value.
-				double i_pos = Global_Classes.CCS_UNITS.U_E2I(DERIVATIVE_PHYSICAL_UNITS.ULENGTH, pos);
+				// The grid lists the model's stiffeners in the model's order, so the model's row is
+				// looked up by the internal position at the same index; the shown value converted
+				// back can miss it (700 mm shown as 0.7 m comes back as 700.0000000000001).
+				double i_pos = (double)Beam.Stiffeners.StiffenerTable.Rows[m_Table.Table.Rows.IndexOf(r_SelectedRow)][(int)StiffenerTableColumns.position];
 				Beam.Stiffeners.RemoveStiffenerTableRowWithUndo(i_pos);
 				Beam.CommandHandler.Commit();
 
@@ -148,8 +148,7 @@ namespace EC4_Beam_UI.Views.Adapters
 			if (!m_Table.Table.Rows.Contains(args.ProposedValue))
 			{
 				// Change the row with undo
-				double pos = (double)args.Row[(int)StiffenerTableColumns.position];
-				double i_pos = Global_Classes.CCS_UNITS.U_E2I(DERIVATIVE_PHYSICAL_UNITS.ULENGTH, pos);
+				double i_pos = (double)Beam.Stiffeners.StiffenerTable.Rows[m_Table.Table.Rows.IndexOf(args.Row)][(int)StiffenerTableColumns.position];
 				Beam.Stiffeners.ChangeStiffenerTableRowWithUndo(i_pos, (double)args.ProposedValueInternal);
 				Beam.CommandHandler.Commit();
 			}
