@@ -36,6 +36,17 @@ namespace Tests.ReportsGenerationPart
                 "NRES S1 3 0 0 0 0 0 0 0 0 30 0 0 0\nNRES U1 3 0 0 0 0 0 0 0 0 45 0 0 0\n");
         }
 
+        /// <summary>A new job of the building program, saved as &lt;dir&gt;/job.bld: its results and reports go under it.</summary>
+        private static BuildingApplication NewJob(string dir)
+        {
+            Databases();
+            BuildingApplication app = new BuildingApplication("1", new IObserver[0], new CommandHandler(10));
+            app.NewDocument();
+            app.WorkingFilePath = dir + Path.DirectorySeparatorChar;
+            app.WorkingFileName = "job.bld";
+            return app;
+        }
+
         [Fact]
         public void SupportsAndTheirGoverningReactionAreReported()
         {
@@ -43,12 +54,7 @@ namespace Tests.ReportsGenerationPart
             Directory.CreateDirectory(dir);
             try
             {
-                Databases();
-                BuildingApplication app = new BuildingApplication("1", new IObserver[0], new CommandHandler(10));
-                app.NewDocument();
-                // The job is saved as <dir>/job.bld: its results and reports go under it.
-                app.WorkingFilePath = dir + Path.DirectorySeparatorChar;
-                app.WorkingFileName = "job.bld";
+                BuildingApplication app = NewJob(dir);
                 Construction con = (Construction)app.Document.Construction;
                 Building b = con.ActiveBuilding;
                 double[,] xyz = { { 0, 0, 3000 }, { 5000, 0, 0 }, { 5000, 4000, 3000 } };
@@ -90,11 +96,7 @@ namespace Tests.ReportsGenerationPart
             Directory.CreateDirectory(dir);
             try
             {
-                Databases();
-                BuildingApplication app = new BuildingApplication("1", new IObserver[0], new CommandHandler(10));
-                app.NewDocument();
-                app.WorkingFilePath = dir + Path.DirectorySeparatorChar;
-                app.WorkingFileName = "job.bld";
+                BuildingApplication app = NewJob(dir);
                 foreach (var norm in new[] { BuildingApp.ConcreteDesign.CDD_Norm.EC, BuildingApp.ConcreteDesign.CDD_Norm.EKOS })
                 {
                     ((Construction)app.Document.Construction).ConcreteDesignData.CDD_Norm = norm;
