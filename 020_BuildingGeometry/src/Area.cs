@@ -1249,21 +1249,20 @@ namespace BuildingGeometry
             int n = pol.Count;
             Line l = null;
 
-            // Edges are formed only between consecutive vertices; no edge from the last vertex
-            // back to the first is built here. A point is kept only if it lies in both closed
-            // faces.
-            for (int i = 0; i < n - 1; i++)
+            // Edges join consecutive vertices, the last one back to the first. A point is kept
+            // only if it lies in both closed faces.
+            for (int i = 0; i < n; i++)
             {
-                l = new Line(pol[i], pol[i+1]);
+                l = new Line(pol[i], pol[(i + 1) % n]);
                 p = arInArea.intersectsLine(l, ref _type);
                 if (_type == TYPE_OF_INTERSECTION.COLINEAR_OVERLAP || _type == TYPE_OF_INTERSECTION.INTERSECTS)
                     temp.Add(p);
             }
 
             n = polin.Count;
-            for (int i = 0; i < n - 1; i++)
+            for (int i = 0; i < n; i++)
             {
-                l = new Line(polin[i], polin[i + 1]);
+                l = new Line(polin[i], polin[(i + 1) % n]);
                 p = area.intersectsLine(l, ref _type);
                 if (_type == TYPE_OF_INTERSECTION.COLINEAR_OVERLAP || _type == TYPE_OF_INTERSECTION.INTERSECTS)
                     temp.Add(p);
