@@ -129,16 +129,17 @@ namespace BuildingGeometry
        
         /// <summary>
         /// Only angles.Y is set, from the angle between the two third axes; the other angle
-        /// components and transport stay at their default values.
+        /// components stay at their default values. transport is the move from this Center to
+        /// the reference's Center, as Transfer takes it.
         /// </summary>
         public void GetTransformation(CartesianCoordinateSystem3D referanceCoordinateSystem, out BuildingMath.Math.Vector3D angles, out BuildingMath.Math.Vector3D transport)
         {
             angles = new BuildingMath.Math.Vector3D();
-            transport = new BuildingMath.Math.Vector3D();
+            transport = referanceCoordinateSystem.Center - this.Center;
 
-            // DotProduct is the cosine only when both third axes are unit length; otherwise Acos
-            // can return NaN.
-            angles.Y = BuildingMath.Geometry.RadToDeg(Math.Acos(BuildingMath.Math.Vector3D.DotProduct(this.Axis3, referanceCoordinateSystem.Axis3)));
+            // DotProduct is the cosine only when both third axes are unit length; it is kept
+            // within [-1, 1], which axes rounded through float can pass, so Acos gives no NaN.
+            angles.Y = BuildingMath.Geometry.RadToDeg(Math.Acos(Math.Max(-1.0, Math.Min(1.0, BuildingMath.Math.Vector3D.DotProduct(this.Axis3, referanceCoordinateSystem.Axis3)))));
 
         }
 
