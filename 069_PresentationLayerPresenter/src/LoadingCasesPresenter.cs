@@ -322,10 +322,9 @@ namespace PresentationLayer.Presenter
             for (int k = 0; k < cant; k++)
             {
                 ConcentratedLoadBase tmp = (ConcentratedLoadBase)lc.Concentrated[k];
-                // The position is rounded to the length format digits in internal units before
-                // conversion, while force and moment values are rounded after conversion to the
-                // general output digits.
-                double pos = CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.ULENGTH, Math.Round(tmp.Position.X, m_xdigits));
+                // The position is rounded to the length format digits after conversion, as force
+                // and moment values are rounded after conversion to the general output digits.
+                double pos = Math.Round(CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.ULENGTH, tmp.Position.X), m_xdigits);
                 if (tmp is ConcentratedForce)
                 {
                     double val = Math.Round(CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.UFORCE, tmp.Intensity), m_digits);
@@ -344,8 +343,8 @@ namespace PresentationLayer.Presenter
             for (int k = 0; k < cant; k++)
             {
                 DistributedLoad tmp = (DistributedLoad)lc.Distributed[k];
-                double pos = CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.ULENGTH, Math.Round(tmp.Position.X, m_xdigits));
-                double pos2 = CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.ULENGTH, Math.Round(tmp.Position.X + tmp.Length, m_xdigits));
+                double pos = Math.Round(CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.ULENGTH, tmp.Position.X), m_xdigits);
+                double pos2 = Math.Round(CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.ULENGTH, tmp.Position.X + tmp.Length), m_xdigits);
                 double height1 = Math.Round(CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.UFORLEN, tmp.Height1), m_digits);
                 double height2 = Math.Round(CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.UFORLEN, tmp.Height2), m_digits);
 
@@ -358,8 +357,8 @@ namespace PresentationLayer.Presenter
                 TemperatureLoad tmp = (TemperatureLoad)lc.Temperature[k];
                 // The span is worked out, but the temperature row stores only name, value and
                 // case, so the positions are not shown.
-                double pos = CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.ULENGTH, Math.Round(tmp.Position.X, m_xdigits));
-                double pos2 = CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.ULENGTH, Math.Round(tmp.Position.X + tmp.Length, m_xdigits));
+                double pos = Math.Round(CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.ULENGTH, tmp.Position.X), m_xdigits);
+                double pos2 = Math.Round(CCS_UNITS.U_I2E(DERIVATIVE_PHYSICAL_UNITS.ULENGTH, tmp.Position.X + tmp.Length), m_xdigits);
 
                 ds.tblTemperature.Rows.Add(tmp.Name, tmp.TemperatureValue, lc.Name);
             }

@@ -352,6 +352,37 @@ namespace Tests.CyteRen
             }
         }
 
+        /// <summary>
+        /// A line load on a beam drawn from (0, 0) to (6, 4) m spans its 7211.1026 mm; the form opened
+        /// again shows its end in m to the length unit's four decimals: 7.2111.
+        /// </summary>
+        [Fact]
+        public void ALineLoadsEndIsShownToTheDigitsOfTheLengthUnit()
+        {
+            using (ProgramWindow program = new ProgramWindow())
+            {
+                program.Click("View", "Grids");
+                foreach (Form grid in Application.OpenForms.OfType<ApplicationGUI.ApplicationForms.Grid.XtraGridForm>().ToArray())
+                    grid.Close();
+                program.ClickLink("SectionView", "linkLabelAddBSect");
+                program.ModelViewBar("barDirList", "Plan");
+                program.ModelViewBar("barLevelList", "2");
+                program.ModelViewBar("barMVPmode", "Add element");
+                program.ModelViewBar("barEditItemElementSelection", "Primary steel beam");
+                program.ClickModelView(new[] { 0.0, 0, 2000 }, new[] { 6000.0, 4000, 2000 });
+                Building b = (Building)program.Supervisor.Document.Construction.ActiveSubRoot;
+                Form loads = FirstBeamsLoadsWithTwoCases(program, b);
+                DistributedLoadAdded(loads, ProgramWindow.Descendants(loads).OfType<DataGridView>().First(), 0);
+                loads.Close();
+                program.PickInModelView(b.Beams[0]);
+                program.ModelViewBar("barButtonItemLoads");
+                loads = program.Form.MdiChildren.Single(f => f is ApplicationGUI.ApplicationForms.Structural.LoadingCases.XtraFormLoads);
+                DataGridView distributed = ProgramWindow.Descendants(loads).OfType<DataGridView>().Single(g => g.Parent is TabPage && g.Parent.Text == "FK_tblLC_tblDistributed");
+                Assert.Equal(7211.1026, Loads(Cases(b.Beams[0])[0]).Single().Length, 4);
+                Assert.Equal("7.2111", distributed.Rows[0].Cells["colx23"].FormattedValue);
+            }
+        }
+
         /// <summary>A distributed load added to the case of the row, its page shown; its grid.</summary>
         private static DataGridView DistributedLoadAdded(Form loads, DataGridView cases, int row)
         {
