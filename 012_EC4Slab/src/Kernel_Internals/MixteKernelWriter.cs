@@ -188,13 +188,15 @@ namespace EC4_Slab.Kernel_Internals
             }
             catch (Exception ex)
             {
+                Thread.CurrentThread.CurrentCulture = appCInfo;
                 sr.WriteLine();
                 sr.WriteLine(ex.Message.ToString());
                 sr.Close();
+                throw;
             }
 
-            // This is reached on both paths, so the thread culture is always put back after
-            // writing.
+            // A failed write puts the thread culture back before passing its error on; a
+            // successful one puts it back here.
             Thread.CurrentThread.CurrentCulture = appCInfo;
         }
         private void WriteSegments(int noSegs)
@@ -261,7 +263,7 @@ namespace EC4_Slab.Kernel_Internals
             sr.Write("RIGIDSUPPORTS ");
 
             // members[0] is read with no length check, so an empty member array throws here. That
-            // exception is then caught and logged by WriteFile.
+            // exception is then logged by WriteFile and passed on.
             if (members[0].StartNode.HasSupport)
             {
                 nSup += 1;
