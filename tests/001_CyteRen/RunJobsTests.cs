@@ -548,5 +548,46 @@ namespace Tests.CyteRen
                 }
             }
         }
+
+        /// <summary>
+        /// Two secondary steel beams across the floor; the first is then put on a second beam
+        /// section whose profile is welded, as a job saved with one holds. The stand-alone design
+        /// says it cannot run that beam, runs the other and finishes.
+        /// </summary>
+        [Fact]
+        public void StandAloneDesignSaysAWeldedBeamCannotRunAndRunsTheOthers()
+        {
+            string cwd = Directory.GetCurrentDirectory();
+            using (ProgramWindow program = new ProgramWindow())
+            {
+                string dir = Exported(program, p =>
+                {
+                    p.ClickLink("SectionView", "linkLabelAddBSect");
+                    p.ModelViewBar("barDirList", "Plan");
+                    p.ModelViewBar("barMVPmode", "Add element");
+                    p.ModelViewBar("barLevelList", "3");
+                    p.ModelViewBar("barEditItemElementSelection", "Secondary steel beam");
+                    foreach (double x in new[] { 1000.0, 3000 })
+                        p.ClickModelView(new[] { x, 0, 3000 }, new[] { x, 3000, 3000 });
+                });
+                program.Answer(f => { f.DialogResult = DialogResult.OK; return f is ApplicationGUI.Utils.XtraFormStdMD_Selection; });
+                try
+                {
+                    BuildingStruct.SteelBeam[] beams = Model(program).Beams.GetChildren().OfType<BuildingStruct.SteelBeam>().ToArray();
+                    beams[0].Section_ID = program.Supervisor.GenerateSectionOperationsAdapter().AddBeamSection();
+                    ((BuildingStruct.Section.BeamSectionType)((BuildingApp.Construction)program.Supervisor.Document.Construction).GetSectionType(beams[0].Section_ID))
+                        .ProfileStart = new BuildingApp.BuildingStruct.Section.SteelProfiles.SteelProfileWelded("W300");
+                    string[] run = Run(program, "Run", "Member design (stand alone)");
+                    Assert.Contains("Unable to run the element:" + beams[0].Name, run);
+                    Assert.Equal("The calculation finished.", run.Last());
+                    Assert.Equal(new[] { beams[1].Name + "_STD_Data.xml" }, Directory.GetFiles(Path.Combine(dir, "job"), "*_STD_Data.xml", SearchOption.AllDirectories).Select(Path.GetFileName));
+                }
+                finally
+                {
+                    Directory.SetCurrentDirectory(cwd);
+                    Directory.Delete(dir, true);
+                }
+            }
+        }
     }
 }

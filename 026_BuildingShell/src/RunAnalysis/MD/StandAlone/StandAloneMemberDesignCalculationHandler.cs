@@ -141,7 +141,16 @@ namespace BuildingShell.RunAnalysis.MD.StandAlone
 			StandAloneMemberDesign.STD_MD_DataSet ds = new StandAloneMemberDesign.STD_MD_DataSet();
 
 			fillGeneralInfo(beam, ds);
-			fillMemberInfo(beam, ds);
+			// A welded or unsupported profile throws here; only this beam is then left out.
+			try
+			{
+				fillMemberInfo(beam, ds);
+			}
+			catch (Exception e)
+			{
+				MessageBroadcaster.AddMessage(e.Message, MESSAGE_TYPE.ERROR);
+				return null;
+			}
 			
 			return ds;
 
@@ -592,7 +601,7 @@ namespace BuildingShell.RunAnalysis.MD.StandAlone
 			// Only the start profile is used, so a beam whose section changes along its length is
 			// checked with its start profile.
 			SteelProfile profile = container.ProfileStart;
-			// Welded profiles stop preparation with an exception rather than a null result.
+			// Welded profiles stop preparation with an exception, which PrepareBeamData turns into a null result.
 			if (!(profile is SteelProfileRolled)) 
 			{
 				throw new Exception("Welded sections not supported for this operation");
